@@ -1,0 +1,9 @@
+namespace RENVETIX.ElsaTia.UI.Documents {
+	/// <summary>
+	/// Decides which side of a boundary the selection attaches to.
+	/// </summary>
+	public enum SelectionAffinity {
+		Upstream,
+		Downstream
+	}
+}

@@ -1,0 +1,11 @@
+namespace RENVETIX.ElsaTia.UI {
+	/// <summary>
+	/// Button sets for message boxes; each maps to results in MessageResult.
+	/// </summary>
+	public enum MessageButtons {
+		OK,
+		OKCancel,
+		YesNo,
+		YesNoCancel
+	}
+}

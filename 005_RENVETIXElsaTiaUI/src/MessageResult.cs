@@ -1,0 +1,12 @@
+namespace RENVETIX.ElsaTia.UI {
+	/// <summary>
+	/// None is the first value, so a default MessageResult means no answer.
+	/// </summary>
+	public enum MessageResult {
+		None,
+		OK,
+		Cancel,
+		Yes,
+		No
+	}
+}

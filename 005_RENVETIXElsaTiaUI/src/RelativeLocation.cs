@@ -1,0 +1,15 @@
+namespace RENVETIX.ElsaTia.UI {
+	/// <summary>
+	/// Placement relative to another element; unlike Located, this enum has no Anywhere values.
+	/// </summary>
+	public enum RelativeLocation {
+		RightOfAndAbove,
+		ExactlyRightOf,
+		RightOfAndBelow,
+		ExactlyBelow,
+		LeftOfAndBelow,
+		ExactlyLeftOf,
+		LeftOfAndAbove,
+		ExactlyAbove
+	}
+}

@@ -1,0 +1,10 @@
+namespace RENVETIX.ElsaTia.UI {
+	/// <summary>
+	/// RememberLastState restores whether the tool was open the last time.
+	/// </summary>
+	public enum ToolAutoOpenOptions {
+		Never,
+		Always,
+		RememberLastState
+	}
+}

@@ -1,0 +1,13 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace RENVETIX.ElsaTia.UI.ToolBars
+{
+    /// <summary>
+    /// Distinct menu item type for toolbar styling.
+    /// </summary>
+    public class ToolbarMenuItem : MenuItem
+    {
+        public ToolbarMenuItem() : base() { ;}
+    }
+}

@@ -1,0 +1,69 @@
+namespace RENVETIX.ElsaTia.UI
+{
+    /// <summary>
+    /// Kind of access, used for example when describing IO failures.
+    /// </summary>
+    public enum AccessType
+    {
+        Read,
+        Write
+    }
+
+
+    /// <summary>
+    /// Kinds of dialog the UI can show.
+    /// </summary>
+    public enum AtlasDialogType
+    {
+        Modal,
+        NonModal,
+        MessageBox,
+        Task,
+        Notification,
+        Progress,
+        ControlDefined
+    }
+
+    /// <summary>
+    /// Side of the window used for auxiliary docking.
+    /// </summary>
+    public enum ContentArea
+    {
+        Left,
+        Right
+    }
+
+    /// <summary>
+    /// Upper or lower half within a docking side.
+    /// </summary>
+    public enum ContentLocation
+    {
+        Upper,
+        Lower
+    }
+
+    /// <summary>
+    /// Which kind of content currently supplies cut, copy and paste.
+    /// </summary>
+    public enum CutCopyPasteProviderType
+    {
+        None,
+        Control,
+        Comment,
+        Preview,
+        Result
+    }
+
+    /// <summary>
+    /// OS follows the operating system's theme setting.
+    /// </summary>
+    public enum ColorThemeOption
+    {
+        Regular, Dark, OS, HighContrast
+    }
+
+    public enum HighContrastOption
+    {
+        None, HC1, HC2, HCBlack, HCWhite
+    }
+}

@@ -1,0 +1,14 @@
+namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views;
+
+/// <summary>
+/// Appearance comes entirely from the default style keyed by this type.
+/// </summary>
+public class SemanticDomainView : Control
+{
+    static SemanticDomainView()
+    {
+        DefaultStyleKeyProperty.OverrideMetadata(
+            typeof(SemanticDomainView),
+            new FrameworkPropertyMetadata(typeof(SemanticDomainView)));
+    }
+}

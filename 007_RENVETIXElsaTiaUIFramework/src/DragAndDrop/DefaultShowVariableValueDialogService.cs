@@ -1,0 +1,35 @@
+using System;
+using System.Collections.Generic;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.UI.Controls;
+using RENVETIX.ElsaTia.UI.DragAndDrop.VariableValues;
+using RENVETIX.ElsaTia.UI.Services.DragDrop;
+using RENVETIX.ElsaTia.Common.Services;
+
+namespace RENVETIX.ElsaTia.UI.Framework.DragAndDrop;
+
+/// <summary>
+/// Shows a multi-variable dialog for dropped items; only the multiple-variables form is handled
+/// here.
+/// </summary>
+internal sealed class DefaultShowVariableValueDialogService : ShowVariableValueDialogService
+{
+    protected override IEnumerable<EntryHolder> InternalExecute(Parameters parameters)
+    {
+        // Single-variable requests throw NotSupportedException.
+        if (parameters.Type == Parameters.TypeEnum.Single)
+        {
+            throw new NotSupportedException();
+        }
+
+        VariableValueDialog theDialog = new VariableValueMultipleVariablesDialog { DefaultValues = parameters.DefaultValues, Targets = parameters.Targets, Variables = parameters.Variables };
+        var theBox = AtlasDialog.ModalDialog(theDialog, theDialog.Heading.UiString(), MessageButtons.OkCancel, MessageResult.OK);
+        bool? result = parameters.UiService.ShowDialog(theBox);
+
+        // Any value from ShowDialog, true or false, returns the entry holders; only a null result
+        // yields null.
+        return result.HasValue ? theDialog.EntryHolders : null;
+    }
+
+    protected override ServiceMerit InternalQueryMerit(Parameters parameters) => ServiceMerit.Normal;
+}

@@ -1,0 +1,19 @@
+using RENVETIX.ElsaTia.Common;
+using static RENVETIX.ElsaTia.Common.StringExtensions;
+
+namespace RENVETIX.ElsaTia.BusinessFramework.Text
+{
+	public static class TranscriptStringExtensions
+	{
+		/// <summary>
+		/// Compares with the leading dot and ignoring case, so callers pass values like
+		/// FileInfo.Extension.
+		/// </summary>
+		public static bool IsTranscriptTextFile(this string extension)
+		{
+			return extension.Equals(NlsNeutral(".txt"), System.StringComparison.OrdinalIgnoreCase)
+				|| extension.Equals(NlsNeutral(".srt"), System.StringComparison.OrdinalIgnoreCase)
+				|| extension.Equals(NlsNeutral(".vtt"), System.StringComparison.OrdinalIgnoreCase);
+		}
+	}
+}

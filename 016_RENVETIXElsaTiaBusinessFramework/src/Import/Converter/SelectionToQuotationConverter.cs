@@ -1,0 +1,77 @@
+using System;
+
+using RENVETIX.ElsaTia.Legacy;
+using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model.Source;
+using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model.Selection;
+using RENVETIX.ElsaTia.Model.QuotationLocation;
+
+namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Import.Converter
+{
+    public abstract class SelectionToQuotationConverter
+    {
+        public ProjectSession ProjectSession { get; }
+
+        public QDPXSource? Source { get; }
+
+        public SelectionToQuotationConverter(ProjectSession projectSession, QDPXSource? source)
+        {
+            ProjectSession = projectSession;
+            Source = source;
+        }
+
+        protected abstract void ConvertSelectionLocation<T>(T selection, Action<T, Location> applyAction) where T : QDPXSelection;
+
+        protected virtual void StartingConvertion() { }
+
+        protected virtual void ConvertionFinished() { }
+
+        public void PerformConvertions<T>() where T : QDPXSelection
+        {
+            PerformConvertAction(() =>
+            {
+                InnerPerformConvertions();
+            });
+
+            void InnerPerformConvertions()
+            {
+                foreach (var selection in Source.Selections)
+                {
+                    selection.Location = null;
+                    try
+                    {
+                        ConvertSelectionLocation(
+                            selection as T,
+                            (sel, location) =>
+                            {
+                                sel!.Location = location;
+                            }
+                        );
+                    }
+                    catch (Exception e)
+                    {
+                        var failedToConvertMsg = string.Format(
+                            I18N.UiStrings.SelectionToQuotationConverter__quotation_QuotOpen_0_QuotClose_Newline_on_document_QuotOpen_1_QuotClose,
+                            selection.Name,
+                            selection.Source?.Name);
+                        throw new LegacyProjectBuilderException(
+                            string.Format(I18N.UiStrings.SelectionToQuotationConverter__Failed_to_convert_text_location_for_Colon_Newline_0_Newline_Newline_1, failedToConvertMsg, e.Message));
+                    }
+                }
+            }
+        }
+
+        public void PerformConvertAction(Action action)
+        {
+            StartingConvertion();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                ConvertionFinished();
+            }
+        }
+    }
+}

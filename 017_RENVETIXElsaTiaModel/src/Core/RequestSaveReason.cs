@@ -1,0 +1,14 @@
+namespace RENVETIX.ElsaTia.Model.Core
+{
+    /// <summary>
+    /// Why a save was requested.
+    /// </summary>
+    public enum RequestSaveReason
+    {
+        Close,
+        Save,
+        Export,
+        AutoSave
+    }
+
+}

@@ -1,0 +1,6 @@
+namespace RENVETIX.ElsaTia.Model.CoreModel
+{
+	public partial class Commentary
+	{
+	}
+}

@@ -1,0 +1,29 @@
+namespace RENVETIX.ElsaTia.Model.CoreModel
+{
+    /// <summary>
+    /// The numbers are explicit and may be stored, so existing values must not be renumbered.
+    /// </summary>
+    public enum EntityType
+    {
+        Unknown = 0,
+        Entity = 1,
+        Group = 2,
+        Document = 3,
+        Memo = 4,
+        MemoType = 5,
+        Quotation = 6,
+        Query = 7,
+        Link = 8,
+        Medium = 9,
+        Project = 10,
+        Tag = 11,
+        User = 12,
+        Layer = 13,
+        RelationType = 14,
+        NetworkView = 15,
+        Color = 16,
+        Comment = 17,
+        Transcript = 18,
+        Folder = 19,
+    }
+}

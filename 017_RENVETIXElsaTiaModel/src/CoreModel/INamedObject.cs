@@ -1,0 +1,10 @@
+namespace RENVETIX.ElsaTia.Model.CoreModel
+{
+    /// <summary>
+    /// An object that has a name.
+    /// </summary>
+    public interface INamedObject
+    {
+        string Name { get; }
+    }
+}

@@ -1,0 +1,34 @@
+namespace RENVETIX.ElsaTia.Model.CoreModel
+{
+    /// <summary>
+    /// Bit flags that can be combined. Each value is a distinct power of two, for example Codes |
+    /// Quotations gives 24.
+    /// </summary>
+    [Flags]
+    public enum NeighborhoodOption
+    {
+        None = 0,
+        Documents = 1,
+        Sources = 2,
+        CodedMemos = 4,
+        Codes = 8,
+        Quotations = 16,
+        Memos = 32,
+        Networks = 64,
+        LinkedGroups = 128,
+        Folders = 256,
+
+        /// <summary>
+        /// when display network of groups, this displays the common objects between the different groups.
+        /// </summary>
+        Common = 512,
+        /// <summary>
+        /// when display network of groups, this is the members coding superimposed.
+        /// </summary>
+        MemberCodes = 1024,
+        MemberQuotations = 2048,
+        Groups = 4096,
+
+        Members = 8192
+    }
+}

@@ -1,0 +1,14 @@
+namespace RENVETIX.ElsaTia.Model.CoreModel
+{
+    /// <summary>
+    /// Default is an alias of LeftRight, so both have the value 0.
+    /// </summary>
+    public enum RelationTypeLayoutDirection
+    {
+        LeftRight = 0,
+        RightLeft,
+        UpDown,
+        DownUp,
+        Default = LeftRight,
+    }
+}

@@ -1,0 +1,15 @@
+using RENVETIX.ElsaTia.Model.Core;
+
+namespace RENVETIX.ElsaTia.Model.CoreModel
+{
+    /// <summary>
+    /// Values may be persisted; Code is 0.
+    /// </summary>
+    [InternalDoNotObfuscate]
+    public enum TagType
+    {
+        Code = 0,
+        Person,
+        Location,
+    }
+}

@@ -1,0 +1,15 @@
+namespace RENVETIX.ElsaTia.Model.CoreModel
+{
+    /// <summary>
+    /// Data types of variables.
+    /// </summary>
+    public enum VariableType
+    {
+        Text,
+        Number,
+        Boolean,
+        Date,
+        Time,
+        DateTime
+    }
+}

@@ -1,0 +1,37 @@
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.CoreFramework.Definitions;
+using RENVETIX.ElsaTia.CoreFramework.Support;
+using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Model.Internals;
+using System.Collections.Generic;
+using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.Model.Serialization;
+
+namespace RENVETIX.ElsaTia.Model.Definitions
+{
+	public class CommentaryDefinition : ProjectLibraryObjectDefinition
+	{
+		/// <summary>
+		/// Hides the base Model property to give callers the typed AtlasModelDefinition without a
+		/// cast.
+		/// </summary>
+		public new AtlasModelDefinition Model
+		{
+			get { return base.Model; }
+		}
+
+		public ProjectLibraryObjectDefinition BaseClass { get; }
+
+		#region List of collection properties
+
+		/// <summary>
+		/// Filled in by the model definition after construction, which is why the setter is
+		/// private.
+		/// </summary>
+		public Commentary.Properties.CommentsRelationDefinition Comments { get; private set; }
+
+		public Commentary.Properties.OwningEntitiesRelationDefinition OwningEntities { get; private set; }
+
+		#endregion
+	}
+}

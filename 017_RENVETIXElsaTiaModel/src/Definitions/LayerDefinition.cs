@@ -1,0 +1,34 @@
+using RENVETIX.ElsaTia.CoreFramework.Definitions;
+using RENVETIX.ElsaTia.CoreFramework.Implementations.Definitions;
+using RENVETIX.ElsaTia.Model.CoreModel.Layer.Properties;
+
+namespace RENVETIX.ElsaTia.Model.Definitions
+{
+    // Layer
+    public class LayerDefinition : EntityDefinition
+    {
+        #region Properties
+
+        /// <summary>
+        /// The cast throws InvalidCastException if the base model is not an AtlasModelDefinition.
+        /// </summary>
+        public new AtlasModelDefinition Model => (AtlasModelDefinition) base.Model;
+
+        public EntityDefinition BaseClass { get; }
+
+        // Properties of this entity class
+        public NumberPropertyDefinition NumberProperty { get; }
+        public SourceIdPropertyDefinition SourceIdProperty { get; }
+
+        // Relations of this entity class
+        public QuotationsRelationDefinition QuotationsRelation { get; private set; }
+
+        /// <summary>
+        /// Only this class can assign the relations, through their private setters, so they may be
+        /// null before that happens.
+        /// </summary>
+        public SourceRelationDefinition SourceRelation { get; private set; }
+
+        #endregion
+    }
+}

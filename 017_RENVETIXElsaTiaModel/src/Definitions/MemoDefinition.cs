@@ -1,0 +1,68 @@
+using RENVETIX.ElsaTia.CoreFramework;
+using RENVETIX.ElsaTia.CoreFramework.Definitions;
+using RENVETIX.ElsaTia.Model.CoreModel.Memo.Properties;
+
+namespace RENVETIX.ElsaTia.Model.Definitions;
+
+/// <summary>
+/// Memo kind layered on the source kind: a memo carries the source links plus its own group,
+/// memo-type and project links.
+/// </summary>
+public class MemoDefinition : SourceDefinition
+{
+  public new AtlasModelDefinition  Model => base.Model;
+  public SourceDefinition          BaseClass { get; }
+  
+  public MemoTypeIdPropertyDefinition MemoTypeIdProperty { get; }
+  public ProjectIdPropertyDefinition ProjectIdProperty { get; }
+  public MemoGroupsRelationDefinition MemoGroupsRelation { get; private set; } 
+  public MemoTypeRelationDefinition MemoTypeRelation { get; private set; } 
+  public ProjectRelationDefinition ProjectRelation { get; private set; } 
+
+  
+  /// <summary>
+  /// The source part of this variant copies its links through SourceDefinition(baseClass); the memo
+  /// links are copied below.
+  /// </summary>
+  public MemoDefinition(MemoDefinition baseClass) : base(baseClass)
+  {
+    BaseClass = baseClass;
+    baseClass.DerivedClasses.Add(this);
+    base.IsAbstract = true;
+    MemoTypeIdProperty = new(this);
+    ProjectIdProperty = new(this);
+
+    // The earlier initializer must run first so the source links are set before the memo links.
+    var baseRelationsInitializer = relationsInitializer;
+    relationsInitializer = () =>
+    {
+      baseRelationsInitializer();
+      MemoGroupsRelation = baseClass.MemoGroupsRelation;
+      MemoTypeRelation = baseClass.MemoTypeRelation;
+      ProjectRelation = baseClass.ProjectRelation;
+    };
+  }
+  
+  
+
+  public MemoDefinition(AtlasModelDefinition model) : base(EntityId.Memo, model, "", true, false)
+  {
+    MemoTypeIdProperty = new(this);
+    ProjectIdProperty = new(this);
+
+    // Source links are added by the captured initializer ahead of the memo links, so Relations
+    // keeps that order.
+    var baseRelationsInitializer = relationsInitializer;
+    var relations = Relations;
+    relationsInitializer = () =>
+    {
+      baseRelationsInitializer();
+      MemoGroupsRelation = new(this);
+      relations.Add(MemoGroupsRelation);
+      MemoTypeRelation = new(this);
+      relations.Add(MemoTypeRelation);
+      ProjectRelation = new(this);
+      relations.Add(ProjectRelation);
+    };
+  }
+}

@@ -1,0 +1,14 @@
+using RENVETIX.ElsaTia.CoreFramework.Definitions;
+using RENVETIX.ElsaTia.Model.Query.PackedTerm.Properties;
+namespace RENVETIX.ElsaTia.Model.Definitions
+{
+	/// <summary>
+	/// A packed query term kept as a single StorageProperty value.
+	/// </summary>
+	public class PackedTermDefinition : ProjectLibraryObjectDefinition
+	{
+		public new AtlasModelDefinition Model => base.Model;
+		public ProjectLibraryObjectDefinition BaseClass { get; }
+		public StoragePropertyDefinition StorageProperty { get; }
+	}
+}

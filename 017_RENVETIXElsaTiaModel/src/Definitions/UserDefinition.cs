@@ -1,0 +1,54 @@
+using RENVETIX.ElsaTia.CoreFramework;
+using RENVETIX.ElsaTia.CoreFramework.Definitions;
+using RENVETIX.ElsaTia.Model.CoreModel.User.Properties;
+
+namespace RENVETIX.ElsaTia.Model.Definitions;
+
+/// <summary>
+/// User kind with a single project field and a link to the project. Variants share that link
+/// instead of adding their own.
+/// </summary>
+public class UserDefinition : EntityDefinition
+{
+  public AtlasModelDefinition  Model => base.Model;
+  public EntityDefinition      BaseClass { get; }
+  
+  public ProjectIdPropertyDefinition ProjectIdProperty { get; }
+  public ProjectRelationDefinition ProjectRelation { get; private set; } 
+
+  
+  public UserDefinition(UserDefinition baseClass)
+  {
+    BaseClass = baseClass;
+    baseClass.DerivedClasses.Add(this);
+    base.IsAbstract = true;
+    ProjectIdProperty = new(this);
+
+    // Calling the captured initializer first keeps setup from the base constructor before the link
+    // is copied.
+    var baseRelationsInitializer = relationsInitializer;
+    relationsInitializer = () =>
+    {
+      baseRelationsInitializer();
+      ProjectRelation = baseClass.ProjectRelation;
+    };
+  }
+  
+  
+
+  public UserDefinition(AtlasModelDefinition model) : base(EntityId.User, model, "", true, false)
+  {
+    ProjectIdProperty = new(this);
+
+    // The link is created and registered only when the deferred initializer runs, after the
+    // earlier initializer.
+    var baseRelationsInitializer = relationsInitializer;
+    var relations = Relations;
+    relationsInitializer = () =>
+    {
+      baseRelationsInitializer();
+      ProjectRelation = new(this);
+      relations.Add(ProjectRelation);
+    };
+  }
+}

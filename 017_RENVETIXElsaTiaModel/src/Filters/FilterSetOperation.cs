@@ -1,0 +1,10 @@
+namespace RENVETIX.ElsaTia.Model.Filters
+{
+    /// <summary>
+    /// How filter sets are combined.
+    /// </summary>
+    public enum FilterSetOperation
+    {
+        Union, Intersection,
+    }
+}

@@ -1,0 +1,30 @@
+using RENVETIX.ElsaTia.Core.Common;
+using RENVETIX.ElsaTia.Model.CoreModel;
+
+namespace RENVETIX.ElsaTia.Model.MediaModel
+{
+    /// <summary>
+    /// Members are numbered implicitly from Undefined = 0, so inserting one shifts every later
+    /// value.
+    /// </summary>
+    [InternalDoNotObfuscate]
+    public enum MediaContentAttachmentCategoy
+    {
+        Undefined,
+
+        // AlbumObserver category
+        LookupTable,
+
+        // preview  formats smaller in size and memory for presentation of the 
+        // contents within the user interface, a preview can for example be used by a QuotationPresenter
+        // or a TextList
+        Preview,           
+       
+        /// <summary>
+        /// Cached information and metadata follow the preview category.
+        /// </summary>
+        CachedInformation,
+        MetaData
+
+    }
+}

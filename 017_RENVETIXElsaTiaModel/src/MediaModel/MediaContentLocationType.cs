@@ -1,0 +1,20 @@
+using RENVETIX.ElsaTia.Core.Common;
+
+namespace RENVETIX.ElsaTia.Model.MediaModel
+{
+    /// <summary>
+    /// Values are implicit, from Internal = 0 to Shared = 4, so reordering changes them.
+    /// </summary>
+    [InternalDoNotObfuscate]
+    public enum MediaContentLocationType
+    {
+        Internal, // content does reside within the projectlibrary
+        Private, // content does reside in the document storage directory located within the projects document directory
+        /// <summary>
+        /// Kept so later members keep their numbers.
+        /// </summary>
+        Local, // content does reside in a local directory that is not the document directory. ---- not used any more
+        Linked, // content does reside on the local or remote machine
+        Shared // content does reside on the local or remote machine
+    }
+}

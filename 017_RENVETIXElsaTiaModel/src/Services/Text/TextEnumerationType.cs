@@ -1,0 +1,22 @@
+using System.Diagnostics.CodeAnalysis;
+using JetBrains.Annotations;
+
+namespace RENVETIX.ElsaTia.Model.Services.Text
+{
+	/// <summary>
+	///     Indicates a desired enumeration level for document iteration.
+	/// </summary>
+	[SuppressMessage("ReSharper", "StyleCop.SA1602", Justification = "Nope")]
+	public enum TextEnumerationType
+	{
+		/// <summary>
+		/// Members run from smallest to largest unit of text.
+		/// </summary>
+		Word,
+		Sentence,
+		Paragraph,
+		Chapter,
+		Page,
+		Document,
+	}
+}

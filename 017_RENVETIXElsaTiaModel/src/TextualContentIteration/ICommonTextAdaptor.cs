@@ -1,0 +1,18 @@
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Model.QuotationLocation;
+using System;
+
+namespace RENVETIX.ElsaTia.Model.TextualContentIteration
+{
+    public interface ICommonTextAdaptor
+    {
+        /// <summary>
+        /// The length gives the bound for any range passed to GetText.
+        /// </summary>
+        int Length { get; }
+
+        string GetText(Range naturalRange);
+
+        Range ToRange(ILocation location);
+    }
+}

@@ -1,0 +1,14 @@
+/// <summary>
+/// Build-wide constants.
+/// </summary>
+internal static class Globals
+{
+    internal const string WpfXamlNamespace = "http://schemas.example/Schemas/Wpf";
+    internal const string I18nXamlNamespace = "http://schemas.example/Schemas/Wpf/I18n";
+    /// <summary>
+    /// Kept as strings, so they can be used in attributes.
+    /// </summary>
+    internal const string VersionMajor = "26";
+    internal const string VersionMinor = "0";
+    internal const string AppExeFilename = "Elsatia.exe";
+}

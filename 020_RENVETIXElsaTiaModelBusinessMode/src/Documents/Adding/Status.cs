@@ -1,0 +1,24 @@
+namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
+{
+    /// <summary>
+    /// Result of adding a document to the library.
+    /// </summary>
+    [ValueObject]
+    public enum Status
+    {
+        /// <summary>
+        /// Added to the queue.
+        /// </summary>
+        Unprocessed,
+
+        /// <summary>
+        /// Processed successfully.
+        /// </summary>
+        Processed,
+
+        /// <summary>
+        /// Processing failed.
+        /// </summary>
+        Failed,
+    }
+}

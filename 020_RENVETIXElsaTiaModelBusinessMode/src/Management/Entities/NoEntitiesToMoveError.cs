@@ -1,0 +1,15 @@
+using RENVETIX.ElsaTia.Model.CoreModel.Tags;
+
+namespace RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
+
+/// <summary>
+/// Raised when the entity collection is empty, before any other check runs.
+/// </summary>
+public class NoEntitiesToMoveError : ValidationError
+{
+   public NoEntitiesToMoveError()
+   {
+   }
+
+   public override UiString DefaultErrorText => "No entities specified to move.".NlsNeutral();
+}

@@ -1,0 +1,11 @@
+namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags;
+
+public enum MergeStrategy
+{
+    /// <summary>
+    /// Same members as ResolveType, but a separate enum type.
+    /// </summary>
+    Keep,
+
+    Override,
+}

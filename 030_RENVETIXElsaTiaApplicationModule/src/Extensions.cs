@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using RENVETIX.ElsaTia.Model.CoreModel;
+using Tweetinvi.Core.Extensions;
+
+namespace RENVETIX.ElsaTia.ApplicationModules.TwitterImporter
+{
+  internal static class Extensions
+  {
+    /// <summary>
+    /// Copies a code's color to its family parent only when the parent has none, so an existing
+    /// family color is never overwritten.
+    /// </summary>
+    public static void PropagateColorDefinition(this Tag self)
+    {
+      if (self == null) return;
+      if (self.Parent == null) return;
+      if (self.EffectiveType != EffectiveType.Code) return;
+      if (self.Parent.EffectiveType != EffectiveType.Family) return;
+      if (self.Parent.ColorDefinition != null) return;
+      self.Parent.ColorDefinition = self.ColorDefinition;
+    }
+
+    /// <summary>
+    /// A null sequence is ignored; null items inside it are skipped by the single-tag check.
+    /// </summary>
+    public static void PropagateColorDefinitions(this IEnumerable<Tag> self)
+    {
+      if (self == null) return;
+      self.ForEach(PropagateColorDefinition);
+    }
+  }
+}

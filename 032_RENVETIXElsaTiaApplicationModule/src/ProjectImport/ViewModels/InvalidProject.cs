@@ -1,0 +1,19 @@
+using RENVETIX.ElsaTia.Model.BusinessModel;
+
+namespace RENVETIX.ElsaTia.ApplicationModules.Developer.ProjectImport.ViewModels
+{
+    /// <summary>
+    /// Import problem carrying only its validation result.
+    /// </summary>
+    public class InvalidProject : ImportProblemViewModel
+    {
+        public InvalidProject()
+        {
+        }
+
+        public InvalidProject(ValidationResult validationResult)
+            : base(validationResult)
+        {
+        }
+    }
+}

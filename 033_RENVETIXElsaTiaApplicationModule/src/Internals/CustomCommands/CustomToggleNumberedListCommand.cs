@@ -1,0 +1,46 @@
+using DevExpress.Utils;
+using DevExpress.Utils.Commands;
+using DevExpress.XtraRichEdit;
+using DevExpress.XtraRichEdit.Commands;
+
+namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.CustomCommands
+{
+    /// <summary>
+    /// Numbered-list toggle whose insert step is the style-aware simple list command, so toggling
+    /// on applies the app's list style.
+    /// </summary>
+    internal class CustomToggleNumberedListCommand : ToggleSimpleNumberingListCommand, ICustomRichEditCommand
+    {
+        public NumberingListCommandBase InsertNumberingListCommand { get; }
+        public ICustomInsertSimpleListCommand CustomInsertNumberingListCommand { get; }
+
+        private readonly bool IsCheckedIfMyListKind;
+
+        public CustomToggleNumberedListCommand(IRichEditControl control, ListStyleModel listStyleModel, bool isCheckedIfMyListKind) : base(control)
+        {
+            CustomInsertNumberingListCommand = new CustomInsertSimpleListCommand(control, listStyleModel);
+            InsertNumberingListCommand = CustomInsertNumberingListCommand as NumberingListCommandBase;
+            IsCheckedIfMyListKind = isCheckedIfMyListKind;
+        }
+
+        /// <summary>
+        /// The base toggle runs this command when it switches the list on.
+        /// </summary>
+        protected override NumberingListCommandBase InsertNumerationCommand => InsertNumberingListCommand;
+
+        public override void UpdateUIState(ICommandUIState state)
+        {
+            base.UpdateUIState(state);
+            // The checked state comes from the app's list style, either any level of the same kind
+            // or an exact level match.
+            state.Checked = IsCheckedIfMyListKind
+                ? CustomInsertNumberingListCommand.AllParagraphsHaveMyKindOfListStyle()
+                : CustomInsertNumberingListCommand.AllParagraphsHaveMyListStyle();
+        }
+    
+        public override string ToString()
+        {
+            return $"{GetType().Name}: {InsertNumberingListCommand}";
+        }
+    }
+}

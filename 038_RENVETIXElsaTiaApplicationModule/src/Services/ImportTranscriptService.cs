@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+using RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Common.Services;
+using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
+using RENVETIX.ElsaTia.I18N;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.Services;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments;
+using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.UI;
+using RENVETIX.ElsaTia.UI.Services;
+
+
+namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Services
+{
+  public class ImportTranscriptService : DefaultImportTranscriptService
+  {
+    public ImportTranscriptService( ProjectUiSession session ) :
+      base( session )
+    {
+    }
+
+    /// <summary>
+    /// Asks for a single file, then runs the transcript import pipeline on it inside a cancellable
+    /// work unit with progress. An empty or dismissed choice returns without importing.
+    /// </summary>
+    protected override void InternalExecute( DefaultImportTranscriptService.Parameters parameters )
+    {
+      string? filename = RequestTranscriptFile();
+      if ( string.IsNullOrEmpty( filename ) )
+      {
+        return;
+      }
+      var pipelineSteps = GetTranscriptImportPipelineStepsService.GetTranscriptSteps( Session );
+      var pipeline = PipelineDefinition<AddDocumentsParameters, LocationWorkItem, SingleDocumentWorkItem>.CreateDefinition( pipelineSteps );
+      PipelineInstance<AddDocumentsParameters, LocationWorkItem, SingleDocumentWorkItem>? pipelineResult = null;
+
+      // The pipeline takes a list of locations. Here it holds exactly one file.
+      var items = new List<LocationWorkItem>();
+
+      items.Add( new FileWorkItem( filename!, null ) );
+
+      UiService.ExecuteWork( true, UiStrings.Global__Transcript_Import.UiString(), UiStrings.Global__Transcript_Import.UiString(), UiStrings.Global__Importing_Transcript.UiString(), UiStrings.Global__Transcript_Import_Completed.UiString(), UiStrings.Global__Transcript_Import_Cancelled.UiString(),
+          UiStrings.Global__Transcript_Import_Failed.UiString(), ( wu ) =>
+          {
+            // Lets the user cancel while the pipeline runs.
+            wu.AsyncClient.IsCancelEnabled = true;
+
+            // Runs on the work unit. An aborted pipeline is reported as Failed, and any other
+            // result as Completed.
+            pipelineResult = pipeline.Execute( new AddDocumentsParameters( Session, wu, null ), wu.AsyncClient, items );
+
+            return pipelineResult.IsAborted
+                 ? WorkUnit.WorkOutcome.Failed
+                 : WorkUnit.WorkOutcome.Completed;
+          } );
+    }
+
+    /// <summary>
+    /// Null when the session has no main window.
+    /// </summary>
+    private IBasicUiService? UiService =>
+      Session.MainWindowOrNull?.UiService;
+
+    /// <summary>
+    /// Same merit regardless of parameters.
+    /// </summary>
+    protected override ServiceMerit InternalQueryMerit( DefaultImportTranscriptService.Parameters parameters )
+    {
+      return new ServiceMerit( ServiceMerit.MeritEnum.AboveNormal );
+    }
+
+    /// <summary>
+    /// Returns the chosen path, or an empty string when no file was picked. Callers test with
+    /// IsNullOrEmpty.
+    /// </summary>
+    private string? RequestTranscriptFile()
+    {
+      string? lastUsedFolder = LastUsedFolderUtility.GetLastUsedFolderByDomain( Session.ApplicationSession, LastUsedFolderUtility.DOMAIN_DOCUMENTIMPORT, false );
+      var openParameters = new OpenFilennameParameters()
+      {
+        DialogTitle = string.Empty,
+        DefaultExtension = "rtf".NlsNeutral(),
+        FileTypeFilter = "Transcript files (*.rtf)|*.rtf|(*.*)|*.*".NlsNeutral(),
+        DereferenceLinks = false,
+        FilterIndex = 0,
+        DefaultDirectory = lastUsedFolder
+      };
+
+      var filename = UiService!.AskForOpenFileName( openParameters );
+      if ( string.IsNullOrEmpty( filename ) )
+      {
+        return string.Empty;
+      }
+
+      string? directory = Path.GetDirectoryName( filename );
+      // The folder is saved only when it differs, ignoring case, from the stored last used folder.
+      if ( !lastUsedFolder!.Equals( directory, StringComparison.InvariantCultureIgnoreCase ) )
+      {
+        LastUsedFolderUtility.SaveLastUsedFolderByDomain( Session.ApplicationSession, LastUsedFolderUtility.DOMAIN_DOCUMENTIMPORT, directory! );
+      }
+
+      return filename;
+    }
+  }
+}

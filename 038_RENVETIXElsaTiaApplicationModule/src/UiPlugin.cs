@@ -1,0 +1,16 @@
+namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport
+{
+  /// <summary>
+  /// Registers this module's transcript import service and transcript file type service on every
+  /// project UI session as it is created.
+  /// </summary>
+  public class UiPlugin : UI.UiPluginBase
+  {
+    public override void ProjectUiSessionCreated( UI.ProjectUiSession session )
+    {
+      base.ProjectUiSessionCreated( session );
+      session.RegisterService( typeof( UI.Services.DefaultImportTranscriptService ), new Services.ImportTranscriptService( session ) );
+      session.RegisterService( typeof( Model.BusinessModel.Documents.Adding.Services.GetSupportedFileTypesService ), new Services.GetSupportedTranscriptFileTypesService( session ) );
+    }
+  }
+}

@@ -1,0 +1,542 @@
+using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Export;
+using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Import;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.I18N;
+using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.Model.BusinessModel;
+using RENVETIX.ElsaTia.Model.BusinessModel.Codes;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
+using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
+using RENVETIX.ElsaTia.BusinessFramework.Multimedia;
+using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
+using RENVETIX.ElsaTia.Model.BusinessModel.Search;
+using RENVETIX.ElsaTia.Model.BusinessModel.Labels.LinkSets;
+using RENVETIX.ElsaTia.Model.BusinessModel.Links;
+using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Model.CoreModel.Folders;
+using RENVETIX.ElsaTia.Model.CoreModel.Labels.LinkSets;
+using RENVETIX.ElsaTia.Model;
+using RENVETIX.ElsaTia.ProjectTransfer.Import;
+using RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
+using RENVETIX.ElsaTia.Native.RichText;
+using RENVETIX.ElsaTia.Native.TextEditor;
+using RENVETIX.ElsaTia.Native.TextEditor.SpeakerAttribution;
+using RENVETIX.ElsaTia.UI;
+using RENVETIX.ElsaTia.UI.Controller;
+using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
+using Memo = RENVETIX.ElsaTia.Model.CoreModel.Memo;
+using Tag = RENVETIX.ElsaTia.Model.CoreModel.Tag;
+using Entity = RENVETIX.ElsaTia.Model.CoreModel.Entity;
+using Link = RENVETIX.ElsaTia.Model.CoreModel.Link;
+using RENVETIX.ElsaTia.UI.Controller.RelationshipControls;
+
+namespace RENVETIX.ElsaTia.Mcp;
+
+public sealed partial class AtlasMCPContext : IAtlasMCPContext
+{
+    /// <summary>
+    /// Import diagnostics are developer-grade strings that can carry
+    /// exception type names or an absolute temp path. The message is passed
+    /// through only when it carries none of these; otherwise a generic,
+    /// stable line is returned.
+    /// </summary>
+    private static string SanitizeImportError(System.Exception ex)
+    {
+        // A null exception yields an empty string, which the whitespace check below routes to the
+        // generic line.
+        string raw = ex?.Message ?? string.Empty;
+        // Every check is a plain substring test. The ':\' check catches drive-rooted Windows paths
+        // such as a temp folder under C:\; all others ignore case.
+        bool safe =
+            raw.IndexOf("RENVETIX.ElsaTia", System.StringComparison.OrdinalIgnoreCase) >= 0 ||
+            raw.IndexOf("Exception", System.StringComparison.OrdinalIgnoreCase) >= 0 ||
+            raw.IndexOf("ExternalContentFileIsNotAvailable", System.StringComparison.OrdinalIgnoreCase) >= 0 ||
+            raw.IndexOf("UnsolvedContentIssues", System.StringComparison.OrdinalIgnoreCase) >= 0 ||
+            raw.IndexOf("ValidationError", System.StringComparison.OrdinalIgnoreCase) >= 0 ||
+            raw.IndexOf("@missing", System.StringComparison.OrdinalIgnoreCase) >= 0 ||
+            raw.IndexOf(":\\", System.StringComparison.Ordinal) >= 0 ||   // absolute temp/host path leak
+            string.IsNullOrWhiteSpace(raw);
+        // When any marker above matched, or the message is blank, the fixed generic line goes out;
+        // only a message that matched none of them is returned as-is. Adding a marker therefore
+        // widens what gets replaced.
+        return safe
+            ? "The project could not be imported. Please verify the file is a valid, complete ATLAS.ti or REFI-QDA project."
+            : raw;
+    }
+
+    /// <summary>
+    /// Reason/category taxonomy for a failed project-bundle open, with
+    /// caller-safe messages. The schema-version-mismatch codes map to the
+    /// "unsupported_schema_version" category; everything else maps to
+    /// "corrupt_archive".
+    /// </summary>
+    private static (string Category, string Message) MapBundleIntegrity(BundleIntegrity integrity) =>
+        integrity switch
+        {
+            BundleIntegrity.InvalidMigrateOldBundleVersion or
+            BundleIntegrity.InvalidBundleVersion or
+            BundleIntegrity.InvalidWorkbenchFileVersion =>
+                ("unsupported_schema_version", "The project's format version is not supported by this ATLAS.ti version."),
+            _ =>
+                ("corrupt_archive", "The file is not a readable ATLAS.ti project archive (missing or corrupt model).")
+        };
+
+    /// <summary>
+    /// Projects the engine's import warnings and the missing media entries
+    /// into an <see cref="ImportReport"/>. Warnings whose class is on the
+    /// named allowlist of entity drops are reported as skipped entities;
+    /// every other warning, and each missing media entry, is reported as a
+    /// plain warning.
+    /// </summary>
+    private static ImportReport BuildImportReport(QDPXImportWarning[] warnings, IEnumerable<string> missingMedia)
+    {
+        // The match is on the runtime type's simple name, without namespace, so a renamed warning
+        // class silently falls out of the skipped-entity list and becomes a plain warning.
+        HashSet<string> allowlist = new HashSet<string>
+        {
+            "QDPXDocumentNotImportedWarning",
+            "QDPXTextDocumentNotImportedWarning",
+            "QDPXEmptyQuotationsNotImportedWarning",
+            "QDPXEmptyGroupNotImportedWarning",
+            "QDPXGraphVertexDropped",
+            "QDPXMissingLinkMemberWarning",
+        };
+
+        List<string> inWarnings = new();
+        List<string> skippedEntities = new();
+        // A null warnings array is treated as empty, so a report is always produced.
+        foreach (var w in warnings ?? Array.Empty<QDPXImportWarning>())
+        {
+            // Null entries are dropped rather than reported.
+            if (w is null) continue;
+            string text = w.DefaultErrorText.ToString();
+
+            // Allowlisted warnings go only to SkippedEntities; they never also appear in Warnings.
+            if (allowlist.Contains(w.GetType().Name))
+            {
+                skippedEntities.Add(text);
+                continue;
+            }
+
+            inWarnings.Add(text);
+        }
+
+        // Missing media names are appended after the engine warnings, so the engine's order comes
+        // first in Warnings. Null or empty names are dropped.
+        foreach (var m in missingMedia ?? Enumerable.Empty<string>())
+        {
+            if (!string.IsNullOrEmpty(m)) inWarnings.Add(m);
+        }
+
+        // Both lists are always non-null, possibly empty.
+        return new ImportReport { Warnings = inWarnings, SkippedEntities = skippedEntities };
+    }
+
+    /// <summary>
+    /// Returns the registry's current view of an asynchronous import, or
+    /// null when the token is malformed or unknown.
+    /// </summary>
+    public Task<ImportStatusDto?> GetImportStatusAsync(string idOrToken, CancellationToken cancellationToken)
+    {
+        return RunOnUiThread(delegate
+        {
+            // A token that is not a GUID, or that the registry does not know, gives null rather
+            // than a failed status, so callers cannot tell the two cases apart.
+            if (!Guid.TryParse(idOrToken, out Guid token) || !_imports.TryGetValue(token, out ImportState? state))
+                return null;
+
+            // state is non-null here because TryGetValue returned true.
+            switch (state!.Status)
+            {
+                case ImportStatus.Importing:
+                {
+                    // ImportToken echoes the caller's original string, not the reformatted GUID.
+                    return new ImportStatusDto
+                    {
+                        Status = "importing",
+                        ImportToken = idOrToken,
+                        ProjectName = state.ConformingName
+                    };
+                }
+                // ErrorMessage is copied from the stored state as-is; any cleaning must already
+                // have happened when the failure was recorded.
+                case ImportStatus.Failed:
+                {
+                    return new ImportStatusDto
+                    {
+                        Status = "failed",
+                        ImportToken = idOrToken,
+                        ProjectName = state.ConformingName,
+                        ErrorMessage = state.ErrorMessage
+                    };
+                }
+                // Every status other than Importing and Failed is reported as completed.
+                // CompletedDetail is asserted non-null, so a new ImportStatus value added without
+                // its own case would surface here.
+                default:
+                {
+                    return new ImportStatusDto
+                    {
+                        Status = "completed",
+                        ImportToken = idOrToken,
+                        ProjectName = state.ConformingName,
+                        Project = state.CompletedDetail!
+                    };
+                }
+            }
+        }, cancellationToken);
+    }
+
+    public Task<OpenProjectResponse> OpenProjectAsync(string ProjectId, CancellationToken cancellationToken)
+    {
+        // Unlike the other entry points this does not wrap in RunOnUiThread here; OpenProjectCore
+        // owns its own thread handling.
+        return OpenProjectCore(ProjectId, cancellationToken);
+    }
+
+    public Task<CloseProjectResponse> CloseProjectAsync(string ProjectId, bool saveChanges, CancellationToken cancellationToken)
+    {
+        return RunOnUiThread(delegate
+        {
+            return CloseProjectCore(ProjectId, saveChanges);
+        }, cancellationToken);
+    }
+
+    public Task<OpenEntityResponse> OpenEntityAsync(string url, CancellationToken cancellationToken)
+    {
+        return RunOnUiThread(
+            () =>
+            {
+                // The url argument is looked up as a project library GUID.
+                ProjectUiSession? session = FindOpenProjectSessionByLibraryGuid(url);
+                // An unknown project still reports success, with no instance id or entity ids.
+                if (session?.Project == null)
+                    return new OpenEntityResponse("success");
+
+                return new OpenEntityResponse
+                {
+                    Status = "success",
+                    ProjectInstanceId = url,
+                    EntityIds = Enumerable.Empty<string>().ToArray()
+                };
+            },
+            cancellationToken);
+    }
+
+    public Task<PaginatedResult<DocumentDto>> ListDocumentsAsync(string ProjectId, ListParams query, CancellationToken cancellationToken)
+    {
+        return RunOnUiThread(delegate
+        {
+            PaginatedResult<DocumentDto> result = QueryEntities(
+                ProjectId,
+                query,
+                EntityCategory.Doc,
+                models => models.OfType<Document>(),
+                document => ToDocumentDto(document, ProjectId),
+                document => document.EffectiveName,
+                (folder, doc) => ((Folder)folder).ContainsDescendant(doc));
+            return result;
+        }, cancellationToken);
+    }
+
+    public Task<PaginatedResult<FolderDto>> ListFoldersAsync(string projectId, string? entityType, ListParams query, CancellationToken cancellationToken)
+    {
+        return RunOnUiThread(delegate
+        {
+            return BuildFoldersPage(projectId, entityType, query);
+        }, cancellationToken);
+    }
+
+    public Task<FolderDetailDto> GetFolderAsync(string projectId, string folderId, string? entityType, string? folderPath, CancellationToken cancellationToken)
+    {
+        return RunOnUiThread(delegate
+        {
+            return BuildFolderDetail(projectId, folderId, entityType, folderPath);
+        }, cancellationToken);
+    }
+
+    public Task<EntityLookupResult<DocumentDetailDto>> GetDocumentAsync(string ProjectId, EntityLookup lookup, CancellationToken cancellationToken)
+    {
+        return RunOnUiThread(delegate
+        {
+            ProjectUiSession? session = FindOpenProjectSessionByLibraryGuid(ProjectId);
+            if (session?.Project is null)
+                return new EntityLookupResult<DocumentDetailDto>();
+
+            // ProjectId is copied into a local so the projection lambda captures a plain string.
+            string pid = ProjectId;
+            return ResolveEntity<Document, DocumentDetailDto>(
+                session.Project.Documents,
+                lookup,
+                d => d.Id,
+                d => d.Name ?? string.Empty,
+                d => ToDocumentDetailDto(d, pid, session.Project, session, _log));
+        }, cancellationToken);
+    }
+
+    public Task<PaginatedResult<MemoDto>> ListMemosAsync(string ProjectId, ListParams query, CancellationToken cancellationToken)
+    {
+        return RunOnUiThread(delegate
+        {
+            return BuildMemosPage(ProjectId, query);
+        }, cancellationToken);
+    }
+
+    public Task<EntityLookupResult<MemoDetailDto>> GetMemoAsync(string ProjectId, EntityLookup lookup, CancellationToken cancellationToken)
+    {
+        return RunOnUiThread(delegate
+        {
+            ProjectUiSession? session = FindOpenProjectSessionByLibraryGuid(ProjectId);
+            if (session?.Project is null)
+                return new EntityLookupResult<MemoDetailDto>();
+
+            string pid = ProjectId;
+            return ResolveEntity<Memo, MemoDetailDto>(
+                session.Project.Memos,
+                lookup,
+                m => m.Id,
+                m => m.Name ?? string.Empty,
+                m => ToMemoDetailDto(m, pid, session.Project, session, _log));
+        }, cancellationToken);
+    }
+
+    public Task<LinkMemoResponse> LinkMemoAsync(string ProjectId, string memoId, string entityId, string entityType, CancellationToken cancellationToken)
+    {
+        return RunOnUiThread(delegate
+        {
+            ProjectUiSession? session = FindOpenProjectSessionByLibraryGuid(ProjectId);
+            if (session?.Project is null)
+                return CreateFailingLinkMemoResponse("linking memo failed", "The specified project is not known.");
+
+            EntityType? kind = DetermineEntityType(entityType);
+            // The raw entity type string is echoed back in the message so the caller sees what was
+            // rejected.
+            if (!kind.HasValue)
+                return CreateFailingLinkMemoResponse("linking memo failed", "The specified entity type '" + entityType + "' is not recognized.");
+
+            Memo? memo = FindMemoById(session.Project, memoId);
+            if (memo is null)
+                return CreateFailingLinkMemoResponse("linking memo failed", "The specified memo was not found.");
+
+            Entity? entity = FindEntityById(session.Project, entityId, kind.Value);
+            if (entity is null)
+                return CreateFailingLinkMemoResponse("linking memo failed", "The specified entity was not found.");
+
+            // All lookups are done before any write, so a failure up to here leaves the project
+            // untouched.
+            if (!CreateLinkBetweenMemoAndEntity(session, memo, entity))
+                return CreateFailingLinkMemoResponse("linking memo failed", "Failed to create a link between the memo and the entity.");
+
+            string entityTypeName = kind.Value.ToString();
+            // Tags are exposed to callers as codes, so the response reports "Code" instead of the
+            // internal enum name.
+            if (kind.Value == EntityType.Tag)
+                entityTypeName = "Code";
+
+            return new LinkMemoResponse
+            {
+                Status = "success",
+                ProjectInstanceId = ProjectId,
+                MemoId = memo.Id.ToString(),
+                MemoName = memo.Name ?? string.Empty,
+                MemoURL = CreateUrl(memo, session),
+                EntityId = entity.Id.ToString(),
+                EntityName = entity.Name ?? string.Empty,
+                EntityType = entityTypeName,
+                EntityURL = CreateUrl(entity, session)
+            };
+        }, cancellationToken);
+    }
+
+    public Task<DeleteLinkResponse> DeleteLinkAsync(string ProjectId, string memoId, string entityId, string entityType, CancellationToken cancellationToken)
+    {
+        return RunOnUiThread(delegate
+        {
+            ProjectUiSession? session = FindOpenProjectSessionByLibraryGuid(ProjectId);
+            if (session?.Project is null)
+                return CreateFailingDeleteLinkResponse("deleting_link_failed", "The specified project is not known.");
+
+            EntityType? kind = DetermineEntityType(entityType);
+            if (!kind.HasValue)
+                return CreateFailingDeleteLinkResponse("deleting_link_failed", "The specified entity type '" + entityType + "' is not recognized.");
+
+            Memo? memo = FindMemoById(session.Project, memoId);
+            if (memo is null)
+                return CreateFailingDeleteLinkResponse("deleting_link_failed", "The specified memo was not found.");
+
+            Entity? entity = FindEntityById(session.Project, entityId, kind.Value);
+            if (entity is null)
+                return CreateFailingDeleteLinkResponse("deleting_link_failed", "The specified entity was not found.");
+
+            // Every outgoing link from the memo to this entity is removed, so duplicate links go
+            // together. The match is on target id only.
+            Link[] linksToRemove = memo.OutgoingLinks.Where(link => link.TargetId == entity.Id).ToArray();
+
+            bool linkRemoved = false;
+            // When no link exists, no write unit is opened and the call still succeeds with
+            // LinkRemoved false.
+            if (linksToRemove.Length != 0)
+            {
+                ExecuteMcpWrite(session, "delete_link", UiStringExtensions.UiString(UiStrings.Global__Delete_Link〳Ellipsis〵), wu =>
+                {
+                    DeleteLinksAction action = new DeleteLinksAction(session, linksToRemove);
+                    // If the action is not valid, the unit rolls back and linkRemoved stays false,
+                    // which yields the failure below.
+                    if (!action.IsValid(wu))
+                        return WorkUnit.WorkOutcome.Rollback;
+
+                    action.Execute(wu);
+                    // The flag is set only after Execute returns, so it is true only when the
+                    // delete ran inside the committed unit.
+                    linkRemoved = true;
+                    return WorkUnit.WorkOutcome.Commit;
+                });
+            }
+
+            if (linksToRemove.Length != 0 && !linkRemoved)
+                return CreateFailingDeleteLinkResponse("delete_link_failed", "The link could not be removed.");
+
+            // The deletion is logged only when links were actually removed.
+            if (linkRemoved)
+                LogMcpDeletion("delete_link", kind.Value.ToString(), entity.Id.ToString(), entity.Name ?? string.Empty, session);
+
+            return new DeleteLinkResponse
+            {
+                Status = "success",
+                ProjectInstanceId = ProjectId,
+                MemoId = memo.Id.ToString(),
+                MemoName = memo.Name ?? string.Empty,
+                EntityId = entity.Id.ToString(),
+                EntityName = entity.Name ?? string.Empty,
+                EntityType = kind.Value.ToString(),
+                LinkRemoved = linkRemoved
+            };
+        }, cancellationToken);
+    }
+
+    public Task<PaginatedResult<CodeListItemDto>> ListCodesAsync(string ProjectId, ListParams query, CancellationToken cancellationToken)
+    {
+        return RunOnUiThread(delegate
+        {
+            return BuildCodesPage(ProjectId, query);
+        }, cancellationToken);
+    }
+
+    public Task<EntityLookupResult<CodeDetailDto>> GetCodeAsync(string ProjectId, EntityLookup lookup, CancellationToken cancellationToken)
+    {
+        return RunOnUiThread(delegate
+        {
+            ProjectUiSession? session = FindOpenProjectSessionByLibraryGuid(ProjectId);
+            if (session?.Project is null)
+                return new EntityLookupResult<CodeDetailDto>();
+
+            string pid = ProjectId;
+            return ResolveEntity<Tag, CodeDetailDto>(
+                session.Project.Tags.Where(t =>
+                    t.EffectiveType == EffectiveType.Code ||
+                    t.EffectiveType == EffectiveType.Category ||
+                    t.EffectiveType == EffectiveType.CategoryValue),
+                lookup,
+                t => t.Id,
+                t => t.GetFullName(false),
+                t => ToCodeDetailDto(t, pid, session.Project, session, _log));
+        }, cancellationToken);
+    }
+
+    public Task<CreateCodeResponse> CreateCodeAsync(string ProjectId, string codeName, string? folderPath, string? parentId, string? comment, CancellationToken cancellationToken)
+    {
+        return RunOnUiThread(delegate
+        {
+            ProjectUiSession? session = FindOpenProjectSessionByLibraryGuid(ProjectId);
+            if (session?.Project is null)
+                return CreateFailingCreateCodeResponse("code_creation_failed", "The specified project is not known.");
+
+            // An empty parentId counts as absent, so the code is then created as a free code and
+            // folderPath is used.
+            bool useParent = !string.IsNullOrEmpty(parentId);
+            Tag? parentTag = null;
+            if (useParent)
+            {
+                // A parentId that is not a GUID reports the same error as an unknown id.
+                if (!Guid.TryParse(parentId, out Guid parentGuid))
+                    return CreateFailingCreateCodeResponse("parent_not_found", "The specified parent code could not be found.");
+
+                parentTag = session.Project.Tags.FirstOrDefault(t => t.Id == parentGuid);
+                if (parentTag is null)
+                    return CreateFailingCreateCodeResponse("parent_not_found", "The specified parent code could not be found.");
+
+                // Parents of these types cannot hold child codes, so they are rejected before any
+                // write starts.
+                if (parentTag.EffectiveType == EffectiveType.CategoryValue ||
+                    parentTag.EffectiveType == EffectiveType.Variable ||
+                    parentTag.EffectiveType == EffectiveType.VariableValue)
+                    return CreateFailingCreateCodeResponse("invalid_parent", "Cannot create a code under a category value, variable, or variable value.");
+
+                // Adding a child turns a plain code into a category. That is refused while the
+                // code still has groundedness above zero, meaning it codes at least one quotation.
+                if (parentTag.EffectiveType == EffectiveType.Code && parentTag.Grounding > 0)
+                    return CreateFailingCreateCodeResponse("parent_has_quotations", "The parent code cannot be converted to a category because it already codes quotations.");
+            }
+
+            Tag? createdTag = null;
+            ExecuteMcpWrite(session, "create_code", UiStringExtensions.UiString(UiStrings.Global__Creating_Code〳Ellipsis〵), wu =>
+            {
+                // When a parent is given, folderPath is ignored; the child goes under the parent.
+                if (useParent)
+                {
+                    AddCodeAction addAction = new AddCodeAction(session, parentTag)
+                    {
+                        CodeNames = new[] { codeName }
+                    };
+                    if (!addAction.IsValid(wu))
+                        return WorkUnit.WorkOutcome.Rollback;
+
+                    IReadOnlyList<Tag>? added = addAction.Execute(wu);
+                    createdTag = added?.FirstOrDefault();
+                }
+                else
+                {
+                    // The folder is resolved inside the unit of work, so any folder created for
+                    // the path is rolled back together with the code.
+                    Folder? folder = DetermineFolder(folderPath, session, wu, EntityType.Tag);
+                    CreateFreeCodesAction createAction = new CreateFreeCodesAction(session, new[] { codeName }, EffectiveType.Code, null)
+                    {
+                        Folder = folder
+                    };
+                    if (!createAction.IsValid(wu))
+                        return WorkUnit.WorkOutcome.Rollback;
+
+                    IReadOnlyList<Tag>? created = createAction.Execute(wu);
+                    createdTag = created?.FirstOrDefault();
+                }
+
+                // If the action returned no tag, the whole unit rolls back, including any folder
+                // it created.
+                if (createdTag is null)
+                    return WorkUnit.WorkOutcome.Rollback;
+
+                // The comment is written in the same unit, so the code and its comment are
+                // committed together or not at all.
+                if (!string.IsNullOrEmpty(comment))
+                    AddCommentToEntity(createdTag, comment, session, wu);
+
+                return WorkUnit.WorkOutcome.Commit;
+            });
+
+            // createdTag can be set and then rolled back if a later step fails, so this check
+            // relies on the commit path only.
+            if (createdTag is null)
+                return CreateFailingCreateCodeResponse("code_creation_failed", "The code could not be created.");
+
+            return new CreateCodeResponse
+            {
+                Status = "success",
+                ProjectInstanceId = ProjectId,
+                CodeId = createdTag.Id.ToString(),
+                CodeName = createdTag.Name,
+                FolderPath = GetTagFolderPath(createdTag),
+                URL = CreateUrl(createdTag, session)
+            };
+        }, cancellationToken);
+    }
+}

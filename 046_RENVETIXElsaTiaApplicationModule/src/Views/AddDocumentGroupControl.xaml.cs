@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics.CodeAnalysis;
+using System.Windows.Controls;
+using RENVETIX.ElsaTia.ApplicationModules.Common;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Lists;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Views;
+using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;
+using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels.MindMap;
+using RENVETIX.ElsaTia.CoreFramework.DynamicImageSupport;
+using RENVETIX.ElsaTia.Model.BusinessModel;
+using RENVETIX.ElsaTia.Model.BusinessModel.Enums;
+using RENVETIX.ElsaTia.UI;
+using RENVETIX.ElsaTia.UI.Controls;
+using RENVETIX.ElsaTia.UI.ViewModels;
+using CollectionExtensions = RENVETIX.ElsaTia.UI.Controls.CollectionExtensions;
+#pragma warning disable PA130
+
+namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Views
+{
+	/// <summary>
+	/// Interaction logic for AddDocumentGroupControl.xaml
+	/// </summary>
+	public partial class AddDocumentGroupControl : IDoubleClickConsumer, IKeyboardClickConsumer, IProjectUiSessionAwareItem
+	{
+		UI.ProjectUiSession IProjectUiSessionAwareItem.Session => UiSession;
+		UI.ProjectUiSession UiSession { get; }
+
+		/// <summary>
+		/// The per-user project setting for this list's details view. It has its own GUID, so it
+		/// does not share settings with the other picker panels.
+		/// </summary>
+		public static readonly Model.Settings.ProjectSetting<Model.Settings.SimpleValueDictionary> ItemsListDetailsViewSettings = new Model.Settings.UserProjectSetting<Model.Settings.SimpleValueDictionary>(new Model.Settings.SimpleValueDictionarySettingDefinition(Guid.Parse("{68A90212-A3B1-4E10-8B68-C49FED8B847C}")));
+
+		public AddDocumentGroupControl(UI.ProjectUiSession session, AddDocumentGroupControlVM vm)
+		{
+			this.UiSession = session;
+
+			// Set before InitializeComponent so that bindings in the XAML resolve against the view
+			// model as soon as they are created.
+			DataContext = vm;
+
+			InitializeComponent();
+
+			// Consumers are wired only when a view model exists. Without them, double-click and
+			// Enter on the list do nothing.
+			if (this.DataContext is not null)
+			{
+				PART_List.Consumer = this;
+				PART_List.KeyboardConsumer = this;
+			}
+		}
+
+		public void DoubleClickedOnto(IEntityViewModel model)
+		{
+			if (this.DataContext is not null)
+			{
+				var vm = this.DataContext;
+
+				// If the view model does not implement IDoubleClickBehaviour, the double-click is
+				// silently ignored.
+				if (vm is IDoubleClickBehaviour doubleClickConsumer)
+				{
+					PART_List.KeepSelection(() => doubleClickConsumer.DoubleClick(model));
+				}
+			}
+		}
+
+		public void PressReturn(IEntityViewModel model)
+		{
+			if (this.DataContext is not null)
+			{
+				var vm = this.DataContext;
+
+				// If the view model does not implement IKeyboardClickBehaviour, Enter is silently
+				// ignored.
+				if (vm is IKeyboardClickBehaviour keyboardClickConsumer)
+				{
+					PART_List.KeepSelection(() => keyboardClickConsumer.ReturnPressed(model));
+				}
+			}
+		}
+
+		[SuppressMessage("Microsoft.Design", "", Justification = "Fired directly by the wpf framework.")]
+		private void DocumentList_SelectionChanged(object sender, SelectionChangedEventArgs e)
+		{
+			if (this.DataContext is not null)
+			{
+				var vm = this.DataContext as AddDocumentGroupControlVM;
+				if (vm is not null)
+				{
+					var gList = sender as DocumentGroupModelList;
+					if (gList is not null)
+					{
+						// Rebuilt from the whole current selection on every change. This panel has
+						// no preview and no folder handling; items other than groups are skipped.
+						vm.SelectedDocumentGroups.Clear();
+						foreach (var item in gList.SelectedItems)
+						{
+							if (item is DocumentGroupViewModel vmDocumentGroup)
+							{
+								vm.SelectedDocumentGroups.Add(vmDocumentGroup.Group);
+							}
+						}
+					}
+				}
+			}
+		}
+	}
+}

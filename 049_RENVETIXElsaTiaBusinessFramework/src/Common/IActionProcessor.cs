@@ -1,0 +1,12 @@
+using System;
+
+namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
+/// <summary>
+/// Processors are queried with CanHandleRequest first; Process should only receive requests they
+/// accepted.
+/// </summary>
+public interface IActionProcessor
+{
+    ActionReply Process(ActionRequest actionRequest, IProgress<ActionReply>? progress);
+    bool CanHandleRequest(ActionRequest actionRequest);
+}

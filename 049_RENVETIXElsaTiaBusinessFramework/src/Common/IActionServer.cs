@@ -1,0 +1,12 @@
+using System;
+using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
+
+namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
+
+/// <summary>
+/// Single entry point; progress may be null, so callers needing updates must pass one.
+/// </summary>
+public interface IActionServer
+{
+    ActionReply Process(ActionRequest request, IProgress<ActionReply>? progress);
+}

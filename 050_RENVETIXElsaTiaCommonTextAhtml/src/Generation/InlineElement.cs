@@ -1,0 +1,78 @@
+using System.Collections.Generic;
+using AngleSharp.Dom;
+using EditorBrowsableAttribute = System.ComponentModel.EditorBrowsableAttribute;
+using EditorBrowsableState = System.ComponentModel.EditorBrowsableState;
+
+
+
+namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Generation
+{
+
+	/// <summary>
+	/// Numeric id written to the id attribute: 0 for the body, 1 and up for others.
+	/// </summary>
+	public interface IElementWithId
+	{
+		int Id { get; }
+	}
+
+	internal interface IElementWithIdInternal : IElementWithId
+	{
+		new int Id { get; set; }
+	}
+
+	/// <summary>
+	/// Inline elements get an id and can take a style or CSS class.
+	/// </summary>
+	public abstract class InlineElement : Element, IElementWithIdInternal
+	{
+		private int Id;
+
+		internal InlineElement(Element parent) : base(parent)
+		{
+		}
+
+		int IElementWithId.Id
+		{
+			get
+			{
+				return Id;
+			}
+		}
+
+		int IElementWithIdInternal.Id
+		{
+			get
+			{
+				return Id;
+			}
+
+			set
+			{
+				Id = value;
+			}
+		}
+
+		public void SetStyle(params CssStyle[] styles)
+		{
+			InternalSetStyle(styles);
+		}
+
+		public void SetStyle(IEnumerable<CssStyle> styles)
+		{
+			InternalSetStyle(styles);
+		}
+
+		/// <summary>
+		/// A null class writes nothing.
+		/// </summary>
+		public void SetClass(string cssClass)
+		{
+			if (cssClass != null)
+			{
+				Generator.WriteAttributeString(this, AttributeNames.Class, cssClass);
+			}
+		}
+	}
+
+}

@@ -1,0 +1,12 @@
+namespace Cydavio.Api.Schema.Client.PaperSearch
+{
+	public enum State
+	{
+		/// <summary>
+		/// default(State) is Reachable.
+		/// </summary>
+		Reachable,
+		Unreachable,
+		Unconfigured,
+	}
+}

@@ -1,0 +1,7 @@
+namespace RENVETIX.ElsaTia.UI.Controls.EmptyStates;
+
+public enum ProjectEmptyStateResponsiveSize
+{
+    Normal,
+    Narrow
+}

@@ -1,0 +1,10 @@
+namespace RENVETIX.ElsaTia.UI.Controls.Lists
+{
+    public enum DetailsState
+    {
+        NoDetails,
+        Diagram,
+        Preview,
+        Comment
+    }
+}

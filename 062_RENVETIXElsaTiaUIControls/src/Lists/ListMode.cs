@@ -1,0 +1,11 @@
+namespace RENVETIX.ElsaTia.UI.Controls.Lists;
+
+public enum ListMode
+{
+  Details, 
+  Hierarchy,
+  SingleColumn,
+  Cloud,
+  BarChart,
+  Treemap
+}

@@ -1,0 +1,11 @@
+namespace RENVETIX.ElsaTia.UI.Controls.Lists;
+
+internal enum MouseIsOver
+{
+    ListItem,
+    EmptyArea,
+    Header,
+    HeaderSeparator,
+    Scrollbar,
+    GroupItem
+}

@@ -1,0 +1,8 @@
+namespace RENVETIX.ElsaTia.UI.Controls.Lists;
+
+public enum SearchMode
+{
+    None,
+    Simple,
+    Advanced
+}

@@ -1,0 +1,12 @@
+#nullable enable
+
+namespace RENVETIX.ElsaTia.AsposeExtensions;
+
+/// <summary>
+/// None is the default value, meaning no outcome has been set yet.
+/// </summary>
+public enum RENVETIXDocumentToPDFResultType {
+    None,
+    Success,
+    Error
+}

@@ -1,0 +1,21 @@
+using RENVETIX.ElsaTia.Common.Configuration;
+
+namespace RENVETIX.ElsaTia.Common.Caching;
+
+[PublicAPI]
+public sealed class DisableCacheConfigurationParameter() : ConfigurationParameter("DisableCache", "false")
+{
+	protected override string HelpInfo => "Valid values are: true, false";
+
+	/// <summary>
+	/// Only the first letter counts, so "yes" or any other start falls back to the default; an
+	/// empty value makes Substring throw.
+	/// </summary>
+	public override string ValidatedValue(string value) =>
+		value.ToUpper().Substring(0, 1) switch
+		{
+			"T" => "true",
+			"F" => "false",
+			_ => UseDefaultValue(value)
+		};
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace RENVETIX.ElsaTia.Common.ShareCloud
+{
+    public sealed class ShareCloudUploadException : Exception
+    {
+        public ShareCloudUploadException(string message) : base(message) { }
+    }
+}

@@ -1,0 +1,26 @@
+namespace RENVETIX.ElsaTia.UI.Resources
+{
+    public enum Size
+    {
+        /// <summary>
+        /// Custom has no fixed pixel size and maps to 0x0.
+        /// </summary>
+        Custom,
+        S16x16,
+        S24x24,
+        S32x32,
+        S48x48,
+        S64x64,
+        S128x128,
+        S256x256,
+    }
+
+    internal interface IIconDefinition
+    {
+        Size Size { get; }
+
+        string? Name { get; }
+
+        System.Windows.Data.BindingBase? Binding { get; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace RENVETIX.ElsaTia.Common.Pdf.Model;
+
+/// <summary>
+/// Only one direction is defined.
+/// </summary>
+public enum ReadingDirection
+{
+    Latin
+}

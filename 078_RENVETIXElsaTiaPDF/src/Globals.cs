@@ -1,0 +1,12 @@
+internal static class Globals
+{
+    /// <summary>
+    /// XAML namespace URIs act as identifiers for markup and must match the values used in the
+    /// XAML.
+    /// </summary>
+    internal const string WpfXamlNamespace = "http://net.elsatia.com/Schemas/Wpf";
+    internal const string I18nXamlNamespace = "http://net.elsatia.com/Schemas/Wpf/I18n";
+    internal const string VersionMajor = "26";
+    internal const string VersionMinor = "0";
+    internal const string AppExeFilename = "Elsatia.exe";
+}

@@ -1,0 +1,21 @@
+namespace RENVETIX.ElsaTia.Common.TextAnalysis
+{
+    /// <summary>
+    /// HOW TO HANDLE PARAGRAPHS WHICH ARE SHORTER THAN X
+    /// </summary>
+    public enum ParagraphProcessingType
+    {
+        /// <summary>
+        /// keep everything as normal
+        /// </summary>
+        None,
+        /// <summary>
+        /// If too short, merge with next one
+        /// </summary>
+        Merge,
+        /// <summary>
+        /// Drop from further processing
+        /// </summary>
+        Drop
+    }
+}

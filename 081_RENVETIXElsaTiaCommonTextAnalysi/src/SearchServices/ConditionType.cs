@@ -1,0 +1,17 @@
+namespace RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices
+{
+    /// <summary>
+    /// Condition type for search service
+    /// </summary>
+    public enum ConditionType
+    {
+        /// <summary>
+        /// And condition 
+        /// </summary>
+        LogicalAnd,
+        /// <summary>
+        /// OR conditions
+        /// </summary>
+        LogicalOr 
+    }
+}

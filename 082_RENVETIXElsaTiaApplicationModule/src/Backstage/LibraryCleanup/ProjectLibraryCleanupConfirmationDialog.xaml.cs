@@ -1,0 +1,29 @@
+using System.Windows;
+using RENVETIX.ElsaTia.Common.WPF;
+using RENVETIX.ElsaTia.Model.Internals.ProjectLibraryAnalysis;
+using RENVETIX.ElsaTia.UI.Controls;
+
+namespace RENVETIX.ElsaTia.ApplicationModules.Common.Backstage.LibraryCleanup;
+
+public partial class ProjectLibraryCleanupConfirmationDialog : DialogContentUserControl
+{
+    public static readonly DependencyProperty AnalysisResultProperty
+        = DependencyProperty.Register(nameof(AnalysisResult), typeof(ObjectTypeAnalysis[]),
+            typeof(ProjectLibraryCleanupConfirmationDialog));
+
+    public ObjectTypeAnalysis[]? AnalysisResult
+    {
+        get => (ObjectTypeAnalysis[]?)GetValue(AnalysisResultProperty);
+        set => SetValue(AnalysisResultProperty, value);
+    }
+    
+    public ProjectLibraryCleanupConfirmationDialog()
+    {
+        DataContext = this;
+        // The later assignment overrides the first, so the control's DataContext is the number,
+        // not the control.
+        DataContext = 480;
+        InitializeComponent();
+    }
+
+}

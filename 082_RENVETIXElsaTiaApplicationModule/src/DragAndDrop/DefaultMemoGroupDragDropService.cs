@@ -1,0 +1,31 @@
+using RENVETIX.ElsaTia.UI.Services.DragDrop;
+using RENVETIX.ElsaTia.UI;
+using System.Windows;
+using RENVETIX.ElsaTia.Model.CoreModel.Groups;
+using RENVETIX.ElsaTia.ApplicationModules.Common.DragAndDrop;
+using RENVETIX.ElsaTia.Common.Services;
+#nullable enable
+
+namespace RENVETIX.ElsaTia.ApplicationModules.Common.DragAndDrop
+{
+	/// <summary>
+	/// Default handler for drops onto memo groups, delegating to the shared helper.
+	/// </summary>
+	public class DefaultMemoGroupDragDropService : MemoGroupDragDropService
+	{
+		public DefaultMemoGroupDragDropService(ProjectUiSession session) : base(session)
+		{ }
+
+		protected override ServiceMerit InternalQueryMerit(MemoGroupDragDropService.Parameters parameters)
+		{
+			// Fallback merit lets a more specific memo group service take precedence; Uncapable
+			// when no action can be built.
+			return DefaultDropHelper.CanHandle(Session, parameters) ? ServiceMerit.Fallback : ServiceMerit.Uncapable;
+		}
+
+		protected override DragDropEffects? InternalExecute(MemoGroupDragDropService.Parameters parameters)
+		{
+			return DefaultDropHelper.Execute(Session, parameters);
+		}
+	}
+}

@@ -1,0 +1,22 @@
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.I18N;
+using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Model.Filters;
+using RENVETIX.ElsaTia.UI.Filters.Global;
+
+namespace RENVETIX.ElsaTia.ApplicationModules.Common.Filters.Global;
+
+/// <summary>
+/// Filters quotations by the codes they carry; the first string labels "any", the second, whose key
+/// mentions links, is passed as the "all" label.
+/// </summary>
+public class GlobalQuotationMultipleItemsCriterion : GlobalViewModellMultipleItemsCriterion<Quotation>
+{
+    public GlobalQuotationMultipleItemsCriterion(MultipleItemsCriterion<Quotation> criterion) :
+        base(criterion,
+            EntityType.Quotation,
+            UiStrings.Global__Filter_quotations_coded_with_Operator_any_Operator_of_the.UiString(),
+            UiStrings.GlobalQuotationMultipleItemsCriterion__Showing_links_whose_source_or_target_is_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵.UiString())
+    {
+    }
+}

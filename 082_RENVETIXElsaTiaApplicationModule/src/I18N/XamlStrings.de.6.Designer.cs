@@ -1,0 +1,684 @@
+namespace RENVETIX.ElsaTia.ApplicationModules.Common.I18N {
+    internal partial class XamlStrings_de {
+        
+        internal static string QuotationsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup17 {
+            get {
+                return ResourceManager.GetString("QuotationsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup17", resourceCulture);
+            }
+        }
+        
+        internal static string QuotationsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup18 {
+            get {
+                return ResourceManager.GetString("QuotationsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup18", resourceCulture);
+            }
+        }
+        
+        internal static string QuotationsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup19 {
+            get {
+                return ResourceManager.GetString("QuotationsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup19", resourceCulture);
+            }
+        }
+        
+        internal static string QuotationsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup2 {
+            get {
+                return ResourceManager.GetString("QuotationsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup2", resourceCulture);
+            }
+        }
+        
+        internal static string QuotationsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup4 {
+            get {
+                return ResourceManager.GetString("QuotationsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup4", resourceCulture);
+            }
+        }
+        
+        internal static string QuotationsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup5 {
+            get {
+                return ResourceManager.GetString("QuotationsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup5", resourceCulture);
+            }
+        }
+        
+        internal static string QuotationsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup6 {
+            get {
+                return ResourceManager.GetString("QuotationsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup6", resourceCulture);
+            }
+        }
+        
+        internal static string QuotationsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup7 {
+            get {
+                return ResourceManager.GetString("QuotationsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup7", resourceCulture);
+            }
+        }
+        
+        internal static string QuotationsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup8 {
+            get {
+                return ResourceManager.GetString("QuotationsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup8", resourceCulture);
+            }
+        }
+        
+        internal static string QuotationsManager_Manager_Manager_RibbonTabs_RibbonTab2 {
+            get {
+                return ResourceManager.GetString("QuotationsManager_Manager_Manager_RibbonTabs_RibbonTab2", resourceCulture);
+            }
+        }
+        
+        internal static string QuotationsManager_Manager_Manager_RibbonTemplates_ControlTemplate_Button {
+            get {
+                return ResourceManager.GetString("QuotationsManager_Manager_Manager_RibbonTemplates_ControlTemplate_Button", resourceCulture);
+            }
+        }
+        
+        internal static string QuotationsManager_Manager_Manager_RibbonTemplates_ControlTemplate_Button_Button_ToolTip {
+            get {
+                return ResourceManager.GetString("QuotationsManager_Manager_Manager_RibbonTemplates_ControlTemplate_Button_Button_ToolTip" +
+                        "", resourceCulture);
+            }
+        }
+        
+        internal static string QuotationsManager_Manager_Manager_RibbonTemplates_ControlTemplate_Button_Button_ToolTip2 {
+            get {
+                return ResourceManager.GetString("QuotationsManager_Manager_Manager_RibbonTemplates_ControlTemplate_Button_Button_ToolTip" +
+                        "2", resourceCulture);
+            }
+        }
+        
+        internal static string QuotationsManager_Manager_Manager_RibbonTemplates_ControlTemplate_DropDownButton {
+            get {
+                return ResourceManager.GetString("QuotationsManager_Manager_Manager_RibbonTemplates_ControlTemplate_DropDownButton", resourceCulture);
+            }
+        }
+        
+        internal static string QuotationsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem {
+            get {
+                return ResourceManager.GetString("QuotationsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem", resourceCulture);
+            }
+        }
+        
+        internal static string QuotationsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem2 {
+            get {
+                return ResourceManager.GetString("QuotationsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem2", resourceCulture);
+            }
+        }
+        
+        internal static string QuotationsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem3 {
+            get {
+                return ResourceManager.GetString("QuotationsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem3", resourceCulture);
+            }
+        }
+        
+        internal static string QuotationsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem4 {
+            get {
+                return ResourceManager.GetString("QuotationsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem4", resourceCulture);
+            }
+        }
+        
+        internal static string QuotationsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem5 {
+            get {
+                return ResourceManager.GetString("QuotationsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem5", resourceCulture);
+            }
+        }
+        
+        internal static string QuotationsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem6 {
+            get {
+                return ResourceManager.GetString("QuotationsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem6", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsCodeList__GenericListView_DetailsViewColumns__Redundancy {
+            get {
+                return ResourceManager.GetString("RedundantCodingsCodeList__GenericListView_DetailsViewColumns__Redundancy", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl__Grid__Border__QuotationPreviewOne {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl__Grid__Border__QuotationPreviewOne", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl__Grid__Border__QuotationPreviewTwo {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl__Grid__Border__QuotationPreviewTwo", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl__Grid__DockPanel__Grid__InnerMergeQuotationsButton {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl__Grid__DockPanel__Grid__InnerMergeQuotationsButton", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl__Grid__DockPanel__Grid__RemoveLeftCodingButton {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl__Grid__DockPanel__Grid__RemoveLeftCodingButton", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl__Grid__DockPanel__Grid__RemoveRightCodingButton {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl__Grid__DockPanel__Grid__RemoveRightCodingB" +
+                        "utton", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl__Grid__TextBlock {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl__Grid__TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl__Grid__TextBlock2 {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl__Grid__TextBlock2", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonContextualTabGroup__RedundantCodingsTool_ContextualGroup {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonContextualTabGroup__RedundantCodings" +
+                        "Tool_ContextualGroup", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonTabs__RedundantCodingsToolMainTab {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonTabs__RedundantCodingsToolMainTab", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonTabs__RedundantCodingsToolMainTab__Actions {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonTabs__RedundantCodingsToolMainTab__Actions", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonTabs__RedundantCodingsToolMainTab__View {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonTabs__RedundantCodingsToolMainTab__" +
+                        "View", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__MergeQuotationsTemplate__Button {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__MergeQuotationsTemplate__" +
+                        "Button", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__MergeQuotationsTemplate__Button__ToolTip_Text {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__MergeQuotationsTemplate__" +
+                        "Button__ToolTip_Text", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__MergeQuotationsTemplate__Button__ToolTip_Title {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__MergeQuotationsTemplate__" +
+                        "Button__ToolTip_Title", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__RefreshTemplate__Button {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__RefreshTemplate__Button", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__RefreshTemplate__Button__ToolTip_Text {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__RefreshTemplate__Button__" +
+                        "ToolTip_Text", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__RefreshTemplate__Button__ToolTip_Title {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__RefreshTemplate__Button__" +
+                        "ToolTip_Title", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__RemoveLeftCodingTemplate__Button {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__RemoveLeftCodingTemplate__" +
+                        "Button", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__RemoveLeftCodingTemplate__Button__ToolTip_Text {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__RemoveLeftCodingTemplate__" +
+                        "Button__ToolTip_Text", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__RemoveLeftCodingTemplate__Button__ToolTip_Title {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__RemoveLeftCodingTemplate__" +
+                        "Button__ToolTip_Title", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__RemoveRightCodingTemplate__Button {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__RemoveRightCodingTemplate" +
+                        "__Button", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__RemoveRightCodingTemplate__Button__ToolTip_Text {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__RemoveRightCodingTemplate" +
+                        "__Button__ToolTip_Text", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__RemoveRightCodingTemplate__Button__ToolTip_Title {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__RemoveRightCodingTemplate" +
+                        "__Button__ToolTip_Title", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__ShowLeftCodingTemplate__Button {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__ShowLeftCodingTemplate__" +
+                        "Button", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__ShowLeftCodingTemplate__Button__ToolTip_Text {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__ShowLeftCodingTemplate__" +
+                        "Button__ToolTip_Text", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__ShowLeftCodingTemplate__Button__ToolTip_Title {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__ShowLeftCodingTemplate__" +
+                        "Button__ToolTip_Title", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__ShowRightCodingTemplate__Button {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__ShowRightCodingTemplate__" +
+                        "Button", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__ShowRightCodingTemplate__Button__ToolTip_Text {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__ShowRightCodingTemplate__" +
+                        "Button__ToolTip_Text", resourceCulture);
+            }
+        }
+        
+        internal static string RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__ShowRightCodingTemplate__Button__ToolTip_Title {
+            get {
+                return ResourceManager.GetString("RedundantCodingsTool__PrimaryContentUserControl_RibbonTemplates__ShowRightCodingTemplate__" +
+                        "Button__ToolTip_Title", resourceCulture);
+            }
+        }
+        
+        internal static string RelationCategoryList_GenericListView {
+            get {
+                return ResourceManager.GetString("RelationCategoryList_GenericListView", resourceCulture);
+            }
+        }
+        
+        internal static string RelationCategoryList_GenericListView_GenericListView_DetailsViewColumns {
+            get {
+                return ResourceManager.GetString("RelationCategoryList_GenericListView_GenericListView_DetailsViewColumns", resourceCulture);
+            }
+        }
+        
+        internal static string RelationCategoryList_GenericListView_GenericListView_SingleColumnViewColumn {
+            get {
+                return ResourceManager.GetString("RelationCategoryList_GenericListView_GenericListView_SingleColumnViewColumn", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeEditor__UserControl__RelationTypeInfo__Label {
+            get {
+                return ResourceManager.GetString("RelationTypeEditor__UserControl__RelationTypeInfo__Label", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeEditor__UserControl__RelationTypeInfo__Label2 {
+            get {
+                return ResourceManager.GetString("RelationTypeEditor__UserControl__RelationTypeInfo__Label2", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeEditor__UserControl__RelationTypeInfo__Label3 {
+            get {
+                return ResourceManager.GetString("RelationTypeEditor__UserControl__RelationTypeInfo__Label3", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeEditor__UserControl__RelationTypeInfo__Label4 {
+            get {
+                return ResourceManager.GetString("RelationTypeEditor__UserControl__RelationTypeInfo__Label4", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeEditor__UserControl__RelationTypeInfo__Label5 {
+            get {
+                return ResourceManager.GetString("RelationTypeEditor__UserControl__RelationTypeInfo__Label5", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeList_GenericListView {
+            get {
+                return ResourceManager.GetString("RelationTypeList_GenericListView", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeList_GenericListView_GenericListView_DetailsViewColumns {
+            get {
+                return ResourceManager.GetString("RelationTypeList_GenericListView_GenericListView_DetailsViewColumns", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition {
+            get {
+                return ResourceManager.GetString("RelationTypeList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition2 {
+            get {
+                return ResourceManager.GetString("RelationTypeList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition2", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition3 {
+            get {
+                return ResourceManager.GetString("RelationTypeList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition3", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition4 {
+            get {
+                return ResourceManager.GetString("RelationTypeList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition4", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition5 {
+            get {
+                return ResourceManager.GetString("RelationTypeList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition5", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition6 {
+            get {
+                return ResourceManager.GetString("RelationTypeList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition6", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition7 {
+            get {
+                return ResourceManager.GetString("RelationTypeList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition7", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeList_GenericListView_GenericListView_DetailsViewColumns2 {
+            get {
+                return ResourceManager.GetString("RelationTypeList_GenericListView_GenericListView_DetailsViewColumns2", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeList_GenericListView_GenericListView_DetailsViewColumns3 {
+            get {
+                return ResourceManager.GetString("RelationTypeList_GenericListView_GenericListView_DetailsViewColumns3", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeList_GenericListView_GenericListView_DetailsViewColumns4 {
+            get {
+                return ResourceManager.GetString("RelationTypeList_GenericListView_GenericListView_DetailsViewColumns4", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeList_GenericListView_GenericListView_DetailsViewColumns5 {
+            get {
+                return ResourceManager.GetString("RelationTypeList_GenericListView_GenericListView_DetailsViewColumns5", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeList_GenericListView_GenericListView_SingleColumnViewColumn_ColumnDefinition {
+            get {
+                return ResourceManager.GetString("RelationTypeList_GenericListView_GenericListView_SingleColumnViewColumn_ColumnDefinition", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager__Manager__Manager_RibbonTemplates__ControlTemplate__DropDownButton__Gallery__ListBox_ItemTemplate__DataTemplate__StackPanel__Label {
+            get {
+                return ResourceManager.GetString("RelationTypeManager__Manager__Manager_RibbonTemplates__ControlTemplate__DropDownButton__G" +
+                        "allery__ListBox_ItemTemplate__DataTemplate__StackPanel__Label", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager__Manager_ItemsList__RelationTypeList_CustomContextMenuItems__Array__MenuItem {
+            get {
+                return ResourceManager.GetString("RelationTypeManager__Manager_ItemsList__RelationTypeList_CustomContextMenuItems__Array__MenuItem", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager__Manager_ItemsList__RelationTypeList_CustomContextMenuItems__Array__MenuItem2 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager__Manager_ItemsList__RelationTypeList_CustomContextMenuItems__Array__MenuItem" +
+                        "2", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager__Manager_ItemsList__RelationTypeList_CustomContextMenuItems__Array__MenuItem3 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager__Manager_ItemsList__RelationTypeList_CustomContextMenuItems__Array__MenuItem" +
+                        "3", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager__Manager_RibbonContextualTabGroup__RelationTypeManager_ContextualGroup {
+            get {
+                return ResourceManager.GetString("RelationTypeManager__Manager_RibbonContextualTabGroup__RelationTypeManager_ContextualGroup", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager__Manager_RibbonTabs__RelationTypeManager__New2 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager__Manager_RibbonTabs__RelationTypeManager__New2", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager__Manager_RibbonTabs__RelationTypeManager__Report {
+            get {
+                return ResourceManager.GetString("RelationTypeManager__Manager_RibbonTabs__RelationTypeManager__Report", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager__Manager_RibbonTabs__RelationTypeManager3 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager__Manager_RibbonTabs__RelationTypeManager3", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager__Manager_RibbonTabs__RelationTypeManager4 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager__Manager_RibbonTabs__RelationTypeManager4", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager__Manager_RibbonTemplates__CodeCode__ToggleButton {
+            get {
+                return ResourceManager.GetString("RelationTypeManager__Manager_RibbonTemplates__CodeCode__ToggleButton", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager__Manager_RibbonTemplates__HyperLink__ToggleButton {
+            get {
+                return ResourceManager.GetString("RelationTypeManager__Manager_RibbonTemplates__HyperLink__ToggleButton", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager__Manager_RibbonTemplates__SetLineColor__buttonLineColor__MenuItem {
+            get {
+                return ResourceManager.GetString("RelationTypeManager__Manager_RibbonTemplates__SetLineColor__buttonLineColor__MenuItem", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_ItemsList_RelationTypeList_RelationTypeList_CustomContextMenuItems_Array3 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_ItemsList_RelationTypeList_RelationTypeList_CustomCont" +
+                        "extMenuItems_Array3", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_RibbonTabs_RibbonTab {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_RibbonTabs_RibbonTab", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup10 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup10", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup3 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup3", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup4 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup4", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup5 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup5", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup7 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup7", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup8 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup8", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup9 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup9", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_RibbonTabs_RibbonTab2 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_RibbonTabs_RibbonTab2", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_RibbonTemplates_ControlTemplate_DropDownButton {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_RibbonTemplates_ControlTemplate_DropDownButton", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_RibbonTemplates_ControlTemplate_DropDownButton3 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_RibbonTemplates_ControlTemplate_DropDownButton3", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_RibbonTemplates_ControlTemplate_DropDownButton4 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_RibbonTemplates_ControlTemplate_DropDownButton4", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_RibbonTemplates_ControlTemplate_DropDownButton5 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_RibbonTemplates_ControlTemplate_DropDownButton5", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_RibbonTemplates_ControlTemplate_DropDownButton6 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_RibbonTemplates_ControlTemplate_DropDownButton6", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem2 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem2", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem3 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem3", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem4 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem4", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem5 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem5", resourceCulture);
+            }
+        }
+        
+        internal static string RelationTypeManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem6 {
+            get {
+                return ResourceManager.GetString("RelationTypeManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem6", resourceCulture);
+            }
+        }
+        
+        internal static string RenameRelationTypeDialog__EmbeddedDialog__Grid__RenameButton {
+            get {
+                return ResourceManager.GetString("RenameRelationTypeDialog__EmbeddedDialog__Grid__RenameButton", resourceCulture);
+            }
+        }
+        
+        internal static string RenameRelationTypeDialog__EmbeddedDialog__Grid__TextBlock {
+            get {
+                return ResourceManager.GetString("RenameRelationTypeDialog__EmbeddedDialog__Grid__TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string RenameRelationTypeDialog__EmbeddedDialog__Grid__TextBlock2 {
+            get {
+                return ResourceManager.GetString("RenameRelationTypeDialog__EmbeddedDialog__Grid__TextBlock2", resourceCulture);
+            }
+        }
+    }
+}

@@ -1,0 +1,666 @@
+namespace RENVETIX.ElsaTia.ApplicationModules.Common.I18N {
+    internal partial class XamlStrings_es {
+        
+        internal static string NetworkViewModelList__CheckableListView {
+            get {
+                return ResourceManager.GetString("NetworkViewModelList__CheckableListView", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewModelList__CheckableListView_DetailsViewColumns__Name {
+            get {
+                return ResourceManager.GetString("NetworkViewModelList__CheckableListView_DetailsViewColumns__Name", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewModelList__CheckableListView_SingleColumnViewColumn__ColumnDefinition {
+            get {
+                return ResourceManager.GetString("NetworkViewModelList__CheckableListView_SingleColumnViewColumn__ColumnDefinition", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewNodeList_GenericListView {
+            get {
+                return ResourceManager.GetString("NetworkViewNodeList_GenericListView", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewNodeList_GenericListView_GenericListView_DetailsViewColumns {
+            get {
+                return ResourceManager.GetString("NetworkViewNodeList_GenericListView_GenericListView_DetailsViewColumns", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewNodeList_GenericListView_GenericListView_DetailsViewColumns2 {
+            get {
+                return ResourceManager.GetString("NetworkViewNodeList_GenericListView_GenericListView_DetailsViewColumns2", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewNodeList_GenericListView_GenericListView_DetailsViewColumns3 {
+            get {
+                return ResourceManager.GetString("NetworkViewNodeList_GenericListView_GenericListView_DetailsViewColumns3", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewNodeList_GenericListView_GenericListView_SingleColumnViewColumn_ColumnDefinition {
+            get {
+                return ResourceManager.GetString("NetworkViewNodeList_GenericListView_GenericListView_SingleColumnViewColumn_ColumnDefinition", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsBrowser__Browser_ItemsList__NetworkViewList_CustomContextMenuItems__Array__MenuItem3 {
+            get {
+                return ResourceManager.GetString("NetworkViewsBrowser__Browser_ItemsList__NetworkViewList_CustomContextMenuItems__Array__MenuItem3", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsBrowser__Browser_ItemsList__NetworkViewList_CustomContextMenuItems__Array__MenuItem5 {
+            get {
+                return ResourceManager.GetString("NetworkViewsBrowser__Browser_ItemsList__NetworkViewList_CustomContextMenuItems__Array__MenuItem5", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsBrowser__Browser_ItemsList__NetworkViewList_CustomContextMenuItems__Array__MenuItem6 {
+            get {
+                return ResourceManager.GetString("NetworkViewsBrowser__Browser_ItemsList__NetworkViewList_CustomContextMenuItems__Array__MenuItem6", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsBrowser__Browser_ItemsList__NetworkViewList_CustomContextMenuItems__Array__MenuItem7 {
+            get {
+                return ResourceManager.GetString("NetworkViewsBrowser__Browser_ItemsList__NetworkViewList_CustomContextMenuItems__Array__MenuItem7", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsBrowser__Browser_ItemsList__NetworkViewList_CustomContextMenuItems__Array__MenuItem8 {
+            get {
+                return ResourceManager.GetString("NetworkViewsBrowser__Browser_ItemsList__NetworkViewList_CustomContextMenuItems__Array__MenuItem8", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsBrowser__Browser_ItemsList__NetworkViewList_CustomContextMenuItems__Array__MenuItem9 {
+            get {
+                return ResourceManager.GetString("NetworkViewsBrowser__Browser_ItemsList__NetworkViewList_CustomContextMenuItems__Array__MenuItem9", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_GroupsList__NetworkViewGroupList_CustomContextMenuItems__Array__MenuItem {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_GroupsList__NetworkViewGroupList_CustomContextMenuItems__Array__MenuItem", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_GroupsList__NetworkViewGroupList_CustomContextMenuItems__Array__MenuItem2 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_GroupsList__NetworkViewGroupList_CustomContextMenuItems__Array__MenuItem2", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_GroupsList__NetworkViewGroupList_CustomContextMenuItems__Array__MenuItem3 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_GroupsList__NetworkViewGroupList_CustomContextMenuItems__Array__MenuItem3", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_GroupsList__NetworkViewGroupList_CustomContextMenuItems__Array__MenuItem4 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_GroupsList__NetworkViewGroupList_CustomContextMenuItems__Array__MenuItem4", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_GroupsList__NetworkViewGroupList_CustomContextMenuItems__Array__MenuItem5 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_GroupsList__NetworkViewGroupList_CustomContextMenuItems__Array__MenuItem5", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_ItemsList__NetworkViewList_CustomContextMenuItems__Array__MenuItem {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_ItemsList__NetworkViewList_CustomContextMenuItems__Array__MenuItem", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_ItemsList__NetworkViewList_CustomContextMenuItems__Array__MenuItem2 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_ItemsList__NetworkViewList_CustomContextMenuItems__Array__MenuItem2", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_ItemsList__NetworkViewList_CustomContextMenuItems__Array__MenuItem3 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_ItemsList__NetworkViewList_CustomContextMenuItems__Array__MenuItem3", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_ItemsList__NetworkViewList_CustomContextMenuItems__Array__MenuItem4 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_ItemsList__NetworkViewList_CustomContextMenuItems__Array__MenuItem4", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_RibbonContextualTabGroup__NetworkViewsManager_ContextualGroup {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_RibbonContextualTabGroup__NetworkViewsManager_ContextualGroup", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_RibbonTabs__NetworkViews__Analyze {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_RibbonTabs__NetworkViews__Analyze", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_RibbonTabs__NetworkViews__Explore {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_RibbonTabs__NetworkViews__Explore", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_RibbonTabs__Search {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_RibbonTabs__Search", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_RibbonTabs__Search2 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_RibbonTabs__Search2", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_RibbonTabs__View__Layout__ShowGroupList {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_RibbonTabs__View__Layout__ShowGroupList", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_RibbonTemplates__ClearGlobalNetworkFilter__Button2 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_RibbonTemplates__ClearGlobalNetworkFilter__Button2", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_RibbonTemplates__CreateNetworkView__Button {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_RibbonTemplates__CreateNetworkView__Button", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_RibbonTemplates__DuplicateNetworkViews__Button {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_RibbonTemplates__DuplicateNetworkViews__Button", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_RibbonTemplates__NetworkViewManager_ExcelExport {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_RibbonTemplates__NetworkViewManager_ExcelExport", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_RibbonTemplates__OpenGroupManager__Button {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_RibbonTemplates__OpenGroupManager__Button", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_RibbonTemplates__OpenNetworkView__Button {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_RibbonTemplates__OpenNetworkView__Button", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__Manager_RibbonTemplates__SetGlobalNetworkFilter__Button2 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__Manager_RibbonTemplates__SetGlobalNetworkFilter__Button2", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__RibbonTemplates__DuplicateNetwork__Button_Text {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__RibbonTemplates__DuplicateNetwork__Button_Text", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager__RibbonTemplates__DuplicateNetwork__Button_Title {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager__RibbonTemplates__DuplicateNetwork__Button_Title", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_GroupsList_NetworkViewGroupList_NetworkViewGroupList_CustomContextMenuItems_Array {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_GroupsList_NetworkViewGroupList_NetworkViewGroupLi" +
+                        "st_CustomContextMenuItems_Array", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_GroupsList_NetworkViewGroupList_NetworkViewGroupList_CustomContextMenuItems_Array_MenuItem {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_GroupsList_NetworkViewGroupList_NetworkViewGroupLi" +
+                        "st_CustomContextMenuItems_Array_MenuItem", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_GroupsList_NetworkViewGroupList_NetworkViewGroupList_CustomContextMenuItems_Array_MenuItem2 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_GroupsList_NetworkViewGroupList_NetworkViewGroupLi" +
+                        "st_CustomContextMenuItems_Array_MenuItem2", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_GroupsList_NetworkViewGroupList_NetworkViewGroupList_CustomContextMenuItems_Array3 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_GroupsList_NetworkViewGroupList_NetworkViewGroupLi" +
+                        "st_CustomContextMenuItems_Array3", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_GroupsList_NetworkViewGroupList_NetworkViewGroupList_CustomContextMenuItems_Array6 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_GroupsList_NetworkViewGroupList_NetworkViewGroupLi" +
+                        "st_CustomContextMenuItems_Array6", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_ItemsList_NetworkViewList_NetworkViewList_CustomContextMenuItems_Array3 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_ItemsList_NetworkViewList_NetworkViewList_CustomCo" +
+                        "ntextMenuItems_Array3", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_ItemsList_NetworkViewList_NetworkViewList_CustomContextMenuItems_Array4 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_ItemsList_NetworkViewList_NetworkViewList_CustomCo" +
+                        "ntextMenuItems_Array4", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup11 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup11", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup12 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup12", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup13 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup13", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup3 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup3", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup4 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup4", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup6 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup6", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup7 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup7", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup8 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup8", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab2 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_RibbonTabs_RibbonTab2", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem2 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem2", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem3 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem3", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem4 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem4", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem5 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem5", resourceCulture);
+            }
+        }
+        
+        internal static string NetworkViewsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem6 {
+            get {
+                return ResourceManager.GetString("NetworkViewsManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem6", resourceCulture);
+            }
+        }
+        
+        internal static string NewProjectControl_UserControl_Grid_ScrollViewer_StackPanel_StackPanel {
+            get {
+                return ResourceManager.GetString("NewProjectControl_UserControl_Grid_ScrollViewer_StackPanel_StackPanel", resourceCulture);
+            }
+        }
+        
+        internal static string NewProjectControl_UserControl_Grid_TextBlock {
+            get {
+                return ResourceManager.GetString("NewProjectControl_UserControl_Grid_TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string NewProjectDialog__EmbeddedDialog__Grid__DockPanel__CreateButton {
+            get {
+                return ResourceManager.GetString("NewProjectDialog__EmbeddedDialog__Grid__DockPanel__CreateButton", resourceCulture);
+            }
+        }
+        
+        internal static string NewProjectDialog__EmbeddedDialog__Grid__DockPanel__Grid__StackPanel__TextBlock {
+            get {
+                return ResourceManager.GetString("NewProjectDialog__EmbeddedDialog__Grid__DockPanel__Grid__StackPanel__TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string NewProjectDialog_EmbeddedDialog_Grid_Grid_DockPanel_TextBlock {
+            get {
+                return ResourceManager.GetString("NewProjectDialog_EmbeddedDialog_Grid_Grid_DockPanel_TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string NewProjectDialog_EmbeddedDialog_Grid_Grid_DockPanel_TextBlock2 {
+            get {
+                return ResourceManager.GetString("NewProjectDialog_EmbeddedDialog_Grid_Grid_DockPanel_TextBlock2", resourceCulture);
+            }
+        }
+        
+        internal static string ObjectExplorerManager__PrimaryContentUserControl_RibbonContextualTabGroup__ObjectExplorer_ObjectExplorer {
+            get {
+                return ResourceManager.GetString("ObjectExplorerManager__PrimaryContentUserControl_RibbonContextualTabGroup__ObjectExplorer" +
+                        "_ObjectExplorer", resourceCulture);
+            }
+        }
+        
+        internal static string ObjectExplorerManager__PrimaryContentUserControl_RibbonTemplates__AutoCoding__MenuItem {
+            get {
+                return ResourceManager.GetString("ObjectExplorerManager__PrimaryContentUserControl_RibbonTemplates__AutoCoding__MenuItem", resourceCulture);
+            }
+        }
+        
+        internal static string ObjectExplorerManager__PrimaryContentUserControl_RibbonTemplates__CollapseNode__Button {
+            get {
+                return ResourceManager.GetString("ObjectExplorerManager__PrimaryContentUserControl_RibbonTemplates__CollapseNode__Button", resourceCulture);
+            }
+        }
+        
+        internal static string ObjectExplorerManager__PrimaryContentUserControl_RibbonTemplates__WordCloud__WordCounter {
+            get {
+                return ResourceManager.GetString("ObjectExplorerManager__PrimaryContentUserControl_RibbonTemplates__WordCloud__WordCounter", resourceCulture);
+            }
+        }
+        
+        internal static string ObjectExplorerManager_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTabs_RibbonTab_RibbonGroup {
+            get {
+                return ResourceManager.GetString("ObjectExplorerManager_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTabs_Rib" +
+                        "bonTab_RibbonGroup", resourceCulture);
+            }
+        }
+        
+        internal static string ObjectExplorerManager_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTabs_RibbonTab_RibbonGroup2 {
+            get {
+                return ResourceManager.GetString("ObjectExplorerManager_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTabs_Rib" +
+                        "bonTab_RibbonGroup2", resourceCulture);
+            }
+        }
+        
+        internal static string ObjectExplorerManager_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTabs_RibbonTab_RibbonGroup3 {
+            get {
+                return ResourceManager.GetString("ObjectExplorerManager_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTabs_Rib" +
+                        "bonTab_RibbonGroup3", resourceCulture);
+            }
+        }
+        
+        internal static string ObjectExplorerManager_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTemplates_ControlTemplate_SplitButton {
+            get {
+                return ResourceManager.GetString("ObjectExplorerManager_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTemplate" +
+                        "s_ControlTemplate_SplitButton", resourceCulture);
+            }
+        }
+        
+        internal static string ObjectExplorerManager_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTemplates_ControlTemplate3 {
+            get {
+                return ResourceManager.GetString("ObjectExplorerManager_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTemplates_Cont" +
+                        "rolTemplate3", resourceCulture);
+            }
+        }
+        
+        internal static string ObjectExplorerManager_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTemplates_ControlTemplate4 {
+            get {
+                return ResourceManager.GetString("ObjectExplorerManager_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTemplates_Cont" +
+                        "rolTemplate4", resourceCulture);
+            }
+        }
+        
+        internal static string OpenAllProjectsControl__TheOpenAllProjectControl__Grid__ShowAll {
+            get {
+                return ResourceManager.GetString("OpenAllProjectsControl__TheOpenAllProjectControl__Grid__ShowAll", resourceCulture);
+            }
+        }
+        
+        internal static string OpenAllProjectsControl__TheOpenAllProjectControl__Grid__TextBlock {
+            get {
+                return ResourceManager.GetString("OpenAllProjectsControl__TheOpenAllProjectControl__Grid__TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string OpenAllProjectsControl__TheOpenAllProjectControl__UserControl_Resources__ProjectListItemTemplate__StackPanel__Grid__NoChromeButton__Image {
+            get {
+                return ResourceManager.GetString("OpenAllProjectsControl__TheOpenAllProjectControl__UserControl_Resources__ProjectListItemT" +
+                        "emplate__StackPanel__Grid__NoChromeButton__Image", resourceCulture);
+            }
+        }
+        
+        internal static string OpenAllProjectsControl__TheOpenAllProjectControl__UserControl_Resources__ProjectListItemTemplate__StackPanel__Grid__NoChromeButton__Image2 {
+            get {
+                return ResourceManager.GetString("OpenAllProjectsControl__TheOpenAllProjectControl__UserControl_Resources__ProjectListItemT" +
+                        "emplate__StackPanel__Grid__NoChromeButton__Image2", resourceCulture);
+            }
+        }
+        
+        internal static string OpenAllProjectsControl__TheOpenAllProjectControl__UserControl_Resources__ProjectListItemTemplate__StackPanel__Grid__TextBlock {
+            get {
+                return ResourceManager.GetString("OpenAllProjectsControl__TheOpenAllProjectControl__UserControl_Resources__ProjectListItemT" +
+                        "emplate__StackPanel__Grid__TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string OpenAllProjectsControl_UserControl_Grid_Grid_CheckBox2 {
+            get {
+                return ResourceManager.GetString("OpenAllProjectsControl_UserControl_Grid_Grid_CheckBox2", resourceCulture);
+            }
+        }
+        
+        internal static string OpenProjectControl__TheOpenExistingProjectControl__Grid__TextBlock {
+            get {
+                return ResourceManager.GetString("OpenProjectControl__TheOpenExistingProjectControl__Grid__TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string OpenProjectControl_UserControl_Grid_TabControl_TabItem_TabItem_Header_StackPanel {
+            get {
+                return ResourceManager.GetString("OpenProjectControl_UserControl_Grid_TabControl_TabItem_TabItem_Header_StackPanel", resourceCulture);
+            }
+        }
+        
+        internal static string OpenProjectControl_UserControl_Grid_TabControl_TabItem_TabItem_Header_StackPanel2 {
+            get {
+                return ResourceManager.GetString("OpenProjectControl_UserControl_Grid_TabControl_TabItem_TabItem_Header_StackPanel2", resourceCulture);
+            }
+        }
+        
+        internal static string OpenRecentProjectControl_UserControl_Grid_Grid_ScrollViewer_StackPanel {
+            get {
+                return ResourceManager.GetString("OpenRecentProjectControl_UserControl_Grid_Grid_ScrollViewer_StackPanel", resourceCulture);
+            }
+        }
+        
+        internal static string OpenRecentProjectControl_UserControl_Grid_Grid_ScrollViewer_StackPanel2 {
+            get {
+                return ResourceManager.GetString("OpenRecentProjectControl_UserControl_Grid_Grid_ScrollViewer_StackPanel2", resourceCulture);
+            }
+        }
+        
+        internal static string OpenRecentProjectControl_UserControl_Grid_Grid_ScrollViewer_StackPanel3 {
+            get {
+                return ResourceManager.GetString("OpenRecentProjectControl_UserControl_Grid_Grid_ScrollViewer_StackPanel3", resourceCulture);
+            }
+        }
+        
+        internal static string OpenRecentProjectControl_UserControl_Grid_Grid_ScrollViewer_StackPanel4 {
+            get {
+                return ResourceManager.GetString("OpenRecentProjectControl_UserControl_Grid_Grid_ScrollViewer_StackPanel4", resourceCulture);
+            }
+        }
+        
+        internal static string OpenRecentProjectControl_UserControl_Grid_Grid_ScrollViewer_StackPanel5 {
+            get {
+                return ResourceManager.GetString("OpenRecentProjectControl_UserControl_Grid_Grid_ScrollViewer_StackPanel5", resourceCulture);
+            }
+        }
+        
+        internal static string OpenRecentProjectControl_UserControl_UserControl_Resources_DataTemplate_StackPanel_Grid_Grid_Grid {
+            get {
+                return ResourceManager.GetString("OpenRecentProjectControl_UserControl_UserControl_Resources_DataTemplate_StackPanel_Grid_Gr" +
+                        "id_Grid", resourceCulture);
+            }
+        }
+        
+        internal static string OpenRecentProjectControl_UserControl_UserControl_Resources_DataTemplate_StackPanel_Grid_Grid_Grid2 {
+            get {
+                return ResourceManager.GetString("OpenRecentProjectControl_UserControl_UserControl_Resources_DataTemplate_StackPanel_Grid_Gr" +
+                        "id_Grid2", resourceCulture);
+            }
+        }
+        
+        internal static string OpenRecentProjectControl_UserControl_UserControl_Resources_DataTemplate_StackPanel_Grid_Grid_NoChromeButton {
+            get {
+                return ResourceManager.GetString("OpenRecentProjectControl_UserControl_UserControl_Resources_DataTemplate_StackPanel_Grid_Gr" +
+                        "id_NoChromeButton", resourceCulture);
+            }
+        }
+        
+        internal static string OwnerList_GenericListView {
+            get {
+                return ResourceManager.GetString("OwnerList_GenericListView", resourceCulture);
+            }
+        }
+        
+        internal static string OwnerList_GenericListView_GenericListView_DetailsViewColumns {
+            get {
+                return ResourceManager.GetString("OwnerList_GenericListView_GenericListView_DetailsViewColumns", resourceCulture);
+            }
+        }
+        
+        internal static string OwnerList_GenericListView_GenericListView_SingleColumnViewColumn {
+            get {
+                return ResourceManager.GetString("OwnerList_GenericListView_GenericListView_SingleColumnViewColumn", resourceCulture);
+            }
+        }
+        
+        internal static string PatternSelectionControl__UserControl__Grid__StackPanel__Grid__RadioButton {
+            get {
+                return ResourceManager.GetString("PatternSelectionControl__UserControl__Grid__StackPanel__Grid__RadioButton", resourceCulture);
+            }
+        }
+        
+        internal static string PatternSelectionControl__UserControl__Grid__StackPanel__Grid__RadioButton2 {
+            get {
+                return ResourceManager.GetString("PatternSelectionControl__UserControl__Grid__StackPanel__Grid__RadioButton2", resourceCulture);
+            }
+        }
+        
+        internal static string PatternSelectionControl__UserControl__Grid__StackPanel__Grid__RadioButton3 {
+            get {
+                return ResourceManager.GetString("PatternSelectionControl__UserControl__Grid__StackPanel__Grid__RadioButton3", resourceCulture);
+            }
+        }
+        
+        internal static string PatternSelectionControl__UserControl__Grid__StackPanel__Grid__TextBlock {
+            get {
+                return ResourceManager.GetString("PatternSelectionControl__UserControl__Grid__StackPanel__Grid__TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string PatternSelectionControl__UserControl__Grid__StackPanel__Grid__TextBlock2 {
+            get {
+                return ResourceManager.GetString("PatternSelectionControl__UserControl__Grid__StackPanel__Grid__TextBlock2", resourceCulture);
+            }
+        }
+        
+        internal static string PatternSelectionControl__UserControl__Grid__StackPanel__TextBlock {
+            get {
+                return ResourceManager.GetString("PatternSelectionControl__UserControl__Grid__StackPanel__TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string ProjectArchivedDialog_EmbeddedDialog_Grid_Border_Grid_Button2 {
+            get {
+                return ResourceManager.GetString("ProjectArchivedDialog_EmbeddedDialog_Grid_Border_Grid_Button2", resourceCulture);
+            }
+        }
+        
+        internal static string ProjectArchivedDialog_EmbeddedDialog_Grid_Border_Grid_CheckBox {
+            get {
+                return ResourceManager.GetString("ProjectArchivedDialog_EmbeddedDialog_Grid_Border_Grid_CheckBox", resourceCulture);
+            }
+        }
+        
+        internal static string ProjectInfo__BooleanToStringConverter__Hidden__NO {
+            get {
+                return ResourceManager.GetString("ProjectInfo__BooleanToStringConverter__Hidden__NO", resourceCulture);
+            }
+        }
+    }
+}

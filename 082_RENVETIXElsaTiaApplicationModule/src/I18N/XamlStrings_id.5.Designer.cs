@@ -1,0 +1,693 @@
+namespace RENVETIX.ElsaTia.ApplicationModules.Common.I18N {
+    internal partial class XamlStrings_id {
+        
+        internal static string ImportMobileBundleDialog__EmbeddedDialog__Grid__DockPanel__ButtonImport {
+            get {
+                return ResourceManager.GetString("ImportMobileBundleDialog__EmbeddedDialog__Grid__DockPanel__ButtonImport", resourceCulture);
+            }
+        }
+        
+        internal static string ImportMobileBundleDialog_EmbeddedDialog_Grid_Grid_DockPanel_Grid_TextBlock2 {
+            get {
+                return ResourceManager.GetString("ImportMobileBundleDialog_EmbeddedDialog_Grid_Grid_DockPanel_Grid_TextBlock2", resourceCulture);
+            }
+        }
+        
+        internal static string ImportMobileBundleDialog_EmbeddedDialog_Grid_Grid_DockPanel_TextBlock3 {
+            get {
+                return ResourceManager.GetString("ImportMobileBundleDialog_EmbeddedDialog_Grid_Grid_DockPanel_TextBlock3", resourceCulture);
+            }
+        }
+        
+        internal static string ImportMobileBundleDialog_EmbeddedDialog_Grid_Grid_DockPanel_TextBlock4 {
+            get {
+                return ResourceManager.GetString("ImportMobileBundleDialog_EmbeddedDialog_Grid_Grid_DockPanel_TextBlock4", resourceCulture);
+            }
+        }
+        
+        internal static string ImportQDAProjectDialog__TheDialog__EmbeddedDialog_Resources__ResourceDictionary__Text__DataTemplate__Grid__TextBlock {
+            get {
+                return ResourceManager.GetString("ImportQDAProjectDialog__TheDialog__EmbeddedDialog_Resources__ResourceDictionary__Text_" +
+                        "_DataTemplate__Grid__TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string ImportQDAProjectDialog__TheDialog__EmbeddedDialog_Resources__ResourceDictionary__Text__DataTemplate__Grid__TextBlock2 {
+            get {
+                return ResourceManager.GetString("ImportQDAProjectDialog__TheDialog__EmbeddedDialog_Resources__ResourceDictionary__Text_" +
+                        "_DataTemplate__Grid__TextBlock2", resourceCulture);
+            }
+        }
+        
+        internal static string ImportQDAProjectDialog__TheDialog__EmbeddedDialog_Resources__ResourceDictionary__Text__DataTemplate__Grid__TextBlock3 {
+            get {
+                return ResourceManager.GetString("ImportQDAProjectDialog__TheDialog__EmbeddedDialog_Resources__ResourceDictionary__Text_" +
+                        "_DataTemplate__Grid__TextBlock3", resourceCulture);
+            }
+        }
+        
+        internal static string ImportQDAProjectDialog__TheDialog__EmbeddedDialog_Resources__ResourceDictionary__Text__DataTemplate__Grid__TextBlock4 {
+            get {
+                return ResourceManager.GetString("ImportQDAProjectDialog__TheDialog__EmbeddedDialog_Resources__ResourceDictionary__Text_" +
+                        "_DataTemplate__Grid__TextBlock4", resourceCulture);
+            }
+        }
+        
+        internal static string ImportQDAProjectDialog__TheDialog__Grid__DockPanel__Import_Button__Content {
+            get {
+                return ResourceManager.GetString("ImportQDAProjectDialog__TheDialog__Grid__DockPanel__Import_Button__Content", resourceCulture);
+            }
+        }
+        
+        internal static string ImportQDAProjectDialog__TheDialog__Grid__DockPanel__ProjectBlockedInfo__TextBlock {
+            get {
+                return ResourceManager.GetString("ImportQDAProjectDialog__TheDialog__Grid__DockPanel__ProjectBlockedInfo__TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string ImportQDAProjectDialog__TheDialog__Grid__DockPanel__ProjectBlockedInfo__TextBlock2 {
+            get {
+                return ResourceManager.GetString("ImportQDAProjectDialog__TheDialog__Grid__DockPanel__ProjectBlockedInfo__TextBlock2", resourceCulture);
+            }
+        }
+        
+        internal static string ImportQDAProjectDialog__TheDialog__Grid__DockPanel__ProjectMaintainanceGroup__Grid__ArchiveProjectOption__Content {
+            get {
+                return ResourceManager.GetString("ImportQDAProjectDialog__TheDialog__Grid__DockPanel__ProjectMaintainanceGroup__Grid__Ar" +
+                        "chiveProjectOption__Content", resourceCulture);
+            }
+        }
+        
+        internal static string ImportQDAProjectDialog__TheDialog__Grid__DockPanel__ProjectMaintainanceGroup__Grid__DeleteProjectOption__Content {
+            get {
+                return ResourceManager.GetString("ImportQDAProjectDialog__TheDialog__Grid__DockPanel__ProjectMaintainanceGroup__Grid__De" +
+                        "leteProjectOption__Content", resourceCulture);
+            }
+        }
+        
+        internal static string ImportQDAProjectDialog__TheDialog__Grid__DockPanel__ProjectMaintainanceGroup__Grid__Image__ToolTip {
+            get {
+                return ResourceManager.GetString("ImportQDAProjectDialog__TheDialog__Grid__DockPanel__ProjectMaintainanceGroup__Grid__Im" +
+                        "age__ToolTip", resourceCulture);
+            }
+        }
+        
+        internal static string ImportQDAProjectDialog__TheDialog__Grid__DockPanel__ProjectMaintainanceGroup__Grid__Image__ToolTip2 {
+            get {
+                return ResourceManager.GetString("ImportQDAProjectDialog__TheDialog__Grid__DockPanel__ProjectMaintainanceGroup__Grid__Im" +
+                        "age__ToolTip2", resourceCulture);
+            }
+        }
+        
+        internal static string ImportQDAProjectDialog__TheDialog__Grid__DockPanel__ProjectMaintainanceGroup__TextBlock {
+            get {
+                return ResourceManager.GetString("ImportQDAProjectDialog__TheDialog__Grid__DockPanel__ProjectMaintainanceGroup__TextBlock" +
+                        "", resourceCulture);
+            }
+        }
+        
+        internal static string ImportQDAProjectDialog__TheDialog__Grid__DockPanel__ProjectNameRenameGroup__ProjectNameGroup__TextBlock {
+            get {
+                return ResourceManager.GetString("ImportQDAProjectDialog__TheDialog__Grid__DockPanel__ProjectNameRenameGroup__ProjectNameG" +
+                        "roup__TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string ImportQDAProjectDialog__TheDialog__Grid__DockPanel__ProjectNameRenameGroup__ProjectRenameGroup__Image__ToolTip {
+            get {
+                return ResourceManager.GetString("ImportQDAProjectDialog__TheDialog__Grid__DockPanel__ProjectNameRenameGroup__ProjectRena" +
+                        "meGroup__Image__ToolTip", resourceCulture);
+            }
+        }
+        
+        internal static string ImportQDAProjectDialog__TheDialog__Grid__DockPanel__ProjectNameRenameGroup__ProjectRenameGroup__TextBlock {
+            get {
+                return ResourceManager.GetString("ImportQDAProjectDialog__TheDialog__Grid__DockPanel__ProjectNameRenameGroup__ProjectRena" +
+                        "meGroup__TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string ImportQDAProjectDialog__TheDialog__Grid__DockPanel__TextBlock {
+            get {
+                return ResourceManager.GetString("ImportQDAProjectDialog__TheDialog__Grid__DockPanel__TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string ImportQDAProjectDialog__TheDialog__Grid__DockPanel__TextBlock2 {
+            get {
+                return ResourceManager.GetString("ImportQDAProjectDialog__TheDialog__Grid__DockPanel__TextBlock2", resourceCulture);
+            }
+        }
+        
+        internal static string ImportTransferBundleDialog__TheImportDialog__Grid__DockPanel__ButtonImport {
+            get {
+                return ResourceManager.GetString("ImportTransferBundleDialog__TheImportDialog__Grid__DockPanel__ButtonImport", resourceCulture);
+            }
+        }
+        
+        internal static string ImportTransferBundleDialog__TheImportDialog__Grid__DockPanel__ProjectBlockedInfo__TextBlock {
+            get {
+                return ResourceManager.GetString("ImportTransferBundleDialog__TheImportDialog__Grid__DockPanel__ProjectBlockedInfo__TextB" +
+                        "lock", resourceCulture);
+            }
+        }
+        
+        internal static string ImportTransferBundleDialog__TheImportDialog__Grid__DockPanel__ProjectBlockedInfo__TextBlock2 {
+            get {
+                return ResourceManager.GetString("ImportTransferBundleDialog__TheImportDialog__Grid__DockPanel__ProjectBlockedInfo__TextB" +
+                        "lock2", resourceCulture);
+            }
+        }
+        
+        internal static string ImportTransferBundleDialog__TheImportDialog__Grid__DockPanel__ProjectMaintainanceGroup__ArchiveProjectOption {
+            get {
+                return ResourceManager.GetString("ImportTransferBundleDialog__TheImportDialog__Grid__DockPanel__ProjectMaintainanceGroup_" +
+                        "_ArchiveProjectOption", resourceCulture);
+            }
+        }
+        
+        internal static string ImportTransferBundleDialog__TheImportDialog__Grid__DockPanel__ProjectMaintainanceGroup__DeleteProjectOption {
+            get {
+                return ResourceManager.GetString("ImportTransferBundleDialog__TheImportDialog__Grid__DockPanel__ProjectMaintainanceGroup_" +
+                        "_DeleteProjectOption", resourceCulture);
+            }
+        }
+        
+        internal static string ImportTransferBundleDialog__TheImportDialog__Grid__DockPanel__ProjectMaintainanceGroup__Grid__Image {
+            get {
+                return ResourceManager.GetString("ImportTransferBundleDialog__TheImportDialog__Grid__DockPanel__ProjectMaintainanceGroup_" +
+                        "_Grid__Image", resourceCulture);
+            }
+        }
+        
+        internal static string ImportTransferBundleDialog__TheImportDialog__Grid__DockPanel__ProjectMaintainanceGroup__Grid__Image2 {
+            get {
+                return ResourceManager.GetString("ImportTransferBundleDialog__TheImportDialog__Grid__DockPanel__ProjectMaintainanceGroup_" +
+                        "_Grid__Image2", resourceCulture);
+            }
+        }
+        
+        internal static string ImportTransferBundleDialog__TheImportDialog__Grid__DockPanel__ProjectMaintainanceGroup__TextBlock {
+            get {
+                return ResourceManager.GetString("ImportTransferBundleDialog__TheImportDialog__Grid__DockPanel__ProjectMaintainanceGroup_" +
+                        "_TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string ImportTransferBundleDialog_EmbeddedDialog_Grid_Grid_DockPanel_TextBlock {
+            get {
+                return ResourceManager.GetString("ImportTransferBundleDialog_EmbeddedDialog_Grid_Grid_DockPanel_TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string ImportTransferBundleDialog_EmbeddedDialog_Grid_Grid_DockPanel_TextBlock2 {
+            get {
+                return ResourceManager.GetString("ImportTransferBundleDialog_EmbeddedDialog_Grid_Grid_DockPanel_TextBlock2", resourceCulture);
+            }
+        }
+        
+        internal static string LibraryLocationControl_UserControl_Grid_Button {
+            get {
+                return ResourceManager.GetString("LibraryLocationControl_UserControl_Grid_Button", resourceCulture);
+            }
+        }
+        
+        internal static string LibraryLocationControl_UserControl_Grid_TextBlock {
+            get {
+                return ResourceManager.GetString("LibraryLocationControl_UserControl_Grid_TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string LibraryLocationControl_UserControl_Grid_TextBlock2 {
+            get {
+                return ResourceManager.GetString("LibraryLocationControl_UserControl_Grid_TextBlock2", resourceCulture);
+            }
+        }
+        
+        internal static string LibraryLocationWizard__EmbeddedDialog__Grid__Border__Grid__Button__Grid__TextBlock {
+            get {
+                return ResourceManager.GetString("LibraryLocationWizard__EmbeddedDialog__Grid__Border__Grid__Button__Grid__TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string LibraryLocationWizard__EmbeddedDialog__Grid__Border__Grid__Button__Grid__TextBlock2 {
+            get {
+                return ResourceManager.GetString("LibraryLocationWizard__EmbeddedDialog__Grid__Border__Grid__Button__Grid__TextBlock2", resourceCulture);
+            }
+        }
+        
+        internal static string LibraryLocationWizard__EmbeddedDialog__Grid__Border__Grid__Button__TextBlock {
+            get {
+                return ResourceManager.GetString("LibraryLocationWizard__EmbeddedDialog__Grid__Border__Grid__Button__TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string LibraryLocationWizard__EmbeddedDialog__Grid__Border__Grid__Button__TextBlock2 {
+            get {
+                return ResourceManager.GetString("LibraryLocationWizard__EmbeddedDialog__Grid__Border__Grid__Button__TextBlock2", resourceCulture);
+            }
+        }
+        
+        internal static string LibraryLocationWizard__EmbeddedDialog__Grid__TextBlock {
+            get {
+                return ResourceManager.GetString("LibraryLocationWizard__EmbeddedDialog__Grid__TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string LicenseKeyDialog__EmbeddedDialog__Grid__OkButton {
+            get {
+                return ResourceManager.GetString("LicenseKeyDialog__EmbeddedDialog__Grid__OkButton", resourceCulture);
+            }
+        }
+        
+        internal static string LicenseKeyDialog__EmbeddedDialog__Grid__TextBlock {
+            get {
+                return ResourceManager.GetString("LicenseKeyDialog__EmbeddedDialog__Grid__TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string LicenseKeyDialog_EmbeddedDialog_Grid_Grid_Grid_TextBlock_Hyperlink {
+            get {
+                return ResourceManager.GetString("LicenseKeyDialog_EmbeddedDialog_Grid_Grid_Grid_TextBlock_Hyperlink", resourceCulture);
+            }
+        }
+        
+        internal static string LicenseKeyDialog_EmbeddedDialog_Grid_Grid_TextBlock {
+            get {
+                return ResourceManager.GetString("LicenseKeyDialog_EmbeddedDialog_Grid_Grid_TextBlock", resourceCulture);
+            }
+        }
+        
+        internal static string LicenseKeyDialog_EmbeddedDialog_Grid_Grid_TextBlock2 {
+            get {
+                return ResourceManager.GetString("LicenseKeyDialog_EmbeddedDialog_Grid_Grid_TextBlock2", resourceCulture);
+            }
+        }
+        
+        internal static string LinkList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition10 {
+            get {
+                return ResourceManager.GetString("LinkList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition10", resourceCulture);
+            }
+        }
+        
+        internal static string LinkList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition11 {
+            get {
+                return ResourceManager.GetString("LinkList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition11", resourceCulture);
+            }
+        }
+        
+        internal static string LinkList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition12 {
+            get {
+                return ResourceManager.GetString("LinkList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition12", resourceCulture);
+            }
+        }
+        
+        internal static string LinkList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition13 {
+            get {
+                return ResourceManager.GetString("LinkList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition13", resourceCulture);
+            }
+        }
+        
+        internal static string LinkList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition14 {
+            get {
+                return ResourceManager.GetString("LinkList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition14", resourceCulture);
+            }
+        }
+        
+        internal static string LinkList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition15 {
+            get {
+                return ResourceManager.GetString("LinkList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition15", resourceCulture);
+            }
+        }
+        
+        internal static string LinkList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition16 {
+            get {
+                return ResourceManager.GetString("LinkList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition16", resourceCulture);
+            }
+        }
+        
+        internal static string LinkList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition9 {
+            get {
+                return ResourceManager.GetString("LinkList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition9", resourceCulture);
+            }
+        }
+        
+        internal static string LinkList_GenericListView_GenericListView_DetailsViewColumns2 {
+            get {
+                return ResourceManager.GetString("LinkList_GenericListView_GenericListView_DetailsViewColumns2", resourceCulture);
+            }
+        }
+        
+        internal static string LinkList_GenericListView_GenericListView_SingleColumnViewColumn_ColumnDefinition2 {
+            get {
+                return ResourceManager.GetString("LinkList_GenericListView_GenericListView_SingleColumnViewColumn_ColumnDefinition2", resourceCulture);
+            }
+        }
+        
+        internal static string LinkList_GenericListView2 {
+            get {
+                return ResourceManager.GetString("LinkList_GenericListView2", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager__Manager_ItemsList__LinkList_CustomContextMenuItems__Array__MenuItem {
+            get {
+                return ResourceManager.GetString("LinkManager__Manager_ItemsList__LinkList_CustomContextMenuItems__Array__MenuItem", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager__Manager_ItemsList__LinkList_CustomContextMenuItems__Array__MenuItem2 {
+            get {
+                return ResourceManager.GetString("LinkManager__Manager_ItemsList__LinkList_CustomContextMenuItems__Array__MenuItem2", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager__Manager_RibbonContextualTabGroup__LinksManager_ContextualGroup {
+            get {
+                return ResourceManager.GetString("LinkManager__Manager_RibbonContextualTabGroup__LinksManager_ContextualGroup", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager__Manager_RibbonTabs__Links__Explore {
+            get {
+                return ResourceManager.GetString("LinkManager__Manager_RibbonTabs__Links__Explore", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager__Manager_RibbonTabs__Links__Report {
+            get {
+                return ResourceManager.GetString("LinkManager__Manager_RibbonTabs__Links__Report", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager__Manager_RibbonTabs__View__Layout__ShowGroupList__RibbonItem_ToolTip__ScreenTip {
+            get {
+                return ResourceManager.GetString("LinkManager__Manager_RibbonTabs__View__Layout__ShowGroupList__RibbonItem_ToolTip__Scree" +
+                        "nTip", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager__Manager_RibbonTabs__View__Layout__ShowGroupList__RibbonItem_ToolTip__ScreenTip2 {
+            get {
+                return ResourceManager.GetString("LinkManager__Manager_RibbonTabs__View__Layout__ShowGroupList__RibbonItem_ToolTip__Scree" +
+                        "nTip2", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager__Manager_RibbonTemplates__CodeCode__ToggleButton {
+            get {
+                return ResourceManager.GetString("LinkManager__Manager_RibbonTemplates__CodeCode__ToggleButton", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager__Manager_RibbonTemplates__FlipLink__Button {
+            get {
+                return ResourceManager.GetString("LinkManager__Manager_RibbonTemplates__FlipLink__Button", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager__Manager_RibbonTemplates__HyperLink__ToggleButton {
+            get {
+                return ResourceManager.GetString("LinkManager__Manager_RibbonTemplates__HyperLink__ToggleButton", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager__Manager_RibbonTemplates__OpenNetworkView__Button {
+            get {
+                return ResourceManager.GetString("LinkManager__Manager_RibbonTemplates__OpenNetworkView__Button", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager_Manager_Manager_ItemsList_LinkList_LinkList_CustomContextMenuItems_Array {
+            get {
+                return ResourceManager.GetString("LinkManager_Manager_Manager_ItemsList_LinkList_LinkList_CustomContextMenuItems_Array", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager_Manager_Manager_ItemsList_LinkList_LinkList_CustomContextMenuItems_Array_MenuItem {
+            get {
+                return ResourceManager.GetString("LinkManager_Manager_Manager_ItemsList_LinkList_LinkList_CustomContextMenuItems_Array_Men" +
+                        "uItem", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager_Manager_Manager_ItemsList_LinkList_LinkList_CustomContextMenuItems_Array2 {
+            get {
+                return ResourceManager.GetString("LinkManager_Manager_Manager_ItemsList_LinkList_LinkList_CustomContextMenuItems_Array2", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager_Manager_Manager_ItemsList_LinkList_LinkList_CustomContextMenuItems_Array3 {
+            get {
+                return ResourceManager.GetString("LinkManager_Manager_Manager_ItemsList_LinkList_LinkList_CustomContextMenuItems_Array3", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager_Manager_Manager_RibbonTabs_RibbonTab {
+            get {
+                return ResourceManager.GetString("LinkManager_Manager_Manager_RibbonTabs_RibbonTab", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup {
+            get {
+                return ResourceManager.GetString("LinkManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup10 {
+            get {
+                return ResourceManager.GetString("LinkManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup10", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup11 {
+            get {
+                return ResourceManager.GetString("LinkManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup11", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup2 {
+            get {
+                return ResourceManager.GetString("LinkManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup2", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup3 {
+            get {
+                return ResourceManager.GetString("LinkManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup3", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup5 {
+            get {
+                return ResourceManager.GetString("LinkManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup5", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup7 {
+            get {
+                return ResourceManager.GetString("LinkManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup7", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup8 {
+            get {
+                return ResourceManager.GetString("LinkManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup8", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup9 {
+            get {
+                return ResourceManager.GetString("LinkManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup9", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager_Manager_Manager_RibbonTabs_RibbonTab2 {
+            get {
+                return ResourceManager.GetString("LinkManager_Manager_Manager_RibbonTabs_RibbonTab2", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem {
+            get {
+                return ResourceManager.GetString("LinkManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem2 {
+            get {
+                return ResourceManager.GetString("LinkManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem2", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem3 {
+            get {
+                return ResourceManager.GetString("LinkManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem3", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem4 {
+            get {
+                return ResourceManager.GetString("LinkManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem4", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem5 {
+            get {
+                return ResourceManager.GetString("LinkManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem5", resourceCulture);
+            }
+        }
+        
+        internal static string LinkManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem6 {
+            get {
+                return ResourceManager.GetString("LinkManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem6", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTableGroupList_GenericListView {
+            get {
+                return ResourceManager.GetString("LocationTableGroupList_GenericListView", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTableGroupList_GenericListView_GenericListView_DetailsViewColumns {
+            get {
+                return ResourceManager.GetString("LocationTableGroupList_GenericListView_GenericListView_DetailsViewColumns", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTableGroupList_GenericListView_GenericListView_SingleColumnViewColumn {
+            get {
+                return ResourceManager.GetString("LocationTableGroupList_GenericListView_GenericListView_SingleColumnViewColumn", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTableManager__Manager_ItemsList__LocationTablesList_CustomContextMenuItems__Array__MenuItem {
+            get {
+                return ResourceManager.GetString("LocationTableManager__Manager_ItemsList__LocationTablesList_CustomContextMenuItems__Arra" +
+                        "y__MenuItem", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTableManager__Manager_ItemsList__LocationTablesList_CustomContextMenuItems__Array__MenuItem2 {
+            get {
+                return ResourceManager.GetString("LocationTableManager__Manager_ItemsList__LocationTablesList_CustomContextMenuItems__Arra" +
+                        "y__MenuItem2", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTableManager__Manager_RibbonContextualTabGroup__ADocsManager_ContextualGroup {
+            get {
+                return ResourceManager.GetString("LocationTableManager__Manager_RibbonContextualTabGroup__ADocsManager_ContextualGroup", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTableManager__Manager_RibbonTemplates__CreateADoc__Button {
+            get {
+                return ResourceManager.GetString("LocationTableManager__Manager_RibbonTemplates__CreateADoc__Button", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTableManager_Manager_Manager_ItemsList_LocationTablesList_LocationTablesList_CustomContextMenuItems_Array2 {
+            get {
+                return ResourceManager.GetString("LocationTableManager_Manager_Manager_ItemsList_LocationTablesList_LocationTablesList_Cus" +
+                        "tomContextMenuItems_Array2", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTableManager_Manager_Manager_RibbonTabs_RibbonTab {
+            get {
+                return ResourceManager.GetString("LocationTableManager_Manager_Manager_RibbonTabs_RibbonTab", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTableManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup2 {
+            get {
+                return ResourceManager.GetString("LocationTableManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup2", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTableManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup3 {
+            get {
+                return ResourceManager.GetString("LocationTableManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup3", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTableManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup4 {
+            get {
+                return ResourceManager.GetString("LocationTableManager_Manager_Manager_RibbonTabs_RibbonTab_RibbonGroup4", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTableManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem {
+            get {
+                return ResourceManager.GetString("LocationTableManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTableManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem2 {
+            get {
+                return ResourceManager.GetString("LocationTableManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem2", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTableManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem3 {
+            get {
+                return ResourceManager.GetString("LocationTableManager_Manager_Manager_StatusBar_StatusBar_StatusBarItem3", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTablePreview__UserControl__Grid__RowViewModels__ListView_View__GridView__MultiMediaHeader {
+            get {
+                return ResourceManager.GetString("LocationTablePreview__UserControl__Grid__RowViewModels__ListView_View__GridView__MultiMed" +
+                        "iaHeader", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTablePreview__UserControl__Grid__RowViewModels__ListView_View__GridView__TextHeader {
+            get {
+                return ResourceManager.GetString("LocationTablePreview__UserControl__Grid__RowViewModels__ListView_View__GridView__TextHead" +
+                        "er", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTablePreview_UserControl_Grid_ListView_ListView_View_GridView {
+            get {
+                return ResourceManager.GetString("LocationTablePreview_UserControl_Grid_ListView_ListView_View_GridView", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTablesList_GenericListView {
+            get {
+                return ResourceManager.GetString("LocationTablesList_GenericListView", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTablesList_GenericListView_GenericListView_DetailsViewColumns {
+            get {
+                return ResourceManager.GetString("LocationTablesList_GenericListView_GenericListView_DetailsViewColumns", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTablesList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition {
+            get {
+                return ResourceManager.GetString("LocationTablesList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTablesList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition_DataTemplate_Grid {
+            get {
+                return ResourceManager.GetString("LocationTablesList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition_D" +
+                        "ataTemplate_Grid", resourceCulture);
+            }
+        }
+        
+        internal static string LocationTablesList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition_DataTemplate_Grid2 {
+            get {
+                return ResourceManager.GetString("LocationTablesList_GenericListView_GenericListView_DetailsViewColumns_ColumnDefinition_D" +
+                        "ataTemplate_Grid2", resourceCulture);
+            }
+        }
+    }
+}

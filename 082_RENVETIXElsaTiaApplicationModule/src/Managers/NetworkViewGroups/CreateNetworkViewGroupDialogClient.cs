@@ -1,0 +1,60 @@
+using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Groups;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.I18N;
+using RENVETIX.ElsaTia.Model.BusinessModel;
+using RENVETIX.ElsaTia.Model.BusinessModel.Groups.NetworkViews;
+using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.Model.CoreModel.Groups;
+
+namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.NetworkViewGroups;
+
+/// <summary>
+/// Shared base for creating network groups; any action type used must create a NetworkViewGroup and
+/// support unique-name checks.
+/// </summary>
+internal abstract class CreateNetworkViewGroupDialogClient<TAction>
+    : CreateGroupDialogClient<TAction, NetworkViewGroup> where TAction
+    : ProjectBusinessAction<NetworkViewGroup, NoExecuteParameters>, IUniqueNameAction
+{
+    public CreateNetworkViewGroupDialogClient(ProjectSession session, TAction createAction) : base(session, createAction)
+    {
+        ExecuteTitle = UiStrings.CreateNetworkViewGroupDialogClient__Creating_Network_Group.UiString();
+        ExecuteSuccessMessage = UiStrings.CreateNetworkViewGroupDialogClient__Network_Group_Created.UiString();
+    }
+
+    /// <summary>
+    /// The must-have-name and name-cannot-be-used texts are the same for normal and smart groups,
+    /// so they live in this base.
+    /// </summary>
+    protected override UiString GroupMustHaveNameErrorMessage =>
+        UiStrings.Global__Network_group_must_have_a_name_Period.UiString();
+
+    protected override UiString GroupNameIsInvalidErrorMessage =>
+        UiStrings.Global__Network_group_name_cannot_be_used_Period.UiString();
+}
+
+internal class CreateNormalNetworkViewGroupDialogClient
+    : CreateNetworkViewGroupDialogClient<CreateNormalNetworkViewGroupAction>
+{
+    /// <summary>
+    /// Suggests a default name for a normal group; SetSuggestedName may adjust it for uniqueness
+    /// through the action.
+    /// </summary>
+    protected override void SetDefaultName()
+    {
+        SetSuggestedName(UiStrings.CreateNormalNetworkViewGroupDialogClient__New_network_group.UiString());
+    }
+}
+
+internal class CreateSmartNetworkViewGroupDialogClient
+    : CreateNetworkViewGroupDialogClient<CreateSmartNetworkViewGroupAction>
+{
+    /// <summary>
+    /// Smart groups get their own default name so the two group kinds are distinguishable in the
+    /// list.
+    /// </summary>
+    protected override void SetDefaultName()
+    {
+        SetSuggestedName(UiStrings.CreateSmartNetworkViewGroupDialogClient__New_smart_network_group.UiString());
+    }
+}

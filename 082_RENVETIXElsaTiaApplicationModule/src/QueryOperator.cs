@@ -1,0 +1,12 @@
+namespace RENVETIX.ElsaTia.ApplicationModules.Common
+{
+    /// <summary>
+    /// None is the default.
+    /// </summary>
+    public enum QueryOperator
+    {
+        None,
+        Any,
+        All
+    }
+}

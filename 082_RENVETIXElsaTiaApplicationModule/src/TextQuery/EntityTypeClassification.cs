@@ -1,0 +1,27 @@
+namespace RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery
+{
+    /// <summary>
+    /// Classifies search hits by entity kind, including folders and groups for each type.
+    /// </summary>
+    public enum EntityTypeClassification
+    {
+        Document,
+        Memo,
+        Tag,
+        Quotation,
+        NetworkView,
+        DocumentFolder,
+        MemoFolder,
+        TagFolder,
+        NetworkViewFolder,
+        DocumentGroup,
+        MemoGroup,
+        TagGroup,
+        NetworkViewGroup,
+        CodeLink,
+        HyperLink,
+        Project,
+        User,
+        Folder
+    }
+}

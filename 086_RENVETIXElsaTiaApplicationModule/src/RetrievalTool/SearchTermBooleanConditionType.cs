@@ -1,0 +1,10 @@
+namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool;
+
+/// <summary>
+/// How several search terms are joined together.
+/// </summary>
+public enum SearchTermBooleanConditionType
+{
+	And = 0,
+	Or = 1,
+}

@@ -1,0 +1,26 @@
+namespace RENVETIX.ElsaTia.Common.Licensing;
+
+
+
+
+public enum BackendStage
+{
+    /// <summary>
+    /// Stage numbers are explicit, so stored values stay stable when members are added.
+    /// </summary>
+    FromLeaseDevForTesting=5, // Used to get the backend stage from the lease.dat file, added for ATL-19057
+    FromLease = 4, // Used to switch test settings
+    Development = 3, // Not in use, deprecated
+    Testing = 2, // Apis with data in Midgard
+    Staging = 1, // Apis with data in Lotus, "stag" for authentication
+    Production = 0 // Apis with data in Annie
+}
+
+
+
+
+public enum CydavioServerRegion
+{
+    UnitedStates,
+    Europe
+}

@@ -1,0 +1,27 @@
+namespace RENVETIX.ElsaTia.Common.Licensing;
+
+
+
+
+/// <summary>
+/// States are listed from least to most capable.
+/// </summary>
+public enum LicenseManagerState
+{
+    /// <summary>
+    ///     This is the state we are in when we are not authenticated. There must be a valid token for authentication, that is at least valid for 24 hours.
+    /// </summary>
+    Offline,
+    /// <summary>
+    ///     We have a valid token but the lease is empty
+    /// </summary>
+    Unauthorized,
+    /// <summary>
+    ///     We have a lease but the wallet is empty = we're going into read-only mode
+    /// </summary>
+    Authorized,
+    /// <summary>
+    ///     This is the state we are in when everything is okay
+    /// </summary>
+    Leased
+}

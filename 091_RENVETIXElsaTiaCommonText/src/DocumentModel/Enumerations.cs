@@ -1,0 +1,225 @@
+#pragma warning disable 1591
+using System;
+namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
+{
+    /// <summary>
+    /// The semantic intent of a paragraph (influences style).
+    /// </summary>
+    public enum SemanticIntent : ushort
+    {
+        /// <summary>
+        /// Unknown intent.
+        /// </summary>
+        Unknown = 0,
+
+        /// <summary>
+        /// Regular body text.
+        /// </summary>
+        BodyText = 1,
+
+        /// <summary>
+        /// Main document title.
+        /// </summary>
+        Title = 0x0010,
+
+        /// <summary>
+        /// Main document subtitle.
+        /// </summary>
+        Subtitle = 0x0011,
+
+        /// <summary>
+        /// Head 1.
+        /// </summary>
+        Heading1 = 0x0020,
+
+        /// <summary>
+        /// Head 2.
+        /// </summary>
+        Heading2 = 0x0021,
+
+        /// <summary>
+        /// Head 3.
+        /// </summary>
+        Heading3 = 0x0022,
+
+        /// <summary>
+        /// Head 4.
+        /// </summary>
+        Heading4 = 0x0023,
+
+        /// <summary>
+        /// Head 5.
+        /// </summary>
+        Heading5 = 0x0024,
+
+        /// <summary>
+        /// Head 6.
+        /// </summary>
+        Heading6 = 0x0025,
+
+        /// <summary>
+        /// Bitmask to match any title intent.
+        /// </summary>
+        TitlesMask = 0x001F,
+
+        /// <summary>
+        /// Bitmask to match any heading.
+        /// </summary>
+        HeadingsMask = 0x002F,
+
+        /// <summary>
+        /// Bitmask to match any title or heading.
+        /// </summary>
+        TitlesAndHeadingsMask = TitlesMask | HeadingsMask,
+
+        /// <summary>
+        /// Emphasized text.
+        /// </summary>
+        Emphasis = 0x0040,
+
+        /// <summary>
+        /// Quote
+        /// </summary>
+        Quote = 0x0041,
+
+        /// <summary>
+        /// The text inside a captioned image.
+        /// </summary>
+        Caption = 0x0042,
+
+        /// <summary>
+        /// Text in a manual combined into a table of contents.
+        /// </summary>
+        TableOfContents = 0x0043,
+    }
+
+    /// <summary>
+    /// Horizontal alignment of a paragraph's lines.
+    /// </summary>
+    public enum ParagraphAlignment
+    {
+        Left,
+        Center,
+        Right,
+        Justify
+    }
+
+    /// <summary>
+    /// Base reading direction.
+    /// </summary>
+    public enum Direction
+    {
+        LeftToRight,
+        RightToLeft,
+    }
+
+    /// <summary>
+    /// A font family category used when no concrete font is named.
+    /// </summary>
+    public enum GenericFont
+    {
+        UserInterface,
+        Serif,
+        SansSerif,
+        Monospace,
+        BiDirectional,
+    }
+
+    /// <summary>
+    /// The values combine as flags; BoldItalic is both bits.
+    /// </summary>
+    [FlagsAttribute]
+    public enum FontStyle
+    {
+        Normal = 0,
+        Italic = 1,
+        Bold = 2,
+        BoldItalic = Italic | Bold,
+    }
+
+    /// <summary>
+    /// Vertical placement of characters relative to the baseline.
+    /// </summary>
+    public enum Script
+    {
+        Normal,
+        Superscript,
+        Subscript,
+    }
+
+    public enum Underline
+    {
+        /// <summary>
+        /// No Underline.
+        /// </summary>
+        None,
+
+        /// <summary>
+        /// Simple Underline.
+        /// </summary>
+        Single
+    }
+
+    public enum StrikeTrough
+    {
+        /// <summary>
+        /// No StrikeTrough.
+        /// </summary>
+        None,
+        /// <summary>
+        /// Regular StrikeTrough.
+        /// </summary>
+        Single,
+    }
+
+    /// <summary>
+    /// Horizontal alignment of content, for example within a table cell.
+    /// </summary>
+    public enum HorizontalAlignment
+    {
+        Left,
+        Center,
+        Right,
+    }
+
+    /// <summary>
+    /// Vertical alignment of content, for example within a table cell.
+    /// </summary>
+    public enum VerticalAlignment
+    {
+        Top,
+        Center,
+        Bottom,
+    }
+
+    /// <summary>
+    /// Border line style: None draws no border.
+    /// </summary>
+    public enum BorderStyle
+    {
+        None,
+        Solid,
+    }
+
+    /// <summary>
+    /// Encodings in which image data can be stored.
+    /// </summary>
+    public enum ImageType
+    {
+        Jpeg,
+        Png,
+    }
+
+    /// <summary>
+    /// Marker style for ordered list items.
+    /// </summary>
+    public enum OrderedListStyle
+    {
+        Number,
+        NumberWithLeadingZero,
+        LowerAlpha,
+        UpperAlpha,
+        LowerRoman,
+        UpperRoman,
+    }
+}

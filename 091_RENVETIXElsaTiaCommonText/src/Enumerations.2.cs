@@ -1,0 +1,74 @@
+namespace RENVETIX.ElsaTia.Common.Text
+{
+    /// <summary>
+    /// Kind of entity that defines a scope.
+    /// </summary>
+    public enum ScopeEntityClassification
+    {
+        /// <summary>
+        /// None
+        /// </summary>
+        None,
+        /// <summary>
+        /// Document
+        /// </summary>
+        Document,
+        /// <summary>
+        /// DocumentGroup
+        /// </summary>
+        DocumentGroup,
+        /// <summary>
+        /// Tag
+        /// </summary>
+        Tag,
+        /// <summary>
+        /// TagGroup
+        /// </summary>
+        TagGroup,
+        /// <summary>
+        /// Memo
+        /// </summary>
+        Memo,
+        /// <summary>
+        /// MemoGroup
+        /// </summary>
+        MemoGroup,
+        /// <summary>
+        /// Network
+        /// </summary>
+        Network,
+        /// <summary>
+        /// NetworkGroup
+        /// </summary>
+        NetworkGroup,
+        /// <summary>
+        /// Quotation
+        /// </summary>
+        Quotation
+    }
+
+    /// <summary>
+    /// Unit by which text is enumerated.
+    /// </summary>
+    public enum TextEnumerationType
+    {
+        Word,
+        Sentence,
+        Paragraph,
+        Chapter,
+        Page,
+        Document
+    }
+}
+namespace RENVETIX.ElsaTia.Common.Text.Analytics
+{
+    /// <summary>
+    /// Picks the side of a code unit a position attaches to: Before puts it at the unit's start and
+    /// After at its end.
+    /// </summary>
+    public enum Located
+    {
+        Before,
+        After,
+    }
+}

@@ -1,0 +1,65 @@
+#pragma warning disable 1591
+using System;
+namespace RENVETIX.ElsaTia.Common.Text
+{
+    /// <summary>
+    /// Defines the semantic extent of a user-selected range.
+    /// </summary>
+    public enum ContentExtent
+    {
+        /// <summary>
+        /// Invalid extent.
+        /// </summary>
+        None,
+
+        /// <summary>
+        /// Single word.
+        /// </summary>
+        Word,
+
+        /// <summary>
+        /// Sentence.
+        /// </summary>
+        Sentence,
+
+        /// <summary>
+        /// Paragraph line.
+        /// </summary>
+        Line,
+
+        /// <summary>
+        /// Paragraph.
+        /// </summary>
+        Paragraph,
+
+        /// <summary>
+        /// A collection of multiple paragraphs containing a title and no other title.
+        /// </summary>
+        Chapter,
+    }
+
+    /// <summary>
+    /// The values are negative so they cannot be confused with a valid non-negative offset.
+    /// </summary>
+    public enum RelativePosition
+    {
+        /// <summary>
+        /// The position is at the start of the search range.
+        /// </summary>
+        AtStart = -1,
+
+        /// <summary>
+        /// The position is at the end of the search range.
+        /// </summary>
+        AtEnd = -2,
+    }
+
+    /// <summary>
+    /// Uses the same negative values as RelativePosition.
+    /// </summary>
+    public enum ElementLocation
+    {
+        AtStart = -1,
+        AtEnd = -2,
+    }
+}

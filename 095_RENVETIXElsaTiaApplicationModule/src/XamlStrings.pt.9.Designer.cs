@@ -1,0 +1,648 @@
+namespace RENVETIX.ElsaTia.ApplicationModules.I18N.I18N {
+    public partial class XamlStrings_pt {
+        
+        public static string TextDocumentViewerRibbonTemplates__DocumentRibbonTemplatesBase__SynchronizeButton__ToggleButton_ToolTip__ScreenTip__Text {
+            get {
+                return ResourceManager.GetString("TextDocumentViewerRibbonTemplates__DocumentRibbonTemplatesBase__SynchronizeButto" +
+                        "n__ToggleButton_ToolTip__ScreenTip__Text", resourceCulture);
+            }
+        }
+        
+        public static string TextDocumentViewerRibbonTemplates__DocumentRibbonTemplatesBase__SynchronizeButton__ToggleButton_ToolTip__ScreenTip__Title {
+            get {
+                return ResourceManager.GetString("TextDocumentViewerRibbonTemplates__DocumentRibbonTemplatesBase__SynchronizeButto" +
+                        "n__ToggleButton_ToolTip__ScreenTip__Title", resourceCulture);
+            }
+        }
+        
+        public static string TextDocumentViewerTabs__RibbonTabsCollection__Tools__Transcripts__Header {
+            get {
+                return ResourceManager.GetString("TextDocumentViewerTabs__RibbonTabsCollection__Tools__Transcripts__Header", resourceCulture);
+            }
+        }
+        
+        public static string TextEnumerationTestControl__UserControl__Grid__RadioButton {
+            get {
+                return ResourceManager.GetString("TextEnumerationTestControl__UserControl__Grid__RadioButton", resourceCulture);
+            }
+        }
+        
+        public static string TextEnumerationTestControl__UserControl__Grid__RadioButton2 {
+            get {
+                return ResourceManager.GetString("TextEnumerationTestControl__UserControl__Grid__RadioButton2", resourceCulture);
+            }
+        }
+        
+        public static string TextEnumerationTestControl__UserControl__Grid__RadioButton3 {
+            get {
+                return ResourceManager.GetString("TextEnumerationTestControl__UserControl__Grid__RadioButton3", resourceCulture);
+            }
+        }
+        
+        public static string TextEnumerationTestControl__UserControl__Grid__RadioButton4 {
+            get {
+                return ResourceManager.GetString("TextEnumerationTestControl__UserControl__Grid__RadioButton4", resourceCulture);
+            }
+        }
+        
+        public static string TextEnumerationTestControl__UserControl__Grid__Segments__ListView_View__GridViewColumnHeader {
+            get {
+                return ResourceManager.GetString("TextEnumerationTestControl__UserControl__Grid__Segments__ListView_View__GridViewCo" +
+                        "lumnHeader", resourceCulture);
+            }
+        }
+        
+        public static string TextEnumerationTestControl__UserControl__Grid__Segments__ListView_View__GridViewColumnHeader2 {
+            get {
+                return ResourceManager.GetString("TextEnumerationTestControl__UserControl__Grid__Segments__ListView_View__GridViewCo" +
+                        "lumnHeader2", resourceCulture);
+            }
+        }
+        
+        public static string TextEnumerationTestControl_UserControl_Grid_ListView_ListView_View_GridView_GridViewColumn {
+            get {
+                return ResourceManager.GetString("TextEnumerationTestControl_UserControl_Grid_ListView_ListView_View_GridView_GridV" +
+                        "iewColumn", resourceCulture);
+            }
+        }
+        
+        public static string TextSearchDialog__UserControl__Grid__CheckBox {
+            get {
+                return ResourceManager.GetString("TextSearchDialog__UserControl__Grid__CheckBox", resourceCulture);
+            }
+        }
+        
+        public static string TextSearchDialog__UserControl__Grid__CheckBox2 {
+            get {
+                return ResourceManager.GetString("TextSearchDialog__UserControl__Grid__CheckBox2", resourceCulture);
+            }
+        }
+        
+        public static string TextSearchDialog__UserControl__Grid__Label {
+            get {
+                return ResourceManager.GetString("TextSearchDialog__UserControl__Grid__Label", resourceCulture);
+            }
+        }
+        
+        public static string TextViewer_Window {
+            get {
+                return ResourceManager.GetString("TextViewer_Window", resourceCulture);
+            }
+        }
+        
+        public static string TheExportControl__Grid__ActionButton__TextBlock {
+            get {
+                return ResourceManager.GetString("TheExportControl__Grid__ActionButton__TextBlock", resourceCulture);
+            }
+        }
+        
+        public static string TheExportControl__Grid__StackPanel__TextBlock {
+            get {
+                return ResourceManager.GetString("TheExportControl__Grid__StackPanel__TextBlock", resourceCulture);
+            }
+        }
+        
+        public static string TheExportControl__Grid__StackPanel__TextBlock2 {
+            get {
+                return ResourceManager.GetString("TheExportControl__Grid__StackPanel__TextBlock2", resourceCulture);
+            }
+        }
+        
+        public static string TheMainRibbon__Analyze__InterCoderTab {
+            get {
+                return ResourceManager.GetString("TheMainRibbon__Analyze__InterCoderTab", resourceCulture);
+            }
+        }
+        
+        public static string TheMainRibbon__Analyze__InterCoderTab__InterCoderAgreement {
+            get {
+                return ResourceManager.GetString("TheMainRibbon__Analyze__InterCoderTab__InterCoderAgreement", resourceCulture);
+            }
+        }
+        
+        public static string TheMainRibbon__Analyze__InterCoderTab__InterCoderAgreement_Button__ToolTip_Text {
+            get {
+                return ResourceManager.GetString("TheMainRibbon__Analyze__InterCoderTab__InterCoderAgreement_Button__ToolTip_Text", resourceCulture);
+            }
+        }
+        
+        public static string TheMainRibbon__Analyze__InterCoderTab__InterCoderAgreement_Button__ToolTip_Title {
+            get {
+                return ResourceManager.GetString("TheMainRibbon__Analyze__InterCoderTab__InterCoderAgreement_Button__ToolTip_Title", resourceCulture);
+            }
+        }
+        
+        public static string TheMainRibbon__Analyze__InterCoderTab__IntercoderMode_ToggleButton__ToolTip_Text {
+            get {
+                return ResourceManager.GetString("TheMainRibbon__Analyze__InterCoderTab__IntercoderMode_ToggleButton__ToolTip_Text", resourceCulture);
+            }
+        }
+        
+        public static string TheMainRibbon__Analyze__InterCoderTab__IntercoderMode_ToggleButton__ToolTip_Title {
+            get {
+                return ResourceManager.GetString("TheMainRibbon__Analyze__InterCoderTab__IntercoderMode_ToggleButton__ToolTip_Title", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__Grid__OverviewComponent__HeaderedContentControl_Header__Border__Grid__NavigationButton {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__Grid__OverviewComponent__HeaderedContentControl_Header__Bord" +
+                        "er__Grid__NavigationButton", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__Grid__OverviewComponent__HeaderedContentControl_Header__Border__Grid__TextBlock__Run {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__Grid__OverviewComponent__HeaderedContentControl_Header__Bord" +
+                        "er__Grid__TextBlock__Run", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonContextualTabGroup__NetworkViewEditor_NetworkView {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonContextualTabGroup__NetworkVi" +
+                        "ewEditor_NetworkView", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTabs__ImportExport {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTabs__ImportExport", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTabs__Nodes__Clipboard__Header {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTabs__Nodes__Clipboard__Hea" +
+                        "der", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ClearNodeSizeTemplate__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ClearNodeSizeTemp" +
+                        "late__Button", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__CopyToClipboard__Button__Header {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__CopyToClipboard__" +
+                        "Button__Header", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__CopyToClipboard__Button_ToolTip__ScreenTip__Text {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__CopyToClipboard__" +
+                        "Button_ToolTip__ScreenTip__Text", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__CopyToClipboard__Button_ToolTip__ScreenTip__Title {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__CopyToClipboard__" +
+                        "Button_ToolTip__ScreenTip__Title", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__CreateLink__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__CreateLink__Button", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__CutLink__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__CutLink__Button", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__DeleteEntityTemplate__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__DeleteEntityTempla" +
+                        "te__Button", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__DuplicateTagsTemplate__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__DuplicateTagsTempl" +
+                        "ate__Button", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__EditEntityComment__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__EditEntityComment_" +
+                        "_Button", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__EditNetworkComment__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__EditNetworkComment" +
+                        "__Button", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__EntityChangeColor__ColorPicker__MenuItem {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__EntityChangeColor_" +
+                        "_ColorPicker__MenuItem", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ExportAsBitmap__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ExportAsBitmap__Bu" +
+                        "tton", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ExportAsXPS__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ExportAsXPS__Butt" +
+                        "on", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__FitToWindow__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__FitToWindow__Butto" +
+                        "n", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__FlipLink__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__FlipLink__Button", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__HyperlinkRelation__ComboBox {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__HyperlinkRelation_" +
+                        "_ComboBox", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportAddNodesTemplate__AddNodesFromList {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportAddNodesTempl" +
+                        "ate__AddNodesFromList", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportAddNodesTemplate__AddNodesFromList__Button_ToolTip__ScreenTip {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportAddNodesTempl" +
+                        "ate__AddNodesFromList__Button_ToolTip__ScreenTip", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportAddNodesTemplate__AddNodesFromList__Button_ToolTip__ScreenTip2 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportAddNodesTempl" +
+                        "ate__AddNodesFromList__Button_ToolTip__ScreenTip2", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportCooccurringCodesTemplate__Button2 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportCooccurringCo" +
+                        "desTemplate__Button2", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportNeighborsTemplate__SplitButton {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportNeighborsTemp" +
+                        "late__SplitButton", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportNeighborsTemplate__SplitButton__MenuItem__ToolTip__ScreenTip_Text {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportNeighborsTemp" +
+                        "late__SplitButton__MenuItem__ToolTip__ScreenTip_Text", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportNeighborsTemplate__SplitButton__MenuItem__ToolTip__ScreenTip_Title {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportNeighborsTemp" +
+                        "late__SplitButton__MenuItem__ToolTip__ScreenTip_Title", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportNeighborsTemplate__SplitButton__MenuItem10 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportNeighborsTemp" +
+                        "late__SplitButton__MenuItem10", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportNeighborsTemplate__SplitButton__MenuItem6 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportNeighborsTemp" +
+                        "late__SplitButton__MenuItem6", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportNeighborsTemplate__SplitButton__MenuItem7 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportNeighborsTemp" +
+                        "late__SplitButton__MenuItem7", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportNeighborsTemplate__SplitButton__MenuItem8 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportNeighborsTemp" +
+                        "late__SplitButton__MenuItem8", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportNeighborsTemplate__SplitButton__MenuItem9 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__ImportNeighborsTemp" +
+                        "late__SplitButton__MenuItem9", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__InvertSelectionTemplate__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__InvertSelectionTemp" +
+                        "late__Button", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__LinkGroupBoxTemplate__Links__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__LinkGroupBoxTempla" +
+                        "te__Links__Button", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__LinkGroupBoxTemplate__Links__Button2 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__LinkGroupBoxTempla" +
+                        "te__Links__Button2", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__LinkGroupBoxTemplate__Links__Button3 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__LinkGroupBoxTempla" +
+                        "te__Links__Button3", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__LinkGroupBoxTemplate__Links__Button4 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__LinkGroupBoxTempla" +
+                        "te__Links__Button4", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__LinkGroupBoxTemplate__Links__Button5 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__LinkGroupBoxTempla" +
+                        "te__Links__Button5", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__LinkRelationTemplate__ComboBox {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__LinkRelationTempla" +
+                        "te__ComboBox", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__MoveToBackTemplate__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__MoveToBackTemplate" +
+                        "__Button", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__MoveToFrontTemplate__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__MoveToFrontTemplate" +
+                        "__Button", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__NewCodeTemplate__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__NewCodeTemplate__B" +
+                        "utton", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__NewGroupTemplate__NewGroupButton__Button_Style__Style_Triggers__MultiDataTrigger__Setter_Value__ScreenTip__DisableReason {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__NewGroupTemplate__" +
+                        "NewGroupButton__Button_Style__Style_Triggers__MultiDataTrigger__Setter_Value__S" +
+                        "creenTip__DisableReason", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__NewGroupTemplate__NewGroupButton__Button_Style__Style_Triggers__MultiDataTrigger__Setter_Value__ScreenTip__DisableReason2 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__NewGroupTemplate__" +
+                        "NewGroupButton__Button_Style__Style_Triggers__MultiDataTrigger__Setter_Value__S" +
+                        "creenTip__DisableReason2", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__NewGroupTemplate__NewGroupButton__Button_Style__Style_Triggers__MultiDataTrigger__Setter_Value__ScreenTip__Text {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__NewGroupTemplate__" +
+                        "NewGroupButton__Button_Style__Style_Triggers__MultiDataTrigger__Setter_Value__S" +
+                        "creenTip__Text", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__NewGroupTemplate__NewGroupButton__Button_Style__Style_Triggers__MultiDataTrigger__Setter_Value__ScreenTip__Text2 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__NewGroupTemplate__" +
+                        "NewGroupButton__Button_Style__Style_Triggers__MultiDataTrigger__Setter_Value__S" +
+                        "creenTip__Text2", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__NewGroupTemplate__NewGroupButton__Button_Style__Style_Triggers__MultiDataTrigger__Setter_Value__ScreenTip__Text3 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__NewGroupTemplate__" +
+                        "NewGroupButton__Button_Style__Style_Triggers__MultiDataTrigger__Setter_Value__S" +
+                        "creenTip__Text3", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__NewGroupTemplate__NewGroupButton__Button_Style__Style_Triggers__MultiDataTrigger__Setter_Value__ScreenTip__Title {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__NewGroupTemplate__" +
+                        "NewGroupButton__Button_Style__Style_Triggers__MultiDataTrigger__Setter_Value__S" +
+                        "creenTip__Title", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__NewGroupTemplate__NewGroupButton__Button_Style__Style_Triggers__MultiDataTrigger__Setter_Value__ScreenTip__Title2 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__NewGroupTemplate__" +
+                        "NewGroupButton__Button_Style__Style_Triggers__MultiDataTrigger__Setter_Value__S" +
+                        "creenTip__Title2", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__NewGroupTemplate__NewGroupButton__Button_Style__Style_Triggers__MultiDataTrigger__Setter_Value__ScreenTip__Title3 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__NewGroupTemplate__" +
+                        "NewGroupButton__Button_Style__Style_Triggers__MultiDataTrigger__Setter_Value__S" +
+                        "creenTip__Title3", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__NewGroupTemplate__NewGroupButton__Header {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__NewGroupTemplate__" +
+                        "NewGroupButton__Header", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__Overview__ToggleButton {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__Overview__ToggleBut" +
+                        "ton", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__PasteFromClipboard__Button__Header {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__PasteFromClipboard" +
+                        "__Button__Header", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__PasteFromClipboard__Button_ToolTip__ScreenTip__Text {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__PasteFromClipboard" +
+                        "__Button_ToolTip__ScreenTip__Text", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__PasteFromClipboard__Button_ToolTip__ScreenTip__Title {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__PasteFromClipboard" +
+                        "__Button_ToolTip__ScreenTip__Title", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__PrintNetworkView__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__PrintNetworkView__B" +
+                        "utton", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__RemoveNodeTemplate__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__RemoveNodeTemplate_" +
+                        "_Button", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__RenameEntityTemplate__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__RenameEntityTemplat" +
+                        "e__Button", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__Reroute__SplitButton__MenuItem {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__Reroute__SplitButton" +
+                        "__MenuItem", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__Reroute__SplitButton__MenuItem2 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__Reroute__SplitButton" +
+                        "__MenuItem2", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__Reroute__SplitButton__MenuItem3 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__Reroute__SplitButton" +
+                        "__MenuItem3", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__Reroute__SplitButton__MenuItem4 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__Reroute__SplitButton" +
+                        "__MenuItem4", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__SaveAsTemplate__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__SaveAsTemplate__But" +
+                        "ton", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__SaveTemplate__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__SaveTemplate__Butto" +
+                        "n", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__SelectAllTemplate__Button {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__SelectAllTemplate__" +
+                        "Button", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__SelectLayout__SplitButton__MenuItem {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__SelectLayout__Split" +
+                        "Button__MenuItem", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__SelectLayout__SplitButton__MenuItem2 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__SelectLayout__Split" +
+                        "Button__MenuItem2", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__SelectLayout__SplitButton__MenuItem3 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__SelectLayout__Split" +
+                        "Button__MenuItem3", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__SelectLayout__SplitButton__MenuItem4 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__SelectLayout__Split" +
+                        "Button__MenuItem4", resourceCulture);
+            }
+        }
+        
+        public static string TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__SelectLayout__SplitButton__MenuItem5 {
+            get {
+                return ResourceManager.GetString("TheNetworkViewEditor__PrimaryContentUserControl_RibbonTemplates__SelectLayout__Split" +
+                        "Button__MenuItem5", resourceCulture);
+            }
+        }
+    }
+}

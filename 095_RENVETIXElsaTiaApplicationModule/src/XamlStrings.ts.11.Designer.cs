@@ -1,0 +1,520 @@
+namespace RENVETIX.ElsaTia.ApplicationModules.I18N.I18N {
+    public partial class XamlStrings_ts {
+        
+        public static string WordCloud__PrimaryContentUserControl_RibbonTemplates__ExcludeWords__Grid__CheckBox__Header3 {
+            get {
+                return ResourceManager.GetString("WordCloud__PrimaryContentUserControl_RibbonTemplates__ExcludeWords__Grid__CheckBox_" +
+                        "_Header3", resourceCulture);
+            }
+        }
+        
+        public static string WordCloud__PrimaryContentUserControl_RibbonTemplates__ExcludeWords__Grid__CheckBox__Header4 {
+            get {
+                return ResourceManager.GetString("WordCloud__PrimaryContentUserControl_RibbonTemplates__ExcludeWords__Grid__CheckBox_" +
+                        "_Header4", resourceCulture);
+            }
+        }
+        
+        public static string WordCloud__PrimaryContentUserControl_RibbonTemplates__ShowScope__ToggleButton__Header {
+            get {
+                return ResourceManager.GetString("WordCloud__PrimaryContentUserControl_RibbonTemplates__ShowScope__ToggleButton__Header" +
+                        "", resourceCulture);
+            }
+        }
+        
+        public static string WordCloud__PrimaryContentUserControl_RibbonTemplates__StopWords__Grid__Button__Header {
+            get {
+                return ResourceManager.GetString("WordCloud__PrimaryContentUserControl_RibbonTemplates__StopWords__Grid__Button__Heade" +
+                        "r", resourceCulture);
+            }
+        }
+        
+        public static string WordCloud__PrimaryContentUserControl_StatusBar__StatusBarItem__Title {
+            get {
+                return ResourceManager.GetString("WordCloud__PrimaryContentUserControl_StatusBar__StatusBarItem__Title", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView__PrimaryContentUserControl_RibbonContextualTabGroup__WordCloud_WordCloud {
+            get {
+                return ResourceManager.GetString("WordCloudView__PrimaryContentUserControl_RibbonContextualTabGroup__WordCloud_WordClo" +
+                        "ud", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView__PrimaryContentUserControl_RibbonTemplates__AlphabeticSort__SplitButton__MenuItem {
+            get {
+                return ResourceManager.GetString("WordCloudView__PrimaryContentUserControl_RibbonTemplates__AlphabeticSort__SplitButton" +
+                        "__MenuItem", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView__PrimaryContentUserControl_RibbonTemplates__AlphabeticSort__SplitButton__MenuItem2 {
+            get {
+                return ResourceManager.GetString("WordCloudView__PrimaryContentUserControl_RibbonTemplates__AlphabeticSort__SplitButton" +
+                        "__MenuItem2", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView__PrimaryContentUserControl_RibbonTemplates__CharacterCountSort__SplitButton__MenuItem {
+            get {
+                return ResourceManager.GetString("WordCloudView__PrimaryContentUserControl_RibbonTemplates__CharacterCountSort__SplitBu" +
+                        "tton__MenuItem", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView__PrimaryContentUserControl_RibbonTemplates__CharacterCountSort__SplitButton__MenuItem2 {
+            get {
+                return ResourceManager.GetString("WordCloudView__PrimaryContentUserControl_RibbonTemplates__CharacterCountSort__SplitBu" +
+                        "tton__MenuItem2", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView__PrimaryContentUserControl_RibbonTemplates__SaveCloud__Button {
+            get {
+                return ResourceManager.GetString("WordCloudView__PrimaryContentUserControl_RibbonTemplates__SaveCloud__Button", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView__PrimaryContentUserControl_RibbonTemplates__SpecialCharacters__Grid__Button {
+            get {
+                return ResourceManager.GetString("WordCloudView__PrimaryContentUserControl_RibbonTemplates__SpecialCharacters__Grid__B" +
+                        "utton", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView__PrimaryContentUserControl_RibbonTemplates__SpecialCharacters__Grid__CheckBox {
+            get {
+                return ResourceManager.GetString("WordCloudView__PrimaryContentUserControl_RibbonTemplates__SpecialCharacters__Grid__C" +
+                        "heckBox", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView__PrimaryContentUserControl_RibbonTemplates__SpecialCharacters__Grid__CheckBox2 {
+            get {
+                return ResourceManager.GetString("WordCloudView__PrimaryContentUserControl_RibbonTemplates__SpecialCharacters__Grid__C" +
+                        "heckBox2", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView__PrimaryContentUserControl_RibbonTemplates__SpiralLayout__ToggleButton {
+            get {
+                return ResourceManager.GetString("WordCloudView__PrimaryContentUserControl_RibbonTemplates__SpiralLayout__ToggleButton" +
+                        "", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView__PrimaryContentUserControl_RibbonTemplates__StopWords__Grid__CheckBox2 {
+            get {
+                return ResourceManager.GetString("WordCloudView__PrimaryContentUserControl_RibbonTemplates__StopWords__Grid__CheckBox2" +
+                        "", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView__PrimaryContentUserControl_RibbonTemplates__TypewriterLayout__ToggleButton {
+            get {
+                return ResourceManager.GetString("WordCloudView__PrimaryContentUserControl_RibbonTemplates__TypewriterLayout__ToggleBut" +
+                        "ton", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView__PrimaryContentUserControl_RibbonTemplates__WordCountSort__SplitButton__MenuItem {
+            get {
+                return ResourceManager.GetString("WordCloudView__PrimaryContentUserControl_RibbonTemplates__WordCountSort__SplitButton_" +
+                        "_MenuItem", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView__PrimaryContentUserControl_RibbonTemplates__WordCountSort__SplitButton__MenuItem2 {
+            get {
+                return ResourceManager.GetString("WordCloudView__PrimaryContentUserControl_RibbonTemplates__WordCountSort__SplitButton_" +
+                        "_MenuItem2", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTabs_RibbonTab {
+            get {
+                return ResourceManager.GetString("WordCloudView_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTabs_RibbonTa" +
+                        "b", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTabs_RibbonTab_RibbonGroup {
+            get {
+                return ResourceManager.GetString("WordCloudView_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTabs_RibbonTa" +
+                        "b_RibbonGroup", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTabs_RibbonTab_RibbonGroup2 {
+            get {
+                return ResourceManager.GetString("WordCloudView_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTabs_RibbonTa" +
+                        "b_RibbonGroup2", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTabs_RibbonTab_RibbonGroup3 {
+            get {
+                return ResourceManager.GetString("WordCloudView_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTabs_RibbonTa" +
+                        "b_RibbonGroup3", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTabs_RibbonTab_RibbonGroup4 {
+            get {
+                return ResourceManager.GetString("WordCloudView_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTabs_RibbonTa" +
+                        "b_RibbonGroup4", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTabs_RibbonTab_RibbonGroup5 {
+            get {
+                return ResourceManager.GetString("WordCloudView_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTabs_RibbonTa" +
+                        "b_RibbonGroup5", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTabs_RibbonTab_RibbonGroup6 {
+            get {
+                return ResourceManager.GetString("WordCloudView_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTabs_RibbonTa" +
+                        "b_RibbonGroup6", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTemplates_ControlTemplate_SplitButton {
+            get {
+                return ResourceManager.GetString("WordCloudView_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTemplates_Con" +
+                        "trolTemplate_SplitButton", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTemplates_ControlTemplate_SplitButton4 {
+            get {
+                return ResourceManager.GetString("WordCloudView_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTemplates_Con" +
+                        "trolTemplate_SplitButton4", resourceCulture);
+            }
+        }
+        
+        public static string WordCloudView_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTemplates_ControlTemplate_SplitButton7 {
+            get {
+                return ResourceManager.GetString("WordCloudView_PrimaryContentUserControl_PrimaryContentUserControl_RibbonTemplates_Con" +
+                        "trolTemplate_SplitButton7", resourceCulture);
+            }
+        }
+        
+        public static string WordCruncherDialog__EmbeddedDialog__Grid__CreateButton {
+            get {
+                return ResourceManager.GetString("WordCruncherDialog__EmbeddedDialog__Grid__CreateButton", resourceCulture);
+            }
+        }
+        
+        public static string WordCruncherDialog__EmbeddedDialog__Grid__ExcelCountPD__TextBlock {
+            get {
+                return ResourceManager.GetString("WordCruncherDialog__EmbeddedDialog__Grid__ExcelCountPD__TextBlock", resourceCulture);
+            }
+        }
+        
+        public static string WordCruncherDialog__EmbeddedDialog__Grid__GroupBox__Grid__ExcelAbsoluteCounts {
+            get {
+                return ResourceManager.GetString("WordCruncherDialog__EmbeddedDialog__Grid__GroupBox__Grid__ExcelAbsoluteCounts", resourceCulture);
+            }
+        }
+        
+        public static string WordCruncherDialog__EmbeddedDialog__Grid__GroupBox__Grid__ExcelColumnTotal {
+            get {
+                return ResourceManager.GetString("WordCruncherDialog__EmbeddedDialog__Grid__GroupBox__Grid__ExcelColumnTotal", resourceCulture);
+            }
+        }
+        
+        public static string WordCruncherDialog__EmbeddedDialog__Grid__GroupBox__Grid__ExcelRelativeCounts {
+            get {
+                return ResourceManager.GetString("WordCruncherDialog__EmbeddedDialog__Grid__GroupBox__Grid__ExcelRelativeCounts", resourceCulture);
+            }
+        }
+        
+        public static string WordCruncherDialog__EmbeddedDialog__Grid__GroupBox__Grid__ExcelRowTotal {
+            get {
+                return ResourceManager.GetString("WordCruncherDialog__EmbeddedDialog__Grid__GroupBox__Grid__ExcelRowTotal", resourceCulture);
+            }
+        }
+        
+        public static string WordCruncherDialog__EmbeddedDialog__Grid__GroupBox__Grid__ExcelWordLenghts {
+            get {
+                return ResourceManager.GetString("WordCruncherDialog__EmbeddedDialog__Grid__GroupBox__Grid__ExcelWordLenghts", resourceCulture);
+            }
+        }
+        
+        public static string WordCruncherDialog__EmbeddedDialog__Grid__SubTitle {
+            get {
+                return ResourceManager.GetString("WordCruncherDialog__EmbeddedDialog__Grid__SubTitle", resourceCulture);
+            }
+        }
+        
+        public static string WordCruncherDialog__EmbeddedDialog__Grid__Title {
+            get {
+                return ResourceManager.GetString("WordCruncherDialog__EmbeddedDialog__Grid__Title", resourceCulture);
+            }
+        }
+        
+        public static string WordListCloudView__RibbonTemplates__ShowScope__ToggleButton_Text {
+            get {
+                return ResourceManager.GetString("WordListCloudView__RibbonTemplates__ShowScope__ToggleButton_Text", resourceCulture);
+            }
+        }
+        
+        public static string WordListCloudView__RibbonTemplates__ShowScope__ToggleButton_Title {
+            get {
+                return ResourceManager.GetString("WordListCloudView__RibbonTemplates__ShowScope__ToggleButton_Title", resourceCulture);
+            }
+        }
+        
+        public static string WordListView__PrimaryContentUserControl_RibbonTabs__Filter__Header {
+            get {
+                return ResourceManager.GetString("WordListView__PrimaryContentUserControl_RibbonTabs__Filter__Header", resourceCulture);
+            }
+        }
+        
+        public static string WordListView__PrimaryContentUserControl_RibbonTabs__WordList__Exclude__Header {
+            get {
+                return ResourceManager.GetString("WordListView__PrimaryContentUserControl_RibbonTabs__WordList__Exclude__Header", resourceCulture);
+            }
+        }
+        
+        public static string WordListView__PrimaryContentUserControl_RibbonTabs__WordList__MainFilterGroup__Header {
+            get {
+                return ResourceManager.GetString("WordListView__PrimaryContentUserControl_RibbonTabs__WordList__MainFilterGroup__Header" +
+                        "", resourceCulture);
+            }
+        }
+        
+        public static string WordListView__PrimaryContentUserControl_RibbonTemplates__ExcludeWords__Grid__CheckBox__Header {
+            get {
+                return ResourceManager.GetString("WordListView__PrimaryContentUserControl_RibbonTemplates__ExcludeWords__Grid__CheckBox" +
+                        "__Header", resourceCulture);
+            }
+        }
+        
+        public static string WordListView__PrimaryContentUserControl_RibbonTemplates__ExcludeWords__Grid__CheckBox__Header2 {
+            get {
+                return ResourceManager.GetString("WordListView__PrimaryContentUserControl_RibbonTemplates__ExcludeWords__Grid__CheckBox" +
+                        "__Header2", resourceCulture);
+            }
+        }
+        
+        public static string WordListView__PrimaryContentUserControl_RibbonTemplates__ExcludeWords__Grid__CheckBox__Header3 {
+            get {
+                return ResourceManager.GetString("WordListView__PrimaryContentUserControl_RibbonTemplates__ExcludeWords__Grid__CheckBox" +
+                        "__Header3", resourceCulture);
+            }
+        }
+        
+        public static string WordListView__PrimaryContentUserControl_RibbonTemplates__ExcludeWords__Grid__CheckBox__Header4 {
+            get {
+                return ResourceManager.GetString("WordListView__PrimaryContentUserControl_RibbonTemplates__ExcludeWords__Grid__CheckBox" +
+                        "__Header4", resourceCulture);
+            }
+        }
+        
+        public static string WordListView__PrimaryContentUserControl_RibbonTemplates__ShowScope__ToggleButton__Header {
+            get {
+                return ResourceManager.GetString("WordListView__PrimaryContentUserControl_RibbonTemplates__ShowScope__ToggleButton__Hea" +
+                        "der", resourceCulture);
+            }
+        }
+        
+        public static string WordListView__PrimaryContentUserControl_RibbonTemplates__StopWords__Grid__Button__Header {
+            get {
+                return ResourceManager.GetString("WordListView__PrimaryContentUserControl_RibbonTemplates__StopWords__Grid__Button__Hea" +
+                        "der", resourceCulture);
+            }
+        }
+        
+        public static string WordListView__PrimaryContentUserControl_RibbonTemplates__StopWords__Grid__RadioButton {
+            get {
+                return ResourceManager.GetString("WordListView__PrimaryContentUserControl_RibbonTemplates__StopWords__Grid__RadioButton" +
+                        "", resourceCulture);
+            }
+        }
+        
+        public static string WordListView__PrimaryContentUserControl_RibbonTemplates__StopWords__Grid__RadioButton2 {
+            get {
+                return ResourceManager.GetString("WordListView__PrimaryContentUserControl_RibbonTemplates__StopWords__Grid__RadioButton" +
+                        "2", resourceCulture);
+            }
+        }
+        
+        public static string WordListView__PrimaryContentUserControl_RibbonTemplates__StopWords__Grid__RadioButton3 {
+            get {
+                return ResourceManager.GetString("WordListView__PrimaryContentUserControl_RibbonTemplates__StopWords__Grid__RadioButton" +
+                        "3", resourceCulture);
+            }
+        }
+        
+        public static string WordListView__PrimaryContentUserControl_RibbonTemplates__StopWords__Grid__RadioButton4 {
+            get {
+                return ResourceManager.GetString("WordListView__PrimaryContentUserControl_RibbonTemplates__StopWords__Grid__RadioButton" +
+                        "4", resourceCulture);
+            }
+        }
+        
+        public static string WordListView__PrimaryContentUserControl_RibbonTemplates__StopWords__Grid__RadioButton5 {
+            get {
+                return ResourceManager.GetString("WordListView__PrimaryContentUserControl_RibbonTemplates__StopWords__Grid__RadioButton" +
+                        "5", resourceCulture);
+            }
+        }
+        
+        public static string WordListView__PrimaryContentUserControl_RibbonTemplates__StopWords__Grid__RadioButton6 {
+            get {
+                return ResourceManager.GetString("WordListView__PrimaryContentUserControl_RibbonTemplates__StopWords__Grid__RadioButton" +
+                        "6", resourceCulture);
+            }
+        }
+        
+        public static string WordListView__PrimaryContentUserControl_StatusBar__StatusBarItem__Title {
+            get {
+                return ResourceManager.GetString("WordListView__PrimaryContentUserControl_StatusBar__StatusBarItem__Title", resourceCulture);
+            }
+        }
+        
+        public static string WordListView_PrimaryContentUserControl_PrimaryContentUserControl_StatusBar_StatusBar_StatusBarItem2 {
+            get {
+                return ResourceManager.GetString("WordListView_PrimaryContentUserControl_PrimaryContentUserControl_StatusBar_StatusBar_" +
+                        "StatusBarItem2", resourceCulture);
+            }
+        }
+        
+        public static string WordListView_PrimaryContentUserControl_PrimaryContentUserControl_StatusBar_StatusBar_StatusBarItem3 {
+            get {
+                return ResourceManager.GetString("WordListView_PrimaryContentUserControl_PrimaryContentUserControl_StatusBar_StatusBar_" +
+                        "StatusBarItem3", resourceCulture);
+            }
+        }
+        
+        public static string WordListView_PrimaryContentUserControl_PrimaryContentUserControl_StatusBar_StatusBar_StatusBarItem4 {
+            get {
+                return ResourceManager.GetString("WordListView_PrimaryContentUserControl_PrimaryContentUserControl_StatusBar_StatusBar_" +
+                        "StatusBarItem4", resourceCulture);
+            }
+        }
+        
+        public static string WordListView_PrimaryContentUserControl_PrimaryContentUserControl_StatusBar_StatusBar_StatusBarItem5 {
+            get {
+                return ResourceManager.GetString("WordListView_PrimaryContentUserControl_PrimaryContentUserControl_StatusBar_StatusBar_" +
+                        "StatusBarItem5", resourceCulture);
+            }
+        }
+        
+        public static string WordListView_PrimaryContentUserControl_PrimaryContentUserControl_StatusBar_StatusBar_StatusBarItem6 {
+            get {
+                return ResourceManager.GetString("WordListView_PrimaryContentUserControl_PrimaryContentUserControl_StatusBar_StatusBar_" +
+                        "StatusBarItem6", resourceCulture);
+            }
+        }
+        
+        public static string WordListView_PrimaryContentUserControl_PrimaryContentUserControl_StatusBar_StatusBar_StatusBarItem7 {
+            get {
+                return ResourceManager.GetString("WordListView_PrimaryContentUserControl_PrimaryContentUserControl_StatusBar_StatusBar_" +
+                        "StatusBarItem7", resourceCulture);
+            }
+        }
+        
+        public static string WordListView_PrimaryContentUserControl_PrimaryContentUserControl_StatusBar_StatusBar_StatusBarItem8 {
+            get {
+                return ResourceManager.GetString("WordListView_PrimaryContentUserControl_PrimaryContentUserControl_StatusBar_StatusBar_" +
+                        "StatusBarItem8", resourceCulture);
+            }
+        }
+        
+        public static string WordListView_PrimaryContentUserControl_PrimaryContentUserControl_StatusBar_StatusBar_StatusBarItem9 {
+            get {
+                return ResourceManager.GetString("WordListView_PrimaryContentUserControl_PrimaryContentUserControl_StatusBar_StatusBar_" +
+                        "StatusBarItem9", resourceCulture);
+            }
+        }
+        
+        public static string WordListView2__PrimaryContentUserControl_RibbonContextualTabGroup__WordList_WordList {
+            get {
+                return ResourceManager.GetString("WordListView2__PrimaryContentUserControl_RibbonContextualTabGroup__WordList_WordList" +
+                        "", resourceCulture);
+            }
+        }
+        
+        public static string WordListView2__PrimaryContentUserControl_RibbonTabs__WordList {
+            get {
+                return ResourceManager.GetString("WordListView2__PrimaryContentUserControl_RibbonTabs__WordList", resourceCulture);
+            }
+        }
+        
+        public static string WordListView2__PrimaryContentUserControl_RibbonTabs__WordList__File {
+            get {
+                return ResourceManager.GetString("WordListView2__PrimaryContentUserControl_RibbonTabs__WordList__File", resourceCulture);
+            }
+        }
+        
+        public static string WordListView2__PrimaryContentUserControl_RibbonTabs__WordList__Filter {
+            get {
+                return ResourceManager.GetString("WordListView2__PrimaryContentUserControl_RibbonTabs__WordList__Filter", resourceCulture);
+            }
+        }
+        
+        public static string WordListView2__PrimaryContentUserControl_RibbonTabs__WordList__SpecialCharacters {
+            get {
+                return ResourceManager.GetString("WordListView2__PrimaryContentUserControl_RibbonTabs__WordList__SpecialCharacters", resourceCulture);
+            }
+        }
+        
+        public static string WordListView2__PrimaryContentUserControl_RibbonTabs__WordList__StopWordsGroup {
+            get {
+                return ResourceManager.GetString("WordListView2__PrimaryContentUserControl_RibbonTabs__WordList__StopWordsGroup", resourceCulture);
+            }
+        }
+        
+        public static string WordListView2__PrimaryContentUserControl_RibbonTabs__WordList__ViewGroup {
+            get {
+                return ResourceManager.GetString("WordListView2__PrimaryContentUserControl_RibbonTabs__WordList__ViewGroup", resourceCulture);
+            }
+        }
+        
+        public static string WordListView2__PrimaryContentUserControl_RibbonTemplates__Export__Button {
+            get {
+                return ResourceManager.GetString("WordListView2__PrimaryContentUserControl_RibbonTemplates__Export__Button", resourceCulture);
+            }
+        }
+        
+        public static string WordListView2__PrimaryContentUserControl_RibbonTemplates__SpecialCharacters__Grid__Button {
+            get {
+                return ResourceManager.GetString("WordListView2__PrimaryContentUserControl_RibbonTemplates__SpecialCharacters__Grid__B" +
+                        "utton", resourceCulture);
+            }
+        }
+        
+        public static string WordListView2__PrimaryContentUserControl_RibbonTemplates__SpecialCharacters__Grid__CheckBox {
+            get {
+                return ResourceManager.GetString("WordListView2__PrimaryContentUserControl_RibbonTemplates__SpecialCharacters__Grid__C" +
+                        "heckBox", resourceCulture);
+            }
+        }
+        
+        public static string WordListView2__PrimaryContentUserControl_RibbonTemplates__SpecialCharacters__Grid__CheckBox2 {
+            get {
+                return ResourceManager.GetString("WordListView2__PrimaryContentUserControl_RibbonTemplates__SpecialCharacters__Grid__C" +
+                        "heckBox2", resourceCulture);
+            }
+        }
+        
+        public static string WordListView2__PrimaryContentUserControl_RibbonTemplates__ViewColumns__Grid__CheckBox {
+            get {
+                return ResourceManager.GetString("WordListView2__PrimaryContentUserControl_RibbonTemplates__ViewColumns__Grid__CheckBox" +
+                        "", resourceCulture);
+            }
+        }
+        
+        public static string WordListView2__PrimaryContentUserControl_RibbonTemplates__ViewColumns__Grid__CheckBox2 {
+            get {
+                return ResourceManager.GetString("WordListView2__PrimaryContentUserControl_RibbonTemplates__ViewColumns__Grid__CheckBox" +
+                        "2", resourceCulture);
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Internals.Html
+{
+	/// <summary>
+	/// BROWSE is zero, so it is the default value of this enum.
+	/// </summary>
+	public enum DOCHOSTUITYPE
+	{
+		BROWSE = 0,
+		AUTHOR = 1
+	}
+}

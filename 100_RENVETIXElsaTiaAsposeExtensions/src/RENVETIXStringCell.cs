@@ -1,0 +1,7 @@
+namespace RENVETIX.ElsaTia.AsposeExtensions
+{
+    public struct RENVETIXStringCell
+    {
+        public string content;
+    }
+}

@@ -1,0 +1,3 @@
+namespace RENVETIX.ElsaTia.BusinessFramework.Text.Surveys
+{
+}

@@ -1,0 +1,107 @@
+using System;
+using System.Globalization;
+
+namespace RENVETIX.ElsaTia.Common.Text
+{
+  /// <summary>Represents a text range that only uses positions.</summary>
+  public struct TextRange : IEquatable<TextRange>
+  {
+    /// <summary>Initializes a new instance of the TextRange structure.</summary>
+    /// <param name="start">The start position of this text area.</param>
+    /// <param name="end">The end position of this text area.</param>
+    public TextRange(TextPosition start, TextPosition end)
+    {
+      this.Start = start;
+      this.End = end;
+    }
+
+    /// <summary>Gets the start position of this text range.</summary>
+    public TextPosition Start { get; }
+
+    /// <summary>Gets the end position of this position range</summary>
+    public TextPosition End { get; }
+
+    /// <summary>Gets a value indicating whether this is a collapsed range.</summary>
+    public bool IsCollapsed => this.Start == this.End;
+
+    /// <summary>
+    /// Gets a value indicating whether this is a valid text range.
+    /// </summary>
+    public bool IsValid
+    {
+      get
+      {
+        // TextPosition never allows run id 0, so this check cannot be true for a constructed
+        // range, and IsValid returns true in practice.
+        if (this.Start.RunId == 0 && this.Start.IsText && this.Start.TextOffset == 0 && this.End.RunId == 0 && this.End.IsText)
+          return this.End.TextOffset != 0;
+        return true;
+      }
+    }
+
+    /// <summary>Gets the hash code for this range.</summary>
+    /// <returns>The hash code for this range.</returns>
+    public override int GetHashCode() => this.Start.GetHashCode() ^ this.End.GetHashCode();
+
+    /// <summary>Tests whether the specified range is equal to this range.</summary>
+    /// <param name="other">The other range.</param>
+    /// <returns>
+    /// true if the specified range is equal to this range, false if not.
+    /// </returns>
+    public bool Equals(TextRange other)
+    {
+      return this.Start.Equals(other.Start) && this.End.Equals(other.End);
+    }
+
+    /// <summary>
+    /// Tests whether the specified object is a range location.
+    /// </summary>
+    /// <param name="obj">The other object.</param>
+    /// <returns>true if the specified object is a range, false if not.</returns>
+    public override bool Equals(object obj) => obj is TextRange && this.Equals((TextRange) obj);
+
+    /// <summary>Tests whether two ranges are equal.</summary>
+    /// <param name="left">The left value.</param>
+    /// <param name="right">The right value.</param>
+    /// <returns>true if the ranges are equal, false if not.</returns>
+    public static bool operator ==(TextRange left, TextRange right) => left.Equals(right);
+
+    /// <summary>Tests whether two ranges are not equal.</summary>
+    /// <param name="left">The left value.</param>
+    /// <param name="right">The right value.</param>
+    /// <returns> set to <c>true</c> if the ranges are not equal; otherwise, <c>false</c>.</returns>
+    public static bool operator !=(TextRange left, TextRange right) => !left.Equals(right);
+
+    /// <summary>Returns a string represenation of this range.</summary>
+    /// <returns>The string.</returns>
+    public override string ToString()
+    {
+      return string.Format((IFormatProvider) CultureInfo.InvariantCulture, StringExtensions.NlsNeutral("{0} --> {1}"), (object) this.Start, (object) this.End);
+    }
+
+    /// <summary>Creates a range from a string.</summary>
+    /// <param name="value">The string.</param>
+    /// <returns>The range.</returns>
+    /// <exception cref="T:System.ArgumentNullException">
+    /// <paramref name="value" /> is <see langword="null" />.
+    /// </exception>
+    /// <exception cref="T:System.ArgumentOutOfRangeException">
+    /// <paramref name="value" /> does not represent a valid range.
+    /// </exception>
+    public static TextRange FromString(string value)
+    {
+      Contract.RequiresNotEmptyOrWhiteSpace(value, nameof (value));
+      // Unlike HtmlRange.FromString, no comparison type is given, so the search is
+      // culture-sensitive.
+      int num = value.IndexOf(StringExtensions.NlsNeutral("-->"));
+      if (num < 1)
+        throw new ArgumentOutOfRangeException(nameof (value));
+      string text1 = value.Substring(0, num).Trim();
+      // The 3 skips the length of the "-->" separator.
+      string text2 = value.Substring(num + 3).Trim();
+      TextPosition start = TextPosition.FromString(text1);
+      TextPosition end = TextPosition.FromString(text2);
+      return new TextRange(start, end);
+    }
+  }
+}

@@ -1,0 +1,26 @@
+using AngleSharp.Dom;
+
+namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Generation
+{
+    /// <summary>
+    /// Represents a level 4 heading.
+    /// </summary>
+    public class Heading4 : NormalContentBlockElement
+    {
+        /// <summary>
+        /// Only a parent element can create headings, since the constructor is internal.
+        /// </summary>
+        internal Heading4(Element parent)
+            : base(parent)
+        {
+        }
+
+        /// <summary>
+        /// Gets the tag name of this structure element.
+        /// </summary>
+        public override string Name
+        {
+            get { return TagNames.H4; }
+        }
+    }
+}

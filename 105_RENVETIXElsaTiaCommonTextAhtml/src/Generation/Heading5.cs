@@ -1,0 +1,26 @@
+using AngleSharp.Dom;
+
+namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Generation
+{
+    /// <summary>
+    /// Represents a level 5 heading.
+    /// </summary>
+    public class Heading5 : NormalContentBlockElement
+    {
+        /// <summary>
+        /// Only a parent element can create headings, since the constructor is internal.
+        /// </summary>
+        internal Heading5(Element parent)
+            : base(parent)
+        {
+        }
+
+        /// <summary>
+        /// Gets the tag name of this structure element.
+        /// </summary>
+        public override string Name
+        {
+            get { return TagNames.H5; }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements
+{
+	/// <summary>
+	/// Only emits its text between bookmarks.
+	/// </summary>
+	internal sealed class Strike
+
+		: NormalInlineElement
+	{
+	}
+}

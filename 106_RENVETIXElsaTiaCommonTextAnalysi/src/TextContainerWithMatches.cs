@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+
+namespace RENVETIX.ElsaTia.Common.TextAnalysis
+{
+    public class TextContainerWithMatches : TextContainer, ITextContainerWithMatches
+    {
+        #region Constructors
+        /// <summary>
+        /// Without a range, the container covers the same range as its parent.
+        /// </summary>
+        public TextContainerWithMatches(ITextContainer parentContainer, IReadOnlyList<ITextMatch> matches)
+            : base(parentContainer, parentContainer.RangeInsideContainer)
+        {
+            // Copies the matches so that later changes to the caller's list do not show up.
+            MatchLocations = new List<ITextMatch>(matches);
+        }
+
+        public TextContainerWithMatches(ITextContainer parentContainer, IReadOnlyList<ITextMatch> matches, Range range)
+            : base(parentContainer, range)
+        {
+            MatchLocations = new List<ITextMatch>(matches);
+        }
+        #endregion // Constructors
+
+        #region ITextContainerWithMatches Members
+        public IReadOnlyList<ITextMatch> MatchLocations  { get; }
+        #endregion // ITextContainerWithMatches Members
+    }
+}
