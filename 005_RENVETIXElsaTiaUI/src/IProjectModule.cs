@@ -1,4 +1,5 @@
 using Fluent;
+using RENVETIX.ElsaTia.UI.Ribbons;
 
 namespace RENVETIX.ElsaTia.UI {
 	/// <summary>

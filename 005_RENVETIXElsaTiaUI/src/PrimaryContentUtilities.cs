@@ -5,6 +5,7 @@ using System.Windows;
 using Fluent;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.Ribbons;
+using System.Windows.Controls.Ribbon;
 
 namespace RENVETIX.ElsaTia.UI;
 

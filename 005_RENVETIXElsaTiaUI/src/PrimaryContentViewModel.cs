@@ -7,6 +7,7 @@ using System.ComponentModel;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.Ribbons;
 using RENVETIX.ElsaTia.UI.StatusBars;
+using System.Windows.Controls.Ribbon;
 
 namespace RENVETIX.ElsaTia.UI
 {

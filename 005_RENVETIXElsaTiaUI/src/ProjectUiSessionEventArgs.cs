@@ -1,6 +1,7 @@
 using System;
 using System.Runtime;
 using RENVETIX.ElsaTia.Common;
+using JetBrains.Annotations;
 
 namespace RENVETIX.ElsaTia.UI;
 

@@ -1,5 +1,6 @@
 using Fluent;
 using RENVETIX.ElsaTia.UI;
+using RENVETIX.ElsaTia.UI.Ribbons;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Visualization
 {

@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.Model.Core.Licensing;
 namespace RENVETIX.ElsaTia.Model.BusinessModel
 {
     /// <summary>

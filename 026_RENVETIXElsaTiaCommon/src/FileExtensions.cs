@@ -1,6 +1,9 @@
 using NLog;
 using System.IO;
 using System.Diagnostics;
+using System.Threading;
+using System;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common;
 

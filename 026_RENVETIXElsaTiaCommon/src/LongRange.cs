@@ -1,4 +1,5 @@
 using System.Collections;
+using System;
 
 namespace RENVETIX.ElsaTia.Common;
 

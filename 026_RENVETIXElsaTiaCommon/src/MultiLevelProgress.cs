@@ -1,6 +1,8 @@
 using System.Text;
 using RENVETIX.ElsaTia.Common.Interfaces;
 using NLog;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common;
 

@@ -1,3 +1,5 @@
+using System.IO;
+using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
 namespace RENVETIX.ElsaTia.Common;
 
 /// <summary>

@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.UI;
 using Tweetinvi;
 using Tweetinvi.Core.Extensions;
 using Tweetinvi.Models;
+using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.TwitterImporter
 {

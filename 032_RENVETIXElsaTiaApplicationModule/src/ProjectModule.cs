@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.UI.Ribbons;
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer
 {
     using System.Windows;

@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.UI;
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 {
     using System.Windows.Controls;

@@ -35,6 +35,7 @@ using DependencyObject = System.Windows.DependencyObject;
 using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
 using Point = System.Windows.Point;
 using Range = RENVETIX.ElsaTia.Common.Range;
+using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 {

@@ -54,6 +54,7 @@ using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
 using RENVETIX.ElsaTia.Core.Common.Telemetry;
 using RENVETIX.ElsaTia.UI.Services.InsertQuotationService;
+using Microsoft.VisualBasic.CompilerServices;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 {

@@ -9,6 +9,7 @@ using RENVETIX.ElsaTia.Common.Geometry;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using System.Windows;
 
 namespace RENVETIX.ElsaTia.Common.NetworkEditor
 {

@@ -1,5 +1,7 @@
 using System;
 using MediaFoundation.Core.Interfaces;
+using NAudio.MediaFoundation;
+using NAudio.CoreAudioApi.Interfaces;
 
 namespace MediaFoundation;
 

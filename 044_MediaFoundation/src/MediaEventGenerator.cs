@@ -1,6 +1,7 @@
 using System;
 using MediaFoundation.Core.Interfaces;
 using MediaFoundation.Internals;
+using NAudio.MediaFoundation;
 
 namespace MediaFoundation;
 

@@ -1,5 +1,7 @@
 using System.Globalization;
 using NLog;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common.Text.Shared;
 

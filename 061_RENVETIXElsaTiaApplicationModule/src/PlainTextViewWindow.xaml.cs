@@ -1,5 +1,6 @@
 using System.Windows;
 using Fluent;
+using System.Windows.Controls.Ribbon;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.SPSSExport
 {

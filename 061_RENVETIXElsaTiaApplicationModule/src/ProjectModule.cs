@@ -1,6 +1,7 @@
 using Fluent;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.UI;
+using RENVETIX.ElsaTia.UI.Ribbons;
 
 // ReSharper disable once CheckNamespace
 namespace RENVETIX.ElsaTia.ApplicationModules.SPSSExport

@@ -6,6 +6,7 @@ using System.Text;
 using System.Security;
 using Aspose.Cells;
 using System.Text.RegularExpressions;
+using RENVETIX.ElsaTia.Common.ExcelExport;
 
 
 namespace RENVETIX.ElsaTia.AsposeExtensions

@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF;
 
 using ApplicationModules.Annotations.Messages;

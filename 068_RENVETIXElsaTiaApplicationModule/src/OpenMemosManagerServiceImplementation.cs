@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.Common.Diagnostics;
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers
 {
     using System.Collections.Generic;

@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.Common.Diagnostics;
+using RENVETIX.ElsaTia.Common.Services;
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers
 {
     using System.Collections.Generic;

@@ -1,4 +1,5 @@
 using Fluent;
+using RENVETIX.ElsaTia.UI.StatusBars;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey
 {

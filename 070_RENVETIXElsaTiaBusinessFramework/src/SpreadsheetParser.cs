@@ -8,6 +8,7 @@ using Aspose.Cells;
 using NLog;
 using RENVETIX.ElsaTia.Common;
 using Ude;
+using RENVETIX.ElsaTia.Common.ExcelExport;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text
 {

@@ -4,6 +4,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis.Internals;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.BusinessFramework.Analysis.NotUsed;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 {

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System;
+using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 {
   /// <summary>

@@ -1,5 +1,7 @@
 using System.Linq;
 using RENVETIX.ElsaTia.Common;
+using System.Collections.Generic;
+using System;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 {

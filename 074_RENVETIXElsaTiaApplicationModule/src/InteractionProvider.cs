@@ -3,6 +3,7 @@ using yWorks.Geometry;
 using yWorks.Graph;
 using yWorks.Graph.Styles;
 using yWorks.Layout;
+using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors
 {

@@ -1,4 +1,6 @@
 using RENVETIX.ElsaTia.Common.Geometry;
+using System.Collections.Generic;
+using System.Windows;
 
 namespace RENVETIX.ElsaTia.Common.Pdf;
 

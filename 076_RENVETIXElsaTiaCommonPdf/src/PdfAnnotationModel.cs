@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace RENVETIX.ElsaTia.Common.Pdf;
 
 /// <summary>

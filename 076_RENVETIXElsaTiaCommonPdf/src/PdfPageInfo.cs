@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common.Geometry;
+using RENVETIX.ElsaTia.UI.Resources;
 
 namespace RENVETIX.ElsaTia.Common.Pdf;
 

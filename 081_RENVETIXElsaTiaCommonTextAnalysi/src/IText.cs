@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common.MachineLearning;
+using System;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis
 {

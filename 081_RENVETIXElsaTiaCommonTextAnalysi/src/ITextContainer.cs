@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis
 {

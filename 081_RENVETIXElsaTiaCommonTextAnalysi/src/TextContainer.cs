@@ -1,5 +1,6 @@
 using System.Globalization;
 using RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices;
+using System;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis
 {

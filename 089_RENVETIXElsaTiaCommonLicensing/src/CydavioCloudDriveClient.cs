@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using Cydavio.Api.Schema.Client;
 using Cydavio.Api.Schema.Client.CloudDrive;
 using NLog;
+using System.Drawing;
 
 namespace RENVETIX.ElsaTia.Common.Licensing;
 

@@ -1,3 +1,4 @@
+using System;
 namespace RENVETIX.ElsaTia.Common.Licensing;
 
 /// <param name="SourceId">Source ID as GUID</param>

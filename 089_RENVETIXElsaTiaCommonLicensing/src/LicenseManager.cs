@@ -23,6 +23,7 @@ using NLog;
 using RENVETIX.ElsaTia.Common.Licensing.Model;
 using RENVETIX.ElsaTia.Common.Net;
 using RENVETIX.ElsaTia.Common.Services;
+using System;
 
 #endregion
 

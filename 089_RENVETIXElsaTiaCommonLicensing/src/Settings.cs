@@ -2,6 +2,7 @@ using NLog;
 using RENVETIX.ElsaTia.Common.Configuration;
 using System.Collections.Generic;
 using System.IO;
+using System;
 
 namespace RENVETIX.ElsaTia.Common.Licensing;
 

@@ -1,4 +1,6 @@
 using NLog;
+using System.Collections.Generic;
+using System;
 
 namespace RENVETIX.ElsaTia.Common.Text;
 

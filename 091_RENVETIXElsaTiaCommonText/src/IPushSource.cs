@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 using RENVETIX.ElsaTia.Common.Text.Generation;
+using RENVETIX.ElsaTia.Common.Pdf.Model;
 namespace RENVETIX.ElsaTia.Common.Text
 {
     /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 using Aspose.Cells;
+using RENVETIX.ElsaTia.Common.ExcelExport;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
+using System.Windows.Media;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml
 {

@@ -1,6 +1,7 @@
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
 using RENVETIX.ElsaTia.Model.MediaModel;
+using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.AddDocuments;
 

@@ -1,5 +1,6 @@
 using System;
 using RENVETIX.ElsaTia.Common;
+using NAudio.CoreAudioApi;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.Construction
 {

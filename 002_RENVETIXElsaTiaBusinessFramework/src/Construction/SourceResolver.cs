@@ -1,3 +1,4 @@
+using NAudio.CoreAudioApi;
 namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.Construction
 {
 	using MediaFoundation;

@@ -1,5 +1,6 @@
 using System.Runtime.InteropServices;
 using MediaFoundation;
+using NAudio.CoreAudioApi;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.ShellProperties;
 

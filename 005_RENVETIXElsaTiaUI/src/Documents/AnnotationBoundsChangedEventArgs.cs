@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
+using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.UI.Documents;
 

@@ -1,5 +1,6 @@
 using Controls = System.Windows.Controls;
 using Media = System.Windows.Media;
+using System.Windows;
 
 namespace RENVETIX.ElsaTia.UI.MarkupExtensions
 {

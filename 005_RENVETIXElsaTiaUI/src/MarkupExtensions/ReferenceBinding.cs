@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Markup;
 using System.Xaml;
+using System;
 
 namespace RENVETIX.ElsaTia.UI.MarkupExtensions
 {

@@ -1,6 +1,7 @@
 using System;
 
 using RENVETIX.ElsaTia.Common;
+using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.UI.Preferences;
 

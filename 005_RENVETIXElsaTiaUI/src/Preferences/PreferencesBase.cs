@@ -1,5 +1,9 @@
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System;
+using System.Windows.Markup;
+using System.Windows;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.UI.Preferences
 {

@@ -1,4 +1,5 @@
 using WpfEvolved = RENVETIX.ElsaTia.UI.WpfEvolved;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.UI.Preferences
 {

@@ -1,4 +1,5 @@
 using Fluent;
+using System.Windows.Controls.Ribbon;
 
 namespace RENVETIX.ElsaTia.UI.Ribbons {
 	/// <summary>

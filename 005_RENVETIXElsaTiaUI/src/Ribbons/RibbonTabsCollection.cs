@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using RENVETIX.ElsaTia.Common;
+using System.Windows.Controls.Ribbon;
 
 namespace RENVETIX.ElsaTia.UI.Ribbons {
 	/// <summary>

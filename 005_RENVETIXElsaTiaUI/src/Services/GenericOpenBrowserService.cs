@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common.Services;
+using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.UI.Services;
 

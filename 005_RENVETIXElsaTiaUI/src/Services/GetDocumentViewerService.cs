@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 namespace RENVETIX.ElsaTia.UI.Services
 {
     using ElsaTia.Common.Internal;

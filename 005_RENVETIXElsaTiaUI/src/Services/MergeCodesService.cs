@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 namespace RENVETIX.ElsaTia.UI.Services
 {
     using ElsaTia.Common.Internal;

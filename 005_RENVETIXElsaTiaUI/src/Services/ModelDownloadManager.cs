@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 namespace RENVETIX.ElsaTia.UI.Services
 {
     using ElsaTia.Common;

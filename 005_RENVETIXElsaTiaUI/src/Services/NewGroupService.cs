@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
+using System.Text.RegularExpressions;
 namespace RENVETIX.ElsaTia.UI.Services
 {
     using ElsaTia.Common.Internal;

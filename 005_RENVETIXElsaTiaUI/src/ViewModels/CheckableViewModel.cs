@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Lists;
 
 namespace RENVETIX.ElsaTia.UI.ViewModels
 {

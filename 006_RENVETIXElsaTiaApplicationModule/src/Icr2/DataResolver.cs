@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Media;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
+using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2
 {

@@ -1,4 +1,6 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
+using System.Collections.Generic;
+using System;
 
 namespace RENVETIX.ElsaTia.Model.Cooccurrence
 {

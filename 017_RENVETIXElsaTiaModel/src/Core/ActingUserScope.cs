@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using System;
 using System.Collections.Generic;
 using System.Threading;
+using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.Model.Core
 {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
+using System.Transactions;
 
 namespace RENVETIX.ElsaTia.Model.Core
 {

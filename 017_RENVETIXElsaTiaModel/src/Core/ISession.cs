@@ -3,6 +3,8 @@ using System.Collections.Concurrent;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Data;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Core
 {

@@ -17,6 +17,7 @@ using System.Data.Entity;
 using System.Diagnostics;
 using System.Linq;
 using static RENVETIX.ElsaTia.Common.AtlasRegistry;
+using StackExchange.Redis;
 
 namespace RENVETIX.ElsaTia.Model.Core
 {

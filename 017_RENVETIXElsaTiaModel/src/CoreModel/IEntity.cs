@@ -1,3 +1,4 @@
+using Microsoft.VisualBasic.ApplicationServices;
 namespace RENVETIX.ElsaTia.Model.CoreModel
 {
     /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Security.Principal;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
 
 namespace RENVETIX.ElsaTia.Model.Data
 {

@@ -1,6 +1,7 @@
 using System.Data.Common;
 
 using RENVETIX.ElsaTia.Model.Data;
+using System;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
+using System.Transactions;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

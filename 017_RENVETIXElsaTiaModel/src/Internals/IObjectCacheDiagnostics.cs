@@ -1,4 +1,6 @@
 using RENVETIX.ElsaTia.Model.Core;
+using System.Collections.Generic;
+using System;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.Model.Core;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Model.Core;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

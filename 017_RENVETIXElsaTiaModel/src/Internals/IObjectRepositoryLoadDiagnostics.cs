@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

@@ -1,5 +1,7 @@
 using System.Windows.Data;
 using System.Collections;
+using System.Collections.Generic;
+using System;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

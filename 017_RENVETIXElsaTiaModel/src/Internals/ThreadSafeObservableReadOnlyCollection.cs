@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Collections;
 using System.Windows.Data;
 using RENVETIX.ElsaTia.Common.Collections;
+using System;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.Model.MediaModel
 {

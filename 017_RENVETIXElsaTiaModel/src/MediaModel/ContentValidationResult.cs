@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 namespace RENVETIX.ElsaTia.Model.MediaModel
 {
     /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
+using RENVETIX.ElsaTia.Common.Pdf.Model;
 
 namespace RENVETIX.ElsaTia.Model.PDF;
 

@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAutoCoding;
+using RENVETIX.ElsaTia.Common.Pdf.Model;
 namespace RENVETIX.ElsaTia.Model.PDF
 {
     using RENVETIX.ElsaTia.Common;

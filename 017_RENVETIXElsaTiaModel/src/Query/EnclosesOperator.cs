@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
+using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 namespace RENVETIX.ElsaTia.Model.Query
 {
     using System.Collections.Generic;

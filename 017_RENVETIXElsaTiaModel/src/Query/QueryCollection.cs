@@ -10,6 +10,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Internals;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
+using System.Transactions;
 
 namespace RENVETIX.ElsaTia.Model.Query
 {

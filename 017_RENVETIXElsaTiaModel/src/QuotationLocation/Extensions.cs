@@ -1,3 +1,5 @@
+using System.Windows.Media;
+using System;
 namespace RENVETIX.ElsaTia.Model.QuotationLocation;
 using Geometry;
 using System.Windows;

@@ -1,4 +1,5 @@
 using System;
+using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.Model.QuotationLocation
 {

@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Model.QuotationLocation;
+using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.Model.TextualContentIteration
 {

@@ -1,5 +1,6 @@
 using System;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.ProjectImport
 {

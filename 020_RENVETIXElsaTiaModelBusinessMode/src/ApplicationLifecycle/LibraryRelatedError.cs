@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common;
+using System.Windows.Controls;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle
 {

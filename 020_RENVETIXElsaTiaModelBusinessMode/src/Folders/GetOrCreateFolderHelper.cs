@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
+using Microsoft.VisualBasic.ApplicationServices;
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Folders;
 
 using System;

@@ -1,4 +1,7 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
+using System;
+using System.Collections.Generic;
+using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Memos;
 

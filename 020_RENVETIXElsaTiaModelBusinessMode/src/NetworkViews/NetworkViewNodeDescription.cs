@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Geometry;
+using System.Windows;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.NetworkViews
 {

@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using System;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 

@@ -2,6 +2,7 @@ using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Services.Text;
+using System;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Surveys;
 

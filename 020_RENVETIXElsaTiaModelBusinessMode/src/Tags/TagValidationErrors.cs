@@ -4,6 +4,7 @@ using static RENVETIX.ElsaTia.Common.UiStringExtensions;
 using UiStrings = RENVETIX.ElsaTia.I18N.UiStrings;
 using RENVETIX.ElsaTia.Common;
 using System.Collections.Generic;
+using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 {

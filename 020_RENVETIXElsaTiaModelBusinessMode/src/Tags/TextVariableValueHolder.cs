@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 {

@@ -5,6 +5,7 @@ using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Text;
 using RENVETIX.ElsaTia.Model.Services;
 using RENVETIX.ElsaTia.Model.Services.Text;
+using System;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.TextQuery
 {

@@ -3,6 +3,7 @@ using System.Text;
 using System.Text.Json;
 using NLog;
 using RENVETIX.ElsaTia.Common.Diagnostics.Maintenance;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common.Configuration;
 

@@ -1,4 +1,9 @@
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
+using System.Threading;
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
 
 namespace RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations;
 

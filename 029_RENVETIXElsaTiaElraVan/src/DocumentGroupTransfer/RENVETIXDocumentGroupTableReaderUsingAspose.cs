@@ -1,6 +1,7 @@
 using Aspose.Cells;
 using RENVETIX.ElsaTia.AsposeExtensions;
 using System;
+using RENVETIX.ElsaTia.Common.ExcelExport;
 
 namespace RENVETIX.ElsaTia.ElraVan.DocumentGroupTransfer
 {

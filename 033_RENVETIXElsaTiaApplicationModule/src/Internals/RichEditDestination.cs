@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals
 {
     using System;

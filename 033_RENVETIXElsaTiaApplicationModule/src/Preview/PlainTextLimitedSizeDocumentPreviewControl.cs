@@ -15,6 +15,7 @@ using RENVETIX.ElsaTia.Model.TextualContentIteration;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents.Preview;
 using RENVETIX.ElsaTia.UI.Text;
+using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Preview
 {

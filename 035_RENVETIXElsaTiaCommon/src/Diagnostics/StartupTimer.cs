@@ -1,4 +1,5 @@
 using System.Runtime.Versioning;
+using System;
 
 namespace RENVETIX.ElsaTia.Common.Diagnostics;
 

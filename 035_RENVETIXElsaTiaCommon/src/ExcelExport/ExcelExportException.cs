@@ -1,3 +1,4 @@
+using System;
 namespace RENVETIX.ElsaTia.Common.ExcelExport {
     /// <summary>
     /// ElementClass names the element kind, such as "Row" or "Cell". ElementName carries the

@@ -1,3 +1,4 @@
+using System.Windows;
 namespace RENVETIX.ElsaTia.Common.Geometry {
     public class RectConverter {
         public static System.Windows.Rect Convert(Rect rect) {

@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.UI.Resources;
 namespace RENVETIX.ElsaTia.Common.Geometry {
     public class SizeConverter {
         /// <summary>

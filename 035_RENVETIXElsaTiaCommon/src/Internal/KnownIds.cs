@@ -1,3 +1,4 @@
+using System;
 namespace RENVETIX.ElsaTia.Common.Internal {
   /// <summary>
   /// Fixed identifiers compared by exact value. Editing a GUID changes which items match it. Each

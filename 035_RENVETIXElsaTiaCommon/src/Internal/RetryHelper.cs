@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 namespace RENVETIX.ElsaTia.Common.Internal {
     public static class RetryHelper {
         public static bool TryAndRetry(Type exceptionFilter, params Action[] actions) {

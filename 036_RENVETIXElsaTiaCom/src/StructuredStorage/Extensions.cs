@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices.ComTypes;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Com.Com;
+using RENVETIX.CustomRichEdit.NativeAPIs;
 
 namespace RENVETIX.ElsaTia.Com.StructuredStorage
 {

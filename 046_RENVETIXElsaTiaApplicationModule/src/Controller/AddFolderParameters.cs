@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using yWorks.Graph;
+using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
 {

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using yWorks.Geometry;
 using yWorks.Graph;
 using Point = System.Windows.Point;
+using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Converters
 {

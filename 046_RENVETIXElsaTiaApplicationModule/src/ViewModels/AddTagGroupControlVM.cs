@@ -5,6 +5,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.ViewModels;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;
 

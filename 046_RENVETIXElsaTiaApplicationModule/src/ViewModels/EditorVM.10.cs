@@ -65,6 +65,7 @@ using RENVETIX.ElsaTia.UI.DataServices;
 using RENVETIX.ElsaTia.UI.Services.Telemetry;
 using MessageBox = System.Windows.MessageBox;
 using Rect = System.Windows.Rect;
+using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 {

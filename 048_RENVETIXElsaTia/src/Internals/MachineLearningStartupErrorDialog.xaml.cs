@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.Framework;
+using RENVETIX.ElsaTia.UI;
 
 namespace RENVETIX.ElsaTia.Internals
 {

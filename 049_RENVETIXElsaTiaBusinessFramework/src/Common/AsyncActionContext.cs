@@ -2,6 +2,8 @@ using NLog;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Common.Interfaces;
+using System.Threading;
+using System;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using AngleSharp.Text;
+using AngleSharp;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 {

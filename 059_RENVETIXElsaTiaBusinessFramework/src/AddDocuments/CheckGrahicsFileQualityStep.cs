@@ -5,6 +5,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.PipelineSteps;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
+using JetBrains.Annotations;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Graphics.AddDocuments;
 

@@ -1,4 +1,6 @@
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.Services;
+using JetBrains.Annotations;
+using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Graphics.AddDocuments;
 

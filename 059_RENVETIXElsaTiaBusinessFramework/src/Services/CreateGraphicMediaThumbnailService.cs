@@ -6,6 +6,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Services.Documents;
 using RENVETIX.ElsaTia.Common.Services;
+using JetBrains.Annotations;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Graphics.Services;
 

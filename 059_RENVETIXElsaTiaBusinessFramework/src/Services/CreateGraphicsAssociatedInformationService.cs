@@ -9,6 +9,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
+using JetBrains.Annotations;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Graphics.Services;
 

@@ -9,6 +9,7 @@ using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Services.Documents;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
+using JetBrains.Annotations;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Graphics.Services;
 

@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Model.BusinessModel;
+using System.Windows.Controls;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.NoContent.Services
 {

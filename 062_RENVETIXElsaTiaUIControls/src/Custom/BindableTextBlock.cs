@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Markup;
 using System.Xml;
+using System;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Custom;
 

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Windows.Data;
 using System.Windows.Media;
+using System.Drawing.Drawing2D;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Custom;
 

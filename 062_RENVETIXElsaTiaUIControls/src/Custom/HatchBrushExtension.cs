@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Data;
 using System.Windows.Markup;
 using System.Windows.Media;
+using System.Drawing.Drawing2D;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Custom
 {

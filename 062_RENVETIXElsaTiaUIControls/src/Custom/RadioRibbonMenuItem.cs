@@ -1,5 +1,6 @@
 using System.Windows;
 using Fluent;
+using RENVETIX.ElsaTia.UI.MarkupExtensions;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Custom
 {

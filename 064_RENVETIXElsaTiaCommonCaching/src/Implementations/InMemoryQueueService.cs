@@ -1,3 +1,6 @@
+using System.Threading;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 namespace RENVETIX.ElsaTia.Common.Caching.Implementations;
 
 public class InMemoryQueueService : QueueService

@@ -1,4 +1,7 @@
 using StackExchange.Redis;
+using System.Threading;
+using System.Threading.Tasks;
+using System;
 
 namespace RENVETIX.ElsaTia.Common.Caching.Implementations;
 

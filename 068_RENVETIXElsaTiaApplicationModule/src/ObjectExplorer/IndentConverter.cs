@@ -2,6 +2,7 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
+using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
 

@@ -29,6 +29,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
+using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
+using RENVETIX.ElsaTia.UI.Ribbons;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Quotations
 {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Users;
 

@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common.Text;
+using System.Windows.Documents;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.Interchange
 {

@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common;
+using System;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.Surveys
 {

@@ -1,5 +1,7 @@
 using System.Text;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 

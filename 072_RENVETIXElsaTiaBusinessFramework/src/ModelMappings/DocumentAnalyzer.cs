@@ -1,3 +1,6 @@
+using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
+using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
+using Microsoft.VisualBasic.ApplicationServices;
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.ModelMappings
 {
 	using System.Collections.Generic;

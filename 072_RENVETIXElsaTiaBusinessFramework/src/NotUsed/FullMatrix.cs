@@ -1,3 +1,4 @@
+using System;
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.NotUsed;
 
 using RENVETIX.ElsaTia.BusinessFramework.Analysis.Internals;

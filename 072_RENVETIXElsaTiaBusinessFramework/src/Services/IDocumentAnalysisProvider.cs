@@ -1,3 +1,5 @@
+using System;
+using AngleSharp.Dom;
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.Services;
 
 using RENVETIX.ElsaTia.Common;

@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common.Geometry;
+using System.Windows;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.LookupTable;
 

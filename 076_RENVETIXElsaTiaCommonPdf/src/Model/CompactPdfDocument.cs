@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Model;
 

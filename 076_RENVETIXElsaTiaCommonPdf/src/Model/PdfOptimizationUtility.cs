@@ -6,6 +6,7 @@ using System.Text;
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
 using RENVETIX.ElsaTia.Common.Text;
+using System.Windows;
 
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Model;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common.Geometry;
+using System.Windows;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Model
 {

@@ -1,4 +1,5 @@
 using static RENVETIX.ElsaTia.Common.Text.StringExtensions;
+using System.Windows;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Model
 {

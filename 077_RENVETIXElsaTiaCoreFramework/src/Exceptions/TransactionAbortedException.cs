@@ -1,5 +1,6 @@
 using System;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
+using System.Transactions;
 
 namespace RENVETIX.ElsaTia.CoreFramework.Exceptions
 {

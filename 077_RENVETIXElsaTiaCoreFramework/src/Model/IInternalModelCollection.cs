@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
+using System.Transactions;
 
 namespace RENVETIX.ElsaTia.CoreFramework.Model
 {

@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using System;
+using RENVETIX.ElsaTia.Model.MetaModel.ClassDefinitions;
 
 namespace RENVETIX.ElsaTia.CoreFramework.Model
 {

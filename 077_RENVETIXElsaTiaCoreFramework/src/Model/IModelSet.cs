@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using System.Collections.Generic;
+using System.Transactions;
 
 namespace RENVETIX.ElsaTia.CoreFramework.Model
 {

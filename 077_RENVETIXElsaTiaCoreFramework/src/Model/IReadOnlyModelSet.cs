@@ -2,6 +2,7 @@ using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
+using System.Transactions;
 
 namespace RENVETIX.ElsaTia.CoreFramework.Model
 {

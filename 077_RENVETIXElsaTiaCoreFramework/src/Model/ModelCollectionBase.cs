@@ -1,3 +1,4 @@
+using System.Transactions;
 namespace RENVETIX.ElsaTia.CoreFramework.Model;
 
 using System;

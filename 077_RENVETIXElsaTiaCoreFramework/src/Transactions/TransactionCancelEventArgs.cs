@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using RENVETIX.ElsaTia.Common;
+using System.Transactions;
 
 namespace RENVETIX.ElsaTia.CoreFramework.Transactions
 {

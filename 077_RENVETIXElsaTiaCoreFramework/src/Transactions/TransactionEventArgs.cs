@@ -1,5 +1,6 @@
 using System;
 using RENVETIX.ElsaTia.Common;
+using System.Transactions;
 
 namespace RENVETIX.ElsaTia.CoreFramework.Transactions
 {

@@ -2,6 +2,7 @@ using System;
 
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.Exceptions;
+using StackExchange.Redis;
 
 namespace RENVETIX.ElsaTia.CoreFramework.Transactions
 {

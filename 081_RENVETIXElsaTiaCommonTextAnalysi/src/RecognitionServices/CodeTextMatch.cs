@@ -1,5 +1,7 @@
 using System.Globalization;
 using NLog;
+using System.Collections.Generic;
+using System;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 

@@ -1,4 +1,5 @@
 using System.Text.RegularExpressions;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 

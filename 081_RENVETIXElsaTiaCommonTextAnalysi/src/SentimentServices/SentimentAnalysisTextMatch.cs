@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common.Text;
+using System;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.SentimentServices
 {

@@ -1,4 +1,5 @@
 using System.Windows.Media;
+using System;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ColorMaps;

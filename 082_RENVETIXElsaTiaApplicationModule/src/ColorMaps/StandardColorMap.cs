@@ -1,6 +1,7 @@
 using System.Windows.Media;
 
 using RENVETIX.ElsaTia.UI;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ColorMaps;
 

@@ -10,6 +10,7 @@ using RENVETIX.ElsaTia.UI.Services;
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 {

@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 {
     using System.Collections.Generic;

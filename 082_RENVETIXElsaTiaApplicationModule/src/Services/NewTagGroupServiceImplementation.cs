@@ -10,6 +10,7 @@ using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.UI.Services;
 using System.Collections.Generic;
 using System.Linq;
+using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Services
 {

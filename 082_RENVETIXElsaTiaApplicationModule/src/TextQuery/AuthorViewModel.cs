@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
+using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery;
 

@@ -2,6 +2,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using System.Windows;
+using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery
 {

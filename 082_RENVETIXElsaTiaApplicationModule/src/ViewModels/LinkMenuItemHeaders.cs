@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ViewModels
 {
     /// <summary>

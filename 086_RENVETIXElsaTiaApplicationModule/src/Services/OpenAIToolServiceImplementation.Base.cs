@@ -1,3 +1,4 @@
+using Microsoft.Msagl.Core.ProjectionSolver;
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.Services
 {
     using System.Windows;

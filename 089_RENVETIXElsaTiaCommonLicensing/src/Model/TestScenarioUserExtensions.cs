@@ -5,6 +5,7 @@ using System.Text;
 using NLog;
 using Polly;
 using RestSharp;
+using System.ComponentModel;
 
 
 

@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Media;
 
 namespace RENVETIX.ElsaTia.Common.Text.DocumentModel {
 	/// <summary>Describes a border.</summary>

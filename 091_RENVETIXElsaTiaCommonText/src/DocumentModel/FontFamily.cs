@@ -1,4 +1,6 @@
 using System.Text;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common.Text.DocumentModel {
     /// <summary>

@@ -1,3 +1,4 @@
+using System;
 namespace RENVETIX.ElsaTia.Common.Text.DocumentModel {
     public static class ImageUrl {
         public const string UrlScheme = "atlastext3";

@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Windows.Media;
+using System.Windows.Controls;
 
 namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
 {

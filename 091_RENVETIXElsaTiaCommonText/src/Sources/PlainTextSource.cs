@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.Common.Pdf.Model;
 namespace RENVETIX.ElsaTia.Common.Text.Sources;
 
 using DocumentModel;

@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 namespace RENVETIX.ElsaTia.Common.Text.Versioning;
 
 #region Usings

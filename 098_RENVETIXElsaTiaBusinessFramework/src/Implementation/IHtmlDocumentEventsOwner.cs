@@ -1,3 +1,4 @@
+using System.Windows.Interop;
 namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Implementation
 {
 	using System.Windows.Input;

@@ -1,3 +1,4 @@
+using System.Windows.Interop;
 namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Internals
 {
 	using System;

@@ -1,4 +1,5 @@
 using System;
+using RENVETIX.ElsaTia.Common.Pdf.Model;
 
 namespace RENVETIX.ElsaTia.Common.Text.Sources
 {

@@ -2,6 +2,7 @@ using System;
 using Newtonsoft.Json;
 using RestSharp;
 using RestSharp.Serialization;
+using RestSharp.Serializers;
 
 namespace RENVETIX.ElsaTia.Common.Licensing.Internal
 {

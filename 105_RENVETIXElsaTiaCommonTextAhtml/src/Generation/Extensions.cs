@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.Common;
 
 using System;
 using System.Globalization;
+using RENVETIX.ElsaTia.Common.TextAnalysis;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Generation
 {

@@ -1,3 +1,4 @@
+using AngleSharp.Dom;
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Generation
 {
     /// <summary>

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Generation
 {

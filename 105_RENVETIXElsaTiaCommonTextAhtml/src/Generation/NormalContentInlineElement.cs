@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using RENVETIX.ElsaTia.Common.TextAnalysis;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Generation
 {

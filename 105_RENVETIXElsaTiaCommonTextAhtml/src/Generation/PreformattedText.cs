@@ -1,4 +1,5 @@
 using AngleSharp.Dom;
+using RENVETIX.ElsaTia.Common.TextAnalysis;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Generation
 {

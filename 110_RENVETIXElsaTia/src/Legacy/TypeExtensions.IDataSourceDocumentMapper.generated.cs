@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
+using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import;
 namespace RENVETIX.ElsaTia.Legacy
 {
     using RENVETIX.ElsaTia.Model.CoreModel;

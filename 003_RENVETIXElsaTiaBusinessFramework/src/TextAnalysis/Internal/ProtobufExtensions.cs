@@ -1,3 +1,6 @@
+using RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices;
+using RENVETIX.ElsaTia.Common.TextAnalysis;
+using RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Internal;
 
 using System;

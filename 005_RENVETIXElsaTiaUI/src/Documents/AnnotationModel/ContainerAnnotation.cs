@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
+using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
+using System.Windows.Annotations;
 
 namespace RENVETIX.ElsaTia.UI.Documents.AnnotationModel
 {

@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 namespace RENVETIX.ElsaTia.UI.Documents.DocumentAnnotations;
 #nullable enable
 

@@ -6,6 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
+using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Margin {
 	/// <summary>

@@ -1,6 +1,8 @@
 using System.Globalization;
 using System.Windows.Data;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using System;
+using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Preview;
 

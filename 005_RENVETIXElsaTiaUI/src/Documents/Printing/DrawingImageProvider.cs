@@ -1,6 +1,7 @@
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using RENVETIX.ElsaTia.UI.Resources;
+using RENVETIX.ElsaTia.UI.Documents.Printing.PaintableFragments;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;
 /// <summary>

@@ -1,4 +1,6 @@
 using RENVETIX.ElsaTia.UI.Resources;
+using System.Windows.Media;
+using RENVETIX.ElsaTia.UI.Documents.Printing.PaintableFragments;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;
 /// <summary>

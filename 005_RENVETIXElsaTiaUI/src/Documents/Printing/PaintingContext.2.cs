@@ -1,4 +1,8 @@
 using RENVETIX.ElsaTia.Model.BusinessModel;
+using System.Windows.Media;
+using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
+using RENVETIX.ElsaTia.UI.Documents.Printing.PaintableFragments;
+using System.Windows;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;
 /// <summary>

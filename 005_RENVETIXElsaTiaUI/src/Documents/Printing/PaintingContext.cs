@@ -1,3 +1,7 @@
+using System.Windows.Media;
+using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
+using RENVETIX.ElsaTia.UI.Documents.Printing.PaintableFragments;
+using System.Windows;
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;
 /// <summary>
 /// Back-end-neutral drawing surface. Positions and sizes are in LayoutUnit; UnitConverter turns

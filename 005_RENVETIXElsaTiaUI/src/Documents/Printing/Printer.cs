@@ -2,6 +2,9 @@ using System.Printing;
 using System.Windows.Xps;
 using System.Windows.Controls;
 using RENVETIX.ElsaTia.Common;
+using System;
+using System.Collections.Generic;
+using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;
 /// <summary>

@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
+using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Viewer
 {

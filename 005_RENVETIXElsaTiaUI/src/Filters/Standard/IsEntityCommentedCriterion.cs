@@ -3,6 +3,7 @@ using System.Windows.Documents;
 using RENVETIX.ElsaTia.Common;
 
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.UI.Filters.Standard
 {

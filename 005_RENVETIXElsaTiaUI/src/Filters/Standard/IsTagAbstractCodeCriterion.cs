@@ -4,6 +4,7 @@ using System.Windows.Documents;
 using RENVETIX.ElsaTia.Common;
 
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.UI.Filters.Standard
 {

@@ -1,4 +1,5 @@
 using System.Windows.Markup;
+using System;
 
 namespace RENVETIX.ElsaTia.UI.MarkupExtensions.I18n
 {

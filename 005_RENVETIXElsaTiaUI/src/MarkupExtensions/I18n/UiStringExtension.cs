@@ -3,6 +3,9 @@ using System.Reflection;
 using System.Resources;
 using System.Windows.Markup;
 using System.Xaml;
+using System;
+using System.Windows;
+using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.UI.MarkupExtensions.I18n
 {

@@ -12,6 +12,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using RENVETIX.ElsaTia.UI.DragAndDrop.VariableValues;
+using System.Windows.Forms;
 
 namespace RENVETIX.ElsaTia.UI.Services.DragDrop
 {

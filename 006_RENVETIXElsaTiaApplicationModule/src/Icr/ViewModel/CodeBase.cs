@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel
 {

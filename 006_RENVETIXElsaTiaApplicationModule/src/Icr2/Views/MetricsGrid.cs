@@ -5,6 +5,7 @@ using System.Windows.Media;
 
 using RENVETIX.ElsaTia.Common;
 using System.Collections.Generic;
+using System;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views

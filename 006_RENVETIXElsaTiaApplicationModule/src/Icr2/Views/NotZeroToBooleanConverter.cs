@@ -1,4 +1,5 @@
 using System.Windows.Data;
+using System;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views

@@ -1,3 +1,5 @@
+using System.Windows.Controls;
+using System.Windows;
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views;
 
 /// <summary>

@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services.Migration
 {
     using RENVETIX.ElsaTia.I18N;

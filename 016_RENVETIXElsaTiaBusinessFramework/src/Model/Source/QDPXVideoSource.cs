@@ -2,6 +2,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model.Selection;
 using RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
+using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model.Source;
 

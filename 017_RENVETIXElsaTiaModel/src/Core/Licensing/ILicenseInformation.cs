@@ -2,6 +2,7 @@ using System.ComponentModel;
 
 using RENVETIX.ElsaTia.Common.Licensing.Model;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using System;
 
 namespace RENVETIX.ElsaTia.Model.Core.Licensing
 {

@@ -1,4 +1,6 @@
 using RENVETIX.ElsaTia.Common.Licensing;
+using System;
+using System.ComponentModel;
 
 namespace RENVETIX.ElsaTia.Model.Core.Licensing
 {

@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.CoreFramework.Definitions;
 
 namespace RENVETIX.ElsaTia.Model.MetaModel.ClassDefinitions
 {

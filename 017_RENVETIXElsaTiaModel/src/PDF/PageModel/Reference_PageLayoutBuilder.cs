@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAutoCoding;
 namespace RENVETIX.ElsaTia.Model.PDF.PageModel
 {
   /// <summary>

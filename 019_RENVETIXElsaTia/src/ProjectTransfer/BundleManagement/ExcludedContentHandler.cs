@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.BundleManagement
 {

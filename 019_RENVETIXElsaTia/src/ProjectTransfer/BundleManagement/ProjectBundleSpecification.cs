@@ -6,6 +6,7 @@ using System.Xml.Schema;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System.IO;
+using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
 

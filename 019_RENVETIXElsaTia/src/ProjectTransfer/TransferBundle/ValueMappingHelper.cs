@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common.NetworkEditor;
+using RENVETIX.ElsaTia.UI.Controls.WordCloud.Control;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle
 {

@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules
 {
     using CoreModel;

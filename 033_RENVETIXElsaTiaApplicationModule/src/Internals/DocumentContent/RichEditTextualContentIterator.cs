@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.DocumentContent
 {
     using JetBrains.Annotations;

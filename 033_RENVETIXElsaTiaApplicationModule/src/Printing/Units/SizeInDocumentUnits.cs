@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.IO;
+using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing.Units
 {

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Media;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 
 namespace RENVETIX.ElsaTia.UI.Controls.Diagrams.ViewModels

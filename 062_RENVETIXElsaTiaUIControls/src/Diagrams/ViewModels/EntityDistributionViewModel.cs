@@ -3,6 +3,7 @@ using System.Collections.Specialized;
 using System.Windows;
 
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Diagrams.ViewModels;
 

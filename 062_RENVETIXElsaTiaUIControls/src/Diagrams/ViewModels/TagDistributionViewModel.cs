@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Diagrams.ViewModels;
 

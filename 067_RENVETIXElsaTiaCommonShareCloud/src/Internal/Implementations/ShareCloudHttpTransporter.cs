@@ -1,4 +1,9 @@
 using RENVETIX.ElsaTia.Common.Interfaces;
+using System.Threading;
+using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
+using System.Threading.Tasks;
+using System;
+using System.IO;
 
 namespace RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
 

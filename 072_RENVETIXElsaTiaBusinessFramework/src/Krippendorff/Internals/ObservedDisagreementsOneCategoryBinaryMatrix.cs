@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using System.Windows.Media;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.Krippendorff.Internals
 {

@@ -1,3 +1,4 @@
+using System.Windows;
 namespace RENVETIX.ElsaTia.Common.Pdf.Model.PageModel
 {
     using System;

@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.Model.PDF.PageModel;
 namespace RENVETIX.ElsaTia.Common.Pdf.Model.PageModel
 {
     /// <summary>

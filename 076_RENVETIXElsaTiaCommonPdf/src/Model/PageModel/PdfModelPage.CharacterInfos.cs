@@ -1,6 +1,7 @@
 using System;
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Utilities;
+using System.Windows;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Model.PageModel
 {

@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAutoCoding
 {
     using System.Collections.Generic;

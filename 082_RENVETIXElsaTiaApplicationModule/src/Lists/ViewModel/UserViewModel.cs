@@ -1,3 +1,4 @@
+using Microsoft.VisualBasic.ApplicationServices;
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel
 {
 	using RENVETIX.ElsaTia.Model.CoreModel;

@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Windows.Data;
 
 using RENVETIX.ElsaTia.UI.Controls.Lists;
+using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Converters;
 

@@ -1,3 +1,7 @@
+using RENVETIX.ElsaTia.Common.Text.DocumentModel;
+using System;
+using System.Collections.Generic;
+using Markdig.Extensions.Tables;
 namespace RENVETIX.ElsaTia.Common.Text.Generation.BuilderStates;
 
 /// <summary>

@@ -1,3 +1,4 @@
+using System.Windows.Documents;
 namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 
 /// <summary>

@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
+using RENVETIX.ElsaTia.Common.Text.Analytics;
 
 namespace RENVETIX.ElsaTia.Common.Text.Generation.BuilderStates
 {

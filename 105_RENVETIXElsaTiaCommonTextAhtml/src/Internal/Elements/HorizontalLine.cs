@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
+using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
 
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements

@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
+using AngleSharp.Dom;
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements
 {
 	/// <summary>

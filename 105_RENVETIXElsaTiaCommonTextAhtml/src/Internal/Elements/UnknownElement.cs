@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements
 {
 	/// <summary>

@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
+using System.Text.RegularExpressions;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 

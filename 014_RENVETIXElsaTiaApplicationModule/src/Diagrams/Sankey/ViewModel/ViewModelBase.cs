@@ -1,6 +1,8 @@
 using System.ComponentModel;
 using System.Windows.Threading;
 using RENVETIX.ElsaTia.Model.Core;
+using System;
+using Microsoft.AspNetCore.Http;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.ViewModel;
 

@@ -2,6 +2,9 @@ using yWorks.Algorithms;
 using yWorks.Controls;
 using yWorks.Geometry;
 using yWorks.Layout;
+using System.Windows.Media.Animation;
+using Newtonsoft.Json;
+using System.ComponentModel.DataAnnotations;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.YFilesMods
 {

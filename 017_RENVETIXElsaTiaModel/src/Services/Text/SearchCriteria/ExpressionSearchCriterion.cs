@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common;
+using System;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 {

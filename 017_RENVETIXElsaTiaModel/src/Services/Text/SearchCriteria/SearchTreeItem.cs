@@ -1,6 +1,8 @@
 using System.Text;
 
 using RENVETIX.ElsaTia.Common;
+using System.Collections.Generic;
+using System;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 {

@@ -1,4 +1,6 @@
 using RENVETIX.ElsaTia.Common;
+using System.Collections.Generic;
+using System;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 {

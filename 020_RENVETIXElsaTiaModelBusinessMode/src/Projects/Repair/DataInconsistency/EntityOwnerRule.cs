@@ -3,6 +3,7 @@
 using System;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
+using Microsoft.VisualBasic.ApplicationServices;
 
 #endregion
 

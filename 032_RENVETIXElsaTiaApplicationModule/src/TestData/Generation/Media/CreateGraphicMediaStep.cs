@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.Common.Text;
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Media
 {
     using System;

@@ -1,6 +1,7 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.Model.MediaModel;
+using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Quotations
 {

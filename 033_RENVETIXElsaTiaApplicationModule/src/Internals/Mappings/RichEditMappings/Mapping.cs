@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.Common.Text;
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings.RichEditMappings
 {
     using System;

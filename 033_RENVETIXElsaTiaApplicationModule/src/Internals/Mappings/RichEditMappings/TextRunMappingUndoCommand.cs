@@ -1,3 +1,4 @@
+using System.Data.Entity.Core.Mapping;
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings.RichEditMappings
 {
     using Common;

@@ -1,5 +1,6 @@
 using pb = global::Google.Protobuf;
 using pbr = global::Google.Protobuf.Reflection;
+using System.Web.Services.Description;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.License.Model;
 

@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.AsposeExtensions;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.AsposeCodeImporter
 {

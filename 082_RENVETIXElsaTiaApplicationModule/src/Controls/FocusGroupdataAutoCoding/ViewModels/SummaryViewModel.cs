@@ -1,4 +1,5 @@
 using System.Windows;
+using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAutoCoding.ViewModels
 {

@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common.Text.Analytics;
+using System;
 
 namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat.Analytics
 {

@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.UI;
 using Fluent;
+using RENVETIX.ElsaTia.UI.Ribbons;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.ExportForStatisticApplications;
 

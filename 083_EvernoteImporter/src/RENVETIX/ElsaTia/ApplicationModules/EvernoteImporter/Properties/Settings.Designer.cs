@@ -1,5 +1,6 @@
 using System.CodeDom.Compiler;
 using System.Configuration;
+using System.Runtime.CompilerServices;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.EvernoteImporter.Properties;
 

@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import;
 namespace RENVETIX.ElsaTia.ApplicationModules.Legacy.Internal
 {
 	using RENVETIX.ElsaTia.Legacy;
