@@ -1,3 +1,4 @@
+using System.Diagnostics.Contracts;
 namespace RENVETIX.ElsaTia.UI {
 	using System;
 	using System.Collections.Generic;

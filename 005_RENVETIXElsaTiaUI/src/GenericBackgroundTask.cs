@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Threading;
 using RENVETIX.ElsaTia.Common;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.UI
 {

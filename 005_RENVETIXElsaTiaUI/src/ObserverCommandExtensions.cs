@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Windows.Data;
 using RENVETIX.ElsaTia.Common;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.UI
 {

@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
+using System.Diagnostics.Contracts;
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis;
 
 using System.Collections.Generic;

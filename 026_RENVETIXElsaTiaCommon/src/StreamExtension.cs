@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common
 {

@@ -9,6 +9,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json.Serialization;
 using NLog;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common
 {

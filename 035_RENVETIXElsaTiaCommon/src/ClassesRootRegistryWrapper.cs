@@ -1,5 +1,6 @@
 using Microsoft.Win32;
 using System;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common
 {

@@ -1,6 +1,7 @@
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common
 {

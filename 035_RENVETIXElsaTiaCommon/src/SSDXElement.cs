@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common
 {

@@ -73,31 +73,6 @@ namespace RENVETIX.ElsaTia.Mcp
 			public string[] MissingMedia = Array.Empty<string>();
 		}
 
-		internal readonly struct MoveArgError
-		{
-			public MoveArgError(string code, string param, string message)
-			{
-				Code = code;
-				Param = param;
-				Message = message;
-			}
-
-			public string Code
-			{
-				get;
-			}
-
-			public string Param
-			{
-				get;
-			}
-
-			public string Message
-			{
-				get;
-			}
-		}
-
 		/// <summary>
 		/// When ImmediateResult is set, opening is already decided and the remaining fields are not
 		/// needed.

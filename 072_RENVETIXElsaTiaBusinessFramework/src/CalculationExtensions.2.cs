@@ -8,7 +8,7 @@ using RENVETIX.ElsaTia.BusinessFramework.Analysis.NotUsed;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 {
-	public static class CalculationExtensions
+	public static partial class CalculationExtensions
 	{
 		#region UAlpha
 		public static UAlphaNominal<Code> GetKrippendorffSingleValueCAlpha(this IntersectedContinuum self, bool forDiagnostics = false)

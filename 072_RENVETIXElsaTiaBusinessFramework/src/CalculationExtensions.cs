@@ -6,7 +6,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 	/// <summary>
 	/// Implements various statistical calculations.
 	/// </summary>
-	public static class CalculationExtensions
+	public static partial class CalculationExtensions
 	{
 		/// <summary>
 		/// Calculate the percent agreement between the observers of the
@@ -31,19 +31,6 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 		/// </summary>
 		public class KrippendorffMultipleCodesException : Exception
 		{
-			/// <inheritdoc/>
-			public KrippendorffMultipleCodesException()
-				: this("The segment has been coded with multiple codes. The current Alpha function calculates single codings only.".NlsNeutral())
-			{
-			}
-			/// <inheritdoc/>
-			public KrippendorffMultipleCodesException(string message) : base(message)
-			{
-			}
-			/// <inheritdoc/>
-			public KrippendorffMultipleCodesException(string message, Exception inner) : base(message, inner)
-			{
-			}
 		}
 
 		/// <summary>

@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using System.Collections.Generic;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 {

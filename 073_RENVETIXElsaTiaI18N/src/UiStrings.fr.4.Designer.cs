@@ -1,3 +1,4 @@
+using System.Resources;
 namespace RENVETIX.ElsaTia.I18N {
     public partial class UiStrings_fr {
         

@@ -1,3 +1,4 @@
+using System.Resources;
 namespace RENVETIX.ElsaTia.I18N {
     /// <summary>
     ///   Localized strings.

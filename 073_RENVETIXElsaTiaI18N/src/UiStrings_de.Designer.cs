@@ -8,7 +8,7 @@ namespace RENVETIX.ElsaTia.I18N {
     // with the /str option, or rebuild your VS project.
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Build.Tasks.StronglyTypedResourceBuilder", "15.1.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    public class UiStrings_de {
+    public partial class UiStrings_de {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

@@ -9,7 +9,7 @@ namespace RENVETIX.ElsaTia.I18N {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Build.Tasks.StronglyTypedResourceBuilder", "15.1.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    public class UiStrings_zh {
+    public partial class UiStrings_zh {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

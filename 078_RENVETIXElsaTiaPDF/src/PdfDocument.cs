@@ -2,6 +2,7 @@ using RENVETIX.ElsaTia.Common;
 using System;
 using System.Collections.Generic;
 using System.Windows;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.PDF {
     /// <summary>

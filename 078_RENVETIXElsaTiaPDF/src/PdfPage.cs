@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.PDF {
     /// <summary>

@@ -8,7 +8,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.I18N.I18N {
     // with the /str option, or rebuild your VS project.
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    public class XamlStrings_es {
+    public partial class XamlStrings_es {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

@@ -10,10 +10,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.I18N.I18N {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public partial class XamlStrings_es {
         
-        private static global::System.Resources.ResourceManager resourceMan;
-        
-        private static global::System.Globalization.CultureInfo resourceCulture;
-        
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal XamlStrings_es() {
         }

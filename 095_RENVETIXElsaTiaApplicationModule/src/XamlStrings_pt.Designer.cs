@@ -6,7 +6,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.I18N.I18N {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    public class XamlStrings_pt {
+    public partial class XamlStrings_pt {
 
         private static global::System.Resources.ResourceManager resourceMan;
 

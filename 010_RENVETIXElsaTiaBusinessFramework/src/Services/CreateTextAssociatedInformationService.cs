@@ -5,6 +5,7 @@ using RENVETIX.ElsaTia.Model.Services;
 using RENVETIX.ElsaTia.Model.Services.Documents;
 using RENVETIX.ElsaTia.Model.Text;
 using RENVETIX.ElsaTia.Common.Services;
+using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services
 {

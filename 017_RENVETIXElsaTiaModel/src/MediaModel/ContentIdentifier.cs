@@ -4,6 +4,7 @@ using System.Linq;
 
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Model.MediaModel
 {

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using RENVETIX.ElsaTia.Common;
+using System.Diagnostics.Contracts;
 
 
 namespace RENVETIX.ElsaTia.Model.Settings

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Diagnostics;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.Collections
 {

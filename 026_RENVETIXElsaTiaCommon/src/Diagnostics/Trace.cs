@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.Diagnostics;
 

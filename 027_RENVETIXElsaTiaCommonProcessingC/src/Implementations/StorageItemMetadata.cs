@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
+using System.IO;
 
 namespace RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations;
 

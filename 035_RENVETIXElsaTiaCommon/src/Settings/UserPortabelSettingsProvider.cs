@@ -1,5 +1,6 @@
 using System.Configuration;
 using RENVETIX.ElsaTia.Common.Content;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.Settings
 {

@@ -1,3 +1,4 @@
+using J2N;
 #nullable enable
 
 

@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using RENVETIX.ElsaTia.UI;
+using Sentry.Protocol;
 
 namespace RENVETIX.ElsaTia.Internals
 {

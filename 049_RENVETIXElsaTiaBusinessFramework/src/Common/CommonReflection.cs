@@ -1,3 +1,4 @@
+using System;
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 
 /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Validation
 {

@@ -1,3 +1,4 @@
+using Microsoft.Msagl.Core.ProjectionSolver;
 namespace RENVETIX.ElsaTia.BusinessFramework.Graphics.AddDocuments
 {
     using RENVETIX.ElsaTia.Common;

@@ -105,7 +105,5 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags {
         public static readonly DependencyProperty EditSmartCodeCommandProperty;
 
         public static readonly DependencyProperty SmartCodesSelectedProperty;
-
-        public static readonly DependencyProperty OpenRetrievalToolCommandProperty;
     }
 }

@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
 using System.Collections.Generic;
+using System;
 
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;

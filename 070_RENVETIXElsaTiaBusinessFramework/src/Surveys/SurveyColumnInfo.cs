@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
+using System;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 

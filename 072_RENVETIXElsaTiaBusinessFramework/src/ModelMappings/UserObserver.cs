@@ -1,4 +1,5 @@
 using Microsoft.VisualBasic.ApplicationServices;
+using System.Diagnostics.Contracts;
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.ModelMappings
 {
 	using RENVETIX.ElsaTia.Common;

@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Common.Services;
 using System.Collections.Generic;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices
 {

@@ -1,3 +1,4 @@
+using System.Resources;
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.I18N {
     internal partial class UiStrings_id {
         

@@ -1,3 +1,4 @@
+using System.Resources;
 #pragma warning disable 1591
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.I18N {

@@ -1,3 +1,4 @@
+using System.Resources;
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.I18N {
     /// <summary>
     ///   stark typisierte Ressourcenklasse zum Suchen von lokalisierten Zeichenfolgen usw.

@@ -9,7 +9,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.I18N {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class XamlStrings_ts {
+    internal partial class XamlStrings_ts {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using NLog;
+using Sentry.Infrastructure;
 
 
 

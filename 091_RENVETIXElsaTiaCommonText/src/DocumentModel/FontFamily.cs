@@ -1,6 +1,7 @@
 using System.Text;
 using System;
 using System.Collections.Generic;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.Text.DocumentModel {
     /// <summary>

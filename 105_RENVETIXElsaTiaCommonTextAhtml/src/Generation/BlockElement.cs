@@ -1,4 +1,5 @@
 using AngleSharp.Dom;
+using NAudio.SoundFont;
 
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Generation

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using AngleSharp.Dom;
+using NAudio.SoundFont;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Generation
 {

@@ -1,5 +1,6 @@
 using AngleSharp;
 using AngleSharp.Css;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 {

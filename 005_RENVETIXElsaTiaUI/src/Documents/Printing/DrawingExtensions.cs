@@ -1,3 +1,4 @@
+using System;
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;
 /// <summary>
 /// Converts between WPF double geometry and System.Drawing integer geometry.

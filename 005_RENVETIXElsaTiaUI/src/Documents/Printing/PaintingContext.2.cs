@@ -3,6 +3,7 @@ using System.Windows.Media;
 using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
 using RENVETIX.ElsaTia.UI.Documents.Printing.PaintableFragments;
 using System.Windows;
+using System;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;
 /// <summary>

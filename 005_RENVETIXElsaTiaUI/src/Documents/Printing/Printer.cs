@@ -5,6 +5,7 @@ using RENVETIX.ElsaTia.Common;
 using System;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;
 /// <summary>

@@ -6,6 +6,7 @@ using System.Xaml;
 using System;
 using System.Windows;
 using RENVETIX.ElsaTia.Common;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.UI.MarkupExtensions.I18n
 {

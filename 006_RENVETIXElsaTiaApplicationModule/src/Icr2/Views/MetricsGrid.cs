@@ -6,6 +6,7 @@ using System.Windows.Media;
 using RENVETIX.ElsaTia.Common;
 using System.Collections.Generic;
 using System;
+using System.Diagnostics.Contracts;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views

@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Model.MetaModel.ClassDefinitions
 {

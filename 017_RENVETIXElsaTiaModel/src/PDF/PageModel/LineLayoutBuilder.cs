@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAutoCoding;
+using J2N;
 
 namespace RENVETIX.ElsaTia.Model.PDF.PageModel
 {

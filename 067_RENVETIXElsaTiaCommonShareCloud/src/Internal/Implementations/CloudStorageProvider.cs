@@ -8,6 +8,7 @@ using System.Threading;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using System.IO;
 
 namespace RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
 

@@ -1,5 +1,6 @@
 using System;
 using RENVETIX.ElsaTia.Common;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.Krippendorff.Internals
 {

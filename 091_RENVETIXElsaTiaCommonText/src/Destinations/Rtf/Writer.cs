@@ -3,6 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.Text.Destinations.Rtf {
 

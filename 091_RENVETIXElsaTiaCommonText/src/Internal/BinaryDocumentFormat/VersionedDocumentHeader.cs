@@ -1,3 +1,4 @@
+using System.Diagnostics.Contracts;
 namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 
 /// <summary>

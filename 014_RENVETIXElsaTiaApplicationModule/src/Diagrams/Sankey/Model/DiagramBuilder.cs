@@ -1,5 +1,6 @@
 using System.Windows.Media;
 using System.Collections.Generic;
+using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
 

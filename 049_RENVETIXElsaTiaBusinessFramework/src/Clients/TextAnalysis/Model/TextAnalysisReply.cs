@@ -605,35 +605,6 @@ public sealed partial class TextAnalysisReply : pb::IMessage<TextAnalysisReply>
     /// replyCase_, so the two must always be set together.
     /// </summary>
     private object reply_;
-    /// <summary>Enum of possible cases for the "Reply" oneof.</summary>
-    public enum ReplyOneofCase {
-      None = 0,
-      Search = 1,
-      NamedEntityRecognition = 2,
-      SentimentAnalysis = 3,
-      Synonyms = 4,
-      LanguageDetection = 5,
-      ExpertSearch = 6,
-      Lexemes = 7,
-      Boundaries = 8,
-      Concepts = 9,
-      DistinctiveWords = 10,
-      GetInternals = 11,
-      OpinionMiningResults = 12,
-      EstimateCodeProposals = 13,
-      EstimateIntentionalCoding = 14,
-      EstimateSummaries = 15,
-      CodeProposals = 16,
-      GenerateIntentionalCodingQuestions = 17,
-      IntentionalCoding = 18,
-      CodeClustering = 19,
-      CodeSuggestions = 20,
-      Summaries = 21,
-      ExecutePrompts = 22,
-      StartChatbot = 23,
-      AskChatbot = 24,
-      PrepareCydavioConversationalAi = 25,
-    }
     /// <summary>
     /// None is the starting case and means no payload is set. Every accessor then returns null.
     /// </summary>
