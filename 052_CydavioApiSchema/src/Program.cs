@@ -363,7 +363,7 @@ public static class Program
                             new Services.Types.ConfigurationReply.Types.Values.Types.Value
                             {
                                 Type = "TypeName1",
-                                Value = "object with GetType().FullName"
+                                Value_ = "object with GetType().FullName"
                             }
                         }
                     }

@@ -450,7 +450,7 @@ public class CydavioApi : IDisposable
       catch (RpcException rpcException)
       {
          Log.LogError(rpcException, "Failed to dispatch request: {Request}", actionRequest);
-         var exception = new ExceptionWithCode(ExceptionCode.Ssdp, $"RpcException: {rpcException}");
+         var exception = new ExceptionWithCode(ExceptionCode.ServiceUnavailable, $"RpcException: {rpcException}");
          return new ActionReply
          {
             ReplyId = actionRequest.RequestId,

@@ -1,3 +1,4 @@
+using Cydavio.Api.Schema.Actions;
 using Cydavio.Api.Schema.Actions.Requests;
 
 namespace Cydavio.Api.Schema.Client.Configuration;

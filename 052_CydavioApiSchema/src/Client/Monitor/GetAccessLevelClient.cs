@@ -9,7 +9,7 @@ using Google.Protobuf.Collections;
 using Google.Protobuf.WellKnownTypes;
 using Grpc.Net.Client;
 using Cydavio.Api.Schema.Actions;
-using Cydavio.Api.Schema.Actions.Replies.Services.Types;
+using static Cydavio.Api.Schema.Actions.Replies.Services.Types;
 using Empty = Google.Protobuf.WellKnownTypes.Empty;
 using Monitor_Types_Person_Types_Sex = Cydavio.Api.Schema.Actions.Person.Types.Sex;
 

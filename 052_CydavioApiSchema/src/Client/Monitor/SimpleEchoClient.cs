@@ -1,3 +1,4 @@
+using Cydavio.Api.Schema.Actions;
 using Cydavio.Api.Schema.Actions.Requests;
 
 namespace Cydavio.Api.Schema.Client.Monitor;
@@ -101,8 +102,8 @@ public sealed class SimpleEchoClient(CydavioApi cydavioApi, SimpleEchoClientInpu
         
         ActionReply? actionReply = await CydavioApi.DispatchAsync(
             actionRequest: actionRequest, 
-            onProgressAsync: null, 
-            onDebugMessageAsync: null, 
+            progress: null, 
+            streamingContent: null, 
             cancellationToken: cancellationToken);
         
         // A null reply ends the call silently; no callback is invoked.

@@ -92,8 +92,8 @@ public sealed class GetSourcesClient(CydavioApi cydavioApi, GetSourcesClientInpu
 
     var actionReply = await CydavioApi.DispatchAsync(
       actionRequest,
-      onReceivedProgress: null,
-      onReceivedPartialResponseAsync: null,
+      progress: null,
+      streamingContent: null,
       cancellationToken);
 
     // A null reply ends the call without invoking any callback.

@@ -99,8 +99,8 @@ public sealed class HealthCheckClient(CydavioApi cydavioApi, HealthCheckClientIn
 
     var actionReply = await CydavioApi.DispatchAsync(
       actionRequest,
-      onReceivedProgress: null,
-      onReceivedPartialResponseAsync: null,
+      progress: null,
+      streamingContent: null,
       cancellationToken);
 
     // A null reply ends the call without invoking any callback.

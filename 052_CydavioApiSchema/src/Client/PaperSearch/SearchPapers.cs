@@ -142,8 +142,8 @@ public sealed class SearchClient(CydavioApi cydavioApi, SearchClientInput input)
 
     var actionReply = await CydavioApi.DispatchAsync(
       actionRequest,
-      onReceivedProgress: _onProgressAsync,
-      onReceivedPartialResponseAsync: null,
+      progress: _onProgressAsync,
+      streamingContent: null,
       cancellationToken);
 
     // A null reply ends the call without invoking any callback.

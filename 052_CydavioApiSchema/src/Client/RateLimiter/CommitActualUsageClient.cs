@@ -142,7 +142,7 @@ internal sealed class CommitActualUsageClient
         request.CloudContext.IgnoreProgress = true;
         request.Services = Input.ToServiceRequest();
 
-        var actionReply = await CydavioApi.DispatchAsync(request: request, onCachedRequestTransmissionDelegateAsync: null, onProcessProgressAsync: null, cancellationToken: cancellationToken);
+        var actionReply = await CydavioApi.DispatchAsync(actionRequest: request, progress: null, streamingContent: null, cancellationToken: cancellationToken);
         // A null reply ends the call without invoking any callback.
         if (actionReply == null)
         {

@@ -111,7 +111,7 @@ public sealed class AnalysisOfVarianceClient
 
     /// <summary>
     /// Configures the AnalysisOfVarianceClient to use a specific cache mode when executed.
-    /// If not set, the default cache mode is StoreAndUseCache
+    /// If not set, the default cache mode is UseCache
     /// </summary>
     /// <param name="cacheMode">The desired cache mode. Acceptable values are:
     /// <para><b>StoreAndUseCache:</b> Retrieves cached data when available without invoking the peer callbacks and stores new data in the cache for future requests.</para>
@@ -145,15 +145,15 @@ public sealed class AnalysisOfVarianceClient
     public async Task ExecuteAsync(CancellationToken cancellationToken = default)
     {
         var request = ActionRequestExtensions.CreateActionRequest();
-        // Defaults to StoreAndUseCache, so repeated identical inputs may be answered from cache
+        // Defaults to UseCache, so repeated identical inputs may be answered from cache
         // unless another mode is set.
-        request.CloudContext.CacheMode = _cacheModeOverride ?? ActionRequest.Types.CloudContext.Types.CacheMode.StoreAndUseCache;
+        request.CloudContext.CacheMode = _cacheModeOverride ?? ActionRequest.Types.CloudContext.Types.CacheMode.UseCache;
         // No progress callback is passed to dispatch, so progress updates are switched off at the
         // source.
         request.CloudContext.IgnoreProgress = true;
         request.Services = Input.ToServiceRequest();
 
-        var actionReply = await CydavioApi.DispatchAsync(request: request, onCachedRequestTransmissionDelegateAsync: null, onProcessProgressAsync: null, cancellationToken: cancellationToken);
+        var actionReply = await CydavioApi.DispatchAsync(actionRequest: request, progress: null, streamingContent: null, cancellationToken: cancellationToken);
         // A null reply ends the call silently; no callback of any kind is invoked.
         if (actionReply == null)
         {

@@ -137,7 +137,7 @@ public sealed class HealthCheckClient
         request.CloudContext.IgnoreProgress = true;
         request.Services = Input.ToServiceRequest();
 
-        var actionReply = await CydavioApi.DispatchAsync(request: request, onCachedRequestTransmissionDelegateAsync: null, onProcessProgressAsync: null, cancellationToken: cancellationToken);
+        var actionReply = await CydavioApi.DispatchAsync(actionRequest: request, progress: null, streamingContent: null, cancellationToken: cancellationToken);
         // A null reply ends the call without invoking any callback.
         if (actionReply == null)
         {

@@ -114,7 +114,7 @@ public sealed class PrincipalComponentAnalysisClient
 
     /// <summary>
     /// Configures the PrincipalComponentAnalysisClient to use a specific cache mode when executed.
-    /// If not set, the default cache mode is StoreAndUseCache
+    /// If not set, the default cache mode is UseCache
     /// </summary>
     /// <param name="cacheMode">The desired cache mode. Acceptable values are:
     /// <para><b>StoreAndUseCache:</b> Retrieves cached data when available without invoking the peer callbacks and stores new data in the cache for future requests.</para>
@@ -148,12 +148,12 @@ public sealed class PrincipalComponentAnalysisClient
     public async Task ExecuteAsync(CancellationToken cancellationToken = default)
     {
         var request = ActionRequestExtensions.CreateActionRequest();
-        // Defaults to StoreAndUseCache, so an identical table may be answered from cache.
-        request.CloudContext.CacheMode = _cacheModeOverride ?? ActionRequest.Types.CloudContext.Types.CacheMode.StoreAndUseCache;
+        // Defaults to UseCache, so an identical table may be answered from cache.
+        request.CloudContext.CacheMode = _cacheModeOverride ?? ActionRequest.Types.CloudContext.Types.CacheMode.UseCache;
         request.CloudContext.IgnoreProgress = true;
         request.Services = Input.ToServiceRequest();
 
-        var actionReply = await CydavioApi.DispatchAsync(request: request, onCachedRequestTransmissionDelegateAsync: null, onProcessProgressAsync: null, cancellationToken: cancellationToken);
+        var actionReply = await CydavioApi.DispatchAsync(actionRequest: request, progress: null, streamingContent: null, cancellationToken: cancellationToken);
         // A null reply ends the call without invoking any callback.
         if (actionReply == null)
         {
