@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using System;
+using Sentry.Protocol;
 
 namespace RENVETIX.ElsaTia.Updater
 {
