@@ -1,4 +1,3 @@
-using System.Diagnostics.Contracts;
 namespace RENVETIX.ElsaTia.UI {
 	using System;
 	using System.Collections.Generic;

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.Common;
-using System.Windows.Controls.Ribbon;
 
 namespace RENVETIX.ElsaTia.UI
 {

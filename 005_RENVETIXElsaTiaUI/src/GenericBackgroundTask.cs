@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Threading;
 using RENVETIX.ElsaTia.Common;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.UI
 {

@@ -5,7 +5,6 @@ using System.Windows;
 using Fluent;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.Ribbons;
-using System.Windows.Controls.Ribbon;
 
 namespace RENVETIX.ElsaTia.UI;
 

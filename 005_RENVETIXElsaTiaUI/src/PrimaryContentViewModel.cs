@@ -7,7 +7,6 @@ using System.ComponentModel;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.Ribbons;
 using RENVETIX.ElsaTia.UI.StatusBars;
-using System.Windows.Controls.Ribbon;
 
 namespace RENVETIX.ElsaTia.UI
 {

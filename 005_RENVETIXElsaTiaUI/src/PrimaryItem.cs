@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Media;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.Resources;
-using System.Windows.Forms;
 
 namespace RENVETIX.ElsaTia.UI
 {

@@ -16,7 +16,6 @@ using RENVETIX.ElsaTia.UI.DragAndDrop;
 using RENVETIX.ElsaTia.UI.Environment;
 using RENVETIX.ElsaTia.UI.Preferences;
 using RENVETIX.ElsaTia.UI.Services;
-using JetBrains.Annotations;
 
 namespace RENVETIX.ElsaTia.UI;
 

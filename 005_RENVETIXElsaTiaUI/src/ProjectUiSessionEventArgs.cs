@@ -1,7 +1,6 @@
 using System;
 using System.Runtime;
 using RENVETIX.ElsaTia.Common;
-using JetBrains.Annotations;
 
 namespace RENVETIX.ElsaTia.UI;
 

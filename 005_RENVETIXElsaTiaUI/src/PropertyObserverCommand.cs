@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using System.Windows;
 using RENVETIX.ElsaTia.Common;
-using JetBrains.Annotations;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.UI;
 

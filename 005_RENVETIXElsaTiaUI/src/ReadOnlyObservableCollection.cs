@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Threading;
 using System.Runtime;
 using RENVETIX.ElsaTia.Common;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.UI;
 

@@ -13,7 +13,6 @@ using System.Windows.Markup;
 using System.Xaml;
 using RENVETIX.ElsaTia.Common;
 using static RENVETIX.ElsaTia.Common.StringExtensions;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.UI
 {

@@ -10,7 +10,6 @@ using System.Windows.Controls;
 using System.Windows.Markup;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.MarkupExtensions.I18n;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.UI
 {

@@ -1,5 +1,3 @@
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using System.Diagnostics.Contracts;
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis;
 
 using System.Collections.Generic;

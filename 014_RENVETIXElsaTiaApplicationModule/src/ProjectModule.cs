@@ -1,6 +1,5 @@
 using Fluent;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Ribbons;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Visualization
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Model.Data;
-using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
 
 namespace RENVETIX.ElsaTia.Model
 {

@@ -2,8 +2,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
-using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel
 {

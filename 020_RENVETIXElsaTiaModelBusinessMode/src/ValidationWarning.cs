@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Model.Core.Licensing;
 namespace RENVETIX.ElsaTia.Model.BusinessModel
 {
     /// <summary>

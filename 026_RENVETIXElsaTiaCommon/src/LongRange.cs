@@ -1,5 +1,4 @@
 using System.Collections;
-using System;
 
 namespace RENVETIX.ElsaTia.Common;
 

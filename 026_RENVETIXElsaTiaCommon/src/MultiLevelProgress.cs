@@ -1,8 +1,6 @@
 using System.Text;
 using RENVETIX.ElsaTia.Common.Interfaces;
 using NLog;
-using System;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common;
 

@@ -1,5 +1,3 @@
-using System.IO;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
 namespace RENVETIX.ElsaTia.Common;
 
 /// <summary>

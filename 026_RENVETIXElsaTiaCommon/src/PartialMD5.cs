@@ -1,9 +1,6 @@
 using System.Security.Cryptography;
 using System.Text;
 using System.Globalization;
-using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
-using System;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
 
 namespace RENVETIX.ElsaTia.Common;
 

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common
 {

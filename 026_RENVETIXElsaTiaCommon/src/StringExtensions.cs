@@ -9,7 +9,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json.Serialization;
 using NLog;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common
 {

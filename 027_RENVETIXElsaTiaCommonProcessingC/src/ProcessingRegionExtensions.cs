@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Common.Configuration;
 using RENVETIX.ElsaTia.Common.Licensing;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common.ProcessingCloud;
 

@@ -7,7 +7,6 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using StyleType = Aspose.Words.StyleType;
-using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
 
 namespace RENVETIX.ElsaTia.ElraVan
 {

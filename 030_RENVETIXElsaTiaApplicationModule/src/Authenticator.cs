@@ -8,7 +8,6 @@ using RENVETIX.ElsaTia.UI;
 using Tweetinvi;
 using Tweetinvi.Core.Extensions;
 using Tweetinvi.Models;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.TwitterImporter
 {

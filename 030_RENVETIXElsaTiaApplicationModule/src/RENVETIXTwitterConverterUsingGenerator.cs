@@ -18,7 +18,6 @@ using Marker = RENVETIX.ElsaTia.Common.Text.Ahtml.Generation.Marker;
 using Size = RENVETIX.ElsaTia.Model.Geometry.Size;
 using Debug = System.Diagnostics.Debug;
 using ApplicationSettings = RENVETIX.ElsaTia.ApplicationModules.TwitterImporter.Properties.Settings;
-using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.TwitterImporter
 {

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.UI.Ribbons;
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer
 {
     using System.Windows;

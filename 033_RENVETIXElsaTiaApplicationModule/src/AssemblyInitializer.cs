@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.UI;
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 {
     using System.Windows.Controls;

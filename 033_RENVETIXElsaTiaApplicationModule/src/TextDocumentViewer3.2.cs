@@ -48,7 +48,6 @@ using RENVETIX.ElsaTia.UI.TranscriptNavigation;
 using static DevExpress.XtraRichEdit.Commands.RichEditCommandCore;
 using EditingOptionsNavigation = DevExpress.XtraRichEdit.API.Native.EditingOptionsNavigation;
 using ZoomFactorChangedEventArgs = RENVETIX.ElsaTia.UI.Documents.ZoomFactorChangedEventArgs;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 {

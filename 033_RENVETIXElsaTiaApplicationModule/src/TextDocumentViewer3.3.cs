@@ -35,7 +35,6 @@ using DependencyObject = System.Windows.DependencyObject;
 using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
 using Point = System.Windows.Point;
 using Range = RENVETIX.ElsaTia.Common.Range;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Controls;
 using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text;
 

@@ -23,7 +23,6 @@ using RENVETIX.ElsaTia.Model.Core.UndoRedoManager;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.TextEditor;
-using System.Windows.Documents;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text {
 	partial class TextDocumentViewer3 {

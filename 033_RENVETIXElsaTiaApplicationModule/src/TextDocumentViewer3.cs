@@ -30,7 +30,6 @@ using System.Windows.Controls;
 using System.Windows.Threading;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text {
 	internal partial class TextDocumentViewer3 : UserControl, IBoundsResolvingDocumentViewer, IAsyncCapableBoundsResolvingDocumentViewer, ITextDocumentViewer3, IDocumentViewer, IBasicDocumentViewer, INotifyPropertyChanged, IPopoverInfo, ITextMatchViewer, IEditSupportingDocumentViewer, IDropClient, IDocumentPositionTableOwner, ITranscriptTextSupport, ITranscriptSupport, IMouseDiagnosticItem, IProjectLibraryRelatedObject {

@@ -54,7 +54,6 @@ using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
 using RENVETIX.ElsaTia.Core.Common.Telemetry;
 using RENVETIX.ElsaTia.UI.Services.InsertQuotationService;
-using Microsoft.VisualBasic.CompilerServices;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 {

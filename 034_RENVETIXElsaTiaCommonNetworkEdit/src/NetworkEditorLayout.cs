@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.Common.Geometry;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.Common.NetworkEditor
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common
 {

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using System.Xml.Schema;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common
 {

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using RENVETIX.ElsaTia.Com.Com;
 using RENVETIX.ElsaTia.Com.StructuredStorage;
-using RENVETIX.CustomRichEdit.NativeAPIs;
 
 namespace RENVETIX.ElsaTia.Com;
 

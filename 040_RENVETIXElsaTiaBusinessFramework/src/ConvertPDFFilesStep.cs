@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 
 using AddDocumentParameters = RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.AddDocumentsParameters;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.PDF
 {

@@ -1,7 +1,5 @@
 using System;
 using MediaFoundation.Core.Interfaces;
-using NAudio.MediaFoundation;
-using NAudio.CoreAudioApi.Interfaces;
 
 namespace MediaFoundation;
 

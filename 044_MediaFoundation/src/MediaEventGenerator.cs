@@ -1,7 +1,6 @@
 using System;
 using MediaFoundation.Core.Interfaces;
 using MediaFoundation.Internals;
-using NAudio.MediaFoundation;
 
 namespace MediaFoundation;
 

@@ -12,7 +12,6 @@ using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Search;
 using RENVETIX.ElsaTia.Model.Utility;
 using RENVETIX.ElsaTia.UI;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Mcp;
 

@@ -29,8 +29,6 @@ using RENVETIX.ElsaTia.UI.Projects.Dialogs;
 using RENVETIX.ElsaTia.UI.Projects.Dialogs.NewProject;
 using RENVETIX.ElsaTia.UI.UserControls;
 using System.Windows;
-using System.Threading;
-using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Mcp
 {

@@ -1,5 +1,4 @@
 using System.Text.Json.Serialization;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Mcp;
 

@@ -8,7 +8,6 @@ using System.Windows;
 using CommonRgbColorValue = RENVETIX.ElsaTia.Common.RgbColorValue;
 using WindowsColor = System.Windows.Media.Color;
 using yWorks.Graph;
-using Microsoft.Msagl.Core.GraphAlgorithms;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor
 {

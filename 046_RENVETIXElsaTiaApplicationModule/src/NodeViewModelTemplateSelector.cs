@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Windows;
 using System.Windows.Controls;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor
 {

@@ -40,7 +40,6 @@ using System;
 using System.Linq.Expressions;
 using System.IO;
 using System.Runtime.InteropServices;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor
 {

@@ -9,9 +9,6 @@ using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.Common.Text.Generation;
 using RENVETIX.ElsaTia.Common.Text.Destinations;
 using RENVETIX.ElsaTia.Common.Text.Ahtml.Internal;
-using System;
-using System.Collections.Generic;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml
 {

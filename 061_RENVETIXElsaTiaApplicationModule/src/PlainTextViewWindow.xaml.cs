@@ -1,6 +1,5 @@
 using System.Windows;
 using Fluent;
-using System.Windows.Controls.Ribbon;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.SPSSExport
 {

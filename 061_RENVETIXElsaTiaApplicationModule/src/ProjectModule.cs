@@ -1,7 +1,6 @@
 using Fluent;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Ribbons;
 
 // ReSharper disable once CheckNamespace
 namespace RENVETIX.ElsaTia.ApplicationModules.SPSSExport

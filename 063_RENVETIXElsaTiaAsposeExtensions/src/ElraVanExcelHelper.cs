@@ -1,7 +1,5 @@
 using System.Drawing;
 using Aspose.Cells;
-using RENVETIX.ElsaTia.Common.ExcelExport;
-using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

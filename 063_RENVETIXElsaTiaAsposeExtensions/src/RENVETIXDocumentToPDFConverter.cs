@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using CoreNLog = NLog;
 using RENVETIX.ElsaTia.Common;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

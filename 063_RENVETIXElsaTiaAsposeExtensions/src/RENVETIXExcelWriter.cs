@@ -8,7 +8,6 @@ using System.Drawing;
 using Aspose.Cells;
 using System.Text;
 using System.Globalization;
-using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

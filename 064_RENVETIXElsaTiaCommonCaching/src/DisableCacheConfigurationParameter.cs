@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common.Configuration;
-using JetBrains.Annotations;
 
 namespace RENVETIX.ElsaTia.Common.Caching;
 

@@ -4,8 +4,6 @@ using RENVETIX.ElsaTia.Model.PDF;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
-using System.Windows;
-using AngleSharp.Dom;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF {

@@ -5,8 +5,6 @@ using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.BusinessFramework.PDF.Services;
 using RENVETIX.ElsaTia.Model.TextualContentIteration;
 using RENVETIX.ElsaTia.UI.Documents.Viewer;
-using System.Windows;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
 {

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF;
 
 using ApplicationModules.Annotations.Messages;

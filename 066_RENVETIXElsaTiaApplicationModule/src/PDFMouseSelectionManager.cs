@@ -17,7 +17,6 @@ using Point = System.Windows.Point;
 using Rect = System.Windows.Rect;
 using GeometryPoint = RENVETIX.ElsaTia.Common.Geometry.Point;
 using GeometryRect = RENVETIX.ElsaTia.Common.Geometry.Rect;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
 {

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers
 {
 using System;

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Common.Diagnostics;
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers
 {
     using System.Collections.Generic;

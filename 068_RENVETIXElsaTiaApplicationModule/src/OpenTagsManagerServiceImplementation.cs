@@ -1,5 +1,3 @@
-using RENVETIX.ElsaTia.Common.Diagnostics;
-using RENVETIX.ElsaTia.Common.Services;
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers
 {
     using System.Collections.Generic;

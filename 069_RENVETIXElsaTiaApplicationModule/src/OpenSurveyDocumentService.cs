@@ -14,7 +14,6 @@ using RENVETIX.ElsaTia.Common.Diagnostics;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents.Internals;
 using RENVETIX.ElsaTia.UI.ToolBars;
-using RENVETIX.ElsaTia.UI.StatusBars;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey;
 

@@ -1,5 +1,4 @@
 using Fluent;
-using RENVETIX.ElsaTia.UI.StatusBars;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey
 {

@@ -8,7 +8,6 @@ using Aspose.Cells;
 using NLog;
 using RENVETIX.ElsaTia.Common;
 using Ude;
-using RENVETIX.ElsaTia.Common.ExcelExport;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Common;
-using System;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 {

@@ -1,7 +1,4 @@
 using RENVETIX.ElsaTia.Common.Async;
-using System;
-using System.Collections.Generic;
-using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 {

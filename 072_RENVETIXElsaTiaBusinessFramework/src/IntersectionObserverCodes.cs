@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using System;
-using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 {
   /// <summary>

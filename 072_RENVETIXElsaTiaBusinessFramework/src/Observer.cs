@@ -1,6 +1,4 @@
 using RENVETIX.ElsaTia.Common;
-using System.Collections.Generic;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 {

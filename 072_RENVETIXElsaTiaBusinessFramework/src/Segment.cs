@@ -1,7 +1,5 @@
 using System.Linq;
 using RENVETIX.ElsaTia.Common;
-using System.Collections.Generic;
-using System;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 {

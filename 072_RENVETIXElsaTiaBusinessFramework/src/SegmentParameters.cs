@@ -1,6 +1,4 @@
 using RENVETIX.ElsaTia.Common.Async;
-using System;
-using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 {

@@ -1,4 +1,3 @@
-using System.Resources;
 namespace RENVETIX.ElsaTia.I18N {
     public partial class UiStrings_fr {
         

@@ -3,7 +3,6 @@ using yWorks.Geometry;
 using yWorks.Graph;
 using yWorks.Graph.Styles;
 using yWorks.Layout;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors
 {

@@ -1,9 +1,6 @@
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
 using RENVETIX.ElsaTia.Common.Pdf.Provider;
-using System;
-using System.Collections.Generic;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.Common.Pdf;
 

@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Provider;
-using System;
 
 namespace RENVETIX.ElsaTia.Common.Pdf;
 

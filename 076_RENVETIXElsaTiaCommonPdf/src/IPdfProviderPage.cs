@@ -1,8 +1,5 @@
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
-using System;
-using System.Collections.Generic;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.Common.Pdf;
 

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 namespace RENVETIX.ElsaTia.Common.Pdf;
 
 /// <summary>

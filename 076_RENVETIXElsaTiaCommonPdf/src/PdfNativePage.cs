@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common.Geometry;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common.Pdf;
 

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common.Geometry;
-using RENVETIX.ElsaTia.UI.Resources;
 
 namespace RENVETIX.ElsaTia.Common.Pdf;
 

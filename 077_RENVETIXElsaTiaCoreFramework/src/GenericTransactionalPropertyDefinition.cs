@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
-using System.Transactions;
 
 namespace RENVETIX.ElsaTia.CoreFramework
 {

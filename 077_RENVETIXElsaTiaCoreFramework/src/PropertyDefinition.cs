@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
-using System.Transactions;
 
 namespace RENVETIX.ElsaTia.CoreFramework
 {

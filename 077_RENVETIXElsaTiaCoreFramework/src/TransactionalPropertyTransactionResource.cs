@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Threading;
-using RENVETIX.ElsaTia.CoreFramework.Definitions;
 
 namespace RENVETIX.ElsaTia.CoreFramework
 {

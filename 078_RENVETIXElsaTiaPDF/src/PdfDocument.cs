@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.Common;
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.PDF {
     /// <summary>

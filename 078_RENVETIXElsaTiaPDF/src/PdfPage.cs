@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.PDF {
     /// <summary>

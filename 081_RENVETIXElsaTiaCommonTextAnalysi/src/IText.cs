@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common.MachineLearning;
-using System;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis
 {

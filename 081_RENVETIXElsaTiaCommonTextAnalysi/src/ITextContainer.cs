@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis
 {

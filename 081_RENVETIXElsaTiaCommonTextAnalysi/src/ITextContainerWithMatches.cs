@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis
 {

@@ -1,6 +1,5 @@
 using System.Globalization;
 using RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices;
-using System;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis
 {

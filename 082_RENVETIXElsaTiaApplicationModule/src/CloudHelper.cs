@@ -1,7 +1,6 @@
 using System;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common.ActionRequest.Types.CloudContext.Types;
 using RENVETIX.ElsaTia.Common;
-using System.Drawing;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common

@@ -25,10 +25,6 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
-using System;
-using System.Threading;
-using System.Collections.Generic;
-using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common;
 

@@ -6,7 +6,6 @@ using System.Windows;
 using RENVETIX.ElsaTia.ApplicationModules.Common.ViewModels;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common
 {

@@ -8,7 +8,6 @@ using System.Windows.Data;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common
 {

@@ -4,7 +4,6 @@ using System.Windows.Data;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using Tag = RENVETIX.ElsaTia.Model.CoreModel.Tag;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common
 {

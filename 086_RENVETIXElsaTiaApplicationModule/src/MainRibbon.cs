@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Ribbons;
-using System.Windows.Controls.Ribbon;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools
 {

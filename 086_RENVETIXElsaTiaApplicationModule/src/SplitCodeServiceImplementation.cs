@@ -15,7 +15,6 @@ using RENVETIX.ElsaTia.Common.Telemetry;
 using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
 using System.Linq;
 using static RENVETIX.ElsaTia.I18N.UiStrings;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools
 {

@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using Cydavio.Api.Schema.Client;
 using Cydavio.Api.Schema.Client.CloudDrive;
 using NLog;
-using System.Drawing;
 
 namespace RENVETIX.ElsaTia.Common.Licensing;
 
@@ -383,9 +382,9 @@ public sealed class CydavioCloudDriveClient
     {
         // Every non-production stage maps to the US region, whatever region is requested.
         if (stage != BackendStage.Production)
-            return Region.US;
+            return Region.UnitedStates;
 
-        return region == CydavioServerRegion.Europe ? Region.EU : Region.US;
+        return region == CydavioServerRegion.Europe ? Region.Europe : Region.UnitedStates;
     }
 
     /// <summary>

@@ -23,7 +23,6 @@ using NLog;
 using RENVETIX.ElsaTia.Common.Licensing.Model;
 using RENVETIX.ElsaTia.Common.Net;
 using RENVETIX.ElsaTia.Common.Services;
-using System;
 
 #endregion
 

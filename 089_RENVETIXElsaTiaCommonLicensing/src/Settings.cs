@@ -2,8 +2,6 @@ using NLog;
 using RENVETIX.ElsaTia.Common.Configuration;
 using System.Collections.Generic;
 using System.IO;
-using System;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.Licensing;
 

@@ -1,6 +1,4 @@
 using NLog;
-using System.Collections.Generic;
-using System;
 
 namespace RENVETIX.ElsaTia.Common.Text;
 

@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 using RENVETIX.ElsaTia.Common.Text.Generation;
-using RENVETIX.ElsaTia.Common.Pdf.Model;
 namespace RENVETIX.ElsaTia.Common.Text
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using JetBrains.Annotations;
 namespace RENVETIX.ElsaTia.Common.Text;
 
 #region Usings

@@ -31,8 +31,6 @@ using NativeMethods = RENVETIX.ElsaTia.Com.NativeMethods;
 using MSG = System.Windows.Interop.MSG;
 using RECT = RENVETIX.ElsaTia.Native.RECT;
 using POINT = RENVETIX.ElsaTia.Native.POINT;
-using RENVETIX.ElsaTia.BusinessFramework.Analysis.NotUsed;
-using Microsoft.Web.WebView2.Core.Raw;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 {

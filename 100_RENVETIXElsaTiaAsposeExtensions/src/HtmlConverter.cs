@@ -9,7 +9,6 @@ using Aspose.Words.Fonts;
 using Aspose.Words.Saving;
 using Aspose.Words.Drawing;
 using NLog;
-using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

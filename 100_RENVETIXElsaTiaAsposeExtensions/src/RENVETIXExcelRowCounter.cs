@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Aspose.Cells;
-using RENVETIX.ElsaTia.Common.ExcelExport;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

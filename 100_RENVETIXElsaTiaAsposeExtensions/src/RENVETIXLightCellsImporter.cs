@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Text;
 using Aspose.Cells;
-using RENVETIX.ElsaTia.Common.ExcelExport;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
-using System.Windows.Media;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml
 {

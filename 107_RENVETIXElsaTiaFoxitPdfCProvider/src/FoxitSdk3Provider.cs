@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using RENVETIX.ElsaTia.Common;
 using System.IO;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.FoxitPdfCProvider
 {

@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
 using RENVETIX.ElsaTia.Model.MediaModel;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.AddDocuments;
 

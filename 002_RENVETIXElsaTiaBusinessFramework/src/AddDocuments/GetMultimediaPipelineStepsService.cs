@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.PipelineSteps;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.Services;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.AddDocuments;
 

@@ -1,6 +1,5 @@
 using System;
 using RENVETIX.ElsaTia.Common;
-using NAudio.CoreAudioApi;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.Construction
 {

@@ -1,4 +1,3 @@
-using NAudio.CoreAudioApi;
 namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.Construction
 {
 	using MediaFoundation;

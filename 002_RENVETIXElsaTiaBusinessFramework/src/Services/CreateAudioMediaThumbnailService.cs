@@ -10,7 +10,6 @@ using RENVETIX.ElsaTia.Model.Services.Documents;
 
 using static RENVETIX.ElsaTia.BusinessFramework.Multimedia.Preview.Audio.WaveformRenderer;
 using static RENVETIX.ElsaTia.Model.Services.Documents.CreateMediaThumbnailService;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.Services
 {

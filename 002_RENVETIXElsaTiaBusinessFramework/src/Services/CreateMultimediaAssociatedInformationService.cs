@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Services.Documents;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.Services
 {

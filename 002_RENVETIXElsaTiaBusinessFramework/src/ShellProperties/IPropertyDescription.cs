@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Security;
 using MediaFoundation;
-using NAudio.CoreAudioApi;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.ShellProperties;
 

@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using MediaFoundation;
-using NAudio.CoreAudioApi;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.ShellProperties;
 

@@ -3,9 +3,6 @@ using RENVETIX.ElsaTia.AsposeExtensions;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Aspose.Model;
 using RENVETIX.ElsaTia.Common;
-using System;
-using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
-using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Aspose {
     /// <summary>

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
 using RENVETIX.ElsaTia.Common;
-using System;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text
 {

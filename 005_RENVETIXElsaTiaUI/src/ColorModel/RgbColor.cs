@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Media;
 using RENVETIX.ElsaTia.Common;
-using J2N;
 
 namespace RENVETIX.ElsaTia.UI.ColorModel
 {

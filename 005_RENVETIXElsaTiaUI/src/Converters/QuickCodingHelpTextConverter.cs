@@ -7,7 +7,6 @@ using System.Windows.Data;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.UI.Converters
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.UI.Documents;
 

@@ -30,7 +30,6 @@ using RENVETIX.ElsaTia.UI.Documents.DocumentAnnotations;
 using RENVETIX.ElsaTia.UI.Documents.Graph;
 using RENVETIX.ElsaTia.UI.Documents.Margin;
 using static RENVETIX.ElsaTia.I18N.UiStrings;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.UI.Documents
 {

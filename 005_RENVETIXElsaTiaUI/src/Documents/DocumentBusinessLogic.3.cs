@@ -35,7 +35,6 @@ using RENVETIX.ElsaTia.UI.Dragging;
 using RENVETIX.ElsaTia.UI.FlyoutCore;
 using RENVETIX.ElsaTia.UI.ManagerFlyoutCore.BusinessLogicComponents;
 using RENVETIX.ElsaTia.UI.TreeView.TagTree.TagManager;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.UI.Documents
 {

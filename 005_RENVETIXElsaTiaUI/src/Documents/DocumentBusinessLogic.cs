@@ -30,7 +30,6 @@ using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Services.TextEditing;
 using RENVETIX.ElsaTia.UI.Styles;
 using RENVETIX.ElsaTia.UI.ToolSets;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.UI.Documents
 {

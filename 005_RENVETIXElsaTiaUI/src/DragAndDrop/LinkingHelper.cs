@@ -19,7 +19,6 @@ using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Services.DragDrop;
 using RENVETIX.ElsaTia.UI.Resources;
 using RENVETIX.ElsaTia.Model.BusinessModel.DragDrop;
-using JetBrains.Annotations;
 
 namespace RENVETIX.ElsaTia.UI.DragAndDrop
 {

@@ -1,7 +1,5 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.ViewModels;
-using System.Collections.Generic;
-using System;
 
 namespace RENVETIX.ElsaTia.UI.Filters;
 

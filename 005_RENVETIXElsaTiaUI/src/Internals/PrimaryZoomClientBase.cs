@@ -5,8 +5,6 @@ using System.Windows.Input;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI.StatusBars;
-using System.Collections.Generic;
-using System;
 
 namespace RENVETIX.ElsaTia.UI.Internals;
 

@@ -1,6 +1,5 @@
 using Controls = System.Windows.Controls;
 using Media = System.Windows.Media;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.UI.MarkupExtensions
 {

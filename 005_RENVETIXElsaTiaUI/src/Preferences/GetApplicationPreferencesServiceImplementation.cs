@@ -1,7 +1,6 @@
 using System;
 
 using RENVETIX.ElsaTia.Common;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.UI.Preferences;
 

@@ -1,8 +1,5 @@
 using WpfEvolved = RENVETIX.ElsaTia.UI.WpfEvolved;
 using Media = System.Windows.Media;
-using System;
-using System.Windows;
-using RENVETIX.ElsaTia.UI.MarkupExtensions.I18n;
 
 namespace RENVETIX.ElsaTia.UI.Preferences
 {

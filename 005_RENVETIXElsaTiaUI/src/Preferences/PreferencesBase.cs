@@ -1,9 +1,5 @@
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using System;
-using System.Windows.Markup;
-using System.Windows;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.UI.Preferences
 {

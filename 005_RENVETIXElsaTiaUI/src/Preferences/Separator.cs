@@ -1,5 +1,4 @@
 using WpfEvolved = RENVETIX.ElsaTia.UI.WpfEvolved;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.UI.Preferences
 {

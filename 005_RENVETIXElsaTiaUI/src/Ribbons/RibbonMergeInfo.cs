@@ -1,5 +1,4 @@
 using Fluent;
-using System.Windows.Controls.Ribbon;
 
 namespace RENVETIX.ElsaTia.UI.Ribbons {
 	/// <summary>

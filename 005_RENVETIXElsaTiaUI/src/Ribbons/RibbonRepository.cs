@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Ribbon;
 
 namespace RENVETIX.ElsaTia.UI.Ribbons {
     /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using RENVETIX.ElsaTia.Common;
-using System.Windows.Controls.Ribbon;
 
 namespace RENVETIX.ElsaTia.UI.Ribbons {
 	/// <summary>

@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 
 // ReSharper disable once InconsistentNaming

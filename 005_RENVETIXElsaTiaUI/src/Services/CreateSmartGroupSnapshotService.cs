@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using System.Text.RegularExpressions;
 
 
 // ReSharper disable once CheckNamespace

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 
 namespace RENVETIX.ElsaTia.UI.Services;

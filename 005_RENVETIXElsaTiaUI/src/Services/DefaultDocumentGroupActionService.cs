@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
 
 
 namespace RENVETIX.ElsaTia.UI.Services;

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common.Services;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.UI.Services;
 

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 namespace RENVETIX.ElsaTia.UI.Services
 {
     using ElsaTia.Common.Internal;

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 namespace RENVETIX.ElsaTia.UI.Services
 {
     using ElsaTia.Common;

@@ -1,5 +1,3 @@
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using System.Text.RegularExpressions;
 namespace RENVETIX.ElsaTia.UI.Services
 {
     using ElsaTia.Common.Internal;

@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Core;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.UI.Services;
 

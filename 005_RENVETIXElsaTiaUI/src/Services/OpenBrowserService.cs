@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Settings;
-using System;
 
 namespace RENVETIX.ElsaTia.UI.Services;
 

@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.UI.Services;
 

@@ -36,8 +36,6 @@ using RENVETIX.ElsaTia.UI.QuickAccess;
 using RENVETIX.ElsaTia.UI.Ribbons;
 using RENVETIX.ElsaTia.UI.ToolBars;
 using RENVETIX.ElsaTia.UI.TranscriptNavigation;
-using System.Windows.Controls.Ribbon;
-using RENVETIX.ElsaTia.UI.StatusBars;
 
 namespace RENVETIX.ElsaTia.UI.Services
 {

@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI.Services.TextEditing;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.UI.Services
 {

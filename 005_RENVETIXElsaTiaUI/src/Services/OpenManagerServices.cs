@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.Core;
 
 using static RENVETIX.ElsaTia.Common.Contract;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.UI.Services
 {

@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.UI.Services;
 

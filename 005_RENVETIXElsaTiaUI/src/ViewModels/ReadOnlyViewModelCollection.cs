@@ -11,7 +11,6 @@ using System.Windows.Threading;
 
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Internals;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.UI.ViewModels
 {

@@ -12,8 +12,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using Size = RENVETIX.ElsaTia.UI.Resources.Size;
 using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr
 {

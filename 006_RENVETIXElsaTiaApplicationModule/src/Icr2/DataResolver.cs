@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Media;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2
 {

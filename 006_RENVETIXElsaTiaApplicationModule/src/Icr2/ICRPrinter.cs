@@ -12,7 +12,6 @@ using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI.Utilities;
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2
 {

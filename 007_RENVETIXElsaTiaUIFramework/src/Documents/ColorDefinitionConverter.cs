@@ -6,7 +6,6 @@ using System.Windows.Media;
 
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using System;
 
 namespace RENVETIX.ElsaTia.UI.Framework.Documents
 {

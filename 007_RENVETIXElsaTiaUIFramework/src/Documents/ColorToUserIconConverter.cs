@@ -8,9 +8,6 @@ using System.Windows.Media.Imaging;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.ColorModel;
-using System.Collections.Generic;
-using System;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.UI.Framework.Documents
 {

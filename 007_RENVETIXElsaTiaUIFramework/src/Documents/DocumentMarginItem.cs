@@ -11,8 +11,6 @@ using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
 using RENVETIX.ElsaTia.UI.Documents.DocumentAnnotations;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using RENVETIX.ElsaTia.UI.Internals;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
-using System;
 
 namespace RENVETIX.ElsaTia.UI.Framework.Documents
 {

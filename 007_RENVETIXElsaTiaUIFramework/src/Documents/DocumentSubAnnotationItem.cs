@@ -13,7 +13,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 
 using static RENVETIX.ElsaTia.Common.StringExtensions;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.UI.Framework.Documents;
 

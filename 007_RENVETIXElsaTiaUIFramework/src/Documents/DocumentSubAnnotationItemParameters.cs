@@ -1,7 +1,6 @@
 using System.Globalization;
 using System.Windows.Media;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.UI.Framework.Documents
 {

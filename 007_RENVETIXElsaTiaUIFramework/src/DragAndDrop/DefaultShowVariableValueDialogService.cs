@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.DragAndDrop.VariableValues;
 using RENVETIX.ElsaTia.UI.Services.DragDrop;
 using RENVETIX.ElsaTia.Common.Services;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.UI.Framework.DragAndDrop;
 

@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.DragAndDrop.VariableValues;
 using System.Windows;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 
 namespace RENVETIX.ElsaTia.UI.Framework.DragAndDrop;

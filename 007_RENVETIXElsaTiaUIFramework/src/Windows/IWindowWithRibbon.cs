@@ -1,5 +1,4 @@
 using Fluent;
-using RENVETIX.ElsaTia.UI.Ribbons;
 
 namespace RENVETIX.ElsaTia.UI.Framework.Windows
 {

@@ -11,10 +11,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text.Destinations;
 using RENVETIX.ElsaTia.Common.Text.Generation;
 using RENVETIX.ElsaTia.Common.Text.Sources;
-using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
-using System.Collections.Generic;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
-using System.IO;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.AddDocuments
 {

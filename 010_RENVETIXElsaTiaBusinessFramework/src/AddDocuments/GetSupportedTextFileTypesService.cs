@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using static RENVETIX.ElsaTia.Common.UiStringExtensions;
 using static RENVETIX.ElsaTia.Common.StringExtensions;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.AddDocuments
 {

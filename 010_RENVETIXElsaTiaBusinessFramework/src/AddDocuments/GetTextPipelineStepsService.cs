@@ -2,7 +2,6 @@ using JetBrains.Annotations;
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.Services;
 using RENVETIX.ElsaTia.Model.Core;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.AddDocuments
 {

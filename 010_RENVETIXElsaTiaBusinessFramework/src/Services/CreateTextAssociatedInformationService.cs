@@ -4,8 +4,6 @@ using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Services;
 using RENVETIX.ElsaTia.Model.Services.Documents;
 using RENVETIX.ElsaTia.Model.Text;
-using RENVETIX.ElsaTia.Common.Services;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services
 {

@@ -1,5 +1,3 @@
-using RENVETIX.ElsaTia.Model.Core;
-using System;
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services
 {
     using RENVETIX.ElsaTia.Common;

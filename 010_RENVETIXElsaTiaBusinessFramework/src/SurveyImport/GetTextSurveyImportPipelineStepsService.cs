@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.Services;
 using RENVETIX.ElsaTia.Model.BusinessModel.SurveyImport;
-using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.SurveyImport
 {

@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.UI.Documents.Preview;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Graphics.Preview;
 

@@ -1,6 +1,4 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
-using System.Collections.Generic;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams;
 

@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.UI;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Services;
 /// <summary>

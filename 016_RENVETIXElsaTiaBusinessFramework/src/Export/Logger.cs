@@ -3,10 +3,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Services.Documents;
-using System.Collections.Generic;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using System.Text.RegularExpressions;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Export;
 

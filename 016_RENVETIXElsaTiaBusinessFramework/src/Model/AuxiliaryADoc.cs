@@ -3,7 +3,6 @@ using System.Linq;
 using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model.Source;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model;
 

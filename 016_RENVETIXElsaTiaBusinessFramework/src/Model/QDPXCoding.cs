@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.Common;
 using System;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
-using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model;
 

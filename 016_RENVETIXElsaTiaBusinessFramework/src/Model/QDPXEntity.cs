@@ -8,8 +8,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using System.Text.RegularExpressions;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model
 {

@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Collections;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Cooccurrence
 {

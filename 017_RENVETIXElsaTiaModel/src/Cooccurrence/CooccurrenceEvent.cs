@@ -1,6 +1,4 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
-using System.Collections.Generic;
-using System;
 
 namespace RENVETIX.ElsaTia.Model.Cooccurrence
 {

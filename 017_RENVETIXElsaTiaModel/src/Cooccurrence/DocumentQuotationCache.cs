@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Collections.Concurrent;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Cooccurrence
 {

@@ -1,7 +1,4 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
-using System.Collections.Generic;
-using System;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.Model.Cooccurrence
 {

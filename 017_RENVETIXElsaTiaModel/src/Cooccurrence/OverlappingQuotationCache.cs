@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Cooccurrence
 {

@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.Model.Core
 {

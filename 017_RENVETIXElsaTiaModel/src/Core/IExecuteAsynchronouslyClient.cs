@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common.Async;
-using System;
 
 namespace RENVETIX.ElsaTia.Model.Core
 {

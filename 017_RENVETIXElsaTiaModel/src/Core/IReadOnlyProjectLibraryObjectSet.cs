@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
-using System.Transactions;
 
 namespace RENVETIX.ElsaTia.Model.Core
 {

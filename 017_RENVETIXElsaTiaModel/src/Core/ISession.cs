@@ -3,8 +3,6 @@ using System.Collections.Concurrent;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Data;
-using System;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Core
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Common;
-using System.Transactions;
 
 namespace RENVETIX.ElsaTia.Model.Core
 {

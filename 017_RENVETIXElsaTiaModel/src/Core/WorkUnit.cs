@@ -17,7 +17,6 @@ using System.Data.Entity;
 using System.Diagnostics;
 using System.Linq;
 using static RENVETIX.ElsaTia.Common.AtlasRegistry;
-using StackExchange.Redis;
 
 namespace RENVETIX.ElsaTia.Model.Core
 {

@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Visiting;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
-using RENVETIX.ElsaTia.Model.MetaModel.ClassDefinitions;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel
 {

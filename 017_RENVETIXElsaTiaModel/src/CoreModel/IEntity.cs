@@ -1,4 +1,3 @@
-using Microsoft.VisualBasic.ApplicationServices;
 namespace RENVETIX.ElsaTia.Model.CoreModel
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 namespace RENVETIX.ElsaTia.Model.CoreModel;
 
 public interface IEntityTree

@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Query;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel
 {

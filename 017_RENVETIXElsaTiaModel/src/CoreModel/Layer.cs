@@ -16,7 +16,6 @@ using RENVETIX.ElsaTia.Model.Exceptions;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Internals;
 using RENVETIX.ElsaTia.Model.Visiting;
-using RENVETIX.ElsaTia.CoreFramework;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel
 {

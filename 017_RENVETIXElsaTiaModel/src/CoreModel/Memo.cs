@@ -25,7 +25,6 @@ using RENVETIX.ElsaTia.CoreFramework.Transactions;
 
 using static RENVETIX.ElsaTia.Model.CoreModel.CodingWeightHelper;
 using static RENVETIX.ElsaTia.Model.Query.QueryExtensions;
-using RENVETIX.ElsaTia.Model.Core;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel
 {

@@ -15,8 +15,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.Utils;
-using System;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel;
 

@@ -14,7 +14,6 @@ using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.Model.Geometry;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Visiting;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel
 {

@@ -11,7 +11,6 @@ using RENVETIX.ElsaTia.Model.CoreModel.Internal;
 using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Visiting;
-using JetBrains.Annotations;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel
 {

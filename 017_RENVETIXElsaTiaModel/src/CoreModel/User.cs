@@ -8,7 +8,6 @@ using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Visiting;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations.Schema;
-using System;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel;
 

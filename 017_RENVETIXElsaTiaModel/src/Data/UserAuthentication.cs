@@ -1,7 +1,6 @@
 using System;
 using System.Security.Principal;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
 
 namespace RENVETIX.ElsaTia.Model.Data
 {

@@ -1,7 +1,4 @@
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
-using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.Endnote;
-using RENVETIX.ElsaTia.Model.MetaModel;
-using RENVETIX.ElsaTia.ApplicationModules.Managers;
 
 namespace RENVETIX.ElsaTia.Model.Definitions;
 

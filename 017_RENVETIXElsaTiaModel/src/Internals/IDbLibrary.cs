@@ -1,7 +1,6 @@
 using System.Data.Common;
 
 using RENVETIX.ElsaTia.Model.Data;
-using System;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

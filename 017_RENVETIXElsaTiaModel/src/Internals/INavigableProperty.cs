@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
-using System.Transactions;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

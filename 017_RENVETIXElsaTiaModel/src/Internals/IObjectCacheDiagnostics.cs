@@ -1,6 +1,4 @@
 using RENVETIX.ElsaTia.Model.Core;
-using System.Collections.Generic;
-using System;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

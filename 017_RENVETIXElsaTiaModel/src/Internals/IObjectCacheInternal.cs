@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.Model.Core;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

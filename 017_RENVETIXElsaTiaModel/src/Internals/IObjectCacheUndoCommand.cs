@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Model.Core;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

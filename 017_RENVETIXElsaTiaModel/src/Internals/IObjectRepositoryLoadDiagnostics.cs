@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
 using System;
 using RENVETIX.ElsaTia.Common;
-using System.Transactions;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

@@ -2,7 +2,6 @@ using System;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
-using System.Transactions;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Core;
 using System.Collections;
-using System.Transactions;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

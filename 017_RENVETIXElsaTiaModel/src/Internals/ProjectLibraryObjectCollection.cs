@@ -10,7 +10,6 @@ using RENVETIX.ElsaTia.Common.Collections;
 using RENVETIX.ElsaTia.CoreFramework.Collections;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
-using JetBrains.Annotations;
 
 
 namespace RENVETIX.ElsaTia.Model.Internals

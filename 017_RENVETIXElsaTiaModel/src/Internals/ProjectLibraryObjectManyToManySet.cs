@@ -8,8 +8,6 @@ using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.CoreFramework.Transactions.Implementation;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Data;
-using System.Collections.Generic;
-using System;
 
 namespace RENVETIX.ElsaTia.Model.Internals;
 

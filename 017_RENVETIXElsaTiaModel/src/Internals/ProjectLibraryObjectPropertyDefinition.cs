@@ -1,8 +1,6 @@
 using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Common;
-using System.Collections.Generic;
-using System.Transactions;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.CoreFramework.Collections;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Data;
-using System.Transactions;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

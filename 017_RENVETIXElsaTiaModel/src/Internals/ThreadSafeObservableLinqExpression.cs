@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using System.Collections;
 using System.Windows.Data;
 using RENVETIX.ElsaTia.Common.Collections;
-using System;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

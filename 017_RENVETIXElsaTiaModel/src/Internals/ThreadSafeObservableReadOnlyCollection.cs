@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Collections;
 using System.Windows.Data;
 using RENVETIX.ElsaTia.Common.Collections;
-using System;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

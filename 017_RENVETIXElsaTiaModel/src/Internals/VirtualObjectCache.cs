@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.Model.Core;
-using System;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

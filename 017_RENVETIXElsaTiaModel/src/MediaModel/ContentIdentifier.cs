@@ -3,8 +3,6 @@ using System.IO;
 using System.Linq;
 
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Model.MediaModel
 {

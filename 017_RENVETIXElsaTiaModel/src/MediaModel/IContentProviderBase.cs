@@ -1,5 +1,4 @@
 using System.IO;
-using System;
 
 namespace RENVETIX.ElsaTia.Model.MediaModel
 {

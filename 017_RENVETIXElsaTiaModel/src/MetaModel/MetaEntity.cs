@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Data;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MetaModel.ClassDefinitions;
-using RENVETIX.ElsaTia.CoreFramework.Definitions;
 
 namespace RENVETIX.ElsaTia.Model.MetaModel
 {

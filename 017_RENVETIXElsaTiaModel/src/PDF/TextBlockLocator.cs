@@ -1,5 +1,3 @@
-using RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAutoCoding;
-using RENVETIX.ElsaTia.Common.Pdf.Model;
 namespace RENVETIX.ElsaTia.Model.PDF
 {
     using RENVETIX.ElsaTia.Common;

@@ -1,5 +1,3 @@
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 namespace RENVETIX.ElsaTia.Model.Query
 {
     using System.Collections.Generic;

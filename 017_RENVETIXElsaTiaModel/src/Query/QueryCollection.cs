@@ -10,7 +10,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Internals;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
-using System.Transactions;
 
 namespace RENVETIX.ElsaTia.Model.Query
 {

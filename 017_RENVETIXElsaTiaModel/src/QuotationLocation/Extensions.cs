@@ -1,5 +1,3 @@
-using System.Windows.Media;
-using System;
 namespace RENVETIX.ElsaTia.Model.QuotationLocation;
 using Geometry;
 using System.Windows;

@@ -7,8 +7,6 @@ using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Definitions;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using System.Transactions;
 
 namespace RENVETIX.ElsaTia.Model.QuotationLocation
 {

@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.Model.QuotationLocation
 {

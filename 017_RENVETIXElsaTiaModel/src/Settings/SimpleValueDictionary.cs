@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using RENVETIX.ElsaTia.Common;
-using System.Diagnostics.Contracts;
 
 
 namespace RENVETIX.ElsaTia.Model.Settings

@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using System;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.Model.TextualContentIteration
 {

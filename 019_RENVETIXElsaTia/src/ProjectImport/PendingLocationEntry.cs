@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
-using RENVETIX.ElsaTia.Legacy;
 
 namespace RENVETIX.ElsaTia.ProjectImport;
 

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.ProjectImport
 {

@@ -1,6 +1,5 @@
 using System;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.ProjectImport
 {

@@ -3,7 +3,6 @@ using System.Globalization;
 using System.IO;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.MediaModel;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle
 {

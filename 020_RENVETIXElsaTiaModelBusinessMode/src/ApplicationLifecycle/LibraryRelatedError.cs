@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common;
-using System.Windows.Controls;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle
 {

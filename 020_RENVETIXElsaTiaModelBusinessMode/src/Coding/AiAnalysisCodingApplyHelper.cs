@@ -11,7 +11,6 @@ using RENVETIX.ElsaTia.Model.TextualContentIteration;
 using System.Collections.Generic;
 using System.Linq;
 using static RENVETIX.ElsaTia.Common.Contract;
-using Microsoft.ApplicationInsights.Extensibility.Implementation;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
 {

@@ -12,7 +12,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using static RENVETIX.ElsaTia.Common.Contract;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
 {

@@ -3,7 +3,6 @@ using System;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Common;
 using UiString = RENVETIX.ElsaTia.Common.UiString;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
 {

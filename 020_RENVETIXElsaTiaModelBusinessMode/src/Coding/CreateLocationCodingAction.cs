@@ -8,7 +8,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 
 using System;
 using System.Collections.Generic;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
 {

@@ -4,7 +4,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using System.Collections.Generic;
 using System.Linq;
-using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
 {

@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
 {

@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Collections.Generic;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
 {

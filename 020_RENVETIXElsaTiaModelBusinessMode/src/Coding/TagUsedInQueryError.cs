@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
 {

@@ -1,6 +1,5 @@
 #region Using Directives
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 #endregion
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.DragDrop

@@ -4,7 +4,6 @@ using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Folders

@@ -1,5 +1,3 @@
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using Microsoft.VisualBasic.ApplicationServices;
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Folders;
 
 using System;

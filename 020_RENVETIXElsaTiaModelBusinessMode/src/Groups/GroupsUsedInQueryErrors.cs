@@ -3,8 +3,6 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.RegularExpressions;
-using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups {
   /// <summary>

@@ -18,7 +18,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Text;
-using JetBrains.Annotations;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 {

@@ -12,7 +12,6 @@ using AngleSharp.Html.Dom;
 using AngleSharp.Html.Parser;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Content;
-using JetBrains.Annotations;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 {

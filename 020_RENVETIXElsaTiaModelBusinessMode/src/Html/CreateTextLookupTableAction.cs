@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.Common.Content;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
-using JetBrains.Annotations;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 {

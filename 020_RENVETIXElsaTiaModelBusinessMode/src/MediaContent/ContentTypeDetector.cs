@@ -1,7 +1,6 @@
 using System.IO;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.MediaModel;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.MediaContent
 {

@@ -13,7 +13,6 @@ using RENVETIX.ElsaTia.Model.Data.LocalLibrary;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Services.Documents;
 using NLog;
-using JetBrains.Annotations;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.MediaContent
 {

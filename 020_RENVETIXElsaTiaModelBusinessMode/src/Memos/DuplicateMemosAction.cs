@@ -8,8 +8,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.CoreModel.LinkExtensions;
 using RENVETIX.ElsaTia.Model.MediaModel;
-using System.Collections.Generic;
-using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Memos;
 

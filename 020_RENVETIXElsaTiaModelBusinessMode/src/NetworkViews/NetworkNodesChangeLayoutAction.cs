@@ -4,7 +4,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Core.WorkUnit;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Geometry;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.NetworkViews
 {

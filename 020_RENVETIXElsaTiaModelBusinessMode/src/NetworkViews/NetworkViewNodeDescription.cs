@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Geometry;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.NetworkViews
 {

@@ -17,7 +17,6 @@ using static System.Guid;
 using Path = System.IO.Path;
 #else
 using System.Runtime.InteropServices.JavaScript;
-using System;
 #endif
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects;

@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using System;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 

@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Services.Documents;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 

@@ -8,9 +8,6 @@ using RENVETIX.ElsaTia.Common.ExcelExport;
 using System.IO;
 using System.Threading;
 using RENVETIX.ElsaTia.AsposeExporter;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.SPSSExport
 {

@@ -10,9 +10,6 @@ using RENVETIX.ElsaTia.Common.ExcelExport;
 using RENVETIX.ElsaTia.AsposeExporter;
 using RENVETIX.ElsaTia.AsposeExtensions;
 using RENVETIX.ElsaTia.CoreFramework.Model;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.SPSSExport
 {

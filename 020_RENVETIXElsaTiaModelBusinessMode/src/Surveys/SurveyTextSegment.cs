@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Services.Text;
-using System;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Surveys;
 

@@ -1,8 +1,6 @@
 using System.Linq;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 {

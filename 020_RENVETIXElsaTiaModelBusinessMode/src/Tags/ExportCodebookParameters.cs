@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using JetBrains.Annotations;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags {
 	public class ExportCodesParameter {

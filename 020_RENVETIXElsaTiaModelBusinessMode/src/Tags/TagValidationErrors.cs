@@ -4,7 +4,6 @@ using static RENVETIX.ElsaTia.Common.UiStringExtensions;
 using UiStrings = RENVETIX.ElsaTia.I18N.UiStrings;
 using RENVETIX.ElsaTia.Common;
 using System.Collections.Generic;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 {

@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Collections.Generic;
 using System.Linq;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Terms
 {

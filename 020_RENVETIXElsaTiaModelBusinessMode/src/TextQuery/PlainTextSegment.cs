@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Text;
 using RENVETIX.ElsaTia.Model.Services;
 using RENVETIX.ElsaTia.Model.Services.Text;
-using System;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.TextQuery
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Threading;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.Collections
 {

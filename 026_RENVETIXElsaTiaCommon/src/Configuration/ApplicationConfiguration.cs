@@ -3,7 +3,6 @@ using System.Text;
 using System.Text.Json;
 using NLog;
 using RENVETIX.ElsaTia.Common.Diagnostics.Maintenance;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common.Configuration;
 

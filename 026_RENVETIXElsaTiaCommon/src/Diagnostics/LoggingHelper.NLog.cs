@@ -8,7 +8,6 @@ using NLog.Layouts;
 using NLog.Targets;
 using RENVETIX.ElsaTia.Common.Configuration;
 using RENVETIX.ElsaTia.Common.Diagnostics.Maintenance;
-using System.Collections.Generic;
 
 #pragma warning disable S3884 // "EventHandler" instances should be passed the correct arguments
 

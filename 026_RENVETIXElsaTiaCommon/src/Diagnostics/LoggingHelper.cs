@@ -5,7 +5,6 @@ using NLog;
 using NLog.Targets;
 using RENVETIX.ElsaTia.Common.Configuration;
 using RENVETIX.ElsaTia.Common.Diagnostics.Maintenance;
-using System;
 
 #pragma warning disable S3884 // "EventHandler" instances should be passed the correct arguments
 

@@ -1,6 +1,4 @@
 using System.Diagnostics;
-using System;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.Diagnostics;
 

@@ -1,4 +1,3 @@
-using System;
 namespace RENVETIX.ElsaTia.Common.Diagnostics;
 
 /// <summary>

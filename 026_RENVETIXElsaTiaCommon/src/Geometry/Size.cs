@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Common.Extensions;
 using static RENVETIX.ElsaTia.Common.Extensions.StringExtensions;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.Common.Geometry;
 

@@ -1,7 +1,4 @@
 using RENVETIX.ElsaTia.Common.Services;
-using System;
-using System.Threading;
-using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.Interfaces;
 

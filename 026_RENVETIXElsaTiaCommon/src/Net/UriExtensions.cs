@@ -7,11 +7,6 @@ using RestSharp.Serializers.Json;
 using System.Text.Json;
 using System.Text;
 using System.Text.Json.Serialization;
-using System.Threading;
-using System;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using System.Net.Http;
 
 namespace RENVETIX.ElsaTia.Common.Net;
 

@@ -6,11 +6,6 @@ using NLog;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations.Caching;
 using System.IO.Compression;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
-using System.IO;
-using System.Threading;
-using System.Collections.Generic;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
-using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations;
 

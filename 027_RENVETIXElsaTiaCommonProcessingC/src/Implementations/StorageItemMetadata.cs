@@ -1,10 +1,4 @@
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
-using System.Threading;
-using System;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
-using System.IO;
 
 namespace RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations;
 

@@ -1,6 +1,4 @@
 using RENVETIX.ElsaTia.Common.Services;
-using System.Threading;
-using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
 

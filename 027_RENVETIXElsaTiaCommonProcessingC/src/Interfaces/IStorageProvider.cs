@@ -6,11 +6,6 @@ using RENVETIX.ElsaTia.Common.Licensing;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations.Internal;
 using RENVETIX.ElsaTia.Common.Services;
-using System.Threading;
-using System.Collections.Generic;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
-using System.Threading.Tasks;
-using System;
 
 namespace RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
 

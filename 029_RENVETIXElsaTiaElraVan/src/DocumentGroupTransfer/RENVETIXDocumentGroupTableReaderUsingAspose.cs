@@ -1,7 +1,6 @@
 using Aspose.Cells;
 using RENVETIX.ElsaTia.AsposeExtensions;
 using System;
-using RENVETIX.ElsaTia.Common.ExcelExport;
 
 namespace RENVETIX.ElsaTia.ElraVan.DocumentGroupTransfer
 {

@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
 
 namespace RENVETIX.ElsaTia.ElraVan.DocumentGroupTransfer
 {

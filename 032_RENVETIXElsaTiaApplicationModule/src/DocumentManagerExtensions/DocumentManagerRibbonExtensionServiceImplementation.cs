@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.ApplicationModules.Managers;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Documents;
 using RENVETIX.ElsaTia.UI.Ribbons;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentManagerExtensions
 {

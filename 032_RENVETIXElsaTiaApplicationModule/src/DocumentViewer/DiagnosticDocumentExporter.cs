@@ -12,11 +12,6 @@ using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Web;
 using System.IO;
 using System.Text;
 using System.Xml;
-using System;
-using System.Windows.Documents;
-using System.Reflection.PortableExecutable;
-using RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal;
-using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentViewer;
 

@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Descriptions;
 using System;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Services.Documents;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Internal {
   public class MediumViewModel {

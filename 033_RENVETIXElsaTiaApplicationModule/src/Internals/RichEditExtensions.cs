@@ -9,7 +9,6 @@ using DevExpress.XtraRichEdit.Model;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using MathExtensions = System.MathExtensions;
-using System.Windows.Media;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals
 {

@@ -2,8 +2,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.TextualContentIteration;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
-using System;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Preview {

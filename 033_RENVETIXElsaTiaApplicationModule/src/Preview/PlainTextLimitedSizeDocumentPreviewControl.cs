@@ -15,7 +15,6 @@ using RENVETIX.ElsaTia.Model.TextualContentIteration;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents.Preview;
 using RENVETIX.ElsaTia.UI.Text;
-using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Preview
 {

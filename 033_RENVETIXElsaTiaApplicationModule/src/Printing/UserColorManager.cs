@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Core;
 using DWColorPalette = RENVETIX.ElsaTia.UI.ColorModel.AtlasColorPalette;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing
 {

@@ -17,7 +17,6 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents.Printing;
 using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 using RENVETIX.ElsaTia.UI.Services;
-using JetBrains.Annotations;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Service
 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Threading;
 using RENVETIX.ElsaTia.Common.Diagnostics;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.Async
 {

@@ -5,7 +5,6 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.Collections
 {

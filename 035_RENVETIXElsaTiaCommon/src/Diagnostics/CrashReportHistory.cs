@@ -1,5 +1,3 @@
-using System;
-using System.Collections.Generic;
 namespace RENVETIX.ElsaTia.Common.Diagnostics;
 
 public class CrashReportHistory

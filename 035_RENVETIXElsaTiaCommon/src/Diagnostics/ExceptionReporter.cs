@@ -4,8 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 
 
 using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
-using System;
-using System.Collections.Generic;
 
 
 namespace RENVETIX.ElsaTia.Common.Diagnostics;

@@ -1,6 +1,5 @@
 // ReSharper disable MemberCanBePrivate.Global
 using System.IO;
-using System;
 
 namespace RENVETIX.ElsaTia.Common.Diagnostics;
 

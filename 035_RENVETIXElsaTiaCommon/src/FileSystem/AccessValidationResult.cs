@@ -1,8 +1,6 @@
 using System.IO;
 using System.Security.AccessControl;
 using System.Security.Principal;
-using System.Collections.Generic;
-using System;
 
 namespace RENVETIX.ElsaTia.Common.FileSystem {
     /// <summary>

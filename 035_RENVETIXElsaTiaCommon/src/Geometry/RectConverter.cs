@@ -1,4 +1,3 @@
-using System.Windows;
 namespace RENVETIX.ElsaTia.Common.Geometry {
     public class RectConverter {
         public static System.Windows.Rect Convert(Rect rect) {

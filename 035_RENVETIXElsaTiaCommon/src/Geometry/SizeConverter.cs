@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.UI.Resources;
 namespace RENVETIX.ElsaTia.Common.Geometry {
     public class SizeConverter {
         /// <summary>

@@ -1,7 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Diagnostics.Contracts;
-using System.Threading;
 namespace RENVETIX.ElsaTia.Common.Internal {
     public static class RetryHelper {
         public static bool TryAndRetry(Type exceptionFilter, params Action[] actions) {

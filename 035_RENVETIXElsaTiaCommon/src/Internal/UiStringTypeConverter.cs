@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Globalization;
-using System;
 
 namespace RENVETIX.ElsaTia.Common.Internal {
     /// <summary>

@@ -1,5 +1,3 @@
-using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
-using System;
 namespace RENVETIX.ElsaTia.Common.Internal {
     /// <summary>
     /// When applied to a method argument, indicates that method will not run

@@ -4,7 +4,6 @@ using System.Configuration;
 using System.IO;
 using System.Xml;
 using RENVETIX.ElsaTia.Common.Content;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.Settings
 {

@@ -1,6 +1,5 @@
 using System.Configuration;
 using RENVETIX.ElsaTia.Common.Content;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.Settings
 {

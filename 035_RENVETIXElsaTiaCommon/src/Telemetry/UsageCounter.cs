@@ -1,4 +1,3 @@
-using System.Diagnostics.Contracts;
 namespace RENVETIX.ElsaTia.Common.Telemetry;
 /// <summary>
 /// Static entry point for telemetry. Calls go to the current provider, which is the no-op provider

@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using RENVETIX.ElsaTia.Com.Com;
-using System.Runtime.InteropServices.ComTypes;
 
 namespace RENVETIX.ElsaTia.Com.Ole;
 

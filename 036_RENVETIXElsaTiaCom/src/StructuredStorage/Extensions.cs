@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices.ComTypes;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Com.Com;
-using RENVETIX.CustomRichEdit.NativeAPIs;
 
 namespace RENVETIX.ElsaTia.Com.StructuredStorage
 {

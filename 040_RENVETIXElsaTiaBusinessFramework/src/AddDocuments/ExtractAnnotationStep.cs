@@ -17,8 +17,6 @@ using System.IO;
 using System.Linq;
 using System.Windows;
 using Rect = System.Windows.Rect;
-using Microsoft.Msagl.Layout.LargeGraphLayout;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.PDF.AddDocuments
 {

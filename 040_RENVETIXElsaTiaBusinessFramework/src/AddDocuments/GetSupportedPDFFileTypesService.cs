@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.Services;
 using RENVETIX.ElsaTia.Model.Core;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.PDF.AddDocuments
 {

@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.Model.Services.Documents;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
 using System.Windows.Interop;
 using static RENVETIX.ElsaTia.Model.Services.Documents.CreateMediaThumbnailService;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.PDF.Services
 {

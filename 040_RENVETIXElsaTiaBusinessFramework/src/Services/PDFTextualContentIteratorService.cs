@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.PDF;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Services.Documents;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.PDF.Services
 {

@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Services.Text;
 using RENVETIX.ElsaTia.Model.PDF;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.PDF.Services
 {

@@ -11,8 +11,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
 using RENVETIX.ElsaTia.Common.Pdf.Model;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis.Services;
-using System;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.PDF.Services
 {

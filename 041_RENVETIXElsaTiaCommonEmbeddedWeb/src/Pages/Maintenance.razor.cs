@@ -8,8 +8,6 @@ using Microsoft.AspNetCore.Components.Web;
 using NLog;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Common.Diagnostics.Maintenance;
-using System.Collections.Generic;
-using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.EmbeddedWebServer.Pages;
 

@@ -16,9 +16,6 @@ using RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Common.EmbeddedWebServer.ViewModels;
-using System.Threading;
-using System.Collections.Generic;
-using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.EmbeddedWebServer.Pages;
 

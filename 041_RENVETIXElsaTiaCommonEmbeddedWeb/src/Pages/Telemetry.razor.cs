@@ -8,8 +8,6 @@ using RENVETIX.ElsaTia.Common.Telemetry.Implementations;
 using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
 
 using static RENVETIX.ElsaTia.Common.Telemetry.Implementations.LogTraceTelemetryService;
-using System;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common.EmbeddedWebServer.Pages;
 

@@ -10,7 +10,6 @@ using MediaFoundation.Multimedia;
 using MediaFoundation.Implementations;
 using MediaFoundation.Core.Interfaces;
 using RENVETIX.ElsaTia.Common;
-using Amazon.Runtime.Telemetry;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.MediaKit

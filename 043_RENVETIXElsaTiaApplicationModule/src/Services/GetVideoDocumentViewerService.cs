@@ -3,8 +3,6 @@ using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents.Viewer;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Services
 {

@@ -24,7 +24,6 @@ using RENVETIX.ElsaTia.UI.QuickAccess;
 using RENVETIX.ElsaTia.UI.Ribbons;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.ToolBars;
-using RENVETIX.ElsaTia.UI.StatusBars;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Services;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using yWorks.Graph;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
 {

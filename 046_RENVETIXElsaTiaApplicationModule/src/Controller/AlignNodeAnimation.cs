@@ -7,7 +7,6 @@ using yWorks.Geometry;
 using yWorks.Graph;
 using yWorks.Graph.Animations;
 using yWorks.Graph.Styles;
-using System.Windows.Media.Animation;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
 {

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using yWorks.Geometry;
 using yWorks.Graph;
 using Point = System.Windows.Point;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Converters
 {

@@ -3,7 +3,6 @@ using System.Windows.Data;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.Resources;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Converters
 {

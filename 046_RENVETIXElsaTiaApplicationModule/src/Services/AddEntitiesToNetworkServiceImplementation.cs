@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Services;
 

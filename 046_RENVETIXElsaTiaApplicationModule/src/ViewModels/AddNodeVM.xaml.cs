@@ -13,9 +13,6 @@ using System.Collections.Specialized;
 using System.Windows;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels

@@ -13,8 +13,6 @@ using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.UI.Filters;
 using RENVETIX.ElsaTia.UI.Filters.Global;
 using RENVETIX.ElsaTia.UI.ViewModels;
-using System;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;
 

@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.ViewModels;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;
 

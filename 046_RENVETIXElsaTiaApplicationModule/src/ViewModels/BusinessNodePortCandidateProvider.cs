@@ -18,7 +18,6 @@ using yWorks.Graph;
 using yWorks.Graph.LabelModels;
 using yWorks.Graph.Styles;
 using UiStrings = RENVETIX.ElsaTia.I18N.UiStrings;
-using AngleSharp.Dom;
 // ReSharper disable All
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels

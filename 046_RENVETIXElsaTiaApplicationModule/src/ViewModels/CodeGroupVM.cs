@@ -8,7 +8,6 @@ using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Query;
 using System.Windows;
 using System.Windows.Threading;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;
 

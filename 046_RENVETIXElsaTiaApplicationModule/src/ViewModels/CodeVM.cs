@@ -18,7 +18,6 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.ColorModel;
 using RENVETIX.ElsaTia.UI.Services;
 using System.Windows;
-using System.Threading.Tasks;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;

@@ -65,7 +65,6 @@ using RENVETIX.ElsaTia.UI.DataServices;
 using RENVETIX.ElsaTia.UI.Services.Telemetry;
 using MessageBox = System.Windows.MessageBox;
 using Rect = System.Windows.Rect;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 {

@@ -27,7 +27,6 @@ using System.Text;
 using System.Windows;
 using yWorks.Graph;
 using yWorks.Graph.Styles;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 {

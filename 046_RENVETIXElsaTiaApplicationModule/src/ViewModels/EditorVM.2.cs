@@ -19,7 +19,6 @@ using yWorks.Graph;
 using System.Windows;
 using RENVETIX.ElsaTia.Model.Core;
 using System.Windows.Threading;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 {

@@ -13,7 +13,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Cooccurrence;
 using RENVETIX.ElsaTia.Model.Core;
 using static RENVETIX.ElsaTia.UI.ObserverCommand;
-using System.Collections.Generic;
 #pragma warning disable CA2211
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;

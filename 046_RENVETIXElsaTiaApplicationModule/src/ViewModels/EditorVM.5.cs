@@ -36,8 +36,6 @@ using yWorks.Graph.Styles;
 using yWorks.Rendering;
 using Point = System.Windows.Point;
 using Size = RENVETIX.ElsaTia.Model.Geometry.Size;
-using Microsoft.Msagl.Core.GraphAlgorithms;
-using AngleSharp.Dom;
 
 #endregion
 

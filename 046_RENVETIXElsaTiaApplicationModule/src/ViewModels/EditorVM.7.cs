@@ -41,8 +41,6 @@ using RouteType = RENVETIX.ElsaTia.Common.NetworkEditor.RouteType;
 using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Styles;
 using TextAlignment = System.Windows.TextAlignment;
 using Color = System.Windows.Media.Color;
-using Microsoft.Msagl.Core.GraphAlgorithms;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 {

@@ -49,8 +49,6 @@ using yWorks.Layout.Router.Polyline;
 using yWorks.Layout.Tree;
 using Point = yWorks.Geometry.Point;
 using Size = yWorks.Geometry.Size;
-using Microsoft.Msagl.Core.GraphAlgorithms;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 {

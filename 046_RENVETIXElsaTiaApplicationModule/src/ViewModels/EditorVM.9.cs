@@ -27,8 +27,6 @@ using yWorks.Layout;
 using yWorks.Utils;
 
 using Point = System.Windows.Point;
-using Microsoft.Msagl.Core.GraphAlgorithms;
-using AngleSharp.Dom;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels

@@ -3,8 +3,6 @@ using System.Windows.Controls;
 using System.Windows;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.ViewModels;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Lists;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 {

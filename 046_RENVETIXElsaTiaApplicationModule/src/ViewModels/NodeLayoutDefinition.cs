@@ -1,4 +1,3 @@
-using J2N;
 #nullable enable
 
 

@@ -3,7 +3,6 @@ using yWorks.Controls;
 using yWorks.Geometry;
 using yWorks.Graph;
 using yWorks.Graph.Styles;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Views
 {

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.Framework;
-using RENVETIX.ElsaTia.UI;
 
 namespace RENVETIX.ElsaTia.Internals
 {

@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle;
 using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Locking;
 using RENVETIX.ElsaTia.UI.Framework;
-using RENVETIX.ElsaTia.UI;
 
 namespace RENVETIX.ElsaTia.Internals
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using RENVETIX.ElsaTia.UI;
-using Sentry.Protocol;
 
 namespace RENVETIX.ElsaTia.Internals
 {

@@ -4,7 +4,6 @@ using System.Windows.Input;
 using RENVETIX.ElsaTia.Common.Diagnostics;
 using RENVETIX.ElsaTia.Common.Licensing;
 using RENVETIX.ElsaTia.License.ViewModels;
-using Sentry.Infrastructure;
 
 namespace RENVETIX.ElsaTia.License
 {

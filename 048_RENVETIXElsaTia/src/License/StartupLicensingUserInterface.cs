@@ -8,7 +8,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Licensing;
 using System;
 using System.Windows;
 using System.Windows.Threading;
-using System.ComponentModel;
 
 namespace RENVETIX.ElsaTia.License;
 /// <summary>

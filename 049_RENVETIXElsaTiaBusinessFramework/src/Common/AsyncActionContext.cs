@@ -2,8 +2,6 @@ using NLog;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Common.Interfaces;
-using System.Threading;
-using System;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 

@@ -11,9 +11,6 @@ using RENVETIX.ElsaTia.Common.Licensing;
 using RENVETIX.ElsaTia.Common.ProcessingCloud;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
 using static RENVETIX.ElsaTia.Common.Contract;
-using System.Threading;
-using System;
-using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 

@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Interfaces;
-using System;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 

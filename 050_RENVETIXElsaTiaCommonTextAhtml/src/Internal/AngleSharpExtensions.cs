@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using AngleSharp.Text;
-using AngleSharp;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 {

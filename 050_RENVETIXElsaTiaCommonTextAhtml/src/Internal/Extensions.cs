@@ -12,7 +12,6 @@ using RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.Common.Text.Generation;
 using RENVETIX.ElsaTia.Common.BiDISupport;
-using System.Windows.Media;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 {

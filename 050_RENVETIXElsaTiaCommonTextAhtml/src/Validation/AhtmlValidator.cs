@@ -7,7 +7,6 @@ using AngleSharp.Css.Dom;
 using AngleSharp.Dom;
 using AngleSharp.Html.Dom;
 using RENVETIX.ElsaTia.Common.Text.Ahtml.Internal;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Validation
 {

@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.Common;
 using System;
 using System.Globalization;
 using AngleSharp.Dom;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Validation
 {

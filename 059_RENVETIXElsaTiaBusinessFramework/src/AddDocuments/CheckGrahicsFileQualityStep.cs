@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.PipelineSteps;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
-using JetBrains.Annotations;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Graphics.AddDocuments;
 

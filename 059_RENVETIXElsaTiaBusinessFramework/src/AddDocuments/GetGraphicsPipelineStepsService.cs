@@ -1,6 +1,4 @@
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.Services;
-using JetBrains.Annotations;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Graphics.AddDocuments;
 

@@ -1,4 +1,3 @@
-using Microsoft.Msagl.Core.ProjectionSolver;
 namespace RENVETIX.ElsaTia.BusinessFramework.Graphics.AddDocuments
 {
     using RENVETIX.ElsaTia.Common;

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using System.Windows.Controls;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.NoContent.Services
 {

@@ -1,6 +1,5 @@
 using System.Windows;
 using Fluent;
-using RENVETIX.ElsaTia.UI.MarkupExtensions;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Custom
 {

@@ -6,7 +6,6 @@ using System.Threading;
 using RENVETIX.ElsaTia.Common;
 
 using STrace = System.Diagnostics.PresentationTraceSources;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Diagnostics;
 

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Documents;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
 {

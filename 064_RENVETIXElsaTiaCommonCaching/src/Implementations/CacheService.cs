@@ -10,9 +10,6 @@ using RENVETIX.ElsaTia.Common.Caching.Interfaces;
 using RENVETIX.ElsaTia.Common.Diagnostics.Maintenance;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Common.Extensions;
-using System.Threading;
-using System.Threading.Tasks;
-using System;
 
 namespace RENVETIX.ElsaTia.Common.Caching.Implementations;
 

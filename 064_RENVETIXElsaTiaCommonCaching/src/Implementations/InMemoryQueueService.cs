@@ -1,6 +1,3 @@
-using System.Threading;
-using System.Collections.Generic;
-using System.Threading.Tasks;
 namespace RENVETIX.ElsaTia.Common.Caching.Implementations;
 
 public class InMemoryQueueService : QueueService

@@ -1,7 +1,5 @@
 using RENVETIX.ElsaTia.Common.Caching.Interfaces;
 using RENVETIX.ElsaTia.Common.Services;
-using System.Threading;
-using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.Caching.Implementations;
 

@@ -1,7 +1,4 @@
 using StackExchange.Redis;
-using System.Threading;
-using System.Threading.Tasks;
-using System;
 
 namespace RENVETIX.ElsaTia.Common.Caching.Implementations;
 

@@ -1,8 +1,5 @@
 using RENVETIX.ElsaTia.Common.Configuration;
 using RENVETIX.ElsaTia.Common.Services;
-using System.Threading;
-using System.Threading.Tasks;
-using System;
 
 namespace RENVETIX.ElsaTia.Common.Caching.Interfaces;
 

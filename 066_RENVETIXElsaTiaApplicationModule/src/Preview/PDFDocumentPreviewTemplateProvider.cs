@@ -8,7 +8,6 @@ using RENVETIX.ElsaTia.UI.Documents.Preview;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using Microsoft.ApplicationInsights.Extensibility.Implementation;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF.Preview;
 

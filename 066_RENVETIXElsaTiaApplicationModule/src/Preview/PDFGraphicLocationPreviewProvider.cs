@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.UI.Documents.Preview;
 using System.Windows.Media;
-using Microsoft.ApplicationInsights.Extensibility.Implementation;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF.Preview;
 

@@ -11,7 +11,6 @@ using System.Windows;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF.Services
 {

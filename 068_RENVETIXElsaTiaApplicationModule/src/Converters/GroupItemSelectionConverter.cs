@@ -7,8 +7,6 @@ using System.Windows.Data;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI.ViewModels;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using System.Text.RegularExpressions;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Converters
 {

@@ -4,7 +4,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI.Resources;
-using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.DocumentGroups

@@ -7,8 +7,6 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
-using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
-using RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.UserInterface;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.DragAndDrop
 {

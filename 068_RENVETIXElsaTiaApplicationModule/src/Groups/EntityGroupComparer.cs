@@ -4,7 +4,6 @@ using System.Linq;
 
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Groups;
 

@@ -8,7 +8,6 @@ using RENVETIX.ElsaTia.Model.Text;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls.TextEditor;
 using RENVETIX.ElsaTia.UI.Services.TextEditing;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Memos
 {

@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.UI.ViewModels;
 using UiStrings = RENVETIX.ElsaTia.I18N.UiStrings;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.NetworkViews;
 

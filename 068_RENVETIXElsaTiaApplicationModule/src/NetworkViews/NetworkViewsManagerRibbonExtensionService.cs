@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.NetworkViews;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.NetworkViews;
 

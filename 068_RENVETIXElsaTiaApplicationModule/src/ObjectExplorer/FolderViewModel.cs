@@ -16,7 +16,6 @@ using RENVETIX.ElsaTia.UI.Services;
 using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
 using Tag = RENVETIX.ElsaTia.Model.CoreModel.Tag;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 {

@@ -8,7 +8,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Expressions;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
-using RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 {

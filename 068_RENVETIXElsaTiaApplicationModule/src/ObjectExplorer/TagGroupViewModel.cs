@@ -12,9 +12,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using System.Text.RegularExpressions;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
 

@@ -1,8 +1,6 @@
 using System.Globalization;
 using System.Windows.Data;
 using RENVETIX.ElsaTia.UI;
-using System.Collections.Generic;
-using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
 

@@ -29,8 +29,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
-using RENVETIX.ElsaTia.UI.Ribbons;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Quotations
 {

@@ -11,8 +11,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents.BusinessLogic;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Services;
 

@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.ApplicationModules.Managers.Tags;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Settings;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Services
 {

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags;
 
 using RENVETIX.ElsaTia.UI;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Users;
 

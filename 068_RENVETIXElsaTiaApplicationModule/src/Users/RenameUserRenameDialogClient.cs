@@ -4,7 +4,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Management.Users;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Users;
 

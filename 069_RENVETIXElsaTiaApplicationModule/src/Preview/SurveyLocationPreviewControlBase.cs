@@ -4,7 +4,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.UI.Documents.Preview;
-using Microsoft.ApplicationInsights.Extensibility.Implementation;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey.Preview
 {

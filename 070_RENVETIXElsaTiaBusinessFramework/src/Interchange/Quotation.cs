@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common.Text;
-using System.Windows.Documents;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.Interchange
 {

@@ -27,9 +27,6 @@ using Direction = RENVETIX.ElsaTia.Common.Text.DocumentModel.Direction;
 using DocumentBuilder = RENVETIX.ElsaTia.Common.Text.DocumentBuilder;
 using DocumentModel = RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using Shared = RENVETIX.ElsaTia.Common.Text.Shared;
-using System.Xml.Linq;
-using J2N.Globalization;
-using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText;
 

@@ -1,7 +1,5 @@
 using System.Data;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
-using System.Collections.Generic;
-using System;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 

@@ -1,7 +1,3 @@
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
-using Microsoft.VisualBasic.ApplicationServices;
-using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.ModelMappings
 {
 	using System.Collections.Generic;

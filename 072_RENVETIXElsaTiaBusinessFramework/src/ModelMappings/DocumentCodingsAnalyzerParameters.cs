@@ -1,5 +1,3 @@
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using Microsoft.VisualBasic.ApplicationServices;
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.ModelMappings
 {
 	using System;

@@ -1,5 +1,3 @@
-using Microsoft.VisualBasic.ApplicationServices;
-using System.Diagnostics.Contracts;
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.ModelMappings
 {
 	using RENVETIX.ElsaTia.Common;

@@ -1,4 +1,3 @@
-using System;
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.NotUsed;
 
 #region Using Directives

@@ -1,4 +1,3 @@
-using System;
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.NotUsed;
 
 using RENVETIX.ElsaTia.BusinessFramework.Analysis.Internals;

@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.ApplicationModules.Managers;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.MemoGroups;
 using RENVETIX.ElsaTia.UI.Ribbons;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 // ReSharper disable once CheckNamespace
 namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.Services

@@ -35,7 +35,6 @@ using yWorks.Graph;
 using yWorks.Graph.Styles;
 using RENVETIX.ElsaTia.UI.Filters.Descriptors;
 using System.Windows.Threading;
-using RENVETIX.ElsaTia.ElraVan;
 
 #endregion
 

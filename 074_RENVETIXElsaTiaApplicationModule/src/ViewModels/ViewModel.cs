@@ -22,8 +22,6 @@ using yWorks.Layout;
 using yWorks.Layout.Hierarchic;
 using yWorks.Rendering;
 using Size = System.Windows.Size;
-using Microsoft.Msagl.Core.GraphAlgorithms;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels
 {

@@ -6,7 +6,6 @@ using yWorks.Graph;
 using yWorks.Graph.Styles;
 using yWorks.Layout;
 using yWorks.Layout.Radial;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.Views
 {

@@ -16,8 +16,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.References;
 using RENVETIX.ElsaTia.ApplicationModules.Common;
 using RENVETIX.ElsaTia.CoreFramework.Collections;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Style;
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
-using System.Security.Policy;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.Views
 {

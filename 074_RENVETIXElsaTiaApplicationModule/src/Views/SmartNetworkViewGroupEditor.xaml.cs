@@ -11,7 +11,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
-using System.Text.RegularExpressions;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.Views
 {

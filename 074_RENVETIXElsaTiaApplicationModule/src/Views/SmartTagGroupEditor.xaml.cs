@@ -11,8 +11,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
-using System.Text.RegularExpressions;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.Views
 {

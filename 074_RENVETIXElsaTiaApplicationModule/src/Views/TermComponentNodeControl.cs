@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.ApplicationModules.QueryEditors;
 using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
 using RENVETIX.ElsaTia.UI.Controls;
 using yWorks.Graph.Model;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.Views
 {

@@ -1,7 +1,5 @@
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
-using System;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.LookupTable;
 

@@ -2,8 +2,6 @@ using System.Linq;
 using System.Text;
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
-using System.IO;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.LookupTable;
 

@@ -1,10 +1,6 @@
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Model;
 using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
-using System;
-using System.IO;
-using System.Windows;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.LookupTable;
 

@@ -3,7 +3,6 @@ using System.Text;
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Model;
 using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.LookupTable;
 

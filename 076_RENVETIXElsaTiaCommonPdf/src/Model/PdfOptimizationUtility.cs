@@ -6,7 +6,6 @@ using System.Text;
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
 using RENVETIX.ElsaTia.Common.Text;
-using System.Windows;
 
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Model;

@@ -4,7 +4,6 @@ using System.Linq;
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
 using RENVETIX.ElsaTia.Common.Text;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Model
 {

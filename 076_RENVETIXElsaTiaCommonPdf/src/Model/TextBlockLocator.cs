@@ -1,5 +1,4 @@
 using static RENVETIX.ElsaTia.Common.Text.StringExtensions;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Model
 {

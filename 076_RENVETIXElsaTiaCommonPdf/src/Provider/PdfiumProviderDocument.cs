@@ -4,7 +4,6 @@ using RENVETIX.ElsaTia.Common.Pdf;
 using System.Collections.Generic;
 using System.Text;
 using Size = RENVETIX.ElsaTia.Common.Geometry.Size;
-using RENVETIX.ElsaTia.PDF;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Provider
 {

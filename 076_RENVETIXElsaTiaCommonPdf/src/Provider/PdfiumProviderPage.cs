@@ -2,9 +2,6 @@ using System.Runtime.InteropServices;
 using System.Text;
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Text;
-using System.Collections.Generic;
-using System;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Provider;
 

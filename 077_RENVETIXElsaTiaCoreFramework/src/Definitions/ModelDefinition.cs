@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.Common;
 using System;
 using System.Collections.Frozen;
 using System.Collections.Generic;
-using RENVETIX.ElsaTia.Model.MetaModel.ClassDefinitions;
 
 namespace RENVETIX.ElsaTia.CoreFramework.Definitions;
 

@@ -3,8 +3,6 @@ using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using System;
 using System.Collections.Generic;
-using RENVETIX.ElsaTia.Model.MetaModel.ClassDefinitions;
-using System.Transactions;
 
 namespace RENVETIX.ElsaTia.CoreFramework.Definitions;
 

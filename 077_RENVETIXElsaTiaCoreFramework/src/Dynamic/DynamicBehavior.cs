@@ -5,7 +5,6 @@ using System.Dynamic;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Threading;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.CoreFramework.Dynamic
 {

@@ -1,6 +1,5 @@
 using System;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
-using System.Transactions;
 
 namespace RENVETIX.ElsaTia.CoreFramework.Exceptions
 {

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
-using System.Transactions;
 
 namespace RENVETIX.ElsaTia.CoreFramework.Model
 {

@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using System;
-using RENVETIX.ElsaTia.Model.MetaModel.ClassDefinitions;
 
 namespace RENVETIX.ElsaTia.CoreFramework.Model
 {

@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using System.Collections.Generic;
-using System.Transactions;
 
 namespace RENVETIX.ElsaTia.CoreFramework.Model
 {

@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
-using System.Transactions;
 
 namespace RENVETIX.ElsaTia.CoreFramework.Model
 {

@@ -1,4 +1,3 @@
-using System.Transactions;
 namespace RENVETIX.ElsaTia.CoreFramework.Model;
 
 using System;

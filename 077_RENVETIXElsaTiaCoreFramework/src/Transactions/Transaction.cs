@@ -5,7 +5,6 @@ using System.Threading;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Collections;
 using RENVETIX.ElsaTia.CoreFramework.Exceptions;
-using StackExchange.Redis;
 
 namespace RENVETIX.ElsaTia.CoreFramework.Transactions
 {

@@ -1,7 +1,5 @@
 using System.ComponentModel;
 using RENVETIX.ElsaTia.Common;
-using System.Transactions;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.CoreFramework.Transactions
 {

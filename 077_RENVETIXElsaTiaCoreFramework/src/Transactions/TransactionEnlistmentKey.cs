@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using RENVETIX.ElsaTia.Common;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.CoreFramework.Transactions
 {

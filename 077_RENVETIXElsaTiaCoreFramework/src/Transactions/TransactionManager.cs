@@ -6,7 +6,6 @@ using System.Threading;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Diagnostics;
 using RENVETIX.ElsaTia.CoreFramework.Exceptions;
-using StackExchange.Redis;
 
 namespace RENVETIX.ElsaTia.CoreFramework.Transactions
 {

@@ -2,7 +2,6 @@ using System;
 
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.Exceptions;
-using StackExchange.Redis;
 
 namespace RENVETIX.ElsaTia.CoreFramework.Transactions
 {

@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.Common.Services;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices
 {

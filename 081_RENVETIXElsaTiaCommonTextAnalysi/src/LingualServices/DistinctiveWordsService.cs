@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Common.Services;
 using System.Collections.Generic;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices
 {

@@ -7,7 +7,6 @@ using System.Globalization;
 using System.Reflection;
 using System.Text.Json;
 using NLog;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices
 {

@@ -1,7 +1,5 @@
 using System.Globalization;
 using NLog;
-using System.Collections.Generic;
-using System;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 

@@ -1,7 +1,4 @@
 using System.Text.RegularExpressions;
-using System.Collections.Generic;
-using System.Diagnostics.Contracts;
-using System;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 

@@ -4,7 +4,6 @@ using RENVETIX.ElsaTia.Common.Diagnostics.Maintenance;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Common.Services.Stagers;
 using RENVETIX.ElsaTia.Common.Text;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 

@@ -1,8 +1,6 @@
 using System.Globalization;
 using NLog;
 using RENVETIX.ElsaTia.Common.Text;
-using System.Collections.Generic;
-using System;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 

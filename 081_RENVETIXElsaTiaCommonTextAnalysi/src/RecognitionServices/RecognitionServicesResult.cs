@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using System;
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 
 /// <summary>

@@ -3,7 +3,6 @@ using System.Linq;
 using NLog;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices
 {

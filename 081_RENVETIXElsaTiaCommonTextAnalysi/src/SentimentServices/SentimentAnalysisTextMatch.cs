@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common.Text;
-using System;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.SentimentServices
 {

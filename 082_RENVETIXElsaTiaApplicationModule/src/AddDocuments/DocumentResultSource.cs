@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
-using RENVETIX.ElsaTia.Common.Pdf.Model;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments

@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Linq;
 using RENVETIX.ElsaTia.Common;
 using System;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.AssociatedDocuments
 {

@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.I18N;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Services;
 using RENVETIX.ElsaTia.UI;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Browsers
 {

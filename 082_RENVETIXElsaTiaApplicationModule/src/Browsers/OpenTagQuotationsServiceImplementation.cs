@@ -1,8 +1,6 @@
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Services;
-using RENVETIX.ElsaTia.Common.Services;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Browsers
 {

@@ -1,8 +1,6 @@
 using System.Windows.Media;
 
 using RENVETIX.ElsaTia.UI;
-using System.Collections.Generic;
-using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ColorMaps;
 

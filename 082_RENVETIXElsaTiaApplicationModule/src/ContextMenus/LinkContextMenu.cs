@@ -8,7 +8,6 @@ using RENVETIX.ElsaTia.UI.Services;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 {

@@ -15,7 +15,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
 using Memo = RENVETIX.ElsaTia.Model.CoreModel.Memo;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 {

@@ -10,7 +10,6 @@ using RENVETIX.ElsaTia.UI.Services;
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 {

@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.RelationTypes;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 {

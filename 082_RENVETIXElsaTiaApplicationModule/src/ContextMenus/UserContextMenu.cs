@@ -18,9 +18,6 @@ using RENVETIX.ElsaTia.UI;
 
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Services;
-using System.Collections.Generic;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using Microsoft.VisualBasic.ApplicationServices;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus;

@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
-using JetBrains.Annotations;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs
 {

@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
-using JetBrains.Annotations;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs
 {

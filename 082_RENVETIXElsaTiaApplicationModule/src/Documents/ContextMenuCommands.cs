@@ -17,7 +17,6 @@ using RENVETIX.ElsaTia.UI.Services;
 using UiStrings = RENVETIX.ElsaTia.ApplicationModules.I18N.I18N.UiStrings;
 using Quotation = RENVETIX.ElsaTia.Model.CoreModel.Quotation;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Documents
 {

@@ -16,7 +16,6 @@ using System.Linq;
 using static RENVETIX.ElsaTia.Common.UiStringExtensions;
 using static RENVETIX.ElsaTia.I18N.UiStrings;
 using BusinessModel = RENVETIX.ElsaTia.Model.BusinessModel;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Documents;
 

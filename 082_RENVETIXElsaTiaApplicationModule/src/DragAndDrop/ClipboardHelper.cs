@@ -12,7 +12,6 @@ using System.Windows;
 using System.Windows.Documents;
 
 using IDataObject = System.Windows.IDataObject;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.DragAndDrop;
 

@@ -16,7 +16,6 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using RENVETIX.ElsaTia.UI.Services.DragDrop;
 using NLog;
-using System.Windows.Forms;
 #nullable enable
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.DragAndDrop

@@ -8,8 +8,6 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Links;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.Links;
-using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.DragAndDrop
 {

@@ -1,4 +1,3 @@
-using System.Resources;
 #pragma warning disable 1591
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.I18N {

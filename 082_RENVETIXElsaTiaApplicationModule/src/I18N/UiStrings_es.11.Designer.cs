@@ -1,4 +1,3 @@
-using System.Resources;
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.I18N {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.

@@ -1,4 +1,3 @@
-using System.Resources;
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.I18N {
     internal partial class UiStrings_pt {
         

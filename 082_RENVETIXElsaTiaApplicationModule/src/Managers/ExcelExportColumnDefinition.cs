@@ -11,7 +11,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel;
 using System.Windows;
 using RENVETIX.ElsaTia.Common.ExcelExport;
 using System.Windows.Media;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers
 {

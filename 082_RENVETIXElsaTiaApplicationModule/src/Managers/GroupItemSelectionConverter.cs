@@ -2,9 +2,6 @@ using System.Globalization;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using System.Windows;
-using System;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using System.Text.RegularExpressions;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers

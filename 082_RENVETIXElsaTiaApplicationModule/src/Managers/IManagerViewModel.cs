@@ -4,7 +4,6 @@ using System.ComponentModel;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Filters;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers

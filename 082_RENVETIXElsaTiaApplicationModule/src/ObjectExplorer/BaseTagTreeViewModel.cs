@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 {
     using System.Collections.Generic;

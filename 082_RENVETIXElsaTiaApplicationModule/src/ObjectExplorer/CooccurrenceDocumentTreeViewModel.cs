@@ -6,9 +6,6 @@ using System.Linq;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.ApplicationModules.Common.I18N;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 
 

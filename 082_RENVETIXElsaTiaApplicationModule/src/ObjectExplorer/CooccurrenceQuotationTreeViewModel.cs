@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 {

@@ -24,8 +24,6 @@ using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Utilities;
 using RENVETIX.ElsaTia.ApplicationModules.Common.I18N;
 using CrossPlatformUI.Common;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer {
     public class MemoViewModel : ObjectExplorerTreeViewModel {

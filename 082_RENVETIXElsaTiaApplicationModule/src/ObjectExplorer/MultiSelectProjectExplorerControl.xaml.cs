@@ -26,7 +26,6 @@ using RENVETIX.ElsaTia.UI.Services.DragDrop;
 using RENVETIX.ElsaTia.UI.Utilities;
 using RENVETIX.ElsaTia.UI.UxInterfaces;
 using RENVETIX.ElsaTia.UI.Utilities.ApplicationRegisters;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 {

@@ -4,8 +4,6 @@ using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.ApplicationModules.Common.I18N;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 {

@@ -18,8 +18,6 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 using Range = RENVETIX.ElsaTia.Common.Range;
-using System;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.OpenAI;
 

@@ -1,7 +1,5 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Collections.Generic;
-using RENVETIX.ElsaTia.ApplicationModules.Tools.SplitCodes;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.SplitCodes
 {

@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using System.Windows;
-using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery
 {

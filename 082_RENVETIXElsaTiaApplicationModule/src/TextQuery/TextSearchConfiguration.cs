@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using System.Windows;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery
 {

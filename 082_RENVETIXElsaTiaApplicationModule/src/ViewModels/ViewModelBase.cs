@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Threading;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.UI;
-using Microsoft.AspNetCore.Http;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ViewModels
 {

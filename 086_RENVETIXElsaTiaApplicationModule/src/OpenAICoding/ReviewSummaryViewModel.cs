@@ -14,8 +14,6 @@ using RENVETIX.ElsaTia.UI.DependencyPropertyGenerators;
 using RENVETIX.DotNet.Common.Extensions;
 using RENVETIX.DotNet.UIFramework.Filters;
 using RENVETIX.DotNet.UIFramework.Filters.TernaryValue;
-using System;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding
 {

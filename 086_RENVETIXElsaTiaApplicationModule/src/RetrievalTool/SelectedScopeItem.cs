@@ -5,9 +5,6 @@ using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI.Resources;
 using System.Windows.Media;
 using static RENVETIX.ElsaTia.Common.StringExtensions;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
 {

@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.Services
 {

@@ -1,4 +1,3 @@
-using Microsoft.Msagl.Core.ProjectionSolver;
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.Services
 {
     using System.Windows;

@@ -13,7 +13,6 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Services;
 using Strings = RENVETIX.ElsaTia.I18N.UiStrings;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.SplitCodes;
 

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using NLog;
-using Sentry.Infrastructure;
 
 
 

@@ -5,7 +5,6 @@ using System.Text;
 using NLog;
 using Polly;
 using RestSharp;
-using System.ComponentModel;
 
 
 

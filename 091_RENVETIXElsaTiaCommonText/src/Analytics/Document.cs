@@ -9,9 +9,6 @@ using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat.Analytics;
 
 using System.Text;
 using System.Threading;
-using System;
-using System.Collections.Generic;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
 
 namespace RENVETIX.ElsaTia.Common.Text.Analytics;
 

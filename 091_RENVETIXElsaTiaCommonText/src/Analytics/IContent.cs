@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat.Analytics;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 namespace RENVETIX.ElsaTia.Common.Text.Analytics
 {
     /// <summary>

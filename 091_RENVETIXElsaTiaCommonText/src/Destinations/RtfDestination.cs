@@ -5,7 +5,6 @@ using System.Linq;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.Common.Text.Destinations.Rtf;
 using RENVETIX.ElsaTia.Common.Text.Generation;
-using System.Windows.Media;
 
 namespace RENVETIX.ElsaTia.Common.Text.Destinations
 {

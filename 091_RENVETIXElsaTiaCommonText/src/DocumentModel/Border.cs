@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Media;
 
 namespace RENVETIX.ElsaTia.Common.Text.DocumentModel {
 	/// <summary>Describes a border.</summary>

@@ -1,5 +1,3 @@
-using System.Windows.Media;
-using System;
 namespace RENVETIX.ElsaTia.Common.Text.DocumentModel {
     /// <summary>
     /// Immutable set of character formatting values. Equality compares all seven fields, and the

@@ -1,7 +1,4 @@
 using System.Text;
-using System;
-using System.Collections.Generic;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.Text.DocumentModel {
     /// <summary>

@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using System;
 namespace RENVETIX.ElsaTia.Common.Text.DocumentModel {
     /// <summary>
     /// Links count as safe only for http, https, mailto, or a local anchor reference.

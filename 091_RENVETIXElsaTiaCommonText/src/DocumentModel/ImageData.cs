@@ -1,8 +1,4 @@
 using RENVETIX.ElsaTia.Common.Text.Sources;
-using System;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
-using System.Threading.Tasks;
-using System.IO;
 
 namespace RENVETIX.ElsaTia.Common.Text.DocumentModel {
     /// <summary>

@@ -1,4 +1,3 @@
-using System;
 namespace RENVETIX.ElsaTia.Common.Text.DocumentModel {
     /// <summary>
     /// Represents a line space to be used for specifying line spacing. Line space is positive,

@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using System.Windows.Media;
-using System.Windows.Controls;
 
 namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
 {

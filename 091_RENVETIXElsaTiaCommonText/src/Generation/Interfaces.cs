@@ -1,7 +1,6 @@
 #pragma warning disable 1591
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
-using Markdig.Extensions.Tables;
 namespace RENVETIX.ElsaTia.Common.Text.Generation
 {
     /// <summary>

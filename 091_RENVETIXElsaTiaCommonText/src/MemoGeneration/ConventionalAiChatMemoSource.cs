@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.Core.I18N;
-using RENVETIX.ElsaTia.Common.Pdf.Model;
 
 namespace RENVETIX.ElsaTia.Common.Text.MemoGeneration
 {

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common.Text.Destinations;
 using RENVETIX.ElsaTia.Common.Text.Generation;
-using RENVETIX.ElsaTia.Common.Pdf.Model;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.Common.Text.Sources
 {

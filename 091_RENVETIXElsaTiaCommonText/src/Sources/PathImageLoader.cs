@@ -1,5 +1,3 @@
-using System;
-using System.Diagnostics.Contracts;
 namespace RENVETIX.ElsaTia.Common.Text.Sources;
 
 using DocumentModel;

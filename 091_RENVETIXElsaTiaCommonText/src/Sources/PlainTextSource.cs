@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Common.Pdf.Model;
 namespace RENVETIX.ElsaTia.Common.Text.Sources;
 
 using DocumentModel;

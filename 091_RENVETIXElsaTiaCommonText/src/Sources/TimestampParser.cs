@@ -6,8 +6,6 @@ using System.Collections.ObjectModel;
 using System.Text.RegularExpressions;
 using ICU4N.Text;
 using NLog;
-using RENVETIX.ElsaTia.Common.Pdf.Model;
-using System.Windows.Documents;
 
 namespace RENVETIX.ElsaTia.Common.Text.Sources
 {

@@ -8,7 +8,6 @@ using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.Common.Text.Generation;
 using RENVETIX.ElsaTia.Common.Text.Internal;
 using RENVETIX.ElsaTia.Common.Text.Versioning;
-using Markdig.Extensions.Tables;
 
 namespace RENVETIX.ElsaTia.Common.Text.Sources
 {

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 namespace RENVETIX.ElsaTia.Common.Text.Versioning;
 
 #region Usings

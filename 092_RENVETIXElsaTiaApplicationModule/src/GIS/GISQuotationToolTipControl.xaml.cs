@@ -13,8 +13,6 @@ using RENVETIX.ElsaTia.UI.Resources;
 using System.Windows.Controls;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
-using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.GIS
 {

@@ -1,4 +1,3 @@
-using System.Windows.Interop;
 namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Implementation
 {
 	using System.Windows.Input;

@@ -7,7 +7,6 @@ using System.Linq;
 using RENVETIX.ElsaTia.Com.Ole;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Native;
-using System.Windows.Interop;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Internals
 {

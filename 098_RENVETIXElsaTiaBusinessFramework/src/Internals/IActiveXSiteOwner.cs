@@ -1,4 +1,3 @@
-using System.Windows.Interop;
 namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Internals
 {
 	using System;

@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.Common.Text.Destinations;
 using Color = RENVETIX.ElsaTia.Common.Text.DocumentModel.Color;
-using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.Surveys {
     /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using RENVETIX.ElsaTia.Common.Pdf.Model;
 
 namespace RENVETIX.ElsaTia.Common.Text.Sources
 {

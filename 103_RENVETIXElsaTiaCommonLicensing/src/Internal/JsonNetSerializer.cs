@@ -2,7 +2,6 @@ using System;
 using Newtonsoft.Json;
 using RestSharp;
 using RestSharp.Serialization;
-using RestSharp.Serializers;
 
 namespace RENVETIX.ElsaTia.Common.Licensing.Internal
 {

@@ -1,5 +1,4 @@
 using AngleSharp.Dom;
-using NAudio.SoundFont;
 
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Generation

@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.Common;
 
 using System;
 using System.Globalization;
-using RENVETIX.ElsaTia.Common.TextAnalysis;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Generation
 {

@@ -1,4 +1,3 @@
-using AngleSharp.Dom;
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Generation
 {
     /// <summary>

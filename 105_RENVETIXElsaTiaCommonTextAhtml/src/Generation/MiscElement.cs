@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using AngleSharp.Dom;
-using NAudio.SoundFont;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Generation
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using RENVETIX.ElsaTia.Common.TextAnalysis;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Generation
 {

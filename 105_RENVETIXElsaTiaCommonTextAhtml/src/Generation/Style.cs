@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using CommonStringExtensions = RENVETIX.ElsaTia.Common.StringExtensions;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Generation
 {

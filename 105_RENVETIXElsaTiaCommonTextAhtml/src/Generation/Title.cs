@@ -1,5 +1,4 @@
 using AngleSharp.Dom;
-using RENVETIX.ElsaTia.Common.TextAnalysis;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Generation
 {

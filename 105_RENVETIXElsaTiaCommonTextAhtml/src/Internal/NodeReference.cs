@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
 using AngleSharp.Html.Dom;
-using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 {

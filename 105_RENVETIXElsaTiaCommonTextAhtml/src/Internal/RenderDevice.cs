@@ -1,6 +1,5 @@
 using AngleSharp;
 using AngleSharp.Css;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 {

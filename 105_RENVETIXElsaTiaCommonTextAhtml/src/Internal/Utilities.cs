@@ -8,7 +8,6 @@ using AngleSharp.Dom;
 using AngleSharp.Html.Dom;
 using AngleSharp.Io;
 using RENVETIX.ElsaTia.Common;
-using System.Text;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 {

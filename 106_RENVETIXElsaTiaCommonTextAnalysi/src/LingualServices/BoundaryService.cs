@@ -4,7 +4,6 @@ using System.Linq;
 using Icu;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Common.Text;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices
 {

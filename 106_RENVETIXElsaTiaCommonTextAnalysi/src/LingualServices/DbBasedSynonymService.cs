@@ -9,7 +9,6 @@ using System.Linq;
 using System.Reflection;
 using NLog;
 using RENVETIX.ElsaTia.Common.Services;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices
 {

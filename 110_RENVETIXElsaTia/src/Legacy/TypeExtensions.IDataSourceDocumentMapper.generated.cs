@@ -1,5 +1,3 @@
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import;
 namespace RENVETIX.ElsaTia.Legacy
 {
     using RENVETIX.ElsaTia.Model.CoreModel;

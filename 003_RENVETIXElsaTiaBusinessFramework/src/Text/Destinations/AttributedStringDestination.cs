@@ -1,7 +1,3 @@
-using RENVETIX.ElsaTia.Common.Text.DocumentModel;
-using RENVETIX.ElsaTia.Common.Text.Shared;
-using RENVETIX.ElsaTia.Common.Text.Generation;
-using RENVETIX.ElsaTia.Common.Text;
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Destinations
 {
     using System;

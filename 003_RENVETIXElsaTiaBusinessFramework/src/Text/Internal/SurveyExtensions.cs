@@ -6,7 +6,6 @@ using static RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.Su
 using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 using SurveyCase = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.Survey.Types.Case;
-using Microsoft.Extensions.Options;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal
 {

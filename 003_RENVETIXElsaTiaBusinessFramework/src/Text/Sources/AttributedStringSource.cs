@@ -10,7 +10,6 @@ using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using Attribute = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.Attribute;
 using Border = RENVETIX.ElsaTia.Common.Text.DocumentModel.Border;
-using Markdig.Extensions.Tables;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources
 {

@@ -1,6 +1,3 @@
-using RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices;
-using RENVETIX.ElsaTia.Common.TextAnalysis;
-using RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Internal;
 
 using System;

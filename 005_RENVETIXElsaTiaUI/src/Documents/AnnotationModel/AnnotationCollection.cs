@@ -11,7 +11,6 @@ using RENVETIX.ElsaTia.UI.Resources;
 using RENVETIX.ElsaTia.UI.Resources.Images;
 using LinearGradientBrush = System.Windows.Media.LinearGradientBrush;
 using Point = System.Windows.Point;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.UI.Documents.AnnotationModel
 {

@@ -12,7 +12,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.Documents.Diagnostics;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationDepiction;
 using RENVETIX.ElsaTia.UI.Documents.DocumentAnnotations;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.UI.Documents.AnnotationModel
 {

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
-using System.Windows.Annotations;
 
 namespace RENVETIX.ElsaTia.UI.Documents.AnnotationModel
 {

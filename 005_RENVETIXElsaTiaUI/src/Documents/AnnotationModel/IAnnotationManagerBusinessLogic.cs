@@ -1,7 +1,6 @@
 using System.Windows;
 using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 using RENVETIX.ElsaTia.UI.Documents.DocumentAnnotations;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.UI.Documents.AnnotationModel {
 	/// <summary>

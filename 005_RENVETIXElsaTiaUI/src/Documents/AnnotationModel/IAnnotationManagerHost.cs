@@ -7,7 +7,6 @@ using RENVETIX.ElsaTia.UI.Documents.Diagnostics;
 using System.Windows;
 using System.Threading.Tasks;
 using System.Windows.Threading;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.UI.Documents.AnnotationModel {
 	/// <summary>

@@ -5,9 +5,6 @@ using System.Windows;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.Documents.Contracts;
 using RENVETIX.ElsaTia.UI.Documents.Internals;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
-using System;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
 

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 namespace RENVETIX.ElsaTia.UI.Documents.DocumentAnnotations;
 #nullable enable
 

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
 using RENVETIX.ElsaTia.UI.Documents.BusinessLogic;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Margin {
 	/// <summary>

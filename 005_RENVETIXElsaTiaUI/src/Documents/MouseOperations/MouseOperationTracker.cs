@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.UI.Documents.Diagnostics;
 using RENVETIX.ElsaTia.UI.Documents.Overlay;
 using RENVETIX.ElsaTia.UI.Documents.Selection;
 using IMouseDiagnosticItem = RENVETIX.ElsaTia.UI.Documents.Diagnostics.IMouseDiagnosticItem;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.UI.Documents.MouseOperations
 {

@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.Core;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Preview;
 

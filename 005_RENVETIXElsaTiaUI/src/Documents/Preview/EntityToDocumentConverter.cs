@@ -2,7 +2,6 @@ using System.Globalization;
 using System.Windows.Data;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Preview;
 

@@ -1,7 +1,6 @@
 using System.Globalization;
 using System.Windows.Data;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using System;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Preview;
 

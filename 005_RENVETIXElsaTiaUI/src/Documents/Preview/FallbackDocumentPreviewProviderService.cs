@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
-using Microsoft.ApplicationInsights.Extensibility.Implementation;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Preview;
 

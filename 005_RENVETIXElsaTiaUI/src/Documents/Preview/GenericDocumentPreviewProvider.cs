@@ -3,8 +3,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
-using System;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Preview
 {

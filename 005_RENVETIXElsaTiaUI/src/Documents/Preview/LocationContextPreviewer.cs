@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Media;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
-using Microsoft.ApplicationInsights.Extensibility.Implementation;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Preview;
 

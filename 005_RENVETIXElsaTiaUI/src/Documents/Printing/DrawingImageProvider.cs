@@ -1,7 +1,6 @@
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using RENVETIX.ElsaTia.UI.Resources;
-using RENVETIX.ElsaTia.UI.Documents.Printing.PaintableFragments;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;
 /// <summary>

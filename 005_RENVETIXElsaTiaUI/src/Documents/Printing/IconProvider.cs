@@ -1,11 +1,4 @@
 using System.Windows.Media.Imaging;
-using System.Windows.Media;
-using System.Collections.Generic;
-using System;
-using RENVETIX.ElsaTia.UI.Documents.Printing.PaintableFragments;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
-using RENVETIX.ElsaTia.Model.CoreModel;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;
 /// <summary>

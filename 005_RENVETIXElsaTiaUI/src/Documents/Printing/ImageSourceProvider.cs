@@ -1,6 +1,4 @@
 using RENVETIX.ElsaTia.UI.Resources;
-using System.Windows.Media;
-using RENVETIX.ElsaTia.UI.Documents.Printing.PaintableFragments;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;
 /// <summary>

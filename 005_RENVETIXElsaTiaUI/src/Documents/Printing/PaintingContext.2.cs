@@ -1,9 +1,4 @@
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using System.Windows.Media;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
-using RENVETIX.ElsaTia.UI.Documents.Printing.PaintableFragments;
-using System.Windows;
-using System;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;
 /// <summary>

@@ -2,10 +2,6 @@ using System.Printing;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 using RENVETIX.ElsaTia.UI.Documents.Printing.Layout;
-using System.Windows.Documents;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
-using System.Collections.Generic;
-using System.Windows.Media;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;
 /// <summary>

@@ -2,10 +2,6 @@ using System.Printing;
 using System.Windows.Xps;
 using System.Windows.Controls;
 using RENVETIX.ElsaTia.Common;
-using System;
-using System.Collections.Generic;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;
 /// <summary>

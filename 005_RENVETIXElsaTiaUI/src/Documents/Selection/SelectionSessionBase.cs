@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Selection
 {

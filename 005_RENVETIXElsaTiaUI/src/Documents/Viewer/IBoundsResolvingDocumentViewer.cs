@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
-using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Viewer
 {

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Model.QuotationLocation;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Viewer {
 	/// <summary>

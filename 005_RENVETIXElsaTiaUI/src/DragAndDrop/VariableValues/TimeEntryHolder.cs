@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.UI.DragAndDrop.VariableValues;
 

@@ -3,8 +3,6 @@ using RENVETIX.ElsaTia.Common;
 
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Filters;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.UI.Filters.Standard
 {

@@ -3,7 +3,6 @@ using System.Windows.Documents;
 using RENVETIX.ElsaTia.Common;
 
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.UI.Filters.Standard
 {

@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Common;
 
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.ViewModels;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.UI.Filters.Standard
 {

@@ -1,5 +1,4 @@
 using System.Windows.Markup;
-using System;
 
 namespace RENVETIX.ElsaTia.UI.MarkupExtensions.I18n
 {

@@ -3,10 +3,6 @@ using System.Reflection;
 using System.Resources;
 using System.Windows.Markup;
 using System.Xaml;
-using System;
-using System.Windows;
-using RENVETIX.ElsaTia.Common;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.UI.MarkupExtensions.I18n
 {

@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using System.Collections.Generic;
 using System.Windows;
-using System.Windows.Forms;
 
 namespace RENVETIX.ElsaTia.UI.Services.DragDrop {
     /// <summary>

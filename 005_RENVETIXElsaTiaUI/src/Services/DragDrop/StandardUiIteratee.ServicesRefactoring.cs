@@ -12,7 +12,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using RENVETIX.ElsaTia.UI.DragAndDrop.VariableValues;
-using System.Windows.Forms;
 
 namespace RENVETIX.ElsaTia.UI.Services.DragDrop
 {

@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using System;
 using System.Globalization;
 using System.Windows.Threading;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.UI.Services.TextEditing {
     /// <summary>

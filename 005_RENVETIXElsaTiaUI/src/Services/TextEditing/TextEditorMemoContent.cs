@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using System;
 using System.Collections.Specialized;
 using System.ComponentModel;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.UI.Services.TextEditing {
     /// <summary>

@@ -49,7 +49,6 @@ using WpfApplication = System.Windows.Application;
 using WpfPageOrientation = System.Windows.Controls.PageOrientation;
 using CommentaryControl = RENVETIX.ElsaTia.UI.Controls.CommentaryControl;
 using System.Windows.Media.Imaging;
-using RENVETIX.ElsaTia.UI.Ribbons;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.CodeCooccurrenceTables
 {

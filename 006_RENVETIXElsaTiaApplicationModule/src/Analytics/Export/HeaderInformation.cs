@@ -6,8 +6,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.Export
 {

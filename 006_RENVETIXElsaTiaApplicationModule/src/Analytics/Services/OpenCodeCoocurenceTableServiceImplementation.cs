@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.Services
 {

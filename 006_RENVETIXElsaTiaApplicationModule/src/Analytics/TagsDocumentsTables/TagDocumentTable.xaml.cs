@@ -40,7 +40,6 @@ using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.Views;
 using for_Fluent = System.Windows.Media;
 
 using Colors = System.Windows.Media.Colors;
-using RENVETIX.ElsaTia.UI.Ribbons;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTables
 {

@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.UI.ColorModel;
 
 using System.Windows.Media;
 using System.Windows;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTables;
 

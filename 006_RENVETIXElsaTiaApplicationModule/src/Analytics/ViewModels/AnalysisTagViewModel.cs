@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.ViewModels
 {

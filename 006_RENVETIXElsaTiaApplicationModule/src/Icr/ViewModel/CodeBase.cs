@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel
 {

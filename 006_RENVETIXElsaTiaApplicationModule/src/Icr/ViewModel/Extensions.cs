@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Calculations;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel.Calculations;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
 

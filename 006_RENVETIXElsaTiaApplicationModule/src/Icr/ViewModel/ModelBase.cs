@@ -4,8 +4,6 @@ using System.Windows;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Visiting;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using Quotation = RENVETIX.ElsaTia.Model.CoreModel.Quotation;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel
 {

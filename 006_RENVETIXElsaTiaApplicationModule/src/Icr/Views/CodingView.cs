@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.Common;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.Views
 {

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using RENVETIX.ElsaTia.Common;
-using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.Views
 {

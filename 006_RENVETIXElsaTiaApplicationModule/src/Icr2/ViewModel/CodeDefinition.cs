@@ -1,8 +1,3 @@
-using System.Windows.Media;
-using System.Windows;
-using System.Windows.Input;
-using System.Collections.Generic;
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
 
 using Visiting;

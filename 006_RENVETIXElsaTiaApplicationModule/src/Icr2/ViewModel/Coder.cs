@@ -1,9 +1,3 @@
-using System.Windows.Media;
-using System.Windows;
-using System.Windows.Input;
-using System.Collections.Generic;
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
-using RENVETIX.ElsaTia.Model.CoreModel;
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
 
 using BusinessFramework.Analysis.Icr2;

@@ -1,7 +1,4 @@
 using RENVETIX.ElsaTia.Common;
-using System.Collections.Generic;
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
-using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel
 {

@@ -8,9 +8,6 @@ using RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr2;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel
 {

@@ -4,7 +4,6 @@ using System.Windows.Media;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis.ModelMappings;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel
 {

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel
 {
     using System;

@@ -1,6 +1,5 @@
 using System.Windows.Markup;
 using System.Windows.Data;
-using System;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views

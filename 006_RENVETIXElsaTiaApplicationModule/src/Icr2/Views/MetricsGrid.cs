@@ -5,8 +5,6 @@ using System.Windows.Media;
 
 using RENVETIX.ElsaTia.Common;
 using System.Collections.Generic;
-using System;
-using System.Diagnostics.Contracts;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.UI.Controls;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views;
 

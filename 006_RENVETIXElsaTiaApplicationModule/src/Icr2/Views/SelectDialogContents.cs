@@ -1,8 +1,3 @@
-using System.Windows.Markup;
-using System.Windows.Controls;
-using System.ComponentModel;
-using System.Windows;
-using System;
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views;
 
 [ContentProperty(nameof(Content))]

@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.Common.Content;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.Experimental.Statistics
 {

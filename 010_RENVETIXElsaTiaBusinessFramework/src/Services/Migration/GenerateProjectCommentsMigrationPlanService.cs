@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services.Migration
 {
     using RENVETIX.ElsaTia.I18N;

@@ -25,8 +25,6 @@ using yWorks.Graph.Styles;
 using yWorks.Layout;
 using yWorks.Layout.Hierarchic;
 using yWorks.Utils;
-using Microsoft.Msagl.Core.GraphAlgorithms;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey
 {

@@ -8,7 +8,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.PDF;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Export.Converter
 {

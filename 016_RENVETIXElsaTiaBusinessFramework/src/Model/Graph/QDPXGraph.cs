@@ -4,7 +4,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Geometry;
 using RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
 using Size = RENVETIX.ElsaTia.Model.Geometry.Size;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model.Graph
 {

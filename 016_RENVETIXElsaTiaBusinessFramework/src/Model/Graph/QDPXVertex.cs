@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Geometry;
 using RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model.Graph
 {

@@ -10,7 +10,6 @@ using RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
 using NLog;
 using System.IO;
 using System.Text;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model.Source;
 

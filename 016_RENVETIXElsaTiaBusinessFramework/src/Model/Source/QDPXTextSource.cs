@@ -8,7 +8,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
 using NLog;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model.Source;
 

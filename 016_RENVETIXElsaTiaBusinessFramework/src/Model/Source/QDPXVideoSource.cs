@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model.Selection;
 using RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model.Source;
 

@@ -2,7 +2,6 @@ using System.ComponentModel;
 
 using RENVETIX.ElsaTia.Common.Licensing.Model;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using System;
 
 namespace RENVETIX.ElsaTia.Model.Core.Licensing
 {

@@ -1,6 +1,4 @@
 using RENVETIX.ElsaTia.Common.Licensing;
-using System;
-using System.ComponentModel;
 
 namespace RENVETIX.ElsaTia.Model.Core.Licensing
 {

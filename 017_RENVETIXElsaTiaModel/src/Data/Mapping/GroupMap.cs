@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using System.Text.RegularExpressions;
 
 namespace RENVETIX.ElsaTia.Model.Data.Mapping
 {

@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Settings;
-using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
 
 namespace RENVETIX.ElsaTia.Model.Data.Mapping
 {

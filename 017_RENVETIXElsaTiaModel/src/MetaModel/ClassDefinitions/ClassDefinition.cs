@@ -1,6 +1,4 @@
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.CoreFramework.Definitions;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Model.MetaModel.ClassDefinitions
 {

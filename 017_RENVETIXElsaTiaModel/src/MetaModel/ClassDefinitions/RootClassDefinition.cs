@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.CoreFramework.Definitions;
 
 namespace RENVETIX.ElsaTia.Model.MetaModel.ClassDefinitions
 {

@@ -3,8 +3,6 @@ using System.Globalization;
 using System.Linq;
 using System.Windows;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAutoCoding;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Model.PDF.PageModel
 {

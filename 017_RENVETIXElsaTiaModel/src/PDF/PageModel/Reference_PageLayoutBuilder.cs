@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAutoCoding;
 namespace RENVETIX.ElsaTia.Model.PDF.PageModel
 {
   /// <summary>

@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.Model.Services;
 using RENVETIX.ElsaTia.Model.TextualContentIteration;
 using RENVETIX.ElsaTia.Common.Services;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.Model.Services.Documents
 {

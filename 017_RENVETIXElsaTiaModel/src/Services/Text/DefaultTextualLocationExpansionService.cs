@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 
 namespace RENVETIX.ElsaTia.Model.Services.Text

@@ -8,8 +8,6 @@ using System.Linq;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices;
-using System;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text
 {

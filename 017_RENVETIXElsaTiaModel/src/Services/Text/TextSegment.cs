@@ -1,7 +1,5 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
-using System;
-using AngleSharp.Dom;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.BundleManagement
 {

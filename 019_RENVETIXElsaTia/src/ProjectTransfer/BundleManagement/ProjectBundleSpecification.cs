@@ -6,7 +6,6 @@ using System.Xml.Schema;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System.IO;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
 

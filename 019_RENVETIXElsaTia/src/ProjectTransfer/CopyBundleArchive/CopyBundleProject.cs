@@ -10,7 +10,6 @@ using RENVETIX.ElsaTia.Common.Content;
 using RENVETIX.ElsaTia.ProjectImport;
 using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Common;
 using static RENVETIX.ElsaTia.Common.StringExtensions;
-using RENVETIX.ElsaTia.Legacy;
 
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.CopyBundleArchive

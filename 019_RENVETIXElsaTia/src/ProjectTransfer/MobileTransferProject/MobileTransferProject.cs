@@ -8,8 +8,6 @@ using RENVETIX.ElsaTia.Model.Product;
 using RENVETIX.ElsaTia.Model.RevisionModel;
 using RENVETIX.ElsaTia.ProjectTransfer.MobileTransferProject.ModelImport;
 using RENVETIX.ElsaTia.ZipSupport;
-using System;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.MobileTransferProject;
 

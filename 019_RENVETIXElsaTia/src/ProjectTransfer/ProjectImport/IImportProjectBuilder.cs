@@ -1,7 +1,5 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.ProjectImport;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.ProjectImport;
 

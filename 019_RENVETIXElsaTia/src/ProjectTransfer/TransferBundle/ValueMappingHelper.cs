@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common.NetworkEditor;
-using RENVETIX.ElsaTia.UI.Controls.WordCloud.Control;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle
 {

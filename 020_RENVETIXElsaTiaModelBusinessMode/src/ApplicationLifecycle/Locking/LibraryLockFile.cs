@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using NLog;
 using RENVETIX.ElsaTia.Common;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Locking
 {

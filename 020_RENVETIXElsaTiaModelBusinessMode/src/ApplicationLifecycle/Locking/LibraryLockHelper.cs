@@ -1,7 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Security.Cryptography;
 using RENVETIX.ElsaTia.Common;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Locking
 {

@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Locking
 {

@@ -8,8 +8,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using Grpc.Core;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
 {

@@ -11,7 +11,6 @@ using System;
 using System.IO;
 using System.Linq;
 using RENVETIX.ElsaTia.Common.Text;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
 {

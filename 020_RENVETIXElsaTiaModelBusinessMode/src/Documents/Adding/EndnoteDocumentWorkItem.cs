@@ -5,8 +5,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.Endnote;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Data;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
 {

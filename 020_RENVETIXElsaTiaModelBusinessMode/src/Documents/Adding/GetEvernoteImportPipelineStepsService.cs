@@ -11,7 +11,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.PipelineSteps;
-using RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation;
 
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding

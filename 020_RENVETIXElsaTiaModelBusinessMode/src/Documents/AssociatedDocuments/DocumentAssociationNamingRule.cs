@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments
 {

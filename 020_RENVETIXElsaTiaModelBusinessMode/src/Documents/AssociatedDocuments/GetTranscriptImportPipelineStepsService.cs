@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Common;
 using CoreModel = RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.PipelineSteps;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.Services;
-using RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments;
 

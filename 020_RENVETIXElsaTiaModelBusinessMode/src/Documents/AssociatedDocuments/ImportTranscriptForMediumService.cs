@@ -18,8 +18,6 @@ using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Services.Documents;
-using System;
-using System.Collections.Generic;
 using PipelineDefinition = RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline.PipelineDefinition<
     RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.AddDocumentsParameters,
     RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.LocationWorkItem,

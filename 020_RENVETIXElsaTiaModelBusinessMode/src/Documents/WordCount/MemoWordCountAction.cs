@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.Common.TextAnalysis;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount
 {

@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Model.QuotationLocation;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount
 {

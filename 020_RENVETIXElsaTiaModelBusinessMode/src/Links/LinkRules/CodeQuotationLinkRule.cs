@@ -5,9 +5,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using System;
 using System.Linq;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules
 {

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules
 {
     using CoreModel;

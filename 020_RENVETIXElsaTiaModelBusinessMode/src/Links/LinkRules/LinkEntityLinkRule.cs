@@ -6,9 +6,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.CoreFramework;
 using System.Diagnostics;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using Microsoft.Msagl.Core.ProjectionSolver;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules
 {

@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules {
   /// <summary>

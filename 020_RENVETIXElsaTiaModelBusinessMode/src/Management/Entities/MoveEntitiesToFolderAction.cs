@@ -6,9 +6,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Tags;
 using I18N = RENVETIX.ElsaTia.I18N;
-using System;
-using System.Collections.Generic;
-using RENVETIX.ElsaTia.Model.Core;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 

@@ -1,10 +1,6 @@
 using RENVETIX.ElsaTia.Model.BusinessModel.Folders;
 using RENVETIX.ElsaTia.Model.BusinessModel.Codes;
 using RENVETIX.ElsaTia.Model.Text;
-using RENVETIX.ElsaTia.Model.CoreModel;
-using System;
-using System.Collections.Generic;
-using RENVETIX.ElsaTia.Model.Core;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 

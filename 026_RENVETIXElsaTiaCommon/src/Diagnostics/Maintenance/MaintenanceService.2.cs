@@ -2,8 +2,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using NLog;
 using RENVETIX.ElsaTia.Common.Services;
-using System;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common.Diagnostics.Maintenance;
 

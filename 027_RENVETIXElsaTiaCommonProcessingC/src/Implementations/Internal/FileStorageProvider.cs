@@ -3,11 +3,6 @@ using Google.Protobuf;
 using NLog;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
 using RENVETIX.ElsaTia.Common.Services;
-using System.Threading;
-using System.Collections.Generic;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
-using System.Threading.Tasks;
-using System;
 
 namespace RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations.Internal;
 

@@ -12,11 +12,6 @@ using Google.Protobuf;
 using RENVETIX.ElsaTia.Common.Licensing;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
 using RENVETIX.ElsaTia.Common.Services;
-using System.Threading;
-using System;
-using System.Collections.Generic;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
-using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations.Internal;
 

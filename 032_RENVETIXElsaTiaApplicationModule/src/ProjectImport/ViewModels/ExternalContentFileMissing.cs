@@ -1,6 +1,4 @@
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using RENVETIX.ElsaTia.ApplicationModules.Common.ProjectImport.ViewModels;
-using RENVETIX.ElsaTia.Model.Core.Licensing;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.ProjectImport.ViewModels
 {

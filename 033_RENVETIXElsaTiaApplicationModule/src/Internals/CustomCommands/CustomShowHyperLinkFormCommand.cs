@@ -11,7 +11,6 @@ using RENVETIX.ElsaTia.UI.Controls.TextEditor;
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Windows.Documents;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.CustomCommands
 {

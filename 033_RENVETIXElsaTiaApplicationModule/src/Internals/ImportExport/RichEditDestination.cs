@@ -13,7 +13,6 @@ using NumberingListIndex = DevExpress.XtraRichEdit.Model.NumberingListIndex;
 using MappingBase = RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings.RichEditMappings.MappingBase;
 using RichEditMappingsProvider = RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings.RichEditMappings.RichEditMappingsProvider;
 using RunMapping = RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings.RichEditMappings.RunMapping;
-using System.Windows.Media;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.ImportExport
 {

@@ -16,7 +16,6 @@ using System;
 using System.Collections.Generic;
 using Document = RENVETIX.ElsaTia.Common.Text.Analytics.Document;
 using Paragraph = DevExpress.XtraRichEdit.Model.Paragraph;
-using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings
 {

@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Diagnostics.Startup;
-using Microsoft.IdentityModel.Abstractions;
 
 namespace RENVETIX.ElsaTia.Internals.Diagnostics {
   /// <summary>

@@ -8,7 +8,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Licensing;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI;
-using System.ComponentModel;
 
 namespace RENVETIX.ElsaTia.License.ViewModels;
 

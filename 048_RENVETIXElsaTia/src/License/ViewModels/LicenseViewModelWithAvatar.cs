@@ -2,7 +2,6 @@ using System.Windows.Input;
 
 using RENVETIX.ElsaTia.Common.Licensing;
 using RENVETIX.ElsaTia.UI;
-using System.ComponentModel;
 
 namespace RENVETIX.ElsaTia.License.ViewModels
 {

@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Collections.ObjectModel;
 using System.Windows.Media;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Diagrams.ViewModels
 {

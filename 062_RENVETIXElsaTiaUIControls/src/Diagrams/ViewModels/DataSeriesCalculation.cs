@@ -5,7 +5,6 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Media;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 
 namespace RENVETIX.ElsaTia.UI.Controls.Diagrams.ViewModels

@@ -3,7 +3,6 @@ using System.Collections.Specialized;
 using System.Windows;
 
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Diagrams.ViewModels;
 

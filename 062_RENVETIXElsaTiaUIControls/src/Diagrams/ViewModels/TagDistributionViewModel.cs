@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Diagrams.ViewModels;
 

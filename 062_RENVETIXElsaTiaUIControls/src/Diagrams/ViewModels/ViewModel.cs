@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using System.ComponentModel;
 using System.Windows.Media;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Diagrams.ViewModels;
 

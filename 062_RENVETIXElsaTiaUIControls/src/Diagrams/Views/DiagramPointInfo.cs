@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.Controls.Diagrams.ViewModels;
 using System.Windows;
 using System.Windows.Controls;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Diagrams.Views
 {

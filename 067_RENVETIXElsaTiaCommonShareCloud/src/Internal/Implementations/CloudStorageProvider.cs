@@ -4,11 +4,6 @@ using RestSharp;
 using RENVETIX.ElsaTia.Common.Licensing;
 using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Interfaces;
 using Method = RestSharp.Method;
-using System.Threading;
-using System;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using System.IO;
 
 namespace RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
 

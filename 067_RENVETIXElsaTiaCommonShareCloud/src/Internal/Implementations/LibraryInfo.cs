@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.Common.ShareCloud.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RENVETIX.ElsaTia.Common.Updating;
 
 namespace RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations
 {

@@ -10,7 +10,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
-using RENVETIX.ElsaTia.Common.Updating;
 
 namespace RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations
 {

@@ -3,10 +3,6 @@ using System.IO.Compression;
 using NLog;
 using RENVETIX.ElsaTia.Common.Interfaces;
 using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Interfaces;
-using System.Threading;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
-using System.Threading.Tasks;
-using System;
 
 namespace RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
 

@@ -1,11 +1,6 @@
 using System.Diagnostics;
 using NLog;
 using RENVETIX.ElsaTia.Common.Interfaces;
-using System.Threading;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
-using System.Threading.Tasks;
-using System;
-using System.IO;
 
 namespace RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
 

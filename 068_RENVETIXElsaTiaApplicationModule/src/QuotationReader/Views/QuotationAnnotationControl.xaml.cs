@@ -5,7 +5,6 @@ using System.Windows.Shapes;
 using RENVETIX.ElsaTia.ApplicationModules.Common.ViewModels;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
-using Microsoft.ApplicationInsights.Extensibility.Implementation;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.Views;
 

@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Data;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Quotations.Converters;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Text;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal;
 

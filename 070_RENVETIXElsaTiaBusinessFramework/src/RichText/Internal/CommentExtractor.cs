@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common.Text;
-using System.Windows.Documents;
 
 // ReSharper disable InconsistentNaming
 

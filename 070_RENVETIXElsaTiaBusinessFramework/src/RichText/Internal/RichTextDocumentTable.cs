@@ -8,7 +8,6 @@ using NLog;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.Common.Text.Generation;
 using Table = Aspose.Words.Tables.Table;
-using RENVETIX.ElsaTia.Common.ExcelExport;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal;
 

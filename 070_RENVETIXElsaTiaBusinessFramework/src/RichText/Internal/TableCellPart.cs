@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Common.Text.Analytics;
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal
 {
     using RENVETIX.ElsaTia.Common.Text.DocumentModel;

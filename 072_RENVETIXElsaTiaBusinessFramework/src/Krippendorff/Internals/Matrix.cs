@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis.Internals;
 using RENVETIX.ElsaTia.Common;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.Krippendorff.Internals
 {

@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using System.Windows.Media;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.Krippendorff.Internals
 {

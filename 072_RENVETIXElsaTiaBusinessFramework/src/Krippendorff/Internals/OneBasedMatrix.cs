@@ -1,6 +1,5 @@
 using System;
 using RENVETIX.ElsaTia.Common;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.Krippendorff.Internals
 {

@@ -1,4 +1,3 @@
-using System.Windows;
 namespace RENVETIX.ElsaTia.Common.Pdf.Model.PageModel
 {
     using System;

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Model.PDF.PageModel;
 namespace RENVETIX.ElsaTia.Common.Pdf.Model.PageModel
 {
     /// <summary>

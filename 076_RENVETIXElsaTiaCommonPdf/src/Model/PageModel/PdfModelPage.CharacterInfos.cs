@@ -1,7 +1,6 @@
 using System;
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Utilities;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Model.PageModel
 {

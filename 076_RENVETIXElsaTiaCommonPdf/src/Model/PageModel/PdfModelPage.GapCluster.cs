@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Utilities;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Model.PageModel
 {

@@ -6,7 +6,6 @@ using System.Text;
 using System.Collections.ObjectModel;
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Utilities;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Model.PageModel
 {

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments.Transcripts;
 

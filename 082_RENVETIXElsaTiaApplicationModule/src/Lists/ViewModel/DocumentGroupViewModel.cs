@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI.ViewModels;
-using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
 

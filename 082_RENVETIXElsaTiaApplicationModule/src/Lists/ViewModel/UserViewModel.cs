@@ -1,4 +1,3 @@
-using Microsoft.VisualBasic.ApplicationServices;
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel
 {
 	using RENVETIX.ElsaTia.Model.CoreModel;

@@ -9,8 +9,6 @@ using System.Windows.Data;
 using RENVETIX.ElsaTia.Model.CoreModel;
 
 using RENVETIX.ElsaTia.Common;
-using System;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Converters;
 

@@ -18,8 +18,6 @@ using RENVETIX.ElsaTia.UI.IUserInterface.Startup;
 using static RENVETIX.ElsaTia.ApplicationModules.Common.Managers.ManagerHelper;
 using static RENVETIX.ElsaTia.Common.StringExtensions;
 using static RENVETIX.ElsaTia.ApplicationModules.Common.Managers.DocumentGroups.DocumentGroupsManagerRibbonExtensionService;
-using RENVETIX.ElsaTia.UI.Controls.Dialogs;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.Groups;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.DocumentGroups
 {

@@ -7,7 +7,6 @@ using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.Common;
 
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.DocumentGroups;
 

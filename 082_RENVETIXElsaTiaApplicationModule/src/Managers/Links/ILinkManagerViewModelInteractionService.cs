@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Collections.Generic;
-using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Links
 {

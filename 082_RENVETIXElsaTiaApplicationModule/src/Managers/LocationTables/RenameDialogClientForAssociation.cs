@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.UI.Utilities;
 using System.Windows.Media;
 using static RENVETIX.ElsaTia.Common.StringExtensions;
-using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.LocationTables
 {

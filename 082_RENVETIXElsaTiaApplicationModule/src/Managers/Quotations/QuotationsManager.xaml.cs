@@ -1,5 +1,3 @@
-using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
-using RENVETIX.ElsaTia.UI.Ribbons;
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Quotations
 {
 	using System;

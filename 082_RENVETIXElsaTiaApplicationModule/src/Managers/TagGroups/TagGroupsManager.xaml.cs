@@ -18,8 +18,6 @@ using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Controls.Dialogs;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.Groups;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.TagGroups
 {

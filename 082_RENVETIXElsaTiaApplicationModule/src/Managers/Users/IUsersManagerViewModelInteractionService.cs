@@ -1,7 +1,5 @@
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.Users;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Users
 {

@@ -1,8 +1,6 @@
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using System.ComponentModel;
 using System.Windows.Input;
-using RENVETIX.ElsaTia.Model.Core.Licensing;
-using System.Windows.Controls;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ProjectImport.ViewModels
 {

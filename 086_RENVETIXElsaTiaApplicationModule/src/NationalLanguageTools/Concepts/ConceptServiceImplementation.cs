@@ -6,8 +6,6 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Concepts;
 

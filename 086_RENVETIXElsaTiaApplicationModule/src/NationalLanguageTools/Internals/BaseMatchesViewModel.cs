@@ -17,8 +17,6 @@ using RENVETIX.ElsaTia.UI;
 using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
 using Range = RENVETIX.ElsaTia.Common.Range;
 using TextDocument = RENVETIX.ElsaTia.Common.Text.Analytics.Document;
-using System.Collections.Generic;
-using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Internals;
 

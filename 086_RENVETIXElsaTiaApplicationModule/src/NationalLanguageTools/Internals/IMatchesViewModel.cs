@@ -4,7 +4,6 @@ using RENVETIX.ElsaTia.UI;
 using System;
 using System.Collections.Generic;
 using TextDocument = RENVETIX.ElsaTia.Common.Text.Analytics.Document;
-using Microsoft.ApplicationInsights.Extensibility.Implementation;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Internals;
 

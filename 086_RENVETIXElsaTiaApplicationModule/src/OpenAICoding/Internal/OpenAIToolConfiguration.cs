@@ -46,7 +46,6 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Services;
 using Range = RENVETIX.ElsaTia.Common.Range;
-using JetBrains.Annotations;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal;
 

@@ -3,7 +3,6 @@ using System.Globalization;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
-using System.Diagnostics.Contracts;
 
 namespace RENVETIX.ElsaTia.Common.Text.Destinations.Rtf {
 

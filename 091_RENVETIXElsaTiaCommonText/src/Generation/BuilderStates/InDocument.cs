@@ -1,7 +1,3 @@
-using RENVETIX.ElsaTia.Common.Text.DocumentModel;
-using System;
-using System.Collections.Generic;
-using Markdig.Extensions.Tables;
 namespace RENVETIX.ElsaTia.Common.Text.Generation.BuilderStates;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
-using Markdig.Extensions.Tables;
 
 namespace RENVETIX.ElsaTia.Common.Text.Generation.BuilderStates {
 	/// <summary>

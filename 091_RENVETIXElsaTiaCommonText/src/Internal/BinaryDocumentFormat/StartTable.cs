@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
-using Markdig.Extensions.Tables;
 
 namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 

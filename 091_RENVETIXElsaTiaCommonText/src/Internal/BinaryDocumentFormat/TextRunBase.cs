@@ -1,4 +1,3 @@
-using System.Windows.Documents;
 namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using System.Diagnostics.Contracts;
 namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents.Preview;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.GIS.Preview
 {

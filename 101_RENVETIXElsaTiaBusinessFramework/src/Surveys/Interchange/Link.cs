@@ -1,6 +1,4 @@
 using RENVETIX.ElsaTia.Common.Text;
-using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
-using System.Windows.Documents;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.Surveys.Interchange {
     /// <summary>

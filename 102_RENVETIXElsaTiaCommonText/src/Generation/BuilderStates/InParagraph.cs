@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
-using RENVETIX.ElsaTia.Common.Text.Analytics;
 
 namespace RENVETIX.ElsaTia.Common.Text.Generation.BuilderStates
 {

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.Common.Text.Sources;
-using Markdig.Extensions.Tables;
 
 namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat {
     /// <summary>

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
-using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
 
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements

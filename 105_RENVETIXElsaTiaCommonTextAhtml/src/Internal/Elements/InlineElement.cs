@@ -1,5 +1,3 @@
-using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
-using AngleSharp.Dom;
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements
 {
 	/// <summary>

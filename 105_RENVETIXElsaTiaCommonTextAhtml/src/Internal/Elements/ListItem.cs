@@ -1,7 +1,6 @@
 using System.Linq;
 using AngleSharp.Text;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
-using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
 
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements

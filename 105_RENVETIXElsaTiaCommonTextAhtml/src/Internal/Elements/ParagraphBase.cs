@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements
 {
 	/// <summary>

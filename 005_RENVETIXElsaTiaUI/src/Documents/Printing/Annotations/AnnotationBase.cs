@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.Documents.Printing.PaintableFragments;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using System.Text.RegularExpressions;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 

@@ -3,8 +3,6 @@ using System.Windows.Media;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.Documents.Printing.Layout;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using System.Windows.Annotations;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 

@@ -1,6 +1,4 @@
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Visiting;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Calculations;
 

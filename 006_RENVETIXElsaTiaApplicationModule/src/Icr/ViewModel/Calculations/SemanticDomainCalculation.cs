@@ -4,8 +4,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using I18NStrings = RENVETIX.ElsaTia.I18N.UiStrings;
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Calculations;
 

@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
 

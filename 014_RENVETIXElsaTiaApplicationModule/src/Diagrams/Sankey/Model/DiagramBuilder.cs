@@ -1,6 +1,4 @@
 using System.Windows.Media;
-using System.Collections.Generic;
-using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
 

@@ -7,7 +7,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Windows;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.ViewModel
 {

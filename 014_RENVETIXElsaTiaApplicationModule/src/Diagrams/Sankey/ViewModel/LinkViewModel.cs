@@ -1,6 +1,5 @@
 using System.Windows.Media;
 using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
-using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.ViewModel
 {

@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Threading;
 using RENVETIX.ElsaTia.Model.Core;
-using System;
-using Microsoft.AspNetCore.Http;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.ViewModel;
 

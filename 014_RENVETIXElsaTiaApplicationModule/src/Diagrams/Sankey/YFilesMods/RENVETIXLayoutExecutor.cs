@@ -2,9 +2,6 @@ using yWorks.Algorithms;
 using yWorks.Controls;
 using yWorks.Geometry;
 using yWorks.Layout;
-using System.Windows.Media.Animation;
-using Newtonsoft.Json;
-using System.ComponentModel.DataAnnotations;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.YFilesMods
 {

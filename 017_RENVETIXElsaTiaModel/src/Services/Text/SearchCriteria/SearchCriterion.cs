@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common;
-using System;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 {

@@ -1,8 +1,6 @@
 using System.Linq;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common;
-using System;
-using RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 {

@@ -2,8 +2,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 
 using RENVETIX.ElsaTia.Common;
-using System;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 {

@@ -1,8 +1,6 @@
 using System.Text;
 
 using RENVETIX.ElsaTia.Common;
-using System.Collections.Generic;
-using System;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 {

@@ -2,8 +2,6 @@ using System.Text;
 
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
-using System;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 {

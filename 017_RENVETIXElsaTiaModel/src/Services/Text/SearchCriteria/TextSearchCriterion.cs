@@ -1,6 +1,4 @@
 using RENVETIX.ElsaTia.Common;
-using System.Collections.Generic;
-using System;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 {

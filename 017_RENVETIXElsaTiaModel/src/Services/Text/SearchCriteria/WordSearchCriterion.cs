@@ -1,8 +1,6 @@
 using RENVETIX.ElsaTia.Api;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
-using System.Collections.Generic;
-using System;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 {

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.MediaModel;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.Legacy.Common
 {

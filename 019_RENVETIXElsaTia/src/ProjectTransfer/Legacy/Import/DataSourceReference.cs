@@ -5,8 +5,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using System;
 using System.Collections.Generic;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using RENVETIX.ElsaTia.Legacy;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import
 {

@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Common;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Com.StructuredStorage;
-using RENVETIX.ElsaTia.Legacy.Common;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import
 {

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import;

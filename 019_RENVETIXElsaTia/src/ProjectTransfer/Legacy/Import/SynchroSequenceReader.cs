@@ -5,7 +5,6 @@ using System.IO;
 using System.Xml.Linq;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Common;
-using RENVETIX.ElsaTia.Legacy;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import;
 

@@ -13,7 +13,6 @@ using RENVETIX.ElsaTia.ProjectTransfer.TransferBundleArchive;
 using System.IO;
 using System.Linq;
 using RENVETIX.ElsaTia.TransferBundle;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Export;
 

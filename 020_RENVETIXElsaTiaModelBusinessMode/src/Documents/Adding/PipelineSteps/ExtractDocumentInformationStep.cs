@@ -11,7 +11,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Services.Documents;
 using RENVETIX.ElsaTia.Model.TextualContentIteration;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.PipelineSteps

@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.Services;
 using RENVETIX.ElsaTia.Model.Services;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.PipelineSteps

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.Services
 {

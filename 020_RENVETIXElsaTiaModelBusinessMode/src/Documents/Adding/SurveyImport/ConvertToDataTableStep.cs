@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.PipelineSteps;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport;
 

@@ -6,8 +6,6 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport
 {

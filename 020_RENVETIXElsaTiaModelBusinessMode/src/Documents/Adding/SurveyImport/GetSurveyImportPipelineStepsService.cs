@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.PipelineSteps;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.Services;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
-using RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport
 {

@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.Common;
 using StringComparer = System.StringComparer;
 using User = RENVETIX.ElsaTia.Model.CoreModel.User;
 using UserNamingRule = RENVETIX.ElsaTia.Model.BusinessModel.Management.Users.UserNamingRule;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport;
 

@@ -3,7 +3,6 @@
 using System;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using Microsoft.VisualBasic.ApplicationServices;
 
 #endregion
 

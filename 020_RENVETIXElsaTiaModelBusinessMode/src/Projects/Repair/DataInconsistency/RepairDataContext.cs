@@ -7,11 +7,6 @@ using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.Internals;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
-using System.Transactions;
-using Microsoft.VisualBasic.ApplicationServices;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair.DataInconsistency
 {

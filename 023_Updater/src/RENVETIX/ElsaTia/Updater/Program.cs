@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Common;
 using System;
-using Sentry.Protocol;
 
 namespace RENVETIX.ElsaTia.Updater
 {

@@ -4,7 +4,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Groups
 {

@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 
 using System.Collections.Generic;
 using System.Linq;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Links;
 

@@ -8,8 +8,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 
 using RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
-using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Links
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Links
 {

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Common.Text;
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Media
 {
     using System;

@@ -1,5 +1,3 @@
-using RENVETIX.ElsaTia.Common.Text;
-using System;
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Media
 {
     using System.Collections.Generic;

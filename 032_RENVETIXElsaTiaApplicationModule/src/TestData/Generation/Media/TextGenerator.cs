@@ -7,7 +7,6 @@ using RENVETIX.ElsaTia.Common.Text.Internal;
 using RENVETIX.ElsaTia.Common.Text.Sources;
 using RENVETIX.ElsaTia.Model.BusinessModel.Text;
 using RENVETIX.ElsaTia.Model.Text;
-using RENVETIX.ElsaTia.Common.Pdf.Model;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Media;
 

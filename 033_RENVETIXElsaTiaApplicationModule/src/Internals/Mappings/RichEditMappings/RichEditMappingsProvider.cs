@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings.RichEditMappings
 {
     using System;

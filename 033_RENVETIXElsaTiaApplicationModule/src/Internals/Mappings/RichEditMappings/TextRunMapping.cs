@@ -1,5 +1,3 @@
-using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Internals;
-using RENVETIX.ElsaTia.Common.Text;
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings.RichEditMappings
 {
     using Common;

@@ -1,4 +1,3 @@
-using System.Data.Entity.Core.Mapping;
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings.RichEditMappings
 {
     using Common;

@@ -1,6 +1,5 @@
 using pb = global::Google.Protobuf;
 using pbr = global::Google.Protobuf.Reflection;
-using System.Web.Services.Description;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.License.Model;
 

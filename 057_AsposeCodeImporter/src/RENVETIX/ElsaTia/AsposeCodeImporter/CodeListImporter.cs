@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.AsposeExtensions;
-using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.AsposeCodeImporter
 {

@@ -1,5 +1,4 @@
 using System.Windows;
-using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAutoCoding.ViewModels
 {

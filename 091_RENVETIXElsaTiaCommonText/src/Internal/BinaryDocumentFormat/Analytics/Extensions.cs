@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common.Text.Analytics;
-using System;
 
 namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat.Analytics
 {

@@ -2,7 +2,6 @@ using System.Linq;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
 using RENVETIX.ElsaTia.Common.Text.Generation;
-using System;
 
 namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat.Analytics
 {

@@ -12,7 +12,6 @@ using foxit.common.fxcrt;
 using foxit.pdf;
 using foxit.pdf.graphics;
 using WpfSize = System.Windows.Size;
-using System.Windows.Media.Imaging;
 
 namespace RENVETIX.ElsaTia.FoxitPdfNetProvider
 {

@@ -3,9 +3,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Common;
 using System.Xml;
 using System.Xml.Linq;
-using System.Collections.Generic;
-using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import.RevisionLog {
 

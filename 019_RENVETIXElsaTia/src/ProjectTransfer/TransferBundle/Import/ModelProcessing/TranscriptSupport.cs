@@ -8,7 +8,6 @@ using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.ProjectImport;
 using RENVETIX.ElsaTia.ProjectTransfer.ProjectImport;
 using RENVETIX.ElsaTia.TransferBundle;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Import.ModelProcessing
 {

@@ -4,8 +4,6 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 
 using RENVETIX.ElsaTia.BusinessFramework.PDF;
-using J2N;
-using RENVETIX.ElsaTia.Common.Text.Ahtml.Internal;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.PdfControls;
 

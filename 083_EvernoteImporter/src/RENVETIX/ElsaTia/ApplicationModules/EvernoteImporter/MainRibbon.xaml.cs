@@ -6,7 +6,6 @@ using System;
 using System.IO;
 using System.Windows;
 using I18N = RENVETIX.ElsaTia.I18N;
-using System.Windows.Controls.Ribbon;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.EvernoteImporter
 {

@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI;
 using Fluent;
-using RENVETIX.ElsaTia.UI.Ribbons;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.EvernoteImporter
 {

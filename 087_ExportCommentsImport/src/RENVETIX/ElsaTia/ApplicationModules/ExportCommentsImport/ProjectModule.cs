@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.UI;
 using Fluent;
 using System.Diagnostics.CodeAnalysis;
-using RENVETIX.ElsaTia.UI.Ribbons;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.ExportCommentsImport
 {

@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.UI;
 using Fluent;
-using RENVETIX.ElsaTia.UI.Ribbons;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.ExportForStatisticApplications;
 

@@ -7,7 +7,6 @@ using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.UI.Services;
-using Microsoft.Msagl.Core.ProjectionSolver;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Services
 {

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import;
 namespace RENVETIX.ElsaTia.ApplicationModules.Legacy.Internal
 {
 	using RENVETIX.ElsaTia.Legacy;

@@ -8,7 +8,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.Utilities;
 
 using StringReplacer = RENVETIX.ElsaTia.Common.StringExtensions;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel
 {

@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.Model.MediaModel;
 using System;
 using System.Globalization;
 using System.Windows.Data;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModule.Managers.Memos.Converters
 {

@@ -4,7 +4,6 @@ using System.Windows.Data;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.ApplicationModules.Common;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModule.Managers.Memos.Converters
 {
