@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
+using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;

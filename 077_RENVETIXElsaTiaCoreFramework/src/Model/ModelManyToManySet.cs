@@ -11,7 +11,6 @@ using System.Threading;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.Collections;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
-using RENVETIX.ElsaTia.CoreFramework.Model.Internal;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using static RENVETIX.ElsaTia.CoreFramework.Collections.TransactionalCollection;
 
