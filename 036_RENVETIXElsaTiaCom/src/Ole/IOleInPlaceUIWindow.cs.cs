@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using RENVETIX.ElsaTia.Com.Dlls;
 using RENVETIX.ElsaTia.Native;
 using RECT = RENVETIX.ElsaTia.Native.RECT;
 

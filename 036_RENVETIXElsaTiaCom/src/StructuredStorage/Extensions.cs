@@ -21,7 +21,7 @@ namespace RENVETIX.ElsaTia.Com.StructuredStorage
     /// Returns the HRESULT unchanged, since IPersistMoniker.Load is declared with PreserveSig and
     /// does not throw on failure.
     /// </summary>
-    public static HRESULT Load(this IPersistMoniker self, bool fullyAvailable, Com.Com.IMoniker name, IBindCtx ctx, STGM mode)
+    public static HRESULT Load(this IPersistMoniker self, bool fullyAvailable, Com.IMoniker name, IBindCtx ctx, STGM mode)
     {
       Contract.RequiresNotNull(self, nameof(self));
       return self.Load(fullyAvailable, name, ctx, (int) mode);
