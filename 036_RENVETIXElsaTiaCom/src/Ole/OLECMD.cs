@@ -29,6 +29,7 @@ namespace RENVETIX.ElsaTia.Com.Ole
 		DoDefault		=0,
 		PromptUser		=1,
 		DontPromptUser	=2,
+		OLECMDEXECOPT_DONTPROMPTUSER = DontPromptUser,
 		ShowHelp		=3
 	}
 
@@ -41,6 +42,7 @@ namespace RENVETIX.ElsaTia.Com.Ole
 		Supported			 = 1,
 		Enabled				 = 2,
 		Latched				 = 4,
+		OLECMDF_LATCHED = Latched,
 		Ninched				 = 8,
 		Invisible			 = 16,    
 		DefHideOnCtxMenu     = 32
@@ -49,6 +51,7 @@ namespace RENVETIX.ElsaTia.Com.Ole
 	public enum OLECMDTEXTF
 	{
 		None   = 0,
+		OLECMDTEXTF_NONE = None,
 		Name   = 1,
 		Status = 2
 	}
@@ -82,6 +85,7 @@ namespace RENVETIX.ElsaTia.Com.Ole
 	{
 		SHIFT   = 1,
 		CONTROL = 2,
+		CTRL    = CONTROL,
 		ALT	    = 4
 	}
 

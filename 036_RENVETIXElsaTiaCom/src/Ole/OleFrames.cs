@@ -26,6 +26,7 @@ namespace RENVETIX.ElsaTia.Com.Ole
   public enum DVASPECT
   {
     CONTENT = 1,
+    DVASPECT_CONTENT = CONTENT,
     THUMBNAIL = 2,
     ICON = 4,
     DOCPRINT = 8,
@@ -39,6 +40,7 @@ namespace RENVETIX.ElsaTia.Com.Ole
   public enum DVASPECT2
   {
     CONTENT = 1,
+    DVASPECT_CONTENT = CONTENT,
     THUMBNAIL = 2,
     ICON = 4,
     DOCPRINT = 8,
