@@ -180,7 +180,7 @@ namespace RENVETIX.ElsaTia.Model.Settings
 			if (settingValue == null)
 				return GetDefaultValue();
 
-			if (settingValue.ValueState == ValueState.Uninitialized)
+			if (settingValue.ValueState == ValueState.Unserialized)
 				DeserializeValue(settingValue);
 
 			if (settingValue.ValueState == ValueState.Present)
@@ -200,7 +200,7 @@ namespace RENVETIX.ElsaTia.Model.Settings
 			if (settingValue.ValueState == ValueState.NotPresent)
 				return false;
 
-			if (settingValue.ValueState == ValueState.Uninitialized)
+			if (settingValue.ValueState == ValueState.Unserialized)
 				DeserializeValue(settingValue);
 
 			return settingValue.ValueState == ValueState.Present;
