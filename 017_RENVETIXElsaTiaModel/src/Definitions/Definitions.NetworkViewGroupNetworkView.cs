@@ -1,5 +1,5 @@
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
-using RENVETIX.ElsaTia.Model.CoreModel.Groups.NetworkViewGroupNetworkView.Properties;
+using static RENVETIX.ElsaTia.Model.CoreModel.Groups.NetworkViewGroupNetworkView.Properties;
 using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Definitions;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
-using RENVETIX.ElsaTia.Model.CoreModel.SynchroPoint.Properties;
+using static RENVETIX.ElsaTia.Model.CoreModel.SynchroPoint.Properties;
 
 namespace RENVETIX.ElsaTia.Model.Definitions;
 

@@ -1,5 +1,5 @@
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
-using RENVETIX.ElsaTia.Model.CoreModel.Groups.TagGroupTag.Properties;
+using static RENVETIX.ElsaTia.Model.CoreModel.Groups.TagGroupTag.Properties;
 using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Definitions;

@@ -1,5 +1,5 @@
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
-using RENVETIX.ElsaTia.Model.CoreModel.Entity.Properties;
+using static RENVETIX.ElsaTia.Model.CoreModel.Entity.Properties;
 
 namespace RENVETIX.ElsaTia.Model.Definitions;
 

@@ -1,6 +1,6 @@
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Implementations.Definitions;
-using RENVETIX.ElsaTia.Model.CoreModel.Link.Properties;
+using static RENVETIX.ElsaTia.Model.CoreModel.Link.Properties;
 
 namespace RENVETIX.ElsaTia.Model.Definitions
 {

@@ -1,7 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using JetBrains.Annotations;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
-using RENVETIX.ElsaTia.Model.QuotationLocation.LocationTable.Properties;
+using static RENVETIX.ElsaTia.Model.QuotationLocation.LocationTable.Properties;
 
 namespace RENVETIX.ElsaTia.Model.Definitions
 {

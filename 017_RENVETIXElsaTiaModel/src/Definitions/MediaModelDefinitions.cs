@@ -1,7 +1,7 @@
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 namespace RENVETIX.ElsaTia.Model.Definitions
 {
-	using RENVETIX.ElsaTia.Model.MediaModel.MediaContentAttachment.Properties;
+	using static RENVETIX.ElsaTia.Model.MediaModel.MediaContentAttachment.Properties;
 	/// <summary>
 	/// Schema definition for an attachment: its CategoryProperty and NameProperty set it apart from
 	/// a child item, which has only the handle and medium ids and relations.
@@ -32,7 +32,7 @@ namespace RENVETIX.ElsaTia.Model.Definitions
 }
 namespace RENVETIX.ElsaTia.Model.Definitions
 {
-	using RENVETIX.ElsaTia.Model.MediaModel.MediaContentChild.Properties;
+	using static RENVETIX.ElsaTia.Model.MediaModel.MediaContentChild.Properties;
 	public class MediaContentChildDefinition : ProjectLibraryObjectDefinition
 	{
 		public new AtlasModelDefinition Model => base.Model;
@@ -45,7 +45,7 @@ namespace RENVETIX.ElsaTia.Model.Definitions
 }
 namespace RENVETIX.ElsaTia.Model.Definitions
 {
-	using RENVETIX.ElsaTia.Model.MediaModel.MediaContentHandle.Properties;
+	using static RENVETIX.ElsaTia.Model.MediaModel.MediaContentHandle.Properties;
 	/// <summary>
 	/// Describes stored content: the content id, hash, size, compression flag and where it lives,
 	/// with LocationTypeProperty giving the kind of location.
@@ -68,7 +68,7 @@ namespace RENVETIX.ElsaTia.Model.Definitions
 }
 namespace RENVETIX.ElsaTia.Model.Definitions
 {
-	using RENVETIX.ElsaTia.Model.MediaModel.MediaLink.Properties;
+	using static RENVETIX.ElsaTia.Model.MediaModel.MediaLink.Properties;
 	/// <summary>
 	/// A directed link between two media items, held as a source id and a target id, each with its
 	/// own relation.
@@ -85,7 +85,7 @@ namespace RENVETIX.ElsaTia.Model.Definitions
 }
 namespace RENVETIX.ElsaTia.Model.Definitions
 {
-	using RENVETIX.ElsaTia.Model.MediaModel.MediaSource.Properties;
+	using static RENVETIX.ElsaTia.Model.MediaModel.MediaSource.Properties;
 	/// <summary>
 	/// Same shape as the child definition: a handle id and a medium id, each resolved through a
 	/// relation.

@@ -1,6 +1,6 @@
 using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
-using RENVETIX.ElsaTia.Model.CoreModel.Memo.Properties;
+using static RENVETIX.ElsaTia.Model.CoreModel.Memo.Properties;
 
 namespace RENVETIX.ElsaTia.Model.Definitions;
 

@@ -1,5 +1,5 @@
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
-using RENVETIX.ElsaTia.Model.CoreModel.MemoType.Properties;
+using static RENVETIX.ElsaTia.Model.CoreModel.MemoType.Properties;
 
 
 namespace RENVETIX.ElsaTia.Model.Definitions

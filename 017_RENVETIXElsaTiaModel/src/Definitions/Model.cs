@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using RENVETIX.ElsaTia.Model.CoreModel.Project.Properties;
+using static RENVETIX.ElsaTia.Model.CoreModel.Project.Properties;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
-using RENVETIX.ElsaTia.Model.CoreModel.Quotation.Properties;
+using static RENVETIX.ElsaTia.Model.CoreModel.Quotation.Properties;
 using RENVETIX.ElsaTia.Model;
 
 namespace RENVETIX.ElsaTia.Model.Definitions

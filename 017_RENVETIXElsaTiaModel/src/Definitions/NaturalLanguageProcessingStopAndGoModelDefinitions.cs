@@ -1,7 +1,7 @@
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 namespace RENVETIX.ElsaTia.Model.Definitions
 {
-	using RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo.Word.Properties;
+	using static RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo.Word.Properties;
 	/// <summary>
 	/// A single entry in a word list; IsRegularExpressionProperty marks whether the text is a
 	/// pattern, and IsEnabledProperty marks whether the entry is enabled.
@@ -23,7 +23,7 @@ namespace RENVETIX.ElsaTia.Model.Definitions
 }
 namespace RENVETIX.ElsaTia.Model.Definitions
 {
-	using RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo.WordList.Properties;
+	using static RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo.WordList.Properties;
 	/// <summary>
 	/// A named list of words belonging to a project; ContentsRelation reaches its words, and
 	/// ListTypeProperty sets its list type.

@@ -1,5 +1,5 @@
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
-using RENVETIX.ElsaTia.Model.CoreModel.NetworkView.Properties;
+using static RENVETIX.ElsaTia.Model.CoreModel.NetworkView.Properties;
 
 
 namespace RENVETIX.ElsaTia.Model.Definitions

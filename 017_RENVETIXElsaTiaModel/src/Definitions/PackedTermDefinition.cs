@@ -1,5 +1,5 @@
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
-using RENVETIX.ElsaTia.Model.Query.PackedTerm.Properties;
+using static RENVETIX.ElsaTia.Model.Query.PackedTerm.Properties;
 namespace RENVETIX.ElsaTia.Model.Definitions
 {
 	/// <summary>

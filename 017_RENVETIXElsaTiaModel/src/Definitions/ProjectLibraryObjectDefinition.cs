@@ -1,5 +1,5 @@
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
-using RENVETIX.ElsaTia.Model.Core.ProjectLibraryObject.Properties;
+using static RENVETIX.ElsaTia.Model.Core.ProjectLibraryObject.Properties;
 
 namespace RENVETIX.ElsaTia.Model.Definitions;
 

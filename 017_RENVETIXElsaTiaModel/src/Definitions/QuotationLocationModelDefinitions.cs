@@ -1,10 +1,10 @@
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
-using RENVETIX.ElsaTia.Model.QuotationLocation.CameraLocation.Properties;
-using RENVETIX.ElsaTia.Model.QuotationLocation.GraphicLocation.Properties;
-using RENVETIX.ElsaTia.Model.QuotationLocation.Location.Properties;
-using RENVETIX.ElsaTia.Model.QuotationLocation.MultimediaLocation.Properties;
-using RENVETIX.ElsaTia.Model.QuotationLocation.PDFGraphicLocation.Properties;
-using RENVETIX.ElsaTia.Model.QuotationLocation.PDFLocation.Properties;
+using static RENVETIX.ElsaTia.Model.QuotationLocation.CameraLocation.Properties;
+using static RENVETIX.ElsaTia.Model.QuotationLocation.GraphicLocation.Properties;
+using static RENVETIX.ElsaTia.Model.QuotationLocation.Location.Properties;
+using static RENVETIX.ElsaTia.Model.QuotationLocation.MultimediaLocation.Properties;
+using static RENVETIX.ElsaTia.Model.QuotationLocation.PDFGraphicLocation.Properties;
+using static RENVETIX.ElsaTia.Model.QuotationLocation.PDFLocation.Properties;
 namespace RENVETIX.ElsaTia.Model.Definitions
 {
 	/// <summary>

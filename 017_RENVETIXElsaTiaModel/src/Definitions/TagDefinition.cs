@@ -1,6 +1,6 @@
 using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
-using RENVETIX.ElsaTia.Model.CoreModel.Tag.Properties;
+using static RENVETIX.ElsaTia.Model.CoreModel.Tag.Properties;
 
 namespace RENVETIX.ElsaTia.Model.Definitions;
 
