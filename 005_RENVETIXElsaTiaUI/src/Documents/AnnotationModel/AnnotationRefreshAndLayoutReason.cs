@@ -21,6 +21,8 @@ namespace RENVETIX.ElsaTia.UI.Documents.AnnotationModel {
 		CompleteSelectMoveResizeSession,
         AnnotationBoundsChanged,
 		RefreshContents,
-	    ResolvePartialBounds
+	    ResolvePartialBounds,
+		ZoomFactorChanged,
+		ScrollingRangeChanged
 	}
 }
