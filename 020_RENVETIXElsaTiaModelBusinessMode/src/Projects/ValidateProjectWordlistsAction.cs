@@ -1,7 +1,6 @@
-using RENVETIX.ElsaTia.Model.BusinessModel.Processes;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Text;
-using TransactionRequirementEnum = RENVETIX.ElsaTia.Model.BusinessModel.Processes.BusinessAction.TransactionRequirementEnum;
+using TransactionRequirementEnum = RENVETIX.ElsaTia.Model.BusinessModel.BusinessAction.TransactionRequirementEnum;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects
 {

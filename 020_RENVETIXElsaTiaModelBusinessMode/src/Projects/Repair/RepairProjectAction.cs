@@ -1,10 +1,9 @@
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
-using RENVETIX.ElsaTia.Model.BusinessModel.Processes;
 using RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair.DataInconsistency;
 using RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair.ModelInconsistency;
 using RENVETIX.ElsaTia.Model.Core;
 using static RENVETIX.ElsaTia.Model.IntegrityCheck.IntegrityCheckResult;
-using TransactionRequirementEnum = RENVETIX.ElsaTia.Model.BusinessModel.Processes.BusinessAction.TransactionRequirementEnum;
+using TransactionRequirementEnum = RENVETIX.ElsaTia.Model.BusinessModel.BusinessAction.TransactionRequirementEnum;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair
 {

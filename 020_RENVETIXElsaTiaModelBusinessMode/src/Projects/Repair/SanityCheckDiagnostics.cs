@@ -11,7 +11,6 @@ using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Common.Telemetry;
 using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
-using RENVETIX.ElsaTia.Model.BusinessModel.Processes;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
