@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
+using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;

@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
+using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 using RENVETIX.ElsaTia.Model.Core;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding

@@ -2,6 +2,7 @@ using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Memos;
 using RENVETIX.ElsaTia.Model.BusinessModel.MediaContent;
+using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 using RENVETIX.ElsaTia.Model.BusinessModel.Registry.Service;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
