@@ -8,7 +8,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents;
 public class DocumentNamingRule : UniqueNamingRule
 {
     public DocumentNamingRule(Func<IEnumerable<Document>> getExistingDocumentsFunction)
-        : base(getExistingDocumentsFunction, caseSensitive: false)
+        : base(getExistingDocumentsFunction, isCaseSensitive: false)
     { }
 
     /// <summary>
