@@ -12,7 +12,7 @@ using NLog;
 
 namespace RENVETIX.ElsaTia.Common
 {
-    public static class StringExtensions
+    public static partial class StringExtensions
     {
         private static readonly Logger Log = LogManager.GetCurrentClassLogger();
         private static readonly SHA256 Crypt = SHA256.Create();

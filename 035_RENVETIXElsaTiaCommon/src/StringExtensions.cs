@@ -6,7 +6,7 @@ using System.Xml;
 
 namespace RENVETIX.ElsaTia.Common
 {
-    public static class StringExtensions
+    public static partial class StringExtensions
     {
         /// <summary>
         /// Returns null or an empty string unchanged when there is no extension. For example

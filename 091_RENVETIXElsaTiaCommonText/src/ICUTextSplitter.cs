@@ -8,6 +8,7 @@ using ICU4N.Text;
 using NLog;
 
 using System;
+using Range = RENVETIX.ElsaTia.Common.Range;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;

@@ -3,6 +3,7 @@ namespace RENVETIX.ElsaTia.Common.Text;
 #region Usings
 
 using System;
+using Range = RENVETIX.ElsaTia.Common.Range;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;

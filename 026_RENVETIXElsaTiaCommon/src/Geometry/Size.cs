@@ -1,5 +1,4 @@
-using RENVETIX.ElsaTia.Common.Extensions;
-using static RENVETIX.ElsaTia.Common.Extensions.StringExtensions;
+using System;
 
 namespace RENVETIX.ElsaTia.Common.Geometry;
 
@@ -34,11 +33,11 @@ public struct Size
         {
             if (width < 0)
             {
-                throw new ArgumentException(StringExtensions.NlsNeutral("width must be greater than or equal to 0."), NlsNeutral("width"));
+                throw new ArgumentException(StringExtensions.NlsNeutral("width must be greater than or equal to 0."), StringExtensions.NlsNeutral("width"));
             }
             if (height < 0)
             {
-                throw new ArgumentException(StringExtensions.NlsNeutral("height must be greater than or equal to 0."), NlsNeutral("height"));
+                throw new ArgumentException(StringExtensions.NlsNeutral("height must be greater than or equal to 0."), StringExtensions.NlsNeutral("height"));
             }
         }
         // A default-initialised Size is 0 by 0, which counts as a real size and not as Empty.

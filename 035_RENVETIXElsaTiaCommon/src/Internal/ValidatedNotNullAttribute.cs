@@ -1,3 +1,5 @@
+using System;
+
 namespace RENVETIX.ElsaTia.Common.Internal {
     /// <summary>
     /// When applied to a method argument, indicates that method will not run

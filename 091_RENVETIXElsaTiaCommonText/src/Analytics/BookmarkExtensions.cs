@@ -1,6 +1,7 @@
 namespace RENVETIX.ElsaTia.Common.Text.Analytics {
     
     using System;
+    using Range = RENVETIX.ElsaTia.Common.Range;
     using System.Linq;
     using RENVETIX.ElsaTia.Common.Text.Exceptions;
     

@@ -5,6 +5,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Versioning;
 using Analytics;
 
 using System;
+using Range = RENVETIX.ElsaTia.Common.Range;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
