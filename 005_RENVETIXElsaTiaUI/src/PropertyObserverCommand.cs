@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Windows;
 using RENVETIX.ElsaTia.Common;
+using JetBrains.Annotations;
 
 namespace RENVETIX.ElsaTia.UI;
 

@@ -1,7 +1,6 @@
 #pragma warning disable 1591
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text {
-    using DevExpress.Xpf.RichEdit.Themes;
     using System;
     using System.Diagnostics;
     using System.Windows;

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.UI.WindowsObjects;
 using Brushes = System.Drawing.Brushes;
 using MouseEventArgs = System.Windows.Input.MouseEventArgs;
 

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.Controls;
-using RENVETIX.ElsaTia.UI.ViewModels.Common;
 
 namespace RENVETIX.ElsaTia.UI.Controls
 {

@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common.Configuration;
+using JetBrains.Annotations;
 
 namespace RENVETIX.ElsaTia.Common.Caching;
 

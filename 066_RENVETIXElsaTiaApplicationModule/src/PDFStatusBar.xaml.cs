@@ -2,6 +2,7 @@ using Fluent;
 using System.Windows;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
+using StatusBar = Fluent.StatusBar;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
 {

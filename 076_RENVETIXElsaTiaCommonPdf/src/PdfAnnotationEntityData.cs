@@ -1,6 +1,7 @@
 using RENVETIX.ElsaTia.Common.Geometry;
 using System.Collections.Generic;
 using System.Windows;
+using Rect = RENVETIX.ElsaTia.Common.Geometry.Rect;
 
 namespace RENVETIX.ElsaTia.Common.Pdf;
 

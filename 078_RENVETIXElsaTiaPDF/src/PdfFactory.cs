@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.PDF.ConcretePdfProviders;
 using System;
 
 namespace RENVETIX.ElsaTia.PDF

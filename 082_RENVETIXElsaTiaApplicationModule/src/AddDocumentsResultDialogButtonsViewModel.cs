@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Model.NonPersistentModel;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 

@@ -1,3 +1,4 @@
+using JetBrains.Annotations;
 namespace RENVETIX.ElsaTia.Common.Text;
 
 #region Usings

@@ -4,7 +4,6 @@ using System.CodeDom;
 
 using RENVETIX.ElsaTia.Common;
 using System.Collections.Generic;
-using RENVETIX.ElsaTia.Config;
 
 namespace RENVETIX.ElsaTia.Legacy
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.CrossPlatform.Common.Interface;
 using RENVETIX.ElsaTia.Legacy.Converter;
 using RENVETIX.ElsaTia.Legacy.Common;
 using System.Linq;

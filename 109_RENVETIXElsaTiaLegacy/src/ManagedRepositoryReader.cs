@@ -3,7 +3,6 @@ using System.IO;
 using System.Collections.Generic;
 using System.Text;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Config;
 using RENVETIX.ElsaTia.Legacy.Common;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using Debug = System.Diagnostics.Debug;  

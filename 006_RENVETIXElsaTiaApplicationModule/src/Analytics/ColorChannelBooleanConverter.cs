@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Windows.Data;
-using RENVETIX.ElsaTia.UI.Analytics;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics
 {

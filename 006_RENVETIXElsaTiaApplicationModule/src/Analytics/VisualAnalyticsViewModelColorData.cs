@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.ApplicationModules.Managers;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.ColorPalette;
 using RENVETIX.ElsaTia.Common;
 using System.Windows;
 

@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel
 {

@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.Core.Common;
 namespace RENVETIX.ElsaTia.Model.CoreModel
 {
   [InternalDoNotObfuscate]

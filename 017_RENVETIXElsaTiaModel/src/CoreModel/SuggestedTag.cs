@@ -3,7 +3,6 @@ using System.ComponentModel;
 namespace RENVETIX.ElsaTia.Model.CoreModel
 {
 #if !NOCOREWEBVIEW2 && !NOCOREWEBVIEW2 && !NORIBBON
-  using UiModel;
   #endif
 
   public class SuggestedTag : INotifyPropertyChanged {

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Core.Common;
-using RENVETIX.ElsaTia.Core.Common.Leto;
 using RENVETIX.ElsaTia.Model.CoreModel;
 
 namespace RENVETIX.ElsaTia.Model.MediaModel

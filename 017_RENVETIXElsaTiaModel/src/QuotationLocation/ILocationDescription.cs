@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Core.Common.Annotations;
 
 namespace RENVETIX.ElsaTia.Model.QuotationLocation
 {

@@ -3,6 +3,9 @@ using System.Text;
 using System.Text.Json;
 using NLog;
 using RENVETIX.ElsaTia.Common.Diagnostics.Maintenance;
+using System.Collections.Generic;
+using System;
+using System.IO;
 
 namespace RENVETIX.ElsaTia.Common.Configuration;
 

@@ -2,6 +2,10 @@ using NLog;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Common.Interfaces;
 using RENVETIX.ElsaTia.Common.Services;
+using System;
+using System.Threading;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.Events;
 

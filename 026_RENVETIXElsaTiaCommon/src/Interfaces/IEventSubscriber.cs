@@ -1,4 +1,7 @@
 using RENVETIX.ElsaTia.Common.Services;
+using System;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.Interfaces;
 

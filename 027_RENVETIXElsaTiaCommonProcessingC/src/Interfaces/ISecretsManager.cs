@@ -1,4 +1,7 @@
 using RENVETIX.ElsaTia.Common.Services;
+using System.Threading;
+using System.Threading.Tasks;
+using System;
 
 namespace RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
 

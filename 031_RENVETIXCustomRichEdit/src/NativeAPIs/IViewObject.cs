@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
+using RENVETIX.ElsaTia.Com.Ole;
 
 namespace RENVETIX.CustomRichEdit.NativeAPIs
 {

@@ -1,5 +1,3 @@
-using DevExpress.XtraRichEdit.Internal;
-using DevExpress.XtraRichEdit.Model;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.DocumentContent;
 using System;
 using System.Drawing;

@@ -4,6 +4,8 @@ using System.Diagnostics.CodeAnalysis;
 
 
 using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
+using System;
+using System.Collections.Generic;
 
 
 namespace RENVETIX.ElsaTia.Common.Diagnostics;

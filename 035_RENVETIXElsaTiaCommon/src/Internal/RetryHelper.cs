@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
 namespace RENVETIX.ElsaTia.Common.Internal {
     public static class RetryHelper {
         public static bool TryAndRetry(Type exceptionFilter, params Action[] actions) {

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Globalization;
+using System;
 
 namespace RENVETIX.ElsaTia.Common.Internal {
     /// <summary>

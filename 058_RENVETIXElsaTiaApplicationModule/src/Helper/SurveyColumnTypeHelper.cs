@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.SurveyImport.Helper;
 

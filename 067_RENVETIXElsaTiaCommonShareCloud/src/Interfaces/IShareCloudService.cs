@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using RENVETIX.ElsaTia.Common.Extensions;
 using RENVETIX.ElsaTia.Common.Interfaces;
-using RENVETIX.ElsaTia.Common.Resources;
 using RENVETIX.ElsaTia.Common.Services;
 
 namespace RENVETIX.ElsaTia.Common.ShareCloud.Interfaces

@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using System;
+using Range = RENVETIX.ElsaTia.Common.Range;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.Surveys
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common.Geometry;
 using System.Windows;
+using Rect = RENVETIX.ElsaTia.Common.Geometry.Rect;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Model
 {

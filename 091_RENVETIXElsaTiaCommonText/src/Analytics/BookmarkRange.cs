@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using System;
 
 namespace RENVETIX.ElsaTia.Common.Text.Analytics;
 

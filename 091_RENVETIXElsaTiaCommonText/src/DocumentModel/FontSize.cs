@@ -1,3 +1,4 @@
+using System;
 namespace RENVETIX.ElsaTia.Common.Text.DocumentModel {
     /// <summary>
     /// Represents a size of a font. Font size is positive, between 1 point and 1000 points.

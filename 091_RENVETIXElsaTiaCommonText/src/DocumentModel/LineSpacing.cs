@@ -1,3 +1,4 @@
+using System;
 namespace RENVETIX.ElsaTia.Common.Text.DocumentModel {
     /// <summary>
     /// Represents a line space to be used for specifying line spacing. Line space is positive,

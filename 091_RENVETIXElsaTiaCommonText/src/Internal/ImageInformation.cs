@@ -2,10 +2,6 @@ using System;
 using System.IO;
 using System.Text;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
-using RENVETIX.ElsaTia.Common.Text.DocumentModel.Internal;
-using RENVETIX.ElsaTia.Common.Text.TextModel;
-using RENVETIX.ElsaTia.Common.Text.Theme;
-using RENVETIX.ElsaTia.Common.Text.Collections.Abstracts;
 using RENVETIX.ElsaTia.Common.Diagnostics;
 
 namespace RENVETIX.ElsaTia.Common.Text.Internal

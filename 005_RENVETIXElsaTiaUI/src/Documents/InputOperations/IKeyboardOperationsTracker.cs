@@ -3,11 +3,9 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using System.Windows.Input;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
-using RENVETIX.ElsaTia.Model.QuotationLocation.Text;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
 using RENVETIX.ElsaTia.UI.Documents.Overlay;
 using RENVETIX.ElsaTia.UI.Documents.Viewer;
-using RENVETIX.ElsaTia.UI.Shared.System;
 
 namespace RENVETIX.ElsaTia.UI.Documents.InputOperations {
 	/// <summary>

@@ -6,8 +6,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
-using RENVETIX.ElsaTia.UI.Support;
-using RENVETIX.ElsaTia.UI.Documents.CoreInternals.Internal;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Internals {
 	/// <summary>

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.ApplicationModules.Common;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Export;
 using RENVETIX.ElsaTia.Common;
 using System;
 using System.Windows;

@@ -1,7 +1,9 @@
 using System.Collections.Concurrent;
 using RENVETIX.ElsaTia.Common.Configuration;
-using RENVETIX.ElsaTia.Common.DataModels;
 using RENVETIX.ElsaTia.Common.Services;
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.Diagnostics.Maintenance;
 

@@ -1,5 +1,8 @@
 using System.Text.RegularExpressions;
 using System.Diagnostics.CodeAnalysis;
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.Diagnostics.Maintenance;
 

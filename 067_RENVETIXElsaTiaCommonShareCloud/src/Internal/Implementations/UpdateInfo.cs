@@ -1,7 +1,6 @@
 using System;
 using Newtonsoft.Json;
 
-using RENVETIX.ElsaTia.Common.Extensions;
 
 namespace RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations
 {

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Common.Types;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Calculations
 {

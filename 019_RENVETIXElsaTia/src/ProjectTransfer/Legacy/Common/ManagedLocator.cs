@@ -3,7 +3,6 @@ using System.IO;
 using System.Globalization;
 using RENVETIX.ElsaTia.Com.StructuredStorage;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.FileTypes;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.Legacy.Common
 {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System;
 
 namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat.Analytics;
 

@@ -1,5 +1,5 @@
 using System.Drawing;
-using System.MoreMathExtensions;
+using static System.MoreMathExtensions;
 
 namespace RENVETIX.ElsaTia.Common.Text.Shared
 {
