@@ -165,7 +165,7 @@ namespace RENVETIX.ElsaTia.UI
 			};
 		}
 
-		protected override void SetProperties(LocalLibrary localLibrary, IDictionary<Guid, ApplicationSettingValue> settings)
+		protected internal override void SetProperties(LocalLibrary localLibrary, IDictionary<Guid, ApplicationSettingValue> settings)
 		{
 			base.SetProperties(localLibrary, settings);
 			// Every time properties are loaded, the session defaults to staying open after the
@@ -443,7 +443,7 @@ namespace RENVETIX.ElsaTia.UI
 		/// <summary>
 		/// Once the dispatcher is shutting down, closing can no longer be cancelled.
 		/// </summary>
-		protected override bool CanCancelDefault => !this.Dispatcher.HasShutdownStarted && !this.Dispatcher.HasShutdownFinished;
+		protected internal override bool CanCancelDefault => !this.Dispatcher.HasShutdownStarted && !this.Dispatcher.HasShutdownFinished;
 
 		protected internal void OnProjectUiSessionCreated(ProjectUiSession session, ProjectSessionStartupParameters startupParameters = default)
 		{

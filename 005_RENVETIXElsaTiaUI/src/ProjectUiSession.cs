@@ -108,7 +108,7 @@ public abstract class ProjectUiSession : ProjectSession, IUiServiceHost
 
     public Dispatcher Dispatcher => ApplicationUiSession.Dispatcher;
 
-    protected override UndoRedoManager GetUndoRedoManager()
+    protected internal override UndoRedoManager GetUndoRedoManager()
     {
         return UndoRedoManager;
     }
