@@ -15,7 +15,7 @@ namespace RENVETIX.ElsaTia.Common
 
         // ------------------------------
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void RequiresNotNull<TValue>([ValidatedNotNull] TValue value, string name)
+        public static void RequiresNotNull<TValue>([ValidatedNotNull] this TValue value, string name)
         {
         }
 
@@ -39,13 +39,13 @@ namespace RENVETIX.ElsaTia.Common
 
         // ------------------------------
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void RequiresNotEmpty<TValue>([ValidatedNotNull] TValue[] value, string name)
+        public static void RequiresNotEmpty<TValue>([ValidatedNotNull] this TValue[] value, string name)
         {
         }
 
         // ------------------------------
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void RequiresNotEmptyOrWhiteSpace(string value, string name)
+        public static void RequiresNotEmptyOrWhiteSpace(this string value, string name)
         {
         }
 
@@ -57,7 +57,7 @@ namespace RENVETIX.ElsaTia.Common
 
         // ------------------------------
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void CollectionMayNotContainNulls<TValue>(IEnumerable<TValue> collection, string name)
+        public static void CollectionMayNotContainNulls<TValue>(this IEnumerable<TValue> collection, string name)
             where TValue : class
         {
         }
@@ -88,7 +88,7 @@ namespace RENVETIX.ElsaTia.Common
 
         // ------------------------------
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void ParameterNotUsed<TValue>(TValue value)
+        public static void ParameterNotUsed<TValue>(this TValue value)
         {
             // Nothing to do here
         }

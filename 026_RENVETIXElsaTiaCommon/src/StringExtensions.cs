@@ -171,6 +171,16 @@ namespace RENVETIX.ElsaTia.Common
             return resolver.GetResolvedPropertyName(input);
         }
 
+        /// <summary>
+        /// <see cref="string.Format(IFormatProvider, string, object[])"/> with the invariant
+        /// culture, for neutral (non-translated) texts such as log and diagnostic messages. For
+        /// example, "{0} #{1}".FormatWith("a", 2) gives "a #2".
+        /// </summary>
+        public static string FormatWith(this string format, params object[] args)
+        {
+            return string.Format(System.Globalization.CultureInfo.InvariantCulture, format, args);
+        }
+
         public static string Format(this string formatString, IDictionary<string, string> keyValues)
         {
             // Keys are replaced one after another, so a value containing "{otherKey}" can be

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Collections.Concurrent;
 
 using RENVETIX.ElsaTia.Common.Services;

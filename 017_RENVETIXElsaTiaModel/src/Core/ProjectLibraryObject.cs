@@ -7,15 +7,12 @@ using RENVETIX.ElsaTia.Common.Diagnostics;
 using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Model;
-using RENVETIX.ElsaTia.CoreFramework.Reflection;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Internals;
-using RENVETIX.ElsaTia.Model.Properties;
-using RENVETIX.ElsaTia.Model.Validation;
 using RENVETIX.ElsaTia.Model.Visiting;
 
 namespace RENVETIX.ElsaTia.Model.Core

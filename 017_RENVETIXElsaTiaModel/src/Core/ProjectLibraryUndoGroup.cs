@@ -13,7 +13,7 @@ namespace RENVETIX.ElsaTia.Model.Core
     /// While an undo runs, answers whether the undo will add an object to the database or remove it
     /// from the database.
     /// </summary>
-    public class ProjectLibraryUndoGroup : UndoGroup, IProjectLibraryUndoGroup
+    public class ProjectLibraryUndoGroup : CoreFramework.Transactions.UndoGroup, IProjectLibraryUndoGroup
     {
         public  ProjectLibrary  ProjectLibrary { get; }
 

@@ -9,11 +9,11 @@ namespace RENVETIX.ElsaTia.Model.Core
     /// </summary>
     public sealed class RedoGroup : UndoRedoStackItem
     {
-        private readonly UndoGroup Commands;
+        private readonly CoreFramework.Transactions.UndoGroup Commands;
 
-        internal override UndoGroup InternalCommands { get { return Commands; } }
+        internal override CoreFramework.Transactions.UndoGroup InternalCommands { get { return Commands; } }
 
-        public RedoGroup(string title, UndoGroup commands)
+        public RedoGroup(string title, CoreFramework.Transactions.UndoGroup commands)
             : base (title)
         {
             Contract.RequiresNotEmptyOrWhiteSpace(title, "title");

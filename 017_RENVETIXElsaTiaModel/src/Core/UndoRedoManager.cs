@@ -6,8 +6,6 @@ using WK = System.Windows;
 using RENVETIX.ElsaTia.Common;
 using System.Threading;
 using System.Diagnostics;
-using RENVETIX.ElsaTia.CoreFramework.Diagnostics;
-using RENVETIX.ElsaTia.CoreFramework.Messaging;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 
 namespace RENVETIX.ElsaTia.Model.Core

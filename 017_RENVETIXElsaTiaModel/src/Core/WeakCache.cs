@@ -250,7 +250,7 @@ namespace RENVETIX.ElsaTia.Model.Core
 
                 // Methods.
 
-                void IUndoCommand.Undo(UndoParameters parameters, UndoGroup undoGroup)
+                void IUndoCommand.Undo(UndoParameters parameters, CoreFramework.Transactions.UndoGroup undoGroup)
                 {
                     Contract.RequiresNotNull(parameters, nameof(parameters));
                     parameters.Transaction.EnlistResource(Owner, ResourceKey, new TransactionalData(UndoContents, Owner, true));

@@ -48,7 +48,7 @@ namespace RENVETIX.ElsaTia.Model.Core
 		public int ModifiedObjects { get; private set; }
 		public IDbLibrary[] AffectedLibraries { get; private set; }
 		public SanityCheckResult[] SanityCheckResults { get; private set; }
-		public IEnumerable<UndoGroup> UndoGroups { get; private set; }
+		public IEnumerable<CoreFramework.Transactions.UndoGroup> UndoGroups { get; private set; }
 		public SanityCheck RequestedSanityCheck { get; set; }
 
 		public DateTimeOffset StartTime { get; }
@@ -576,12 +576,12 @@ namespace RENVETIX.ElsaTia.Model.Core
 
 			public class UndoGroupRegistration
 			{
-				internal UndoGroupRegistration(UndoGroup transactionUndoGroup, ProjectSession projectSession)
+				internal UndoGroupRegistration(CoreFramework.Transactions.UndoGroup transactionUndoGroup, ProjectSession projectSession)
 					: this(transactionUndoGroup, projectSession, null, null)
 				{
 				}
 
-				internal UndoGroupRegistration(UndoGroup transactionUndoGroup, ProjectSession projectSession, UndoRedoManager undoRedoManager, UndoRedoStackItem undoRedoItem)
+				internal UndoGroupRegistration(CoreFramework.Transactions.UndoGroup transactionUndoGroup, ProjectSession projectSession, UndoRedoManager undoRedoManager, UndoRedoStackItem undoRedoItem)
 				{
 					TransactionUndoGroup = transactionUndoGroup;
 					ProjectSession = projectSession;
@@ -589,7 +589,7 @@ namespace RENVETIX.ElsaTia.Model.Core
 					UndoRedoItem = undoRedoItem;
 				}
 
-				public UndoGroup TransactionUndoGroup { get; }
+				public CoreFramework.Transactions.UndoGroup TransactionUndoGroup { get; }
 				public ProjectSession ProjectSession { get; }
 				public UndoRedoManager UndoRedoManager { get; }
 				public UndoRedoStackItem UndoRedoItem { get; }

@@ -1,4 +1,3 @@
-using WordIndex = RENVETIX.ElsaTia.Common.TextAnalysis.WordIndex;
 
 namespace RENVETIX.ElsaTia.Model.Data;
 

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 
 namespace RENVETIX.ElsaTia.Model.MediaModel

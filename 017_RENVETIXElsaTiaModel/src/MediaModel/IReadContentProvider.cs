@@ -1,6 +1,4 @@
 using RENVETIX.ElsaTia.Core.Common;
-using RENVETIX.ElsaTia.Core.Common.InputOutput;
-using RENVETIX.ElsaTia.Core.Common.Threading;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System;
 using System.IO;

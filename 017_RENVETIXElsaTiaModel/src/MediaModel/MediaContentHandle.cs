@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using RENVETIX.ElsaTia.CoreFramework;
-using RENVETIX.ElsaTia.CoreFramework.Attributes;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.Model.Core;

@@ -2,7 +2,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
 using RENVETIX.ElsaTia.Common;
 using static RENVETIX.ElsaTia.Common.FileHelper;
-using static RENVETIX.ElsaTia.Common.Telemetry.TelemetryManager;
 
 namespace RENVETIX.ElsaTia.Model.MediaModel
 {

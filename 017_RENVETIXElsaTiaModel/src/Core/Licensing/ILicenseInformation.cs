@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 
 using RENVETIX.ElsaTia.Common.Licensing.Model;

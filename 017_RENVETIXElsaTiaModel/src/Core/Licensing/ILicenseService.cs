@@ -1,3 +1,4 @@
+using System;
 using RENVETIX.ElsaTia.Common.Licensing;
 
 namespace RENVETIX.ElsaTia.Model.Core.Licensing

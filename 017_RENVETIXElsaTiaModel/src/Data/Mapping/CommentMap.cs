@@ -1,7 +1,6 @@
 using System.Data.Entity.ModelConfiguration;
 
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.CoreFramework.Data.Mapping;
 using RENVETIX.ElsaTia.Model.CoreModel;
 
 namespace RENVETIX.ElsaTia.Model.Data.Mapping
