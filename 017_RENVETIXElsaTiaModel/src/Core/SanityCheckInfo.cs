@@ -1,6 +1,7 @@
 using System;
 using System.CodeDom.Compiler;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.Core
 {

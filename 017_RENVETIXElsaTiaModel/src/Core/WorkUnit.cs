@@ -539,7 +539,7 @@ namespace RENVETIX.ElsaTia.Model.Core
 								if (operationType == OperationType.UndoWork)
 									undoRedoItem = undoRedoMgr.RegisterRedo(undoName, undoGroup);
 								else if (operationType == OperationType.RedoWork)
-									undoRedoItem = undoRedoMgr.RegisterUndo(undoName, undoGroup, trimRedos: false);
+									undoRedoItem = undoRedoMgr.RegisterUndo(undoName, undoGroup, clearRedoStack: false);
 								else
 									undoRedoItem = undoRedoMgr.RegisterUndo(undoName, undoGroup);
 
@@ -1105,7 +1105,7 @@ namespace RENVETIX.ElsaTia.Model.Core
 					{
 						if (!ReferenceEquals(item.Library, referencingItem.Library))
 						{
-							throw ModelInconsistencyException.CrossLibraryReference(referencingItem, item);
+							throw CoreFramework.Exceptions.ModelInconsistencyException.CrossLibraryReference(referencingItem, item);
 						}
 
 						return false;

@@ -1,4 +1,5 @@
 using System;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.MediaModel
 {

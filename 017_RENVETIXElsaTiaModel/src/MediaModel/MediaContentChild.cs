@@ -11,6 +11,7 @@ using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Visiting;
 using Transactions = RENVETIX.ElsaTia.CoreFramework.Transactions;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.MediaModel
 {

@@ -11,6 +11,7 @@ using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Visiting;
 using System.ComponentModel.DataAnnotations.Schema;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.MediaModel
 {

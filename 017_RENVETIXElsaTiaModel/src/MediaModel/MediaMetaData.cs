@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using RENVETIX.ElsaTia.Common;
+using static RENVETIX.ElsaTia.Common.Validation.Validator;
 
 namespace RENVETIX.ElsaTia.Model.MediaModel
 {
