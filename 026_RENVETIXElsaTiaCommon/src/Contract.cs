@@ -15,7 +15,7 @@ namespace RENVETIX.ElsaTia.Common
 
         // ------------------------------
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void RequiresNotNull<TValue>([ValidatedNotNull] this TValue value, string name)
+        public static void RequiresNotNull<TValue>([ValidatedNotNull] this TValue value, [CallerArgumentExpression(nameof(value))] string name = null)
         {
         }
 
@@ -45,7 +45,7 @@ namespace RENVETIX.ElsaTia.Common
 
         // ------------------------------
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void RequiresNotEmptyOrWhiteSpace(this string value, string name)
+        public static void RequiresNotEmptyOrWhiteSpace(this string value, [CallerArgumentExpression(nameof(value))] string name = null)
         {
         }
 
@@ -57,7 +57,7 @@ namespace RENVETIX.ElsaTia.Common
 
         // ------------------------------
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void CollectionMayNotContainNulls<TValue>(this IEnumerable<TValue> collection, string name)
+        public static void CollectionMayNotContainNulls<TValue>(this IEnumerable<TValue> collection, [CallerArgumentExpression(nameof(collection))] string name = null)
             where TValue : class
         {
         }
@@ -70,19 +70,19 @@ namespace RENVETIX.ElsaTia.Common
 
         // ------------------------------
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void CollectionMayNotContainNullOrWhiteSpaces(IEnumerable<string> collection, string name)
+        public static void CollectionMayNotContainNullOrWhiteSpaces(IEnumerable<string> collection, [CallerArgumentExpression(nameof(collection))] string name = null)
         {
         }
 
         // ------------------------------
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void CollectionMustContainValues<TValue>(IEnumerable<TValue> collection, string name)
+        public static void CollectionMustContainValues<TValue>(IEnumerable<TValue> collection, [CallerArgumentExpression(nameof(collection))] string name = null)
         {
         }
 
         // ------------------------------
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void CollectionMustContainValues<TValue>(IReadOnlyCollection<TValue> collection, string name)
+        public static void CollectionMustContainValues<TValue>(IReadOnlyCollection<TValue> collection, [CallerArgumentExpression(nameof(collection))] string name = null)
         {
         }
 

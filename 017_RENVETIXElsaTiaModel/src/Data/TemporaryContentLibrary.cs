@@ -12,6 +12,8 @@ using RENVETIX.ElsaTia.Model.MediaModel;
 
 namespace RENVETIX.ElsaTia.Model.Data
 {
+    // One project also builds 051's global namespace PartialMD5, which would hide the Common class.
+    using PartialMD5 = RENVETIX.ElsaTia.Common.PartialMD5;
     /// <summary>Simple content provider that uses temporary files</summary>
     /// <summary>Use <see cref="Dispose()" /> when cleaning up temporary files explicitly. </summary>
     public class TemporaryContentLibrary : IContentProvider, IDisposable

@@ -6,6 +6,8 @@ using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.Model.MediaModel
 {
+    // One project also builds 051's global namespace PartialMD5, which would hide the Common class.
+    using PartialMD5 = RENVETIX.ElsaTia.Common.PartialMD5;
     /// <summary>
     /// Identifies content by its byte size plus a partial MD5 hash. Two identifiers are equal only
     /// when both the size and the hash bytes match. A null hash matches only another null hash.

@@ -10,6 +10,8 @@ using RENVETIX.ElsaTia.Model.Data;
 
 namespace RENVETIX.ElsaTia.Model.MediaModel
 {
+    // One project also builds 051's global namespace PartialMD5, which would hide the Common class.
+    using PartialMD5 = RENVETIX.ElsaTia.Common.PartialMD5;
     /// <summary>
     /// Extension methods that route read, write, copy, import and validation calls through an
     /// accessor's content provider and handle.

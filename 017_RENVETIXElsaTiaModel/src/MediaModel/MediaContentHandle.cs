@@ -15,6 +15,8 @@ using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.MediaModel
 {
+    // One project also builds 051's global namespace PartialMD5, which would hide the Common class.
+    using PartialMD5 = RENVETIX.ElsaTia.Common.PartialMD5;
 
 	[InternalDoNotObfuscate]
 	public class MediaContentHandle : ProjectLibraryObject

@@ -1,3 +1,5 @@
+using System.Linq;
+using System;
 namespace RENVETIX.ElsaTia.Common.Diagnostics;
 
 /// <summary>
