@@ -105,35 +105,35 @@ namespace RENVETIX.ElsaTia.Model.Core
             public void OpeningDatabase()
             {
                 CheckAbort();
-                WorkClient.StatusText = "Opening Project...".NlsNeutral();
+                WorkClient.StatusText = (UiString)"Opening Project...".NlsNeutral();
                 WorkClient.SetProgress(WorkClient.ProgressValue + OPEN_DB_WEIGHT);
             }
 
             public void LoadingObjects(ObjectCache cache)
             {
                 CheckAbort();
-                WorkClient.StatusText = String.Format("Loading {0}...".NlsNeutral(), NameResolver.GetName(cache.ObjectType));
+                WorkClient.StatusText = (UiString)String.Format("Loading {0}...".NlsNeutral(), NameResolver.GetName(cache.ObjectType));
                 WorkClient.SetProgress(WorkClient.ProgressValue + LOAD_CACHE_WEIGHT);
             }
 
             public void LoadingRelation(IOneToManyRelationDefinition relation)
             {
                 CheckAbort();
-                WorkClient.StatusText = "Loading Relations...".NlsNeutral();
+                WorkClient.StatusText = (UiString)"Loading Relations...".NlsNeutral();
                 WorkClient.SetProgress(WorkClient.ProgressValue + LOAD_RELATION_WEIGHT);
             }
 
             public void LoadingRelation(IManyToManyRelationDefinition relation)
             {
                 CheckAbort();
-                WorkClient.StatusText = "Loading Relations...".NlsNeutral();
+                WorkClient.StatusText = (UiString)"Loading Relations...".NlsNeutral();
                 WorkClient.SetProgress(WorkClient.ProgressValue + LOAD_RELATION_WEIGHT);
             }
 
             public void LoadingCachedCollections(ObjectCache cache)
             {
                 CheckAbort();
-                WorkClient.StatusText = "Loading Collections...".NlsNeutral();
+                WorkClient.StatusText = (UiString)"Loading Collections...".NlsNeutral();
                 WorkClient.SetProgress(WorkClient.ProgressValue + LOAD_COLLECTION_WEIGHT);
             }
 

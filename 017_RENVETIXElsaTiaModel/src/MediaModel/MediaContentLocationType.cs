@@ -15,6 +15,7 @@ namespace RENVETIX.ElsaTia.Model.MediaModel
         /// </summary>
         Local, // content does reside in a local directory that is not the document directory. ---- not used any more
         Linked, // content does reside on the local or remote machine
-        Shared // content does reside on the local or remote machine
+        Shared, // content does reside on the local or remote machine
+        AppPrivate // content does reside in the application's own private storage; created, like Private content, in the project's current library
     }
 }
