@@ -15,7 +15,7 @@ namespace RENVETIX.ElsaTia.Common
 
         // ------------------------------
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void RequiresNotNull<TValue>([ValidatedNotNull] this TValue value, [CallerArgumentExpression(nameof(value))] string name = null)
+        public static void RequiresNotNull<TValue>([ValidatedNotNull] TValue value, [CallerArgumentExpression(nameof(value))] string name = null)
         {
         }
 
@@ -39,13 +39,13 @@ namespace RENVETIX.ElsaTia.Common
 
         // ------------------------------
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void RequiresNotEmpty<TValue>([ValidatedNotNull] this TValue[] value, string name)
+        public static void RequiresNotEmpty<TValue>([ValidatedNotNull] TValue[] value, string name)
         {
         }
 
         // ------------------------------
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void RequiresNotEmptyOrWhiteSpace(this string value, [CallerArgumentExpression(nameof(value))] string name = null)
+        public static void RequiresNotEmptyOrWhiteSpace(string value, [CallerArgumentExpression(nameof(value))] string name = null)
         {
         }
 
@@ -57,7 +57,7 @@ namespace RENVETIX.ElsaTia.Common
 
         // ------------------------------
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void CollectionMayNotContainNulls<TValue>(this IEnumerable<TValue> collection, [CallerArgumentExpression(nameof(collection))] string name = null)
+        public static void CollectionMayNotContainNulls<TValue>(IEnumerable<TValue> collection, [CallerArgumentExpression(nameof(collection))] string name = null)
             where TValue : class
         {
         }
@@ -88,7 +88,7 @@ namespace RENVETIX.ElsaTia.Common
 
         // ------------------------------
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void ParameterNotUsed<TValue>(this TValue value)
+        public static void ParameterNotUsed<TValue>(TValue value)
         {
             // Nothing to do here
         }

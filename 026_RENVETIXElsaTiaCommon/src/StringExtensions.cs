@@ -172,11 +172,19 @@ namespace RENVETIX.ElsaTia.Common
         }
 
         /// <summary>
-        /// <see cref="string.Format(IFormatProvider, string, object[])"/> with the invariant
-        /// culture, for neutral (non-translated) texts such as log and diagnostic messages. For
-        /// example, "{0} #{1}".FormatWith("a", 2) gives "a #2".
+        /// <see cref="string.Format(string, object[])"/> on this format, with the current culture.
+        /// For example, "{0} #{1}".FormatWith("a", 2) gives "a #2".
         /// </summary>
         public static string FormatWith(this string format, params object[] args)
+        {
+            return string.Format(format, args);
+        }
+
+        /// <summary>
+        /// Like <see cref="FormatWith"/>, but numbers and dates are formatted with the invariant
+        /// culture, so the text is the same on every machine.
+        /// </summary>
+        public static string FormatWithInvariantCulture(this string format, params object[] args)
         {
             return string.Format(System.Globalization.CultureInfo.InvariantCulture, format, args);
         }
