@@ -38,4 +38,10 @@ public static class ApplicationInformation
     /// Product name and version, for example "ElsaTia 25.0.1.1234".
     /// </summary>
     public static string ProductNameWithVersion => $"{ProductName} {VersionString}";
+
+    /// <summary>
+    /// The newest version that an update check has reported, or null while none has reported one
+    /// (which means no update is known).
+    /// </summary>
+    public static Version LatestVersion { get; set; }
 }

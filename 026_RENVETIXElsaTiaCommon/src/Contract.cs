@@ -45,7 +45,7 @@ namespace RENVETIX.ElsaTia.Common
 
         // ------------------------------
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void RequiresNotEmptyOrWhiteSpace(string value, [CallerArgumentExpression(nameof(value))] string name = null)
+        public static void RequiresNotEmptyOrWhiteSpace(string parameter, [CallerArgumentExpression(nameof(parameter))] string parameterName = null)
         {
         }
 
