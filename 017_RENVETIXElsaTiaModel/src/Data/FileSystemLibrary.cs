@@ -25,6 +25,15 @@ namespace RENVETIX.ElsaTia.Model.Data
             return new FileSystemLibrary().GetReadContentAccess(new MediaContentHandle(file));
         }
 
+        /// <summary>
+        /// A linked handle for content that has no file: it carries the expected size and hash, and
+        /// an empty location, so <see cref="IsMissingContentHandle"/> is true for it.
+        /// </summary>
+        public MediaContentHandle GetMissingContentHandle(ContentIdentifier contentIdentifier)
+        {
+            return MediaContentHandle.ForMissingLinkedContent(string.Empty, contentIdentifier);
+        }
+
         public MediaContentLocationType[] SupportedLocationTypes => _SupportedLocationTypes;
 
         /// <summary>
