@@ -63,6 +63,43 @@ namespace System
         public static string ToHumanReadableByteSize(this ulong size)
             => ((long)size).ToHumanReadableByteSize();
 
+        /// <summary>
+        /// A duration in milliseconds as short text with the two largest units, e.g. 850 gives
+        /// "850 ms", 12500 gives "12.5 s", 125000 gives "2 min 5 s" and 7380000 gives "2 h 3 min".
+        /// Negative durations are shown with a leading minus.
+        /// </summary>
+        public static string ToHumanReadableTime(this double milliseconds)
+        {
+            if (double.IsNaN(milliseconds) || double.IsInfinity(milliseconds))
+            {
+                return milliseconds.ToString();
+            }
+
+            if (milliseconds < 0)
+            {
+                return "-" + (-milliseconds).ToHumanReadableTime();
+            }
+
+            // A non-breaking space keeps each number and its unit on one line.
+            if (milliseconds < 1000)
+            {
+                return $"{milliseconds:0}\u00A0ms";
+            }
+
+            var time = TimeSpan.FromMilliseconds(milliseconds);
+            if (time.TotalMinutes < 1)
+            {
+                return $"{time.TotalSeconds:0.#}\u00A0s";
+            }
+
+            if (time.TotalHours < 1)
+            {
+                return $"{time.Minutes}\u00A0min {time.Seconds}\u00A0s";
+            }
+
+            return $"{(long)time.TotalHours}\u00A0h {time.Minutes}\u00A0min";
+        }
+
         public static string ToHumanReadableByteSize(this long size)
         {
             if (size < 0)
