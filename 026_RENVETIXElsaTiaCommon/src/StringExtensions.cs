@@ -171,6 +171,24 @@ namespace RENVETIX.ElsaTia.Common
             return resolver.GetResolvedPropertyName(input);
         }
 
+        /// <summary>
+        /// <see cref="string.Format(string, object[])"/> on this format, with the current culture.
+        /// For example, "{0} #{1}".FormatWith("a", 2) gives "a #2".
+        /// </summary>
+        public static string FormatWith(this string format, params object[] args)
+        {
+            return string.Format(format, args);
+        }
+
+        /// <summary>
+        /// Like <see cref="FormatWith"/>, but numbers and dates are formatted with the invariant
+        /// culture, so the text is the same on every machine.
+        /// </summary>
+        public static string FormatWithInvariantCulture(this string format, params object[] args)
+        {
+            return string.Format(System.Globalization.CultureInfo.InvariantCulture, format, args);
+        }
+
         public static string Format(this string formatString, IDictionary<string, string> keyValues)
         {
             // Keys are replaced one after another, so a value containing "{otherKey}" can be

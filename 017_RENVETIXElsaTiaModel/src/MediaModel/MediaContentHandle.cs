@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using RENVETIX.ElsaTia.CoreFramework;
-using RENVETIX.ElsaTia.CoreFramework.Attributes;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.Model.Core;
@@ -12,9 +11,12 @@ using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Visiting;
 using System.ComponentModel.DataAnnotations.Schema;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.MediaModel
 {
+    // One project also builds 051's global namespace PartialMD5, which would hide the Common class.
+    using PartialMD5 = RENVETIX.ElsaTia.Common.PartialMD5;
 
 	[InternalDoNotObfuscate]
 	public class MediaContentHandle : ProjectLibraryObject
