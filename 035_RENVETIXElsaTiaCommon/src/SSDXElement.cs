@@ -95,7 +95,7 @@ namespace RENVETIX.ElsaTia.Common
 
 		public bool? GetBoolAttributeNamed(string attributeName)
 		{
-			return GetBoolAttributeValue(GetStringAttributeNamed(attributeName));
+			return GetStringAttributeNamed(attributeName).GetBoolAttributeValue();
 		}
 		
 		public bool WithChildElementsDoWhile(Func<SSDXElement, bool> action)

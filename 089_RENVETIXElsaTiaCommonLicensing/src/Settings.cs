@@ -1,4 +1,5 @@
 using NLog;
+using System;
 using RENVETIX.ElsaTia.Common.Configuration;
 using System.Collections.Generic;
 using System.IO;
@@ -156,7 +157,7 @@ public sealed class Settings
     private static string GetEffectiveWorkDir(string workDir, BackendStage stage)
     {
         // Empty or whitespace paths are rejected before any directory is created.
-        Contract.RequiresNotEmptyOrWhiteSpace(parameter: workDir, parameterName: nameof(workDir));
+        Contract.RequiresNotEmptyOrWhiteSpace(workDir, nameof(workDir));
 
         if (!Directory.Exists(path: workDir))
         {
@@ -190,7 +191,7 @@ public sealed class Settings
     /// </summary>
     private sealed class ClientIdTestingConfigurationParameter : ConfigurationParameter
     {
-        public ClientIdTestingConfigurationParameter() : base(Key: "License.ClientId.Testing")
+        public ClientIdTestingConfigurationParameter() : base(key: "License.ClientId.Testing")
         {
         }
     }
@@ -199,7 +200,7 @@ public sealed class Settings
     /// </summary>
     private sealed class ClientIdStagingConfigurationParameter : ConfigurationParameter
     {
-        public ClientIdStagingConfigurationParameter() : base(Key: "License.ClientId.Staging")
+        public ClientIdStagingConfigurationParameter() : base(key: "License.ClientId.Staging")
         {
         }
     }
@@ -208,14 +209,14 @@ public sealed class Settings
     /// </summary>
     private sealed class ClientIdConfigurationParameter : ConfigurationParameter
     {
-        public ClientIdConfigurationParameter() : base(Key: "License.ClientId")
+        public ClientIdConfigurationParameter() : base(key: "License.ClientId")
         {
         }
     }
 
     public sealed class BackendStageConfigurationParameter : ConfigurationParameter
     {
-        public BackendStageConfigurationParameter() : base(Key: "BackendStage", DefaultValue: "Release")
+        public BackendStageConfigurationParameter() : base(key: "BackendStage", defaultValue: "Release")
         {
         }
 

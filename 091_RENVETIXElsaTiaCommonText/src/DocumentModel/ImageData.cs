@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Threading.Tasks;
 using RENVETIX.ElsaTia.Common.Text.Sources;
 
 namespace RENVETIX.ElsaTia.Common.Text.DocumentModel {
