@@ -25,7 +25,7 @@ public class AhtmlDocumentSourceParameters
 
     public IImageLoader ImageLoader { get; set; }
 
-    public DocumentParameters TargetDocumentParameters { get; set; }= null!;
+    public DocumentParameters TargetDocumentParameters { get; set; }
 
     public IFontFactory FontFactory { get; set; }
 

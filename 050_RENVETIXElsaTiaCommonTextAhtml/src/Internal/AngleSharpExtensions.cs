@@ -1,3 +1,4 @@
+using AngleSharp;
 using AngleSharp.Browser;
 using AngleSharp.Css;
 using AngleSharp.Css.Dom;
@@ -32,7 +33,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
       if (sources.Count == 0)
         return Array.Empty<ICssStyleSheet>();
 
-      var parser = new CssParser(context: context);
+      var parser = new CssParser(new CssParserOptions(), context);
       return sources.Select(source => parser.ParseStyleSheet(source)).ExceptNulls();
     }
 

@@ -1,3 +1,5 @@
+using System;
+
 namespace RENVETIX.ElsaTia.Common.Text.DocumentModel {
     /// <summary>
     /// Immutable set of character formatting values. Equality compares all seven fields, and the

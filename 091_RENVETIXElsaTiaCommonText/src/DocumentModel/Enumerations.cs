@@ -18,6 +18,11 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         BodyText = 1,
 
         /// <summary>
+        /// Regular body text (the same value as <see cref="BodyText"/>).
+        /// </summary>
+        Body = BodyText,
+
+        /// <summary>
         /// Main document title.
         /// </summary>
         Title = 0x0010,

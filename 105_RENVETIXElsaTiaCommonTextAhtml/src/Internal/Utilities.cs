@@ -159,7 +159,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 		{
 			// CSS support and a render device are added so computed styles such as widths can be
 			// read from the loaded document.
-			var config = Configuration.Default
+			var config = AngleSharp.Configuration.Default
 				.WithCss()
 				.With(ctx => new RenderDevice(ctx));
 
@@ -170,7 +170,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 
 		public static IHtmlDocument CreateDocument()
 		{
-			var config = Configuration.Default
+			var config = AngleSharp.Configuration.Default
 				.WithCss()
 				.With(ctx => new RenderDevice(ctx))
 				.With(new EncodingProvider());
