@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Common.MachineLearning;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis
 {
