@@ -5,7 +5,6 @@ using System.Linq;
 using NLog;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
-using RENVETIX.ElsaTia.Common.Text.HTML;
 using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.PDF;
 using RENVETIX.ElsaTia.Model.CoreModel;
