@@ -2,8 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using RENVETIX.ElsaTia.CoreFramework.Services;
-using RENVETIX.ElsaTia.UI.ViewModels.Common;
 
 namespace RENVETIX.ElsaTia.UI.Controls
 {

@@ -2,6 +2,7 @@ using System.Collections.Concurrent;
 using System.Resources;
 using System.Windows.Markup;
 using System.Xaml;
+using UiStrings = RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.UI.MarkupExtensions.I18n
 {
