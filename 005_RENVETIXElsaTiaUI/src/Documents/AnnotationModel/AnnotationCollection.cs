@@ -5,10 +5,8 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Media;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Extensions;
 using RENVETIX.ElsaTia.UI.Documents.Diagnostics;
 using RENVETIX.ElsaTia.UI.Resources;
-using RENVETIX.ElsaTia.UI.Resources.Images;
 using LinearGradientBrush = System.Windows.Media.LinearGradientBrush;
 using Point = System.Windows.Point;
 

@@ -10,7 +10,6 @@ using System.Windows.Threading;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.Documents.Diagnostics;
-using RENVETIX.ElsaTia.UI.Documents.AnnotationDepiction;
 using RENVETIX.ElsaTia.UI.Documents.DocumentAnnotations;
 
 namespace RENVETIX.ElsaTia.UI.Documents.AnnotationModel

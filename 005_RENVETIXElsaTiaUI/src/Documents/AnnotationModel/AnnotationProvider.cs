@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.UI.Common;
 using RENVETIX.ElsaTia.UI.Filters;
 using CoreModel = RENVETIX.ElsaTia.Model.CoreModel;
 

@@ -1,9 +1,10 @@
+using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Windows;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.UI.Documents.Contracts;
 using RENVETIX.ElsaTia.UI.Documents.Internals;
 
 namespace RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
