@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.Model.Core;
 using System;
 using RENVETIX.ElsaTia.Model.Filters;
-using RENVETIX.ElsaTia.CrossPlatform.Common.Licensing;
 using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.UI.Filters.Global

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Notifications;
 
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Filters;
