@@ -766,6 +766,15 @@ namespace RENVETIX.ElsaTia.UI.Documents
 			StartupTimerCompleteAction = action;
 		}
 
+		/// <summary>
+		/// Tells the annotation manager that the bounds of <paramref name="annotationGroups"/>
+		/// changed (for example after a move or resize with the mouse), so the margin is laid out again.
+		/// </summary>
+		public void AnnotationBoundsChanged(AnnotationRefreshAndLayoutContext context, IEnumerable<AnnotationGroup> annotationGroups)
+		{
+			AnnotationManager.AnnotationBoundsChanged(context, annotationGroups);
+		}
+
 		private AnnotationRefreshAndLayoutContext CreateContext(AnnotationRefreshAndLayoutReason reason)
 		{
 			return AnnotationRefreshAndLayoutContext.Create(this, reason);

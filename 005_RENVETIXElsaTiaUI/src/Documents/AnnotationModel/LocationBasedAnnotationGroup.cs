@@ -90,6 +90,9 @@ namespace RENVETIX.ElsaTia.UI.Documents.AnnotationModel
             if (location == null)
                 return;
 
+            // When the final location changes, its change callback reports the new location;
+            // otherwise the end of the override is reported here.
+            bool finalLocationChanges = !Equals(FinalLocation, location);
             InAnnotationLayoutContext(context, () =>
             {
                 // SetCurrentValue keeps a binding on FinalLocation in place.
@@ -97,7 +100,8 @@ namespace RENVETIX.ElsaTia.UI.Documents.AnnotationModel
                 SetCurrentValue(FinalLocationProperty, location);
             });
             OnPropertyChanged(nameof(CurrentLocation));
-            OnLocationChanged(context);
+            if (!finalLocationChanges)
+                OnLocationChanged(context);
         }
 
         /// <summary>
