@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+using System.Collections.Generic;
 using RENVETIX.ElsaTia.Model.CoreModel;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Diagrams

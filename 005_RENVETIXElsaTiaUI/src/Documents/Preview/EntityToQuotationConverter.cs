@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Windows.Data;
 using RENVETIX.ElsaTia.Model.CoreModel;

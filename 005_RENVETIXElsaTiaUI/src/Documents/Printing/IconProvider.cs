@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+using System.Collections.Generic;
 using System.Windows.Media.Imaging;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;

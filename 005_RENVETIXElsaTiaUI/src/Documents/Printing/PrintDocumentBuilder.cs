@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+using System.Collections.Generic;
 using System.Printing;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;

@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+using System.Collections.Generic;
 using System.Printing;
 using System.Windows.Xps;
 using System.Windows.Controls;

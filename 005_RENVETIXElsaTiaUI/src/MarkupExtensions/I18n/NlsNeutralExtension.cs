@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+using System.Collections.Generic;
 using System.Windows.Markup;
 
 namespace RENVETIX.ElsaTia.UI.MarkupExtensions.I18n

@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+using System.Collections.Generic;
 using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Collections.ObjectModel;
