@@ -9,6 +9,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
     using RENVETIX.ElsaTia.Model.Definitions;
     using RENVETIX.ElsaTia.Model.IntegrityCheck;
     using RENVETIX.ElsaTia.Model.Visiting;
+    using RENVETIX.ElsaTia.Core.Common;
 
     /// <summary>
     /// The <see cref="EntityType.Color"/> represents a color / color definition

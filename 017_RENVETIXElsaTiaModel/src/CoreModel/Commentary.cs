@@ -1,10 +1,11 @@
-using RENVETIX.ElsaTia.CoreFramework.PropertyObject;
+using static RENVETIX.ElsaTia.CoreFramework.PropertyObject;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Visiting;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel
 {

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Query;
 

@@ -4,18 +4,16 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading;
 
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.CoreFramework.BasicTypes;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Model;
-using RENVETIX.ElsaTia.CoreFramework.PropertyObject;
+using static RENVETIX.ElsaTia.CoreFramework.PropertyObject;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.CoreModel.Definitions;
 using RENVETIX.ElsaTia.Model.Definitions;
-using RENVETIX.ElsaTia.Model.Exceptions;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Internals;
 using RENVETIX.ElsaTia.Model.Visiting;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel
 {

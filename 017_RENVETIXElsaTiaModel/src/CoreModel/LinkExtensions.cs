@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using RENVETIX.ElsaTia.CoreFramework.Extensions;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Definitions;

@@ -1,12 +1,8 @@
-using RENVETIX.ElsaTia.CoreFramework.Entities;
-using RENVETIX.ElsaTia.Model.Base;
-using RENVETIX.ElsaTia.Model.CoreModel.Core;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
+using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Definitions;
-using RENVETIX.ElsaTia.Model.Help;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Specification.Extensions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -20,11 +16,10 @@ using RENVETIX.ElsaTia.Model.Visiting;
 using RENVETIX.ElsaTia.Model.Internals;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Model;
-using RENVETIX.ElsaTia.CoreFramework.PropertyObject;
+using static RENVETIX.ElsaTia.CoreFramework.PropertyObject;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 
-using static RENVETIX.ElsaTia.Model.CoreModel.CodingWeightHelper;
-using static RENVETIX.ElsaTia.Model.Query.QueryExtensions;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel
 {

@@ -14,9 +14,8 @@ using Core;
 
 using CoreFramework.Definitions;
 using CoreFramework.Model;
-using CoreFramework.PropertyObject;
+using static CoreFramework.PropertyObject;
 using CoreFramework.Transactions;
-using CoreFramework.Utilities;
 
 using IntegrityCheck;
 
@@ -28,6 +27,7 @@ using Groups;
 using Query;
 
 using Visiting;
+using RENVETIX.ElsaTia.Core.Common;
 
 /// <summary>
 /// A NetworkView is containing the definition of a network.
@@ -172,7 +172,7 @@ public partial class NetworkView : Entity
 	/// <param name="owner">The user responsible for the initial value of <see cref="Owner" />.</param>
 	/// <param name="routing">The routing mode.</param>
 	public NetworkView(string name, User author, User owner,
-		RouteType routing = RouteType.Normal)
+		RouteType routing = RouteType.Default)
 		: this(InstantiationReason.Creation, Guid.NewGuid(), name, author, owner)
 	{
 		// Routing is set after the base constructor so the property storage already exists.

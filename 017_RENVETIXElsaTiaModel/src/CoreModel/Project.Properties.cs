@@ -9,9 +9,7 @@ using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.Model.Internals;
-using RENVETIX.ElsaTia.Model.Model;
 using RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo;
-using RENVETIX.ElsaTia.Model.Repository;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel
 {

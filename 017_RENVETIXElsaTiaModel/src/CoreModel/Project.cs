@@ -16,11 +16,10 @@ using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.Model.Filters;
 using RENVETIX.ElsaTia.Model.Internals;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
-using RENVETIX.ElsaTia.Model.Model;
 using RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo;
 using RENVETIX.ElsaTia.Model.Query;
-using RENVETIX.ElsaTia.Model.Repository;
 using RENVETIX.ElsaTia.Model.Visiting;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel
 {

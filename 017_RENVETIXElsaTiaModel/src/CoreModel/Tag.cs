@@ -22,6 +22,7 @@ using RENVETIX.ElsaTia.Model.Internals;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Visiting;
 using RENVETIX.ElsaTia.Model.Query;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel
 {

@@ -1,5 +1,5 @@
-using RENVETIX.ElsaTia.Model.DTO;
 using RENVETIX.ElsaTia.Model.MediaModel;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel
 {

@@ -1,11 +1,9 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
-using RENVETIX.ElsaTia.CoreFramework.Support;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Internals;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.Serialization;
 
 namespace RENVETIX.ElsaTia.Model.Definitions
 {

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
-using RENVETIX.ElsaTia.CoreFramework.Implementations.Definitions;
 using static RENVETIX.ElsaTia.Model.CoreModel.Groups.Group.Properties;
 
 namespace RENVETIX.ElsaTia.Model.Definitions

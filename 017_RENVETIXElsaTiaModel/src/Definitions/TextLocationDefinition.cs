@@ -1,9 +1,6 @@
 using System;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.UiExtensions;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.Model.CoreModel.Extensions;
-using RENVETIX.ElsaTia.Model.Definitions.Query;
 using RENVETIX.ElsaTia.Model.MetaModel;
 using RENVETIX.ElsaTia.Model.MetaModel.ClassDefinitions;
 

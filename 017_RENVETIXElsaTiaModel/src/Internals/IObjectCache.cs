@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
 

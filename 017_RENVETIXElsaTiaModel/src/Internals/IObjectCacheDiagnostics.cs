@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using RENVETIX.ElsaTia.Model.Core;
 
 namespace RENVETIX.ElsaTia.Model.Internals

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 
 namespace RENVETIX.ElsaTia.Model.Internals

@@ -2,6 +2,7 @@ using System;
 using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

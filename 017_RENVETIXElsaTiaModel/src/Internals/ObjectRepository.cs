@@ -7,7 +7,6 @@ using System.Linq;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Common.Collections;
-using RENVETIX.ElsaTia.Common.Threading;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;

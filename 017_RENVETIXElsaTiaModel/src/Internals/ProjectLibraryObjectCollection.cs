@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Diagnostics;
 using System.Linq;
-using RENVETIX.ElsaTia.Annotations;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Collections;
 using RENVETIX.ElsaTia.CoreFramework.Collections;

@@ -1,11 +1,11 @@
+using System;
+using System.Collections.Generic;
 using System.Collections.Concurrent;
 using System.ComponentModel;
 using System.Windows.Data;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Model;
-using RENVETIX.ElsaTia.CoreFramework.Sharing;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
-using RENVETIX.ElsaTia.CoreFramework.Transactions.Implementation;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Data;
 

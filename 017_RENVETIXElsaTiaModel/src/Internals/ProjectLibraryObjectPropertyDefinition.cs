@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Common;

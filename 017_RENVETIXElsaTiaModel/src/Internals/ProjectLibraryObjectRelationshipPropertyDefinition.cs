@@ -2,7 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework;
-using RENVETIX.ElsaTia.CoreFramework.PropertyObject;
+using static RENVETIX.ElsaTia.CoreFramework.PropertyObject;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
 

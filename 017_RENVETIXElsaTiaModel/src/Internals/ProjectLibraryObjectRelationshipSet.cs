@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Collections.Concurrent;
 using System.Collections.Specialized;
 using System.ComponentModel;
@@ -6,9 +8,9 @@ using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
-using RENVETIX.ElsaTia.CoreFramework.Transactions.Implementation;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Data;
+using UndoGroup = RENVETIX.ElsaTia.CoreFramework.Transactions.UndoGroup;
 
 namespace RENVETIX.ElsaTia.Model.Internals;
 

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Collections.Concurrent;
 using System.Collections.ObjectModel;

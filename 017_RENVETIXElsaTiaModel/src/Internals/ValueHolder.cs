@@ -2,9 +2,7 @@ using System.Collections.Concurrent;
 using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Model;
-using RENVETIX.ElsaTia.CoreFramework.Sharing;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
-using RENVETIX.ElsaTia.CoreFramework.Transactions.Implementation;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Data;
 

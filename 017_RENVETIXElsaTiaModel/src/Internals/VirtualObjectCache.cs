@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using RENVETIX.ElsaTia.Common.Collections;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;

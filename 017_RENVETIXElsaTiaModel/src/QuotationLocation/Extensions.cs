@@ -1,4 +1,5 @@
 namespace RENVETIX.ElsaTia.Model.QuotationLocation;
+using System;
 using Geometry;
 using System.Windows;
 using RENVETIX.ElsaTia.Common;

@@ -1,6 +1,7 @@
 using System;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
+using Range = RENVETIX.ElsaTia.Common.Range;
 
 namespace RENVETIX.ElsaTia.Model.QuotationLocation
 {

@@ -3,7 +3,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Visiting;
-using RENVETIX.ElsaTia.CoreFramework.PropertyObject;
+using static RENVETIX.ElsaTia.CoreFramework.PropertyObject;
 using System;
 using System.ComponentModel;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
@@ -11,6 +11,7 @@ using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using System.ComponentModel.DataAnnotations.Schema;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.QuotationLocation
 {

@@ -9,10 +9,11 @@ using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
-using Document = RENVETIX.ElsaTia.Model.DocumentObjects.Document;
+using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
 using System.Runtime.InteropServices;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.QuotationLocation
 {

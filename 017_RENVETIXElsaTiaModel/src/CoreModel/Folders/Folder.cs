@@ -6,15 +6,15 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Model;
-using RENVETIX.ElsaTia.CoreFramework.PropertyObject;
+using static RENVETIX.ElsaTia.CoreFramework.PropertyObject;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.CoreModel.FilesAndStorage;
 using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Internals;
 using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.Model.Visiting;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel.Folders
 {

@@ -10,14 +10,11 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
 	using RENVETIX.ElsaTia.CoreFramework;
 	using RENVETIX.ElsaTia.CoreFramework.Definitions;
 	using RENVETIX.ElsaTia.CoreFramework.Model;
-	using RENVETIX.ElsaTia.CoreFramework.Properties;
 	using RENVETIX.ElsaTia.CoreFramework.Transactions;
-	using RENVETIX.ElsaTia.Model.CoreModel.Filters;
 	using RENVETIX.ElsaTia.Model.Core;
 	using RENVETIX.ElsaTia.Model.CoreModel;
 	using RENVETIX.ElsaTia.Model.Data;
 	using RENVETIX.ElsaTia.Model.Definitions;
-	using RENVETIX.ElsaTia.Model.Documents;
 	using RENVETIX.ElsaTia.Model.IntegrityCheck;
 	using RENVETIX.ElsaTia.Model.Internals;
 	using RENVETIX.ElsaTia.Model.MetaModel;

@@ -16,8 +16,6 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations.Schema;
     using RENVETIX.ElsaTia.Common;
-    using RENVETIX.ElsaTia.Common.LogTracing.Tracing;
-    using RENVETIX.ElsaTia.Model.Core.Internal;
     using RENVETIX.ElsaTia.Model.Visiting;
 
     [InternalDoNotObfuscate]

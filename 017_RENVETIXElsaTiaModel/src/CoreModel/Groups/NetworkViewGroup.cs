@@ -16,6 +16,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System;
 using System.Linq;
 using System.Threading;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
 {

@@ -1,5 +1,6 @@
 using System;
 using RENVETIX.ElsaTia.Model.Internals;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
 {

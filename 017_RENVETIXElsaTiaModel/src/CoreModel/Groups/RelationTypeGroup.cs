@@ -2,9 +2,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
-using RENVETIX.ElsaTia.CoreFramework.Util;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.CoreModel.Groups.Definitions;
 using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.Model.Internals;
 using RENVETIX.ElsaTia.Model.Query;
@@ -14,11 +12,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
-using RENVETIX.ElsaTia.CoreFramework.PropertyObject;
+using static RENVETIX.ElsaTia.CoreFramework.PropertyObject;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Visiting;
 using System.Threading;
 using TermComponent = RENVETIX.ElsaTia.Model.Query.TermComponent<RENVETIX.ElsaTia.Model.CoreModel.RelationType>;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel.Groups;
 

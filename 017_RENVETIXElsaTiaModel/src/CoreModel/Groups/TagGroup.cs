@@ -5,6 +5,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Query;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel.Groups;
 /// <summary>

@@ -9,6 +9,7 @@ using RENVETIX.ElsaTia.Model.Visiting;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations.Schema;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
 {

@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using System.Linq.Expressions;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Data;
 using RENVETIX.ElsaTia.Common.Text;
-using RENVETIX.ElsaTia.Model.CoreModel.Extensions;
 
 namespace RENVETIX.ElsaTia.Model.MetaModel.ClassDefinitions
 {
