@@ -174,8 +174,8 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 		protected internal override void LoadCachedCollections()
 		{
 			base.LoadCachedCollections();
-			_IncomingCodes.LoadContents(this.GetIncomingCodes());
-			_IncomingMemos.LoadContents(this.GetIncomingMemos());
+			_IncomingCodes.LoadContents(this.GetIncomingCodes(null));
+			_IncomingMemos.LoadContents(this.GetIncomingMemos(null));
 		}
 
 

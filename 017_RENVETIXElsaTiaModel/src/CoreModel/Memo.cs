@@ -164,6 +164,16 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 			// set up.
 			this.MemoType = type;
 		}
+
+		/// <summary>
+		/// Rebuilds a memo from stored values with a known id (a new one when null); the author is
+		/// not restored.
+		/// </summary>
+		private Memo(Guid? id, string name, MemoType type, User owner)
+			: this(InstantiationReason.Creation, id ?? Guid.NewGuid(), name, null, owner)
+		{
+			this.MemoType = type;
+		}
 		#endregion
 
 		#region Other Methods
@@ -177,22 +187,22 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 			#region Cached Collections
 
 			#region Incoming Links
-			_IncomingCodes.LoadContents(this.GetIncomingCodes());
-			_IncomingMemos.LoadContents(this.GetIncomingMemos());
+			_IncomingCodes.LoadContents(this.GetIncomingCodes(null));
+			_IncomingMemos.LoadContents(this.GetIncomingMemos(null));
 			#endregion
 
 			#region Outgoing Links
-			_OutgoingCodes.LoadContents(this.GetOutgoingCodes());
-			_OutgoingMemos.LoadContents(this.GetOutgoingMemos());
-			_OutgoingQuotations.LoadContents(this.GetOutgoingQuotations());
-			_OutgoingDocuments.LoadContents(this.GetOutgoingDocuments());
-			_OutgoingGroups.LoadContents(this.GetOutgoingGroups());
-			_OutgoingNetworks.LoadContents(this.GetOutgoingNetworks());
+			_OutgoingCodes.LoadContents(this.GetOutgoingCodes(null));
+			_OutgoingMemos.LoadContents(this.GetOutgoingMemos(null));
+			_OutgoingQuotations.LoadContents(this.GetOutgoingQuotations(null));
+			_OutgoingDocuments.LoadContents(this.GetOutgoingDocuments(null));
+			_OutgoingGroups.LoadContents(this.GetOutgoingGroups(null));
+			_OutgoingNetworks.LoadContents(this.GetOutgoingNetworks(null));
 			#endregion
 
 			#region Linked
-			_LinkedMemos.LoadContents(this.GetLinkedMemos());
-			_LinkedCodes.LoadContents(this.GetLinkedCodes());
+			_LinkedMemos.LoadContents(this.GetLinkedMemos(null));
+			_LinkedCodes.LoadContents(this.GetLinkedCodes(null));
 			#endregion
 			#endregion
 		}
@@ -302,7 +312,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 			{
 				// Code membership is derived from the member quotations: every code reachable from
 				// any of them is collected into one shared set.
-				quot.TransitiveCollectEntityNeighborsOfType(found, eType);
+				quot.TransitiveCollectEntityNeighborsOfType(found, eType, []);
 			}
 
 			return found;

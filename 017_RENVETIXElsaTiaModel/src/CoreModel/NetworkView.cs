@@ -165,6 +165,13 @@ public partial class NetworkView : Entity
 	private NetworkView() : this(InstantiationReason.Materialization, Guid.Empty, null, null, null) { }
 
 	/// <summary>
+	///     Rebuilds a network from stored values with a known id (a new one when null); the author is
+	///     not restored.
+	/// </summary>
+	private NetworkView(Guid? id, string name, User owner)
+		: this(InstantiationReason.Creation, id ?? Guid.NewGuid(), name, null, owner) { }
+
+	/// <summary>
 	///     Initializes a new instance of the <see cref="NetworkView" /> class.
 	/// </summary>
 	/// <param name="name">The name for the newly created network.</param>

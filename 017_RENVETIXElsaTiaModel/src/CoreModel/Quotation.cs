@@ -294,11 +294,11 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
       base.LoadCachedCollections();
 
       // Each cache is refilled from the current links after the base caches are loaded.
-      _IncomingCodes.LoadContents(this.GetIncomingCodes());
-      _IncomingMemos.LoadContents(this.GetIncomingMemos());
-      _IncomingQuotations.LoadContents(this.GetIncomingQuotations());
-      _OutgoingQuotations.LoadContents(this.GetOutgoingQuotations());
-      _LinkedQuotations.LoadContents(this.GetLinkedQuotations());
+      _IncomingCodes.LoadContents(this.GetIncomingCodes(null));
+      _IncomingMemos.LoadContents(this.GetIncomingMemos(null));
+      _IncomingQuotations.LoadContents(this.GetIncomingQuotations(null));
+      _OutgoingQuotations.LoadContents(this.GetOutgoingQuotations(null));
+      _LinkedQuotations.LoadContents(this.GetLinkedQuotations(null));
     }
 
     #endregion

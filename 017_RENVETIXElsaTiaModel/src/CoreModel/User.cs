@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Visiting;
 using System;
 using System.ComponentModel;
+using System.Threading;
 using System.ComponentModel.DataAnnotations.Schema;
 using RENVETIX.ElsaTia.Core.Common;
 
@@ -46,6 +47,20 @@ public partial class User : Entity
 
     public User(string name)
             : this(name, null)
+    { }
+
+    /// <summary>
+    /// The constructor the others lead to; a null uuid gets a new id.
+    /// </summary>
+    private User(string name, Guid? uuid, User author, User owner)
+            : base(InstantiationReason.Creation, uuid ?? Guid.NewGuid(), name, author, owner)
+    { }
+
+    /// <summary>
+    /// Rebuilds a user with a known id and owner; the author is not restored.
+    /// </summary>
+    private User(Guid? uuid, string name, User owner)
+            : this(name, uuid, null, owner)
     { }
 
     /// <summary>
