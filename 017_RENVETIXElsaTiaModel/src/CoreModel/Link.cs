@@ -15,6 +15,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Threading;
+    using RENVETIX.ElsaTia.Core.Common;
 
     [InternalDoNotObfuscate]
     public partial class Link : Entity
@@ -34,8 +35,21 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 
         public override EntityType EntityType => EntityType.Link;
 
-        private Link() : base(InstantiationReason.Materialization)
+        private Link() : base(InstantiationReason.Materialization, Guid.Empty, null, null, null)
         {
+        }
+
+        /// <summary>
+        /// Creates a link of the given relation type from source to target, with a new id when id
+        /// is null. Links carry no name. The factories check the pairing before they call this.
+        /// </summary>
+        private Link(Project project, RelationType relationType, Entity source, Entity target, User author, User owner, Guid? id)
+            : base(InstantiationReason.Creation, id ?? Guid.NewGuid(), null, author, owner)
+        {
+            Project = project;
+            RelationType = relationType;
+            Source = source;
+            Target = target;
         }
 
         /// <summary>

@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Threading;
 using System;
 using System.Collections.Generic;
 using NLog.Config;
@@ -119,6 +121,13 @@ public partial class MemoType : Entity
 
 	internal MemoType(string name, User author, User owner)
         : base(InstantiationReason.Creation, Guid.NewGuid(), name, author, owner)
+    { }
+
+	/// <summary>
+	/// Rebuilds a memo type with a known id (a new one when null); the author is not restored.
+	/// </summary>
+	private MemoType(Guid? id, string name, User owner)
+        : base(InstantiationReason.Creation, id ?? Guid.NewGuid(), name, null, owner)
     { }
 
 	/// <summary>

@@ -240,14 +240,14 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 
 		protected internal override void LoadCachedCollections()
 		{
-			_IncomingCodes.LoadContents(this.GetIncomingCodes());
-			_IncomingMemos.LoadContents(this.GetIncomingMemos());
-			_OutgoingCodes.LoadContents(this.GetOutgoingCodes());
-			_OutgoingDocument.LoadContents(this.GetOutgoingDocument());
-			_OutgoingMemos.LoadContents(this.GetOutgoingMemos());
-			_OutgoingQuotations.LoadContents(this.GetOutgoingQuotations());
-			_LinkedMemos.LoadContents(this.GetLinkedMemos());
-			_LinkedCodes.LoadContents(this.GetLinkedCodes());
+			_IncomingCodes.LoadContents(this.GetIncomingCodes(null));
+			_IncomingMemos.LoadContents(this.GetIncomingMemos(null));
+			_OutgoingCodes.LoadContents(this.GetOutgoingCodes(null));
+			_OutgoingDocument.LoadContents(this.GetOutgoingDocument(null));
+			_OutgoingMemos.LoadContents(this.GetOutgoingMemos(null));
+			_OutgoingQuotations.LoadContents(this.GetOutgoingQuotations(null));
+			_LinkedMemos.LoadContents(this.GetLinkedMemos(null));
+			_LinkedCodes.LoadContents(this.GetLinkedCodes(null));
 		}
 
 		/// <summary>

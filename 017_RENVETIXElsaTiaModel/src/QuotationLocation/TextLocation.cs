@@ -258,9 +258,8 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
 		{
 			switch (relativePosition)
 			{
-				case RelativePosition.BeforeFirstTextPosition: return (-1);
-				case RelativePosition.AfterLastTextPosition: return (-2);
-				case RelativePosition.AtomicRunPosition: 
+				case RelativePosition.AtStart: return (-1);
+				case RelativePosition.AtEnd: return (-2);
 				default: return 0;
 			}
 		}
@@ -273,8 +272,8 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
 		{
 			switch (value)
 			{
-				case -1: return RelativePosition.BeforeFirstTextPosition;
-				case -2: return RelativePosition.AfterLastTextPosition;
+				case -1: return RelativePosition.AtStart;
+				case -2: return RelativePosition.AtEnd;
 			}
 
 			throw new ApplicationException("Invalid value for RelativePosition".NlsNeutral());
@@ -663,9 +662,9 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
         {
             if (IsRelativePosition(elementPosition))
             {
-                var instructions = ConvertInt32ToRelativePosition(elementPosition) == RelativePosition.BeforeFirstTextPosition
-                    ? ElementLocation.BeforeElement
-                    : ElementLocation.AfterElement;
+                var instructions = ConvertInt32ToRelativePosition(elementPosition) == RelativePosition.AtStart
+                    ? ElementLocation.AtStart
+                    : ElementLocation.AtEnd;
                 return new HtmlLocation(elementId, instructions);
             }
             else
