@@ -6,6 +6,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
     using RENVETIX.ElsaTia.CoreFramework.Model;
     using RENVETIX.ElsaTia.CoreFramework.Transactions;
     using RENVETIX.ElsaTia.Model.Core;
+    using RENVETIX.ElsaTia.Core.Common;
     using RENVETIX.ElsaTia.Model.Definitions;
     using RENVETIX.ElsaTia.Model.IntegrityCheck;
     using RENVETIX.ElsaTia.Model.Visiting;
@@ -60,6 +61,15 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
             User author,
             ProjectSession projectSession) : this(medium, owner, author)
         {
+        }
+
+        /// <summary>
+        /// Keeps the given id (a new one when null) and is attached to its medium immediately.
+        /// </summary>
+        private Comment(InstantiationReason reason, Guid? id, Medium medium, User owner)
+            : base(reason, id ?? Guid.NewGuid(), null, null, owner)
+        {
+            this.Medium = medium;
         }
 
         /// <summary>

@@ -162,6 +162,14 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 		public Document(string name, User author, User owner) : this(InstantiationReason.Creation, System.Guid.NewGuid(), name, author, owner)
 		{
 		}
+
+		/// <summary>
+		/// Rebuilds a document with a known id (a new one when null); the author is not restored.
+		/// </summary>
+		private Document(System.Guid? id, string name, User owner)
+			: this(InstantiationReason.Creation, id ?? System.Guid.NewGuid(), name, null, owner)
+		{
+		}
 		#endregion Constructors
 
 		#region Misc

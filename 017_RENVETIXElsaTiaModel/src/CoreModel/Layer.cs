@@ -4,6 +4,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading;
 
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Model;
 using static RENVETIX.ElsaTia.CoreFramework.PropertyObject;
@@ -52,6 +53,16 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 		public Layer(string name, User author, User owner)
 			: this(null, null, name, author, owner)
 		{
+		}
+
+		/// <summary>
+		/// The constructor the others lead to: a null id gets a new one and a null number becomes
+		/// <see cref="DefaultNumber"/>.
+		/// </summary>
+		private Layer(Guid? id, int? number, string name, User author, User owner)
+			: base(InstantiationReason.Creation, id ?? Guid.NewGuid(), name, author, owner)
+		{
+			Number = number ?? DefaultNumber;
 		}
 
 		/// <summary>

@@ -78,6 +78,16 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
             CurrentContentHandle = currentHandle;
         }
 
+        /// <summary>
+        /// Rebuilds a medium with a known id (a new one when null); the author is not restored and
+        /// the caller sets the content handle.
+        /// </summary>
+        private Medium(Guid? id, string name, MediaContentType type, User owner)
+            : base(InstantiationReason.Creation, id ?? Guid.NewGuid(), name, null, owner)
+        {
+            MediaType = type;
+        }
+
 
         /// <summary>
         /// Creates a medium under a caller-chosen guid, or a generated one when null is passed, and

@@ -12,6 +12,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
 	using RENVETIX.ElsaTia.CoreFramework.Model;
 	using RENVETIX.ElsaTia.CoreFramework.Transactions;
 	using RENVETIX.ElsaTia.Model.Core;
+	using RENVETIX.ElsaTia.Core.Common;
 	using RENVETIX.ElsaTia.Model.CoreModel;
 	using RENVETIX.ElsaTia.Model.Data;
 	using RENVETIX.ElsaTia.Model.Definitions;
@@ -85,7 +86,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
 		#region model constructors
 		// -------------------------------------------------------------------------------
 		// used by repository
-		private DocumentGroup() : base(InstantiationReason.Materialization, Guid.Empty)
+		private DocumentGroup() : base(InstantiationReason.Materialization, Guid.Empty, null, null, null)
 		{
 		}
 
@@ -103,6 +104,16 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
 			: base(InstantiationReason.Creation, Guid.NewGuid(), name, author, owner)
 		{
 			this.SetTerm(term);
+		}
+
+		/// <summary>
+		/// Rebuilds a group of explicit entries with a known id (a new one when null); the author is
+		/// not restored.
+		/// </summary>
+		private DocumentGroup(Guid? id, string name, User owner)
+		    : base(InstantiationReason.Creation, id ?? Guid.NewGuid(), name, null, owner)
+		{
+		    SetTerm(null);
 		}
 
 		public static DocumentGroup Recreate(Guid? id, String name, User owner)

@@ -217,6 +217,16 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
             RecordCreation(author, timestamp);
         }
 
+        /// <summary>
+        /// Rebuilds a group of explicit entries with a known id (a new one when null); the author is
+        /// not restored.
+        /// </summary>
+        private MemoGroup(Guid? id, string name, User owner)
+            : base(InstantiationReason.Creation, id ?? Guid.NewGuid(), name, null, owner)
+        {
+            SetTerm(null);
+        }
+
         public static MemoGroup Recreate(Guid? id, string name, User owner)
         {
             return new MemoGroup(id, name, owner);

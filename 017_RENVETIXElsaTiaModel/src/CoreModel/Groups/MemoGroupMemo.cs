@@ -9,6 +9,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
     using RENVETIX.ElsaTia.CoreFramework.Model;
     using RENVETIX.ElsaTia.CoreFramework.Transactions;
     using RENVETIX.ElsaTia.Model.Core;
+    using RENVETIX.ElsaTia.Core.Common;
     using RENVETIX.ElsaTia.Model.Definitions;
     using RENVETIX.ElsaTia.Model.IntegrityCheck;
     using RENVETIX.ElsaTia.Model.Internals;

@@ -96,6 +96,16 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
 		}
 
 		/// <summary>
+		/// Rebuilds a group of explicit entries with a known id (a new one when null); the author is
+		/// not restored.
+		/// </summary>
+		private NetworkViewGroup(Guid? id, string name, User owner)
+		    : base(InstantiationReason.Creation, id ?? Guid.NewGuid(), name, null, owner)
+		{
+		    SetTerm(null);
+		}
+
+		/// <summary>
 		/// Rebuilds an existing group from stored data with its known id, without a query. The term
 		/// is supplied afterwards through SetPackedTerm.
 		/// </summary>

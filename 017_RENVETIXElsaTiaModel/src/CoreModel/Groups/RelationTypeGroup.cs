@@ -96,6 +96,16 @@ public partial class RelationTypeGroup : Group, IEntityGroup<RelationType>, IEnt
 		SetTerm(term);
 	}
 
+	/// <summary>
+	/// Rebuilds a group of explicit entries with a known id (a new one when null); the author is
+	/// not restored.
+	/// </summary>
+	private RelationTypeGroup(Guid? id, string name, User owner)
+	    : base(InstantiationReason.Creation, id ?? Guid.NewGuid(), name, null, owner)
+	{
+	    SetTerm(null);
+	}
+
 	internal static RelationTypeGroup Recreate(Guid? id, string name, User owner)
 	{
 		return new RelationTypeGroup(id, name, owner);

@@ -332,6 +332,16 @@ public partial class TagGroup :
     }
 
     /// <summary>
+    /// Rebuilds a group of explicit entries with a known id (a new one when null); the author is
+    /// not restored.
+    /// </summary>
+    private TagGroup(Guid? id, string name, User owner)
+        : base(InstantiationReason.Creation, id ?? Guid.NewGuid(), name, null, owner)
+    {
+        SetTerm(null);
+    }
+
+    /// <summary>
     /// Recreates the object for restoration purposes (special constructor for internal use only).
     /// </summary>
     /// <param name="id">The existing Guid.</param>
