@@ -513,7 +513,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 
 			// Junction rows are visited as primary children, meaning this document owns its group
 			// memberships. The groups themselves are not visited here.
-			foreach (var oneToManyJunction in ((INavigableCollection)(DocumentGroups)).GetReferences())
+			foreach (var oneToManyJunction in ((INavigableCollection)(DocumentGroups)).GetReferences(null))
 			{
 				visitor.VisitPrimary(oneToManyJunction, this);
 			}

@@ -578,6 +578,16 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         }
 
         /// <summary>
+        /// The full constructor: a null guid gets a new id. Like the materialization constructor it
+        /// creates the root-code cache.
+        /// </summary>
+        private Project(Guid? guid, string name, User author, User owner)
+            : base(InstantiationReason.Creation, guid ?? Guid.NewGuid(), name, author, owner)
+        {
+            this._RootCodes = new CachedCollection<Tag>(this);
+        }
+
+        /// <summary>
         /// Passing null, or omitting the argument, generates a new random id. An explicit value is
         /// used as given.
         /// </summary>
@@ -1307,7 +1317,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
                     tag.Folder = folder;
                 }
             }
-            if (tag.TagType == TagKind.Code && tag.Parent == null)
+            if (tag.TagType == TagType.Code && tag.Parent == null)
             {
                 this._RootCodes.Add(tag);
             }

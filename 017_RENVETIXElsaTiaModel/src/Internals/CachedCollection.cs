@@ -14,6 +14,7 @@ using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Data;
+using UndoGroup = RENVETIX.ElsaTia.CoreFramework.Transactions.UndoGroup;
 
 namespace RENVETIX.ElsaTia.Model.Internals
 {

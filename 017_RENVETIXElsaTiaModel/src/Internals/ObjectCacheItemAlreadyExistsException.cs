@@ -1,4 +1,5 @@
 using System;
+using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Diagnostics;
 
 namespace RENVETIX.ElsaTia.Model.Internals

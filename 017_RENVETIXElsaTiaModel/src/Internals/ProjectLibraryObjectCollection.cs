@@ -9,6 +9,8 @@ using RENVETIX.ElsaTia.Common.Collections;
 using RENVETIX.ElsaTia.CoreFramework.Collections;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
+using JetBrains.Annotations;
+using UndoGroup = RENVETIX.ElsaTia.CoreFramework.Transactions.UndoGroup;
 
 
 namespace RENVETIX.ElsaTia.Model.Internals

@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Collections.Concurrent;
 using System.Collections;
+using System.Collections.Generic;
 using System.Windows.Data;
 using RENVETIX.ElsaTia.Common.Collections;
 

@@ -1,6 +1,8 @@
 using System.Linq;
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Collections;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;

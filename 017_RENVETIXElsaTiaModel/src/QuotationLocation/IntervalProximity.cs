@@ -1,4 +1,5 @@
 namespace RENVETIX.ElsaTia.Model.QuotationLocation;
+using System;
 using RENVETIX.ElsaTia.Common;
 
 
