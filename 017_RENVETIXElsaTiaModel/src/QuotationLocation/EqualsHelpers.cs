@@ -159,4 +159,28 @@ public static class EqualsHelpers {
                self.StartParagraphNumber ^
                self.EndParagraphNumber;
     }
+
+    //----------
+
+    internal static bool EqualsTest(this ISurveyLocation self, ISurveyLocation other) {
+        self.RequiresNotNull(nameof(self));
+
+        if (other == null) { return false; }
+
+        if (other is IInverseDispatchableLocationComparable<ISurveyLocation> inverse) { return inverse.LocationEquals(self); }
+
+        return self.Row == other.Row &&
+               self.Column == other.Column &&
+               self.FirstIndex == other.FirstIndex &&
+               self.LastIndex == other.LastIndex;
+    }
+
+    internal static int GetHashCodeImplementation(this ISurveyLocation self) {
+        self.RequiresNotNull(nameof(self));
+
+        return self.Row ^
+               self.Column ^
+               self.FirstIndex ^
+               self.LastIndex;
+    }
 }

@@ -247,4 +247,53 @@ public static class LocationCompareHelpers {
 
         return self.NaturalRange.End > other.NaturalRange.End;
     }
+
+    //----------
+    internal static bool StartsBeforeImplementation(this ISurveyLocation self, ILocation other) {
+        self.RequiresNotNull(nameof(self));
+        other.RequiresNotNull(nameof(other));
+        other.RequiresType<ILocation, ISurveyLocation>(nameof(other));
+
+        return self.StartsBeforeImplementation((ISurveyLocation)other);
+    }
+
+    /// <summary>
+    /// Cells are ordered by row, then by column; within one cell the first indices decide.
+    /// </summary>
+    internal static bool StartsBeforeImplementation(this ISurveyLocation self, ISurveyLocation other) {
+        self.RequiresNotNull(nameof(self));
+        other.RequiresNotNull(nameof(other));
+
+        if (other is IInverseDispatchableLocationComparable<ISurveyLocation> inverse) { return inverse.StartsAfter(self); }
+
+        return self.Row != other.Row
+            ? self.Row < other.Row
+            : self.Column != other.Column
+                ? self.Column < other.Column
+                : self.FirstIndex < other.FirstIndex;
+    }
+
+    internal static bool EndsAfterImplementation(this ISurveyLocation self, ILocation other) {
+        self.RequiresNotNull(nameof(self));
+        other.RequiresNotNull(nameof(other));
+        other.RequiresType<ILocation, ISurveyLocation>(nameof(other));
+
+        return self.EndsAfterImplementation((ISurveyLocation)other);
+    }
+
+    /// <summary>
+    /// Cells are ordered by row, then by column; within one cell the last indices decide.
+    /// </summary>
+    internal static bool EndsAfterImplementation(this ISurveyLocation self, ISurveyLocation other) {
+        self.RequiresNotNull(nameof(self));
+        other.RequiresNotNull(nameof(other));
+
+        if (other is IInverseDispatchableLocationComparable<ISurveyLocation> inverse) { return inverse.EndsBefore(self); }
+
+        return self.Row != other.Row
+            ? self.Row > other.Row
+            : self.Column != other.Column
+                ? self.Column > other.Column
+                : self.LastIndex > other.LastIndex;
+    }
 }
