@@ -1,5 +1,6 @@
 using static RENVETIX.ElsaTia.CoreFramework.PropertyObject;
 using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Visiting;

@@ -61,6 +61,16 @@ public sealed class AtlasModelDefinition : ModelDefinition
     public RelationTypeGroupRelationTypeDefinition RelationTypeGroupRelationType { get; }
     public TagGroupTagDefinition TagGroupTag { get; }
 
+    public CommentaryDefinition Commentary { get; }
+
+    /// <summary>
+    /// Location tables and their documents, rows and row entries.
+    /// </summary>
+    public LocationTableDefinition LocationTable { get; }
+    public LocationTableDocumentDefinition LocationTableDocument { get; }
+    public LocationTableRowDefinition LocationTableRow { get; }
+    public LocationTableRowEntryDefinition LocationTableRowEntry { get; }
+
     public ContentDefinition Content { get; }
     public MediaContentAttachmentDefinition MediaContentAttachment { get; }
     public MediaContentChildDefinition MediaContentChild { get; }

@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.Model.MetaModel.ClassDefinitions;
 
 namespace RENVETIX.ElsaTia.Model.MetaModel

@@ -1,4 +1,3 @@
-using Common;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.Model.Core;

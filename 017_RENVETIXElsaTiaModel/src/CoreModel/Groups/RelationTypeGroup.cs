@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.Model.Internals;
 using RENVETIX.ElsaTia.Model.Query;
-using static RENVETIX.ElsaTia.Model.CoreModel.ProjectUtilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
