@@ -25,5 +25,13 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         Comment = 17,
         Transcript = 18,
         Folder = 19,
+        /// <summary>
+        /// A location table, which associates documents with table rows.
+        /// </summary>
+        DocumentAssociation = 20,
+        /// <summary>
+        /// A row of a location table.
+        /// </summary>
+        LocationTableRow = 21,
     }
 }

@@ -363,7 +363,7 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
         /// Up to six decimals without padding or hemisphere letter, latitude first. With the "#"
         /// format a value of zero has no integer digit.
         /// </summary>
-        private UiString Description => $"{this.Latitude:###.######}, {this.Longitude:###.######}".NlsNeutral();
+        private UiString Description => (UiString)$"{this.Latitude:###.######}, {this.Longitude:###.######}".NlsNeutral();
 
         /// <summary>
         /// The text from Description is always available.

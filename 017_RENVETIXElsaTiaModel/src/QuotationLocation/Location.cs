@@ -86,7 +86,7 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
 		{
 			// A location read from storage keeps its stored version; every other creation is
 			// stamped with the running application's version.
-			if (reason != InstantiationReason.Read)
+			if (reason != InstantiationReason.Materialization)
 				AppVersion = CurrentAppVersion;
 		}
 		#endregion

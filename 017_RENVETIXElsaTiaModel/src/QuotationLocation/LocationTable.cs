@@ -135,6 +135,14 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
 		}
 
 		/// <summary>
+		/// The constructor the others lead to; a null id gets a new one.
+		/// </summary>
+		private LocationTable(string name, Guid? id, User author, User owner)
+			: base(InstantiationReason.Creation, id ?? Guid.NewGuid(), name, author, owner)
+		{
+		}
+
+		/// <summary>
 		/// Related documents are added after the base constructor has run, because only then are
 		/// the collection properties initialized. Passing a null sequence depends on how UnionWith
 		/// handles it.

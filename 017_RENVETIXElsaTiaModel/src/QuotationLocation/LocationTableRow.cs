@@ -207,6 +207,13 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
         {}
 
         /// <summary>
+        /// The constructor the others lead to; a null id gets a new one.
+        /// </summary>
+        private LocationTableRow(Guid? id, string name, User? author, User? owner)
+            : base(InstantiationReason.Creation, id ?? Guid.NewGuid(), name, author, owner)
+        {}
+
+        /// <summary>
         /// Keeps the given id and owner but leaves the author empty.
         /// </summary>
         internal static LocationTableRow Recreate(Guid? guid, string name, User? owner)

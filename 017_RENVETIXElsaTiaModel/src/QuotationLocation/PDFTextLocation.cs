@@ -161,7 +161,7 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
                 // single long, so that addresses of different locations order by page first and by
                 // index within the page.
                 var start = new SegmentedAddress(this.FirstPage - 1, this.FirstIndex - 1);
-                return start;
+                return (long)start;
             }
         }
 
@@ -170,7 +170,7 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
             get
             {
                 var end = new SegmentedAddress(this.LastPage - 1, this.LastIndex - 1);
-                return end;
+                return (long)end;
             }
         }
 
