@@ -14,7 +14,7 @@ namespace RENVETIX.ElsaTia.Model.Internals
 	public class ProjectLibraryObjectRelationshipIdPropertyDefinition<TObject, TPropertyStorage> : ProjectLibraryObjectPropertyDefinition<TObject, TPropertyStorage, Guid>,
 		IProjectLibraryObjectRelationshipIdPropertyDefinition<TObject>
 		where TObject : ProjectLibraryObject
-		where TPropertyStorage : Properties
+		where TPropertyStorage : PropertyObject.Properties
 	{
 		#region Constructor(s)
 		/// <summary>

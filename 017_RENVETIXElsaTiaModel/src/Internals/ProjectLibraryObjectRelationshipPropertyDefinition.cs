@@ -19,7 +19,7 @@ namespace RENVETIX.ElsaTia.Model.Internals
 		IProjectLibraryObjectRelationshipPropertyDefinition<TObject, TValue>,
 		INavigableProperty
 		where TObject : ProjectLibraryObject
-		where TPropertyStorage : Properties
+		where TPropertyStorage : PropertyObject.Properties
 		where TValue : ProjectLibraryObject
 	{
 		/// <summary>
