@@ -15,6 +15,7 @@ using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.Model.Visiting;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel
 {
@@ -161,6 +162,14 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 		public Document(string name, User author, User owner) : this(InstantiationReason.Creation, System.Guid.NewGuid(), name, author, owner)
 		{
 		}
+
+		/// <summary>
+		/// Rebuilds a document with a known id (a new one when null); the author is not restored.
+		/// </summary>
+		private Document(System.Guid? id, string name, User owner)
+			: this(InstantiationReason.Creation, id ?? System.Guid.NewGuid(), name, null, owner)
+		{
+		}
 		#endregion Constructors
 
 		#region Misc
@@ -173,8 +182,8 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 		protected internal override void LoadCachedCollections()
 		{
 			base.LoadCachedCollections();
-			_IncomingCodes.LoadContents(this.GetIncomingCodes());
-			_IncomingMemos.LoadContents(this.GetIncomingMemos());
+			_IncomingCodes.LoadContents(this.GetIncomingCodes(null));
+			_IncomingMemos.LoadContents(this.GetIncomingMemos(null));
 		}
 
 
@@ -504,7 +513,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 
 			// Junction rows are visited as primary children, meaning this document owns its group
 			// memberships. The groups themselves are not visited here.
-			foreach (var oneToManyJunction in ((INavigableCollection)(DocumentGroups)).GetReferences())
+			foreach (var oneToManyJunction in ((INavigableCollection)(DocumentGroups)).GetReferences(null))
 			{
 				visitor.VisitPrimary(oneToManyJunction, this);
 			}

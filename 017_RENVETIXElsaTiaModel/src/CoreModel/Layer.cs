@@ -4,18 +4,17 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading;
 
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.CoreFramework.BasicTypes;
+using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Model;
-using RENVETIX.ElsaTia.CoreFramework.PropertyObject;
+using static RENVETIX.ElsaTia.CoreFramework.PropertyObject;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.CoreModel.Definitions;
 using RENVETIX.ElsaTia.Model.Definitions;
-using RENVETIX.ElsaTia.Model.Exceptions;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Internals;
 using RENVETIX.ElsaTia.Model.Visiting;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel
 {
@@ -54,6 +53,16 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 		public Layer(string name, User author, User owner)
 			: this(null, null, name, author, owner)
 		{
+		}
+
+		/// <summary>
+		/// The constructor the others lead to: a null id gets a new one and a null number becomes
+		/// <see cref="DefaultNumber"/>.
+		/// </summary>
+		private Layer(Guid? id, int? number, string name, User author, User owner)
+			: base(InstantiationReason.Creation, id ?? Guid.NewGuid(), name, author, owner)
+		{
+			Number = number ?? DefaultNumber;
 		}
 
 		/// <summary>

@@ -1,11 +1,13 @@
+using System.Linq;
+using System.Threading;
+using System;
+using System.Collections.Generic;
 using NLog.Config;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
-using RENVETIX.ElsaTia.CoreFramework.Util;
-using RENVETIX.ElsaTia.Dao.Util;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
@@ -14,7 +16,7 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.Model.Utils;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel;
 
@@ -119,6 +121,13 @@ public partial class MemoType : Entity
 
 	internal MemoType(string name, User author, User owner)
         : base(InstantiationReason.Creation, Guid.NewGuid(), name, author, owner)
+    { }
+
+	/// <summary>
+	/// Rebuilds a memo type with a known id (a new one when null); the author is not restored.
+	/// </summary>
+	private MemoType(Guid? id, string name, User owner)
+        : base(InstantiationReason.Creation, id ?? Guid.NewGuid(), name, null, owner)
     { }
 
 	/// <summary>

@@ -14,9 +14,8 @@ using Core;
 
 using CoreFramework.Definitions;
 using CoreFramework.Model;
-using CoreFramework.PropertyObject;
+using static CoreFramework.PropertyObject;
 using CoreFramework.Transactions;
-using CoreFramework.Utilities;
 
 using IntegrityCheck;
 
@@ -28,6 +27,7 @@ using Groups;
 using Query;
 
 using Visiting;
+using RENVETIX.ElsaTia.Core.Common;
 
 /// <summary>
 /// A NetworkView is containing the definition of a network.
@@ -165,6 +165,13 @@ public partial class NetworkView : Entity
 	private NetworkView() : this(InstantiationReason.Materialization, Guid.Empty, null, null, null) { }
 
 	/// <summary>
+	///     Rebuilds a network from stored values with a known id (a new one when null); the author is
+	///     not restored.
+	/// </summary>
+	private NetworkView(Guid? id, string name, User owner)
+		: this(InstantiationReason.Creation, id ?? Guid.NewGuid(), name, null, owner) { }
+
+	/// <summary>
 	///     Initializes a new instance of the <see cref="NetworkView" /> class.
 	/// </summary>
 	/// <param name="name">The name for the newly created network.</param>
@@ -172,7 +179,7 @@ public partial class NetworkView : Entity
 	/// <param name="owner">The user responsible for the initial value of <see cref="Owner" />.</param>
 	/// <param name="routing">The routing mode.</param>
 	public NetworkView(string name, User author, User owner,
-		RouteType routing = RouteType.Normal)
+		RouteType routing = RouteType.Default)
 		: this(InstantiationReason.Creation, Guid.NewGuid(), name, author, owner)
 	{
 		// Routing is set after the base constructor so the property storage already exists.

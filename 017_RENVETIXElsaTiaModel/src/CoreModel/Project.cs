@@ -16,11 +16,10 @@ using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.Model.Filters;
 using RENVETIX.ElsaTia.Model.Internals;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
-using RENVETIX.ElsaTia.Model.Model;
 using RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo;
 using RENVETIX.ElsaTia.Model.Query;
-using RENVETIX.ElsaTia.Model.Repository;
 using RENVETIX.ElsaTia.Model.Visiting;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel
 {
@@ -576,6 +575,16 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         internal Project(Guid? guid, string name, User owner)
             : this(guid, name, null, owner)
         {
+        }
+
+        /// <summary>
+        /// The full constructor: a null guid gets a new id. Like the materialization constructor it
+        /// creates the root-code cache.
+        /// </summary>
+        private Project(Guid? guid, string name, User author, User owner)
+            : base(InstantiationReason.Creation, guid ?? Guid.NewGuid(), name, author, owner)
+        {
+            this._RootCodes = new CachedCollection<Tag>(this);
         }
 
         /// <summary>
@@ -1308,7 +1317,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
                     tag.Folder = folder;
                 }
             }
-            if (tag.TagType == TagKind.Code && tag.Parent == null)
+            if (tag.TagType == TagType.Code && tag.Parent == null)
             {
                 this._RootCodes.Add(tag);
             }

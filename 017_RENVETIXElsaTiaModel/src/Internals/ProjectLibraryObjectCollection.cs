@@ -4,12 +4,13 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Diagnostics;
 using System.Linq;
-using RENVETIX.ElsaTia.Annotations;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Collections;
 using RENVETIX.ElsaTia.CoreFramework.Collections;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
+using JetBrains.Annotations;
+using UndoGroup = RENVETIX.ElsaTia.CoreFramework.Transactions.UndoGroup;
 
 
 namespace RENVETIX.ElsaTia.Model.Internals

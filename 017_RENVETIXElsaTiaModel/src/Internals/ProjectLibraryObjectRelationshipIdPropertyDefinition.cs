@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.CoreFramework;
-using RENVETIX.ElsaTia.CoreFramework.PropertyObject;
+using static RENVETIX.ElsaTia.CoreFramework.PropertyObject;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
 
@@ -14,7 +14,7 @@ namespace RENVETIX.ElsaTia.Model.Internals
 	public class ProjectLibraryObjectRelationshipIdPropertyDefinition<TObject, TPropertyStorage> : ProjectLibraryObjectPropertyDefinition<TObject, TPropertyStorage, Guid>,
 		IProjectLibraryObjectRelationshipIdPropertyDefinition<TObject>
 		where TObject : ProjectLibraryObject
-		where TPropertyStorage : Properties
+		where TPropertyStorage : PropertyObject.Properties
 	{
 		#region Constructor(s)
 		/// <summary>

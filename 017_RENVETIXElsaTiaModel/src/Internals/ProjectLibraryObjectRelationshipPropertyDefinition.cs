@@ -2,7 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework;
-using RENVETIX.ElsaTia.CoreFramework.PropertyObject;
+using static RENVETIX.ElsaTia.CoreFramework.PropertyObject;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
 
@@ -19,7 +19,7 @@ namespace RENVETIX.ElsaTia.Model.Internals
 		IProjectLibraryObjectRelationshipPropertyDefinition<TObject, TValue>,
 		INavigableProperty
 		where TObject : ProjectLibraryObject
-		where TPropertyStorage : Properties
+		where TPropertyStorage : PropertyObject.Properties
 		where TValue : ProjectLibraryObject
 	{
 		/// <summary>

@@ -1,6 +1,9 @@
+using System.Linq;
+using System;
 using System.ComponentModel;
 using System.Collections.Concurrent;
 using System.Collections;
+using System.Collections.Generic;
 using System.Windows.Data;
 using RENVETIX.ElsaTia.Common.Collections;
 

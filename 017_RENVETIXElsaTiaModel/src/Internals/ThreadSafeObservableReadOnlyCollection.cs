@@ -1,3 +1,5 @@
+using System.Linq;
+using System;
 using System.ComponentModel;
 using System.Collections.Concurrent;
 using System.Collections.ObjectModel;

@@ -1,4 +1,3 @@
-using Common;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.Model.Core;
@@ -6,6 +5,7 @@ using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using System;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.QuotationLocation
 {
@@ -363,7 +363,7 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
         /// Up to six decimals without padding or hemisphere letter, latitude first. With the "#"
         /// format a value of zero has no integer digit.
         /// </summary>
-        private UiString Description => $"{this.Latitude:###.######}, {this.Longitude:###.######}".NlsNeutral();
+        private UiString Description => (UiString)$"{this.Latitude:###.######}, {this.Longitude:###.######}".NlsNeutral();
 
         /// <summary>
         /// The text from Description is always available.

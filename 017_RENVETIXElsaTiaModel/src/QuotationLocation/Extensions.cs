@@ -1,6 +1,10 @@
 namespace RENVETIX.ElsaTia.Model.QuotationLocation;
+using System;
 using Geometry;
 using System.Windows;
+using Point = System.Windows.Point;
+using Size = System.Windows.Size;
+using Range = RENVETIX.ElsaTia.Common.Range;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.Analytics;

@@ -15,8 +15,9 @@ using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
-using RENVETIX.ElsaTia.CoreFramework.PropertyObject;
+using static RENVETIX.ElsaTia.CoreFramework.PropertyObject;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.QuotationLocation
 {
@@ -130,6 +131,14 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
 		/// The author is passed as null, and the cast picks the overload that takes a User author.
 		/// </summary>
 		public LocationTable(string name, User owner) : this(name, (User)null, owner)
+		{
+		}
+
+		/// <summary>
+		/// The constructor the others lead to; a null id gets a new one.
+		/// </summary>
+		private LocationTable(string name, Guid? id, User author, User owner)
+			: base(InstantiationReason.Creation, id ?? Guid.NewGuid(), name, author, owner)
 		{
 		}
 

@@ -5,7 +5,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Model;
-using RENVETIX.ElsaTia.CoreFramework.PropertyObject;
+using static RENVETIX.ElsaTia.CoreFramework.PropertyObject;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
@@ -15,6 +15,7 @@ using RENVETIX.ElsaTia.Model.Internals;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
 using System.Threading;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.QuotationLocation
 {
@@ -203,6 +204,13 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
 
         public LocationTableRow(string name, User? author, User? owner)
             : this(id: null, name, author, owner)
+        {}
+
+        /// <summary>
+        /// The constructor the others lead to; a null id gets a new one.
+        /// </summary>
+        private LocationTableRow(Guid? id, string name, User? author, User? owner)
+            : base(InstantiationReason.Creation, id ?? Guid.NewGuid(), name, author, owner)
         {}
 
         /// <summary>

@@ -2,12 +2,13 @@ using System;
 
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework;
-using RENVETIX.ElsaTia.CoreFramework.PropertyObject;
+using static RENVETIX.ElsaTia.CoreFramework.PropertyObject;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.QuotationLocation
 {
@@ -160,7 +161,7 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
                 // single long, so that addresses of different locations order by page first and by
                 // index within the page.
                 var start = new SegmentedAddress(this.FirstPage - 1, this.FirstIndex - 1);
-                return start;
+                return (long)start;
             }
         }
 
@@ -169,7 +170,7 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
             get
             {
                 var end = new SegmentedAddress(this.LastPage - 1, this.LastIndex - 1);
-                return end;
+                return (long)end;
             }
         }
 

@@ -9,10 +9,11 @@ using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
-using Document = RENVETIX.ElsaTia.Model.DocumentObjects.Document;
+using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
 using System.Runtime.InteropServices;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.QuotationLocation
 {
@@ -257,9 +258,8 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
 		{
 			switch (relativePosition)
 			{
-				case RelativePosition.BeforeFirstTextPosition: return (-1);
-				case RelativePosition.AfterLastTextPosition: return (-2);
-				case RelativePosition.AtomicRunPosition: 
+				case RelativePosition.AtStart: return (-1);
+				case RelativePosition.AtEnd: return (-2);
 				default: return 0;
 			}
 		}
@@ -272,8 +272,8 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
 		{
 			switch (value)
 			{
-				case -1: return RelativePosition.BeforeFirstTextPosition;
-				case -2: return RelativePosition.AfterLastTextPosition;
+				case -1: return RelativePosition.AtStart;
+				case -2: return RelativePosition.AtEnd;
 			}
 
 			throw new ApplicationException("Invalid value for RelativePosition".NlsNeutral());
@@ -662,9 +662,9 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
         {
             if (IsRelativePosition(elementPosition))
             {
-                var instructions = ConvertInt32ToRelativePosition(elementPosition) == RelativePosition.BeforeFirstTextPosition
-                    ? ElementLocation.BeforeElement
-                    : ElementLocation.AfterElement;
+                var instructions = ConvertInt32ToRelativePosition(elementPosition) == RelativePosition.AtStart
+                    ? ElementLocation.AtStart
+                    : ElementLocation.AtEnd;
                 return new HtmlLocation(elementId, instructions);
             }
             else

@@ -16,6 +16,7 @@ using RENVETIX.ElsaTia.Model.Internals;
 using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.Model.Visiting;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
 {
@@ -214,6 +215,16 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
         {
             SetTerm(null);
             RecordCreation(author, timestamp);
+        }
+
+        /// <summary>
+        /// Rebuilds a group of explicit entries with a known id (a new one when null); the author is
+        /// not restored.
+        /// </summary>
+        private MemoGroup(Guid? id, string name, User owner)
+            : base(InstantiationReason.Creation, id ?? Guid.NewGuid(), name, null, owner)
+        {
+            SetTerm(null);
         }
 
         public static MemoGroup Recreate(Guid? id, string name, User owner)

@@ -9,6 +9,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
     using RENVETIX.ElsaTia.CoreFramework.Model;
     using RENVETIX.ElsaTia.CoreFramework.Transactions;
     using RENVETIX.ElsaTia.Model.Core;
+    using RENVETIX.ElsaTia.Core.Common;
     using RENVETIX.ElsaTia.Model.Definitions;
     using RENVETIX.ElsaTia.Model.IntegrityCheck;
     using RENVETIX.ElsaTia.Model.Internals;
@@ -16,8 +17,6 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations.Schema;
     using RENVETIX.ElsaTia.Common;
-    using RENVETIX.ElsaTia.Common.LogTracing.Tracing;
-    using RENVETIX.ElsaTia.Model.Core.Internal;
     using RENVETIX.ElsaTia.Model.Visiting;
 
     [InternalDoNotObfuscate]

@@ -16,6 +16,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System;
 using System.Linq;
 using System.Threading;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
 {
@@ -92,6 +93,16 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
 		{
 			// A null term creates a static group.
 			SetTerm(term);
+		}
+
+		/// <summary>
+		/// Rebuilds a group of explicit entries with a known id (a new one when null); the author is
+		/// not restored.
+		/// </summary>
+		private NetworkViewGroup(Guid? id, string name, User owner)
+		    : base(InstantiationReason.Creation, id ?? Guid.NewGuid(), name, null, owner)
+		{
+		    SetTerm(null);
 		}
 
 		/// <summary>

@@ -2,23 +2,21 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
-using RENVETIX.ElsaTia.CoreFramework.Util;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.CoreModel.Groups.Definitions;
 using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.Model.Internals;
 using RENVETIX.ElsaTia.Model.Query;
-using static RENVETIX.ElsaTia.Model.CoreModel.ProjectUtilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
-using RENVETIX.ElsaTia.CoreFramework.PropertyObject;
+using static RENVETIX.ElsaTia.CoreFramework.PropertyObject;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Visiting;
 using System.Threading;
 using TermComponent = RENVETIX.ElsaTia.Model.Query.TermComponent<RENVETIX.ElsaTia.Model.CoreModel.RelationType>;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel.Groups;
 
@@ -95,6 +93,16 @@ public partial class RelationTypeGroup : Group, IEntityGroup<RelationType>, IEnt
 	: base(InstantiationReason.Creation, Guid.NewGuid(), name, author, owner)
 	{
 		SetTerm(term);
+	}
+
+	/// <summary>
+	/// Rebuilds a group of explicit entries with a known id (a new one when null); the author is
+	/// not restored.
+	/// </summary>
+	private RelationTypeGroup(Guid? id, string name, User owner)
+	    : base(InstantiationReason.Creation, id ?? Guid.NewGuid(), name, null, owner)
+	{
+	    SetTerm(null);
 	}
 
 	internal static RelationTypeGroup Recreate(Guid? id, string name, User owner)

@@ -5,6 +5,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Query;
+using RENVETIX.ElsaTia.Core.Common;
 
 namespace RENVETIX.ElsaTia.Model.CoreModel.Groups;
 /// <summary>
@@ -328,6 +329,16 @@ public partial class TagGroup :
     public TagGroup(string name, User author, User owner)
         : this(name, null, author, owner)
     {
+    }
+
+    /// <summary>
+    /// Rebuilds a group of explicit entries with a known id (a new one when null); the author is
+    /// not restored.
+    /// </summary>
+    private TagGroup(Guid? id, string name, User owner)
+        : base(InstantiationReason.Creation, id ?? Guid.NewGuid(), name, null, owner)
+    {
+        SetTerm(null);
     }
 
     /// <summary>
