@@ -113,7 +113,7 @@ public abstract class ProjectUiSession : ProjectSession, IUiServiceHost
         return UndoRedoManager;
     }
 
-    protected override bool OnPrepareClosing( bool canCancel )
+    protected internal override bool OnPrepareClosing( bool canCancel )
     {
         // A false result from the base is passed on as canNotCancel. The application session makes
         // the final decision.

@@ -1,3 +1,4 @@
+using System.Linq;
 namespace RENVETIX.ElsaTia.Common.Pdf;
 
 internal class TextHelper

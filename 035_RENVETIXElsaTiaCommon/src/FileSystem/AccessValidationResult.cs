@@ -1,6 +1,9 @@
 using System.IO;
 using System.Security.AccessControl;
 using System.Security.Principal;
+using System.Collections.Generic;
+using System;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Common.FileSystem {
     /// <summary>

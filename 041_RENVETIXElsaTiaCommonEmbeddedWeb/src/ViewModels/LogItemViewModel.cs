@@ -1,7 +1,7 @@
 namespace RENVETIX.ElsaTia.Common.EmbeddedWebServer.ViewModels;
 
 using System;
-using Diagnostics.LoggingHelper;
+using static Diagnostics.LoggingHelper;
 
 /// <summary>
 /// One parsed log line, split into columns with the level and thread shown as symbols for display.

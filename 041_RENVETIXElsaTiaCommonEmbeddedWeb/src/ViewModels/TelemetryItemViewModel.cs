@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common.Telemetry.Implementations;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Common.EmbeddedWebServer.ViewModels;
 

@@ -1,5 +1,8 @@
 using System.Data;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
+using System.Collections.Generic;
+using System;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 

@@ -1,4 +1,7 @@
 using System.Text.RegularExpressions;
+using System.Collections.Generic;
+using System;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System;
+using System.Linq;
 namespace RENVETIX.ElsaTia.Common.Text.DocumentModel {
     /// <summary>
     /// Links count as safe only for http, https, mailto, or a local anchor reference.

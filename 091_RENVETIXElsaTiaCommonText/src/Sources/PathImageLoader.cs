@@ -1,3 +1,4 @@
+using System;
 namespace RENVETIX.ElsaTia.Common.Text.Sources;
 
 using DocumentModel;

@@ -5,6 +5,7 @@ using System.Printing;
 using System.Windows.Xps;
 using System.Windows.Controls;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;
 /// <summary>

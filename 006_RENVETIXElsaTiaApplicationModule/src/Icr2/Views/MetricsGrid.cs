@@ -5,6 +5,8 @@ using System.Windows.Media;
 
 using RENVETIX.ElsaTia.Common;
 using System.Collections.Generic;
+using System;
+using System.Linq;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views

@@ -1,4 +1,7 @@
 using System.Windows.Media;
+using System.Collections.Generic;
+using System;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
 
 /// <summary>

@@ -1,4 +1,6 @@
 using System.Windows.Media;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
 
