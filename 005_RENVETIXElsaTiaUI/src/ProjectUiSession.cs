@@ -122,7 +122,7 @@ public abstract class ProjectUiSession : ProjectSession, IUiServiceHost
         return ApplicationUiSession.OnProjectUiSessionPrepareClosing( this, canCancel, canNotCancel );
     }
 
-    protected override bool OnClosing( bool canCancel )
+    protected internal override bool OnClosing( bool canCancel )
     {
         // A false result from the base is passed on as canNotCancel. The application session makes
         // the final decision.
