@@ -92,12 +92,6 @@ namespace RENVETIX.ElsaTia.Model.Filters
             this.CriterionValue?.Term?.TrackChanges(tracker);
         }
 
-        /// <inheritdoc/>
-        public override bool Passes(T item)
-        {
-            return this.CreatePredicate()(item);
-        }
-
         /// <summary>
         /// Builds a test for the current criterion; the criterion's term is evaluated once here.
         /// </summary>

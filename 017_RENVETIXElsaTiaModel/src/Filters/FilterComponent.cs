@@ -44,10 +44,5 @@ namespace RENVETIX.ElsaTia.Model.Filters
         /// Registers everything the filtered elements depend on with <paramref name="tracker"/>.
         /// </summary>
         public abstract void TrackChanges(ChangeTracker tracker);
-
-        /// <summary>
-        /// Whether <paramref name="item"/> passes the filter.
-        /// </summary>
-        public abstract bool Passes(T item);
     }
 }
