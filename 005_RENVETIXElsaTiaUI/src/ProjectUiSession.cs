@@ -16,6 +16,7 @@ using RENVETIX.ElsaTia.UI.DragAndDrop;
 using RENVETIX.ElsaTia.UI.Environment;
 using RENVETIX.ElsaTia.UI.Preferences;
 using RENVETIX.ElsaTia.UI.Services;
+using System.Diagnostics.CodeAnalysis;
 
 namespace RENVETIX.ElsaTia.UI;
 

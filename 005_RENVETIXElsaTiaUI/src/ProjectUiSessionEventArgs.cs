@@ -1,6 +1,7 @@
 using System;
 using System.Runtime;
 using RENVETIX.ElsaTia.Common;
+using System.Diagnostics.CodeAnalysis;
 
 namespace RENVETIX.ElsaTia.UI;
 

@@ -6,6 +6,7 @@ using RENVETIX.ElsaTia.Common.Telemetry;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.UI.Preferences;
+using System.Windows.Threading;
 
 namespace RENVETIX.ElsaTia.UI.Framework
 {

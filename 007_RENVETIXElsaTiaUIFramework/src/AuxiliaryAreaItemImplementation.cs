@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI.Controls.TextEditor;
 using RENVETIX.ElsaTia.UI.Converters;
 using RENVETIX.ElsaTia.UI.Framework.Windows;
+using RENVETIX.ElsaTia.Common.Text.Ahtml.Internal;
 
 namespace RENVETIX.ElsaTia.UI.Framework
 {

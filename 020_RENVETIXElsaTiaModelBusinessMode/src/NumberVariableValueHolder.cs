@@ -2,6 +2,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
+using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel
 {

@@ -1,5 +1,7 @@
 using RENVETIX.ElsaTia.Common.Configuration;
 using RENVETIX.ElsaTia.Common.Licensing;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common.ProcessingCloud;
 

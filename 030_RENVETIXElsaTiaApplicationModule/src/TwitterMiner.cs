@@ -31,6 +31,8 @@ using Tweetinvi.Models;
 using Tweetinvi.Parameters;
 
 using static System.Environment;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
+using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.TwitterImporter;
 

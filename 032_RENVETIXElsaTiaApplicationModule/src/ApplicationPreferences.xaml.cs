@@ -45,6 +45,7 @@ using RENVETIX.ElsaTia.ApplicationModules.Developer.IntegrityCheck;
 using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
 using ATextDocument = RENVETIX.ElsaTia.Common.Text.Analytics.Document;
 using Range = RENVETIX.ElsaTia.Common.Range;
+using RENVETIX.ElsaTia.UI.Controls.TextEditor;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer
 {

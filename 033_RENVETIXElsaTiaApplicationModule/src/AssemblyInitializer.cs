@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.UI;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 {
     using System.Windows.Controls;

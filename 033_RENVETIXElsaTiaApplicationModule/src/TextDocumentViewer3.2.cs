@@ -48,6 +48,7 @@ using RENVETIX.ElsaTia.UI.TranscriptNavigation;
 using static DevExpress.XtraRichEdit.Commands.RichEditCommandCore;
 using EditingOptionsNavigation = DevExpress.XtraRichEdit.API.Native.EditingOptionsNavigation;
 using ZoomFactorChangedEventArgs = RENVETIX.ElsaTia.UI.Documents.ZoomFactorChangedEventArgs;
+using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 {

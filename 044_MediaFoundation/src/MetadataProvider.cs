@@ -1,6 +1,7 @@
 using System;
 using MediaFoundation.Core.Interfaces;
 using MediaFoundation.Internals;
+using RENVETIX.ElsaTia.Common;
 
 namespace MediaFoundation;
 

@@ -12,6 +12,9 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Management.Users;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
+using System;
+using System.IO;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Mcp
 {

@@ -12,6 +12,9 @@ using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Search;
 using RENVETIX.ElsaTia.Model.Utility;
 using RENVETIX.ElsaTia.UI;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Mcp;
 

@@ -29,6 +29,11 @@ using Tag = RENVETIX.ElsaTia.Model.CoreModel.Tag;
 using Entity = RENVETIX.ElsaTia.Model.CoreModel.Entity;
 using Link = RENVETIX.ElsaTia.Model.CoreModel.Link;
 using RENVETIX.ElsaTia.UI.Controller.RelationshipControls;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Mcp;
 

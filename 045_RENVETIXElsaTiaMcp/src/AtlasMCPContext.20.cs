@@ -41,6 +41,8 @@ using RENVETIX.ElsaTia.Common;
 using Link = RENVETIX.ElsaTia.Model.CoreModel.Link;
 using NetworkView = RENVETIX.ElsaTia.Model.CoreModel.NetworkView;
 using Tag = RENVETIX.ElsaTia.Model.CoreModel.Tag;
+using System;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Mcp
 {

@@ -29,6 +29,10 @@ using RENVETIX.ElsaTia.UI.Projects.Dialogs;
 using RENVETIX.ElsaTia.UI.Projects.Dialogs.NewProject;
 using RENVETIX.ElsaTia.UI.UserControls;
 using System.Windows;
+using System;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Mcp
 {

@@ -9,6 +9,11 @@ using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.Common.Text.Generation;
 using RENVETIX.ElsaTia.Common.Text.Destinations;
 using RENVETIX.ElsaTia.Common.Text.Ahtml.Internal;
+using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml
 {

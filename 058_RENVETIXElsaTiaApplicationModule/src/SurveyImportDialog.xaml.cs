@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.ApplicationModules.SurveyImport.ViewModels;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
+using System.ComponentModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.SurveyImport
 {

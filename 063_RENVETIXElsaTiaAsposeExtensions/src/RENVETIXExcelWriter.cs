@@ -8,6 +8,7 @@ using System.Drawing;
 using Aspose.Cells;
 using System.Text;
 using System.Globalization;
+using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

@@ -2,6 +2,7 @@ using System;
 using Aspose.Slides;
 using Aspose.Slides.Export;
 using NLog;
+using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions;
 

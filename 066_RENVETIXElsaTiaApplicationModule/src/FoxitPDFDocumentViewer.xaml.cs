@@ -19,6 +19,7 @@ using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
 using RENVETIX.ElsaTia.UI.Documents.Viewer;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.Controls;
+using RENVETIX.ElsaTia.Common.Text.Analytics;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
 {

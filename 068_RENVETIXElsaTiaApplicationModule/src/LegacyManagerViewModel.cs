@@ -24,6 +24,8 @@ using RENVETIX.ElsaTia.UI.Filters;
 using RENVETIX.ElsaTia.UI.Filters.Standard;
 using RENVETIX.ElsaTia.UI.ViewModels;
 using EntityType = RENVETIX.ElsaTia.Model.CoreModel.EntityType;
+using RENVETIX.ElsaTia.UI.Documents.BusinessLogic;
+using System.Windows.Threading;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers
 {

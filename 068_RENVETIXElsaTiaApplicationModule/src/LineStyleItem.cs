@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.ApplicationModules.I18N;
 using RENVETIX.ElsaTia.UI.Utilities;
+using RENVETIX.ElsaTia.UI.Resources;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers
 {

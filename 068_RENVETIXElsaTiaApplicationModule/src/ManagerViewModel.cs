@@ -38,6 +38,7 @@ using SortDirection = RENVETIX.ElsaTia.Model.Filters.SortDirection;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
 using RENVETIX.ElsaTia.UI.Managers.Common;
 using RENVETIX.ElsaTia.Model.Helpers;
+using RENVETIX.ElsaTia.UI.Documents.BusinessLogic;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers
 {

@@ -1,3 +1,7 @@
+using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Documents;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Common.Diagnostics;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers
 {
     using System.Collections.Generic;

@@ -10,6 +10,7 @@ using RENVETIX.ElsaTia.UI.Services;
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.NetworkViews;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.NetworkViews;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers
 {

@@ -1,3 +1,7 @@
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Common.Diagnostics;
+using RENVETIX.ElsaTia.Common.Services;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers
 {
     using System.Collections.Generic;

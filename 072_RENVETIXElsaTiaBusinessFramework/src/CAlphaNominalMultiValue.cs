@@ -4,6 +4,7 @@ using System.Linq;
 using System.Numerics;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis.Internals;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.BusinessFramework.Analysis.NotUsed;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 {

@@ -1,4 +1,6 @@
 using RENVETIX.ElsaTia.Common.Async;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 {

@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 {

@@ -1,5 +1,7 @@
 using System.Linq;
 using RENVETIX.ElsaTia.Common;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 {

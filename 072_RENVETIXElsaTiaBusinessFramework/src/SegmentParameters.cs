@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common.Async;
+using System;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 {

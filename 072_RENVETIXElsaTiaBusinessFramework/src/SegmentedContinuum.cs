@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis.Internals;
 using RENVETIX.ElsaTia.Common;
+using System;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 {

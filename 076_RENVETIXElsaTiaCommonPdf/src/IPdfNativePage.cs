@@ -1,6 +1,8 @@
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
 using RENVETIX.ElsaTia.Common.Pdf.Provider;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common.Pdf;
 

@@ -1,5 +1,7 @@
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common.Pdf;
 

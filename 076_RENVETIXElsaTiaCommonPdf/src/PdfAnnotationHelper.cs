@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common.Pdf.Provider;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common.Pdf;
 

@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+
 namespace RENVETIX.ElsaTia.Common.Pdf;
 
 /// <summary>

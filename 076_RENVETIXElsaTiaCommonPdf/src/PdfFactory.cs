@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common.Geometry;
+using System;
 
 namespace RENVETIX.ElsaTia.Common.Pdf;
 

@@ -1,4 +1,7 @@
 using RENVETIX.ElsaTia.Common.Geometry;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Common.Pdf;
 

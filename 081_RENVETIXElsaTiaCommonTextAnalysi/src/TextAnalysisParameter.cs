@@ -5,6 +5,7 @@ using System.Linq;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices;
+using System;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis
 {

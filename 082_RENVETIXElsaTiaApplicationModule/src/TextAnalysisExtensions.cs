@@ -16,6 +16,7 @@ using IntentionalCodingQuestions = RENVETIX.ElsaTia.Common.TextAnalysis.Recognit
 using ProtoIntentionalCodingQuestions = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model.IntentionalCodingQuestions;
 using Range = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model.Range;
 using TextContainerWithMatches = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model.TextContainerWithMatches;
+using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Editing;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common;
 

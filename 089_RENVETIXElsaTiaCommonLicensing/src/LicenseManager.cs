@@ -23,6 +23,8 @@ using NLog;
 using RENVETIX.ElsaTia.Common.Licensing.Model;
 using RENVETIX.ElsaTia.Common.Net;
 using RENVETIX.ElsaTia.Common.Services;
+using RENVETIX.ElsaTia.UI.Controls.TextEditor;
+using System;
 
 #endregion
 

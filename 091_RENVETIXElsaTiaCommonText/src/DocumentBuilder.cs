@@ -1,4 +1,6 @@
 using NLog;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common.Text;
 

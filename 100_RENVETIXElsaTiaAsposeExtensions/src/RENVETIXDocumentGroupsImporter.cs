@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using Aspose.Cells;
+using RENVETIX.ElsaTia.Common.ExcelExport;
+using System.Xml.Linq;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

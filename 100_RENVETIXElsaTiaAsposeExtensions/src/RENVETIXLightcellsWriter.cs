@@ -1,5 +1,6 @@
 using System;
 using Aspose.Cells;
+using RENVETIX.ElsaTia.Common.ExcelExport;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

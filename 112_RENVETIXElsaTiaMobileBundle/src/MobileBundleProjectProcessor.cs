@@ -14,6 +14,7 @@ using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.ProjectImport;
 using RENVETIX.ElsaTia.ProjectTransfer.ProjectImport;
 using RENVETIX.ElsaTia.Security;
+using RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Import.ModelProcessing;
 
 namespace RENVETIX.ElsaTia.MobileBundle
 {

@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.ProjectTransfer;
 using RENVETIX.ElsaTia.TransferBundle.Creation.I18N;
+using RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Export;
 
 namespace RENVETIX.ElsaTia.TransferBundle.Creation
 {

@@ -3,6 +3,10 @@ using RENVETIX.ElsaTia.AsposeExtensions;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Aspose.Model;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
+using System;
+using System.IO;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Aspose {
     /// <summary>

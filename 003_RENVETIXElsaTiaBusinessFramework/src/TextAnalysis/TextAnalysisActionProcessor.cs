@@ -1,3 +1,13 @@
+using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model;
+using RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Common.Licensing;
+using RENVETIX.ElsaTia.Common.TextAnalysis;
+using RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices;
+using RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
+using RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices;
+using RENVETIX.ElsaTia.Common.TextAnalysis.SentimentServices;
+
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis;
 
 using System;

@@ -5,6 +5,7 @@ using System.Windows.Media.Effects;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.WpfPixelShaders;
 using DragEventArgs = System.Windows.DragEventArgs;
+using System;
 
 namespace RENVETIX.ElsaTia.UI.DragAndDrop
 {

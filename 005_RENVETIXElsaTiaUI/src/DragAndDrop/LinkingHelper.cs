@@ -19,6 +19,7 @@ using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Services.DragDrop;
 using RENVETIX.ElsaTia.UI.Resources;
 using RENVETIX.ElsaTia.Model.BusinessModel.DragDrop;
+using System.Diagnostics.CodeAnalysis;
 
 namespace RENVETIX.ElsaTia.UI.DragAndDrop
 {

@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using System.Windows.Input;
 using WpfApplication = System.Windows.Application;
+using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.UI.Internals
 {

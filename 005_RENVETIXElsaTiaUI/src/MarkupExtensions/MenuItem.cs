@@ -1,5 +1,7 @@
 using Controls = System.Windows.Controls;
 using Media = System.Windows.Media;
+using RENVETIX.ElsaTia.Common;
+using System.Windows;
 
 namespace RENVETIX.ElsaTia.UI.MarkupExtensions
 {

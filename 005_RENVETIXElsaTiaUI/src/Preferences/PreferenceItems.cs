@@ -3,6 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 using WpfEvolved = RENVETIX.ElsaTia.UI.WpfEvolved;
 using Media = System.Windows.Media;
+using System.Windows;
 
 namespace RENVETIX.ElsaTia.UI.Preferences
 {

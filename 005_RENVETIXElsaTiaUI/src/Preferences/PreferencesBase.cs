@@ -3,6 +3,8 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using RENVETIX.ElsaTia.Common;
+using System.Windows;
 
 namespace RENVETIX.ElsaTia.UI.Preferences
 {

@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
+
 namespace RENVETIX.ElsaTia.UI.Services
 {
     using ElsaTia.Common;

@@ -12,6 +12,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Settings;
+using RENVETIX.ElsaTia.Model.Core;
 
 #pragma warning disable 618
 

@@ -10,6 +10,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
+using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2;
 
 #endregion
 

@@ -14,6 +14,7 @@ using RENVETIX.ElsaTia.I18N;
 using static RENVETIX.ElsaTia.I18N.UiStrings;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr
 {

@@ -12,6 +12,8 @@ using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI.Utilities;
+using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr;
+using RENVETIX.ElsaTia.UI.Resources;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2
 {

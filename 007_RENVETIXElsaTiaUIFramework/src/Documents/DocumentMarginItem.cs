@@ -11,6 +11,7 @@ using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
 using RENVETIX.ElsaTia.UI.Documents.DocumentAnnotations;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using RENVETIX.ElsaTia.UI.Internals;
+using System;
 
 namespace RENVETIX.ElsaTia.UI.Framework.Documents
 {

@@ -13,6 +13,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 
 using static RENVETIX.ElsaTia.Common.StringExtensions;
+using RENVETIX.ElsaTia.UI.Documents.DocumentAnnotations;
 
 namespace RENVETIX.ElsaTia.UI.Framework.Documents;
 

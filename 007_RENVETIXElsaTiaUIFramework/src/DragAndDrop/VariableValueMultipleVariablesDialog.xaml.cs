@@ -5,6 +5,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.DragAndDrop.VariableValues;
+using RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements;
 
 namespace RENVETIX.ElsaTia.UI.Framework.DragAndDrop;
 /// <summary>

@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.BusinessFramework.HtmlControls;
+
 namespace RENVETIX.ElsaTia.UI.Framework.Windows {
     using System;
     using System.ComponentModel;

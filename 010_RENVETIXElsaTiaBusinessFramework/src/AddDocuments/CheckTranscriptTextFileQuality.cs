@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.Common.Text.Analyzers;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using PipelineInstance = RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline.PipelineInstance<RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.AddDocumentsParameters>;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.AddDocuments
 {

@@ -4,6 +4,7 @@ using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Services;
 using RENVETIX.ElsaTia.Model.Services.Documents;
 using RENVETIX.ElsaTia.Model.Text;
+using RENVETIX.ElsaTia.Common.Services;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services
 {

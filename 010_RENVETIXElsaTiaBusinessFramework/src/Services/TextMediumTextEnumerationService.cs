@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.Model.Core;
+
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services
 {
     using RENVETIX.ElsaTia.Common;

@@ -9,6 +9,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.SurveyImport;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.SurveyImport
 {

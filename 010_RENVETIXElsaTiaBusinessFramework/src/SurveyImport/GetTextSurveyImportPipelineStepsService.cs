@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.Services;
 using RENVETIX.ElsaTia.Model.BusinessModel.SurveyImport;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.SurveyImport
 {

@@ -11,6 +11,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.BusinessAction;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
+using RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Export;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Export;
 

@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Services.Documents;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Export;
 

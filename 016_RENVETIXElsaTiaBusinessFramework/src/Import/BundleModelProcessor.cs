@@ -20,6 +20,8 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Unit;
 using RENVETIX.ElsaTia.ProjectImport;
 using RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
+using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
+using RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Export;
 
 #endregion
 

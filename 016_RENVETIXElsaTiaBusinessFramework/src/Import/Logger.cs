@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model;
 using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model.Graph;
 using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model.Source;
+using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model.Selection;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Import
 {

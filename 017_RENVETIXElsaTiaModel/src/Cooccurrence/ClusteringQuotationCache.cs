@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Collections;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Cooccurrence
 {

@@ -1,4 +1,6 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Cooccurrence
 {

@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Cooccurrence
 {

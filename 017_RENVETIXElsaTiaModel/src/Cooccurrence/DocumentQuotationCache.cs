@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Cooccurrence
 {

@@ -26,6 +26,7 @@ using RENVETIX.ElsaTia.ProjectTransfer.ProjectImport;
 using RENVETIX.ElsaTia.BusinessFramework.PDF.Services;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Services;
 using RENVETIX.ElsaTia.Legacy.Common;
+using RENVETIX.ElsaTia.BusinessFramework.Text;
 
 namespace RENVETIX.ElsaTia.MobileBundle
 {

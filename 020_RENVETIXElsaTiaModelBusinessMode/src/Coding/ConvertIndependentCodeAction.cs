@@ -5,6 +5,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Core;
 using System.Collections.Generic;
 using System.Linq;
+using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount;
+using RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents
 {

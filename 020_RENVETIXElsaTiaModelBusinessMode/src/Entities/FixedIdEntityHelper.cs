@@ -4,6 +4,9 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Entities;
 

@@ -18,6 +18,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Text;
+using RENVETIX.ElsaTia.Common.Text.Generation;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 {

@@ -12,6 +12,7 @@ using AngleSharp.Html.Dom;
 using AngleSharp.Html.Parser;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Content;
+using System.Diagnostics.CodeAnalysis;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 {

@@ -1,6 +1,8 @@
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Common;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Memos;
 

@@ -9,6 +9,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.CoreModel.LinkExtensions;
 using RENVETIX.ElsaTia.Model.MediaModel;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Memos;
 

@@ -2,6 +2,7 @@ using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Text;
+using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Memos;
 

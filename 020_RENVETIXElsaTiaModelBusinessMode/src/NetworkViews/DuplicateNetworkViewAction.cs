@@ -6,6 +6,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.NetworkViews;
 using System.Windows;
+using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.NetworkViews
 {

@@ -4,6 +4,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Data;
 using static System.Guid;
+using System;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects;
 

@@ -8,6 +8,7 @@ using System.Diagnostics.CodeAnalysis;
 using Path = System.IO.Path;
 #else
 using System.Runtime.InteropServices.JavaScript;
+using System.Linq;
 #endif
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects;

@@ -9,6 +9,7 @@ using RENVETIX.ElsaTia.Model.QuotationLocation;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Quotations

@@ -1,5 +1,7 @@
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Common;
+using System;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 

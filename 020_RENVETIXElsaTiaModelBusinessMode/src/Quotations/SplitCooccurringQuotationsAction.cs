@@ -5,6 +5,10 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Services.Documents;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Model.TextualContentIteration;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 

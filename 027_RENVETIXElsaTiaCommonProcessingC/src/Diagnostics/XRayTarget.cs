@@ -2,6 +2,7 @@ using Amazon.XRay.Recorder.Core;
 using Microsoft.Extensions.Configuration;
 using NLog;
 using NLog.Targets;
+using System;
 
 namespace RENVETIX.ElsaTia.Common.ProcessingCloud.Diagnostics;
 

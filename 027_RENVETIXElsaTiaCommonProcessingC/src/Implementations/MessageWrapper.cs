@@ -6,6 +6,14 @@ using NLog;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations.Caching;
 using System.IO.Compression;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
+using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
+using RENVETIX.ElsaTia.Common.ShareCloud.Internal;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations;
 

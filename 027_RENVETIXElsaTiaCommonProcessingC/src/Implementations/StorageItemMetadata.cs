@@ -1,4 +1,11 @@
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
+using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations;
 

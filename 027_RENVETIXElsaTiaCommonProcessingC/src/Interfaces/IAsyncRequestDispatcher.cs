@@ -2,6 +2,9 @@ using Google.Protobuf;
 using RENVETIX.ElsaTia.Common.Interfaces;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations;
 using RENVETIX.ElsaTia.Common.Services;
+using System;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
 

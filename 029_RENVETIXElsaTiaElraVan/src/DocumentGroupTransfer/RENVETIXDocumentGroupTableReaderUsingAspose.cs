@@ -1,6 +1,8 @@
 using Aspose.Cells;
 using RENVETIX.ElsaTia.AsposeExtensions;
 using System;
+using RENVETIX.ElsaTia.Common.ExcelExport;
+using System.Xml.Linq;
 
 namespace RENVETIX.ElsaTia.ElraVan.DocumentGroupTransfer
 {

@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.Com.Ole;
+
 namespace RENVETIX.CustomRichEdit.Native
 {
     using Callback;

@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using RENVETIX.ElsaTia.UI.Utilities;
+using RENVETIX.ElsaTia.UI.Resources;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Diagnostics;
 /// <summary>

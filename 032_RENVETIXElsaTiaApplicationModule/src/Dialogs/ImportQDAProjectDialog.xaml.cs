@@ -5,6 +5,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
+using RENVETIX.ElsaTia.ApplicationModules.Common.ProjectImport.ViewModels;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Dialogs
 {

@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Documents;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Ribbons;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Documents;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentManagerExtensions
 {

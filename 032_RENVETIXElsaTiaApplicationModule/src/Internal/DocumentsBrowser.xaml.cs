@@ -5,6 +5,7 @@ using System.Windows.Input;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.UI;
+using RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.UserInterface;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Internal;
 

@@ -36,6 +36,9 @@ using System.Windows.Controls;
 using System.Xml;
 using static RENVETIX.ElsaTia.Common.StringExtensions;
 using Range = RENVETIX.ElsaTia.Common.Range;
+using RENVETIX.ElsaTia.UI.Documents.Internals;
+using RENVETIX.ElsaTia.UI.Documents.Overlay;
+using RENVETIX.ElsaTia.UI.Framework.Documents;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Services
 {

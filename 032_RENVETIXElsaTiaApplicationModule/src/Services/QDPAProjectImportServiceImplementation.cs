@@ -4,6 +4,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.ProjectTransfer;
 using RENVETIX.ElsaTia.UI.Services;
+using RENVETIX.ElsaTia.ApplicationModules.Common.ProjectImport.ViewModels;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Services
 {

@@ -7,6 +7,7 @@ using DevExpress.XtraRichEdit.Internal;
 using DevExpress.XtraRichEdit.Model;
 using DevExpress.XtraRichEdit.Mouse;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Overrides;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals

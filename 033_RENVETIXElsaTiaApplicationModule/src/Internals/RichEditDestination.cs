@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals
 {
     using System;

@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Common.Contemporaries;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
+using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.ParagraphNumbering
 {

@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing.Units;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing
 {

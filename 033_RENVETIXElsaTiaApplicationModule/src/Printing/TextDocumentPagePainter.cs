@@ -11,6 +11,7 @@ using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
 using DevExpress.Xpf.RichEdit;
 using DevExpress.XtraRichEdit.API.Layout;
 using DXRichText=DevExpress.XtraRichEdit;
+using System.Windows.Controls;
 
 
 

@@ -45,6 +45,9 @@ using VDocumentLayoutSettings = RENVETIX.ElsaTia.ApplicationModules.DocumentView
 using VUserColorManager = RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing.UserColorManager;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.ImportExport;
 using VAtlasExtensions = RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.ImportExport.AtlasExtensions;
+using RENVETIX.ElsaTia.UI.Documents.Printing;
+using RENVETIX.ElsaTia.UI.Documents.Printing.Layout;
+using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing
 {

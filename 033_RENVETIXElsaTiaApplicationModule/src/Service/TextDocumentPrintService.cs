@@ -17,6 +17,7 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents.Printing;
 using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 using RENVETIX.ElsaTia.UI.Services;
+using System.Diagnostics.CodeAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Service
 {

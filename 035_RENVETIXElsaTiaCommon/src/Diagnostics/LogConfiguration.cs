@@ -1,5 +1,6 @@
 // ReSharper disable MemberCanBePrivate.Global
 using System.IO;
+using System;
 
 namespace RENVETIX.ElsaTia.Common.Diagnostics;
 

@@ -1,5 +1,6 @@
 using Windows = System.Windows;
 using WinMedia = System.Windows.Media;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common.ExcelExport {
     public partial class Cell : ExcelBase {

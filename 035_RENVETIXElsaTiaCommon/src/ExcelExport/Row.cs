@@ -1,3 +1,5 @@
+using System;
+
 namespace RENVETIX.ElsaTia.Common.ExcelExport {
     /// <summary>
     /// A row holds at most one open cell. Each cell must be written with WriteData before the next

@@ -14,6 +14,7 @@ using RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Utilities;
 using RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Views;
 using RENVETIX.ElsaTia.ApplicationModules.Common.AssistTeam;
 using RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.I18N;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Documents;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.ViewModels
 {

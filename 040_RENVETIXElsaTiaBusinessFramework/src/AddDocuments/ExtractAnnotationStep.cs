@@ -17,6 +17,7 @@ using System.IO;
 using System.Linq;
 using System.Windows;
 using Rect = System.Windows.Rect;
+using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.PDF.AddDocuments
 {

@@ -6,6 +6,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Services.Text;
 using RENVETIX.ElsaTia.Model.PDF;
+using System;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.PDF.Services
 {

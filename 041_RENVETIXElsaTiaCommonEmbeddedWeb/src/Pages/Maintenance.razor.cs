@@ -8,6 +8,10 @@ using Microsoft.AspNetCore.Components.Web;
 using NLog;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Common.Diagnostics.Maintenance;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.EmbeddedWebServer.Pages;
 

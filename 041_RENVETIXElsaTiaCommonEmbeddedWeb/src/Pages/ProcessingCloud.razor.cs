@@ -16,6 +16,11 @@ using RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Common.EmbeddedWebServer.ViewModels;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.EmbeddedWebServer.Pages;
 

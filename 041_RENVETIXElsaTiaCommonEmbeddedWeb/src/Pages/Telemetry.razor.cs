@@ -8,6 +8,9 @@ using RENVETIX.ElsaTia.Common.Telemetry.Implementations;
 using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
 
 using static RENVETIX.ElsaTia.Common.Telemetry.Implementations.LogTraceTelemetryService;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Common.EmbeddedWebServer.Pages;
 

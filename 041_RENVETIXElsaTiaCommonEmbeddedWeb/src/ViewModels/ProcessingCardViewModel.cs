@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations;
 using SwimLane = RENVETIX.ElsaTia.Common.EmbeddedWebServer.ViewModels.SwimLane;
+using System;
 
 namespace RENVETIX.ElsaTia.Common.EmbeddedWebServer.ViewModels;
 

@@ -5,6 +5,7 @@ using MediaFoundation.EVR;
 using MediaFoundation.EVR.Interfaces;
 using MediaFoundation.Multimedia;
 using WPFEVRPresenter;
+using RENVETIX.ElsaTia.Model.Core;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Players
 {

@@ -7,6 +7,7 @@ using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
 using System.Windows;
+using RENVETIX.ElsaTia.Model.Core;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Preview;
 

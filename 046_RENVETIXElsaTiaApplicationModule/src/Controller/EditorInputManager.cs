@@ -23,6 +23,7 @@ using yWorks.Graph;
 using yWorks.Input;
 using static RENVETIX.ElsaTia.I18N.UiStrings;
 using Size = RENVETIX.ElsaTia.UI.Resources.Size;
+using RENVETIX.ElsaTia.UI.Services;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
 {

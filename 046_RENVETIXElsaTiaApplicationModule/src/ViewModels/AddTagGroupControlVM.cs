@@ -5,6 +5,8 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.ViewModels;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;
 

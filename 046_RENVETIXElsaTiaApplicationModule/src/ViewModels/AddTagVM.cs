@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
+using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;
 

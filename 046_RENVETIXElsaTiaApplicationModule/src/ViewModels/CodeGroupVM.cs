@@ -8,6 +8,8 @@ using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Query;
 using System.Windows;
 using System.Windows.Threading;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;
 

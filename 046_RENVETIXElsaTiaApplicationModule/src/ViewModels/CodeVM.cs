@@ -18,6 +18,9 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.ColorModel;
 using RENVETIX.ElsaTia.UI.Services;
 using System.Windows;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;

@@ -28,6 +28,7 @@ using DevExpress.Mvvm;
 using static RENVETIX.ElsaTia.ApplicationModules.Common.DocIconConverter;
 using static System.FormattableString;
 using static RENVETIX.ElsaTia.Common.StringExtensions;
+using RENVETIX.ElsaTia.UI;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 {

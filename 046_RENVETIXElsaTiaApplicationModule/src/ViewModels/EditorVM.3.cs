@@ -13,6 +13,9 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Cooccurrence;
 using RENVETIX.ElsaTia.Model.Core;
 using static RENVETIX.ElsaTia.UI.ObserverCommand;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 #pragma warning disable CA2211
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;

@@ -3,6 +3,7 @@ using System.Windows.Controls;
 using System.Windows;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.ViewModels;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Lists;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 {

@@ -6,6 +6,7 @@ using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI;
 using System;
 using System.Collections.Generic;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.DocumentGroups.Converters;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 {

@@ -3,6 +3,7 @@
 using System.Threading;
 using System.Threading.Tasks;
 using Thrift.Protocol;
+using System;
 
 namespace Evernote.ZENTEREX.NoteStore
 {

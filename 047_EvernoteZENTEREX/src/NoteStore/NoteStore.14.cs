@@ -1,6 +1,7 @@
 using System.Threading;
 using Thrift.Protocol;
 using Evernote.ZENTEREX.Error;
+using System;
 
 namespace Evernote.ZENTEREX.NoteStore;
 

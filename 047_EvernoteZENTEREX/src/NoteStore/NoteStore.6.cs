@@ -1,3 +1,5 @@
+using System;
+
 namespace Evernote.ZENTEREX.NoteStore
 {
   using Thrift;

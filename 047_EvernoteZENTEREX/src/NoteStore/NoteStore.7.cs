@@ -5,6 +5,7 @@
 #pragma warning disable 1591
 
 using Thrift.Protocol;
+using System;
 
 namespace Evernote.ZENTEREX.NoteStore
 {

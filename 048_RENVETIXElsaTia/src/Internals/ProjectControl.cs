@@ -26,6 +26,7 @@ using RENVETIX.ElsaTia.UI.Ribbons;
 using RENVETIX.ElsaTia.UI.Services.DragDrop;
 using RENVETIX.ElsaTia.UI.StatusBars;
 using Fluent;
+using MediaFoundation;
 
 namespace RENVETIX.ElsaTia.Internals
 {

@@ -2,6 +2,9 @@ using NLog;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Common.Interfaces;
+using System;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 

@@ -11,6 +11,10 @@ using RENVETIX.ElsaTia.Common.Licensing;
 using RENVETIX.ElsaTia.Common.ProcessingCloud;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
 using static RENVETIX.ElsaTia.Common.Contract;
+using System;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 

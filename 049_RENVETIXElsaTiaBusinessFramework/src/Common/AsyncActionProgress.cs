@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Interfaces;
+using System;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 

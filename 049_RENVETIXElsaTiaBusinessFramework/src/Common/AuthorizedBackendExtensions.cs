@@ -1,6 +1,9 @@
 using NLog;
 using RENVETIX.ElsaTia.Common.Interfaces;
 using RENVETIX.ElsaTia.Common.Licensing;
+using System;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 

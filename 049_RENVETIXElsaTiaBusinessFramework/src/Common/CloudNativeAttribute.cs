@@ -1,3 +1,6 @@
+using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
+using System;
+
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 
 /// <summary>

@@ -1,3 +1,5 @@
+using System;
+
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 
 /// <summary>

@@ -15,6 +15,10 @@ using Core = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Core.Model;
 using Aspose = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Aspose.Model;
 using Text = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
 using TextAnalysis = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model;
+using System;
+using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 

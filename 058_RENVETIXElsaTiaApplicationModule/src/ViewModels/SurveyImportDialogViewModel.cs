@@ -5,6 +5,7 @@ using RENVETIX.ElsaTia.ApplicationModules.SurveyImport.Helper;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.SurveyImport.ViewModels;
 

@@ -1,3 +1,5 @@
+using System.Windows.Controls;
+
 namespace RENVETIX.ElsaTia.UI.Controls.Dialogs;
 
 using System;

@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Dialogs
 {

@@ -1,3 +1,5 @@
+using System;
+
 namespace RENVETIX.ElsaTia.UI.Controls.Lists;
 
 using System.ComponentModel;

@@ -10,6 +10,9 @@ using RENVETIX.ElsaTia.Common.Caching.Interfaces;
 using RENVETIX.ElsaTia.Common.Diagnostics.Maintenance;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Common.Extensions;
+using System;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.Caching.Implementations;
 

@@ -1,4 +1,7 @@
 using StackExchange.Redis;
+using System;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.Caching.Implementations;
 

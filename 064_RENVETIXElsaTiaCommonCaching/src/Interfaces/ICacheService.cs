@@ -1,5 +1,9 @@
 using RENVETIX.ElsaTia.Common.Configuration;
 using RENVETIX.ElsaTia.Common.Services;
+using System;
+using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.Caching.Interfaces;
 

@@ -6,6 +6,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.UI.ViewModels;
+using RENVETIX.ElsaTia.Model.Core;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
 {

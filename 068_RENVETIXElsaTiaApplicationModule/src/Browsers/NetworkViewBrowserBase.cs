@@ -7,6 +7,8 @@ using RENVETIX.ElsaTia.UI.Controls.Menu.Managers;
 using RENVETIX.ElsaTia.UI.ViewModels;
 using System;
 using UiStrings = RENVETIX.ElsaTia.I18N.UiStrings;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Model.Core;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
 {

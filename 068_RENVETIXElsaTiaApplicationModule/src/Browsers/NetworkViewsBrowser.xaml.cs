@@ -12,6 +12,7 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Filters;
 using RENVETIX.ElsaTia.UI.Filters.Standard;
 using RENVETIX.ElsaTia.UI.ViewModels;
+using System.Windows.Threading;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
 {

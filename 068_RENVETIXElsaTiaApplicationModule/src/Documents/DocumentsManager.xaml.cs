@@ -1,3 +1,7 @@
+using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Documents;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.UI.ViewModels;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Documents
 {
     using System;

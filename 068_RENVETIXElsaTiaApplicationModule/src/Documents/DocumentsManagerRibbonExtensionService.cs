@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Documents;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Documents
 {

@@ -37,6 +37,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 
 using DataFormat = RENVETIX.ElsaTia.ApplicationModules.Common.Managers.DataFormat;
+using System.Windows.Threading;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Links
 {

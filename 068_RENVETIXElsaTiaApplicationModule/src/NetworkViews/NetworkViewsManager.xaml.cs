@@ -9,6 +9,9 @@ using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.UI.ViewModels;
 using UiStrings = RENVETIX.ElsaTia.I18N.UiStrings;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.NetworkViews;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.NetworkViews;
 

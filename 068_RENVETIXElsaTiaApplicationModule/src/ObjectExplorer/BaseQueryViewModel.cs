@@ -9,6 +9,8 @@ using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.UI.Utilities;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer;
+using RENVETIX.ElsaTia.UI.Resources;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 {

@@ -6,6 +6,7 @@ using RENVETIX.ElsaTia.UI;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 {

@@ -6,6 +6,7 @@ using RENVETIX.ElsaTia.UI;
 using System;
 using System.Linq;
 using System.Windows;
+using System.Windows.Threading;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 {

@@ -14,6 +14,7 @@ using RENVETIX.ElsaTia.UI.Services;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Windows.Threading;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.DocumentGroups.Converters;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 {

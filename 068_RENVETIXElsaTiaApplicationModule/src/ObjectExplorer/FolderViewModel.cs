@@ -16,6 +16,7 @@ using RENVETIX.ElsaTia.UI.Services;
 using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
 using Tag = RENVETIX.ElsaTia.Model.CoreModel.Tag;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 {

@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
+using RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 {

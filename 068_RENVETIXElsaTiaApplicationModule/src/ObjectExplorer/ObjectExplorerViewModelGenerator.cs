@@ -8,6 +8,8 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Expressions;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
+using RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer;
+using System.Windows.Threading;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 {

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Data;
 using RENVETIX.ElsaTia.UI;
+using RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 {

@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using RENVETIX.ElsaTia.UI.Resources;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 {

@@ -9,6 +9,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
+using RENVETIX.ElsaTia.Model.BusinessModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.RelationTypes
 {

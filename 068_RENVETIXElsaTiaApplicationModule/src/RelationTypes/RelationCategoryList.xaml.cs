@@ -1,6 +1,7 @@
 using System;
 
 using RENVETIX.ElsaTia.UI.Controls.Lists;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.RelationTypes;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.RelationTypes
 {

@@ -23,6 +23,7 @@ using RENVETIX.ElsaTia.UI.ViewModels;
 using RENVETIX.ElsaTia.UI.Internals.Colors;
 using RENVETIX.ElsaTia.UI.ToolBars;
 using static RENVETIX.ElsaTia.I18N.UiStrings;
+using System.Windows.Threading;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.RelationTypes
 {

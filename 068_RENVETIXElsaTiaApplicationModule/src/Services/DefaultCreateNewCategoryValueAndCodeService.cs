@@ -11,6 +11,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents.BusinessLogic;
 using RENVETIX.ElsaTia.UI.Services;
+using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Services;
 

@@ -13,6 +13,7 @@ using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Browsers;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Services
 {

@@ -8,6 +8,8 @@ using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI.Controls.Diagrams.Views;
 using RENVETIX.ElsaTia.UI.Documents.BusinessLogic;
 using RENVETIX.ElsaTia.UI.Services;
+using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
+using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags;
 

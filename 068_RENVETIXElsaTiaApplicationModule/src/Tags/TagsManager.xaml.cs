@@ -34,6 +34,8 @@ using RENVETIX.ElsaTia.UI.ViewModels;
 using RENVETIX.ElsaTia.UI.ViewModels.Common;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.ElraVan;
+using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
+using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
 {

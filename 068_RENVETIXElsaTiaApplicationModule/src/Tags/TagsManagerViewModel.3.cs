@@ -1,3 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Threading;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags;
 
 using RENVETIX.ElsaTia.UI;

@@ -33,6 +33,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Authors.History;
 using RENVETIX.ElsaTia.Model.BusinessModel.Authors.Action;
 using RENVETIX.ElsaTia.Model.BusinessModel.CopyActions;
 using RENVETIX.ElsaTia.I18N;
+using System.Windows.Threading;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
 {

@@ -25,6 +25,7 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.Internal;
 using System.Collections.Generic;
 using System.Windows.Threading;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
+using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
 {

@@ -17,6 +17,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Interop;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.Quotations;
+using RENVETIX.ElsaTia.Model.Core;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
 {

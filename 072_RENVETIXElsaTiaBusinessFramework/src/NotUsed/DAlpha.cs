@@ -1,3 +1,7 @@
+using RENVETIX.ElsaTia.UI.Framework.Internal;
+using System;
+using System.Linq;
+
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.NotUsed;
 
 #region Using Directives

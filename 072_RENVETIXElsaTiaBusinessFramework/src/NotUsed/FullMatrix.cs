@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.NotUsed;
 
 using RENVETIX.ElsaTia.BusinessFramework.Analysis.Internals;

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.NotUsed;
 
 using RENVETIX.ElsaTia.Common;

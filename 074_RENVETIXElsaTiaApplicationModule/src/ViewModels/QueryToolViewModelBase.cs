@@ -35,6 +35,7 @@ using yWorks.Graph;
 using yWorks.Graph.Styles;
 using RENVETIX.ElsaTia.UI.Filters.Descriptors;
 using System.Windows.Threading;
+using RENVETIX.ElsaTia.ElraVan;
 
 #endregion
 

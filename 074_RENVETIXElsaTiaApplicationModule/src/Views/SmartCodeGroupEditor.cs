@@ -16,6 +16,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.References;
 using RENVETIX.ElsaTia.ApplicationModules.Common;
 using RENVETIX.ElsaTia.CoreFramework.Collections;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Style;
+using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.Views
 {

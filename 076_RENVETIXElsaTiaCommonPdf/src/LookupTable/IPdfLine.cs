@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
+using System;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.LookupTable;
 

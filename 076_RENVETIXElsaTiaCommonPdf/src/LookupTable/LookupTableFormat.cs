@@ -2,6 +2,8 @@ using System.Linq;
 using System.Text;
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
+using System;
+using System.IO;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.LookupTable;
 

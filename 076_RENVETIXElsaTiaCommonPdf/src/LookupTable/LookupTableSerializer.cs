@@ -3,6 +3,7 @@ using System.Text;
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Model;
 using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.LookupTable;
 

@@ -1,4 +1,6 @@
 using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Model;
 

@@ -1,6 +1,9 @@
 using System.Text;
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Model;
 

@@ -2,6 +2,9 @@ using System.Runtime.InteropServices;
 using System.Text;
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Text;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Provider;
 

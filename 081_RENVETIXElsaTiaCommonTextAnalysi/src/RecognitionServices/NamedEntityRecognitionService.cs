@@ -4,6 +4,10 @@ using RENVETIX.ElsaTia.Common.Diagnostics.Maintenance;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Common.Services.Stagers;
 using RENVETIX.ElsaTia.Common.Text;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 

@@ -1,6 +1,8 @@
 using System.Globalization;
 using NLog;
 using RENVETIX.ElsaTia.Common.Text;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 

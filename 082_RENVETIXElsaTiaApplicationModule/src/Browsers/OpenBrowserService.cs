@@ -7,6 +7,7 @@ using RENVETIX.ElsaTia.Model.Services;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
 using System;
+using RENVETIX.ElsaTia.Common.Services;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Browsers
 {

@@ -6,6 +6,7 @@ using RENVETIX.ElsaTia.UI;
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer;
+using RENVETIX.ElsaTia.Common.Services;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Browsers
 {

@@ -11,6 +11,8 @@ using System.Linq;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Internal;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Services;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers;
+using RENVETIX.ElsaTia.Common.Services;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Browsers
 {

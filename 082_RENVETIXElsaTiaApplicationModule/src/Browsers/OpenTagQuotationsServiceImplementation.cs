@@ -1,6 +1,7 @@
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Services;
+using RENVETIX.ElsaTia.Common.Services;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Browsers
 {

@@ -1,6 +1,8 @@
 using System.Windows.Media;
 
 using RENVETIX.ElsaTia.UI;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ColorMaps;
 

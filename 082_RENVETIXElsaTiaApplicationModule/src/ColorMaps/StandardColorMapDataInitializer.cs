@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ColorMaps;
 
 /// <summary>

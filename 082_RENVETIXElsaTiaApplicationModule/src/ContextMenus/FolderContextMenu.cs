@@ -26,6 +26,8 @@ using RENVETIX.ElsaTia.UI.Documents.BusinessLogic;
 using RENVETIX.ElsaTia.UI.Services;
 using static RENVETIX.ElsaTia.Model.Core.WorkUnit;
 using static RENVETIX.ElsaTia.Model.CoreModel.Entity;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.Memos;
+using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 {

@@ -15,6 +15,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
 using Memo = RENVETIX.ElsaTia.Model.CoreModel.Memo;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.Memos;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 {

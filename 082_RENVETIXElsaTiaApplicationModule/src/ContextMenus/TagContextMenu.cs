@@ -23,6 +23,8 @@ using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.UI.Documents.BusinessLogic;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Resources;
+using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
+using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 {
     #region

@@ -18,6 +18,7 @@ using RENVETIX.ElsaTia.UI;
 
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Services;
+using System.Collections.Generic;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus;

@@ -5,6 +5,7 @@ using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
 using System;
 using System.IO;
+using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs
 {

@@ -9,6 +9,7 @@ using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
+using System.Diagnostics.CodeAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs
 {

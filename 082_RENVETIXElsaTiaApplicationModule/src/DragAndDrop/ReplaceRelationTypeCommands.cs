@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Links;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.Model.BusinessModel;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.Links;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.DragAndDrop
 {

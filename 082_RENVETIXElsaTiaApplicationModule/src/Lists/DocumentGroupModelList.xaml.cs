@@ -13,6 +13,8 @@ using RENVETIX.ElsaTia.UI.Infrastructure;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Services.DragDrop;
 using RENVETIX.ElsaTia.UI.ViewModels;
+using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.UI.DragAndDrop;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
 {

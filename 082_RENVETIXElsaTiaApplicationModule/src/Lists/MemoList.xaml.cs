@@ -17,6 +17,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.ComponentModel.Design.Serialization;
+using RENVETIX.ElsaTia.UI;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
 {

@@ -9,6 +9,7 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Services.DragDrop;
+using RENVETIX.ElsaTia.Model.Filters;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
 {

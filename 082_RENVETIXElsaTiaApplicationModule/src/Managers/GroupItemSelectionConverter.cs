@@ -2,6 +2,8 @@ using System.Globalization;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using System.Windows;
+using System;
+using System.Linq;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers

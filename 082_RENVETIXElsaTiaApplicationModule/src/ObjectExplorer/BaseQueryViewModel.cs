@@ -8,6 +8,8 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.UI.Utilities;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
+using RENVETIX.ElsaTia.UI.Resources;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 {

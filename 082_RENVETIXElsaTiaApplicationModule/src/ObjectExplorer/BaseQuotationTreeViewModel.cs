@@ -15,6 +15,8 @@ using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.UI.Extensions;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Utilities;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
+using RENVETIX.ElsaTia.UI.Resources;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 {

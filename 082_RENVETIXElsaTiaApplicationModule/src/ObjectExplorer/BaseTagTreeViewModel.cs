@@ -1,3 +1,7 @@
+using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.UI.Resources;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 {
     using System.Collections.Generic;

@@ -4,6 +4,7 @@ using System.Windows.Threading;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 {

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.ApplicationModules.Common.I18N;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 {

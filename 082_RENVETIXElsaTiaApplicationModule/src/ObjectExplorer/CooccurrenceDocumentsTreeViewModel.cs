@@ -14,6 +14,7 @@ using RENVETIX.ElsaTia.Model.CoreModelDetails;
 using System;
 using System.Linq.Expressions;
 using RENVETIX.ElsaTia.Common.Internals.Hermeneutics;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 {

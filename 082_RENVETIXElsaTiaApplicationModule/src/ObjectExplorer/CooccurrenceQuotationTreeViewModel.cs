@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 {

@@ -11,6 +11,8 @@ using RENVETIX.ElsaTia.Model.Cooccurrence;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.Controls;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
+using System.Windows.Threading;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 {

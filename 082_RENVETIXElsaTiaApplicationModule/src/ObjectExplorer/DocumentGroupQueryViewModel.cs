@@ -12,6 +12,7 @@ using System.Windows.Controls;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.ApplicationModules.Common.I18N;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 {

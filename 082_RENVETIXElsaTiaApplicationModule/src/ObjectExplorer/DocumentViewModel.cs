@@ -8,6 +8,8 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System;
 using System.Collections.Specialized;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
+using System.Windows.Threading;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 {

@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.Common.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 
 using RENVETIX.ElsaTia.ApplicationModules.Common.I18N;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 {

@@ -24,6 +24,10 @@ using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Utilities;
 using RENVETIX.ElsaTia.ApplicationModules.Common.I18N;
 using CrossPlatformUI.Common;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.UI.Resources;
+using System.Windows.Threading;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer {
     public class MemoViewModel : ObjectExplorerTreeViewModel {

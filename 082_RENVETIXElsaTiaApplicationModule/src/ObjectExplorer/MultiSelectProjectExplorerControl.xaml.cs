@@ -26,6 +26,9 @@ using RENVETIX.ElsaTia.UI.Services.DragDrop;
 using RENVETIX.ElsaTia.UI.Utilities;
 using RENVETIX.ElsaTia.UI.UxInterfaces;
 using RENVETIX.ElsaTia.UI.Utilities.ApplicationRegisters;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
+using RENVETIX.ElsaTia.UI.Resources;
+using System.Windows.Threading;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 {

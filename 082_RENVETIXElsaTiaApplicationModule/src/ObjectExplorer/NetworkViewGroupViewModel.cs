@@ -17,6 +17,9 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.UI.Utilities;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
+using RENVETIX.ElsaTia.UI.Resources;
+using System.Windows.Threading;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 {

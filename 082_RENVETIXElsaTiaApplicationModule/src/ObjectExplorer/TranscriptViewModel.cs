@@ -14,6 +14,8 @@ using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.UI.Utilities;
 using RENVETIX.ElsaTia.UI.Interfaces;
 using RENVETIX.ElsaTia.ApplicationModules.Common.I18N;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
+using RENVETIX.ElsaTia.UI.Resources;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 {

@@ -18,6 +18,9 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 using Range = RENVETIX.ElsaTia.Common.Range;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.OpenAI;
 

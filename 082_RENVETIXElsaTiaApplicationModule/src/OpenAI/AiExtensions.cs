@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Core.Services;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.UI;
+using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.OpenAI;
 

@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Services.TextEditing;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.I18N;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.Memos;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Services
 {

@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Collections.Generic;
+using RENVETIX.ElsaTia.ApplicationModules.Tools.SplitCodes;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.SplitCodes
 {

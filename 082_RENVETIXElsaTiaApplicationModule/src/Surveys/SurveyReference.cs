@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
+using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Surveys;
 

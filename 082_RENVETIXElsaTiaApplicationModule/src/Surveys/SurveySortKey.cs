@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Model.QuotationLocation;
+using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Surveys;
 

@@ -15,6 +15,8 @@ using RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Model;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery
 {

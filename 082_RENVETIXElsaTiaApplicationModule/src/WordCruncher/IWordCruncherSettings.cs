@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common.MachineLearning;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount;
+using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 {

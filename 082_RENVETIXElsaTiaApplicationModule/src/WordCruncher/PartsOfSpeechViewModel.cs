@@ -2,6 +2,7 @@ using System.Windows;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.MachineLearning;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 {

@@ -15,6 +15,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
 using System.Windows.Media;
 using RENVETIX.ElsaTia.UI.Resources;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs;
+using RENVETIX.ElsaTia.Model.Core;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher;

@@ -30,6 +30,7 @@ using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
 using WordCountSettings = RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount.WordCountSettings;
+using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 {

@@ -16,6 +16,7 @@ using WorkSheet = RENVETIX.ElsaTia.Common.ExcelExport.WorkSheet;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Internal;
+using RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 {

@@ -5,6 +5,8 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Utilities;
 using RENVETIX.ElsaTia.Common.Telemetry;
 using RENVETIX.ElsaTia.ApplicationModules.I18N;
+using RENVETIX.ElsaTia.UI.Resources;
+using RENVETIX.ElsaTia.UI.Services;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 {

@@ -14,6 +14,9 @@ using RENVETIX.ElsaTia.UI.DependencyPropertyGenerators;
 using RENVETIX.DotNet.Common.Extensions;
 using RENVETIX.DotNet.UIFramework.Filters;
 using RENVETIX.DotNet.UIFramework.Filters.TernaryValue;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding
 {

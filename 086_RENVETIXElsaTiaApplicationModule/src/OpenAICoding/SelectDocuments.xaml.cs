@@ -10,6 +10,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using System.ComponentModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding
 {

@@ -25,6 +25,7 @@ using System.Windows.Input;
 using System.Windows.Media.Imaging;
 using ContextHelpHelper = RENVETIX.ElsaTia.UI.ContextHelpHelper;
 using CommentaryControl = RENVETIX.ElsaTia.UI.Controls.CommentaryControl;
+using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
 {

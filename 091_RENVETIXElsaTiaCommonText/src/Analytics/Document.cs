@@ -9,6 +9,10 @@ using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat.Analytics;
 
 using System.Text;
 using System.Threading;
+using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings.RichEditMappings;
+using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common.Text.Analytics;
 

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace RENVETIX.ElsaTia.Common.Text.Sources;
 
 using DocumentModel;

@@ -20,6 +20,7 @@ using RENVETIX.ElsaTia.UI.ToolBars;
 using System;
 using System.Windows.Data;
 using System.Windows;
+using System.Windows.Controls;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.GIS;

@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.Common.Diagnostics;
+
 namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Implementation
 {
     using System;

@@ -10,6 +10,7 @@ using HRESULT = RENVETIX.ElsaTia.Com.HRESULT;
 using RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Diagnostics;
 using RENVETIX.ElsaTia.CrossPlatform.Common;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Common.Diagnostics;
 
 #endregion Using Directives
 

@@ -9,6 +9,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Codes;
 using RENVETIX.ElsaTia.Model.BusinessModel.Media;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
+using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import;
 
 namespace RENVETIX.ElsaTia.Legacy {
 #region DataSource handling

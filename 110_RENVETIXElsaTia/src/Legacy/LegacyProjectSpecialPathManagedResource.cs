@@ -10,6 +10,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Managers;
 using RENVETIX.ElsaTia.Model.BusinessModel.Networks;
 using RENVETIX.ElsaTia.Model.BusinessModel.Reports;
 using RENVETIX.ElsaTia.Model.BusinessModel.Segments;
+using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import;
 
 namespace RENVETIX.ElsaTia.Legacy
 {

@@ -18,6 +18,7 @@ using Query = RENVETIX.ElsaTia.Model.Query;
 using Security = RENVETIX.ElsaTia.Security;
 using UiStrings = RENVETIX.ElsaTia.TransferBundle.Migration.I18N.UiStrings;
 using PDFRule = RENVETIX.ElsaTia.Model.BusinessModel.Documents.PDF.PDFDocumentRule;
+using RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Import.ModelProcessing;
 
 namespace RENVETIX.ElsaTia.TransferBundle
 {

@@ -4,6 +4,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources.Internal;
+using RENVETIX.ElsaTia.BusinessFramework.HtmlControls;
 
 #pragma warning disable CA1812 // Internal class that has never been instantiated
 

@@ -1,3 +1,9 @@
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Common.Text;
+using RENVETIX.ElsaTia.Common.Text.DocumentModel;
+using RENVETIX.ElsaTia.Common.Text.Generation;
+using RENVETIX.ElsaTia.Common.Text.Shared;
+
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Destinations
 {
     using System;

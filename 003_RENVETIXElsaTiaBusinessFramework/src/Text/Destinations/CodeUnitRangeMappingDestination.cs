@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.Common.Text.Generation;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources.Internal;
 using Range=RENVETIX.ElsaTia.Common.Range;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Destinations;
 

@@ -8,6 +8,9 @@ using DocumentModelAlignment = RENVETIX.ElsaTia.Common.Text.DocumentModel.Paragr
 using DocumentModel_GenericFont = RENVETIX.ElsaTia.Common.Text.DocumentModel.GenericFont;
 using DocumentModel_FontTrait = RENVETIX.ElsaTia.Common.Text.DocumentModel.FontStyle; // ? So far, we only consider traits for font style.
 using ModelFontTrait = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.FontTrait;
+using RENVETIX.ElsaTia.Common.Text.DocumentModel;
+using System;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Destinations {
 /// <summary>

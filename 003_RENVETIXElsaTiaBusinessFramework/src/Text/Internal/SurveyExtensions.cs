@@ -6,6 +6,8 @@ using static RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.Su
 using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 using SurveyCase = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.Survey.Types.Case;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal
 {

@@ -2,6 +2,7 @@ using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
 using RENVETIX.ElsaTia.Common.Text;
 using TextRange = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.TextRange;
 using TextPosition = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.TextPosition;
+using System;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal
 {

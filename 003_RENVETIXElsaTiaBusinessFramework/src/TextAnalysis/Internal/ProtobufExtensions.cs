@@ -1,3 +1,8 @@
+using RENVETIX.ElsaTia.Common.TextAnalysis;
+using RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
+using RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices;
+using RENVETIX.ElsaTia.Common.TextAnalysis.SentimentServices;
+
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Internal;
 
 using System;

@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
+using System;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Preview
 {

@@ -1,6 +1,8 @@
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using RENVETIX.ElsaTia.UI.Resources;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.UI.Documents.Printing.PaintableFragments;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;
 /// <summary>

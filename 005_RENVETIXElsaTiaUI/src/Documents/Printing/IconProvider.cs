@@ -2,6 +2,12 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Media.Imaging;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Common.Text.DocumentModel;
+using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.UI.Documents.Printing.PaintableFragments;
+using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
+using System.Windows.Media;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;
 /// <summary>

@@ -1,4 +1,8 @@
 using RENVETIX.ElsaTia.UI.Resources;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Common.Text.DocumentModel;
+using RENVETIX.ElsaTia.UI.Documents.Printing.PaintableFragments;
+using System.Windows.Media;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;
 /// <summary>

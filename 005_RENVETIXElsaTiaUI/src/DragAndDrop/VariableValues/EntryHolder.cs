@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Model.BusinessModel;
 
 namespace RENVETIX.ElsaTia.UI.DragAndDrop.VariableValues;
 

@@ -2,6 +2,7 @@ using System.Windows;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Model.BusinessModel;
 
 namespace RENVETIX.ElsaTia.UI.DragAndDrop.VariableValues;
 

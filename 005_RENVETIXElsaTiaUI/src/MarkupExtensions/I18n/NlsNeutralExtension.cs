@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Markup;
+using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.UI.MarkupExtensions.I18n
 {

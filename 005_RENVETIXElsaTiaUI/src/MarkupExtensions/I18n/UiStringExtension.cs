@@ -6,6 +6,8 @@ using System.Reflection;
 using System.Resources;
 using System.Windows.Markup;
 using System.Xaml;
+using RENVETIX.ElsaTia.Common;
+using System.Windows;
 
 namespace RENVETIX.ElsaTia.UI.MarkupExtensions.I18n
 {

@@ -49,6 +49,7 @@ using WpfApplication = System.Windows.Application;
 using WpfPageOrientation = System.Windows.Controls.PageOrientation;
 using CommentaryControl = RENVETIX.ElsaTia.UI.Controls.CommentaryControl;
 using System.Windows.Media.Imaging;
+using System.ComponentModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.CodeCooccurrenceTables
 {

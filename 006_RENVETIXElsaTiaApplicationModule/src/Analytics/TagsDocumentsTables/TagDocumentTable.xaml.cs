@@ -40,6 +40,7 @@ using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.Views;
 using for_Fluent = System.Windows.Media;
 
 using Colors = System.Windows.Media.Colors;
+using System.Windows.Threading;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTables
 {

@@ -46,6 +46,7 @@ using Analytics = RENVETIX.ElsaTia.BusinessFramework.Telemetry.Analytics;
 using Brushes = System.Windows.Media.Brushes;
 using MessageDialogResult = RENVETIX.ElsaTia.UI.Dialogs.MessageDialogResult;
 using static RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTables.TagsDocumentsCalculation;
+using RENVETIX.ElsaTia.Common.ExcelExport;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTables
 {

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Visiting;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr1;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.BusinessFramework.Analysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel
 {

@@ -13,6 +13,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.UI;
 using IEventListener=RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Visiting.IEventListener;
+using RENVETIX.ElsaTia.BusinessFramework.Analysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
 

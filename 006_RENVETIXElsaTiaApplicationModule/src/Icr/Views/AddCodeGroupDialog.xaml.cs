@@ -5,6 +5,7 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.ViewModels;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Lists;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.Views
 {

@@ -7,6 +7,7 @@ using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using ViewModel = RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
+using RENVETIX.ElsaTia.Model.Core;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.Views
 {

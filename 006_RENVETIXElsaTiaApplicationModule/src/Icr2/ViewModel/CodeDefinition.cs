@@ -1,3 +1,12 @@
+using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Common.Text.DocumentModel;
+using RENVETIX.ElsaTia.UI;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Input;
+using System.Windows.Media;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
 
 using Visiting;

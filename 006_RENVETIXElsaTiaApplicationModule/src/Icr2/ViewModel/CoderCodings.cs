@@ -1,4 +1,7 @@
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
 

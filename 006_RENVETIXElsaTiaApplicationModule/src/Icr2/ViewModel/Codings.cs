@@ -4,6 +4,7 @@ using System.Linq;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr2;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
 

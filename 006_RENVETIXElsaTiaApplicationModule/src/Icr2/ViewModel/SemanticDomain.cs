@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr2;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
+using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel
 {

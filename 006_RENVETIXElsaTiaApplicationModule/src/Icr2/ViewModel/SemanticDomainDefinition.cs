@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel
 {
     using System;

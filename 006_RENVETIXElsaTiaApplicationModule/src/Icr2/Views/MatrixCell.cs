@@ -2,6 +2,7 @@ using System.ComponentModel;
 
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel.Calculations;
 using RENVETIX.ElsaTia.Common;
+using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views;
 

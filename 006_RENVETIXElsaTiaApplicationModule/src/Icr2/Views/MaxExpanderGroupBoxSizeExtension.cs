@@ -1,5 +1,7 @@
 using System.Windows.Markup;
 using System.Windows.Data;
+using RENVETIX.ElsaTia.Com.Com;
+using System;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views

@@ -4,6 +4,7 @@ using System.Windows.Controls.Primitives;
 
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
+using System;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views

@@ -7,6 +7,7 @@ using System.Windows.Input;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
 using RENVETIX.ElsaTia.UI.Controls.Custom;
+using System;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views

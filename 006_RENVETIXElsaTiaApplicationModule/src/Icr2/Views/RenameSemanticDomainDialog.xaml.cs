@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.UI.Controls;
+using System.Windows;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views;
 

@@ -1,3 +1,9 @@
+using RENVETIX.ElsaTia.Common;
+using System;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views;
 
 [ContentProperty(nameof(Content))]

@@ -1,6 +1,7 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Settings;
+using System;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.Experimental.Statistics
 {

@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.Common;
+
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services.Migration
 {
     using RENVETIX.ElsaTia.I18N;

@@ -2,6 +2,7 @@ using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.ViewMode
 using yWorks.Controls;
 using yWorks.Graph;
 using yWorks.Graph.Styles;
+using System.Windows.Controls;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey;
 internal class HighlightManager : HighlightIndicatorManager<IModelItem>

@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAutoCoding;
+
 namespace RENVETIX.ElsaTia.Model.PDF.PageModel
 {
   /// <summary>

@@ -4,6 +4,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
+using System;
 
 namespace RENVETIX.ElsaTia.Model.Services.Documents
 {

@@ -8,6 +8,10 @@ using RENVETIX.ElsaTia.Model.Product;
 using RENVETIX.ElsaTia.Model.RevisionModel;
 using RENVETIX.ElsaTia.ProjectTransfer.MobileTransferProject.ModelImport;
 using RENVETIX.ElsaTia.ZipSupport;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.MobileTransferProject;
 

@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using RENVETIX.ElsaTia.BusinessFramework.Text.AsposeHtmlConverter;
 
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.ProjectImport

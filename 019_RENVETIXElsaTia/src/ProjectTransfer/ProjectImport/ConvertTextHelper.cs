@@ -20,6 +20,7 @@ using RENVETIX.ElsaTia.Model.Text;
 using Gs = RENVETIX.ElsaTia.Common.StringExtensions;
 using AsposeConversionService = RENVETIX.ElsaTia.BusinessFramework.Text.AsposeHtmlConverter.ConversionService;
 using Rtf2HtmlConversionService = RENVETIX.ElsaTia.BusinessFramework.Text.Rtf2Html.ConversionService;
+using RENVETIX.ElsaTia.BusinessFramework.Text;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.ProjectImport
 {

@@ -22,6 +22,9 @@ using PipelineDefinition = RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline.Pipel
     RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.AddDocumentsParameters,
     RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.LocationWorkItem,
     RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SingleDocumentWorkItem>;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments;
 

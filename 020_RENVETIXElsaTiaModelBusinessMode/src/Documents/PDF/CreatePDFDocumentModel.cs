@@ -5,6 +5,7 @@ using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.PDF;
 using RENVETIX.ElsaTia.PDF;
 using System.IO;
+using RENVETIX.ElsaTia.Common.Pdf.LookupTable;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.PDF
 {

@@ -6,6 +6,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 
 using RENVETIX.ElsaTia.Model.PDF;
 using RENVETIX.ElsaTia.Model.MediaModel;
+using RENVETIX.ElsaTia.Common.Pdf.LookupTable;
 
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.PDF {

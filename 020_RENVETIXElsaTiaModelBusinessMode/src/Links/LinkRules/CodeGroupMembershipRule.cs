@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Terms;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
+using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules {
     /// <summary>

@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.Common;
+
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 
 /// <summary>

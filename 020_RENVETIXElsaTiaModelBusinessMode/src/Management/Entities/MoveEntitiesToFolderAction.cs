@@ -6,6 +6,11 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Tags;
 using I18N = RENVETIX.ElsaTia.I18N;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Model.Core;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 

@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Model.CoreModel.Tags;
+using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 

@@ -1,6 +1,10 @@
 using RENVETIX.ElsaTia.Model.BusinessModel.Folders;
 using RENVETIX.ElsaTia.Model.BusinessModel.Codes;
 using RENVETIX.ElsaTia.Model.Text;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Model.Core;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 

@@ -3,6 +3,12 @@ using Google.Protobuf;
 using NLog;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
 using RENVETIX.ElsaTia.Common.Services;
+using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations.Internal;
 

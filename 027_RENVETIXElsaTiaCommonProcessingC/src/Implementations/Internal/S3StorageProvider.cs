@@ -12,6 +12,13 @@ using Google.Protobuf;
 using RENVETIX.ElsaTia.Common.Licensing;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
 using RENVETIX.ElsaTia.Common.Services;
+using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations.Internal;
 

@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Model.BusinessModel;
+using RENVETIX.ElsaTia.ApplicationModules.Common.ProjectImport.ViewModels;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.ProjectImport.ViewModels
 {

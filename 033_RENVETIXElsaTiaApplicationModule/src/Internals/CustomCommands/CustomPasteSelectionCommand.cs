@@ -4,6 +4,7 @@ using DevExpress.XtraRichEdit.Commands;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Overrides;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using System.Windows;
+using System.Windows.Controls;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.CustomCommands
 {

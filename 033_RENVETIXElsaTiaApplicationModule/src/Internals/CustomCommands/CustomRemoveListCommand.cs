@@ -5,6 +5,7 @@ using DevExpress.XtraRichEdit.Commands;
 using DevExpress.XtraRichEdit.Model;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Overrides;
 using System.Collections.Generic;
+using System.Windows.Controls;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.CustomCommands
 {

@@ -11,6 +11,7 @@ using RENVETIX.ElsaTia.UI.Controls.TextEditor;
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Windows.Controls;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.CustomCommands
 {

@@ -2,6 +2,7 @@ using DevExpress.Utils.Commands;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraRichEdit.Commands;
+using System.Windows.Controls;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.CustomCommands
 {

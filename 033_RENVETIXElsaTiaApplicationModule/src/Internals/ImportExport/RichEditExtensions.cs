@@ -22,6 +22,8 @@ using ParagraphStyle = RENVETIX.ElsaTia.Common.Text.DocumentModel.ParagraphStyle
 using TableCellStyle = RENVETIX.ElsaTia.Common.Text.DocumentModel.TableCellStyle;
 using TableStyle = RENVETIX.ElsaTia.Common.Text.DocumentModel.TableStyle;
 using VerticalAlignment = RENVETIX.ElsaTia.Common.Text.DocumentModel.VerticalAlignment;
+using RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal;
+using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.ImportExport;
 using System.Linq;

@@ -9,6 +9,7 @@ using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mapping
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.Versioning;
+using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.ImportExport;
 

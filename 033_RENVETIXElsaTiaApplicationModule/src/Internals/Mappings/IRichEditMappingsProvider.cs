@@ -1,4 +1,5 @@
 using DevExpress.XtraRichEdit.Model;
+using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings
 {

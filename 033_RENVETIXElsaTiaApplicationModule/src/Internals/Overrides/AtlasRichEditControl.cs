@@ -8,6 +8,7 @@ using DevExpress.XtraRichEdit.Commands;
 using DevExpress.XtraRichEdit.Internal;
 using DevExpress.XtraRichEdit.Mouse;
 using DevExpress.XtraRichEdit.Services;
+using MediaFoundation;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Overrides
 {

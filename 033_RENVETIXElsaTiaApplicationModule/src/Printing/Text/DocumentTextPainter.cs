@@ -12,6 +12,8 @@ using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing.Units;
 using RENVETIX.ElsaTia.Common;
 using Brushes = System.Drawing.Brushes;
 using RichEditBrush = DevExpress.Xpf.RichEdit.RichEditBrush;
+using RENVETIX.ElsaTia.UI.Documents.Printing.PaintableFragments;
+using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing.Text
 {

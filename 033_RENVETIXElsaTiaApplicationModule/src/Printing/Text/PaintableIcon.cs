@@ -1,5 +1,7 @@
 using System.Drawing;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing.Units;
+using RENVETIX.ElsaTia.UI.Documents.Printing.PaintableFragments;
+using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing.Text
 {

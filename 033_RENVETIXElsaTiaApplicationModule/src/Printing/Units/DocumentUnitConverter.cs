@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using System.Linq;
 using DevExpress.Office;
 using DevExpress.XtraRichEdit;
+using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing.Units
 {

@@ -13,6 +13,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Migration;
+using RENVETIX.ElsaTia.Model.BusinessModel.Projects;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.PDF.Services.Migration
 {

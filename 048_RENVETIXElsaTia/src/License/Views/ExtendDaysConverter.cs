@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Windows.Data;
 
 using RENVETIX.ElsaTia.I18N;
+using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.License.Views;
 

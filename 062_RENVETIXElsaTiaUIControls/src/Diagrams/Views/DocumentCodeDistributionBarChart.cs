@@ -4,6 +4,7 @@ using RENVETIX.ElsaTia.UI.Controls.Diagrams.ViewModels;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
+using System.Windows.Threading;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Diagrams.Views
 {

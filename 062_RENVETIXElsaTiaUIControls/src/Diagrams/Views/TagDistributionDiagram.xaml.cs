@@ -5,6 +5,7 @@ using DevExpress.Xpf.Charts;
 
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.Controls.Diagrams.ViewModels;
+using System.Windows.Threading;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Diagrams.Views
 {

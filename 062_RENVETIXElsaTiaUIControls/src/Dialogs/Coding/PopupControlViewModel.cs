@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls.Primitives;
 using RENVETIX.ElsaTia.Common;
 using static RENVETIX.ElsaTia.Common.StringExtensions;
+using System;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Dialogs.Coding
 {

@@ -4,6 +4,12 @@ using RestSharp;
 using RENVETIX.ElsaTia.Common.Licensing;
 using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Interfaces;
 using Method = RestSharp.Method;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
 

@@ -3,6 +3,12 @@ using System.IO.Compression;
 using NLog;
 using RENVETIX.ElsaTia.Common.Interfaces;
 using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Interfaces;
+using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
 

@@ -1,6 +1,11 @@
 using System.Diagnostics;
 using NLog;
 using RENVETIX.ElsaTia.Common.Interfaces;
+using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
+using System;
+using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
 

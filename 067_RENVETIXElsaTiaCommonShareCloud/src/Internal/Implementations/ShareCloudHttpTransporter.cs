@@ -1,4 +1,9 @@
 using RENVETIX.ElsaTia.Common.Interfaces;
+using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
+using System;
+using System.Net.Http;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
 

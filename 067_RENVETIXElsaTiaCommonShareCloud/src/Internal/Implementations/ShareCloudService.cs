@@ -7,6 +7,11 @@ using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Interfaces;
 using RENVETIX.ElsaTia.Common.ShareCloud.Interfaces;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Core.I18N;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
 

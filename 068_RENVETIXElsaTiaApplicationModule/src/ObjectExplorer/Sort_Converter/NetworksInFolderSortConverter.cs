@@ -1,6 +1,8 @@
 using System.Globalization;
 using System.Windows.Data;
 using RENVETIX.ElsaTia.UI;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer.Sort_Converter;
 

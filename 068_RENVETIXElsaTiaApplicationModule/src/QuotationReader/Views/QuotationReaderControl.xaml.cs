@@ -15,6 +15,7 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Framework;
 using RENVETIX.ElsaTia.UI.Resources;
+using RENVETIX.ElsaTia.Common.Text.Ahtml.Internal;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.Views
 {

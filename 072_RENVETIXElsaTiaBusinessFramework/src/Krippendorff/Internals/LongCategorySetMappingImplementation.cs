@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Numerics;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.BusinessFramework.Analysis.NotUsed;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.Krippendorff.Internals
 {

@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.Model.PDF;
+
 namespace RENVETIX.ElsaTia.Common.Pdf.Model.PageModel
 {
     using System;

@@ -10,6 +10,7 @@ using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Extensions;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.UI.ViewModels;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.DocumentGroups.Converters;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel
 {

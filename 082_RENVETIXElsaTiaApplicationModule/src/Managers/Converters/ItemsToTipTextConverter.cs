@@ -9,6 +9,8 @@ using System.Windows.Data;
 using RENVETIX.ElsaTia.Model.CoreModel;
 
 using RENVETIX.ElsaTia.Common;
+using System;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Converters;
 

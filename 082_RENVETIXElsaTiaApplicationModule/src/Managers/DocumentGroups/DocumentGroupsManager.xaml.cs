@@ -18,6 +18,10 @@ using RENVETIX.ElsaTia.UI.IUserInterface.Startup;
 using static RENVETIX.ElsaTia.ApplicationModules.Common.Managers.ManagerHelper;
 using static RENVETIX.ElsaTia.Common.StringExtensions;
 using static RENVETIX.ElsaTia.ApplicationModules.Common.Managers.DocumentGroups.DocumentGroupsManagerRibbonExtensionService;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.DocumentGroups;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.Groups;
+using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.DocumentGroups
 {

@@ -52,6 +52,9 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Media;
 using RENVETIX.ElsaTia.UI.Utilities;
 using static RENVETIX.ElsaTia.ApplicationModules.Common.I18N.UiStrings;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Internal;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.Documents;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Text;
+using RENVETIX.ElsaTia.UI.Resources;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Documents
 {

@@ -6,6 +6,9 @@ using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.UI.Utilities;
 using System.Windows.Media;
 using static RENVETIX.ElsaTia.Common.StringExtensions;
+using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
+using RENVETIX.ElsaTia.UI.Controls.Dialogs;
+using RENVETIX.ElsaTia.UI.Resources;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.LocationTables
 {

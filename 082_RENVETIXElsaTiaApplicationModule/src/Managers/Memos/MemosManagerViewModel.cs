@@ -31,6 +31,8 @@ using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.UI.Filters;
 using RENVETIX.ElsaTia.UI.Filters.Standard;
 using Group = RENVETIX.ElsaTia.Model.CoreModel.Groups.Group;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.Memos;
+using RENVETIX.ElsaTia.BusinessFramework.Text;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos
 {

@@ -34,6 +34,8 @@ using RENVETIX.ElsaTia.UI.Filters.Standard;
 using RENVETIX.ElsaTia.UI.Pdf;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Services.UpdateHandling;
+using RENVETIX.ElsaTia.ApplicationModules.Managers;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.NetworkViews;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.NetworkViews
 {

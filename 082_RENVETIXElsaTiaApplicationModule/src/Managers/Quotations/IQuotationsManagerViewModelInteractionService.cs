@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags;
 using System.Windows;
+using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Quotations
 {

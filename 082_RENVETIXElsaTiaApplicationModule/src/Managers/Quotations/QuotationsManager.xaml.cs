@@ -1,3 +1,6 @@
+using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
+using RENVETIX.ElsaTia.UI.Services;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Quotations
 {
 	using System;

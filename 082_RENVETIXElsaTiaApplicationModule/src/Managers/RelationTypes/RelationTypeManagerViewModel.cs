@@ -19,6 +19,7 @@ using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.UI.Filters;
+using RENVETIX.ElsaTia.ApplicationModules.Managers;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.RelationTypes
 {

@@ -18,6 +18,9 @@ using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.Groups;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.TagGroups;
+using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.TagGroups
 {

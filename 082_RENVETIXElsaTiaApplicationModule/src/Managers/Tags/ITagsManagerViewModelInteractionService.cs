@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
+using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
+using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
 {

@@ -35,6 +35,9 @@ using RENVETIX.ElsaTia.UI.Filters;
 using RENVETIX.ElsaTia.UI.Filters.Standard;
 using CanExecuteEventArgs = RENVETIX.ElsaTia.UI.ObserverCommand.CanExecuteEventArgs;
 using ExecuteEventArgs = RENVETIX.ElsaTia.UI.ObserverCommand.ExecuteEventArgs;
+using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
+using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
+using System.Windows.Threading;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
 {

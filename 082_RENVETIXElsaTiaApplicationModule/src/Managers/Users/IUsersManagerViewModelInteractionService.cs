@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.Users;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Users
 {

@@ -12,6 +12,7 @@ using RENVETIX.ElsaTia.Model.Services;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Core.Security;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.Users;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Users
 {

@@ -17,6 +17,8 @@ using RENVETIX.ElsaTia.UI;
 using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
 using Range = RENVETIX.ElsaTia.Common.Range;
 using TextDocument = RENVETIX.ElsaTia.Common.Text.Analytics.Document;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Internals;
 

@@ -46,6 +46,7 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Services;
 using Range = RENVETIX.ElsaTia.Common.Range;
+using System.Diagnostics.CodeAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal;
 

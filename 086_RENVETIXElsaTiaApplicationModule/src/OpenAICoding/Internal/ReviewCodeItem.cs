@@ -4,6 +4,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Base;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.UI.ViewModels;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Lists;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
 {

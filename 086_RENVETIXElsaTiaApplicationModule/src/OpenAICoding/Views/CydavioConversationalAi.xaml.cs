@@ -12,6 +12,7 @@ using RENVETIX.ElsaTia.Common.Licensing;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls.Web;
+using System.Windows.Threading;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Views
 {

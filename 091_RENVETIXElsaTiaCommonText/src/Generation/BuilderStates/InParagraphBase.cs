@@ -1,3 +1,7 @@
+using RENVETIX.ElsaTia.Common.Text.DocumentModel;
+using System;
+using System.Collections.Generic;
+
 namespace RENVETIX.ElsaTia.Common.Text.Generation.BuilderStates;
 
 /// <summary>

@@ -1,3 +1,8 @@
+using RENVETIX.ElsaTia.Common.Text.DocumentModel;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
 namespace RENVETIX.ElsaTia.Common.Text.Generation.BuilderStates;
 
 /// <summary>

@@ -1,3 +1,5 @@
+using System;
+
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements
 {
     using System.Linq;

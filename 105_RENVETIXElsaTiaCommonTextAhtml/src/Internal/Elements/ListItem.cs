@@ -1,6 +1,7 @@
 using System.Linq;
 using AngleSharp.Text;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
+using System;
 
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements

@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources.Interna
 using RENVETIX.ElsaTia.CrossPlatform.Common.MachineLearning.CoreML;
 using Attribute=RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.Attribute;
 using Image=RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.Image;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Destinations.Internal;
 

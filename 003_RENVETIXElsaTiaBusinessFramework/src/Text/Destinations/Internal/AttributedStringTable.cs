@@ -3,6 +3,7 @@ using System.Linq;
 using NLog;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
 using RENVETIX.ElsaTia.Common.Text.Generation;
+using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Destinations.Internal
 {

@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.BusinessFramework.Analysis;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Calculations;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel.Calculations
 {

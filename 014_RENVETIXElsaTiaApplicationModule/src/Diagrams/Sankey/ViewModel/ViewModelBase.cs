@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Threading;
 using RENVETIX.ElsaTia.Model.Core;
+using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.ViewModel;
 

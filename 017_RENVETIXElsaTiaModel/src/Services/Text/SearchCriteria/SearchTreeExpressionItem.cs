@@ -2,6 +2,9 @@ using System.Text;
 using System.Text.RegularExpressions;
 
 using RENVETIX.ElsaTia.Common;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 {

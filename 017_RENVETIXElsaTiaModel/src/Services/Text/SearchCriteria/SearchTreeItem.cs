@@ -1,6 +1,7 @@
 using System.Text;
 
 using RENVETIX.ElsaTia.Common;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 {

@@ -2,6 +2,8 @@ using System.Text;
 
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 {

@@ -1,4 +1,6 @@
 using RENVETIX.ElsaTia.Common;
+using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 {

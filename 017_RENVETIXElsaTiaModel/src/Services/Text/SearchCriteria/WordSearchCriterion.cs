@@ -1,6 +1,9 @@
 using RENVETIX.ElsaTia.Api;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 {

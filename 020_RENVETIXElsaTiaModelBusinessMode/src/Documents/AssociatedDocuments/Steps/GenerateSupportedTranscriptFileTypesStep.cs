@@ -2,6 +2,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
 using RENVETIX.ElsaTia.Model.MediaModel;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments.Steps;
 

@@ -4,6 +4,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.PipelineSteps;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.SpecializedWorkItems;
 using System.IO;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments.Steps;
 public class ResolveTranscriptFilesStep : ResolveFilesStep

@@ -4,6 +4,7 @@ using Aspose.Words.Saving;
 using System;
 using System.IO;
 using System.Text;
+using System.Xml.Linq;
 
 namespace RENVETIX.ElsaTia.AsposeExporter
 {

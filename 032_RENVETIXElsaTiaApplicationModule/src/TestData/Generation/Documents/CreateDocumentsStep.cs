@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
+using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Documents;
 

@@ -1,3 +1,6 @@
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Common.Text;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Media
 {
     using System;

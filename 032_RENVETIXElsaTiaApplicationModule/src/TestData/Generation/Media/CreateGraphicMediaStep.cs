@@ -1,3 +1,7 @@
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Common.Content;
+using RENVETIX.ElsaTia.Common.Text;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Media
 {
     using System;

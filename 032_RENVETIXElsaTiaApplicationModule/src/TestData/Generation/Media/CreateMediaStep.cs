@@ -1,3 +1,6 @@
+using RENVETIX.ElsaTia.Common.Text;
+using System;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Media
 {
     using System.Collections.Generic;

@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.Common;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Networks
 {
     using Common;

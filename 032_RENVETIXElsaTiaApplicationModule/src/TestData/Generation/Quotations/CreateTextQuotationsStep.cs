@@ -1,3 +1,7 @@
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Common.Text;
+using System;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Quotations
 {
     using Common;

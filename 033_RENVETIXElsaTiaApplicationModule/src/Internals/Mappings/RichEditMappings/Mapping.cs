@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.Common.Text;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings.RichEditMappings
 {
     using System;

@@ -1,3 +1,6 @@
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings.RichEditMappings
 {
     using System;

@@ -1,4 +1,7 @@
 using RENVETIX.ElsaTia.AsposeExtensions;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.AsposeCodeImporter
 {

@@ -29,6 +29,7 @@ using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import.ProjectReader.Engine;
 using RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Import.Locator;
 using System.Xml.Linq;
 using static RENVETIX.ElsaTia.Common.Contract;
+using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import.ProjectReader;
 

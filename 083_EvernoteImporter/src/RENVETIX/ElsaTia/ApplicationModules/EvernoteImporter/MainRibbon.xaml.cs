@@ -6,6 +6,7 @@ using System;
 using System.IO;
 using System.Windows;
 using I18N = RENVETIX.ElsaTia.I18N;
+using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.EvernoteImporter
 {

@@ -7,6 +7,7 @@ using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.UI.Services;
+using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Services
 {

@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.Legacy.Internal
 {
 	using RENVETIX.ElsaTia.Legacy;

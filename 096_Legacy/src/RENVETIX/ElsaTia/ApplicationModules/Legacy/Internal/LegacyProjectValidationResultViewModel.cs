@@ -4,6 +4,7 @@ using System;
 using System.Windows;
 using RENVETIX.ElsaTia.ApplicationModules.Legacy.I18N;
 using System.Windows.Controls;
+using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Legacy.Internal
 {
