@@ -13,6 +13,7 @@ using RENVETIX.MiniRtfParser;
 using RENVETIX.RtfModel;
 using RtfMainSegmentContainer = RENVETIX.RtfModel.RtfMainSegmentContainer;
 using RtfTable = RENVETIX.RtfModel.RtfTable;
+using RENVETIX.ElsaTia.Common.Text;
 
 namespace RENVETIX.RtfModelBuilder
 {

@@ -17,7 +17,6 @@ using RENVETIX.ElsaTia.SingleAppInstance;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Framework.Resources;
 using Keyboard = RENVETIX.ElsaTia.UI.Framework.Resources.Keyboard;
-using RENVETIX.ElsaTia.Model.MediaModel;
 
 namespace RENVETIX.ElsaTia;
 

@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.Common.Text.Generation;
 using RENVETIX.ElsaTia.Common.Text.Destinations;
 using RENVETIX.ElsaTia.Common.Text.Ahtml.Internal;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,7 +1,7 @@
 using System.Drawing;
 using Aspose.Cells;
 using RENVETIX.ElsaTia.Common.ExcelExport;
-using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
+using System.Windows;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

@@ -1,7 +1,6 @@
 using Aspose.Diagram;
 using System;
 using System.IO;
-using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

@@ -8,7 +8,7 @@ using System.Drawing;
 using Aspose.Cells;
 using System.Text;
 using System.Globalization;
-using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
+using System.Windows;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

@@ -23,7 +23,7 @@ using NLog;
 using RENVETIX.ElsaTia.Common.Licensing.Model;
 using RENVETIX.ElsaTia.Common.Net;
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.UI.Controls.TextEditor;
+using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat.Analytics;
 using System;
 
 #endregion

@@ -7,8 +7,6 @@ using System.IO;
 using Aspose.Words;
 using Aspose.Words.Lists;
 using System.Text.RegularExpressions;
-using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;
-using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
 using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 using System.Xml.Linq;
 

@@ -9,7 +9,6 @@ using Aspose.Words.Fonts;
 using Aspose.Words.Saving;
 using Aspose.Words.Drawing;
 using NLog;
-using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 

@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.Common.Licensing.Model;
 using System;
 using System.Net;
 using System.Timers;
-using RENVETIX.ElsaTia.Mcp;
 
 namespace RENVETIX.ElsaTia.Common.Licensing
 {

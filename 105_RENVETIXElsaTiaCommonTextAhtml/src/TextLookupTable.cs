@@ -11,7 +11,6 @@ using RENVETIX.ElsaTia.Common.Text.Analytics;
 using static RENVETIX.ElsaTia.Common.RangeExtensions;
 using static RENVETIX.ElsaTia.Common.StreamExtension;
 using Range = RENVETIX.ElsaTia.Common.Range;
-using RENVETIX.ElsaTia.BusinessFramework.Text;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml
 {

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis
 {

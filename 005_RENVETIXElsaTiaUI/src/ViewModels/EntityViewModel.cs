@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Lists;
 
 namespace RENVETIX.ElsaTia.UI.ViewModels
 {

@@ -11,8 +11,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text.Destinations;
 using RENVETIX.ElsaTia.Common.Text.Generation;
 using RENVETIX.ElsaTia.Common.Text.Sources;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
-using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.PipelineSteps;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using PipelineInstance = RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline.PipelineInstance<RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.AddDocumentsParameters>;
-using RENVETIX.ElsaTia.Model.BusinessModel;
 using System;
 using System.IO;
 using System.Linq;

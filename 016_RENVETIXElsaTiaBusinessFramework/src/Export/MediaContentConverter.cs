@@ -8,8 +8,8 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Services.Documents;
 using RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
-using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
 using System;
+using System.IO;
 using System.Linq;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Export;

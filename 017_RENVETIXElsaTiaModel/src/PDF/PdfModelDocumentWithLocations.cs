@@ -13,7 +13,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using RENVETIX.ElsaTia.UI.Controls.TextEditor;
 
 #endregion
 

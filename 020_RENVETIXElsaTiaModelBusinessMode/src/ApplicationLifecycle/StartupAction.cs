@@ -19,6 +19,7 @@ using RENVETIX.ElsaTia.Model.Core.Diagnostics;
 using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.Common.Services;
+using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat.Analytics;
 using RENVETIX.ElsaTia.Model.Core.Licensing;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle

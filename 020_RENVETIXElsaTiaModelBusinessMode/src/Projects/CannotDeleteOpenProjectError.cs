@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Model.Data;
+using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects;
 

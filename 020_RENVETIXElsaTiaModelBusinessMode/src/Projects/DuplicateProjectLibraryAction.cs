@@ -17,7 +17,6 @@ using static System.Guid;
 using Path = System.IO.Path;
 #else
 using System.Runtime.InteropServices.JavaScript;
-using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
 using System;
 using System.IO;
 #endif

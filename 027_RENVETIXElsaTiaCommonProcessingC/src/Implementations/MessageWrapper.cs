@@ -6,7 +6,6 @@ using NLog;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations.Caching;
 using System.IO.Compression;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
 using RENVETIX.ElsaTia.Common.ShareCloud.Internal;
 using System;
 using System.Collections.Generic;

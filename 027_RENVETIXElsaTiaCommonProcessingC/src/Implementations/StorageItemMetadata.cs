@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
-using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
 using System;
 using System.Collections.Generic;
 using System.IO;

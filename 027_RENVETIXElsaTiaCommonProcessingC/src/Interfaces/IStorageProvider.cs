@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.Common.Licensing;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations.Internal;
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
 using System;
 using System.Collections.Generic;
 using System.IO;

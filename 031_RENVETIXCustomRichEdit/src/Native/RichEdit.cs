@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Com.Ole;
+using RENVETIX.ElsaTia.Common.Text;
 
 namespace RENVETIX.CustomRichEdit.Native
 {

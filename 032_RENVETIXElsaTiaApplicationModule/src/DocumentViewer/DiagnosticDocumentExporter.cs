@@ -13,9 +13,7 @@ using System.IO;
 using System.Text;
 using System.Xml;
 using RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal;
-using RENVETIX.ElsaTia.Com.Com;
 using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
-using RENVETIX.ElsaTia.Model.BusinessModel;
 using System;
 using System.Linq;
 

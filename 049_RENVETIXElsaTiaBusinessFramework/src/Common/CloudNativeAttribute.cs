@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
 using System;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;

@@ -4,6 +4,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI.Resources;
+using System.Windows.Controls;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.DocumentGroups

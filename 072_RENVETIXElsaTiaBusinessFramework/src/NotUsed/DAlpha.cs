@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.UI.Framework.Internal;
 using System;
 using System.Linq;
 

@@ -1,7 +1,6 @@
 using System.Text;
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
 using System.IO;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.LookupTable;

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System;
 using CodeUnitRange = RENVETIX.ElsaTia.Common.MachineLearning.CodeUnitRange;
-using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices
 {

@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.Common.Text;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using RENVETIX.ElsaTia.Common.TextAnalysis.SentimentServices;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices
 {

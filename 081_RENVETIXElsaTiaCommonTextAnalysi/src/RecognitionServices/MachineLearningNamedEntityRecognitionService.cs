@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common.MachineLearning;
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices
 {

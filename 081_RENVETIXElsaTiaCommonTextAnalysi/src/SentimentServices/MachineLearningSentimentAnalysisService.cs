@@ -2,6 +2,7 @@ using System.Linq;
 using RENVETIX.ElsaTia.Common.MachineLearning;
 using RENVETIX.ElsaTia.Common.Services;
 using MachineLearningSentiment = RENVETIX.ElsaTia.Common.MachineLearning.Sentiment;
+using RENVETIX.ElsaTia.Common.Text;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.SentimentServices
 {

@@ -9,10 +9,9 @@ using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat.Analytics;
 
 using System.Text;
 using System.Threading;
-using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings.RichEditMappings;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
 using System;
 using System.Collections.Generic;
+using System.IO;
 
 namespace RENVETIX.ElsaTia.Common.Text.Analytics;
 

@@ -1,4 +1,4 @@
-using RENVETIX.ElsaTia.Common.Diagnostics;
+using System.Diagnostics;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Implementation
 {

@@ -7,7 +7,7 @@ using RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Diagnostics;
 using RENVETIX.ElsaTia.Com;
 using RENVETIX.ElsaTia.Com.Com;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Diagnostics;
+using System.Diagnostics;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Implementation
 {

@@ -10,7 +10,7 @@ using HRESULT = RENVETIX.ElsaTia.Com.HRESULT;
 using RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Diagnostics;
 using RENVETIX.ElsaTia.CrossPlatform.Common;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Diagnostics;
+using System.Diagnostics;
 
 #endregion Using Directives
 

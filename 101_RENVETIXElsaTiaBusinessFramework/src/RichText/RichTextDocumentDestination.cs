@@ -20,7 +20,6 @@ using Path = System.IO.Path;
 using TableStyle = RENVETIX.ElsaTia.Common.Text.DocumentModel.TableStyle;
 using TabAlignment = RENVETIX.ElsaTia.Common.Text.DocumentModel.TabAlignment;
 using TabLeader = RENVETIX.ElsaTia.Common.Text.DocumentModel.TabLeader;
-using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText
 {

@@ -5,6 +5,8 @@
 //                                 each one that compiles with the rest; rewrites the list
 //   analyze gaps [N]             compiles every file (but duplicates) and counts the names that no file defines
 //   analyze errors <path-prefix> every file in, errors of the files under the prefix
+//   analyze deps <file>...      every file in; the files that these files use, transitively, which have errors
+//                                 of their own (what keeps them out), with their first error
 //   analyze usings [path-prefix] every file in; adds the using directive that a missing name needs, where
 //                                 one namespace of the project's own code (else of a few framework
 //                                 namespaces) defines it, or Linq / a project extension method for a member
@@ -58,6 +60,20 @@ var options = new CSharpCompilationOptions(OutputKind.DynamicallyLinkedLibrary, 
 
 // The SDK's source generators (regular expressions, interop, JSON), as the build runs them.
 var packs = Directory.GetDirectories("/usr/share/dotnet/packs/Microsoft.NETCore.App.Ref").OrderBy(d => d).Last();
+// Layers of the program, lowest first: a file may be given a using of its own layer or a lower one.
+static int Rank(string ns)
+{
+    var parts = ns.Split('.');
+    if (parts.Length < 3 || parts[0] != "RENVETIX" || parts[1] != "ElsaTia") return 0;
+    return parts[2] switch
+    {
+        "Common" or "Core" or "CoreFramework" or "I18N" or "Com" or "MsHtml" or "PDF" or "Native" or "ZipSupport" => 0,
+        "Model" => 1,
+        "UI" => 3,
+        "ApplicationModules" or "ApplicationModule" or "Internals" or "License" or "Mcp" => 4,
+        _ => 2,
+    };
+}
 var generators = Directory.GetFiles(Path.Combine(packs, "analyzers/dotnet/cs"), "*.dll")
     .Select(p => new Microsoft.CodeAnalysis.Diagnostics.AnalyzerFileReference(p, new Loader()))
     .SelectMany(a => a.GetGenerators(LanguageNames.CSharp)).ToList();
@@ -75,6 +91,43 @@ string Describe(Diagnostic d) => $"{d.Id}: {d.GetMessage()}".Replace('\n', ' ').
 
 switch (mode)
 {
+    case "deps":
+    {
+        var inFiles = all.Where(f => !listed.TryGetValue(f, out var r) || IsCompilerReason(r)).ToList();
+        Parallel.ForEach(inFiles, f => Tree(f));
+        Compilation comp = CSharpCompilation.Create("ElsaTia", inFiles.Concat(generated).Select(Tree), refs, options);
+        CSharpGeneratorDriver.Create(generators, parseOptions: parse).RunGeneratorsAndUpdateCompilation(comp, out comp, out _);
+        var errs = comp.GetDiagnostics().Where(d => d.Severity == DiagnosticSeverity.Error && FileOf(d) != null)
+            .GroupBy(FileOf).ToDictionary(g => g.Key, g => g.OrderBy(d => d.Location.SourceSpan.Start).ToList());
+        var seen = new HashSet<string>(args.Skip(1));
+        var queue = new Queue<string>(seen);
+        var usedBy = new Dictionary<string, string>();
+        while (queue.Count > 0)
+        {
+            var f = queue.Dequeue();
+            var tree = comp.SyntaxTrees.FirstOrDefault(t => t.FilePath == f);
+            if (tree == null) continue;
+            var model = comp.GetSemanticModel(tree);
+            foreach (var node in tree.GetRoot().DescendantNodes().OfType<Microsoft.CodeAnalysis.CSharp.Syntax.SimpleNameSyntax>())
+            {
+                var sym = model.GetSymbolInfo(node).Symbol ?? model.GetSymbolInfo(node).CandidateSymbols.FirstOrDefault();
+                if (sym == null) continue;
+                var type = sym as INamedTypeSymbol ?? sym.ContainingType;
+                while (type?.ContainingType != null) type = type.ContainingType;
+                if (type == null) continue;
+                foreach (var r in type.OriginalDefinition.DeclaringSyntaxReferences)
+                    if (r.SyntaxTree.FilePath is { } p && !Path.IsPathRooted(p) && seen.Add(p)) { usedBy[p] = f; queue.Enqueue(p); }
+            }
+        }
+        foreach (var f in seen.Where(errs.ContainsKey).OrderBy(f => f))
+        {
+            var chain = new List<string>();
+            for (var u = usedBy.GetValueOrDefault(f); u != null && chain.Count < 40; u = usedBy.GetValueOrDefault(u)) chain.Add(Path.GetFileNameWithoutExtension(u));
+            Console.WriteLine($"{f}  [{errs[f].Count}] {Describe(errs[f][0])}   <- {string.Join(" <- ", chain)}");
+        }
+        Console.Error.WriteLine($"{seen.Count} files used, {seen.Count(errs.ContainsKey)} with errors");
+        break;
+    }
     case "usings":
     {
         var inFiles = all.Where(f => !listed.TryGetValue(f, out var r) || IsCompilerReason(r)).ToList();
@@ -116,27 +169,28 @@ switch (mode)
             if (file == null || Path.IsPathRooted(file) || !file.StartsWith(prefix)) continue;
             string ns = null;
             var msg = d.GetMessage();
+            var fileRank = Rank(Tree(file).GetRoot().DescendantNodes().OfType<Microsoft.CodeAnalysis.CSharp.Syntax.BaseNamespaceDeclarationSyntax>().FirstOrDefault()?.Name.ToString() ?? "");
             if (d.Id is "CS0246" or "CS0103")
             {
                 var m = Regex.Match(msg, "'([A-Za-z_][A-Za-z0-9_]*)(<([,]*)>)?'");
                 if (!m.Success) continue;
                 var key = (m.Groups[1].Value, m.Groups[2].Success ? m.Groups[3].Value.Length + 1 : 0);
-                if (d.Id == "CS0103") key.Item2 = 0;
-                var cand = sourceTypes.TryGetValue(key, out var s1) ? s1 : null;
-                if (cand == null && d.Id == "CS0103")
-                    cand = sourceTypes.Where(kv => kv.Key.Item1 == key.Item1).SelectMany(kv => kv.Value).ToHashSet();
-                if (cand == null || cand.Count == 0)
-                    cand = frameworkTypes.TryGetValue(key, out var s2) ? s2
-                        : d.Id == "CS0103" ? frameworkTypes.Where(kv => kv.Key.Item1 == key.Item1).SelectMany(kv => kv.Value).ToHashSet() : null;
-                if (cand != null && cand.Count == 1) ns = cand.First();
+                HashSet<string> Find(Dictionary<(string, int), HashSet<string>> map) => d.Id == "CS0103"
+                    ? map.Where(kv => kv.Key.Item1 == key.Item1).SelectMany(kv => kv.Value).ToHashSet()
+                    : map.TryGetValue(key, out var c) ? c : new();
+                // The framework's names first (the code's own classes of the same name are usually others),
+                // then the project's, from no higher layer than the file's own.
+                var cand = Find(frameworkTypes);
+                if (cand.Count == 0) cand = Find(sourceTypes).Where(n => Rank(n) <= fileRank).ToHashSet();
+                if (cand.Count == 1) ns = cand.First();
             }
             else if (d.Id == "CS1061")
             {
                 var m = Regex.Match(msg, "does not contain a definition for '([^']+)'");
                 if (!m.Success) continue;
                 var name = m.Groups[1].Value;
-                if (extensions.TryGetValue(name, out var e) && e.Count == 1) ns = e.First();
-                else if (linq.Contains(name)) ns = "System.Linq";
+                if (linq.Contains(name)) ns = "System.Linq";
+                else if (extensions.TryGetValue(name, out var e) && e.Count(n => Rank(n) <= fileRank) == 1) ns = e.First(n => Rank(n) <= fileRank);
             }
             if (ns == null || ns.Length == 0 || ns == "<global namespace>") continue;
             (adds.TryGetValue(file, out var set) ? set : adds[file] = new()).Add(ns);

@@ -3,6 +3,8 @@ using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.Common.Text.Generation;
 using RENVETIX.ElsaTia.Common.Text.Shared;
+using System.Windows;
+using System.Windows.Controls;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Destinations
 {

@@ -21,6 +21,7 @@ using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 using Range = RENVETIX.ElsaTia.Common.Range;
 using TextPosition = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.TextPosition;
 using TextRange = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.TextRange;
+using System.Windows.Controls;
 
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal

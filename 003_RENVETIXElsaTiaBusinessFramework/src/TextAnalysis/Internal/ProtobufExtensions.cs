@@ -2,6 +2,7 @@ using RENVETIX.ElsaTia.Common.TextAnalysis;
 using RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 using RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices;
 using RENVETIX.ElsaTia.Common.TextAnalysis.SentimentServices;
+using System.Windows.Controls;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Internal;
 

@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.UI.Resources;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.UI.Documents.Printing.PaintableFragments;
 using System.Windows.Media;
 

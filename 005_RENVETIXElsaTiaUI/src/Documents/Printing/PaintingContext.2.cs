@@ -1,9 +1,9 @@
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using RENVETIX.ElsaTia.Common.Geometry;
-using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.UI.Documents.Printing.PaintableFragments;
 using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
 using System;
+using System.Windows;
+using System.Windows.Media;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;
 /// <summary>

@@ -5,6 +5,7 @@ using System.Printing;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 using RENVETIX.ElsaTia.UI.Documents.Printing.Layout;
+using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
 using System.Windows.Media;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;

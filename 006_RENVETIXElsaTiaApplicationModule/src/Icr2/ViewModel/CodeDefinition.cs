@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.UI;
 using System.Collections.Generic;
 using System.Windows;

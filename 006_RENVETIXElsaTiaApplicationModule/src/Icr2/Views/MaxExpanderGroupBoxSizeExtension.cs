@@ -1,6 +1,5 @@
 using System.Windows.Markup;
 using System.Windows.Data;
-using RENVETIX.ElsaTia.Com.Com;
 using System;
 
 

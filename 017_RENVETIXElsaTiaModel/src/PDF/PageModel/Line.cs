@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Linq;
 using System.Windows;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAutoCoding;
+using System.Windows.Controls;
 
 namespace RENVETIX.ElsaTia.Model.PDF.PageModel
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAutoCoding;
+using System.Windows.Controls;
 
 namespace RENVETIX.ElsaTia.Model.PDF.PageModel
 {

@@ -1,4 +1,4 @@
-using RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAutoCoding;
+using System.Windows.Controls;
 
 namespace RENVETIX.ElsaTia.Model.PDF.PageModel
 {

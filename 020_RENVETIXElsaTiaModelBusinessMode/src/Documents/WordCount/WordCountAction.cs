@@ -13,7 +13,6 @@ using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model;
 using RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount

@@ -11,7 +11,6 @@ using RENVETIX.ElsaTia.Model.CoreModel.Semantics;
 using RENVETIX.ElsaTia.Model.Services.Documents;
 using RENVETIX.ElsaTia.Model.Services.Documents.MachineLearning;
 using RENVETIX.ElsaTia.Model.TextualContentIteration;
-using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount
 {

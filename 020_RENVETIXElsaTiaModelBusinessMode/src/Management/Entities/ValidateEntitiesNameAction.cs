@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Codes;
 using RENVETIX.ElsaTia.Model.Text;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.Model.CoreModel;
 using System;
 using System.Collections.Generic;
 

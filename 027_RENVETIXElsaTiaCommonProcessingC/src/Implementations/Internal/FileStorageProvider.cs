@@ -3,7 +3,6 @@ using Google.Protobuf;
 using NLog;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -12,7 +12,6 @@ using Google.Protobuf;
 using RENVETIX.ElsaTia.Common.Licensing;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
 using System;
 using System.Collections.Generic;
 using System.IO;

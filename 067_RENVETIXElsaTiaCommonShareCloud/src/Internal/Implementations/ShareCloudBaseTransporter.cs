@@ -3,7 +3,6 @@ using System.IO.Compression;
 using NLog;
 using RENVETIX.ElsaTia.Common.Interfaces;
 using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Interfaces;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,7 +1,6 @@
 using System.Diagnostics;
 using NLog;
 using RENVETIX.ElsaTia.Common.Interfaces;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
 using System;
 using System.IO;
 using System.Threading;

@@ -1,6 +1,6 @@
 using RENVETIX.ElsaTia.Common.Interfaces;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
 using System;
+using System.IO;
 using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;

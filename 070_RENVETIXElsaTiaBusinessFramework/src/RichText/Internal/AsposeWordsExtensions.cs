@@ -10,8 +10,6 @@ using Aspose.Words.Drawing;
 using DocumentBuilder = RENVETIX.ElsaTia.Common.Text.DocumentBuilder;
 using ParagraphAlignment = RENVETIX.ElsaTia.Common.Text.DocumentModel.ParagraphAlignment;
 using Underline = RENVETIX.ElsaTia.Common.Text.DocumentModel.Underline;
-using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;
-using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
 using RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements;
 using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 

@@ -1,5 +1,3 @@
-using RENVETIX.ElsaTia.Model.PDF;
-
 namespace RENVETIX.ElsaTia.Common.Pdf.Model.PageModel
 {
     using System;

@@ -9,6 +9,7 @@ using static RENVETIX.ElsaTia.Common.StringExtensions;
 using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.UI.Resources;
+using System.Windows.Controls;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.LocationTables
 {

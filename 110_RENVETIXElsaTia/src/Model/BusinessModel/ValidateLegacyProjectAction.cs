@@ -19,8 +19,6 @@ using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.SpecialModel;
 using AtlasSchema = RENVETIX.ElsaTia.ProjectXSD.SchemaProject.A7Project;
 using RENVETIX.ElsaTia.Model.BusinessModel.Projects;
-using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import;
-using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import.ProjectReader;
 
 #endregion using
 

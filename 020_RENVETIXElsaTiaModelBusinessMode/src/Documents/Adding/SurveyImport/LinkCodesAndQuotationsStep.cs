@@ -2,6 +2,7 @@ using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport;
 

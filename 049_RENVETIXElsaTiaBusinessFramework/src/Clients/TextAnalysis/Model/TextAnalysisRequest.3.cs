@@ -5,7 +5,6 @@ using pb = global::Google.Protobuf;
 using pbc = global::Google.Protobuf.Collections;
 using pbr = global::Google.Protobuf.Reflection;
 using scg = global::System.Collections.Generic;
-using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Editing;
 #region Messages
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model {
   public sealed partial class TextAnalysisRequest : pb::IMessage<TextAnalysisRequest>

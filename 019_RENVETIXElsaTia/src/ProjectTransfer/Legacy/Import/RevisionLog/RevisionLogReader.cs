@@ -3,8 +3,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Common;
 using System.Xml;
 using System.Xml.Linq;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
-using RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations;
 using System;
 using System.Collections.Generic;
 using System.IO;
