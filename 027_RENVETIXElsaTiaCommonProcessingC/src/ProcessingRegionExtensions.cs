@@ -2,6 +2,7 @@ using RENVETIX.ElsaTia.Common.Configuration;
 using RENVETIX.ElsaTia.Common.Licensing;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Common.ProcessingCloud;
 

@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Common.Pdf.Provider;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Common.Pdf;
 

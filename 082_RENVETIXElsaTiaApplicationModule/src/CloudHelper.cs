@@ -1,6 +1,7 @@
 using System;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common.ActionRequest.Types.CloudContext.Types;
 using RENVETIX.ElsaTia.Common;
+using Cydavio.Api.Schema.Client;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common

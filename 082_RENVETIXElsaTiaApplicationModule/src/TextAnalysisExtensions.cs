@@ -17,6 +17,7 @@ using ProtoIntentionalCodingQuestions = RENVETIX.ElsaTia.BusinessFramework.CoreS
 using Range = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model.Range;
 using TextContainerWithMatches = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model.TextContainerWithMatches;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Editing;
+using Cydavio.Api.Schema.Actions;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common;
 

@@ -11,6 +11,7 @@ using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Interfaces;
 using RENVETIX.ElsaTia.Common.Licensing;
+using Cydavio.Api.Schema.Actions;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common
 {

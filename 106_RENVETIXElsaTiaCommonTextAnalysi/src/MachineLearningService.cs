@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using Cydavio.Api.Schema.Actions;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis
 {

@@ -54,6 +54,7 @@ using AngleSharp.Html.Parser;
 using Polly;
 using System.Net.Sockets;
 using AngleSharp.Dom;
+using Cydavio.Api.Schema.Actions;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text
 {

@@ -4,6 +4,7 @@ using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Services.Documents;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Export;
 

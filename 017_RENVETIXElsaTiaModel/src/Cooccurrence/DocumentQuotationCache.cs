@@ -1,6 +1,7 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Model.Cooccurrence
 {

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Data;
+using RENVETIX.ElsaTia.Core.Common;
 
 
 namespace RENVETIX.ElsaTia.Model.Settings

@@ -4,6 +4,7 @@ using System.Linq;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount;
 using RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo;
+using RENVETIX.ElsaTia.Common.Text.Ahtml.Internal;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents
 {

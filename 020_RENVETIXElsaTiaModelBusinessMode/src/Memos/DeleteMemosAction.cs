@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Common;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Memos;
 

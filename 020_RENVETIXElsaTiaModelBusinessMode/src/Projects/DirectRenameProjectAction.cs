@@ -9,6 +9,7 @@ using Path = System.IO.Path;
 #else
 using System.Runtime.InteropServices.JavaScript;
 using System.Linq;
+using System;
 #endif
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects;

@@ -9,6 +9,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.TextualContentIteration;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 

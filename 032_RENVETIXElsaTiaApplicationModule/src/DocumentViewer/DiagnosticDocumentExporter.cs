@@ -16,6 +16,8 @@ using RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal;
 using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 using System;
 using System.Linq;
+using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources.Internal;
+using RENVETIX.RtfModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentViewer;
 

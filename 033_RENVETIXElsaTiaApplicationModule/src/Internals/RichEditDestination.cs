@@ -1,4 +1,6 @@
 using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
+using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources.Internal;
+using RENVETIX.RtfModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals
 {

@@ -1,6 +1,7 @@
 using Windows = System.Windows;
 using WinMedia = System.Windows.Media;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Common.ExcelExport {
     public partial class Cell : ExcelBase {

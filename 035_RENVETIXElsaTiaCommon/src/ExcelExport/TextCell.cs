@@ -1,4 +1,5 @@
 using System.Xml;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Common.ExcelExport {
     public class TextCell : Cell {

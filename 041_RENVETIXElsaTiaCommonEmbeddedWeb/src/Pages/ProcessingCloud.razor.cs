@@ -21,6 +21,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using Cydavio.Api.Schema.Actions;
+using System.IO;
 
 namespace RENVETIX.ElsaTia.Common.EmbeddedWebServer.Pages;
 

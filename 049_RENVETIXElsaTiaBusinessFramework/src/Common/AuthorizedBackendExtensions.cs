@@ -4,6 +4,7 @@ using RENVETIX.ElsaTia.Common.Licensing;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
+using Cydavio.Api.Schema.Actions;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 

@@ -1,4 +1,5 @@
 using System;
+using Cydavio.Api.Schema.Actions;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 

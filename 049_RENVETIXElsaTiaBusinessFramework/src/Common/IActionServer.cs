@@ -1,5 +1,6 @@
 using System;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
+using Cydavio.Api.Schema.Actions;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 

@@ -19,6 +19,8 @@ using System;
 using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
+using Cydavio.Api.Schema.Actions;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 

@@ -1,6 +1,7 @@
 using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Model;
 

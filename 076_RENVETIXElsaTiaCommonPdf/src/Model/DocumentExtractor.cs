@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Common.Pdf.LookupTable;
 using RENVETIX.ElsaTia.Common.Pdf.Provider;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Model;
 

@@ -3,6 +3,7 @@ using NLog;
 using RENVETIX.ElsaTia.Common.Text;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 

@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
+using Cydavio.Api.Schema.Client.Configuration;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.InsertQuotations;
 

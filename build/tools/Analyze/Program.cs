@@ -102,6 +102,8 @@ switch (mode)
         var seen = new HashSet<string>(args.Skip(1));
         var queue = new Queue<string>(seen);
         var usedBy = new Dictionary<string, string>();
+        var upward = new HashSet<string>();
+        string NamespaceOf(string f) => comp.SyntaxTrees.First(t => t.FilePath == f).GetRoot().DescendantNodes().OfType<Microsoft.CodeAnalysis.CSharp.Syntax.BaseNamespaceDeclarationSyntax>().FirstOrDefault()?.Name.ToString() ?? "";
         while (queue.Count > 0)
         {
             var f = queue.Dequeue();
@@ -116,7 +118,12 @@ switch (mode)
                 while (type?.ContainingType != null) type = type.ContainingType;
                 if (type == null) continue;
                 foreach (var r in type.OriginalDefinition.DeclaringSyntaxReferences)
-                    if (r.SyntaxTree.FilePath is { } p && !Path.IsPathRooted(p) && seen.Add(p)) { usedBy[p] = f; queue.Enqueue(p); }
+                {
+                    if (r.SyntaxTree.FilePath is not { } p || Path.IsPathRooted(p) || !File.Exists(p)) continue;
+                    if (Rank(type.ContainingNamespace.ToDisplayString()) > Rank(NamespaceOf(f)) && upward.Add($"{f} -> {type.ToDisplayString()}"))
+                        Console.Error.WriteLine($"upward: {f}({node.GetLocation().GetLineSpan().StartLinePosition.Line + 1}) uses {type.ToDisplayString()}");
+                    if (seen.Add(p)) { usedBy[p] = f; queue.Enqueue(p); }
+                }
             }
         }
         foreach (var f in seen.Where(errs.ContainsKey).OrderBy(f => f))
@@ -144,12 +151,15 @@ switch (mode)
         var sourceTypes = new Dictionary<(string, int), HashSet<string>>();
         var frameworkTypes = new Dictionary<(string, int), HashSet<string>>();
         var extensions = new Dictionary<string, HashSet<string>>();
+        // The stand-ins and the schema tool's classes count as the project's own.
+        var ownAssemblies = File.ReadAllLines(Environment.GetEnvironmentVariable("ANALYZE_REFS") ?? "/tmp/refs.txt")
+            .Where(l => l.Contains("stubs") || l.Contains("CydavioApiSchema")).Select(Path.GetFileNameWithoutExtension).ToHashSet();
         void Walk(INamespaceSymbol ns)
         {
             foreach (var t in ns.GetTypeMembers())
             {
                 var nsName = ns.ToDisplayString();
-                var inSource = t.Locations.Any(l => l.IsInSource);
+                var inSource = t.Locations.Any(l => l.IsInSource) || ownAssemblies.Contains(t.ContainingAssembly?.Name);
                 if (!inSource && (t.DeclaredAccessibility != Accessibility.Public || !framework.Contains(nsName))) continue;
                 var map = inSource ? sourceTypes : frameworkTypes;
                 (map.TryGetValue((t.Name, t.Arity), out var set) ? set : map[(t.Name, t.Arity)] = new()).Add(nsName);

@@ -11,6 +11,7 @@ using ModelFontTrait = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Tex
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using System;
 using System.Linq;
+using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Destinations {
 /// <summary>

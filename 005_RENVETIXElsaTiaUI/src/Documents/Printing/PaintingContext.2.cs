@@ -4,6 +4,7 @@ using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
 using System;
 using System.Windows;
 using System.Windows.Media;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;
 /// <summary>

@@ -2,6 +2,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
 

@@ -6,6 +6,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 

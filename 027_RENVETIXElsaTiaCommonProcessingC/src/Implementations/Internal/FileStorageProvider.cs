@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations.Internal;
 

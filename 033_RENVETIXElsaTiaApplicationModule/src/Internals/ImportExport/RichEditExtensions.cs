@@ -24,6 +24,7 @@ using TableStyle = RENVETIX.ElsaTia.Common.Text.DocumentModel.TableStyle;
 using VerticalAlignment = RENVETIX.ElsaTia.Common.Text.DocumentModel.VerticalAlignment;
 using RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal;
 using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
+using RENVETIX.RtfModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.ImportExport;
 using System.Linq;

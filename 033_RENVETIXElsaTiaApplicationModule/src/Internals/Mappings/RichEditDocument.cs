@@ -12,6 +12,7 @@ using DevExpress.XtraRichEdit.Model;
 using DevExpress.XtraRichEdit.API.Native;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings;
 

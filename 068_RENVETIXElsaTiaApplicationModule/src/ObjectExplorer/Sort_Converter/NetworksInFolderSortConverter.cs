@@ -3,6 +3,7 @@ using System.Windows.Data;
 using RENVETIX.ElsaTia.UI;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer.Sort_Converter;
 

@@ -52,6 +52,7 @@ using RENVETIX.ElsaTia.UI.ViewModels;
 using RENVETIX.ElsaTia.UI.ViewModels.Filter;
 using RENVETIX.ElsaTia.UI.ViewModels.InPlaceEditor;
 using RENVETIX.ElsaTia.UI.ViewModels.Readers;
+using Cydavio.Api.Schema.Client.Configuration;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Concepts
 {

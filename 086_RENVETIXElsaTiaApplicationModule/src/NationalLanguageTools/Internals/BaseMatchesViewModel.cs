@@ -19,6 +19,7 @@ using Range = RENVETIX.ElsaTia.Common.Range;
 using TextDocument = RENVETIX.ElsaTia.Common.Text.Analytics.Document;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Internals;
 

@@ -14,6 +14,7 @@ using RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Internals;
 using RENVETIX.ElsaTia.UI.ViewModels;
 using RENVETIX.ElsaTia.ApplicationModules.Common;
 using RENVETIX.ElsaTia.Model.BusinessModel;
+using Cydavio.Api.Schema.Client.Configuration;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.OpinionMining
 {

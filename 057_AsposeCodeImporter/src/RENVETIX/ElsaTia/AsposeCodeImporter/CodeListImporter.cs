@@ -2,6 +2,7 @@ using RENVETIX.ElsaTia.AsposeExtensions;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System;
 
 namespace RENVETIX.ElsaTia.AsposeCodeImporter
 {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Cydavio.Api.Schema.Actions;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common
 {
