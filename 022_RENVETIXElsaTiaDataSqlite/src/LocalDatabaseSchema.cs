@@ -11,6 +11,8 @@ using RENVETIX.ElsaTia.Data.Sqlite.Properties;
 
 namespace RENVETIX.ElsaTia.Data.Sqlite;
 
+using PartialMD5 = RENVETIX.ElsaTia.Common.PartialMD5;
+
 /// <summary>
 /// Schema versions 19 through CurrentSchemaVersion are treated as compatible; older databases must
 /// be upgraded step by step with Update.

@@ -24,7 +24,13 @@ namespace RENVETIX.ElsaTia.Data.Sqlite
       PDFGraphicLocation=3,
       MultimediaLocation=4,
       CameraLocation=5,
-      SurveyLocation=6
+      SurveyLocation=6,
+      Text=TextLocation,
+      Graphic=GraphicLocation,
+      PdfText=PDFTextLocation,
+      PdfGraphic=PDFGraphicLocation,
+      Multimedia=MultimediaLocation,
+      Camera=CameraLocation
     }
 
     public class ProjectLibraryObject

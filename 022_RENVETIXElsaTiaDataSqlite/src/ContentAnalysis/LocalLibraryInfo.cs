@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Data.Common;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -7,11 +6,12 @@ using System.Text;
 using Dapper;
 using System.IO;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Data.ContentAnalysis;
 using System.Data.SQLite;
 
 namespace RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis
 {
+  using PartialMD5 = RENVETIX.ElsaTia.Common.PartialMD5;
+
   /// <summary>
   /// Row shape for the ProjectInfos table in the local library database; the query fills only some
   /// columns, so the counts and flags keep their defaults.
@@ -424,7 +424,7 @@ namespace RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis
 
       DBFactory dbFactory = new DBFactory();
       dbFactory.CreateDatabase(recoveredLibraryFilePath, new AuxiliaryLocalLibrarySchema());
-      using (SQLiteConnection cnn = (SQLiteConnection)CustomConnectionFactory.CreateConnection(recoveredLibraryFilePath, forAttaching: true))
+      using (SQLiteConnection cnn = (SQLiteConnection)CustomConnectionFactory.CreateConnection(recoveredLibraryFilePath, failIfMissing: true))
       {
         cnn.Open();
         // Both inserts happen in one transaction, so the recovered file gets either both tables

@@ -5,6 +5,8 @@ using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis
 {
+    using PartialMD5 = RENVETIX.ElsaTia.Common.PartialMD5;
+
     public enum MediaContentLocationType
     {
         /// <summary>
@@ -85,6 +87,7 @@ namespace RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis
     public enum HandleContentAvailability
     {
         NotYetChecked = 0,
+        Charging = NotYetChecked,
         Available = 1,
         AssumingAvailable = 2,
         ContentsBaseFolderMissing = 3,

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Data.Common;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -7,7 +6,6 @@ using System.Linq;
 using Dapper;
 using System.IO;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Data.ContentAnalysis;
 
 namespace RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis
 {

@@ -1,8 +1,6 @@
-using RENVETIX.ElsaTia.Data.Common;
 using System.Data.Common;
 using Dapper;
 using System.Diagnostics.CodeAnalysis;
-using RENVETIX.ElsaTia.Data.ContentAnalysis;
 using System.Data.SQLite;
 using RENVETIX.ElsaTia.Common;
 
