@@ -795,7 +795,7 @@ internal sealed class TextLookupTable : TextLookupTableBase
       // Separator mappings are stored with a negative length, and the sign is what makes IsAtomic
       // true. A newline-plus-tab gap of 2 code units is stored as -2, and CodeUnitLength still
       // reports 2.
-      EncodedLength   = -Abs(length);
+      EncodedLength   = -Math.Abs(length);
     }
 
     public HtmlLocation GetHtmlLocation(int codeUnitIndex, Located location)
@@ -935,7 +935,7 @@ internal sealed class TextLookupTable : TextLookupTableBase
         // An element without its own text has no inner positions. A text offset is snapped to
         // whichever boundary is nearer, and a tie goes to the start. For a span 4..10, offset 2
         // gives 4 and offset 5 gives 10.
-        if (Abs(CodeUnitIndex - r) <= Abs(NextCodeUnitIndex - r)) { return CodeUnitIndex; } else { return NextCodeUnitIndex; }
+        if (Math.Abs(CodeUnitIndex - r) <= Math.Abs(NextCodeUnitIndex - r)) { return CodeUnitIndex; } else { return NextCodeUnitIndex; }
       }
 
       // Element locations resolve to the element's first index or to the index after its last

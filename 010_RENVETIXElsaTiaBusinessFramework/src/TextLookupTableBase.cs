@@ -421,7 +421,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text
 
 			public override string ToString()
 			{
-				return string.Format(NlsNeutral("{0} @ {1} [{2}]"), NaturalIndex, CodeUnitIndex, CodeUnitLength);
+				return string.Format(StringExtensions.NlsNeutral("{0} @ {1} [{2}]"), NaturalIndex, CodeUnitIndex, CodeUnitLength);
 			}
 
 			public override int GetHashCode()

@@ -66,7 +66,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text
         /// <exception cref="EvaluateException">
         /// The stream does not contain valid AHTML or can not be parsed by AngleSharp.
         /// </exception>
-        public static TextLookupTable Generate(Stream htmlDocument)
+        internal static TextLookupTable Generate(Stream htmlDocument)
         {
             Contract.RequiresNotNull(htmlDocument, nameof(htmlDocument));
 

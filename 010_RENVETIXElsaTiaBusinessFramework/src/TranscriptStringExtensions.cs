@@ -11,9 +11,9 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text
 		/// </summary>
 		public static bool IsTranscriptTextFile(this string extension)
 		{
-			return extension.Equals(NlsNeutral(".txt"), System.StringComparison.OrdinalIgnoreCase)
-				|| extension.Equals(NlsNeutral(".srt"), System.StringComparison.OrdinalIgnoreCase)
-				|| extension.Equals(NlsNeutral(".vtt"), System.StringComparison.OrdinalIgnoreCase);
+			return extension.Equals(StringExtensions.NlsNeutral(".txt"), System.StringComparison.OrdinalIgnoreCase)
+				|| extension.Equals(StringExtensions.NlsNeutral(".srt"), System.StringComparison.OrdinalIgnoreCase)
+				|| extension.Equals(StringExtensions.NlsNeutral(".vtt"), System.StringComparison.OrdinalIgnoreCase);
 		}
 	}
 }

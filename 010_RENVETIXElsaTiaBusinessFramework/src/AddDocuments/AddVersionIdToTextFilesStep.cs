@@ -17,6 +17,8 @@ using System.IO;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.AddDocuments
 {
+	using PartialMD5 = RENVETIX.ElsaTia.Common.PartialMD5;
+
 	/// <summary>
 	/// Gives accepted text files with no document version id a copy carrying a fresh id; other
 	/// items pass through unchanged.

@@ -19,6 +19,8 @@ using System.IO;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.AddDocuments
 {
+	using PartialMD5 = RENVETIX.ElsaTia.Common.PartialMD5;
+
 	/// <summary>
 	/// Converts accepted text files into the internal .atext3 format, giving each new document a
 	/// fresh version id.

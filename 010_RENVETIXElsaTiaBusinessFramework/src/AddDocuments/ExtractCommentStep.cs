@@ -92,13 +92,12 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.AddDocuments
                     continue;
                 }
 
-                var wasCreated = false;
-                var quotation = CreateQuotation(location, workUnit, ref wasCreated);
+                var quotation = CreateQuotation(location, workUnit, out var exists);
                 if (quotation is not null)
                 {
-                    // A comment is added only to a quotation that already existed before this
-                    // call, so a newly created quotation gets no comment text here.
-                    if (!wasCreated)
+                    // A comment is added only to a newly created quotation, so a quotation that
+                    // already existed at the location does not get the comment text again.
+                    if (!exists)
                     {
                         CreateComment(quotation, mapping.Value, workUnit);
                     }

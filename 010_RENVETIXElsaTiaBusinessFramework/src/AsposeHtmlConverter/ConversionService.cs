@@ -150,7 +150,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.AsposeHtmlConverter
         {
             // The output is always named main.html inside tmpDirectory. The method returns null
             // instead of an error text when conversion fails.
-            string outfileFullname = Path.Combine(tmpDirectory, NlsNeutral("main.html"));
+            string outfileFullname = Path.Combine(tmpDirectory, StringExtensions.NlsNeutral("main.html"));
             return Convert(sourceFilename, outfileFullname, tmpDirectory).IsSuccessful
                 ? outfileFullname
                 : null;

@@ -15,7 +15,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Rtf2Html
     [Guid("FD884BB3-F273-4b49-9163-E5BEA3369450")]
     internal interface IRtf2AHtmlServer
     {
-        string TargetPath { [return: CanBeNull] get; set; }
+        [CanBeNull]
+        string TargetPath { get; set; }
 
         void UseVersion3Control();
 

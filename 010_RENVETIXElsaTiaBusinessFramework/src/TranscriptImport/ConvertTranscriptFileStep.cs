@@ -22,6 +22,8 @@ using static RENVETIX.ElsaTia.Common.StringExtensions;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.TranscriptImport
 {
+	using PartialMD5 = RENVETIX.ElsaTia.Common.PartialMD5;
+
 	public class ConvertTranscriptFileStep : ConvertFilesStep
 	{
 		const string MainFileMark = "main";
@@ -89,7 +91,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.TranscriptImport
 				// gets a new Guid in its initializer.
 				source.TargetDocumentParameters = source.TargetDocumentParameters.CopyWithValidVersionId();
 
-				destinationFileName = mainFileNameDelegate(NlsNeutral(".atext3"));
+				destinationFileName = mainFileNameDelegate(RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral(".atext3"));
 				using (Stream destinationStream = new FileStream(destinationFileName, FileMode.Create, FileAccess.ReadWrite))
 				{
 					var destination = new BinaryDocumentDestination(destinationStream, leaveStreamOpen: true);
@@ -127,7 +129,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.TranscriptImport
 					var parameters = new BinaryDocumentDestinationParameters() { ImageDestinationConverter = c };
 					var richtextSource = new RichTextDocumentSource(source, directory) { TargetDocumentVersionId = Guid.NewGuid() };
 
-					destinationFileName = mainFileNameDelegate(NlsNeutral(".atext3"));
+					destinationFileName = mainFileNameDelegate(RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral(".atext3"));
 					using (Stream destinationStream = new FileStream(destinationFileName, FileMode.Create, FileAccess.ReadWrite))
 					{
 						var destination = new BinaryDocumentDestination(destinationStream, leaveStreamOpen: true, parameters: parameters);
