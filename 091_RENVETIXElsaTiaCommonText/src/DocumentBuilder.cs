@@ -1033,7 +1033,7 @@ public sealed class DocumentBuilder : IDisposable, Generation.BuilderStates.IDoc
         }
     }
 
-    private class Hyperlink : Generation.IHyperlinkStart, Generation.IHyperlinkEnd
+    private class Hyperlink : Generation.IHyperlinkStart, Generation.IHyperlinkEnd, IDisposable
     {
         private readonly DocumentBuilder DocumentBuilder;
 
@@ -1055,7 +1055,7 @@ public sealed class DocumentBuilder : IDisposable, Generation.BuilderStates.IDoc
         }
     }
 
-    private class BookmarkRange : Generation.ICollapsedBookmarkRange, Generation.IBookmarkRangeEnd, Generation.IBookmarkRangeStart
+    private class BookmarkRange : Generation.ICollapsedBookmarkRange, Generation.IBookmarkRangeEnd, Generation.IBookmarkRangeStart, IDisposable
     {
         private readonly DocumentBuilder DocumentBuilder;
 

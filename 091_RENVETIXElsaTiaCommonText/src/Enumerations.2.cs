@@ -70,5 +70,13 @@ namespace RENVETIX.ElsaTia.Common.Text.Analytics
     {
         Before,
         After,
+        /// <summary>
+        /// Same as <see cref="Before"/>: the start of the unit.
+        /// </summary>
+        Start = Before,
+        /// <summary>
+        /// Same as <see cref="After"/>: the end of the unit.
+        /// </summary>
+        End = After,
     }
 }

@@ -2,6 +2,8 @@ using System;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.Common.Text.Generation;
+using IParagraph = RENVETIX.ElsaTia.Common.Text.Generation.IParagraph;
+using ITextRun = RENVETIX.ElsaTia.Common.Text.Generation.ITextRun;
 using RENVETIX.ElsaTia.Common.Text.Sources;
 using RENVETIX.ElsaTia.Common.Text.Versioning;
 

@@ -220,7 +220,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Analytics
         /// <summary>
         /// Returns null when the value lies before the first item or the list is empty.
         /// </summary>
-        internal static TItem? InternalBinarySearchNearestItem<TItem>(IReadOnlyList<TItem> array, int value, Func<TItem, int> accessor) where TItem : struct
+        internal static TItem? InternalBinarySearchNearestItem<TItem>(this IReadOnlyList<TItem> array, int value, Func<TItem, int> accessor) where TItem : struct
         {
             int index = InternalBinarySearchNearestIndex(array, value, accessor);
             if (index == -1)
@@ -234,7 +234,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Analytics
         /// the index of the greatest item below the value, or -1. Example: keys 0, 5, 9 and value 7
         /// give 1.
         /// </summary>
-        internal static int InternalBinarySearchNearestIndex<TItem>(IReadOnlyList<TItem> array, int value, Func<TItem, int> accessor)
+        internal static int InternalBinarySearchNearestIndex<TItem>(this IReadOnlyList<TItem> array, int value, Func<TItem, int> accessor)
         {
             int mid = 0;
             int low = 0, high = array.Count - 1, comp = 0;

@@ -4,6 +4,8 @@ using System.IO;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.Common.Text.Generation;
+using IParagraph = RENVETIX.ElsaTia.Common.Text.Generation.IParagraph;
+using ITextRun = RENVETIX.ElsaTia.Common.Text.Generation.ITextRun;
 using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat.Analytics;
 

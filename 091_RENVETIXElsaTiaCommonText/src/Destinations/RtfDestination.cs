@@ -36,28 +36,28 @@ namespace RENVETIX.ElsaTia.Common.Text.Destinations
 		{
 			var output = new Writer(OutputStream);
 			
-			output.OpenGroup(fallback: false);
+			output.OpenGroup(formatOnNewLine: false);
 			
 				output.WriteControlWord("\\rtf1", 1);
 				output.WriteControlWord("\\ansi");
 				output.WriteControlWord("\\ansicpg", 1252);
 				
-				output.OpenIgnorableGroup(optional: true);
+				output.OpenIgnorableGroup(formatOnNewLine: true);
 				output.WriteControlWord("\\generator");
 				output.WriteText("ATLAS.ti A-TEXT 3.0 RTF Writer 1.0");
-				output.CloseGroup(fallback: false);
+				output.CloseGroup(formatOnNewLine: false);
 				
 				// Font ids start at 1, and ordering by id writes each \f entry under the number
 				// body text already uses.
 				if(FontTable.Count != 0)
 				{
-					output.OpenGroup(fallback: true);
+					output.OpenGroup(formatOnNewLine: true);
 					output.WriteControlWord("\\fonttbl");
 					foreach(var i in FontTable.OrderBy(p => p.Value))
 					{
 						var font = i.Key;
 						var id = i.Value;
-						output.OpenGroup(fallback: false);
+						output.OpenGroup(formatOnNewLine: false);
 						output.WriteControlWord("\\f", id);
 						output.WriteControlWord(font.GenericFont.ToRtf());
 						if(font.PrimaryFont == null)
@@ -66,20 +66,20 @@ namespace RENVETIX.ElsaTia.Common.Text.Destinations
 							output.WriteText(font.PrimaryFont);
 						if(font.SecondaryFonts.Length != 0)
 						{
-							output.OpenIgnorableGroup(fallback: false);
+							output.OpenIgnorableGroup(formatOnNewLine: false);
 							output.WriteControlWord("\\falt");
 							output.WriteText(font.SecondaryFonts[0]);
-							output.CloseGroup(fallback: false);
+							output.CloseGroup(formatOnNewLine: false);
 						}
 						output.WriteText(";");
-						output.CloseGroup(fallback: false);
+						output.CloseGroup(formatOnNewLine: false);
 					}
-					output.CloseGroup(fallback: false);
+					output.CloseGroup(formatOnNewLine: false);
 				}
 
 				if(ColorTable.Count != 0)
 				{
-					output.OpenGroup(fallback: true);
+					output.OpenGroup(formatOnNewLine: true);
 					output.WriteControlWord("\\colortbl");
 					// The leading ";" is entry 0, the automatic colour; GetColorId returns 0 for
 					// default colours, so real colours start at 1.
@@ -92,14 +92,14 @@ namespace RENVETIX.ElsaTia.Common.Text.Destinations
 						output.WriteControlWord("\\blue", color.Blue);
 						output.WriteText(";");
 					}
-					output.CloseGroup(fallback: false);
+					output.CloseGroup(formatOnNewLine: false);
 				}
 				
 				// The buffered body is copied only after both tables, so the tables are complete
 				// when written.
 				output.WriteContents(BodyWriter);
 			
-			output.CloseGroup(fallback: false);
+			output.CloseGroup(formatOnNewLine: false);
 		}
 
 		void IDestination.RegisterParagraphStyle(ParagraphStyle paragraphStyle, int paragraphStyleId)
@@ -120,7 +120,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Destinations
 
 		void IDestination.StartParagraph(IParagraph paragraph)
 		{
-			BodyWriter.OpenGroup(fallback: true);
+			BodyWriter.OpenGroup(formatOnNewLine: true);
 			
 			BodyWriter.WriteControlWord("\\pard");
 			BodyWriter.WriteControlWord("\\plain");
@@ -132,12 +132,12 @@ namespace RENVETIX.ElsaTia.Common.Text.Destinations
 			if(paragraph.ParagraphStyle.Direction == Direction.RightToLeft)
 				BodyWriter.WriteControlWord("\\rtlpar");
 				
-			BodyWriter.WriteControlWord(paragraph.ParagraphStyle.SpacingBefore.ToRtfOptional(rtfName:  "\\sb", zero: default(Twip)));
-			BodyWriter.WriteControlWord(paragraph.ParagraphStyle.SpacingAfter.ToRtfOptional(rtfName:  "\\sa", zero: default(Twip)));
-			BodyWriter.WriteControlWord(paragraph.ParagraphStyle.LeftIndent.ToRtfOptional(rtfName: "\\li", zero: default(Twip)));
-			BodyWriter.WriteControlWord(paragraph.ParagraphStyle.RightIndent.ToRtfOptional(rtfName: "\\ri", zero: default(Twip)));
-			BodyWriter.WriteControlWord(paragraph.ParagraphStyle.FirstLineIndent.ToRtfOptional(rtfName: "\\fi", zero: default(Twip)));
-			BodyWriter.WriteControlWord(paragraph.ParagraphStyle.Alignment.ToRtfOptional(zero: ParagraphAlignment.Left));
+			BodyWriter.WriteControlWord(paragraph.ParagraphStyle.SpacingBefore.ToRtfOptional(controlWord: "\\sb", optionalValue: default(Twip)));
+			BodyWriter.WriteControlWord(paragraph.ParagraphStyle.SpacingAfter.ToRtfOptional(controlWord: "\\sa", optionalValue: default(Twip)));
+			BodyWriter.WriteControlWord(paragraph.ParagraphStyle.LeftIndent.ToRtfOptional(controlWord: "\\li", optionalValue: default(Twip)));
+			BodyWriter.WriteControlWord(paragraph.ParagraphStyle.RightIndent.ToRtfOptional(controlWord: "\\ri", optionalValue: default(Twip)));
+			BodyWriter.WriteControlWord(paragraph.ParagraphStyle.FirstLineIndent.ToRtfOptional(controlWord: "\\fi", optionalValue: default(Twip)));
+			BodyWriter.WriteControlWord(paragraph.ParagraphStyle.Alignment.ToRtfOptional(optionalValue: ParagraphAlignment.Left));
 			
 			// Line spacing is in twentieths of a point per line with \slmult 1; 1.5 lines gives
 			// 1.5 * 240 = 360.
@@ -158,7 +158,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Destinations
 		void IDestination.EndParagraph(IParagraph paragraph)
 		{
 			BodyWriter.WriteControlWord("\\par");
-			BodyWriter.CloseGroup(fallback: true);
+			BodyWriter.CloseGroup(formatOnNewLine: true);
 		}
 
 		void IDestination.StartListParagraph(IListParagraph paragraph)
@@ -190,7 +190,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Destinations
 
 		void IDestination.EmitImage(IImageRun image)
 		{
-			BodyWriter.OpenGroup(fallback: false);
+			BodyWriter.OpenGroup(formatOnNewLine: false);
 			
 			BodyWriter.WriteControlWord("\\pict");
 
@@ -202,7 +202,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Destinations
 			using(var imageStream = image.ImageData.GetData())
 				BodyWriter.WriteHexEncoded(imageStream);
 
-			BodyWriter.CloseGroup(fallback: false);
+			BodyWriter.CloseGroup(formatOnNewLine: false);
 		}
 
 		void IDestination.StartTable(ITable table)
@@ -230,14 +230,14 @@ namespace RENVETIX.ElsaTia.Common.Text.Destinations
 			var tr = TableStack.Pop();
 			BodyWriter = tr.OuterWriter;
 			
-			BodyWriter.OpenGroup(fallback: true);
+			BodyWriter.OpenGroup(formatOnNewLine: true);
 			
 			BodyWriter.WriteContents(tr.DefinitionWriter);
 			BodyWriter.WriteContents(tr.ContentsWriter);
 			BodyWriter.WriteContents(tr.DefinitionWriter);
 			BodyWriter.WriteControlWord("\\row");
 			
-			BodyWriter.CloseGroup(fallback: true);
+			BodyWriter.CloseGroup(formatOnNewLine: true);
 		}
 
 		void IDestination.StartTableCell(ITableCell cell)

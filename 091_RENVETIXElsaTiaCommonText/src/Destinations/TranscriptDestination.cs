@@ -154,8 +154,8 @@ namespace RENVETIX.ElsaTia.Common.Text.Destinations;
 
       CharacterStyle defaultRunStyle = CharacterStyle.Default;
       CharacterStyle speakerRunStyle = defaultRunStyle.Derive(
-        fontColor: Color.FromRgb(127, 127, 127),
-        highlightFontColor: Color.Default);
+        newColor: Color.FromRgb(127, 127, 127),
+        newBackground: Color.Default);
 
       builder.StartDocument(Guid.NewGuid());
 
@@ -209,7 +209,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Destinations;
           // of that run. Otherwise it points at the first run of the document.
           TextPosition speakerTextPosition = removeEmptyTrailingFirstLine > 0 ?
                                               new TextPosition(removeEmptyTrailingFirstLine, RelativePosition.AtStart) :
-                                              new TextPosition(firstRunId);
+                                              new TextPosition(firstRunId, 0);
           // First() throws on an entry without timestamps, so every entry that starts a new
           // speaker must carry at least one timestamp.
           Timestamp firstTimestamp = entry.Timestamps.First();
@@ -383,7 +383,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Destinations;
           if (isSpeakerChange)
           {
             // The range starts at the entry text, not at the speaker label run.
-            speakerTextStartPosition = new TextPosition(currentRunId);
+            speakerTextStartPosition = new TextPosition(currentRunId, 0);
           }
           else
           {

@@ -21,7 +21,7 @@ public sealed class PlainTextSource : ISource
 
     public string Text { get; }
 
-    public DocumentParameters? TargetDocumentParameters { get; set; }
+    public DocumentParameters TargetDocumentParameters { get; set; }
 
     public void AddTargetDocumentMetaInformation(string name, string value)
     {
@@ -44,7 +44,7 @@ public sealed class PlainTextSource : ISource
     {
         // Document start and end are emitted even for empty text, so the builder always receives a
         // complete document.
-        builder.StartDocument(TargetDocumentParameters!);
+        builder.StartDocument(TargetDocumentParameters);
 
         if (!string.IsNullOrEmpty(Text))
         {

@@ -91,7 +91,7 @@ public sealed class DocumentVersion : IDocumentWithBookmarks, IDocumentWithTextC
             Range range = Range.StartLength(length, runLength);
             if (isText)
             {
-                codeUnitIndexContentRunInfos[i] = CodeUnitIndexContentRunInfo.CreateTextContent(runId, range, logicalTextBehavior: 0, isCombined: false);
+                codeUnitIndexContentRunInfos[i] = CodeUnitIndexContentRunInfo.CreateTextContent(runId, range, languageIndex: 0, isRtl: false);
             }
             else
             {

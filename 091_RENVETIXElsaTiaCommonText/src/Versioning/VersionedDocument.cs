@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using RENVETIX.ElsaTia.Common.I18N;
+using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
 
 namespace RENVETIX.ElsaTia.Common.Text.Versioning

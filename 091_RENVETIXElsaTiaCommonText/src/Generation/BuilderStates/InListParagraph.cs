@@ -1,11 +1,12 @@
 #nullable enable
+using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 namespace RENVETIX.ElsaTia.Common.Text.Generation.BuilderStates;
 
 /// <summary>
 /// Paragraph with a list marker. The marker text is exposed as an ITextRun through explicit
 /// interface members on this same object.
 /// </summary>
-internal sealed class InListParagraph : InParagraphBase, IListParagraph
+internal sealed class InListParagraph : InParagraphBase, IListParagraph, ITextRun
 {
     public ListItem ListItem { get; }
 

@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.Common.Text.DocumentModel;
+
 namespace RENVETIX.ElsaTia.Common.Text.Generation.BuilderStates;
 
 /// <summary>

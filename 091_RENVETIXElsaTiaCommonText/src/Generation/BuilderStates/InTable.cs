@@ -229,10 +229,10 @@ internal sealed class InTable : State, ITable
         public ITableRow Row { get; }
         public int ColumnIndex { get; }
 
-        public SkippedTableCell(ITableRow row, int colIndex)
+        public SkippedTableCell(ITableRow row, int columnIndex)
         {
             this.Row = row;
-            this.ColumnIndex = colIndex;
+            this.ColumnIndex = columnIndex;
         }
     }
 
@@ -253,11 +253,11 @@ internal sealed class InTable : State, ITable
         public int RowSpan => this.Cell.RowSpan;
         public int ColumnSpan => this.Cell.ColumnSpan;
 
-        public MergedTableCell(InTableCell cell, ITableRow row, int colIndex)
+        public MergedTableCell(InTableCell cell, ITableRow row, int columnIndex)
         {
             this.Cell = cell;
             this.Row = row;
-            this.ColumnIndex = colIndex;
+            this.ColumnIndex = columnIndex;
         }
     }
 }

@@ -962,10 +962,10 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat
             {
                 return new DocumentModel.TableCellStyle(
                     verticalAlignment: verticalAlignment,
-                    leftBorder: explicitLeftBorder,
-                    topBorder: explicitTopBorder,
-                    rightBorder: explicitRightBorder,
-                    bottomBorder: explicitBottomBorder,
+                    explicitLeftBorder: explicitLeftBorder,
+                    explicitTopBorder: explicitTopBorder,
+                    explicitRightBorder: explicitRightBorder,
+                    explicitBottomBorder: explicitBottomBorder,
                     background: background);
             }
 

@@ -30,7 +30,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat
       /// </summary>
       string GetText(int startOffset, int endOffset);
 
-      Analytics.Document Document { get; }
+      global::RENVETIX.ElsaTia.Common.Text.Analytics.Document Document { get; }
 
       /// <summary>
       /// Run ids of new content must be higher than this value so that they don't collide with

@@ -95,7 +95,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat.Analytics
 
 		/// <summary>
 		/// Atomic runs only know their start and end. Text runs get an offset from the run start,
-		/// plus one for AtEnd. A run at 10 with index 12 AtEnd gives offset 3.
+		/// plus one for After. A run at 10 with index 12 After gives offset 3.
 		/// </summary>
 		public TextPosition GetTextPosition(int codeUnitIndex, Located location)
 		{
@@ -103,13 +103,13 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat.Analytics
 
 			if (IsAtomic)
 			{
-				return location == Located.AtEnd
+				return location == Located.After
 					? new TextPosition(RunId, RelativePosition.AtEnd)
 					: new TextPosition(RunId, RelativePosition.AtStart);
 			}
 
 			var prefixLength = codeUnitIndex - CodeUnitIndex;
-			if (location == Located.AtEnd)
+			if (location == Located.After)
 				prefixLength++;
 			return new TextPosition(RunId, prefixLength);
 		}

@@ -2,6 +2,8 @@ using System.Linq;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
 using RENVETIX.ElsaTia.Common.Text.Generation;
+using IParagraph = RENVETIX.ElsaTia.Common.Text.Generation.IParagraph;
+using ITextRun = RENVETIX.ElsaTia.Common.Text.Generation.ITextRun;
 
 namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat.Analytics
 {
