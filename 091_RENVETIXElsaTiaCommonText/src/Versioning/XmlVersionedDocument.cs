@@ -8,7 +8,6 @@ using System.Xml;
 using System.Xml.Schema;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
 using RENVETIX.ElsaTia.Common.Text.Destinations;
-using RENVETIX.ElsaTia.Common.Text.EditingServices;
 using RENVETIX.ElsaTia.Common.Text.Internal;
 using RENVETIX.ElsaTia.Common.Text.Sources;
 
@@ -46,10 +45,10 @@ public class XmlVersionedDocument : VersionedDocument {
         var hasError = false;
         var readerSettings = new XmlReaderSettings {
             ConformanceLevel = ConformanceLevel.Document,
-            Schemas = { XmlVersionedDocumentSchema },
             ValidationType = ValidationType.Schema,
             ValidationFlags = XmlSchemaValidationFlags.ProcessInlineSchema | XmlSchemaValidationFlags.ProcessSchemaLocation | XmlSchemaValidationFlags.ProcessIdentityConstraints,
         };
+        readerSettings.Schemas.Add(XmlVersionedDocumentSchema);
         // Only the first error-severity event is kept. Warnings are ignored, and later errors
         // cannot overwrite the message.
         readerSettings.ValidationEventHandler += (_, e) => {
@@ -116,7 +115,7 @@ public class XmlVersionedDocument : VersionedDocument {
     /// follows, ReadToFollowing leaves the reader at end of file and the subtree is empty.
     /// </summary>
     private static XmlReader CreateDocumentXmlReaderFromVersionedDocumentXml(XmlReader reader) {
-        reader.ReadToFollowing(XmlDocumentSource.LocalNameDocument, XmlDocumentSource.NamespaceUri);
+        reader.ReadToFollowing(XmlDocumentConstants.DocumentElement, XmlDocumentConstants.XmlSchemaUri);
         return reader.ReadSubtree();
     }
 
@@ -128,11 +127,9 @@ public class XmlVersionedDocument : VersionedDocument {
     private static XmlReaderSettings CreateXmlReaderSettings(bool validateSchema, string parameterName) {
         var readerSettings = new XmlReaderSettings {
             ConformanceLevel = ConformanceLevel.Document,
-            Schemas = {
-                XmlDocumentSource.XmlDocumentSchema,
-                XmlVersionedDocumentSchema
-            },
         };
+        readerSettings.Schemas.Add(XmlDocumentSource.XmlDocumentSchema);
+        readerSettings.Schemas.Add(XmlVersionedDocumentSchema);
 
         if (validateSchema) {
             readerSettings.ValidationType = ValidationType.Schema;
@@ -198,8 +195,8 @@ public class XmlVersionedDocument : VersionedDocument {
     private static bool IsVersionedDocument(XmlReader reader) {
         while (reader.Read()) {
             if (reader.NodeType == XmlNodeType.Element) {
-                return reader.NamespaceURI == XmlVersionedDocumentSource.NamespaceUri &&
-                        reader.LocalName == XmlVersionedDocumentSource.LocalNameVersionedDocument;
+                return reader.NamespaceURI == XmlDocumentConstants.XmlSchemaUri &&
+                        reader.LocalName == XmlDocumentConstants.VersionedDocumentElement;
             }
         }
 
@@ -217,17 +214,17 @@ public class XmlVersionedDocument : VersionedDocument {
         // The prefix "a" is registered for the versioned namespace. SelectElements is given this
         // manager to resolve its path steps.
         var ns = new XmlNamespaceManager(xmlReader.NameTable);
-        ns.AddNamespace("a", XmlVersionedDocumentSource.NamespaceUri);
+        ns.AddNamespace("a", XmlDocumentConstants.XmlSchemaUri);
         var result = new List<DocumentVersion>();
         // Only the versioned-document namespace is accepted at the root. Any other namespace, or
         // any local name other than the two handled below, throws ArgumentException.
-        if (xd.DocumentElement!.NamespaceURI != XmlVersionedDocumentSource.NamespaceUri) {
+        if (xd.DocumentElement!.NamespaceURI != XmlDocumentConstants.XmlSchemaUri) {
             throw new ArgumentException();
         }
 
         // A plain document root, with no version history, becomes exactly one version. Its
         // predecessor is null and its id is the VersionId that the analytics pass produced.
-        if (xd.DocumentElement.LocalName == XmlVersionedDocumentSource.LocalNameDocument) {
+        if (xd.DocumentElement.LocalName == XmlDocumentConstants.DocumentElement) {
             // With one version, run a regular document pass through the emitter, and create a new version.
             var src = new XmlDocumentSource(xd.DocumentElement, NullImageLoader.NoImages);
             var da = new AnalyticsDestination();
@@ -238,59 +235,59 @@ public class XmlVersionedDocument : VersionedDocument {
                 d.CodeUnitIndexContentRunInfos, d.RunToCodeUnitIndexMappings);
             version0.SetBookmarkRanges(((IDocumentWithBookmarks)da.Document).BookmarkRanges);
             result.Add(version0);
-        } else if (xd.DocumentElement.LocalName == XmlVersionedDocumentSource.LocalNameVersionedDocument) {
+        } else if (xd.DocumentElement.LocalName == XmlDocumentConstants.VersionedDocumentElement) {
             // Each stored version chains to the one before it. The first gets a null predecessor,
             // and the constructor is given prev before prev moves forward, so the order of the
             // version elements in the file sets the history order.
             DocumentVersion? prev = null;
             // Versions are selected by an absolute path under the versioned-document root, so
             // version elements nested anywhere else are ignored.
-            foreach (XmlElement xmlVersion in xd.SelectElements(ns, "/{0}/{1}", XmlVersionedDocumentSource.LocalNameVersionedDocument, XmlVersionedDocumentSource.LocalNameVersion)) {
-                var id = XmlConvert.ToGuid(xmlVersion.GetAttribute(XmlVersionedDocumentSource.AttributeId));
+            foreach (XmlElement xmlVersion in xd.SelectElements(ns, "/{0}/{1}", XmlDocumentConstants.VersionedDocumentElement, XmlDocumentConstants.VersionElement)) {
+                var id = XmlConvert.ToGuid(xmlVersion.GetAttribute(XmlDocumentConstants.IdAttribute));
                 var contentMapping = new List<ContentMapping>();
-                foreach (XmlElement xmlContent in xmlVersion.SelectElements(ns, "{0}/*", XmlVersionedDocumentSource.LocalNameContent)) {
+                foreach (XmlElement xmlContent in xmlVersion.SelectElements(ns, "{0}/*", XmlDocumentConstants.ContentElement)) {
                     // Each child of the content element is one mapping between original and edited
                     // runs. The element name picks the kind of mapping and its first child element
                     // carries the edited side. Any unknown name throws NotImplementedException.
                     switch (xmlContent.LocalName) {
-                        case XmlVersionedDocumentSource.LocalNameText: {
-                            var originalRunId = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlVersionedDocumentSource.AttributeOriginalId));
-                            var originalRunOffset = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlVersionedDocumentSource.AttributeOffset));
-                            var textLength = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlVersionedDocumentSource.AttributeLength));
+                        case XmlDocumentConstants.TextElement: {
+                            var originalRunId = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlDocumentConstants.OriginalIdAttribute));
+                            var originalRunOffset = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlDocumentConstants.OffsetAttribute));
+                            var textLength = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlDocumentConstants.LengthAttribute));
                             var editedRunElement = xmlContent.FirstChildElement();
-                            var editedRunId = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlVersionedDocumentSource.AttributeEditedId));
-                            var editedRunOffset = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlVersionedDocumentSource.AttributeOffset));
+                            var editedRunId = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlDocumentConstants.EditedIdAttribute));
+                            var editedRunOffset = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlDocumentConstants.OffsetAttribute));
                             contentMapping.Add(ContentMapping.MapMatchingTextContent(originalRunId, originalRunOffset, editedRunId, editedRunOffset, textLength));
                         }
                         break;
 
-                        case XmlVersionedDocumentSource.LocalNameRun: {
-                            var originalRunId = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlVersionedDocumentSource.AttributeOriginalId));
-                            var runLength = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlVersionedDocumentSource.AttributeLength));
-                            var editedRunId = XmlConvert.ToInt32(xmlContent.FirstChildElement().GetAttribute(XmlVersionedDocumentSource.AttributeEditedId));
+                        case XmlDocumentConstants.RunElement: {
+                            var originalRunId = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlDocumentConstants.OriginalIdAttribute));
+                            var runLength = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlDocumentConstants.LengthAttribute));
+                            var editedRunId = XmlConvert.ToInt32(xmlContent.FirstChildElement().GetAttribute(XmlDocumentConstants.EditedIdAttribute));
                             contentMapping.Add(ContentMapping.MapMatchingAtomicRun(originalRunId, editedRunId, runLength));
                         }
                         break;
 
-                        case XmlVersionedDocumentSource.LocalNameDeletedText: {
-                            var originalRunId = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlVersionedDocumentSource.AttributeOriginalId));
-                            var originalOffset = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlVersionedDocumentSource.AttributeOffset));
-                            var textLength = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlVersionedDocumentSource.AttributeLength));
+                        case XmlDocumentConstants.DeletedTextElement: {
+                            var originalRunId = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlDocumentConstants.OriginalIdAttribute));
+                            var originalOffset = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlDocumentConstants.OffsetAttribute));
+                            var textLength = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlDocumentConstants.LengthAttribute));
                             var editedRunElement = xmlContent.FirstChildElement();
                             switch (editedRunElement.LocalName) {
-                                case XmlVersionedDocumentSource.LocalNameAtTextPosition: {
-                                    var editedRunId = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlVersionedDocumentSource.AttributeEditedId));
-                                    var editedOffset = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlVersionedDocumentSource.AttributeOffset));
+                                case XmlDocumentConstants.AtTextPositionElement: {
+                                    var editedRunId = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlDocumentConstants.EditedIdAttribute));
+                                    var editedOffset = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlDocumentConstants.OffsetAttribute));
                                     contentMapping.Add(ContentMapping.MapDeletedTextContent(originalRunId, originalOffset, textLength, editedRunId, editedOffset));
                                 }
                                 break;
 
-                                case XmlVersionedDocumentSource.LocalNameAtRunPosition: {
-                                    var editedRunId = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlVersionedDocumentSource.AttributeEditedId));
+                                case XmlDocumentConstants.AtRunPositionElement: {
+                                    var editedRunId = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlDocumentConstants.EditedIdAttribute));
                                     // Any position token other than the at-start token is read as
                                     // AtEnd, including a missing attribute, which GetAttribute
                                     // returns as an empty string.
-                                    var editedPosition = editedRunElement.GetAttribute(XmlVersionedDocumentSource.AttributePosition) == XmlVersionedDocumentSource.TokenAtStart ?
+                                    var editedPosition = editedRunElement.GetAttribute(XmlDocumentConstants.PositionAttribute) == XmlDocumentConstants.AtStartValue ?
                                         RelativePosition.AtStart :
                                         RelativePosition.AtEnd;
                                     contentMapping.Add(ContentMapping.MapDeletedTextContent(originalRunId, originalOffset, textLength, editedRunId, editedPosition));
@@ -303,21 +300,21 @@ public class XmlVersionedDocument : VersionedDocument {
                         }
                         break;
 
-                        case XmlVersionedDocumentSource.LocalNameDeletedRun: {
-                            var originalRunId = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlVersionedDocumentSource.AttributeOriginalId));
-                            var runLength = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlVersionedDocumentSource.AttributeLength));
+                        case XmlDocumentConstants.DeletedRunElement: {
+                            var originalRunId = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlDocumentConstants.OriginalIdAttribute));
+                            var runLength = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlDocumentConstants.LengthAttribute));
                             var editedRunElement = xmlContent.FirstChildElement();
                             switch (editedRunElement.LocalName) {
-                                case XmlVersionedDocumentSource.LocalNameAtTextPosition: {
-                                    var editedRunId = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlVersionedDocumentSource.AttributeEditedId));
-                                    var editedOffset = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlVersionedDocumentSource.AttributeOffset));
+                                case XmlDocumentConstants.AtTextPositionElement: {
+                                    var editedRunId = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlDocumentConstants.EditedIdAttribute));
+                                    var editedOffset = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlDocumentConstants.OffsetAttribute));
                                     contentMapping.Add(ContentMapping.MapDeletedAtomicRun(originalRunId, runLength, editedRunId, editedOffset));
                                 }
                                 break;
 
-                                case XmlVersionedDocumentSource.LocalNameAtRunPosition: {
-                                    var editedRunId = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlVersionedDocumentSource.AttributeEditedId));
-                                    var position = editedRunElement.GetAttribute(XmlVersionedDocumentSource.AttributePosition) == XmlVersionedDocumentSource.TokenAtStart ?
+                                case XmlDocumentConstants.AtRunPositionElement: {
+                                    var editedRunId = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlDocumentConstants.EditedIdAttribute));
+                                    var position = editedRunElement.GetAttribute(XmlDocumentConstants.PositionAttribute) == XmlDocumentConstants.AtStartValue ?
                                         RelativePosition.AtStart :
                                         RelativePosition.AtEnd;
                                     contentMapping.Add(ContentMapping.MapDeletedAtomicRun(originalRunId, runLength, editedRunId, position));
@@ -330,22 +327,22 @@ public class XmlVersionedDocument : VersionedDocument {
                         }
                         break;
 
-                        case XmlVersionedDocumentSource.LocalNameAtTextPosition: {
-                            var originalRunId = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlVersionedDocumentSource.AttributeOriginalId));
-                            var originalOffset = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlVersionedDocumentSource.AttributeOffset));
+                        case XmlDocumentConstants.AtTextPositionElement: {
+                            var originalRunId = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlDocumentConstants.OriginalIdAttribute));
+                            var originalOffset = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlDocumentConstants.OffsetAttribute));
                             var editedRunElement = xmlContent.FirstChildElement();
                             switch (editedRunElement.LocalName) {
-                                case XmlVersionedDocumentSource.LocalNameInsertedText: {
-                                    var editedRunId = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlVersionedDocumentSource.AttributeEditedId));
-                                    var editedRunOffset = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlVersionedDocumentSource.AttributeOffset));
-                                    var textLength = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlVersionedDocumentSource.AttributeLength));
+                                case XmlDocumentConstants.InsertedTextElement: {
+                                    var editedRunId = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlDocumentConstants.EditedIdAttribute));
+                                    var editedRunOffset = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlDocumentConstants.OffsetAttribute));
+                                    var textLength = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlDocumentConstants.LengthAttribute));
                                     contentMapping.Add(ContentMapping.MapAddedTextContent(originalRunId, originalOffset, editedRunId, editedRunOffset, textLength));
                                 }
                                 break;
 
-                                case XmlVersionedDocumentSource.LocalNameInsertedRun: {
-                                    var editedRunId = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlVersionedDocumentSource.AttributeEditedId));
-                                    var runLength = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlVersionedDocumentSource.AttributeLength));
+                                case XmlDocumentConstants.InsertedRunElement: {
+                                    var editedRunId = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlDocumentConstants.EditedIdAttribute));
+                                    var runLength = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlDocumentConstants.LengthAttribute));
                                     contentMapping.Add(ContentMapping.MapAddedAtomicRun(originalRunId, originalOffset, editedRunId, runLength));
                                 }
                                 break;
@@ -356,24 +353,24 @@ public class XmlVersionedDocument : VersionedDocument {
                         }
                         break;
 
-                        case XmlVersionedDocumentSource.LocalNameAtRunPosition: {
-                            var originalRunId = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlVersionedDocumentSource.AttributeOriginalId));
-                            var originalPosition = xmlContent.GetAttribute(XmlVersionedDocumentSource.AttributePosition) == XmlVersionedDocumentSource.TokenAtStart ?
+                        case XmlDocumentConstants.AtRunPositionElement: {
+                            var originalRunId = XmlConvert.ToInt32(xmlContent.GetAttribute(XmlDocumentConstants.OriginalIdAttribute));
+                            var originalPosition = xmlContent.GetAttribute(XmlDocumentConstants.PositionAttribute) == XmlDocumentConstants.AtStartValue ?
                                 RelativePosition.AtStart :
                                 RelativePosition.AtEnd;
                             var editedRunElement = xmlContent.FirstChildElement();
                             switch (editedRunElement.LocalName) {
-                                case XmlVersionedDocumentSource.LocalNameInsertedText: {
-                                    var editedRunId = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlVersionedDocumentSource.AttributeEditedId));
-                                    var editedRunOffset = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlVersionedDocumentSource.AttributeOffset));
-                                    var textLength = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlVersionedDocumentSource.AttributeLength));
+                                case XmlDocumentConstants.InsertedTextElement: {
+                                    var editedRunId = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlDocumentConstants.EditedIdAttribute));
+                                    var editedRunOffset = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlDocumentConstants.OffsetAttribute));
+                                    var textLength = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlDocumentConstants.LengthAttribute));
                                     contentMapping.Add(ContentMapping.MapAddedTextContent(originalRunId, originalPosition, editedRunId, editedRunOffset, textLength));
                                 }
                                 break;
 
-                                case XmlVersionedDocumentSource.LocalNameInsertedRun: {
-                                    var editedRunId = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlVersionedDocumentSource.AttributeEditedId));
-                                    var runLength = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlVersionedDocumentSource.AttributeLength));
+                                case XmlDocumentConstants.InsertedRunElement: {
+                                    var editedRunId = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlDocumentConstants.EditedIdAttribute));
+                                    var runLength = XmlConvert.ToInt32(editedRunElement.GetAttribute(XmlDocumentConstants.LengthAttribute));
                                     contentMapping.Add(ContentMapping.MapAddedAtomicRun(originalRunId, originalPosition, editedRunId, runLength));
                                 }
                                 break;
@@ -401,7 +398,7 @@ public class XmlVersionedDocument : VersionedDocument {
             // The trailing document element holds the current text. It becomes the last version
             // and chains to the final stored version through prev. With N stored version elements
             // the result has N+1 entries.
-            var xmlDoc = xd.DocumentElement.SelectSingleElement(ns, "/{0}/{1}", XmlVersionedDocumentSource.LocalNameVersionedDocument, XmlVersionedDocumentSource.LocalNameDocument);
+            var xmlDoc = xd.DocumentElement.SelectSingleElement(ns, "/{0}/{1}", XmlDocumentConstants.VersionedDocumentElement, XmlDocumentConstants.DocumentElement);
             var src = new XmlDocumentSource(xmlDoc, NullImageLoader.NoImages);
             var da = new AnalyticsDestination();
             src.Emit(new DocumentBuilder(da, "Untitled"));
@@ -428,8 +425,8 @@ public class XmlVersionedDocument : VersionedDocument {
 
     private static IReadOnlyList<KeyValuePair<string, string>> GetMetaInformation(XmlNamespaceManager ns, XmlElement parentNode) {
         var result = new List<KeyValuePair<string, string>>();
-        foreach (XmlElement meta in parentNode.SelectElements(ns, "{0}/{1}", XmlVersionedDocumentSource.LocalNameMeta, XmlVersionedDocumentSource.LocalNameInfo)) {
-            var name = meta.GetAttribute(XmlVersionedDocumentSource.AttributeName);
+        foreach (XmlElement meta in parentNode.SelectElements(ns, "{0}/{1}", XmlDocumentConstants.MetaElement, XmlDocumentConstants.InfoElement)) {
+            var name = meta.GetAttribute(XmlDocumentConstants.NameAttribute);
             result.Add(new KeyValuePair<string, string>(name, meta.InnerText));
         }
 
@@ -438,19 +435,19 @@ public class XmlVersionedDocument : VersionedDocument {
 
     private static void ReadAndSetBookmarks(DocumentVersion documentVersion, XmlElement version, XmlNamespaceManager ns) {
         var ranges = new List<BookmarkRange>();
-        foreach (XmlElement elem in version.SelectElements(ns, "{0}/{1}", XmlVersionedDocumentSource.LocalNameBookmarkRanges, XmlVersionedDocumentSource.LocalNameBookmarkRange)) {
-            var bookmarkId = elem.ToId(XmlVersionedDocumentSource.AttributeId);
+        foreach (XmlElement elem in version.SelectElements(ns, "{0}/{1}", XmlDocumentConstants.BookmarkRangesElement, XmlDocumentConstants.BookmarkRangeElement)) {
+            var bookmarkId = elem.ToId(XmlDocumentConstants.IdAttribute);
             // A bookmark with a start attribute spans from the start of the start run to the end
             // of the end run. A bookmark without one is a collapsed point at the start of the end
             // run and gets length 0.
-            if (elem.HasAttribute(XmlVersionedDocumentSource.AttributeStart)) {
-                var start = elem.ToId(XmlVersionedDocumentSource.AttributeStart);
-                var end = elem.ToId(XmlVersionedDocumentSource.AttributeEnd);
+            if (elem.HasAttribute(XmlDocumentConstants.StartAttribute)) {
+                var start = elem.ToId(XmlDocumentConstants.StartAttribute);
+                var end = elem.ToId(XmlDocumentConstants.EndAttribute);
                 var textRange = new TextRange(new TextPosition(start, RelativePosition.AtStart), new TextPosition(end, RelativePosition.AtEnd));
                 var range = documentVersion.CodeUnitRangeForTextRange(textRange);
                 ranges.Add(new BookmarkRange(bookmarkId, range.Start, range.Length));
             } else {
-                var end = elem.ToId(XmlVersionedDocumentSource.AttributeEnd);
+                var end = elem.ToId(XmlDocumentConstants.EndAttribute);
                 var offset = documentVersion.CodeUnitIndexForTextPosition(new TextPosition(end, RelativePosition.AtStart));
                 ranges.Add(new BookmarkRange(bookmarkId, offset, 0));
             }
@@ -584,8 +581,8 @@ public class XmlVersionedDocument : VersionedDocument {
         /// <summary>Performs the final steps in creating and storing a version.</summary>
         protected override void FinalizeVersionWorker() {
             Writer.WriteStartDocument();
-            Writer.WriteStartElement(XmlVersionedDocumentSource.LocalNameVersionedDocument,
-                XmlVersionedDocumentSource.NamespaceUri);
+            Writer.WriteStartElement(XmlDocumentConstants.VersionedDocumentElement,
+                XmlDocumentConstants.XmlSchemaUri);
             CopyEditedDocument();
             (XmlElement originalMeta, XmlElement originalBookmarks) = CopyOriginalVersions();
             AppendVersionInformation(originalMeta, originalBookmarks, ContentMappings.Select(tuple => tuple.Item1));
@@ -596,8 +593,8 @@ public class XmlVersionedDocument : VersionedDocument {
         private void CopyEditedDocument() {
             // If the edited stream contains no document element, nothing is copied and the output
             // has only the versions.
-            if (!EditedDocumentReader.ReadToFollowing(XmlDocumentSource.LocalNameDocument,
-                XmlDocumentSource.NamespaceUri)) {
+            if (!EditedDocumentReader.ReadToFollowing(XmlDocumentConstants.DocumentElement,
+                XmlDocumentConstants.XmlSchemaUri)) {
                 return;
             }
 
@@ -614,15 +611,15 @@ public class XmlVersionedDocument : VersionedDocument {
         /// </summary>
         private (XmlElement originalMeta, XmlElement originalBookmarks) CopyOriginalVersions() {
             var xmlDocMeta = new XmlDocument();
-            OriginalDocumentReader.ReadToFollowing(XmlDocumentSource.LocalNameMeta, XmlDocumentSource.NamespaceUri);
+            OriginalDocumentReader.ReadToFollowing(XmlDocumentConstants.MetaElement, XmlDocumentConstants.XmlSchemaUri);
             xmlDocMeta.Load(OriginalDocumentReader.ReadSubtree());
 
             var xmlDocBookmarks = new XmlDocument();
-            OriginalDocumentReader.ReadToFollowing(XmlDocumentSource.LocalNameBookmarkRanges,
-                XmlDocumentSource.NamespaceUri);
+            OriginalDocumentReader.ReadToFollowing(XmlDocumentConstants.BookmarkRangesElement,
+                XmlDocumentConstants.XmlSchemaUri);
             xmlDocBookmarks.Load(OriginalDocumentReader.ReadSubtree());
 
-            while (OriginalDocumentReader.ReadToFollowing(XmlVersionedDocumentSource.LocalNameVersion, XmlVersionedDocumentSource.NamespaceUri)) {
+            while (OriginalDocumentReader.ReadToFollowing(XmlDocumentConstants.VersionElement, XmlDocumentConstants.XmlSchemaUri)) {
                 XmlReader subTree = OriginalDocumentReader.ReadSubtree();
                 while (subTree.Read()) {
                     Writer.WriteNode(subTree, true);
@@ -637,15 +634,15 @@ public class XmlVersionedDocument : VersionedDocument {
         }
 
         private void AppendVersionInformation(XmlElement meta, XmlElement bookmarks, IEnumerable<ContentMapping> contentMapping) {
-            Writer.WriteStartElement(XmlVersionedDocumentSource.LocalNameVersion, XmlVersionedDocumentSource.NamespaceUri);
+            Writer.WriteStartElement(XmlDocumentConstants.VersionElement, XmlDocumentConstants.XmlSchemaUri);
             // The new version element records the previous version's id. The edited document
             // copied above carries the current state.
-            Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeId, XmlConvert.ToString(PreviousVersionId));
+            Writer.WriteAttribute(XmlDocumentConstants.IdAttribute, XmlConvert.ToString(PreviousVersionId));
             // ReSharper disable once AssignNullToNotNullAttribute
             meta.WriteTo(Writer);
             // ReSharper disable once AssignNullToNotNullAttribute
             bookmarks.WriteTo(Writer);
-            Writer.WriteStartElement(XmlVersionedDocumentSource.LocalNameContent);
+            Writer.WriteStartElement(XmlDocumentConstants.ContentElement);
             foreach (var mapping in contentMapping) {
                 EmitMappingInformation(mapping);
             }
@@ -656,50 +653,50 @@ public class XmlVersionedDocument : VersionedDocument {
         private void EmitMappingInformation(ContentMapping mapping) {
             if (mapping.IsDeleted) {
                 if (mapping.IsDeletedTextContent) {
-                    Writer.WriteStartElement(XmlVersionedDocumentSource.LocalNameDeletedText, XmlVersionedDocumentSource.NamespaceUri);
-                    Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeOriginalId, XmlConvert.ToString(mapping.OriginalRunId));
-                    Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeOffset, XmlConvert.ToString(mapping.OriginalTextOffset));
-                    Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeLength, XmlConvert.ToString(mapping.TextLength));
+                    Writer.WriteStartElement(XmlDocumentConstants.DeletedTextElement, XmlDocumentConstants.XmlSchemaUri);
+                    Writer.WriteAttribute(XmlDocumentConstants.OriginalIdAttribute, XmlConvert.ToString(mapping.OriginalRunId));
+                    Writer.WriteAttribute(XmlDocumentConstants.OffsetAttribute, XmlConvert.ToString(mapping.OriginalTextOffset));
+                    Writer.WriteAttribute(XmlDocumentConstants.LengthAttribute, XmlConvert.ToString(mapping.TextLength));
                     EmitDeletedInsertionPoint(mapping);
                     Writer.WriteEndElement();
                 } else {
-                    Writer.WriteStartElement(XmlVersionedDocumentSource.LocalNameDeletedRun, XmlVersionedDocumentSource.NamespaceUri);
-                    Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeOriginalId, XmlConvert.ToString(mapping.OriginalRunId));
-                    Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeLength, XmlConvert.ToString(mapping.AtomicRunLength));
+                    Writer.WriteStartElement(XmlDocumentConstants.DeletedRunElement, XmlDocumentConstants.XmlSchemaUri);
+                    Writer.WriteAttribute(XmlDocumentConstants.OriginalIdAttribute, XmlConvert.ToString(mapping.OriginalRunId));
+                    Writer.WriteAttribute(XmlDocumentConstants.LengthAttribute, XmlConvert.ToString(mapping.AtomicRunLength));
                     EmitDeletedInsertionPoint(mapping);
                     Writer.WriteEndElement();
                 }
             } else if (mapping.IsAdded) {
                 if (mapping.IsOriginalTextContent) {
-                    Writer.WriteStartElement(XmlVersionedDocumentSource.LocalNameAtTextPosition, XmlVersionedDocumentSource.NamespaceUri);
-                    Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeOriginalId, XmlConvert.ToString(mapping.OriginalRunId));
-                    Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeOffset, XmlConvert.ToString(mapping.OriginalTextOffset));
+                    Writer.WriteStartElement(XmlDocumentConstants.AtTextPositionElement, XmlDocumentConstants.XmlSchemaUri);
+                    Writer.WriteAttribute(XmlDocumentConstants.OriginalIdAttribute, XmlConvert.ToString(mapping.OriginalRunId));
+                    Writer.WriteAttribute(XmlDocumentConstants.OffsetAttribute, XmlConvert.ToString(mapping.OriginalTextOffset));
                     EmitAddedConent(mapping);
                     Writer.WriteEndElement();
                 } else {
-                    Writer.WriteStartElement(XmlVersionedDocumentSource.LocalNameAtRunPosition, XmlVersionedDocumentSource.NamespaceUri);
-                    Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeOriginalId, XmlConvert.ToString(mapping.OriginalRunId));
-                    Writer.WriteAttribute(XmlVersionedDocumentSource.AttributePosition, mapping.OriginalRelativePosition == RelativePosition.AtStart ? XmlVersionedDocumentSource.TokenAtStart : XmlVersionedDocumentSource.TokenAtEnd);
+                    Writer.WriteStartElement(XmlDocumentConstants.AtRunPositionElement, XmlDocumentConstants.XmlSchemaUri);
+                    Writer.WriteAttribute(XmlDocumentConstants.OriginalIdAttribute, XmlConvert.ToString(mapping.OriginalRunId));
+                    Writer.WriteAttribute(XmlDocumentConstants.PositionAttribute, mapping.OriginalRelativePosition == RelativePosition.AtStart ? XmlDocumentConstants.AtStartValue : XmlDocumentConstants.AtEndValue);
                     EmitAddedConent(mapping);
                     Writer.WriteEndElement();
                 }
             } else {
                 if (mapping.IsMatchingTextContent) {
-                    Writer.WriteStartElement(XmlVersionedDocumentSource.LocalNameText, XmlVersionedDocumentSource.NamespaceUri);
-                    Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeOriginalId, XmlConvert.ToString(mapping.OriginalRunId));
-                    Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeOffset, XmlConvert.ToString(mapping.OriginalTextOffset));
-                    Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeLength, XmlConvert.ToString(mapping.TextLength));
-                    Writer.WriteStartElement(XmlVersionedDocumentSource.LocalNameMatchesText, XmlVersionedDocumentSource.NamespaceUri);
-                    Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeEditedId, XmlConvert.ToString(mapping.EditedRunId));
-                    Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeOffset, XmlConvert.ToString(mapping.EditedTextOffset));
+                    Writer.WriteStartElement(XmlDocumentConstants.TextElement, XmlDocumentConstants.XmlSchemaUri);
+                    Writer.WriteAttribute(XmlDocumentConstants.OriginalIdAttribute, XmlConvert.ToString(mapping.OriginalRunId));
+                    Writer.WriteAttribute(XmlDocumentConstants.OffsetAttribute, XmlConvert.ToString(mapping.OriginalTextOffset));
+                    Writer.WriteAttribute(XmlDocumentConstants.LengthAttribute, XmlConvert.ToString(mapping.TextLength));
+                    Writer.WriteStartElement(XmlDocumentConstants.MatchesTextElement, XmlDocumentConstants.XmlSchemaUri);
+                    Writer.WriteAttribute(XmlDocumentConstants.EditedIdAttribute, XmlConvert.ToString(mapping.EditedRunId));
+                    Writer.WriteAttribute(XmlDocumentConstants.OffsetAttribute, XmlConvert.ToString(mapping.EditedTextOffset));
                     Writer.WriteEndElement();
                     Writer.WriteEndElement();
                 } else {
-                    Writer.WriteStartElement(XmlVersionedDocumentSource.LocalNameRun, XmlVersionedDocumentSource.NamespaceUri);
-                    Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeOriginalId, XmlConvert.ToString(mapping.OriginalRunId));
-                    Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeLength, XmlConvert.ToString(mapping.AtomicRunLength));
-                    Writer.WriteStartElement(XmlVersionedDocumentSource.LocalNameMatchesRun, XmlVersionedDocumentSource.NamespaceUri);
-                    Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeEditedId, XmlConvert.ToString(mapping.EditedRunId));
+                    Writer.WriteStartElement(XmlDocumentConstants.RunElement, XmlDocumentConstants.XmlSchemaUri);
+                    Writer.WriteAttribute(XmlDocumentConstants.OriginalIdAttribute, XmlConvert.ToString(mapping.OriginalRunId));
+                    Writer.WriteAttribute(XmlDocumentConstants.LengthAttribute, XmlConvert.ToString(mapping.AtomicRunLength));
+                    Writer.WriteStartElement(XmlDocumentConstants.MatchesRunElement, XmlDocumentConstants.XmlSchemaUri);
+                    Writer.WriteAttribute(XmlDocumentConstants.EditedIdAttribute, XmlConvert.ToString(mapping.EditedRunId));
                     Writer.WriteEndElement();
                     Writer.WriteEndElement();
                 }
@@ -708,29 +705,29 @@ public class XmlVersionedDocument : VersionedDocument {
 
         private void EmitAddedConent(ContentMapping mapping) {
             if (mapping.IsAddedTextContent) {
-                Writer.WriteStartElement(XmlVersionedDocumentSource.LocalNameInsertedText, XmlVersionedDocumentSource.NamespaceUri);
-                Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeEditedId, XmlConvert.ToString(mapping.EditedRunId));
-                Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeOffset, XmlConvert.ToString(mapping.EditedTextOffset));
-                Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeLength, XmlConvert.ToString(mapping.TextLength));
+                Writer.WriteStartElement(XmlDocumentConstants.InsertedTextElement, XmlDocumentConstants.XmlSchemaUri);
+                Writer.WriteAttribute(XmlDocumentConstants.EditedIdAttribute, XmlConvert.ToString(mapping.EditedRunId));
+                Writer.WriteAttribute(XmlDocumentConstants.OffsetAttribute, XmlConvert.ToString(mapping.EditedTextOffset));
+                Writer.WriteAttribute(XmlDocumentConstants.LengthAttribute, XmlConvert.ToString(mapping.TextLength));
                 Writer.WriteEndElement();
             } else {
-                Writer.WriteStartElement(XmlVersionedDocumentSource.LocalNameInsertedRun, XmlVersionedDocumentSource.NamespaceUri);
-                Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeEditedId, XmlConvert.ToString(mapping.EditedRunId));
-                Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeLength, XmlConvert.ToString(mapping.AtomicRunLength));
+                Writer.WriteStartElement(XmlDocumentConstants.InsertedRunElement, XmlDocumentConstants.XmlSchemaUri);
+                Writer.WriteAttribute(XmlDocumentConstants.EditedIdAttribute, XmlConvert.ToString(mapping.EditedRunId));
+                Writer.WriteAttribute(XmlDocumentConstants.LengthAttribute, XmlConvert.ToString(mapping.AtomicRunLength));
                 Writer.WriteEndElement();
             }
         }
 
         private void EmitDeletedInsertionPoint(ContentMapping mapping) {
             if (mapping.IsEditedTextContent) {
-                Writer.WriteStartElement(XmlVersionedDocumentSource.LocalNameAtTextPosition, XmlVersionedDocumentSource.NamespaceUri);
-                Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeEditedId, XmlConvert.ToString(mapping.EditedRunId));
-                Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeOffset, XmlConvert.ToString(mapping.EditedTextOffset));
+                Writer.WriteStartElement(XmlDocumentConstants.AtTextPositionElement, XmlDocumentConstants.XmlSchemaUri);
+                Writer.WriteAttribute(XmlDocumentConstants.EditedIdAttribute, XmlConvert.ToString(mapping.EditedRunId));
+                Writer.WriteAttribute(XmlDocumentConstants.OffsetAttribute, XmlConvert.ToString(mapping.EditedTextOffset));
                 Writer.WriteEndElement();
             } else {
-                Writer.WriteStartElement(XmlVersionedDocumentSource.LocalNameAtRunPosition, XmlVersionedDocumentSource.NamespaceUri);
-                Writer.WriteAttribute(XmlVersionedDocumentSource.AttributeEditedId, XmlConvert.ToString(mapping.EditedRunId));
-                Writer.WriteAttribute(XmlVersionedDocumentSource.AttributePosition, mapping.EditedRelativePosition == RelativePosition.AtStart ? XmlVersionedDocumentSource.TokenAtStart : XmlVersionedDocumentSource.TokenAtEnd);
+                Writer.WriteStartElement(XmlDocumentConstants.AtRunPositionElement, XmlDocumentConstants.XmlSchemaUri);
+                Writer.WriteAttribute(XmlDocumentConstants.EditedIdAttribute, XmlConvert.ToString(mapping.EditedRunId));
+                Writer.WriteAttribute(XmlDocumentConstants.PositionAttribute, mapping.EditedRelativePosition == RelativePosition.AtStart ? XmlDocumentConstants.AtStartValue : XmlDocumentConstants.AtEndValue);
                 Writer.WriteEndElement();
             }
         }

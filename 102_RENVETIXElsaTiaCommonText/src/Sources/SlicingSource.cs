@@ -439,6 +439,14 @@ public sealed class SlicingSource : ISource
         /// <summary>
         ///     <inheritdoc />
         /// </summary>
+        void IDestination.SetUpstreamContext(Generation.IUpstreamContext upstreamContext)
+        {
+        }
+
+
+        /// <summary>
+        ///     <inheritdoc />
+        /// </summary>
         void IDestination.StartDocument(Generation.IDocument document)
         {
         }
@@ -496,8 +504,6 @@ public sealed class SlicingSource : ISource
             // enters or continues a kept range.
             ReplayMessageHead = new StartParagraphReplayMessage(ReplayMessageHead, paragraph);
 
-            EnterRunId(paragraph.RunId);
-
             TestEnded();
         }
 
@@ -508,8 +514,6 @@ public sealed class SlicingSource : ISource
         void IDestination.EndParagraph(Generation.IParagraph paragraph)
         {
             if(IsDone) return;
-
-            ExitRunId(paragraph.RunId);
 
             // Each end event pops exactly the message its start event pushed. Start and end events
             // must therefore be strictly nested, or the wrong container is closed.
@@ -528,8 +532,6 @@ public sealed class SlicingSource : ISource
 
             ReplayMessageHead = new StartListParagraphReplayMessage(ReplayMessageHead, paragraph);
 
-            EnterRunId(paragraph.RunId);
-
             // HACK! The ListItem and ListItemText RunIds will never be streamed, but we need to enter/exit them to preserve the order!
             EnterRunId(paragraph.ListItemText.RunId);
             // Entering and leaving the list item text run at once lets ranges that begin or end on
@@ -547,8 +549,6 @@ public sealed class SlicingSource : ISource
         void IDestination.EndListParagraph(Generation.IListParagraph paragraph)
         {
             if(IsDone) return;
-
-            ExitRunId(paragraph.RunId);
 
             ReplayMessageHead = ReplayMessageHead!.Pop(Builder);
 
@@ -649,6 +649,21 @@ public sealed class SlicingSource : ISource
         /// </summary>
         void IDestination.SkippedTableCell(Generation.ISkippedTableCell cell)
         {
+        }
+
+
+        /// <summary>
+        ///     The run that closes a paragraph carries the paragraph's position: ranges that start or
+        ///     end there are entered and left here; the builder closes the replayed paragraph itself.
+        /// </summary>
+        void IDestination.EmitNextParagraphRun(Generation.IParagraph paragraph, Generation.ITextRun nextParagraphRun)
+        {
+            if(IsDone) return;
+
+            EnterRunId(nextParagraphRun.RunId);
+            ExitRunId(nextParagraphRun.RunId);
+
+            TestEnded();
         }
 
 
