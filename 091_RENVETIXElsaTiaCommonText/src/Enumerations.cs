@@ -52,6 +52,14 @@ namespace RENVETIX.ElsaTia.Common.Text
         /// The position is at the end of the search range.
         /// </summary>
         AtEnd = -2,
+        /// <summary>
+        /// Same as <see cref="AtStart"/>.
+        /// </summary>
+        Start = AtStart,
+        /// <summary>
+        /// Same as <see cref="AtEnd"/>.
+        /// </summary>
+        End = AtEnd,
     }
 
     /// <summary>
@@ -61,5 +69,21 @@ namespace RENVETIX.ElsaTia.Common.Text
     {
         AtStart = -1,
         AtEnd = -2,
+        /// <summary>
+        /// Same as <see cref="AtStart"/>.
+        /// </summary>
+        Start = AtStart,
+        /// <summary>
+        /// Same as <see cref="AtEnd"/>.
+        /// </summary>
+        End = AtEnd,
+        /// <summary>
+        /// Same as <see cref="AtStart"/>.
+        /// </summary>
+        Before = AtStart,
+        /// <summary>
+        /// Same as <see cref="AtEnd"/>.
+        /// </summary>
+        After = AtEnd,
     }
 }

@@ -106,7 +106,19 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         Left,
         Center,
         Right,
-        Justify
+        Justify,
+        /// <summary>
+        /// Same as <see cref="Left"/>.
+        /// </summary>
+        Start = Left,
+        /// <summary>
+        /// Same as <see cref="Right"/>.
+        /// </summary>
+        End = Right,
+        /// <summary>
+        /// Same as <see cref="Justify"/>.
+        /// </summary>
+        Justified = Justify,
     }
 
     /// <summary>
@@ -128,6 +140,34 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         SansSerif,
         Monospace,
         BiDirectional,
+        /// <summary>
+        /// Same as <see cref="UserInterface"/>.
+        /// </summary>
+        Default = UserInterface,
+        /// <summary>
+        /// Same as <see cref="UserInterface"/>.
+        /// </summary>
+        DontCare = UserInterface,
+        /// <summary>
+        /// Same as <see cref="Serif"/>.
+        /// </summary>
+        Roman = Serif,
+        /// <summary>
+        /// Same as <see cref="SansSerif"/>.
+        /// </summary>
+        Swiss = SansSerif,
+        /// <summary>
+        /// Same as <see cref="SansSerif"/>.
+        /// </summary>
+        Sans = SansSerif,
+        /// <summary>
+        /// Same as <see cref="Monospace"/>.
+        /// </summary>
+        Modern = Monospace,
+        /// <summary>
+        /// Same as <see cref="Monospace"/>.
+        /// </summary>
+        Mono = Monospace,
     }
 
     /// <summary>
@@ -140,6 +180,10 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         Italic = 1,
         Bold = 2,
         BoldItalic = Italic | Bold,
+        /// <summary>
+        /// Same as <see cref="Normal"/>.
+        /// </summary>
+        Regular = Normal,
     }
 
     /// <summary>
@@ -150,6 +194,18 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         Normal,
         Superscript,
         Subscript,
+        /// <summary>
+        /// Same as <see cref="Normal"/>.
+        /// </summary>
+        Baseline = Normal,
+        /// <summary>
+        /// Same as <see cref="Superscript"/>.
+        /// </summary>
+        Super = Superscript,
+        /// <summary>
+        /// Same as <see cref="Subscript"/>.
+        /// </summary>
+        Sub = Subscript,
     }
 
     public enum Underline
@@ -195,6 +251,10 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         Top,
         Center,
         Bottom,
+        /// <summary>
+        /// Same as <see cref="Center"/>.
+        /// </summary>
+        Middle = Center,
     }
 
     /// <summary>
@@ -204,6 +264,10 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
     {
         None,
         Solid,
+        /// <summary>
+        /// Same as <see cref="Solid"/>.
+        /// </summary>
+        Simple = Solid,
     }
 
     /// <summary>
@@ -226,5 +290,13 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         UpperAlpha,
         LowerRoman,
         UpperRoman,
+        /// <summary>
+        /// Same as <see cref="Number"/>.
+        /// </summary>
+        Decimal = Number,
+        /// <summary>
+        /// Same as <see cref="NumberWithLeadingZero"/>.
+        /// </summary>
+        DecimalLeadingZero = NumberWithLeadingZero,
     }
 }
