@@ -62,22 +62,22 @@ namespace RENVETIX.ElsaTia.Common.Text.MemoGeneration
         protected override string CreateTitlePattern(bool truncate, bool single)
         {
             // Classifications not handled below keep this generic item pattern.
-            var pattern = UiStrings.Global__Context_Memo_for_item__Colon___0_;
+            var pattern = UiStrings.Global__Context_Memo_for_item〳Colon〵_〳0〵;
             switch (Classification)
             {
                 case ScopeEntityClassification.Document:
                     {
                         if (single)
                         {
-                            pattern = UiStrings.Global__Context_Memo_for_document__Colon___0_;
+                            pattern = UiStrings.Global__Context_Memo_for_document〳Colon〵_〳0〵;
                         }
                         else if (truncate)
                         {
-                            pattern = UiStrings.Global__Context_Memo_for_0_documents__Colon___1___Comma___Ellipsis_;
+                            pattern = UiStrings.Global__Context_Memo_for_〳0〵_documents〳Colon〵_〳1〵_〳Comma〵_〳Ellipsis〵;
                         }
                         else
                         {
-                            pattern = UiStrings.Global__Context_Memo_for_0_documents__Colon___1_;
+                            pattern = UiStrings.Global__Context_Memo_for_〳0〵_documents〳Colon〵_〳1〵;
                         }
                         break;
                     }
@@ -85,15 +85,15 @@ namespace RENVETIX.ElsaTia.Common.Text.MemoGeneration
                     {
                         if (single)
                         {
-                            pattern = UiStrings.Global__Context_Memo_for_document_group__Colon___0_;
+                            pattern = UiStrings.Global__Context_Memo_for_document_group〳Colon〵_〳0〵;
                         }
                         else if (truncate)
                         {
-                            pattern = UiStrings.Global__Context_Memo_for_0_document_groups__Colon___1___Comma___Ellipsis_;
+                            pattern = UiStrings.Global__Context_Memo_for_〳0〵_document_groups〳Colon〵_〳1〵_〳Comma〵_〳Ellipsis〵;
                         }
                         else
                         {
-                            pattern = UiStrings.Global__Context_Memo_for_0_document_groups__Colon___1_;
+                            pattern = UiStrings.Global__Context_Memo_for_〳0〵_document_groups〳Colon〵_〳1〵;
                         }
                         break;
                     }
@@ -101,15 +101,15 @@ namespace RENVETIX.ElsaTia.Common.Text.MemoGeneration
                     {
                         if (single)
                         {
-                            pattern = UiStrings.Global__Context_Memo_for_code__Colon___0_;
+                            pattern = UiStrings.Global__Context_Memo_for_code〳Colon〵_〳0〵;
                         }
                         else if (truncate)
                         {
-                            pattern = UiStrings.Global__Context_Memo_for_0_codes__Colon___1___Comma___Ellipsis_;
+                            pattern = UiStrings.Global__Context_Memo_for_〳0〵_codes〳Colon〵_〳1〵_〳Comma〵_〳Ellipsis〵;
                         }
                         else
                         {
-                            pattern = UiStrings.Global__Context_Memo_for_0_codes__Colon___1_;
+                            pattern = UiStrings.Global__Context_Memo_for_〳0〵_codes〳Colon〵_〳1〵;
                         }
                         break;
                     }
@@ -117,15 +117,15 @@ namespace RENVETIX.ElsaTia.Common.Text.MemoGeneration
                     {
                         if (single)
                         {
-                            pattern = UiStrings.Global__Context_Memo_for_code_group__Colon___0_;
+                            pattern = UiStrings.Global__Context_Memo_for_code_group〳Colon〵_〳0〵;
                         }
                         else if (truncate)
                         {
-                            pattern = UiStrings.Global__Context_Memo_for_0_code_groups__Colon___1___Comma___Ellipsis_;
+                            pattern = UiStrings.Global__Context_Memo_for_〳0〵_code_groups〳Colon〵_〳1〵_〳Comma〵_〳Ellipsis〵;
                         }
                         else
                         {
-                            pattern = UiStrings.Global__Context_Memo_for_0_code_groups__Colon___1_;
+                            pattern = UiStrings.Global__Context_Memo_for_〳0〵_code_groups〳Colon〵_〳1〵;
                         }
                         break;
                     }

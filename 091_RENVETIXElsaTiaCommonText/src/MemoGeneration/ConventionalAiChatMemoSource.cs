@@ -163,7 +163,7 @@ namespace RENVETIX.ElsaTia.Common.Text.MemoGeneration
         /// </summary>
         protected override string CreateTitlePattern(bool truncate, bool single)
         {
-            var pattern = UiStrings.Global__Context_Memo_for_item__Colon___0_;
+            var pattern = UiStrings.Global__Context_Memo_for_item〳Colon〵_〳0〵;
             if (this.Classification == ScopeEntityClassification.Document)
             {
                 if(NumberOfScopeItems == 1)

@@ -83,17 +83,17 @@ namespace RENVETIX.ElsaTia.Common.Text.MemoGeneration
         {
             if (single)
             {
-                return UiStrings.Global__Memo_for_item__Colon___0_;
+                return UiStrings.Global__Memo_for_item〳Colon〵_〳0〵;
             }
             else
             {
                 if (truncate)
                 {
-                    return UiStrings.Global__Memo_for_0_items__Colon___1___Comma___Ellipsis_;
+                    return UiStrings.Global__Memo_for_〳0〵_items〳Colon〵_〳1〵_〳Comma〵_〳Ellipsis〵;
                 }
                 else
                 {
-                    return UiStrings.Global__Memo_for_0_items__Colon___1_;
+                    return UiStrings.Global__Memo_for_〳0〵_items〳Colon〵_〳1〵;
                 }
             }
         }

@@ -41,7 +41,7 @@ namespace RENVETIX.ElsaTia.Common.Text.MemoGeneration
         protected virtual void AddCreationDate(DocumentBuilder builder)
         {
             builder.StartParagraph(ParagraphStyle.Default);
-            builder.EmitTextRun(CharacterStyle.Default, UiStrings.MemoSource__Created_Colon_ + " ".NlsNeutral());
+            builder.EmitTextRun(CharacterStyle.Default, UiStrings.MemoSource__Created〳Colon〵 + " ".NlsNeutral());
             builder.EmitTextRun(CharacterStyle.Default, CreateDateTerm());
         }
 
