@@ -4,7 +4,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.Core.Base;
 using static RENVETIX.ElsaTia.Common.Contract;
 
 

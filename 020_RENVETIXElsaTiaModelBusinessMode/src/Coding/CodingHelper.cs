@@ -13,7 +13,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
             CurrentUser = session.CurrentUser;
             // The flag is read once here, so a change to the project flags after construction does
             // not affect this helper.
-            ForeInterCoderReliability = session.Project.ProjectFlags.HasFlag(ProjectFlag.ForeInterCoderReliability);
+            ForeInterCoderReliability = session.Project.ProjectFlags.HasFlag(Project.ProjectFlagsEnum.ForeInterCoderReliability);
 	    }
 
         private readonly Project Project;

@@ -1,6 +1,4 @@
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Resources;
-using RENVETIX.ElsaTia.Core.Common.Exceptions;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Properties;

@@ -45,7 +45,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
             ShallMergeComments = parameters.MergeComments;
             // An explicit parameter value wins; otherwise the project's ICR flag decides, and it
             // must have every bit of IcrProject set.
-            ForInterCoderReliability = parameters.ForInterCoderReliability ?? ((session.Project.ProjectFlags & ProjectFlags.IcrProject) == ProjectFlags.IcrProject);
+            ForInterCoderReliability = parameters.ForInterCoderReliability ?? ((session.Project.ProjectFlags & Project.ProjectFlagsEnum.IcrProject) == Project.ProjectFlagsEnum.IcrProject);
             MergeSources = sources;
         }
 

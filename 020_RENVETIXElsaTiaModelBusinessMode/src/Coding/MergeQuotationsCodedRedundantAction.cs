@@ -111,6 +111,6 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
 
     public class BothQuotationsAreComplexValidationWarning : ValidationWarning
     {
-        public override UiString DefaultErrorText { get { return "The quotations to be merged are both complex.".NlsNeutral(); } }
+        public override UiString DefaultErrorText { get { return "The quotations to be merged are both complex.".NlsNeutral().UiString(); } }
     }
 }

@@ -107,7 +107,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
             {
                 var docDescriptor =
                     string.Format("D {0}: {1}".NlsNeutral(), document.Number, document.Name);
-                workClient.StatusText = string.Format(UiStrings.RedundantCodingsDetectAction__Scanning_document_〳QuotOpen〵〳0〵〳QuotClose〵, docDescriptor);
+                workClient.StatusText = string.Format(UiStrings.RedundantCodingsDetectAction__Scanning_document_〳QuotOpen〵〳0〵〳QuotClose〵, docDescriptor).UiString();
                 if (workClient.IsCancelable)
                 {
                     workClient.IsCancelEnabled = true;

@@ -1,7 +1,5 @@
 using System.Linq;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Model.Base;
-using RENVETIX.ElsaTia.Model.Base.EventArgs;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 using RENVETIX.ElsaTia.Model.Core;
@@ -158,17 +156,17 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
 
     public class NoCodingsValidationError : ValidationError
     {
-        public override UiString DefaultErrorText => "No coding is given.".NlsNeutral();
+        public override UiString DefaultErrorText => "No coding is given.".NlsNeutral().UiString();
     }
 
     public class DoubleCodingValidationWarning : ValidationWarning
     {
-        public override UiString DefaultErrorText => "The coding occurrs more than once.".NlsNeutral();
+        public override UiString DefaultErrorText => "The coding occurrs more than once.".NlsNeutral().UiString();
     }
 
     public class QuotationWillBecomeFreeValidationWarning : ValidationWarning
     {
-        public override UiString DefaultErrorText => "The quotation will become free.".NlsNeutral();
+        public override UiString DefaultErrorText => "The quotation will become free.".NlsNeutral().UiString();
     }
 
     #endregion

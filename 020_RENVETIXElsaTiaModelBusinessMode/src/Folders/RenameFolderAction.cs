@@ -3,7 +3,6 @@
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Folders;
 
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
-using RENVETIX.ElsaTia.Model.BusinessModel.Management.EntityNaming;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
-using RENVETIX.ElsaTia.Model.BusinessModel.Management.EntityNaming;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 

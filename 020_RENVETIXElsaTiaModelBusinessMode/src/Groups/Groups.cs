@@ -1,18 +1,12 @@
 using System.Collections.Generic;
-using Common.Userfeedback;
 using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Entities;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.CoreModel.Sets;
-using RENVETIX.ElsaTia.Model.CoreModel.Tags;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Entities;
-using RENVETIX.ElsaTia.Model.CoreModel.QueryUserTools;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups
 {

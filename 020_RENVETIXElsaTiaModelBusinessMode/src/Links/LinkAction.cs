@@ -182,7 +182,7 @@ public class LinkAction :
         var anyLinkPossible = false;
         var anyRuleApplied = false;
 
-        var sharedQuotationExcerptMode = CurrentProject.ProjectFlags.HasFlag(ProjectFlags.SharedQuotationExcerpts);
+        var sharedQuotationExcerptMode = CurrentProject.ProjectFlags.HasFlag(Project.ProjectFlagsEnum.SharedQuotationExcerpts);
         var sessionErrors = new List<ValidationError>();
         var linkParameters = new LinkRule.Parameters(Session, Owner, sharedQuotationExcerptMode);
         // Despite its name, this collects the undo titles of rules that passed; its size decides
@@ -333,7 +333,7 @@ public class LinkAction :
     protected override IEnumerable<Linking> InternalExecute(BusinessActionExecuteParameters executeParameters)
     {
         var linkings = new List<Linking>();
-        var sharedQuotationExcerptMode = CurrentProject.ProjectFlags.HasFlag(ProjectFlags.SharedQuotationExcerpts);
+        var sharedQuotationExcerptMode = CurrentProject.ProjectFlags.HasFlag(Project.ProjectFlagsEnum.SharedQuotationExcerpts);
         var linkParameters = new LinkRule.Parameters(Session, Owner, sharedQuotationExcerptMode,
             executeParameters.WorkUnit);
         // One collector is shared by all pairs here, so after the first pair error every later

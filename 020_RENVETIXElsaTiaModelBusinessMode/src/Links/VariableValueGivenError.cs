@@ -11,7 +11,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Links {
         }
 
         public override UiString DefaultErrorText {
-            get { return "Variable value provided.".NlsNeutral(); }
+            get { return "Variable value provided.".NlsNeutral().UiString(); }
         }
     }
 }

@@ -18,7 +18,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Links {
         }
 
         public override UiString DefaultErrorText {
-            get { return "No variable value provided.".NlsNeutral(); }
+            get { return "No variable value provided.".NlsNeutral().UiString(); }
         }
     }
 }

@@ -10,7 +10,6 @@ using System.IO;
 using NLog;
 using System.Runtime.CompilerServices;
 using static RENVETIX.ElsaTia.Model.BusinessModel.MediaContent.MigrateMediumAction;
-using RENVETIX.ElsaTia.Model.BusinessModel.Management.Documents;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.MediaContent
 {

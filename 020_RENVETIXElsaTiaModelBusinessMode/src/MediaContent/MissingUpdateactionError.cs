@@ -18,6 +18,6 @@ public class MissingUpdateactionError : ValidationError
     /// <summary>
     /// Reported by UpdateMediaMetaDataAction when it was built without an update delegate.
     /// </summary>
-    public override Common.UiString DefaultErrorText => "The action to update the meta data is missing.".NlsNeutral();
+    public override Common.UiString DefaultErrorText => "The action to update the meta data is missing.".NlsNeutral().UiString();
 }
 }

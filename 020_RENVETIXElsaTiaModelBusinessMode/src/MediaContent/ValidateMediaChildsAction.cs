@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using RENVETIX.ElsaTia.Model.Internals;
-using RENVETIX.ElsaTia.Model.CoreModel.DependentObjects;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.MediaContent
 {

@@ -4,7 +4,7 @@ using System.Linq;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.Core.WorkUnit;
+using static RENVETIX.ElsaTia.Model.Core.WorkUnit;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules;
@@ -286,11 +286,11 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Memos
 
         private class NoSumnmaryPresentValidationError : ValidationError
         {
-            public override UiString DefaultErrorText => "No Summary Present".NlsNeutral();
+            public override UiString DefaultErrorText => "No Summary Present".NlsNeutral().UiString();
         }
         private class NoLinkRuleAvailableValidationError : ValidationError
         {
-            public override UiString DefaultErrorText => "No Link Rule Available".NlsNeutral();
+            public override UiString DefaultErrorText => "No Link Rule Available".NlsNeutral().UiString();
         }
     }
 }

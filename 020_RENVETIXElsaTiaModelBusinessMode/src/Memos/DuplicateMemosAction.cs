@@ -3,11 +3,10 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Memos;
 using RENVETIX.ElsaTia.Model.BusinessModel.MediaContent;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
-using RENVETIX.ElsaTia.Model.BusinessModel.Registry.Service;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.CoreModel.LinkExtensions;
+using static RENVETIX.ElsaTia.Model.CoreModel.LinkExtensions;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using System.Collections.Generic;
 

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.Core.WorkUnit;
+using static RENVETIX.ElsaTia.Model.Core.WorkUnit;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.NetworkViews
 {

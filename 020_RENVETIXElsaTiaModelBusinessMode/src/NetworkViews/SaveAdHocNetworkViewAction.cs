@@ -1,5 +1,5 @@
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.Core.WorkUnit;
+using static RENVETIX.ElsaTia.Model.Core.WorkUnit;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 

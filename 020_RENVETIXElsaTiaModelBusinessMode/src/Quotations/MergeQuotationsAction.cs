@@ -75,7 +75,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Quotations
 		/// Codings are only duplicated when the project is flagged for intercoder reliability.
 		/// </summary>
 		public MergeQuotationsAction(ProjectSession session, Quotation targetQuotation, IReadOnlyCollection<Quotation> sourceQuotations, LocationMergeMode mode)
-			: this(session, targetQuotation, sourceQuotations, mode, (session.Project.ProjectFlags & ProjectFlags.IntercoderReliability) != 0)
+			: this(session, targetQuotation, sourceQuotations, mode, (session.Project.ProjectFlags & Project.ProjectFlagsEnum.IntercoderReliability) != 0)
 		{
 		}
 

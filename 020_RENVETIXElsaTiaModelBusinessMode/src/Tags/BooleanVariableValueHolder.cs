@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.ResourceManagement;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System;

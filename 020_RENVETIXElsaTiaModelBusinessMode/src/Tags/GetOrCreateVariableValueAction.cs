@@ -7,7 +7,6 @@ using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Internals;
-using RENVETIX.ElsaTia.UiFramework.Wizard;
 
 using I18N = RENVETIX.ElsaTia.I18N;
 

@@ -1,17 +1,12 @@
-using Ahtml;
-using RENVETIX.ElsaTia.AsposeLib;
-using RENVETIX.ElsaTia.AsposeLib.Codebook;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.CoreFramework.Model;
-using RENVETIX.ElsaTia.Model.BusinessModel.Codebook.Qdpx;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags.QdcCodebook;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Internals;
-using RENVETIX.ElsaTia.UiFramework.Wizard;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -663,7 +658,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 				{
 					retval = string.Format("The existing code \"{0}\" conflicts with the import.".NlsNeutral(), this.ExistingEntry.Entity.Name );
 				}
-				return retval;
+				return retval.UiString();
 			}
 		}
 	}
@@ -673,7 +668,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 		{
 			get
 			{
-				return "Codebook is corrupt.".NlsNeutral();
+				return "Codebook is corrupt.".NlsNeutral().UiString();
 			}
 		}
 	}
@@ -683,7 +678,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 		{
 			get
 			{
-				return "Codebook not accessible.".NlsNeutral();
+				return "Codebook not accessible.".NlsNeutral().UiString();
 			}
 		}
 	}

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.ResourceManagement;
 using RENVETIX.ElsaTia.I18N;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Terms

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
-using RENVETIX.ElsaTia.Model.BusinessModel.Relations.NetworkEditor;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.Query.QueryOptions;
 using RENVETIX.ElsaTia.I18N;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents

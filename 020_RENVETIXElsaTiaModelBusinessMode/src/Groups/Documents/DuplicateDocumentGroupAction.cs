@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Model.BusinessModel.Relations;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Core;

@@ -2,7 +2,6 @@
 #endregion
 
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Model.BusinessModel.Libraries;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Query;

@@ -5,7 +5,6 @@ using System.Linq;
 #endregion
 
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Model.BusinessModel.Libraries;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.CoreModel;

@@ -3,7 +3,6 @@ using System.Linq;
 using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Entities;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.Tags

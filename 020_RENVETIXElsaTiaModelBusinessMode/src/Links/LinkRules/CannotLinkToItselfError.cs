@@ -10,7 +10,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules {
         }
 
         public override UiString DefaultErrorText {
-            get { return "Cannot be linked to itself.".NlsNeutral(); }
+            get { return "Cannot be linked to itself.".NlsNeutral().UiString(); }
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
-using RENVETIX.ElsaTia.Model.Core.Query;
 using RENVETIX.ElsaTia.Model.CoreModel;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules {

@@ -20,6 +20,6 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules
         /// <summary>
         /// Gets the default error text for this error.
         /// </summary>
-        public override UiString DefaultErrorText => "The entities are already linked.".NlsNeutral();
+        public override UiString DefaultErrorText => "The entities are already linked.".NlsNeutral().UiString();
     }
 }

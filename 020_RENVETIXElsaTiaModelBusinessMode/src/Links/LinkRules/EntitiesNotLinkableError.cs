@@ -24,6 +24,6 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules
         /// <summary>
         /// Gets the default error text for this error.
         /// </summary>
-        public override UiString DefaultErrorText => "The entities cannot be linked.".NlsNeutral();
+        public override UiString DefaultErrorText => "The entities cannot be linked.".NlsNeutral().UiString();
     }
 }

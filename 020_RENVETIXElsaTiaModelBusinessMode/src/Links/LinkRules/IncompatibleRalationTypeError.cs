@@ -12,7 +12,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules
 		/// InvalidItem.None is passed because the error lies in the relation type, not in the
 		/// source or target item.
 		/// </summary>
-		public IncompatibleRalationTypeError( LinkRule linkRule, LinkableItem sourceItem, LinkableItem targetItem, RelationType relationType, Parameters linkRuleParameters )
+		public IncompatibleRalationTypeError( LinkRule linkRule, LinkableItem sourceItem, LinkableItem targetItem, RelationType relationType, LinkRule.Parameters linkRuleParameters )
 			:base( linkRule, sourceItem, targetItem, InvalidItem.None, linkRuleParameters )
 		{
 			Contract.RequiresNotNull( relationType, "relationType" );
@@ -22,7 +22,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules
 
 		public override UiString DefaultErrorText
 		{
-			get { return "The entities cannot be linked using this relation.".NlsNeutral(); }
+			get { return "The entities cannot be linked using this relation.".NlsNeutral().UiString(); }
 		}
 	}
 }

@@ -1,14 +1,10 @@
 #region Using Directives
 
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Core.BusinessFramework.Actions;
-using RENVETIX.ElsaTia.CoreFramework.Helpers;
-using RENVETIX.ElsaTia.CoreFramework.PersistenceConstraints;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.DataAccess.Entities;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
@@ -485,7 +481,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules
 
         public IReadOnlyCollection<LinkRule> LinkRules { get; }
 
-        public override UiString DefaultErrorText => "Ambiguous Link Rule".NlsNeutral();
+        public override UiString DefaultErrorText => "Ambiguous Link Rule".NlsNeutral().UiString();
     }
 
     [SuppressMessage("Microsoft.Design", "CA1063:ImplementIDisposableCorrectly", 
