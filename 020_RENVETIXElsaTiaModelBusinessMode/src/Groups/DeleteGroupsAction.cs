@@ -82,7 +82,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups {
     /// <param name="group">Group to check</param>
     /// <returns>True if a Query Tool definition uses the group</returns>
     protected bool QueryToolsUsingGroup(Group group) {
-      var list = Tags.CreateQueryToolTagAction.GetQueryToolTags(Session);
+      var list = BusinessModel.Tags.CreateQueryToolTagAction.GetQueryToolTags(Session);
       // Returns on the first match because the caller only needs to know whether any query tool
       // definition uses the group.
       foreach(var tag in list) {

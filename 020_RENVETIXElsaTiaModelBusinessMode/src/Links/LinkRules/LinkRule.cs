@@ -435,7 +435,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules
 
         public class Parameters
         {
-            public Parameters(ProjectSession session, User currentUser, bool foreInterCoderReliability, WorkUnit workUnit)
+            public Parameters(ProjectSession session, User currentUser, bool foreInterCoderReliability, WorkUnit workUnit = null)
             {
                 Contract.RequiresNotNull(session, "session");
                 Contract.RequiresNotNull(currentUser, "currentUser");
