@@ -24,6 +24,6 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
         /// Only TagName is formatted into the message; ConflictingTag is carried for callers and
         /// not shown in the text.
         /// </summary>
-        public override RENVETIX.ElsaTia.Common.UiString DefaultErrorText => UiStrings.CannotGetOrCreateTagError__Cannot_get_an_existing_code_or_create_a_new.FormatInvariant(TagName).UiString();
+        public override RENVETIX.ElsaTia.Common.UiString DefaultErrorText => UiStrings.CannotGetOrCreateTagError__Cannot_get_an_existing_code_or_create_a_new.FormatWithInvariantCulture(TagName).UiString();
     }
 }

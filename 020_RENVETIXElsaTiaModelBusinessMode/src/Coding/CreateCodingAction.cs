@@ -469,7 +469,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
             // Removing every source would leave an empty link action, so this is refused.
             if (!list.ExceptNulls().Any())
             {
-                throw new InvalidOperationException(NlsNeutral("All source items were removed."));
+                throw new InvalidOperationException("All source items were removed.".NlsNeutral());
             }
 
             for (var index = 0; index < Sources.Count; index++)

@@ -79,7 +79,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
             CodesLocation = false;
         }
 
-        public int InVivoCodeNameLength => Settings.Default.InVivoCodeNameLength;
+        public int InVivoCodeNameLength => Properties.Settings.Default.InVivoCodeNameLength;
 
         public static CreateCodingParameters ForQuotation(Quotation quotation, ProjectSession session)
         {

@@ -12,6 +12,8 @@ using System.Text.RegularExpressions;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
 {
+  // One project also builds 051's global namespace PartialMD5, which would hide the Common class.
+  using PartialMD5 = RENVETIX.ElsaTia.Common.PartialMD5;
   /// <summary>
   /// Looks up addresses for coordinates and places for search text through the Nominatim service.
   /// Raw JSON answers are cached as files, one per key, in the app-data cache folder.

@@ -35,7 +35,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
             Source = source;
             // Set after the rule is built so every name derived through it is cut to the
             // configured in-vivo length.
-            Rule.MaxLength = Settings.Default.InVivoCodeNameLength;
+            Rule.MaxLength = Properties.Settings.Default.InVivoCodeNameLength;
         }
 
         public InVivoCodingAction(ProjectSession session, Source source, IQuotationProvider quotationProvider) : this(session, source, new[] { quotationProvider }) { }

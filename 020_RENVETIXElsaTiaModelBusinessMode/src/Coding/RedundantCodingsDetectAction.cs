@@ -6,6 +6,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.I18N;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
@@ -95,7 +96,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
         {
             // Each unordered pair of quotations is compared once, so the cost grows quadratically
             // with the quotation count.
-            var quotations = document.AllQueryElements;
+            var quotations = ((IQueryContext<Quotation>)document).AllQueryElements;
             var quotCount = quotations.Count;
             // A single quotation cannot overlap another.
             if (quotCount < 2)

@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Services.Text;
+using TextEnumerationType = RENVETIX.ElsaTia.Model.Services.Text.TextEnumerationType;
 using RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding

@@ -13,6 +13,8 @@ using static RENVETIX.ElsaTia.Model.BusinessModel.MediaContent.MigrateMediumActi
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.MediaContent
 {
+	// One project also builds 051's global namespace PartialMD5, which would hide the Common class.
+	using PartialMD5 = RENVETIX.ElsaTia.Common.PartialMD5;
 	public class MigrateMediumParameters
 	{
 		public bool UseLocalLibrary { get; private set; }

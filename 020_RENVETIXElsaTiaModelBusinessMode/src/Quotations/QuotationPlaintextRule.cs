@@ -9,7 +9,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Quotations
 	/// </summary>
 	public class QuotationPlaintextRule : EntityNamingRule
 	{
-		public static int DefaultMaxLength => Settings.Default.QuotationPlainTextLength;
+		public static int DefaultMaxLength => Properties.Settings.Default.QuotationPlainTextLength;
 
 
 		public QuotationPlaintextRule(ITextualContentIterator textIterator, int length) : base(true, length)

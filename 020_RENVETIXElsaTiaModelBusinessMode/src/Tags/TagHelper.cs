@@ -63,13 +63,13 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
         }
 
 
-        public TagHelper(ProjectSession session, string tagName, Tag parentTag, TagType tagType, TagTypes allowedTagTypes, EffectiveType effectiveType, EffectiveTypes allowedEffectiveTypes, bool allowNamePatternMatch, bool allowAlternativeName)
+        public TagHelper(ProjectSession session, string tagName, Tag parentTag = null, TagType tagType = TagType.Code, TagTypes allowedTagTypes = TagTypes.Codes, EffectiveType effectiveType = EffectiveType.Independent, EffectiveTypes allowedEffectiveTypes = EffectiveTypes.Independents, bool allowNamePatternMatch = false, bool allowAlternativeName = false)
             : this(session, CreateNameRuleCodes(session, parentTag, tagName, allowedEffectiveTypes), CreateNameRuleFolders(session, parentTag, tagName, allowedEffectiveTypes), parentTag, tagType, allowedTagTypes, effectiveType, allowedEffectiveTypes, allowNamePatternMatch, allowAlternativeName)
         {
             this.RequestedTagName = tagName;
         }
 
-        public static TagHelper ForFolder(ProjectSession session, string tagName, RENVETIX.ElsaTia.Model.CoreModel.Folders.Folder folder, TagType tagType, TagTypes allowedTagTypes, EffectiveType effectiveType, EffectiveTypes allowedEffectiveTypes, bool allowNamePatternMatch, bool allowAlternativeName)
+        public static TagHelper ForFolder(ProjectSession session, string tagName, RENVETIX.ElsaTia.Model.CoreModel.Folders.Folder folder, TagType tagType = TagType.Code, TagTypes allowedTagTypes = TagTypes.Codes, EffectiveType effectiveType = EffectiveType.Independent, EffectiveTypes allowedEffectiveTypes = EffectiveTypes.Independents, bool allowNamePatternMatch = false, bool allowAlternativeName = false)
         {
             var namingRule = TagNamingRule.WithFolderScope(session.Project, folder.Id);
             namingRule.Name = tagName;
@@ -81,7 +81,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
             };
         }
 
-        public TagHelper(ProjectSession session, TagNamingRule rule, Tag parentTag, TagType tagType, TagTypes allowedTagTypes, EffectiveType effectiveType, EffectiveTypes allowedEffectiveTypes, bool allowNamePatternMatch, bool allowAlternativeName)
+        public TagHelper(ProjectSession session, TagNamingRule rule, Tag parentTag = null, TagType tagType = TagType.Code, TagTypes allowedTagTypes = TagTypes.Codes, EffectiveType effectiveType = EffectiveType.Independent, EffectiveTypes allowedEffectiveTypes = EffectiveTypes.Independents, bool allowNamePatternMatch = false, bool allowAlternativeName = false)
             : this(session, rule, null, parentTag, tagType, allowedTagTypes, effectiveType, allowedEffectiveTypes, allowNamePatternMatch, allowAlternativeName)
         {
         }
@@ -112,7 +112,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
             this.NamingRuleFolder = ruleFolder;
         }
 
-        public static TagHelper CreateParseCategoryValueName(ProjectSession session, string tagName, Tag categoryParentTag, bool allowNamePatternMatch, bool allowAlternativeName)
+        public static TagHelper CreateParseCategoryValueName(ProjectSession session, string tagName, Tag categoryParentTag = null, bool allowNamePatternMatch = false, bool allowAlternativeName = false)
         {
 
             if (TagNamingRule.SplitNameIntoCategoryAndCategoryValue(tagName, out var categoryName, out var categoryValueName))

@@ -141,6 +141,19 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
             return true;
         }
 
+        /// <summary>
+        /// Checks the name like <see cref="UniqueNamingRule.ValidateName()"/> and also against the
+        /// names of a batch that is created together: a name given more than once in the batch is
+        /// not unique either.
+        /// </summary>
+        public IEnumerable<ValidationResult> ValidateName(IEnumerable<string> batchNames)
+        {
+            var results = ValidateName();
+            if (batchNames != null && batchNames.Count(IsSameName) > 1)
+                results = results.ConcatWith(new NameNotUniqueError(Name));
+            return results;
+        }
+
         private static IEnumerable<Tag> GetSiblings(Project project, Tag parent)
         {
             return parent != null ? parent.Children : project.Tags.Where(tag => tag.Parent == null);
