@@ -19,7 +19,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Folders
         /// Initializes a new instance of the <see cref="FolderNamingRule"/> class with a function for sibling retrieval.
         /// </summary>
         public FolderNamingRule(Func<IEnumerable<Folder>> getExistingSiblingsFunction)
-            : base(getExistingSiblingsFunction, ignoreCase: false)
+            : base(getExistingSiblingsFunction, isCaseSensitive: true)
         {
         }
 

@@ -43,14 +43,14 @@ internal static class GetOrCreateFolderHelper
             return existing; // Existing folders remain untouched (no migration)
 
         // Create new folder using existing CreateFolder method in Folder class
-        // Note: CreateFolder signature is (project, name, contentType, author, owner, parent)
+        // Note: CreateFolder signature is (project, name, contentType, author, owner, parentFolder)
         return Folder.CreateFolder(
             session.Project,
             folderName,
             contentType,
             author: author ?? session.CurrentUser,
             owner: owner ?? session.CurrentUser,
-            parent: effectiveParent);
+            parentFolder: effectiveParent);
     }
 
     /// <summary>

@@ -130,7 +130,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups {
     protected void CopyComment(Entity original, Entity duplicate, WorkUnit work) {
       // No helper is created when there is nothing to copy.
       if (original.HasComments) {
-        var helper = new Coding.ManageCodeHelper(Session, work);
+        var helper = new Management.Entities.ManageCodeHelper(Session, work);
         helper.CopyComment(original, duplicate);
       }
     }

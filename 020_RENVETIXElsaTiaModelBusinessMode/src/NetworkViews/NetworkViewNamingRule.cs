@@ -13,7 +13,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.NetworkViews
     public class NetworkViewNamingRule : UniqueNamingRule
     {
         public NetworkViewNamingRule(Func<IEnumerable<NetworkView>> getExistingNetworkViewsFunction)
-            : base(getExistingNetworkViewsFunction, ignoreCase: false)
+            : base(getExistingNetworkViewsFunction, isCaseSensitive: true)
         {
         }
 

@@ -211,6 +211,30 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Quotations
 			}
 		}
 
+		/// <summary>
+		/// Copies the incoming and outgoing links of every source onto the target. Links among the
+		/// target and the sources are left out, and so are the codings when they are duplicated per
+		/// coder by <see cref="DuplicateCodings"/>.
+		/// </summary>
+		private void DuplicateSourceLinksOnTarget(WorkUnit wu)
+		{
+			var codingsPerCoder = !CopyOnlyProperties && ForInterCoderReliability;
+			foreach (var source in SourceQuotations)
+			{
+				var incoming = source.IncomingLinks
+					.Where(l => !IsTargetOrSource(l.Source) && !(codingsPerCoder && l.SourceType == EntityType.Tag))
+					.ToArray();
+				var outgoing = source.OutgoingLinks.Where(l => !IsTargetOrSource(l.Target)).ToArray();
+				DuplicateSourceLinksOnTarget(incoming, false, wu);
+				DuplicateSourceLinksOnTarget(outgoing, true, wu);
+			}
+		}
+
+		private bool IsTargetOrSource(Entity entity)
+		{
+			return entity == TargetQuotation || (entity is Quotation quotation && SourceQuotations.Contains(quotation));
+		}
+
 		private void DuplicateSourceLinksOnTarget(IEnumerable<Link> linksOfInterrest, bool originalIsSource, WorkUnit wu)
 		{
 			foreach (var q in linksOfInterrest)

@@ -71,5 +71,15 @@ public class RenumberQuotationAction : ProjectBusinessAction<bool, NoExecutePara
   {
     base.InternalCheckRules();
   }
+
+  /// <summary>
+  /// Gives the quotation the new number; the quotation is marked as modified by the current user.
+  /// </summary>
+  protected override bool InternalExecute(BusinessActionExecuteParameters executeParameters)
+  {
+    Quotation.Number = Number;
+    Quotation.RecordModification(CurrentUser);
+    return true;
+  }
   #endregion
 }

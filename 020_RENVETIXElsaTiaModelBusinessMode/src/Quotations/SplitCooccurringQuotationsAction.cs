@@ -95,7 +95,7 @@ public class SplitCooccurringQuotationsAction : ProjectBusinessAction<List<Quota
         var newLocation = CreateLocationForRange(docQuotations.Key, start, end);
 
         var locationContext = new LocationContext(docQuotations.Key, newLocation);
-        locationContext.ResolveQuotation(createIfNotFound: true);
+        locationContext.ResolveQuotation();
         var newQuotation = locationContext.Quotation;
         // Fall back to creating the quotation when resolving yields none.
         if (newQuotation == null)

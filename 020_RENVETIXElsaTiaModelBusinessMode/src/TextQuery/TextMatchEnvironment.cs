@@ -125,7 +125,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.TextQuery
         {
             int start, length;
 
-            Range[] words = TextEnumerationService.GetTextRangesUsingICU(text, true).ToArray();
+            Range[] words = TextEnumerationService.GetTextRangesUsingICU(text, true, RENVETIX.ElsaTia.Model.Services.Text.TextEnumerationType.Word).ToArray();
             if (words.Length > 1)
             {
                 if (allign == AllignWords.Start)

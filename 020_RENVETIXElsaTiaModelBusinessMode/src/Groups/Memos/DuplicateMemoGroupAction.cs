@@ -55,7 +55,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.Memos
             Rule.Name = OriginalGroup.Name;
             // The duplicate is created as a normal group. A query from the original is attached
             // afterwards in CopyQuery.
-            var grp = new MemoGroup(Rule.EnsureNameToBeUnique(applyAdditionalRuleSet: true), null, CurrentUser, CurrentUser);
+            var grp = new MemoGroup(Rule.EnsureNameToBeUnique(true), null, CurrentUser, CurrentUser);
             CurrentProject.AddMemoGroup(grp);
 
             return grp;

@@ -55,7 +55,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.NetworkViews
             Rule.Name = OriginalGroup.Name;
             // The duplicate starts as a normal group with a null query. A query, if any, is copied
             // afterwards in CopyQuery.
-            var grp = new NetworkViewGroup(Rule.EnsureNameToBeUnique(applyAdditionalRuleSet: true), null, CurrentUser, CurrentUser);
+            var grp = new NetworkViewGroup(Rule.EnsureNameToBeUnique(true), null, CurrentUser, CurrentUser);
             CurrentProject.AddNetworkViewGroup(grp);
 
             return grp;
