@@ -118,17 +118,17 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 			{
 				tag = Tag.Recreate(this.PreferredTagId, tagName,
 					this.Variable.TagType, this.Owner,
-					variable: this.Variable);
+					parent: this.Variable);
 			}
 			else
 			{
 				tag = Tag.CreateTag(
-					currentProject: this.CurrentProject,
-					name: tagName,
+					project: this.CurrentProject,
+					tagLocalName: tagName,
 					author: this.Author,
 					owner: this.Owner,
-					tagType: this.Variable.TagType,
-					variable: this.Variable);
+					type: this.Variable.TagType,
+					parent: this.Variable);
 			}
 
 			// The value is written onto the tag whether it was just created or rebuilt.

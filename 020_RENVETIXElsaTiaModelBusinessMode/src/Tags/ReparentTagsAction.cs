@@ -384,7 +384,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
             }
 
             // Raise collection changed for tags
-            CurrentProject.Tags.RaiseCollectionChanged(executeParameters.WorkUnit?.Transaction?.Transaction);
+            ((Internals.ProjectLibraryObjectRelationshipSet<Tag, Project>)CurrentProject.Tags).RaiseCollectionChanged(executeParameters.WorkUnit?.Transaction?.Transaction);
             return result;
         }
 

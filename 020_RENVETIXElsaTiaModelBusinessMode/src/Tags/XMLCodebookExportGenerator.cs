@@ -17,6 +17,7 @@ using static RENVETIX.ElsaTia.Common.ApplicationInformation;
 
 using NLog;
 using Tag = RENVETIX.ElsaTia.Model.CoreModel.Tag;
+using XmlSchemaValidator = RENVETIX.ElsaTia.Common.XmlSchemaValidator;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 {
@@ -59,7 +60,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
         /// </summary>
         public void PrepareCodebook()
         {
-            var source  = $"{ProductName} Win {Version.ToString(3)}".NlsNeutral();
+            var source  = $"{ProductName} Win {ApplicationInformation.Version.ToString(3)}".NlsNeutral();
 
             Codebook = new CodebookModel(source);
 

@@ -285,7 +285,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags.QdcCodebook
 	class TagLinkHelper
 	{
 		Dictionary<EffectiveType, LinkableItem> CodeProxyItems = new();
-		LinkKindKey CodeGroupLinkKind = new TypeBasedLinkKindKey(typeof(Groups.TagGroup));
+		LinkKindKey CodeGroupLinkKind = new TypeBasedLinkKindKey(typeof(CoreModel.Groups.TagGroup));
 		LinkKindKey MemoLinkKind = new TypeBasedLinkKindKey(typeof(Memo));
 		LinkKindKey QuotationLinkKind = new TypeBasedLinkKindKey(typeof(Quotation));
 
@@ -343,7 +343,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags.QdcCodebook
 	class TagGroupCandidateLinkableItem : LinkableItem
 	{
 		public TagGroupCandidateLinkableItem()
-			: base(new TypeBasedLinkKindKey(typeof(Groups.TagGroup)),
+			: base(new TypeBasedLinkKindKey(typeof(CoreModel.Groups.TagGroup)),
 				  null)
 		{ }
 
@@ -353,7 +353,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags.QdcCodebook
 
 		public override Type GetEntityType()
 		{
-			return typeof(Groups.TagGroup);
+			return typeof(CoreModel.Groups.TagGroup);
 		}
 
 		public override Entity GetExistingEntity()

@@ -69,7 +69,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags.QdcCodebook
 						};
 						var rootUser = projectSession.CurrentLibrary.RootUser;
 
-						user = new User(namingRule.ConformingName, userId, null, rootUser);
+						user = User.Recreate(userId, namingRule.ConformingName, rootUser);
 						user.RecordCreation(rootUser, BusinessDefaults.DefaultDateTime);
 
 						projectSession.CurrentLibrary.AddUser(user);
