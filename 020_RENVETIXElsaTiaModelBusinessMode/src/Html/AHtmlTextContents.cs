@@ -19,6 +19,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Text;
 using RENVETIX.ElsaTia.Common.Text.Generation;
+using CanBeNullAttribute = JetBrains.Annotations.CanBeNullAttribute;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 {

@@ -6,6 +6,7 @@ using RENVETIX.ElsaTia.Common.Content;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
+using CanBeNullAttribute = JetBrains.Annotations.CanBeNullAttribute;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 {

@@ -13,6 +13,7 @@ using static RENVETIX.ElsaTia.Model.Data.LocalLibrary;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Services.Documents;
 using NLog;
+using CanBeNullAttribute = JetBrains.Annotations.CanBeNullAttribute;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.MediaContent
 {
@@ -270,6 +271,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.MediaContent
 				SourceMediaAccessor.WithAccessToAllAttachmentsDoWhile((attachmentAccessor, attachment) =>
 				{
 					var desiredSubHandle = MigrateAttachment(targetProvider, attachmentAccessor, attachment);
+					desiredMedium.Attachments.Add(attachment.Clone(desiredSubHandle));
 					return true;
 				});
 			}
@@ -403,6 +405,29 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.MediaContent
 				if (result == null && brokenHandle != null) result = brokenHandle;
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// Creates the main content of the new medium on the target provider as a copy of the
+		/// source content, registered under the source's validated content identifier.
+		/// </summary>
+		private static MediaContentHandle CreateMainTargetHandle(IContentReadAccess sourceMainAccess, ContentIdentifier sourceContentIdentifier,
+			IContentProvider targetProvider, bool mayUseInternalContent)
+		{
+			return targetProvider.WithAccessToNewContentDo(sourceContentIdentifier, mayUseInternalContent, sourceMainAccess.CopyTo).Handle;
+		}
+
+		/// <summary>
+		/// Gives the content of an attachment on the target provider: valid (or repaired) content
+		/// with the same content identifier is reused, otherwise the content is copied there.
+		/// </summary>
+		private static MediaContentHandle MigrateAttachment(IContentProvider targetProvider, IContentReadAccess attachmentAccessor, MediaContentAttachment attachment)
+		{
+			Contract.RequiresNotNull(attachment, nameof(attachment));
+
+			var contentIdentifier = attachmentAccessor.ValidatedContentIdentifier();
+			return DetectAndValidateExistingContentOn(targetProvider, contentIdentifier, attachmentAccessor)
+				?? targetProvider.WithAccessToNewContentDo(contentIdentifier, false, attachmentAccessor.CopyTo).Handle;
 		}
 
 		private static IEnumerable<ContentValidationResult> ValidateContentRegisteredOn(IContentProvider targetProvider, ContentIdentifier requestedContentIdentifier)
