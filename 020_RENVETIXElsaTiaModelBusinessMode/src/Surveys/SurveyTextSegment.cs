@@ -33,6 +33,16 @@ public sealed class SurveyTextSegment : TextSegment
         return SurveyAnalysisTextProvider.ToLocation(_analysisText, _codeUnitRange);
     }
 
+    /// <summary>
+    /// A match range is relative to the segment text; it is moved into the analysis text before
+    /// it is turned into a survey location.
+    /// </summary>
+    public override ILocation GetLocationFromRange(Range codeUnitRange)
+    {
+        return SurveyAnalysisTextProvider.ToLocation(_analysisText,
+            Range.StartLength(_codeUnitRange.Start + codeUnitRange.Start, codeUnitRange.Length));
+    }
+
     public override string NormalizeString(string value)
     {
         // Survey text is searched exactly as it is stored.
