@@ -598,7 +598,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 			{
 				return;
 			}
-			this.WorkClient.StatusText = msg;
+			this.WorkClient.StatusText = msg.UiString();
 		}
 
 
