@@ -1,6 +1,4 @@
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Resources;
-using RENVETIX.ElsaTia.Core.Common.Exceptions;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Properties;
@@ -37,7 +35,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
             Source = source;
             // Set after the rule is built so every name derived through it is cut to the
             // configured in-vivo length.
-            Rule.MaxLength = Settings.Default.InVivoCodeNameLength;
+            Rule.MaxLength = Properties.Settings.Default.InVivoCodeNameLength;
         }
 
         public InVivoCodingAction(ProjectSession session, Source source, IQuotationProvider quotationProvider) : this(session, source, new[] { quotationProvider }) { }

@@ -6,6 +6,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.I18N;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
@@ -95,7 +96,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
         {
             // Each unordered pair of quotations is compared once, so the cost grows quadratically
             // with the quotation count.
-            var quotations = document.AllQueryElements;
+            var quotations = ((IQueryContext<Quotation>)document).AllQueryElements;
             var quotCount = quotations.Count;
             // A single quotation cannot overlap another.
             if (quotCount < 2)
@@ -107,7 +108,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
             {
                 var docDescriptor =
                     string.Format("D {0}: {1}".NlsNeutral(), document.Number, document.Name);
-                workClient.StatusText = string.Format(UiStrings.RedundantCodingsDetectAction__Scanning_document_〳QuotOpen〵〳0〵〳QuotClose〵, docDescriptor);
+                workClient.StatusText = string.Format(UiStrings.RedundantCodingsDetectAction__Scanning_document_〳QuotOpen〵〳0〵〳QuotClose〵, docDescriptor).UiString();
                 if (workClient.IsCancelable)
                 {
                     workClient.IsCancelEnabled = true;

@@ -10,10 +10,11 @@ using System.IO;
 using NLog;
 using System.Runtime.CompilerServices;
 using static RENVETIX.ElsaTia.Model.BusinessModel.MediaContent.MigrateMediumAction;
-using RENVETIX.ElsaTia.Model.BusinessModel.Management.Documents;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.MediaContent
 {
+	// One project also builds 051's global namespace PartialMD5, which would hide the Common class.
+	using PartialMD5 = RENVETIX.ElsaTia.Common.PartialMD5;
 	public class MigrateMediumParameters
 	{
 		public bool UseLocalLibrary { get; private set; }

@@ -75,7 +75,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Quotations
 		/// Codings are only duplicated when the project is flagged for intercoder reliability.
 		/// </summary>
 		public MergeQuotationsAction(ProjectSession session, Quotation targetQuotation, IReadOnlyCollection<Quotation> sourceQuotations, LocationMergeMode mode)
-			: this(session, targetQuotation, sourceQuotations, mode, (session.Project.ProjectFlags & ProjectFlags.IntercoderReliability) != 0)
+			: this(session, targetQuotation, sourceQuotations, mode, (session.Project.ProjectFlags & Project.ProjectFlagsEnum.IntercoderReliability) != 0)
 		{
 		}
 
@@ -209,6 +209,30 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Quotations
 				var linkDeleteAction = new DeleteLinksAction(Session, linksToRemove);
 				linkDeleteAction.Execute(wu);
 			}
+		}
+
+		/// <summary>
+		/// Copies the incoming and outgoing links of every source onto the target. Links among the
+		/// target and the sources are left out, and so are the codings when they are duplicated per
+		/// coder by <see cref="DuplicateCodings"/>.
+		/// </summary>
+		private void DuplicateSourceLinksOnTarget(WorkUnit wu)
+		{
+			var codingsPerCoder = !CopyOnlyProperties && ForInterCoderReliability;
+			foreach (var source in SourceQuotations)
+			{
+				var incoming = source.IncomingLinks
+					.Where(l => !IsTargetOrSource(l.Source) && !(codingsPerCoder && l.SourceType == EntityType.Tag))
+					.ToArray();
+				var outgoing = source.OutgoingLinks.Where(l => !IsTargetOrSource(l.Target)).ToArray();
+				DuplicateSourceLinksOnTarget(incoming, false, wu);
+				DuplicateSourceLinksOnTarget(outgoing, true, wu);
+			}
+		}
+
+		private bool IsTargetOrSource(Entity entity)
+		{
+			return entity == TargetQuotation || (entity is Quotation quotation && SourceQuotations.Contains(quotation));
 		}
 
 		private void DuplicateSourceLinksOnTarget(IEnumerable<Link> linksOfInterrest, bool originalIsSource, WorkUnit wu)

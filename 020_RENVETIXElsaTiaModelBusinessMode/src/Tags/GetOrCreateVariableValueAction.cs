@@ -7,7 +7,6 @@ using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Internals;
-using RENVETIX.ElsaTia.UiFramework.Wizard;
 
 using I18N = RENVETIX.ElsaTia.I18N;
 
@@ -119,17 +118,17 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 			{
 				tag = Tag.Recreate(this.PreferredTagId, tagName,
 					this.Variable.TagType, this.Owner,
-					variable: this.Variable);
+					parent: this.Variable);
 			}
 			else
 			{
 				tag = Tag.CreateTag(
-					currentProject: this.CurrentProject,
-					name: tagName,
+					project: this.CurrentProject,
+					tagLocalName: tagName,
 					author: this.Author,
 					owner: this.Owner,
-					tagType: this.Variable.TagType,
-					variable: this.Variable);
+					type: this.Variable.TagType,
+					parent: this.Variable);
 			}
 
 			// The value is written onto the tag whether it was just created or rebuilt.

@@ -1,7 +1,6 @@
 #region Using Directives
 #endregion
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Model.BusinessModel.Libraries;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Core;
@@ -56,7 +55,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.Memos
             Rule.Name = OriginalGroup.Name;
             // The duplicate is created as a normal group. A query from the original is attached
             // afterwards in CopyQuery.
-            var grp = new MemoGroup(Rule.EnsureNameToBeUnique(applyAdditionalRuleSet: true), null, CurrentUser, CurrentUser);
+            var grp = new MemoGroup(Rule.EnsureNameToBeUnique(true), null, CurrentUser, CurrentUser);
             CurrentProject.AddMemoGroup(grp);
 
             return grp;
