@@ -40,7 +40,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TagDocumentTable__Column〳Hyphen〵Rel〳Period〵_Frequencies {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagDocumentTable__Column〳Hyphen〵Rel〳Period〵_Frequencies", resourceCulture);
             }
         }
         
@@ -70,7 +70,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TagDocumentTable__Row〳Hyphen〵Rel〳Period〵_Frequencies {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagDocumentTable__Row〳Hyphen〵Rel〳Period〵_Frequencies", resourceCulture);
             }
         }
         
@@ -88,19 +88,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TagDocumentTable__Table〳Hyphen〵Rel〳Period〵_Frequencies {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagDocumentTable__Table〳Hyphen〵Rel〳Period〵_Frequencies", resourceCulture);
             }
         }
         
         public static string TagDocumentTable__Unable_to_export_the_code〳Hyphen〵document_analysis_results_to_Excel〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagDocumentTable__Unable_to_export_the_code〳Hyphen〵document_analysis_results_to_Excel〳Period〵", resourceCulture);
             }
         }
         
         public static string TagDocumentTableViewModel__〳ParenOpen〵〳0〵_codes_〳Plus〵_〳1〵_code_groups〳ParenClose〵_x_〳ParenOpen〵〳2〵_documents {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagDocumentTableViewModel__〳ParenOpen〵〳0〵_codes_〳Plus〵_〳1〵_code_groups〳ParenClose〵_x_〳ParenOpen〵〳2〵_documents", resourceCulture);
             }
         }
         
@@ -136,7 +136,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TagGroupCannotContainFolderError__Cannot_add_folder_〳Apos〵〳0〵〳Apos〵_to_code_group_〳Apos〵〳1〵〳Apos〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagGroupCannotContainFolderError__Cannot_add_folder_〳Apos〵〳0〵〳Apos〵_to_code_group_〳Apos〵〳1〵〳Apos〵〳Period〵", resourceCulture);
             }
         }
         
@@ -256,7 +256,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TagGroupWordCountAction__〳0〵_Code_Groups〳Colon〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagGroupWordCountAction__〳0〵_Code_Groups〳Colon〵_〳1〵", resourceCulture);
             }
         }
         
@@ -274,19 +274,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TagNotDuplicatableError__The_code_〳Apos〵〳0〵〳Apos〵_cannot_be_duplicated〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagNotDuplicatableError__The_code_〳Apos〵〳0〵〳Apos〵_cannot_be_duplicated〳Period〵", resourceCulture);
             }
         }
         
         public static string TagNotVariableError__〳LessThan〵unknown〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagNotVariableError__〳LessThan〵unknown〳GreaterThan〵", resourceCulture);
             }
         }
         
         public static string TagNotVariableError__Code_〳Apos〵〳0〵〳Apos〵_is_not_a_variable〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagNotVariableError__Code_〳Apos〵〳0〵〳Apos〵_is_not_a_variable〳Period〵", resourceCulture);
             }
         }
         
@@ -298,19 +298,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TagsManager__〳ParenOpen〵〳0〵〳ParenClose〵_codes {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManager__〳ParenOpen〵〳0〵〳ParenClose〵_codes", resourceCulture);
             }
         }
         
         public static string TagsManager__All_〳ParenOpen〵〳0〵〳ParenClose〵_codes {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManager__All_〳ParenOpen〵〳0〵〳ParenClose〵_codes", resourceCulture);
             }
         }
         
         public static string TagsManager__Click_on_the_Free_Code〳ParenOpen〵s〳ParenClose〵_button_in_the_Codes {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManager__Click_on_the_Free_Code〳ParenOpen〵s〳ParenClose〵_button_in_the_Codes", resourceCulture);
             }
         }
         
@@ -322,7 +322,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TagsManager__Code_groups〳Newline〵〳0〵cannot_be_deleted_as_they_are_used_in {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManager__Code_groups〳Newline〵〳0〵cannot_be_deleted_as_they_are_used_in", resourceCulture);
             }
         }
         
@@ -346,7 +346,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TagsManager__Duplicate_Code〳ParenOpen〵s〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManager__Duplicate_Code〳ParenOpen〵s〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -370,19 +370,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TagsManager__Selected_codes_〳ParenOpen〵〳0〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManager__Selected_codes_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string TagsManagerViewModel__Bar_Chart_〳EnDash〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManagerViewModel__Bar_Chart_〳EnDash〵_〳0〵", resourceCulture);
             }
         }
         
         public static string TagsManagerViewModel__Code_Cloud_〳EnDash〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManagerViewModel__Code_Cloud_〳EnDash〵_〳0〵", resourceCulture);
             }
         }
         
@@ -418,7 +418,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TagsManagerViewModel__Show_codes_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManagerViewModel__Show_codes_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -430,19 +430,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TagsManagerViewModel__Show_codes_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManagerViewModel__Show_codes_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
         public static string TagsManagerViewModel__Show_codes_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManagerViewModel__Show_codes_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
         public static string TagsManagerViewModel__Show_codes_in_group_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManagerViewModel__Show_codes_in_group_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -454,7 +454,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TagsManagerViewModel__Show_codes_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManagerViewModel__Show_codes_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -484,7 +484,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TagsManagerViewModel__The_file_〳0〵_cannot_be_imported〳Period〵〳Newline〵Please_contact_support_if {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManagerViewModel__The_file_〳0〵_cannot_be_imported〳Period〵〳Newline〵Please_contact_support_if", resourceCulture);
             }
         }
         
@@ -502,7 +502,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TagsManagerViewModel__Treemap_〳Hyphen〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManagerViewModel__Treemap_〳Hyphen〵_〳0〵", resourceCulture);
             }
         }
         
@@ -514,13 +514,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TagUsedInQueryError__The_code_〳QuotOpen〵〳0〵〳QuotClose〵_is_part_of_a_smart_code {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagUsedInQueryError__The_code_〳QuotOpen〵〳0〵〳QuotClose〵_is_part_of_a_smart_code", resourceCulture);
             }
         }
         
         public static string TagWordCountAction__〳0〵_Codes〳Colon〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagWordCountAction__〳0〵_Codes〳Colon〵_〳1〵", resourceCulture);
             }
         }
         

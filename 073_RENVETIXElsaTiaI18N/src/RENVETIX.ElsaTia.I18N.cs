@@ -738,7 +738,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string StopwordListEditor__The_stop_or_go_list〳Colon〵〳Newline〵〳0〵〳Newline〵already_exists_in_the_project {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("StopwordListEditor__The_stop_or_go_list〳Colon〵〳Newline〵〳0〵〳Newline〵already_exists_in_the_project", resourceCulture);
             }
         }
         

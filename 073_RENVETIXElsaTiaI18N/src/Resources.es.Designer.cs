@@ -440,7 +440,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TempFolderAntiVirusDialog__ElsaTia_writes_temporary_files_into_the_Windows_〳Asterisk〵Temporary_Files〳Asterisk〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TempFolderAntiVirusDialog__ElsaTia_writes_temporary_files_into_the_Windows_〳Asterisk〵Temporary_Files〳Asterisk〵", resourceCulture);
             }
         }
         
@@ -452,7 +452,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TempFolderFullDialog__ElsaTia_writes_temporary_files_into_the_Windows_〳Asterisk〵Temporary_Files〳Asterisk〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TempFolderFullDialog__ElsaTia_writes_temporary_files_into_the_Windows_〳Asterisk〵Temporary_Files〳Asterisk〵", resourceCulture);
             }
         }
         
@@ -530,7 +530,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TextDocumentViewer3__Failed_to_load_document〳Period〵〳Newline〵〳Newline〵〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TextDocumentViewer3__Failed_to_load_document〳Period〵〳Newline〵〳Newline〵〳0〵", resourceCulture);
             }
         }
         
@@ -542,13 +542,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TextDocumentViewer3__The_undo_operation_must_close_document_D〳0〵〳Colon〵_〳1〵〳Comma〵_but {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TextDocumentViewer3__The_undo_operation_must_close_document_D〳0〵〳Colon〵_〳1〵〳Comma〵_but", resourceCulture);
             }
         }
         
         public static string TextDocumentViewerPlaceholder3__D_〳0〳Colon〵D〵〳Colon〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TextDocumentViewerPlaceholder3__D_〳0〳Colon〵D〵〳Colon〵_〳1〵", resourceCulture);
             }
         }
         
@@ -560,7 +560,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TextEditorContent__Edited_〳0〳Colon〵g〵_by_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TextEditorContent__Edited_〳0〳Colon〵g〵_by_〳1〵", resourceCulture);
             }
         }
         
@@ -572,7 +572,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TextEditorViewModel__Images_〳Asterisk〵〳Period〵jpg_〳Asterisk〵〳Period〵jpeg_〳Asterisk〵〳Period〵png_〳Asterisk〵〳Period〵bmp_All_Files_〳Asterisk〵〳Period〵〳Asterisk〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TextEditorViewModel__Images_〳Asterisk〵〳Period〵jpg_〳Asterisk〵〳Period〵jpeg_〳Asterisk〵〳Period〵png_〳Asterisk〵〳Period〵bmp_All_Files_〳Asterisk〵〳Period〵〳Asterisk〵", resourceCulture);
             }
         }
         
@@ -722,7 +722,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TooManySourceItemsValidationError__Cannot_link_more_than_〳0〵_items_at_once〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TooManySourceItemsValidationError__Cannot_link_more_than_〳0〵_items_at_once〳Period〵", resourceCulture);
             }
         }
         
@@ -740,7 +740,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TranscribeAI__Remove_〳QuotOpen〵ah〳QuotClose〵〳Comma〵_〳QuotOpen〵um〳QuotClose〵〳Comma〵_and_other_filler_words〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TranscribeAI__Remove_〳QuotOpen〵ah〳QuotClose〵〳Comma〵_〳QuotOpen〵um〳QuotClose〵〳Comma〵_and_other_filler_words〳Period〵", resourceCulture);
             }
         }
         
@@ -764,13 +764,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TranscribeAI__You_have_〳0〵_of_transcription_time_in_your_account〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TranscribeAI__You_have_〳0〵_of_transcription_time_in_your_account〳Period〵", resourceCulture);
             }
         }
         
         public static string TranscribeAI__You_have_〳0〵_of_transcription_time_in_your_account〳Period〵_You {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TranscribeAI__You_have_〳0〵_of_transcription_time_in_your_account〳Period〵_You", resourceCulture);
             }
         }
         
@@ -806,25 +806,25 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TransferBundleChooserControl__〳0〵_additional_document_contents_found〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TransferBundleChooserControl__〳0〵_additional_document_contents_found〳Period〵", resourceCulture);
             }
         }
         
         public static string TransferBundleChooserControl__〳0〵_document_is_not_linked〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TransferBundleChooserControl__〳0〵_document_is_not_linked〳Period〵", resourceCulture);
             }
         }
         
         public static string TransferBundleChooserControl__〳0〵_documents_are_not_linked〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TransferBundleChooserControl__〳0〵_documents_are_not_linked〳Period〵", resourceCulture);
             }
         }
         
         public static string TransferBundleChooserControl__〳0〵_media_sources_not_available〳Period〵_You_can_relink_them {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TransferBundleChooserControl__〳0〵_media_sources_not_available〳Period〵_You_can_relink_them", resourceCulture);
             }
         }
         
@@ -848,7 +848,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TransferBundleChooserControl__Browse_Missing_Content_〳ParenOpen〵〳0〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TransferBundleChooserControl__Browse_Missing_Content_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
             }
         }
         

@@ -670,7 +670,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__D_〳0〵〳Colon〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__D_〳0〵〳Colon〵_〳1〵", resourceCulture);
             }
         }
         
@@ -679,7 +679,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__D_〳0〳Colon〵D〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__D_〳0〳Colon〵D〵", resourceCulture);
             }
         }
         
@@ -688,7 +688,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__D_〳0〳Colon〵D〵〳Colon〵_〳1〵_〳〳2〵〵〳3〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__D_〳0〳Colon〵D〵〳Colon〵_〳1〵_〳〳2〵〵〳3〵", resourceCulture);
             }
         }
         
@@ -1192,7 +1192,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Density〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Density〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -1417,7 +1417,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Document_Group〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Document_Group〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -1588,7 +1588,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Documents〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Documents〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -1606,7 +1606,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Document〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Document〳Colon〵_〳0〵", resourceCulture);
             }
         }
         

@@ -37,7 +37,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string LoaderControlViewModel__This_is_a_beta_feature〳Period〵_Please_try_again_later〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LoaderControlViewModel__This_is_a_beta_feature〳Period〵_Please_try_again_later〳Period〵", resourceCulture);
             }
         }
 
@@ -178,7 +178,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string MachineLearningStartupErrorDialog__The_directory_〳QuotOpen〵〳0〵〳QuotClose〵_for_advanced_Machine_Learning_models_is {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MachineLearningStartupErrorDialog__The_directory_〳QuotOpen〵〳0〵〳QuotClose〵_for_advanced_Machine_Learning_models_is", resourceCulture);
             }
         }
         
@@ -193,19 +193,19 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string MachineLearningStartupErrorDialog__Without_advanced_models〳Comma〵_Named〳Hyphen〵Entity_Recognition_and_Sentiment_Analysis_might {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MachineLearningStartupErrorDialog__Without_advanced_models〳Comma〵_Named〳Hyphen〵Entity_Recognition_and_Sentiment_Analysis_might", resourceCulture);
             }
         }
 
         public static string Main_CoderDropClientImplementation_DocumentDropClientImplementation__Krippendorff〳SglQuotClose〵s_Cu〳Hyphen〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Main_CoderDropClientImplementation_DocumentDropClientImplementation__Krippendorff〳SglQuotClose〵s_Cu〳Hyphen〵", resourceCulture);
             }
         }
 
         public static string Main_CoderDropClientImplementation_DocumentDropClientImplementation__Krippendorff〳SglQuotClose〵s_Cu〳Hyphen〵_cu〳Hyphen〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Main_CoderDropClientImplementation_DocumentDropClientImplementation__Krippendorff〳SglQuotClose〵s_Cu〳Hyphen〵_cu〳Hyphen〵", resourceCulture);
             }
         }
         
@@ -220,7 +220,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string MainRibbon__Account_reset_failed〳Period〵_Please_manually_remove_the_file_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__Account_reset_failed〳Period〵_Please_manually_remove_the_file_〳0〵", resourceCulture);
             }
         }
         
@@ -331,7 +331,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string MainRibbon__Excel_Files_〳ParenOpen〵〳Asterisk〵〳Period〵xls_〳Asterisk〵〳Period〵xlsx〳ParenClose〵_〳Asterisk〵〳Period〵xls_〳Asterisk〵〳Period〵xlsx {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__Excel_Files_〳ParenOpen〵〳Asterisk〵〳Period〵xls_〳Asterisk〵〳Period〵xlsx〳ParenClose〵_〳Asterisk〵〳Period〵xls_〳Asterisk〵〳Period〵xlsx", resourceCulture);
             }
         }
         
@@ -346,13 +346,13 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string MainRibbon__Export_Codebook_〳ParenOpen〵QDC〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__Export_Codebook_〳ParenOpen〵QDC〳ParenClose〵", resourceCulture);
             }
         }
 
         public static string MainRibbon__Export_Codebook_〳ParenOpen〵XLSX〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__Export_Codebook_〳ParenOpen〵XLSX〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -367,7 +367,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MainRibbon__Exported_to_〳0〵〳Period〵〳Newline〵Do_you_want_to_open_it_in {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__Exported_to_〳0〵〳Period〵〳Newline〵Do_you_want_to_open_it_in", resourceCulture);
             }
         }
         
@@ -400,13 +400,13 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string MainRibbon__Import_Codebook_〳ParenOpen〵QDC〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__Import_Codebook_〳ParenOpen〵QDC〳ParenClose〵", resourceCulture);
             }
         }
 
         public static string MainRibbon__Import_Codebook_〳ParenOpen〵XLSX〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__Import_Codebook_〳ParenOpen〵XLSX〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -718,7 +718,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MainRibbon__Survey_Files_〳ParenOpen〵〳Asterisk〵〳Period〵xls_〳Asterisk〵〳Period〵xlsx_〳Asterisk〵〳Period〵csv_〳Asterisk〵〳Period〵ods〳ParenClose〵_〳Asterisk〵〳Period〵xls_〳Asterisk〵〳Period〵xlsx_〳Asterisk〵〳Period〵csv {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__Survey_Files_〳ParenOpen〵〳Asterisk〵〳Period〵xls_〳Asterisk〵〳Period〵xlsx_〳Asterisk〵〳Period〵csv_〳Asterisk〵〳Period〵ods〳ParenClose〵_〳Asterisk〵〳Period〵xls_〳Asterisk〵〳Period〵xlsx_〳Asterisk〵〳Period〵csv", resourceCulture);
             }
         }
         
@@ -769,7 +769,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MainRibbon__The_file_〳0〵_cannot_be_imported〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__The_file_〳0〵_cannot_be_imported〳Period〵", resourceCulture);
             }
         }
         
@@ -817,7 +817,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string MainRibbon__Writing_to_file_〳0〵_failed〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__Writing_to_file_〳0〵_failed〳Period〵", resourceCulture);
             }
         }
         

@@ -3,7 +3,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string ApplicationPreferences__Saves_the_ElsaTia_MCP_bundle_〳ParenOpen〵〳Period〵mcpb〳ParenClose〵_so_you_can {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences__Saves_the_ElsaTia_MCP_bundle_〳ParenOpen〵〳Period〵mcpb〳ParenClose〵_so_you_can", resourceCulture);
             }
         }
         
@@ -15,7 +15,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string ApplicationPreferences__Select_your_language_preference_〳ParenOpen〵requires_restart〳ParenClose〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences__Select_your_language_preference_〳ParenOpen〵requires_restart〳ParenClose〵〳Period〵", resourceCulture);
             }
         }
         
@@ -69,13 +69,13 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string ApplicationPreferences__Specify_whether_Concepts_〳ParenOpen〵AI〳ParenClose〵_should_be_docked_or_floating〳Comma〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences__Specify_whether_Concepts_〳ParenOpen〵AI〳ParenClose〵_should_be_docked_or_floating〳Comma〵", resourceCulture);
             }
         }
 
         public static string ApplicationPreferences__Specify_whether_Opinion_Mining_〳ParenOpen〵AI〳ParenClose〵_should_be_docked_or {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences__Specify_whether_Opinion_Mining_〳ParenOpen〵AI〳ParenClose〵_should_be_docked_or", resourceCulture);
             }
         }
         
@@ -195,7 +195,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string ApplicationPreferences__The_〳QuotOpen〵Worldwide〳QuotClose〵_option_offers_the_best_performance〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences__The_〳QuotOpen〵Worldwide〳QuotClose〵_option_offers_the_best_performance〳Period〵", resourceCulture);
             }
         }
         
@@ -237,7 +237,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string ApplicationPreferences__When_opening_projects〳Comma〵_automatically_launch_the_following_managers〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences__When_opening_projects〳Comma〵_automatically_launch_the_following_managers〳Colon〵", resourceCulture);
             }
         }
         
@@ -267,7 +267,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string ApplicationPreferences_Language__https〳Colon〵_elsatia〳Period〵com_privacy {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences_Language__https〳Colon〵_elsatia〳Period〵com_privacy", resourceCulture);
             }
         }
         
@@ -279,7 +279,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string ApplicationPreferences_ZoomLevel__Automatic_〳ParenOpen〵〳0〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences_ZoomLevel__Automatic_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -309,19 +309,19 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string AsposeWordsReportGenerator__〳0〵_Grouped_by〳Colon〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("AsposeWordsReportGenerator__〳0〵_Grouped_by〳Colon〵_〳1〵", resourceCulture);
             }
         }
 
         public static string AsposeWordsReportGenerator__〳0〵〳Comma〵_〳1〵_quotations {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("AsposeWordsReportGenerator__〳0〵〳Comma〵_〳1〵_quotations", resourceCulture);
             }
         }
 
         public static string AsposeWordsReportGenerator__Active〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("AsposeWordsReportGenerator__Active〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -345,7 +345,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string AsposeWordsReportGenerator__by_〳0〵_on_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("AsposeWordsReportGenerator__by_〳0〵_on_〳1〵", resourceCulture);
             }
         }
         
@@ -447,7 +447,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string ATextTwitterConverter_TweetLocation_DocumentGenerator__Retweets〳Colon〵_〳0〵_Likes〳Colon〵_〳1〵_〳2〵〳Comma〵_〳3〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ATextTwitterConverter_TweetLocation_DocumentGenerator__Retweets〳Colon〵_〳0〵_Likes〳Colon〵_〳1〵_〳2〵〳Comma〵_〳3〵", resourceCulture);
             }
         }
         
@@ -459,7 +459,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string AtlasRunningView__ElsaTia_is_running_and_using_the_ElsaTia_project_library〳Period〵〳Newline〵〳Newline〵Please {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("AtlasRunningView__ElsaTia_is_running_and_using_the_ElsaTia_project_library〳Period〵〳Newline〵〳Newline〵Please", resourceCulture);
             }
         }
         
@@ -507,7 +507,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string BaseDirectoryDoesNotExistError__The_base_library_path_〳QuotOpen〵〳0〵〳QuotClose〵_does_not_exist〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("BaseDirectoryDoesNotExistError__The_base_library_path_〳QuotOpen〵〳0〵〳QuotClose〵_does_not_exist〳Period〵", resourceCulture);
             }
         }
 
@@ -543,13 +543,13 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string BuiltInUserCurrentUserError__〳QuotOpen〵〳0〵〳QuotClose〵_is_a_built〳Hyphen〵in_user_and_cannot_become_the {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("BuiltInUserCurrentUserError__〳QuotOpen〵〳0〵〳QuotClose〵_is_a_built〳Hyphen〵in_user_and_cannot_become_the", resourceCulture);
             }
         }
 
         public static string BuiltInUserError__〳QuotOpen〵〳0〵〳QuotClose〵_is_a_built〳Hyphen〵in_user_and_cannot_be_changed〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("BuiltInUserError__〳QuotOpen〵〳0〵〳QuotClose〵_is_a_built〳Hyphen〵in_user_and_cannot_be_changed〳Period〵", resourceCulture);
             }
         }
         
@@ -615,7 +615,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string CannotConvertIndependentCodeWithCodingsToCategoryError__Cannot_add_subcodes_to_code_〳Apos〵〳0〵〳Apos〵_because_it_is {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CannotConvertIndependentCodeWithCodingsToCategoryError__Cannot_add_subcodes_to_code_〳Apos〵〳0〵〳Apos〵_because_it_is", resourceCulture);
             }
         }
         
@@ -657,7 +657,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string CannotOpenDocumentService__ElsaTia_cannot_open_document_〳0〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CannotOpenDocumentService__ElsaTia_cannot_open_document_〳0〵〳Period〵", resourceCulture);
             }
         }
         
@@ -735,7 +735,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string CheckPDFFileQualitystep__This_PDF_file_cannot_be_used〳Colon〵_〳Newline〵〳Hyphen〵_the_file {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CheckPDFFileQualitystep__This_PDF_file_cannot_be_used〳Colon〵_〳Newline〵〳Hyphen〵_the_file", resourceCulture);
             }
         }
         

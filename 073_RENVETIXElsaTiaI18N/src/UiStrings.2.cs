@@ -9,7 +9,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagDocumentTable__Column〳Hyphen〵Rel〳Period〵_Frequencies {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagDocumentTable__Column〳Hyphen〵Rel〳Period〵_Frequencies", resourceCulture);
             }
         }
         
@@ -54,7 +54,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagDocumentTable__Row〳Hyphen〵Rel〳Period〵_Frequencies {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagDocumentTable__Row〳Hyphen〵Rel〳Period〵_Frequencies", resourceCulture);
             }
         }
         
@@ -81,7 +81,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagDocumentTable__Table〳Hyphen〵Rel〳Period〵_Frequencies {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagDocumentTable__Table〳Hyphen〵Rel〳Period〵_Frequencies", resourceCulture);
             }
         }
         
@@ -90,7 +90,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagDocumentTable__Unable_to_export_the_code〳Hyphen〵document_analysis_results_to_Excel〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagDocumentTable__Unable_to_export_the_code〳Hyphen〵document_analysis_results_to_Excel〳Period〵", resourceCulture);
             }
         }
         
@@ -99,7 +99,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagDocumentTableViewModel__〳ParenOpen〵〳0〵_codes_〳Plus〵_〳1〵_code_groups〳ParenClose〵_x_〳ParenOpen〵〳2〵_documents {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagDocumentTableViewModel__〳ParenOpen〵〳0〵_codes_〳Plus〵_〳1〵_code_groups〳ParenClose〵_x_〳ParenOpen〵〳2〵_documents", resourceCulture);
             }
         }
         
@@ -153,7 +153,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagGroupCannotContainFolderError__Cannot_add_folder_〳Apos〵〳0〵〳Apos〵_to_code_group_〳Apos〵〳1〵〳Apos〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagGroupCannotContainFolderError__Cannot_add_folder_〳Apos〵〳0〵〳Apos〵_to_code_group_〳Apos〵〳1〵〳Apos〵〳Period〵", resourceCulture);
             }
         }
         
@@ -333,7 +333,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagGroupWordCountAction__〳0〵_Code_Groups〳Colon〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagGroupWordCountAction__〳0〵_Code_Groups〳Colon〵_〳1〵", resourceCulture);
             }
         }
         
@@ -360,7 +360,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagNotDuplicatableError__The_code_〳Apos〵〳0〵〳Apos〵_cannot_be_duplicated〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagNotDuplicatableError__The_code_〳Apos〵〳0〵〳Apos〵_cannot_be_duplicated〳Period〵", resourceCulture);
             }
         }
         
@@ -369,7 +369,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagNotVariableError__〳LessThan〵unknown〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagNotVariableError__〳LessThan〵unknown〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -378,7 +378,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagNotVariableError__Code_〳Apos〵〳0〵〳Apos〵_is_not_a_variable〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagNotVariableError__Code_〳Apos〵〳0〵〳Apos〵_is_not_a_variable〳Period〵", resourceCulture);
             }
         }
         
@@ -396,7 +396,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagsManager__〳ParenOpen〵〳0〵〳ParenClose〵_codes {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManager__〳ParenOpen〵〳0〵〳ParenClose〵_codes", resourceCulture);
             }
         }
         
@@ -405,7 +405,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagsManager__All_〳ParenOpen〵〳0〵〳ParenClose〵_codes {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManager__All_〳ParenOpen〵〳0〵〳ParenClose〵_codes", resourceCulture);
             }
         }
         
@@ -414,7 +414,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagsManager__Click_on_the_Free_Code〳ParenOpen〵s〳ParenClose〵_button_in_the_Codes {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManager__Click_on_the_Free_Code〳ParenOpen〵s〳ParenClose〵_button_in_the_Codes", resourceCulture);
             }
         }
         
@@ -432,7 +432,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagsManager__Code_groups〳Newline〵〳0〵cannot_be_deleted_as_they_are_used_in {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManager__Code_groups〳Newline〵〳0〵cannot_be_deleted_as_they_are_used_in", resourceCulture);
             }
         }
         
@@ -468,7 +468,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagsManager__Duplicate_Code〳ParenOpen〵s〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManager__Duplicate_Code〳ParenOpen〵s〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -504,7 +504,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagsManager__Selected_codes_〳ParenOpen〵〳0〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManager__Selected_codes_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -513,7 +513,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagsManagerViewModel__Bar_Chart_〳EnDash〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManagerViewModel__Bar_Chart_〳EnDash〵_〳0〵", resourceCulture);
             }
         }
         
@@ -522,7 +522,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagsManagerViewModel__Code_Cloud_〳EnDash〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManagerViewModel__Code_Cloud_〳EnDash〵_〳0〵", resourceCulture);
             }
         }
         
@@ -576,7 +576,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagsManagerViewModel__Show_codes_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManagerViewModel__Show_codes_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -594,7 +594,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagsManagerViewModel__Show_codes_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManagerViewModel__Show_codes_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -603,7 +603,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagsManagerViewModel__Show_codes_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManagerViewModel__Show_codes_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -612,7 +612,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagsManagerViewModel__Show_codes_in_group_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManagerViewModel__Show_codes_in_group_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -630,7 +630,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagsManagerViewModel__Show_codes_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManagerViewModel__Show_codes_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -675,7 +675,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagsManagerViewModel__The_file_〳0〵_cannot_be_imported〳Period〵〳Newline〵Please_contact_support_if {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManagerViewModel__The_file_〳0〵_cannot_be_imported〳Period〵〳Newline〵Please_contact_support_if", resourceCulture);
             }
         }
         
@@ -704,7 +704,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagsManagerViewModel__Treemap_〳Hyphen〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagsManagerViewModel__Treemap_〳Hyphen〵_〳0〵", resourceCulture);
             }
         }
         
@@ -722,7 +722,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagUsedInQueryError__The_code_〳QuotOpen〵〳0〵〳QuotClose〵_is_part_of_a_smart_code {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagUsedInQueryError__The_code_〳QuotOpen〵〳0〵〳QuotClose〵_is_part_of_a_smart_code", resourceCulture);
             }
         }
         
@@ -731,7 +731,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagWordCountAction__〳0〵_Codes〳Colon〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagWordCountAction__〳0〵_Codes〳Colon〵_〳1〵", resourceCulture);
             }
         }
         

@@ -53,7 +53,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NetworkViewEditor_constructor_should_is_as__Close_〳QuotOpen〵Add_Nodes〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NetworkViewEditor_constructor_should_is_as__Close_〳QuotOpen〵Add_Nodes〳QuotClose〵", resourceCulture);
             }
         }
 
@@ -350,7 +350,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NetworkViewsManager__Network_Groups〳Newline〵〳0〵cannot_be_deleted_as_they_are_used_in {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NetworkViewsManager__Network_Groups〳Newline〵〳0〵cannot_be_deleted_as_they_are_used_in", resourceCulture);
             }
         }
 
@@ -395,7 +395,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NetworkViewsManagerViewModel__Networks〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NetworkViewsManagerViewModel__Networks〳Colon〵_〳0〵", resourceCulture);
             }
         }
 
@@ -404,7 +404,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NetworkViewsManagerViewModel__Show_networks_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NetworkViewsManagerViewModel__Show_networks_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
 
@@ -424,7 +424,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NetworkViewsManagerViewModel__Show_networks_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NetworkViewsManagerViewModel__Show_networks_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
 
@@ -435,7 +435,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NetworkViewsManagerViewModel__Show_networks_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NetworkViewsManagerViewModel__Show_networks_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
 
@@ -444,7 +444,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NetworkViewsManagerViewModel__Show_networks_in_group_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NetworkViewsManagerViewModel__Show_networks_in_group_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
 
@@ -462,7 +462,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NetworkViewsManagerViewModel__Show_networks_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NetworkViewsManagerViewModel__Show_networks_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
 
@@ -525,7 +525,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NodeListViewModel__A_wonderful_list_of_〳0〵_nodes〳Exclamation〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NodeListViewModel__A_wonderful_list_of_〳0〵_nodes〳Exclamation〵", resourceCulture);
             }
         }
 
@@ -543,7 +543,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NodeListViewModel__Changed〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NodeListViewModel__Changed〳Colon〵_〳0〵", resourceCulture);
             }
         }
 
@@ -615,7 +615,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NotASpreadsheetFile_ExecutionError__Failed_to_import_〳0〵_〳Period〵〳Newline〵Reason〳Colon〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NotASpreadsheetFile_ExecutionError__Failed_to_import_〳0〵_〳Period〵〳Newline〵Reason〳Colon〵_〳1〵", resourceCulture);
             }
         }
 
@@ -624,7 +624,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NotASpreadsheetFile_ExecutionError_ImportCodesAction__Create_Code_Group〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NotASpreadsheetFile_ExecutionError_ImportCodesAction__Create_Code_Group〳Colon〵_〳0〵", resourceCulture);
             }
         }
 
@@ -633,7 +633,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NotASpreadsheetFile_ExecutionError_ImportCodesAction__Create_Code〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NotASpreadsheetFile_ExecutionError_ImportCodesAction__Create_Code〳Colon〵_〳0〵", resourceCulture);
             }
         }
 
@@ -660,7 +660,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NotEnoughSpaceOnTargetValidationError__Not_enough_space_on〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵_〳EnDash〵_required〳Colon〵_〳1〵_〳EnDash〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NotEnoughSpaceOnTargetValidationError__Not_enough_space_on〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵_〳EnDash〵_required〳Colon〵_〳1〵_〳EnDash〵", resourceCulture);
             }
         }
 
@@ -741,7 +741,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NoVariableValueError__No_value_given_for_code_〳Apos〵〳0〵〳Apos〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NoVariableValueError__No_value_given_for_code_〳Apos〵〳0〵〳Apos〵〳Period〵", resourceCulture);
             }
         }
 
@@ -912,7 +912,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string OpinionMiningControlViewModel__Opinion_Mining〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("OpinionMiningControlViewModel__Opinion_Mining〳Colon〵_〳0〵", resourceCulture);
             }
         }
 
@@ -930,7 +930,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string OpinionMiningControlViewModel__Sentiment〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("OpinionMiningControlViewModel__Sentiment〳Colon〵_〳0〵", resourceCulture);
             }
         }
 
@@ -984,7 +984,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string OwnerViewModel_UsersManagerViewModel__Current_user_set_to〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("OwnerViewModel_UsersManagerViewModel__Current_user_set_to〳Colon〵_〳0〵", resourceCulture);
             }
         }
 
@@ -1002,7 +1002,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string OwnerViewModel_UsersManagerViewModel__Show_users_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("OwnerViewModel_UsersManagerViewModel__Show_users_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
 
@@ -1029,7 +1029,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string OwnerViewModel_UsersManagerViewModel__Show_users_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("OwnerViewModel_UsersManagerViewModel__Show_users_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
 
@@ -1056,7 +1056,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string OwnerViewModel_UsersManagerViewModel__Show_users_owned_by_user_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("OwnerViewModel_UsersManagerViewModel__Show_users_owned_by_user_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
 
@@ -1067,7 +1067,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string OwnerViewModel_UsersManagerViewModel__Show_users_owned_by_user_〳LessThan〵ItemList〳GreaterThan〵_and_〳LessThan〵_ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("OwnerViewModel_UsersManagerViewModel__Show_users_owned_by_user_〳LessThan〵ItemList〳GreaterThan〵_and_〳LessThan〵_ItemList〳GreaterThan〵", resourceCulture);
             }
         }
 
@@ -1078,7 +1078,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string OwnerViewModel_UsersManagerViewModel__Show_users_owned_by_user_〳LessThan〵ItemList〳GreaterThan〵_or_〳LessThan〵_ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("OwnerViewModel_UsersManagerViewModel__Show_users_owned_by_user_〳LessThan〵ItemList〳GreaterThan〵_or_〳LessThan〵_ItemList〳GreaterThan〵", resourceCulture);
             }
         }
 
@@ -1132,7 +1132,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string PackedValue_LocationContextViewModel__Page_〳0〵_〳EnDash〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PackedValue_LocationContextViewModel__Page_〳0〵_〳EnDash〵_〳1〵", resourceCulture);
             }
         }
 
@@ -1150,7 +1150,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string PackedValue_LocationContextViewModel__Paragraph_〳0〵_〳EnDash〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PackedValue_LocationContextViewModel__Paragraph_〳0〵_〳EnDash〵_〳1〵", resourceCulture);
             }
         }
 
@@ -1159,7 +1159,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string ParentEffectiveTagMismatchError__The_code〳SglQuotClose〵s_parent_does_not_match_the_code〳SglQuotClose〵s_type {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ParentEffectiveTagMismatchError__The_code〳SglQuotClose〵s_parent_does_not_match_the_code〳SglQuotClose〵s_type", resourceCulture);
             }
         }
 

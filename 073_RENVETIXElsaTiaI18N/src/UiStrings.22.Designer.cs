@@ -242,7 +242,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string PrimaryAreaDefaultContentControl__Created_by〳Colon〵_〳0〵_〳EnDash〵_〳1〳Colon〵f〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PrimaryAreaDefaultContentControl__Created_by〳Colon〵_〳0〵_〳EnDash〵_〳1〳Colon〵f〵", resourceCulture);
             }
         }
 
@@ -255,7 +255,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string PrimaryAreaDefaultContentControl__Last_edited_by〳Colon〵_〳0〵_〳EnDash〵_〳1〳Colon〵f〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PrimaryAreaDefaultContentControl__Last_edited_by〳Colon〵_〳0〵_〳EnDash〵_〳1〳Colon〵f〵", resourceCulture);
             }
         }
         
@@ -583,7 +583,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ProjectNameToWindowTitleConverter__ElsaTia_〳BracketOpen〵expired_〳EnDash〵_renew_license_within_the_next_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ProjectNameToWindowTitleConverter__ElsaTia_〳BracketOpen〵expired_〳EnDash〵_renew_license_within_the_next_〳0〵", resourceCulture);
             }
         }
         
@@ -721,7 +721,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string ProjectWelcomeWindowItem__〳0〵〳Comma〵_〳1〵_Code {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ProjectWelcomeWindowItem__〳0〵〳Comma〵_〳1〵_Code", resourceCulture);
             }
         }
         

@@ -124,7 +124,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TransferBundleNamingRule__Export〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TransferBundleNamingRule__Export〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -133,7 +133,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TransferBundleNamingRule__Import〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TransferBundleNamingRule__Import〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -340,7 +340,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TwitterMiner_PosTweetQuotCodes__Sorry〳Comma〵_we_couldn〳SglQuotClose〵t_retrieve_any_tweets〳Exclamation〵_Please_try_another {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TwitterMiner_PosTweetQuotCodes__Sorry〳Comma〵_we_couldn〳SglQuotClose〵t_retrieve_any_tweets〳Exclamation〵_Please_try_another", resourceCulture);
             }
         }
         
@@ -349,7 +349,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TwitterMiner_PosTweetQuotCodes__Tweets〳Colon〵_〳0〵_of_〳1〵_Retweets〳Colon〵_〳2〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TwitterMiner_PosTweetQuotCodes__Tweets〳Colon〵_〳0〵_of_〳1〵_Retweets〳Colon〵_〳2〵", resourceCulture);
             }
         }
         
@@ -412,7 +412,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TwitterMiner_PosTweetQuotCodes__Twitter_Import〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TwitterMiner_PosTweetQuotCodes__Twitter_Import〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -421,7 +421,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TwitterMiner_PosTweetQuotCodes__Twitter_queries_will_now_be_issued_for_〳QuotOpen〵_〳0〵〳QuotClose〵〳Newline〵Do {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TwitterMiner_PosTweetQuotCodes__Twitter_queries_will_now_be_issued_for_〳QuotOpen〵_〳0〵〳QuotClose〵〳Newline〵Do", resourceCulture);
             }
         }
         
@@ -549,7 +549,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TwitterQueryDialog__hashtag1_OR_hashtag2_from〳Colon〵userX_lang〳Colon〵en {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TwitterQueryDialog__hashtag1_OR_hashtag2_from〳Colon〵userX_lang〳Colon〵en", resourceCulture);
             }
         }
         
@@ -684,7 +684,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TwitterQueryDialog__Rate_〳Equals〵_0_〳EnDash〵〳GreaterThan〵_wait_15_minutes_or_login {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TwitterQueryDialog__Rate_〳Equals〵_0_〳EnDash〵〳GreaterThan〵_wait_15_minutes_or_login", resourceCulture);
             }
         }
         
@@ -747,7 +747,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string UiServiceImplementation_Win32WindowWrapper__ElsaTia_cannot_access_〳0〵_〳Period〵_Please_check_the_access {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UiServiceImplementation_Win32WindowWrapper__ElsaTia_cannot_access_〳0〵_〳Period〵_Please_check_the_access", resourceCulture);
             }
         }
         
@@ -756,7 +756,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string UiServiceImplementation_Win32WindowWrapper__ElsaTia_cannot_access_〳0〵_〳Period〵_Please_check_the_access_rights {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UiServiceImplementation_Win32WindowWrapper__ElsaTia_cannot_access_〳0〵_〳Period〵_Please_check_the_access_rights", resourceCulture);
             }
         }
         
@@ -765,7 +765,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string UiServiceImplementation_Win32WindowWrapper__ElsaTia_cannot_write_into_〳0〵〳Period〵_Please_check_the_access {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UiServiceImplementation_Win32WindowWrapper__ElsaTia_cannot_write_into_〳0〵〳Period〵_Please_check_the_access", resourceCulture);
             }
         }
         
@@ -774,7 +774,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string UiServiceImplementation_Win32WindowWrapper__ElsaTia_cannot_write_to_〳0〵〳Period〵_Please_check_the_access {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UiServiceImplementation_Win32WindowWrapper__ElsaTia_cannot_write_to_〳0〵〳Period〵_Please_check_the_access", resourceCulture);
             }
         }
         
@@ -792,7 +792,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string UiServiceImplementation_Win32WindowWrapper__Error〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UiServiceImplementation_Win32WindowWrapper__Error〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -864,7 +864,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string UiServiceImplementation_Win32WindowWrapper__The_file_〳0〵_cannot_be_read〳Period〵_Maybe_it_is {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UiServiceImplementation_Win32WindowWrapper__The_file_〳0〵_cannot_be_read〳Period〵_Maybe_it_is", resourceCulture);
             }
         }
         
@@ -873,7 +873,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string UiServiceImplementation_Win32WindowWrapper__The_file_〳0〵_cannot_be_written〳Period〵_Maybe_it_is {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UiServiceImplementation_Win32WindowWrapper__The_file_〳0〵_cannot_be_written〳Period〵_Maybe_it_is", resourceCulture);
             }
         }
         
@@ -882,7 +882,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string UiServiceImplementation_Win32WindowWrapper__The_file_〳0〵_no_longer_accessible〳Period〵_Please_restore_access {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UiServiceImplementation_Win32WindowWrapper__The_file_〳0〵_no_longer_accessible〳Period〵_Please_restore_access", resourceCulture);
             }
         }
         
@@ -891,7 +891,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string UiServiceImplementation_Win32WindowWrapper__The_folder_〳0〵_is_no_longer_accessible〳Period〵_Please_restore {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UiServiceImplementation_Win32WindowWrapper__The_folder_〳0〵_is_no_longer_accessible〳Period〵_Please_restore", resourceCulture);
             }
         }
         
@@ -916,7 +916,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string UiServiceImplementation_Win32WindowWrapper__Windows_file_paths_have_a_limited_length〳Period〵〳Newline〵The_chosen_path〳Newline〵〳0〵〳Newline〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UiServiceImplementation_Win32WindowWrapper__Windows_file_paths_have_a_limited_length〳Period〵〳Newline〵The_chosen_path〳Newline〵〳0〵〳Newline〵", resourceCulture);
             }
         }
         
@@ -949,7 +949,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string UpdateChecker__https〳Colon〵_elsatia〳Period〵com_updates {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UpdateChecker__https〳Colon〵_elsatia〳Period〵com_updates", resourceCulture);
             }
         }
         
@@ -987,7 +987,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string UpdateCheckHelper__Remind_me_later〳Period〵〳Newline〵ElsaTia_will_offer_to_install_available_updates {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UpdateCheckHelper__Remind_me_later〳Period〵〳Newline〵ElsaTia_will_offer_to_install_available_updates", resourceCulture);
             }
         }
         
@@ -1007,7 +1007,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string UpdateCheckHelper__Update_to_ElsaTia_〳0〵_〳ParenOpen〵recommended〳ParenClose〵〳Newline〵ElsaTia_will_close_and_start {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UpdateCheckHelper__Update_to_ElsaTia_〳0〵_〳ParenOpen〵recommended〳ParenClose〵〳Newline〵ElsaTia_will_close_and_start", resourceCulture);
             }
         }
         
@@ -1025,7 +1025,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string UpdateInfo_ComponentInfo__Current〳Colon〵_〳0〵〳Comma〵_Latest〳Colon〵_〳1〵〳Comma〵_Minimum〳Colon〵_〳2〵〳Comma〵_Download〳Colon〵_〳3〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UpdateInfo_ComponentInfo__Current〳Colon〵_〳0〵〳Comma〵_Latest〳Colon〵_〳1〵〳Comma〵_Minimum〳Colon〵_〳2〵〳Comma〵_Download〳Colon〵_〳3〵", resourceCulture);
             }
         }
         
@@ -1034,7 +1034,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string UpdaterViewModel_Command__Current_speed〳Colon〵_〳0〵_Mbps {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UpdaterViewModel_Command__Current_speed〳Colon〵_〳0〵_Mbps", resourceCulture);
             }
         }
         
@@ -1043,7 +1043,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string UpdaterViewModel_Command__Expected_time_left〳Colon〵_〳0〵_seconds {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UpdaterViewModel_Command__Expected_time_left〳Colon〵_〳0〵_seconds", resourceCulture);
             }
         }
         
@@ -1052,7 +1052,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string UpdaterViewModel_Command__Received〳Colon〵_〳0〵_MB {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UpdaterViewModel_Command__Received〳Colon〵_〳0〵_MB", resourceCulture);
             }
         }
         
@@ -1061,7 +1061,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string UpdaterViewModel_Command__Total_size〳Colon〵_〳0〵_MB {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UpdaterViewModel_Command__Total_size〳Colon〵_〳0〵_MB", resourceCulture);
             }
         }
         

@@ -20,7 +20,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ChooseActionView__Include_auto〳Hyphen〵recovery_versions〳Period〵〳Newline〵ATLASti_copies_project_files_whenever_a_project {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ChooseActionView__Include_auto〳Hyphen〵recovery_versions〳Period〵〳Newline〵ATLASti_copies_project_files_whenever_a_project", resourceCulture);
             }
         }
         
@@ -97,7 +97,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CodebookHelper__Codebook_cannot_be_exported_to_file_〳0〵_〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodebookHelper__Codebook_cannot_be_exported_to_file_〳0〵_〳Period〵", resourceCulture);
             }
         }
         
@@ -187,7 +187,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CodebookHelper__Failed_to_import_Codebook_first_conflict〳Colon〵〳Newline〵〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodebookHelper__Failed_to_import_Codebook_first_conflict〳Colon〵〳Newline〵〳0〵", resourceCulture);
             }
         }
         
@@ -342,7 +342,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string CodeCooccurrenceTableViewModel__Calculated_Cell_〳QuotOpen〵〳0〵〳QuotClose〵_〳QuotOpen〵〳1〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodeCooccurrenceTableViewModel__Calculated_Cell_〳QuotOpen〵〳0〵〳QuotClose〵_〳QuotOpen〵〳1〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -450,7 +450,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CodeDocumentHeaderInformation__〳0〵_and_〳1〵_frequencies {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodeDocumentHeaderInformation__〳0〵_and_〳1〵_frequencies", resourceCulture);
             }
         }
         
@@ -459,7 +459,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CodeDocumentHeaderInformation__〳0〵〳Comma〵_〳1〵_and_〳2〵_frequencies {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodeDocumentHeaderInformation__〳0〵〳Comma〵_〳1〵_and_〳2〵_frequencies", resourceCulture);
             }
         }
         
@@ -468,7 +468,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CodeDocumentHeaderInformation__〳0〵〳Comma〵_〳1〵〳Comma〵_〳2〵_and_〳3〵_frequencies {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodeDocumentHeaderInformation__〳0〵〳Comma〵_〳1〵〳Comma〵_〳2〵_and_〳3〵_frequencies", resourceCulture);
             }
         }
         
@@ -618,7 +618,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CodingToolControl__Suggested_〳ParenOpen〵AI〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodingToolControl__Suggested_〳ParenOpen〵AI〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -651,7 +651,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CodingToolViewModel__Apply_codes_to_〳0〵_segment〳ParenOpen〵s〳ParenClose〵_and_〳1〵_quotation〳ParenOpen〵s〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodingToolViewModel__Apply_codes_to_〳0〵_segment〳ParenOpen〵s〳ParenClose〵_and_〳1〵_quotation〳ParenOpen〵s〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -705,7 +705,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Commands_TextSearchDialog__〳0〵_match_for_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Commands_TextSearchDialog__〳0〵_match_for_〳1〵", resourceCulture);
             }
         }
         
@@ -732,7 +732,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Commands_TextSearchDialog__Show_〳0〵_of_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Commands_TextSearchDialog__Show_〳0〵_of_〳1〵", resourceCulture);
             }
         }
         
@@ -741,7 +741,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Code_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Code_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -750,13 +750,13 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Color_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Color_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
         public static string CommentaryControl__Document_〳QuotOpen〵D_〳0〵〳Colon〵_〳1〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Document_〳QuotOpen〵D_〳0〵〳Colon〵_〳1〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -765,13 +765,13 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Group_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Group_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
         public static string CommentaryControl__Link_〳QuotOpen〵〳0〵_〳LessThan〵〳1〵〳GreaterThan〵_〳2〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Link_〳QuotOpen〵〳0〵_〳LessThan〵〳1〵〳GreaterThan〵_〳2〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -780,7 +780,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Memo_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Memo_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -789,7 +789,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Memo_Type_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Memo_Type_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -798,7 +798,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Network_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Network_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -807,7 +807,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Project_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Project_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -816,7 +816,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Query_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Query_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -825,7 +825,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Quotation_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Quotation_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -834,7 +834,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Relation_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Relation_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -843,7 +843,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__User_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__User_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -906,7 +906,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommonCommands__Deleting_the_selected_folders_will_leave_〳0〵_orphaned_quotations〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommonCommands__Deleting_the_selected_folders_will_leave_〳0〵_orphaned_quotations〳Period〵", resourceCulture);
             }
         }
         
@@ -978,7 +978,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CompleteCellTooltip__Column〳Hyphen〵Relative_Frequency〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CompleteCellTooltip__Column〳Hyphen〵Relative_Frequency〳Colon〵", resourceCulture);
             }
         }
         
@@ -996,7 +996,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CompleteCellTooltip__Row〳Hyphen〵Relative_Frequency〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CompleteCellTooltip__Row〳Hyphen〵Relative_Frequency〳Colon〵", resourceCulture);
             }
         }
         
@@ -1005,7 +1005,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CompleteCellTooltip__Table〳Hyphen〵Relative〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CompleteCellTooltip__Table〳Hyphen〵Relative〳Colon〵", resourceCulture);
             }
         }
         
@@ -1014,7 +1014,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string ConceptsControl__Concepts〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ConceptsControl__Concepts〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -1095,7 +1095,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string ConceptsControl__Phrases〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ConceptsControl__Phrases〳Colon〵_〳0〵", resourceCulture);
             }
         }
         

@@ -3,7 +3,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string CurrentUserError__User_〳QuotOpen〵〳0〵〳QuotClose〵_is_the_current_user〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CurrentUserError__User_〳QuotOpen〵〳0〵〳QuotClose〵_is_the_current_user〳Period〵", resourceCulture);
             }
         }
         
@@ -45,19 +45,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string DeleteTagHelper__You_are_about_to_delete_the_code_〳QuotOpen〵〳0〵〳QuotClose〵_and {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DeleteTagHelper__You_are_about_to_delete_the_code_〳QuotOpen〵〳0〵〳QuotClose〵_and", resourceCulture);
             }
         }
         
         public static string DeleteTagHelper__You_are_about_to_delete_the_code_〳QuotOpen〵〳0〵〳QuotClose〵_and_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DeleteTagHelper__You_are_about_to_delete_the_code_〳QuotOpen〵〳0〵〳QuotClose〵_and_〳1〵", resourceCulture);
             }
         }
         
         public static string DeleteTagHelper__You_are_about_to_delete_the_code_〳QuotOpen〵〳0〵〳QuotClose〵〳Period〵〳Newline〵This_will {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DeleteTagHelper__You_are_about_to_delete_the_code_〳QuotOpen〵〳0〵〳QuotClose〵〳Period〵〳Newline〵This_will", resourceCulture);
             }
         }
         
@@ -411,13 +411,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string DocumentGroupWordCountAction__〳0〵_Document_Groups〳Colon〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DocumentGroupWordCountAction__〳0〵_Document_Groups〳Colon〵_〳1〵", resourceCulture);
             }
         }
         
         public static string DocumentGroupWordCountAction__Document_group〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DocumentGroupWordCountAction__Document_group〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -435,7 +435,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string DocumentMediaLocationConverter__〳ParenOpen〵Missing〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DocumentMediaLocationConverter__〳ParenOpen〵Missing〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -513,19 +513,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string DocumentsFolderWarning__Cannot_write_to_directory_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DocumentsFolderWarning__Cannot_write_to_directory_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
         public static string DocumentsFolderWarning__The_directory_〳QuotOpen〵〳0〵〳QuotClose〵_does_not_exist {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DocumentsFolderWarning__The_directory_〳QuotOpen〵〳0〵〳QuotClose〵_does_not_exist", resourceCulture);
             }
         }
         
         public static string DocumentsManager__〳0〵_documents_exported〳Period〵_〳1〵_documents_not_exported {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DocumentsManager__〳0〵_documents_exported〳Period〵_〳1〵_documents_not_exported", resourceCulture);
             }
         }
         
@@ -537,19 +537,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string DocumentsManager__〳0〵〳Newline〵Choose_the_correct_document_file〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DocumentsManager__〳0〵〳Newline〵Choose_the_correct_document_file〳Period〵", resourceCulture);
             }
         }
         
         public static string DocumentsManager__〳ParenOpen〵〳0〵〳ParenClose〵_documents {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DocumentsManager__〳ParenOpen〵〳0〵〳ParenClose〵_documents", resourceCulture);
             }
         }
         
         public static string DocumentsManager__All_〳ParenOpen〵〳0〵〳ParenClose〵_documents {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DocumentsManager__All_〳ParenOpen〵〳0〵〳ParenClose〵_documents", resourceCulture);
             }
         }
         
@@ -573,7 +573,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string DocumentsManager__Document_Groups〳Newline〵〳0〵cannot_be_deleted_as_they_are_used_in {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DocumentsManager__Document_Groups〳Newline〵〳0〵cannot_be_deleted_as_they_are_used_in", resourceCulture);
             }
         }
         
@@ -651,7 +651,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string DocumentsManager__Selected_documents_〳ParenOpen〵〳0〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DocumentsManager__Selected_documents_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -663,7 +663,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string DocumentsManagerViewModel__Cannot_export_the_document_into_the_folder_〳0〵_〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DocumentsManagerViewModel__Cannot_export_the_document_into_the_folder_〳0〵_〳Period〵", resourceCulture);
             }
         }
         
@@ -699,7 +699,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string DocumentsManagerViewModel__Missing_content〳Period〵_The_following_documents_will_not_be_exported〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DocumentsManagerViewModel__Missing_content〳Period〵_The_following_documents_will_not_be_exported〳Colon〵", resourceCulture);
             }
         }
         
@@ -717,7 +717,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string DocumentsManagerViewModel__Show_documents_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DocumentsManagerViewModel__Show_documents_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -729,19 +729,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string DocumentsManagerViewModel__Show_documents_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DocumentsManagerViewModel__Show_documents_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
         public static string DocumentsManagerViewModel__Show_documents_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DocumentsManagerViewModel__Show_documents_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
         public static string DocumentsManagerViewModel__Show_documents_in_group_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DocumentsManagerViewModel__Show_documents_in_group_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -753,7 +753,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string DocumentsManagerViewModel__Show_documents_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DocumentsManagerViewModel__Show_documents_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -801,7 +801,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string DocumentUsedError_DocumentUsedInQueryError__The_document_〳QuotOpen〵〳0〵〳QuotClose〵_is_part_of_a_query〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DocumentUsedError_DocumentUsedInQueryError__The_document_〳QuotOpen〵〳0〵〳QuotClose〵_is_part_of_a_query〳Period〵", resourceCulture);
             }
         }
         

@@ -14,7 +14,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// <summary>
         ///   Looks up a localized string similar to {0} Documents: {1}.
         /// </summary>
-        public static string DocumentWordCountAction__〳0〵_Documents〳Colon〵_〳1〵 => ResourceManager.GetString("", resourceCulture);
+        public static string DocumentWordCountAction__〳0〵_Documents〳Colon〵_〳1〵 => ResourceManager.GetString("DocumentWordCountAction__〳0〵_Documents〳Colon〵_〳1〵", resourceCulture);
         
         /// <summary>
         ///   Looks up a localized string similar to No action taken..
@@ -24,7 +24,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// <summary>
         ///   Looks up a localized string similar to {0}: Downloading Advanced Model ({1}).
         /// </summary>
-        public static string DownloadModelViewModel__〳0〵〳Colon〵_Downloading_Advanced_Model_〳ParenOpen〵〳1〵〳ParenClose〵 => ResourceManager.GetString("", resourceCulture);
+        public static string DownloadModelViewModel__〳0〵〳Colon〵_Downloading_Advanced_Model_〳ParenOpen〵〳1〵〳ParenClose〵 => ResourceManager.GetString("DownloadModelViewModel__〳0〵〳Colon〵_Downloading_Advanced_Model_〳ParenOpen〵〳1〵〳ParenClose〵", resourceCulture);
         
         /// <summary>
         ///   Looks up a localized string similar to Advanced Model.
@@ -39,7 +39,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// <summary>
         ///   Looks up a localized string similar to Downloading the large {0} Model failed. Please check your network connection, disable your firewall, or temporarily deactivate your antivirus program..
         /// </summary>
-        public static string DownloadModelViewModel__Downloading_the_large_〳0〵_Model_failed〳Period〵_Please_check_your => ResourceManager.GetString("", resourceCulture);
+        public static string DownloadModelViewModel__Downloading_the_large_〳0〵_Model_failed〳Period〵_Please_check_your => ResourceManager.GetString("DownloadModelViewModel__Downloading_the_large_〳0〵_Model_failed〳Period〵_Please_check_your", resourceCulture);
         
         /// <summary>
         ///   Looks up a localized string similar to No advanced model available..
@@ -60,7 +60,7 @@ namespace RENVETIX.ElsaTia.I18N {
         ///   Looks up a localized string similar to Renaming the downloaded file to the model file failed..
         /// You may need to free up some file space on your computer and retry..
         /// </summary>
-        public static string DownloadModelViewModel__Renaming_the_downloaded_file_to_the_model_file_failed〳Period〵〳Newline〵You => ResourceManager.GetString("", resourceCulture);
+        public static string DownloadModelViewModel__Renaming_the_downloaded_file_to_the_model_file_failed〳Period〵〳Newline〵You => ResourceManager.GetString("DownloadModelViewModel__Renaming_the_downloaded_file_to_the_model_file_failed〳Period〵〳Newline〵You", resourceCulture);
 
         /// <summary>
         ///   Looks up a localized string similar to Duplicate Arguments Error.
@@ -160,7 +160,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// <summary>
         ///   Looks up a localized string similar to Add Co-Occurring Codes....
         /// </summary>
-        public static string EditorVM_CreateLinksCommandParameters__Add_Co〳Hyphen〵Occurring_Codes〳Ellipsis〵 => ResourceManager.GetString("", resourceCulture);
+        public static string EditorVM_CreateLinksCommandParameters__Add_Co〳Hyphen〵Occurring_Codes〳Ellipsis〵 => ResourceManager.GetString("EditorVM_CreateLinksCommandParameters__Add_Co〳Hyphen〵Occurring_Codes〳Ellipsis〵", resourceCulture);
         
         /// <summary>
         ///   Looks up a localized string similar to Add Neighbors....
@@ -180,7 +180,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// <summary>
         ///   Looks up a localized string similar to Canceled &quot;Add Neighbors&quot;.
         /// </summary>
-        public static string EditorVM_CreateLinksCommandParameters__Canceled_〳QuotOpen〵Add_Neighbors〳QuotClose〵 => ResourceManager.GetString("", resourceCulture);
+        public static string EditorVM_CreateLinksCommandParameters__Canceled_〳QuotOpen〵Add_Neighbors〳QuotClose〵 => ResourceManager.GetString("EditorVM_CreateLinksCommandParameters__Canceled_〳QuotOpen〵Add_Neighbors〳QuotClose〵", resourceCulture);
         
         /// <summary>
         ///   Looks up a localized string similar to Network Groups Deleted.
@@ -215,7 +215,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// <summary>
         ///   Looks up a localized string similar to Optional: Supply your e-mail address for follow-up questions..
         /// </summary>
-        public static string EmailPrompterForSupportRequests__Optional〳Colon〵_Supply_your_e〳Hyphen〵mail_address_for_follow〳Hyphen〵up_questions〳Period〵 => ResourceManager.GetString("", resourceCulture);
+        public static string EmailPrompterForSupportRequests__Optional〳Colon〵_Supply_your_e〳Hyphen〵mail_address_for_follow〳Hyphen〵up_questions〳Period〵 => ResourceManager.GetString("EmailPrompterForSupportRequests__Optional〳Colon〵_Supply_your_e〳Hyphen〵mail_address_for_follow〳Hyphen〵up_questions〳Period〵", resourceCulture);
         
         /// <summary>
         ///   Looks up a localized string similar to Please provide your e-mail address if you would like a follow-up answer from the ATLAS.ti support team. Leave blank if you do not wish to be contacted..
@@ -225,12 +225,12 @@ namespace RENVETIX.ElsaTia.I18N {
         /// <summary>
         ///   Looks up a localized string similar to Please provide your e-mail address..
         /// </summary>
-        public static string EmailPrompterForSupportRequests__Please_provide_your_e〳Hyphen〵mail_address〳Period〵 => ResourceManager.GetString("", resourceCulture);
+        public static string EmailPrompterForSupportRequests__Please_provide_your_e〳Hyphen〵mail_address〳Period〵 => ResourceManager.GetString("EmailPrompterForSupportRequests__Please_provide_your_e〳Hyphen〵mail_address〳Period〵", resourceCulture);
         
         /// <summary>
         ///   Looks up a localized string similar to Please supply your e-mail address for follow-up questions..
         /// </summary>
-        public static string EmailPrompterForSupportRequests__Please_supply_your_e〳Hyphen〵mail_address_for_follow〳Hyphen〵up_questions〳Period〵 => ResourceManager.GetString("", resourceCulture);
+        public static string EmailPrompterForSupportRequests__Please_supply_your_e〳Hyphen〵mail_address_for_follow〳Hyphen〵up_questions〳Period〵 => ResourceManager.GetString("EmailPrompterForSupportRequests__Please_supply_your_e〳Hyphen〵mail_address_for_follow〳Hyphen〵up_questions〳Period〵", resourceCulture);
         
         /// <summary>
         ///   Looks up a localized string similar to No quotations provided for empty locations.
@@ -257,7 +257,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// <summary>
         ///   Looks up a localized string similar to When enabled, users can leverage ATLAS.ti&apos;s OpenAI-powered tools to streamline their workflow and analyze their data more effectively. Please note that the AI features must be enabled on your computer first in order to be enabled for the active project. Would you like to enable the AI features for this active project?.
         /// </summary>
-        public static string EnableDisableAIFeatureDialog__When_enabled〳Comma〵_users_can_leverage_ElsaTia〳SglQuotClose〵s_OpenAI〳Hyphen〵powered_tools_to => ResourceManager.GetString("", resourceCulture);
+        public static string EnableDisableAIFeatureDialog__When_enabled〳Comma〵_users_can_leverage_ElsaTia〳SglQuotClose〵s_OpenAI〳Hyphen〵powered_tools_to => ResourceManager.GetString("EnableDisableAIFeatureDialog__When_enabled〳Comma〵_users_can_leverage_ElsaTia〳SglQuotClose〵s_OpenAI〳Hyphen〵powered_tools_to", resourceCulture);
         
         /// <summary>
         ///   Looks up a localized string similar to You can enable the AI features in the options..
@@ -352,12 +352,12 @@ namespace RENVETIX.ElsaTia.I18N {
         /// <summary>
         ///   Looks up a localized string similar to Source (EndNote, Mendeley, Zotero, etc.).
         /// </summary>
-        public static string EndnoteImportControl__Source_〳ParenOpen〵EndNote〳Comma〵_Mendeley〳Comma〵_Zotero〳Comma〵_etc〳Period〵〳ParenClose〵 => ResourceManager.GetString("", resourceCulture);
+        public static string EndnoteImportControl__Source_〳ParenOpen〵EndNote〳Comma〵_Mendeley〳Comma〵_Zotero〳Comma〵_etc〳Period〵〳ParenClose〵 => ResourceManager.GetString("EndnoteImportControl__Source_〳ParenOpen〵EndNote〳Comma〵_Mendeley〳Comma〵_Zotero〳Comma〵_etc〳Period〵〳ParenClose〵", resourceCulture);
         
         /// <summary>
         ///   Looks up a localized string similar to Type (article, book, etc.).
         /// </summary>
-        public static string EndnoteImportControl__Type_〳ParenOpen〵article〳Comma〵_book〳Comma〵_etc〳Period〵〳ParenClose〵 => ResourceManager.GetString("", resourceCulture);
+        public static string EndnoteImportControl__Type_〳ParenOpen〵article〳Comma〵_book〳Comma〵_etc〳Period〵〳ParenClose〵 => ResourceManager.GetString("EndnoteImportControl__Type_〳ParenOpen〵article〳Comma〵_book〳Comma〵_etc〳Period〵〳ParenClose〵", resourceCulture);
         
         /// <summary>
         ///   Looks up a localized string similar to Volume.
@@ -392,7 +392,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// <summary>
         ///   Looks up a localized string similar to Checking built-in users....
         /// </summary>
-        public static string EnsureSystemPrincipalsMigrationPlanService__Checking_built〳Hyphen〵in_users〳Period〵 => ResourceManager.GetString("", resourceCulture);
+        public static string EnsureSystemPrincipalsMigrationPlanService__Checking_built〳Hyphen〵in_users〳Period〵 => ResourceManager.GetString("EnsureSystemPrincipalsMigrationPlanService__Checking_built〳Hyphen〵in_users〳Period〵", resourceCulture);
         
         /// <summary>
         ///   Looks up a localized string similar to Password:.
@@ -487,7 +487,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// <summary>
         ///   Looks up a localized string similar to Companies, agencies, institutions.
         /// </summary>
-        public static string EntityRecognitionViewModel__Companies〳Comma〵_agencies〳Comma〵_institutions => ResourceManager.GetString("", resourceCulture);
+        public static string EntityRecognitionViewModel__Companies〳Comma〵_agencies〳Comma〵_institutions => ResourceManager.GetString("EntityRecognitionViewModel__Companies〳Comma〵_agencies〳Comma〵_institutions", resourceCulture);
         
         /// <summary>
         ///   Looks up a localized string similar to Everything else.
@@ -552,7 +552,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// <summary>
         ///   Looks up a localized string similar to Evernote reported a system error with code ({0})..
         /// </summary>
-        public static string EvernoteSystemError__Evernote_reported_a_system_error_with_code_〳ParenOpen〵〳0〵〳ParenClose〵〳Period〵 => ResourceManager.GetString("", resourceCulture);
+        public static string EvernoteSystemError__Evernote_reported_a_system_error_with_code_〳ParenOpen〵〳0〵〳ParenClose〵〳Period〵 => ResourceManager.GetString("EvernoteSystemError__Evernote_reported_a_system_error_with_code_〳ParenOpen〵〳0〵〳ParenClose〵〳Period〵", resourceCulture);
         
         /// <summary>
         ///   Looks up a localized string similar to You have exceeded your hourly rate limit (imposed by the Evernote server). Please try again later..
@@ -567,22 +567,22 @@ namespace RENVETIX.ElsaTia.I18N {
         /// <summary>
         ///   Looks up a localized string similar to All Items Passing Global Filter: ({0}).
         /// </summary>
-        public static string ExcelExportDialog__All_Items_Passing_Global_Filter〳Colon〵_〳ParenOpen〵〳0〵〳ParenClose〵 => ResourceManager.GetString("", resourceCulture);
+        public static string ExcelExportDialog__All_Items_Passing_Global_Filter〳Colon〵_〳ParenOpen〵〳0〵〳ParenClose〵 => ResourceManager.GetString("ExcelExportDialog__All_Items_Passing_Global_Filter〳Colon〵_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
         
         /// <summary>
         ///   Looks up a localized string similar to All Items: ({0}).
         /// </summary>
-        public static string ExcelExportDialog__All_Items〳Colon〵_〳ParenOpen〵〳0〵〳ParenClose〵 => ResourceManager.GetString("", resourceCulture);
+        public static string ExcelExportDialog__All_Items〳Colon〵_〳ParenOpen〵〳0〵〳ParenClose〵 => ResourceManager.GetString("ExcelExportDialog__All_Items〳Colon〵_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
         
         /// <summary>
         ///   Looks up a localized string similar to Filtered Items ({0}).
         /// </summary>
-        public static string ExcelExportDialog__Filtered_Items_〳ParenOpen〵〳0〵〳ParenClose〵 => ResourceManager.GetString("", resourceCulture);
+        public static string ExcelExportDialog__Filtered_Items_〳ParenOpen〵〳0〵〳ParenClose〵 => ResourceManager.GetString("ExcelExportDialog__Filtered_Items_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
         
         /// <summary>
         ///   Looks up a localized string similar to Selected Items ({0}).
         /// </summary>
-        public static string ExcelExportDialog__Selected_Items_〳ParenOpen〵〳0〵〳ParenClose〵 => ResourceManager.GetString("", resourceCulture);
+        public static string ExcelExportDialog__Selected_Items_〳ParenOpen〵〳0〵〳ParenClose〵 => ResourceManager.GetString("ExcelExportDialog__Selected_Items_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
         
         /// <summary>
         ///   Looks up a localized string similar to Binarize:.
@@ -637,7 +637,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// <summary>
         ///   Looks up a localized string similar to Cannot export to file &quot;{0}&quot;..
         /// </summary>
-        public static string ExcelHelper__Cannot_export_to_file_〳0〵_〳Period〵 => ResourceManager.GetString("", resourceCulture);
+        public static string ExcelHelper__Cannot_export_to_file_〳0〵_〳Period〵 => ResourceManager.GetString("ExcelHelper__Cannot_export_to_file_〳0〵_〳Period〵", resourceCulture);
         
         /// <summary>
         ///   Looks up a localized string similar to A newer version of ATLAS.ti is available..

@@ -50,7 +50,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string AboutAtlasControl__Warning〳Colon〵_ElsaTia_is_protected_by_copyright_law〳Period〵_Unauthorized_reproduction {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("AboutAtlasControl__Warning〳Colon〵_ElsaTia_is_protected_by_copyright_law〳Period〵_Unauthorized_reproduction", resourceCulture);
             }
         }
         
@@ -221,7 +221,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string AddTagsToTagGroupAction_GroupInSmartTagError__The_group_〳QuotOpen〵〳1〵〳QuotClose〵_is_a_query_element_stored_in {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("AddTagsToTagGroupAction_GroupInSmartTagError__The_group_〳QuotOpen〵〳1〵〳QuotClose〵_is_a_query_element_stored_in", resourceCulture);
             }
         }
         
@@ -284,7 +284,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string AlreadyCurrentUserWarning__The_user_〳QuotOpen〵〳0〵〳QuotClose〵_is_already_the_current_user〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("AlreadyCurrentUserWarning__The_user_〳QuotOpen〵〳0〵〳QuotClose〵_is_already_the_current_user〳Period〵", resourceCulture);
             }
         }
         
@@ -330,7 +330,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string App__ElsaTia_has_detected_a_potentially_corrupt_installation〳Period〵〳Newline〵〳Newline〵This_can_happen {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("App__ElsaTia_has_detected_a_potentially_corrupt_installation〳Period〵〳Newline〵〳Newline〵This_can_happen", resourceCulture);
             }
         }
         
@@ -352,7 +352,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string App__Startup_Problem〳Newline〵〳Newline〵ElsaTia_could_not_start〳Period〵_Please_check_for_conflicts {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("App__Startup_Problem〳Newline〵〳Newline〵ElsaTia_could_not_start〳Period〵_Please_check_for_conflicts", resourceCulture);
             }
         }
         
@@ -798,7 +798,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string ApplicationPreferences__Current_version〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences__Current_version〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -879,7 +879,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string ApplicationPreferences__Enable_AI_Features_to_leverage_ElsaTia〳SglQuotClose〵s_OpenAI〳Hyphen〵powered_tools_to {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences__Enable_AI_Features_to_leverage_ElsaTia〳SglQuotClose〵s_OpenAI〳Hyphen〵powered_tools_to", resourceCulture);
             }
         }
         
@@ -1192,7 +1192,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string ApplicationPreferences__Provide_the_MCP_bundle_〳ParenOpen〵〳Period〵mcpb〳ParenClose〵_in_Windows_Explorer {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences__Provide_the_MCP_bundle_〳ParenOpen〵〳Period〵mcpb〳ParenClose〵_in_Windows_Explorer", resourceCulture);
             }
         }
         

@@ -157,7 +157,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TransferBundleNamingRule__Export〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TransferBundleNamingRule__Export〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -166,7 +166,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TransferBundleNamingRule__Import〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TransferBundleNamingRule__Import〳Colon〵_〳0〵", resourceCulture);
             }
         }
         

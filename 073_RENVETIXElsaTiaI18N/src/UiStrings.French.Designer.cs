@@ -13,7 +13,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string ApplicationPreferences__Saves_the_ATLASti_MCP_bundle_〳ParenOpen〵〳Period〵mcpb〳ParenClose〵_so_you_can {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences__Saves_the_ATLASti_MCP_bundle_〳ParenOpen〵〳Period〵mcpb〳ParenClose〵_so_you_can", resourceCulture);
             }
         }
         
@@ -31,7 +31,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string ApplicationPreferences__Select_your_language_preference_〳ParenOpen〵requires_restart〳ParenClose〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences__Select_your_language_preference_〳ParenOpen〵requires_restart〳ParenClose〵〳Period〵", resourceCulture);
             }
         }
         
@@ -112,7 +112,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string ApplicationPreferences__Specify_whether_Concepts_〳ParenOpen〵AI〳ParenClose〵_should_be_docked_or_floating〳Comma〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences__Specify_whether_Concepts_〳ParenOpen〵AI〳ParenClose〵_should_be_docked_or_floating〳Comma〵", resourceCulture);
             }
         }
         
@@ -121,7 +121,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string ApplicationPreferences__Specify_whether_Opinion_Mining_〳ParenOpen〵AI〳ParenClose〵_should_be_docked_or {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences__Specify_whether_Opinion_Mining_〳ParenOpen〵AI〳ParenClose〵_should_be_docked_or", resourceCulture);
             }
         }
         
@@ -301,7 +301,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string ApplicationPreferences__The_〳QuotOpen〵Worldwide〳QuotClose〵_option_offers_the_best_performance〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences__The_〳QuotOpen〵Worldwide〳QuotClose〵_option_offers_the_best_performance〳Period〵", resourceCulture);
             }
         }
         
@@ -364,7 +364,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string ApplicationPreferences__When_opening_projects〳Comma〵_automatically_launch_the_following_managers〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences__When_opening_projects〳Comma〵_automatically_launch_the_following_managers〳Colon〵", resourceCulture);
             }
         }
         
@@ -409,7 +409,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string ApplicationPreferences_Language__https〳Colon〵_atlasti〳Period〵com_privacy {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences_Language__https〳Colon〵_atlasti〳Period〵com_privacy", resourceCulture);
             }
         }
         
@@ -427,7 +427,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string ApplicationPreferences_ZoomLevel__Automatic_〳ParenOpen〵〳0〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences_ZoomLevel__Automatic_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -472,7 +472,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string AsposeWordsReportGenerator__〳0〵_Grouped_by〳Colon〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("AsposeWordsReportGenerator__〳0〵_Grouped_by〳Colon〵_〳1〵", resourceCulture);
             }
         }
 
@@ -481,7 +481,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string AsposeWordsReportGenerator__〳0〵〳Comma〵_〳1〵_quotations {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("AsposeWordsReportGenerator__〳0〵〳Comma〵_〳1〵_quotations", resourceCulture);
             }
         }
         
@@ -490,7 +490,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string AsposeWordsReportGenerator__Active〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("AsposeWordsReportGenerator__Active〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -526,7 +526,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string AsposeWordsReportGenerator__by_〳0〵_on_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("AsposeWordsReportGenerator__by_〳0〵_on_〳1〵", resourceCulture);
             }
         }
         
@@ -679,7 +679,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string ATextTwitterConverter_TweetLocation_DocumentGenerator__Retweets〳Colon〵_〳0〵_Likes〳Colon〵_〳1〵_〳2〵〳Comma〵_〳3〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ATextTwitterConverter_TweetLocation_DocumentGenerator__Retweets〳Colon〵_〳0〵_Likes〳Colon〵_〳1〵_〳2〵〳Comma〵_〳3〵", resourceCulture);
             }
         }
         
@@ -699,7 +699,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string AtlasRunningView__ATLASti_is_running_and_using_the_ATLASti_project_library〳Period〵〳Newline〵〳Newline〵Please {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("AtlasRunningView__ATLASti_is_running_and_using_the_ATLASti_project_library〳Period〵〳Newline〵〳Newline〵Please", resourceCulture);
             }
         }
         
@@ -771,7 +771,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string BaseDirectoryDoesNotExistError__The_base_library_path_〳QuotOpen〵〳0〵〳QuotClose〵_does_not_exist〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("BaseDirectoryDoesNotExistError__The_base_library_path_〳QuotOpen〵〳0〵〳QuotClose〵_does_not_exist〳Period〵", resourceCulture);
             }
         }
         
@@ -825,7 +825,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string BuiltInUserCurrentUserError__〳QuotOpen〵〳0〵〳QuotClose〵_is_a_built〳Hyphen〵in_user_and_cannot_become_the {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("BuiltInUserCurrentUserError__〳QuotOpen〵〳0〵〳QuotClose〵_is_a_built〳Hyphen〵in_user_and_cannot_become_the", resourceCulture);
             }
         }
         
@@ -834,7 +834,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string BuiltInUserError__〳QuotOpen〵〳0〵〳QuotClose〵_is_a_built〳Hyphen〵in_user_and_cannot_be_changed〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("BuiltInUserError__〳QuotOpen〵〳0〵〳QuotClose〵_is_a_built〳Hyphen〵in_user_and_cannot_be_changed〳Period〵", resourceCulture);
             }
         }
         
@@ -933,7 +933,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CannotConvertIndependentCodeWithCodingsToCategoryError__Cannot_add_subcodes_to_code_〳Apos〵〳0〵〳Apos〵_because_it_is {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CannotConvertIndependentCodeWithCodingsToCategoryError__Cannot_add_subcodes_to_code_〳Apos〵〳0〵〳Apos〵_because_it_is", resourceCulture);
             }
         }
         
@@ -996,7 +996,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CannotOpenDocumentService__ATLASti_cannot_open_document_〳0〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CannotOpenDocumentService__ATLASti_cannot_open_document_〳0〵〳Period〵", resourceCulture);
             }
         }
         
@@ -1113,7 +1113,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CheckPDFFileQualitystep__This_PDF_file_cannot_be_used〳Colon〵_〳Newline〵〳Hyphen〵_the_file {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CheckPDFFileQualitystep__This_PDF_file_cannot_be_used〳Colon〵_〳Newline〵〳Hyphen〵_the_file", resourceCulture);
             }
         }
 

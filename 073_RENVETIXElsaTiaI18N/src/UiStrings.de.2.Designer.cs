@@ -54,7 +54,7 @@ namespace RENVETIX.ElsaTia.I18N
         {
             get
             {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Align_your_content_with_the_right_margin〳Period〵〳Newline〵〳Newline〵Right_alignment_is", resourceCulture);
             }
         }
 
@@ -150,7 +150,7 @@ namespace RENVETIX.ElsaTia.I18N
         {
             get
             {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__All_Semantic_Domains_〳ParenOpen〵Agreement〳ParenClose〵", resourceCulture);
             }
         }
 
@@ -174,7 +174,7 @@ namespace RENVETIX.ElsaTia.I18N
         {
             get
             {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__An_error_occurred_while_printing_the_document〳Colon〵_〳0〵", resourceCulture);
             }
         }
 
@@ -254,7 +254,7 @@ namespace RENVETIX.ElsaTia.I18N
         {
             get
             {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__ElsaTia_could_not_open_the_multimedia_document〳Period〵_〳Newline〵〳Newline〵If_you", resourceCulture);
             }
         }
 
@@ -262,7 +262,7 @@ namespace RENVETIX.ElsaTia.I18N
         {
             get
             {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__ElsaTia_could_not_open_the_multimedia_document〳Period〵_〳Newline〵〳Newline〵This_document", resourceCulture);
             }
         }
 
@@ -270,7 +270,7 @@ namespace RENVETIX.ElsaTia.I18N
         {
             get
             {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__ElsaTia_encountered_some_non〳Hyphen〵critical_problems_while_adding_the_documents〳Period〵", resourceCulture);
             }
         }
 
@@ -502,7 +502,7 @@ namespace RENVETIX.ElsaTia.I18N
         {
             get
             {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Can〳SglQuotClose〵t_redo_as_there_was_no_undo_action〳Period〵", resourceCulture);
             }
         }
 
@@ -782,7 +782,7 @@ namespace RENVETIX.ElsaTia.I18N
         {
             get
             {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Close_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
 
@@ -798,7 +798,7 @@ namespace RENVETIX.ElsaTia.I18N
         {
             get
             {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Close_All_but_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
 
@@ -934,7 +934,7 @@ namespace RENVETIX.ElsaTia.I18N
         {
             get
             {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Code_Group〳Colon〵_〳0〵", resourceCulture);
             }
         }
 
@@ -1086,7 +1086,7 @@ namespace RENVETIX.ElsaTia.I18N
         {
             get
             {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Code〳Colon〵_〳0〵", resourceCulture);
             }
         }
 
@@ -1142,7 +1142,7 @@ namespace RENVETIX.ElsaTia.I18N
         {
             get
             {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Coders〳Colon〵_〳0〵", resourceCulture);
             }
         }
 
@@ -1238,7 +1238,7 @@ namespace RENVETIX.ElsaTia.I18N
         {
             get
             {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Codes〳Colon〵_〳0〵", resourceCulture);
             }
         }
 
@@ -1254,7 +1254,7 @@ namespace RENVETIX.ElsaTia.I18N
         {
             get
             {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Coding_〳ParenOpen〵Agreement〳ParenClose〵", resourceCulture);
             }
         }
 
@@ -1382,7 +1382,7 @@ namespace RENVETIX.ElsaTia.I18N
         {
             get
             {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Comment〳Colon〵_〳0〵", resourceCulture);
             }
         }
 

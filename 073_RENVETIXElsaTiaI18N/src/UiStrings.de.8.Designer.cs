@@ -72,7 +72,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string XMLReportGenerator__100〳Percent〵_〳Equals〵_〳0〵_document_units {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("XMLReportGenerator__100〳Percent〵_〳Equals〵_〳0〵_document_units", resourceCulture);
             }
         }
         
@@ -84,49 +84,49 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string XMLReportGenerator__All_Semantic_Domains_〳ParenOpen〵Holsti〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("XMLReportGenerator__All_Semantic_Domains_〳ParenOpen〵Holsti〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string XMLReportGenerator__All_Semantic_Domains_〳ParenOpen〵Su_〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("XMLReportGenerator__All_Semantic_Domains_〳ParenOpen〵Su_〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string XMLReportGenerator__Coding_〳ParenOpen〵csu_〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("XMLReportGenerator__Coding_〳ParenOpen〵csu_〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string XMLReportGenerator__Coding_〳ParenOpen〵Holsti〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("XMLReportGenerator__Coding_〳ParenOpen〵Holsti〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string XMLReportGenerator__Identification_〳ParenOpen〵Holsti〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("XMLReportGenerator__Identification_〳ParenOpen〵Holsti〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string XMLReportGenerator__Identification_〳ParenOpen〵〳ParenOpen〵s〳ParenClose〵u_〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("XMLReportGenerator__Identification_〳ParenOpen〵〳ParenOpen〵s〳ParenClose〵u_〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string XMLReportGenerator__Relevance_〳ParenOpen〵_cu_〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("XMLReportGenerator__Relevance_〳ParenOpen〵_cu_〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string XMLReportGenerator__Relevance_〳ParenOpen〵Holsti〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("XMLReportGenerator__Relevance_〳ParenOpen〵Holsti〳ParenClose〵", resourceCulture);
             }
         }
         

@@ -634,7 +634,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__Quotations〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Quotations〳Colon〵_〳0〵", resourceCulture);
             }
         }
         

@@ -48,7 +48,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string PDFDocumentToolbarTemplates__Concepts_〳ParenOpen〵AI〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PDFDocumentToolbarTemplates__Concepts_〳ParenOpen〵AI〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -60,19 +60,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string PDFDocumentToolbarTemplates__Named_Entity_Recognition_〳ParenOpen〵AI〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PDFDocumentToolbarTemplates__Named_Entity_Recognition_〳ParenOpen〵AI〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string PDFDocumentToolbarTemplates__Opinion_Mining_〳ParenOpen〵AI〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PDFDocumentToolbarTemplates__Opinion_Mining_〳ParenOpen〵AI〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string PDFDocumentToolbarTemplates__Sentiment_Analysis_〳ParenOpen〵AI〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PDFDocumentToolbarTemplates__Sentiment_Analysis_〳ParenOpen〵AI〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -96,13 +96,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string PhraseSearchListItem__Synonyms_〳0〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PhraseSearchListItem__Synonyms_〳0〵_〳1〵", resourceCulture);
             }
         }
         
         public static string PhraseSearchPageView__Finds_all_inflected_forms_of_a_word〳Period〵_For_example〳Comma〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PhraseSearchPageView__Finds_all_inflected_forms_of_a_word〳Period〵_For_example〳Comma〵", resourceCulture);
             }
         }
         
@@ -120,13 +120,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string PinlessAuthenticationStrategy__Authentication_successful〳Period〵_You_may_now_issue_〳0〵_queries_from {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PinlessAuthenticationStrategy__Authentication_successful〳Period〵_You_may_now_issue_〳0〵_queries_from", resourceCulture);
             }
         }
         
         public static string Plugin__ElsaTia_could_not_start_the_Windows_multimedia_framework〳Period〵〳Newline〵〳Newline〵Please_make {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Plugin__ElsaTia_could_not_start_the_Windows_multimedia_framework〳Period〵〳Newline〵〳Newline〵Please_make", resourceCulture);
             }
         }
         
@@ -204,25 +204,25 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string PredicateFilterControl__AND〳Colon〵_All_of_the_following_are_true〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PredicateFilterControl__AND〳Colon〵_All_of_the_following_are_true〳Period〵", resourceCulture);
             }
         }
         
         public static string PredicateFilterControl__NOT〳Colon〵_None_of_the_following_are_true〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PredicateFilterControl__NOT〳Colon〵_None_of_the_following_are_true〳Period〵", resourceCulture);
             }
         }
         
         public static string PredicateFilterControl__OR〳Colon〵_Any_of_the_following_are_true〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PredicateFilterControl__OR〳Colon〵_Any_of_the_following_are_true〳Period〵", resourceCulture);
             }
         }
         
         public static string PredicateFilterControl__XOR〳Colon〵_Exactly_one_of_the_following_is_true〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PredicateFilterControl__XOR〳Colon〵_Exactly_one_of_the_following_is_true〳Period〵", resourceCulture);
             }
         }
         
@@ -240,19 +240,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string PrimaryAreaDefaultContentControl__Created_by〳Colon〵_〳0〵_〳EnDash〵_〳1〳Colon〵f〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PrimaryAreaDefaultContentControl__Created_by〳Colon〵_〳0〵_〳EnDash〵_〳1〳Colon〵f〵", resourceCulture);
             }
         }
         
         public static string PrimaryAreaDefaultContentControl__Current_user〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PrimaryAreaDefaultContentControl__Current_user〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
         public static string PrimaryAreaDefaultContentControl__Last_edited_by〳Colon〵_〳0〵_〳EnDash〵_〳1〳Colon〵f〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PrimaryAreaDefaultContentControl__Last_edited_by〳Colon〵_〳0〵_〳EnDash〵_〳1〳Colon〵f〵", resourceCulture);
             }
         }
         
@@ -282,7 +282,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string PrintPreview__Enter_a_page_number_or_page_range〳Comma〵_e〳Period〵_g〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PrintPreview__Enter_a_page_number_or_page_range〳Comma〵_e〳Period〵_g〳Period〵", resourceCulture);
             }
         }
         
@@ -300,7 +300,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string PrintPreview__Page〳Colon〵_〳0〳Colon〵D〵_〳1〳Colon〵D〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PrintPreview__Page〳Colon〵_〳0〳Colon〵D〵_〳1〳Colon〵D〵", resourceCulture);
             }
         }
         
@@ -354,7 +354,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Program_implement_should_App_name_will_DbConfig__ElsaTia_is_performing_a_backup_or_restore_operation〳Period〵〳Newline〵〳Newline〵Please_close {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Program_implement_should_App_name_will_DbConfig__ElsaTia_is_performing_a_backup_or_restore_operation〳Period〵〳Newline〵〳Newline〵Please_close", resourceCulture);
             }
         }
         
@@ -366,19 +366,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ProjectArchivedDialog__Hidden_Project〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ProjectArchivedDialog__Hidden_Project〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
         public static string ProjectArchivedDialog__You_have_hidden_the_project_〳Asterisk〵〳Asterisk〵〳0〵〳Asterisk〵〳Asterisk〵〳Period〵〳Newline〵〳Newline〵Hidden_projects_and_their {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ProjectArchivedDialog__You_have_hidden_the_project_〳Asterisk〵〳Asterisk〵〳0〵〳Asterisk〵〳Asterisk〵〳Period〵〳Newline〵〳Newline〵Hidden_projects_and_their", resourceCulture);
             }
         }
         
         public static string ProjectControl__ElsaTia_has_recovered_this_project〳Period〵_〳Newline〵Save_this_version_if {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ProjectControl__ElsaTia_has_recovered_this_project〳Period〵_〳Newline〵Save_this_version_if", resourceCulture);
             }
         }
         
@@ -438,7 +438,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ProjectIntegrityProblemDialog__Here〳SglQuotClose〵s_what_you_need_to_do〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ProjectIntegrityProblemDialog__Here〳SglQuotClose〵s_what_you_need_to_do〳Colon〵", resourceCulture);
             }
         }
         
@@ -546,7 +546,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ProjectListViewModel__〳0〵_〳1〵_used_of_〳2〵_〳3〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ProjectListViewModel__〳0〵_〳1〵_used_of_〳2〵_〳3〵", resourceCulture);
             }
         }
         
@@ -564,7 +564,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ProjectNameToWindowTitleConverter__ElsaTia_〳BracketOpen〵expired_〳EnDash〵_renew_license_within_the_next_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ProjectNameToWindowTitleConverter__ElsaTia_〳BracketOpen〵expired_〳EnDash〵_renew_license_within_the_next_〳0〵", resourceCulture);
             }
         }
         
@@ -642,7 +642,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ProjectToWindowTitleConverter__〳0〵_〳ParenOpen〵Recovered_from_Auto_Backup〳ParenClose〵_〳EnDash〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ProjectToWindowTitleConverter__〳0〵_〳ParenOpen〵Recovered_from_Auto_Backup〳ParenClose〵_〳EnDash〵_〳1〵", resourceCulture);
             }
         }
         
@@ -666,13 +666,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ProjectUnarchivedDialog__The_project_〳Asterisk〵〳Asterisk〵〳0〵〳Asterisk〵〳Asterisk〵_is_no_longer_hidden〳Period〵_It_will {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ProjectUnarchivedDialog__The_project_〳Asterisk〵〳Asterisk〵〳0〵〳Asterisk〵〳Asterisk〵_is_no_longer_hidden〳Period〵_It_will", resourceCulture);
             }
         }
         
         public static string ProjectUnarchivedDialog__Visible_Project〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ProjectUnarchivedDialog__Visible_Project〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -696,37 +696,37 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ProjectWelcomeWindowItem__〳0〵〳Comma〵_〳1〵_Code {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ProjectWelcomeWindowItem__〳0〵〳Comma〵_〳1〵_Code", resourceCulture);
             }
         }
         
         public static string ProjectWelcomeWindowItem__〳0〵〳Comma〵_〳1〵_Codes {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ProjectWelcomeWindowItem__〳0〵〳Comma〵_〳1〵_Codes", resourceCulture);
             }
         }
         
         public static string ProjectWelcomeWindowItem__〳0〵〳Comma〵_〳1〵_Memo {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ProjectWelcomeWindowItem__〳0〵〳Comma〵_〳1〵_Memo", resourceCulture);
             }
         }
         
         public static string ProjectWelcomeWindowItem__〳0〵〳Comma〵_〳1〵_Memos {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ProjectWelcomeWindowItem__〳0〵〳Comma〵_〳1〵_Memos", resourceCulture);
             }
         }
         
         public static string ProjectWelcomeWindowItem__〳0〵〳Comma〵_〳1〵_Quotation {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ProjectWelcomeWindowItem__〳0〵〳Comma〵_〳1〵_Quotation", resourceCulture);
             }
         }
         
         public static string ProjectWelcomeWindowItem__〳0〵〳Comma〵_〳1〵_Quotations {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ProjectWelcomeWindowItem__〳0〵〳Comma〵_〳1〵_Quotations", resourceCulture);
             }
         }
         

@@ -93,13 +93,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TransferBundleNamingRule__Export〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TransferBundleNamingRule__Export〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
         public static string TransferBundleNamingRule__Import〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TransferBundleNamingRule__Import〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -237,13 +237,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TwitterMiner_PosTweetQuotCodes__Sorry〳Comma〵_we_couldn〳SglQuotClose〵t_retrieve_any_tweets〳Exclamation〵_Please_try_another {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TwitterMiner_PosTweetQuotCodes__Sorry〳Comma〵_we_couldn〳SglQuotClose〵t_retrieve_any_tweets〳Exclamation〵_Please_try_another", resourceCulture);
             }
         }
         
         public static string TwitterMiner_PosTweetQuotCodes__Tweets〳Colon〵_〳0〵_of_〳1〵_Retweets〳Colon〵_〳2〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TwitterMiner_PosTweetQuotCodes__Tweets〳Colon〵_〳0〵_of_〳1〵_Retweets〳Colon〵_〳2〵", resourceCulture);
             }
         }
         
@@ -285,13 +285,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TwitterMiner_PosTweetQuotCodes__Twitter_Import〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TwitterMiner_PosTweetQuotCodes__Twitter_Import〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
         public static string TwitterMiner_PosTweetQuotCodes__Twitter_queries_will_now_be_issued_for_〳QuotOpen〵_〳0〵〳QuotClose〵〳Newline〵Do {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TwitterMiner_PosTweetQuotCodes__Twitter_queries_will_now_be_issued_for_〳QuotOpen〵_〳0〵〳QuotClose〵〳Newline〵Do", resourceCulture);
             }
         }
         
@@ -375,7 +375,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TwitterQueryDialog__hashtag1_OR_hashtag2_from〳Colon〵userX_lang〳Colon〵en {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TwitterQueryDialog__hashtag1_OR_hashtag2_from〳Colon〵userX_lang〳Colon〵en", resourceCulture);
             }
         }
         
@@ -465,7 +465,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TwitterQueryDialog__Rate_〳Equals〵_0_〳EnDash〵〳GreaterThan〵_wait_15_minutes_or_login {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TwitterQueryDialog__Rate_〳Equals〵_0_〳EnDash〵〳GreaterThan〵_wait_15_minutes_or_login", resourceCulture);
             }
         }
         
@@ -507,25 +507,25 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string UiServiceImplementation_Win32WindowWrapper__ElsaTia_cannot_access_〳0〵_〳Period〵_Please_check_the_access {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UiServiceImplementation_Win32WindowWrapper__ElsaTia_cannot_access_〳0〵_〳Period〵_Please_check_the_access", resourceCulture);
             }
         }
         
         public static string UiServiceImplementation_Win32WindowWrapper__ElsaTia_cannot_access_〳0〵_〳Period〵_Please_check_the_access_rights {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UiServiceImplementation_Win32WindowWrapper__ElsaTia_cannot_access_〳0〵_〳Period〵_Please_check_the_access_rights", resourceCulture);
             }
         }
         
         public static string UiServiceImplementation_Win32WindowWrapper__ElsaTia_cannot_write_into_〳0〵〳Period〵_Please_check_the_access {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UiServiceImplementation_Win32WindowWrapper__ElsaTia_cannot_write_into_〳0〵〳Period〵_Please_check_the_access", resourceCulture);
             }
         }
         
         public static string UiServiceImplementation_Win32WindowWrapper__ElsaTia_cannot_write_to_〳0〵〳Period〵_Please_check_the_access {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UiServiceImplementation_Win32WindowWrapper__ElsaTia_cannot_write_to_〳0〵〳Period〵_Please_check_the_access", resourceCulture);
             }
         }
         
@@ -537,7 +537,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string UiServiceImplementation_Win32WindowWrapper__Error〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UiServiceImplementation_Win32WindowWrapper__Error〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -585,25 +585,25 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string UiServiceImplementation_Win32WindowWrapper__The_file_〳0〵_cannot_be_read〳Period〵_Maybe_it_is {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UiServiceImplementation_Win32WindowWrapper__The_file_〳0〵_cannot_be_read〳Period〵_Maybe_it_is", resourceCulture);
             }
         }
         
         public static string UiServiceImplementation_Win32WindowWrapper__The_file_〳0〵_cannot_be_written〳Period〵_Maybe_it_is {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UiServiceImplementation_Win32WindowWrapper__The_file_〳0〵_cannot_be_written〳Period〵_Maybe_it_is", resourceCulture);
             }
         }
         
         public static string UiServiceImplementation_Win32WindowWrapper__The_file_〳0〵_no_longer_accessible〳Period〵_Please_restore_access {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UiServiceImplementation_Win32WindowWrapper__The_file_〳0〵_no_longer_accessible〳Period〵_Please_restore_access", resourceCulture);
             }
         }
         
         public static string UiServiceImplementation_Win32WindowWrapper__The_folder_〳0〵_is_no_longer_accessible〳Period〵_Please_restore {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UiServiceImplementation_Win32WindowWrapper__The_folder_〳0〵_is_no_longer_accessible〳Period〵_Please_restore", resourceCulture);
             }
         }
         
@@ -615,7 +615,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string UiServiceImplementation_Win32WindowWrapper__Windows_file_paths_have_a_limited_length〳Period〵〳Newline〵The_chosen_path〳Newline〵〳0〵〳Newline〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UiServiceImplementation_Win32WindowWrapper__Windows_file_paths_have_a_limited_length〳Period〵〳Newline〵The_chosen_path〳Newline〵〳0〵〳Newline〵", resourceCulture);
             }
         }
         
@@ -639,7 +639,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string UpdateChecker__https〳Colon〵_elsatia〳Period〵com_updates {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UpdateChecker__https〳Colon〵_elsatia〳Period〵com_updates", resourceCulture);
             }
         }
         
@@ -663,7 +663,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string UpdateCheckHelper__Remind_me_later〳Period〵〳Newline〵ElsaTia_will_offer_to_install_available_updates {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UpdateCheckHelper__Remind_me_later〳Period〵〳Newline〵ElsaTia_will_offer_to_install_available_updates", resourceCulture);
             }
         }
         
@@ -675,7 +675,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string UpdateCheckHelper__Update_to_ElsaTia_〳0〵_〳ParenOpen〵recommended〳ParenClose〵〳Newline〵ElsaTia_will_close_and_start {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UpdateCheckHelper__Update_to_ElsaTia_〳0〵_〳ParenOpen〵recommended〳ParenClose〵〳Newline〵ElsaTia_will_close_and_start", resourceCulture);
             }
         }
         
@@ -687,31 +687,31 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string UpdateInfo_ComponentInfo__Current〳Colon〵_〳0〵〳Comma〵_Latest〳Colon〵_〳1〵〳Comma〵_Minimum〳Colon〵_〳2〵〳Comma〵_Download〳Colon〵_〳3〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UpdateInfo_ComponentInfo__Current〳Colon〵_〳0〵〳Comma〵_Latest〳Colon〵_〳1〵〳Comma〵_Minimum〳Colon〵_〳2〵〳Comma〵_Download〳Colon〵_〳3〵", resourceCulture);
             }
         }
         
         public static string UpdaterViewModel_Command__Current_speed〳Colon〵_〳0〵_Mbps {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UpdaterViewModel_Command__Current_speed〳Colon〵_〳0〵_Mbps", resourceCulture);
             }
         }
         
         public static string UpdaterViewModel_Command__Expected_time_left〳Colon〵_〳0〵_seconds {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UpdaterViewModel_Command__Expected_time_left〳Colon〵_〳0〵_seconds", resourceCulture);
             }
         }
         
         public static string UpdaterViewModel_Command__Received〳Colon〵_〳0〵_MB {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UpdaterViewModel_Command__Received〳Colon〵_〳0〵_MB", resourceCulture);
             }
         }
         
         public static string UpdaterViewModel_Command__Total_size〳Colon〵_〳0〵_MB {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UpdaterViewModel_Command__Total_size〳Colon〵_〳0〵_MB", resourceCulture);
             }
         }
         

@@ -33,7 +33,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__Enabled_〳Apos〵Refresh_and_Layout〳Apos〵_statistics_for_this_document_and {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Enabled_〳Apos〵Refresh_and_Layout〳Apos〵_statistics_for_this_document_and", resourceCulture);
             }
         }
         

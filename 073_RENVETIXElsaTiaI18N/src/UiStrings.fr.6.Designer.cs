@@ -65,13 +65,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string LicenseValidateOfflineViewModel__License_Request_Files_〳Asterisk〵〳Period〵html_All_Files_〳Asterisk〵〳Period〵〳Asterisk〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LicenseValidateOfflineViewModel__License_Request_Files_〳Asterisk〵〳Period〵html_All_Files_〳Asterisk〵〳Period〵〳Asterisk〵", resourceCulture);
             }
         }
         
         public static string LicenseValidateOfflineViewModel__License_Response_Files_〳Asterisk〵〳Period〵txt_All_Files_〳Asterisk〵〳Period〵〳Asterisk〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LicenseValidateOfflineViewModel__License_Response_Files_〳Asterisk〵〳Period〵txt_All_Files_〳Asterisk〵〳Period〵〳Asterisk〵", resourceCulture);
             }
         }
         
@@ -89,13 +89,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string LicenseValidateOfflineViewModel__You_have_created_an_offline_license_request〳Period〵〳Newline〵〳Newline〵Copy_the_file {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LicenseValidateOfflineViewModel__You_have_created_an_offline_license_request〳Period〵〳Newline〵〳Newline〵Copy_the_file", resourceCulture);
             }
         }
         
         public static string LicenseViewModel__Could_not_detect_your_standard_web_browser〳Newline〵〳Newline〵The_required_internet {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LicenseViewModel__Could_not_detect_your_standard_web_browser〳Newline〵〳Newline〵The_required_internet", resourceCulture);
             }
         }
         
@@ -107,25 +107,25 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string LicenseWarningControl__〳BracketOpen〵Purchase〳BracketClose〵_a_new_license_or_〳BracketOpen〵register_for_a_free {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LicenseWarningControl__〳BracketOpen〵Purchase〳BracketClose〵_a_new_license_or_〳BracketOpen〵register_for_a_free", resourceCulture);
             }
         }
         
         public static string LicenseWarningControl__〳BracketOpen〵Purchase〳BracketClose〵_a_new_license〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LicenseWarningControl__〳BracketOpen〵Purchase〳BracketClose〵_a_new_license〳Period〵", resourceCulture);
             }
         }
         
         public static string LicenseWarningControl__〳BracketOpen〵Redeem〳BracketClose〵_a_license_using_license_key〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LicenseWarningControl__〳BracketOpen〵Redeem〳BracketClose〵_a_license_using_license_key〳Period〵", resourceCulture);
             }
         }
         
         public static string LicenseWelcomeControl__〳BracketOpen〵Purchase_a_license〳BracketClose〵_or_〳BracketOpen〵register_for_a_free_trial〳Exclamation〵〳BracketClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LicenseWelcomeControl__〳BracketOpen〵Purchase_a_license〳BracketClose〵_or_〳BracketOpen〵register_for_a_free_trial〳Exclamation〵〳BracketClose〵", resourceCulture);
             }
         }
         
@@ -179,7 +179,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string LicensingUserInterface__Note〳Colon〵_You_can_reserve_seats_by_clicking_the_〳QuotOpen〵Reserve {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LicensingUserInterface__Note〳Colon〵_You_can_reserve_seats_by_clicking_the_〳QuotOpen〵Reserve", resourceCulture);
             }
         }
         
@@ -257,7 +257,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string LinkAction__Link_〳0〵_items_to_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LinkAction__Link_〳0〵_items_to_〳1〵", resourceCulture);
             }
         }
         
@@ -287,13 +287,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string LinkingHelper_ValidationCollector__Link_〳0〵_codes_to_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LinkingHelper_ValidationCollector__Link_〳0〵_codes_to_〳1〵", resourceCulture);
             }
         }
         
         public static string LinkingHelper_ValidationCollector__Link_code_〳0〵_to_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LinkingHelper_ValidationCollector__Link_code_〳0〵_to_〳1〵", resourceCulture);
             }
         }
         
@@ -305,7 +305,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string LinkingHelper_ValidationCollector__Merge_〳0〵_codes_into_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LinkingHelper_ValidationCollector__Merge_〳0〵_codes_into_〳1〵", resourceCulture);
             }
         }
         
@@ -317,7 +317,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string LinkingHelper_ValidationCollector__Merge_code_〳0〵_into_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LinkingHelper_ValidationCollector__Merge_code_〳0〵_into_〳1〵", resourceCulture);
             }
         }
         
@@ -329,13 +329,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string LinkingHelper_ValidationCollector__Move_〳0〵_codes_under_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LinkingHelper_ValidationCollector__Move_〳0〵_codes_under_〳1〵", resourceCulture);
             }
         }
         
         public static string LinkingHelper_ValidationCollector__Move_code_〳0〵_under_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LinkingHelper_ValidationCollector__Move_code_〳0〵_under_〳1〵", resourceCulture);
             }
         }
         
@@ -353,13 +353,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string LinkingHelper_ValidationCollector_CommentHolder__Link_code〳Colon〵_〳0〵〳Ellipsis〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LinkingHelper_ValidationCollector_CommentHolder__Link_code〳Colon〵_〳0〵〳Ellipsis〵", resourceCulture);
             }
         }
         
         public static string LinkingHelper_ValidationCollector_CommentHolder__Link_quotation〳Colon〵_〳0〵〳Ellipsis〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LinkingHelper_ValidationCollector_CommentHolder__Link_quotation〳Colon〵_〳0〵〳Ellipsis〵", resourceCulture);
             }
         }
         
@@ -449,7 +449,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string LinkManagerViewModel_LinkRelationTypeVmCriterion__Show_links_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LinkManagerViewModel_LinkRelationTypeVmCriterion__Show_links_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -467,7 +467,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string LinkManagerViewModel_LinkRelationTypeVmCriterion__Show_links_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LinkManagerViewModel_LinkRelationTypeVmCriterion__Show_links_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -491,7 +491,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string LinkManagerViewModel_LinkRelationTypeVmCriterion__Show_links_with_relation_type_〳LessThan〵ItemList〳GreaterThan〵_or_〳LessThan〵_ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LinkManagerViewModel_LinkRelationTypeVmCriterion__Show_links_with_relation_type_〳LessThan〵ItemList〳GreaterThan〵_or_〳LessThan〵_ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -509,13 +509,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string LinkManagerViewModel_LinkRelationTypeVmCriterion_GlobalTagSingleItemCriterion_GlobalTagMultipleItemsCriterion__Showing_links_whose_source_or_target_is_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LinkManagerViewModel_LinkRelationTypeVmCriterion_GlobalTagSingleItemCriterion_GlobalTagMultipleItemsCriterion__Showing_links_whose_source_or_target_is_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵", resourceCulture);
             }
         }
         
         public static string LinkManagerViewModel_LinkRelationTypeVmCriterion_GlobalTagSingleItemCriterion_GlobalTagMultipleItemsCriterion__Showing_links_whose_source_or_target_is_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LinkManagerViewModel_LinkRelationTypeVmCriterion_GlobalTagSingleItemCriterion_GlobalTagMultipleItemsCriterion__Showing_links_whose_source_or_target_is_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵", resourceCulture);
             }
         }
         
@@ -599,7 +599,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string LoaderControlViewModel__An_error_occurred_during_AI_coding〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LoaderControlViewModel__An_error_occurred_during_AI_coding〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -611,7 +611,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string LoaderControlViewModel__An_error_occurred_during_AI_summarization〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LoaderControlViewModel__An_error_occurred_during_AI_summarization〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         

@@ -63,7 +63,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NetworkViewEditor_constructor_should_is_as__Close_〳QuotOpen〵Add_Nodes〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NetworkViewEditor_constructor_should_is_as__Close_〳QuotOpen〵Add_Nodes〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -351,7 +351,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NetworkViewsManager__Network_Groups〳Newline〵〳0〵cannot_be_deleted_as_they_are_used_in {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NetworkViewsManager__Network_Groups〳Newline〵〳0〵cannot_be_deleted_as_they_are_used_in", resourceCulture);
             }
         }
         
@@ -396,7 +396,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NetworkViewsManagerViewModel__Networks〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NetworkViewsManagerViewModel__Networks〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -405,7 +405,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NetworkViewsManagerViewModel__Show_networks_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NetworkViewsManagerViewModel__Show_networks_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -423,7 +423,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NetworkViewsManagerViewModel__Show_networks_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NetworkViewsManagerViewModel__Show_networks_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -432,7 +432,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NetworkViewsManagerViewModel__Show_networks_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NetworkViewsManagerViewModel__Show_networks_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -441,7 +441,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NetworkViewsManagerViewModel__Show_networks_in_group_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NetworkViewsManagerViewModel__Show_networks_in_group_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -459,7 +459,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NetworkViewsManagerViewModel__Show_networks_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NetworkViewsManagerViewModel__Show_networks_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -522,7 +522,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NodeListViewModel__A_wonderful_list_of_〳0〵_nodes〳Exclamation〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NodeListViewModel__A_wonderful_list_of_〳0〵_nodes〳Exclamation〵", resourceCulture);
             }
         }
         
@@ -540,7 +540,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NodeListViewModel__Changed〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NodeListViewModel__Changed〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -621,7 +621,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NotASpreadsheetFile_ExecutionError__Failed_to_import_〳0〵_〳Period〵〳Newline〵Reason〳Colon〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NotASpreadsheetFile_ExecutionError__Failed_to_import_〳0〵_〳Period〵〳Newline〵Reason〳Colon〵_〳1〵", resourceCulture);
             }
         }
         
@@ -630,7 +630,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NotASpreadsheetFile_ExecutionError_ImportCodesAction__Create_Code_Group〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NotASpreadsheetFile_ExecutionError_ImportCodesAction__Create_Code_Group〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -639,7 +639,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NotASpreadsheetFile_ExecutionError_ImportCodesAction__Create_Code〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NotASpreadsheetFile_ExecutionError_ImportCodesAction__Create_Code〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -666,7 +666,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NotEnoughSpaceOnTargetValidationError__Not_enough_space_on〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵_〳EnDash〵_required〳Colon〵_〳1〵_〳EnDash〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NotEnoughSpaceOnTargetValidationError__Not_enough_space_on〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵_〳EnDash〵_required〳Colon〵_〳1〵_〳EnDash〵", resourceCulture);
             }
         }
         
@@ -747,7 +747,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string NoVariableValueError__No_value_given_for_code_〳Apos〵〳0〵〳Apos〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NoVariableValueError__No_value_given_for_code_〳Apos〵〳0〵〳Apos〵〳Period〵", resourceCulture);
             }
         }
         
@@ -918,7 +918,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string OpinionMiningControlViewModel__Opinion_Mining〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("OpinionMiningControlViewModel__Opinion_Mining〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -936,7 +936,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string OpinionMiningControlViewModel__Sentiment〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("OpinionMiningControlViewModel__Sentiment〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -990,7 +990,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string OwnerViewModel_UsersManagerViewModel__Current_user_set_to〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("OwnerViewModel_UsersManagerViewModel__Current_user_set_to〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -1008,7 +1008,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string OwnerViewModel_UsersManagerViewModel__Show_users_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("OwnerViewModel_UsersManagerViewModel__Show_users_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -1035,7 +1035,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string OwnerViewModel_UsersManagerViewModel__Show_users_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("OwnerViewModel_UsersManagerViewModel__Show_users_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -1062,7 +1062,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string OwnerViewModel_UsersManagerViewModel__Show_users_owned_by_user_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("OwnerViewModel_UsersManagerViewModel__Show_users_owned_by_user_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -1071,7 +1071,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string OwnerViewModel_UsersManagerViewModel__Show_users_owned_by_user_〳LessThan〵ItemList〳GreaterThan〵_and_〳LessThan〵_ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("OwnerViewModel_UsersManagerViewModel__Show_users_owned_by_user_〳LessThan〵ItemList〳GreaterThan〵_and_〳LessThan〵_ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -1080,7 +1080,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string OwnerViewModel_UsersManagerViewModel__Show_users_owned_by_user_〳LessThan〵ItemList〳GreaterThan〵_or_〳LessThan〵_ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("OwnerViewModel_UsersManagerViewModel__Show_users_owned_by_user_〳LessThan〵ItemList〳GreaterThan〵_or_〳LessThan〵_ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -1134,7 +1134,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string PackedValue_LocationContextViewModel__Page_〳0〵_〳EnDash〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PackedValue_LocationContextViewModel__Page_〳0〵_〳EnDash〵_〳1〵", resourceCulture);
             }
         }
         
@@ -1152,7 +1152,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string PackedValue_LocationContextViewModel__Paragraph_〳0〵_〳EnDash〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("PackedValue_LocationContextViewModel__Paragraph_〳0〵_〳EnDash〵_〳1〵", resourceCulture);
             }
         }
         
@@ -1161,7 +1161,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string ParentEffectiveTagMismatchError__The_code〳SglQuotClose〵s_parent_does_not_match_the_code〳SglQuotClose〵s_type {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ParentEffectiveTagMismatchError__The_code〳SglQuotClose〵s_parent_does_not_match_the_code〳SglQuotClose〵s_type", resourceCulture);
             }
         }
     }

@@ -306,7 +306,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Generic__View_your_〳BracketOpen〵ElsaTia_Account〳BracketClose〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Generic__View_your_〳BracketOpen〵ElsaTia_Account〳BracketClose〵〳Period〵", resourceCulture);
             }
         }
         

@@ -3,25 +3,25 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string KrippendorffCuAlphaCalculation_DocumentCalculation_SemanticDomainCalculation__Krippendorff〳SglQuotClose〵s_cu〳Hyphen〵Alpha_cannot_be_calculated_because_there_is_not {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("KrippendorffCuAlphaCalculation_DocumentCalculation_SemanticDomainCalculation__Krippendorff〳SglQuotClose〵s_cu〳Hyphen〵Alpha_cannot_be_calculated_because_there_is_not", resourceCulture);
             }
         }
 
         public static string LegacyProjectImportServiceImplementation__〳BracketOpen〵Error〳Colon〵_〳0〵〳BracketClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LegacyProjectImportServiceImplementation__〳BracketOpen〵Error〳Colon〵_〳0〵〳BracketClose〵", resourceCulture);
             }
         }
 
         public static string LegacyProjectImportServiceImplementation__If_the_problem_remains〳Comma〵_please_contact_support〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LegacyProjectImportServiceImplementation__If_the_problem_remains〳Comma〵_please_contact_support〳Period〵", resourceCulture);
             }
         }
 
         public static string LegacyProjectImportServiceImplementation__Import_a_project_〳ParenOpen〵aka_〳QuotOpen〵Hermeneutic_Unit〳QuotClose〵〳ParenClose〵_saved_in_ElsaTia {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LegacyProjectImportServiceImplementation__Import_a_project_〳ParenOpen〵aka_〳QuotOpen〵Hermeneutic_Unit〳QuotClose〵〳ParenClose〵_saved_in_ElsaTia", resourceCulture);
             }
         }
 
@@ -183,7 +183,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string LegacyProjectValidationResultViewModel__Path_for_Project_Library〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LegacyProjectValidationResultViewModel__Path_for_Project_Library〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
 
@@ -207,31 +207,31 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string LegacyProjectValidationResultViewModel__Project_is_not_importable〳Exclamation〵_Documents_are_missing〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LegacyProjectValidationResultViewModel__Project_is_not_importable〳Exclamation〵_Documents_are_missing〳Period〵", resourceCulture);
             }
         }
 
         public static string LegacyProjectValidationResultViewModel__Special_Path〳Colon〵_〳QuotClose〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LegacyProjectValidationResultViewModel__Special_Path〳Colon〵_〳QuotClose〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
 
         public static string LegacyProjectValidationResultViewModel__The_specified_path〳Colon〵〳Newline〵〳Apos〵〳0〵〳Apos〵〳Newline〵does_not_contain_the_expected_contents {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LegacyProjectValidationResultViewModel__The_specified_path〳Colon〵〳Newline〵〳Apos〵〳0〵〳Apos〵〳Newline〵does_not_contain_the_expected_contents", resourceCulture);
             }
         }
 
         public static string LegacyProjectValidationResultViewModel__The_specified_path〳Colon〵〳Newline〵〳QuotOpen〵〳0〵〳QuotClose〵〳Newline〵contains_no_valid_library {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LegacyProjectValidationResultViewModel__The_specified_path〳Colon〵〳Newline〵〳QuotOpen〵〳0〵〳QuotClose〵〳Newline〵contains_no_valid_library", resourceCulture);
             }
         }
 
         public static string LegacyProjectValidationResultViewModel__The_specified_path〳Colon〵〳Newline〵〳QuotOpen〵〳0〵〳QuotClose〵〳Newline〵is_inaccessible {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LegacyProjectValidationResultViewModel__The_specified_path〳Colon〵〳Newline〵〳QuotOpen〵〳0〵〳QuotClose〵〳Newline〵is_inaccessible", resourceCulture);
             }
         }
 
@@ -279,7 +279,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string LibraryLocationControl__ElsaTia_cannot_write_into_〳QuotOpen〵〳0〵〳QuotClose〵〳Period〵_Please_check_your_permissions〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LibraryLocationControl__ElsaTia_cannot_write_into_〳QuotOpen〵〳0〵〳QuotClose〵〳Period〵_Please_check_your_permissions〳Period〵", resourceCulture);
             }
         }
 
@@ -303,19 +303,19 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string LibraryLocationControl__Failed_to_copy_the_library_from〳Newline〵〳0〵_to〳Newline〵〳1〵〳Period〵〳Newline〵〳Newline〵ElsaTia_is_still {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LibraryLocationControl__Failed_to_copy_the_library_from〳Newline〵〳0〵_to〳Newline〵〳1〵〳Period〵〳Newline〵〳Newline〵ElsaTia_is_still", resourceCulture);
             }
         }
 
         public static string LibraryLocationControl__Failed_to_move_the_library_from〳Newline〵〳0〵_to〳Newline〵〳1〵〳Period〵〳Newline〵〳Newline〵ElsaTia_is_still {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LibraryLocationControl__Failed_to_move_the_library_from〳Newline〵〳0〵_to〳Newline〵〳1〵〳Period〵〳Newline〵〳Newline〵ElsaTia_is_still", resourceCulture);
             }
         }
 
         public static string LibraryLocationControl__Failed_to_set_〳Newline〵〳0〵〳Newline〵as_the_new_library〳Period〵〳Newline〵〳Newline〵ElsaTia_is_still {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LibraryLocationControl__Failed_to_set_〳Newline〵〳0〵〳Newline〵as_the_new_library〳Period〵〳Newline〵〳Newline〵ElsaTia_is_still", resourceCulture);
             }
         }
 
@@ -393,7 +393,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string LibraryLocationValidator__This_folder_is_write〳Hyphen〵protected_by_Controlled_Folder_Access〳Period〵_Please {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LibraryLocationValidator__This_folder_is_write〳Hyphen〵protected_by_Controlled_Folder_Access〳Period〵_Please", resourceCulture);
             }
         }
 
@@ -435,7 +435,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string LicenseAuthenticateResourceOwnerPasswordFlowViewModel__Wrong_e〳Hyphen〵mail_or_password〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LicenseAuthenticateResourceOwnerPasswordFlowViewModel__Wrong_e〳Hyphen〵mail_or_password〳Period〵", resourceCulture);
             }
         }
 
@@ -447,7 +447,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string LicenseAuthorizeDeviceFlowControl__Login_authorization_code〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LicenseAuthorizeDeviceFlowControl__Login_authorization_code〳Colon〵_〳0〵", resourceCulture);
             }
         }
 
@@ -525,7 +525,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string LicenseInfo__ElsaTia_Trial_License_〳Hyphen〵_〳0〵_Remaining_Trial_Days {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LicenseInfo__ElsaTia_Trial_License_〳Hyphen〵_〳0〵_Remaining_Trial_Days", resourceCulture);
             }
         }
 
@@ -537,13 +537,13 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string LicenseInfo__Codes〳Colon〵_〳1〵_〳EnDash〵_project_contains_〳0〵_codes〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LicenseInfo__Codes〳Colon〵_〳1〵_〳EnDash〵_project_contains_〳0〵_codes〳Period〵", resourceCulture);
             }
         }
 
         public static string LicenseInfo__Documents〳Colon〵_〳1〵_〳EnDash〵_project_contains_〳0〵_documents〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LicenseInfo__Documents〳Colon〵_〳1〵_〳EnDash〵_project_contains_〳0〵_documents〳Period〵", resourceCulture);
             }
         }
 
@@ -555,19 +555,19 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string LicenseInfo__Memos〳Colon〵_〳1〵_〳EnDash〵_project_contains_〳0〵_memos〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LicenseInfo__Memos〳Colon〵_〳1〵_〳EnDash〵_project_contains_〳0〵_memos〳Period〵", resourceCulture);
             }
         }
 
         public static string LicenseInfo__Networks〳Colon〵_〳1〵_〳EnDash〵_project_contains_〳0〵_networks〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LicenseInfo__Networks〳Colon〵_〳1〵_〳EnDash〵_project_contains_〳0〵_networks〳Period〵", resourceCulture);
             }
         }
 
         public static string LicenseInfo__Quotations〳Colon〵_〳1〵_〳EnDash〵_project_contains_〳0〵_quotations〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LicenseInfo__Quotations〳Colon〵_〳1〵_〳EnDash〵_project_contains_〳0〵_quotations〳Period〵", resourceCulture);
             }
         }
 
@@ -603,7 +603,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string LicenseInformationViewModel__Available_offline_until_〳0〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LicenseInformationViewModel__Available_offline_until_〳0〵〳Period〵", resourceCulture);
             }
         }
 
@@ -657,13 +657,13 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string LicenseInformationViewModel__License_expires_on_〳0〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LicenseInformationViewModel__License_expires_on_〳0〵〳Period〵", resourceCulture);
             }
         }
 
         public static string LicenseInformationViewModel__Remaining_trial_days〳Colon〵_〳0〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LicenseInformationViewModel__Remaining_trial_days〳Colon〵_〳0〵〳Period〵", resourceCulture);
             }
         }
 
@@ -705,7 +705,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string LicenseInformationViewModel_AvatarInfoConverter__Offline_license_availability_was_extended_until_〳0〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LicenseInformationViewModel_AvatarInfoConverter__Offline_license_availability_was_extended_until_〳0〵〳Period〵", resourceCulture);
             }
         }
 

@@ -249,7 +249,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SearchDescriptionBuilder__〳ParenOpen〵1_synonym〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SearchDescriptionBuilder__〳ParenOpen〵1_synonym〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -258,7 +258,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SearchDescriptionBuilder__〳ParenOpen〵〳0〵_synonyms〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SearchDescriptionBuilder__〳ParenOpen〵〳0〵_synonyms〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -467,7 +467,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SelectEntityPageView__〳0〵_Entities〳Comma〵_〳1〵_Selected {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SelectEntityPageView__〳0〵_Entities〳Comma〵_〳1〵_Selected", resourceCulture);
             }
         }
         
@@ -512,7 +512,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SelectEntityPageView__Named_Entity_Recognition_〳ParenOpen〵AI〳ParenClose〵〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SelectEntityPageView__Named_Entity_Recognition_〳ParenOpen〵AI〳ParenClose〵〳Colon〵", resourceCulture);
             }
         }
         
@@ -542,7 +542,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SelectionToQuotationConverter__Failed_to_convert_text_location_for〳Colon〵〳Newline〵〳0〵〳Newline〵〳Newline〵〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SelectionToQuotationConverter__Failed_to_convert_text_location_for〳Colon〵〳Newline〵〳0〵〳Newline〵〳Newline〵〳1〵", resourceCulture);
             }
         }
         
@@ -552,7 +552,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SelectionToQuotationConverter__quotation_〳QuotOpen〵〳0〵〳QuotClose〵〳Newline〵on_document_〳QuotOpen〵〳1〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SelectionToQuotationConverter__quotation_〳QuotOpen〵〳0〵〳QuotClose〵〳Newline〵on_document_〳QuotOpen〵〳1〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -615,7 +615,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SentimentAnalysisPageView__Sentiment_Analysis_〳ParenOpen〵AI〳ParenClose〵〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SentimentAnalysisPageView__Sentiment_Analysis_〳ParenOpen〵AI〳ParenClose〵〳Colon〵", resourceCulture);
             }
         }
         
@@ -634,7 +634,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SetDocumentFilterAction__Filter_quotations_from_documents_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SetDocumentFilterAction__Filter_quotations_from_documents_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the", resourceCulture);
             }
         }
         
@@ -644,7 +644,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SetDocumentFilterAction__Filter_quotations_from_documents_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SetDocumentFilterAction__Filter_quotations_from_documents_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the", resourceCulture);
             }
         }
         
@@ -653,7 +653,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SetDocumentFilterAction__Filter_quotations_from_documents_in_group_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SetDocumentFilterAction__Filter_quotations_from_documents_in_group_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -663,7 +663,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SetDocumentFolderFilterAction__Filter_quotations_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_document_folders_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SetDocumentFolderFilterAction__Filter_quotations_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_document_folders_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -673,7 +673,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SetDocumentFolderFilterAction__Filter_quotations_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_document_folders_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SetDocumentFolderFilterAction__Filter_quotations_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_document_folders_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -682,7 +682,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SetDocumentFolderFilterAction__Filter_quotations_in_document_folder_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SetDocumentFolderFilterAction__Filter_quotations_in_document_folder_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -692,7 +692,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SetDocumentQuotationFilterAction__Filter_quotations_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_documents_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SetDocumentQuotationFilterAction__Filter_quotations_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_documents_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -702,7 +702,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SetDocumentQuotationFilterAction__Filter_quotations_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_documents_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SetDocumentQuotationFilterAction__Filter_quotations_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_documents_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -711,7 +711,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SetDocumentQuotationFilterAction__Filter_quotations_in_document_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SetDocumentQuotationFilterAction__Filter_quotations_in_document_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -739,7 +739,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SetNetworkViewFilterAction__Filter_networks_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SetNetworkViewFilterAction__Filter_networks_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -749,7 +749,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SetNetworkViewFilterAction__Filter_networks_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SetNetworkViewFilterAction__Filter_networks_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -758,7 +758,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SetNetworkViewFilterAction__Filter_networks_in_group_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SetNetworkViewFilterAction__Filter_networks_in_group_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -875,7 +875,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SnapshotSmartDocumentGroupDialogClient__Create_a_snapshot_of_document_group_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SnapshotSmartDocumentGroupDialogClient__Create_a_snapshot_of_document_group_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -911,7 +911,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SnapshotSmartMemoGroupDialogClient__Create_a_snapshot_of_memo_group_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SnapshotSmartMemoGroupDialogClient__Create_a_snapshot_of_memo_group_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -947,7 +947,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SnapshotSmartNetworkViewGroupDialogClient__Create_a_snapshot_of_network_group_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SnapshotSmartNetworkViewGroupDialogClient__Create_a_snapshot_of_network_group_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -992,7 +992,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SnapshotSmartTagGroupDialogClient__Create_a_snapshot_of_code_group_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SnapshotSmartTagGroupDialogClient__Create_a_snapshot_of_code_group_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -1023,7 +1023,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SplashScreen__AI_Summaries_seamlessly_integrate_into_memos〳Comma〵_enabling_versatile_linking〳Comma〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SplashScreen__AI_Summaries_seamlessly_integrate_into_memos〳Comma〵_enabling_versatile_linking〳Comma〵", resourceCulture);
             }
         }
         

@@ -269,7 +269,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string BaseDirectoryDoesNotExistError__The_base_library_path_〳QuotOpen〵〳0〵〳QuotClose〵_does_not_exist〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("BaseDirectoryDoesNotExistError__The_base_library_path_〳QuotOpen〵〳0〵〳QuotClose〵_does_not_exist〳Period〵", resourceCulture);
             }
         }
         
@@ -557,7 +557,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string ApplicationPreferences__Saves_the_ElsaTia_MCP_bundle_〳ParenOpen〵〳Period〵mcpb〳ParenClose〵_so_you_can {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences__Saves_the_ElsaTia_MCP_bundle_〳ParenOpen〵〳Period〵mcpb〳ParenClose〵_so_you_can", resourceCulture);
             }
         }
 
@@ -569,7 +569,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string ApplicationPreferences__Select_your_language_preference_〳ParenOpen〵requires_restart〳ParenClose〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences__Select_your_language_preference_〳ParenOpen〵requires_restart〳ParenClose〵〳Period〵", resourceCulture);
             }
         }
 
@@ -725,7 +725,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string ApplicationPreferences__The_〳QuotOpen〵Worldwide〳QuotClose〵_option_offers_the_best_performance〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ApplicationPreferences__The_〳QuotOpen〵Worldwide〳QuotClose〵_option_offers_the_best_performance〳Period〵", resourceCulture);
             }
         }
 

@@ -3,7 +3,7 @@ namespace RENVETIX.ElsaTia.I18N;
 
 public partial class UiStrings_zh
 {
-    public static string CurrentUserError__User_〳QuotOpen〵〳0〵〳QuotClose〵_is_the_current_user〳Period〵 => ResourceManager.GetString("", resourceCulture);
+    public static string CurrentUserError__User_〳QuotOpen〵〳0〵〳QuotClose〵_is_the_current_user〳Period〵 => ResourceManager.GetString("CurrentUserError__User_〳QuotOpen〵〳0〵〳QuotClose〵_is_the_current_user〳Period〵", resourceCulture);
 
     public static string DefaultCreateNewCategoryValueAndCodeService__Create_and_apply_new_subcode => ResourceManager.GetString("DefaultCreateNewCategoryValueAndCodeService__Create_and_apply_new_subcode", resourceCulture);
 
@@ -17,11 +17,11 @@ public partial class UiStrings_zh
 
     public static string DefaultOpenNetworkViewService__Opening_Ad_Hoc_Network => ResourceManager.GetString("DefaultOpenNetworkViewService__Opening_Ad_Hoc_Network", resourceCulture);
 
-    public static string DeleteTagHelper__You_are_about_to_delete_the_code_〳QuotOpen〵〳0〵〳QuotClose〵_and => ResourceManager.GetString("", resourceCulture);
+    public static string DeleteTagHelper__You_are_about_to_delete_the_code_〳QuotOpen〵〳0〵〳QuotClose〵_and => ResourceManager.GetString("DeleteTagHelper__You_are_about_to_delete_the_code_〳QuotOpen〵〳0〵〳QuotClose〵_and", resourceCulture);
 
-    public static string DeleteTagHelper__You_are_about_to_delete_the_code_〳QuotOpen〵〳0〵〳QuotClose〵_and_〳1〵 => ResourceManager.GetString("", resourceCulture);
+    public static string DeleteTagHelper__You_are_about_to_delete_the_code_〳QuotOpen〵〳0〵〳QuotClose〵_and_〳1〵 => ResourceManager.GetString("DeleteTagHelper__You_are_about_to_delete_the_code_〳QuotOpen〵〳0〵〳QuotClose〵_and_〳1〵", resourceCulture);
 
-    public static string DeleteTagHelper__You_are_about_to_delete_the_code_〳QuotOpen〵〳0〵〳QuotClose〵〳Period〵〳Newline〵This_will => ResourceManager.GetString("", resourceCulture);
+    public static string DeleteTagHelper__You_are_about_to_delete_the_code_〳QuotOpen〵〳0〵〳QuotClose〵〳Period〵〳Newline〵This_will => ResourceManager.GetString("DeleteTagHelper__You_are_about_to_delete_the_code_〳QuotOpen〵〳0〵〳QuotClose〵〳Period〵〳Newline〵This_will", resourceCulture);
 
     public static string DelimiterConverter__Comma => ResourceManager.GetString("DelimiterConverter__Comma", resourceCulture);
 
@@ -139,15 +139,15 @@ public partial class UiStrings_zh
 
     public static string DocumentGroupsTransferHelper__Document_Groups_Imported => ResourceManager.GetString("DocumentGroupsTransferHelper__Document_Groups_Imported", resourceCulture);
 
-    public static string DocumentGroupWordCountAction__〳0〵_Document_Groups〳Colon〵_〳1〵 => ResourceManager.GetString("", resourceCulture);
+    public static string DocumentGroupWordCountAction__〳0〵_Document_Groups〳Colon〵_〳1〵 => ResourceManager.GetString("DocumentGroupWordCountAction__〳0〵_Document_Groups〳Colon〵_〳1〵", resourceCulture);
 
-    public static string DocumentGroupWordCountAction__Document_group〳Colon〵_〳0〵 => ResourceManager.GetString("", resourceCulture);
+    public static string DocumentGroupWordCountAction__Document_group〳Colon〵_〳0〵 => ResourceManager.GetString("DocumentGroupWordCountAction__Document_group〳Colon〵_〳0〵", resourceCulture);
 
     public static string DocumentManagerRibbonTemplates__Merge_Documents => ResourceManager.GetString("DocumentManagerRibbonTemplates__Merge_Documents", resourceCulture);
 
     public static string DocumentMargin__Error_Layouting_Margin => ResourceManager.GetString("DocumentMargin__Error_Layouting_Margin", resourceCulture);
 
-    public static string DocumentMediaLocationConverter__〳ParenOpen〵Missing〳ParenClose〵 => ResourceManager.GetString("", resourceCulture);
+    public static string DocumentMediaLocationConverter__〳ParenOpen〵Missing〳ParenClose〵 => ResourceManager.GetString("DocumentMediaLocationConverter__〳ParenOpen〵Missing〳ParenClose〵", resourceCulture);
 
     public static string DocumentMediaLocationConverter__Internal => ResourceManager.GetString("DocumentMediaLocationConverter__Internal", resourceCulture);
 
@@ -173,19 +173,19 @@ public partial class UiStrings_zh
 
     public static string DocumentRibbonTemplates__Relation_Changed => ResourceManager.GetString("DocumentRibbonTemplates__Relation_Changed", resourceCulture);
 
-    public static string DocumentsFolderWarning__Cannot_write_to_directory_〳QuotOpen〵〳0〵〳QuotClose〵 => ResourceManager.GetString("", resourceCulture);
+    public static string DocumentsFolderWarning__Cannot_write_to_directory_〳QuotOpen〵〳0〵〳QuotClose〵 => ResourceManager.GetString("DocumentsFolderWarning__Cannot_write_to_directory_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
 
-    public static string DocumentsFolderWarning__The_directory_〳QuotOpen〵〳0〵〳QuotClose〵_does_not_exist => ResourceManager.GetString("", resourceCulture);
+    public static string DocumentsFolderWarning__The_directory_〳QuotOpen〵〳0〵〳QuotClose〵_does_not_exist => ResourceManager.GetString("DocumentsFolderWarning__The_directory_〳QuotOpen〵〳0〵〳QuotClose〵_does_not_exist", resourceCulture);
 
-    public static string DocumentsManager__〳0〵_documents_exported〳Period〵_〳1〵_documents_not_exported => ResourceManager.GetString("", resourceCulture);
+    public static string DocumentsManager__〳0〵_documents_exported〳Period〵_〳1〵_documents_not_exported => ResourceManager.GetString("DocumentsManager__〳0〵_documents_exported〳Period〵_〳1〵_documents_not_exported", resourceCulture);
 
     public static string DocumentsManager__〳0〵_filtered_documents => ResourceManager.GetString("DocumentsManager__〳0〵_filtered_documents", resourceCulture);
 
-    public static string DocumentsManager__〳0〵〳Newline〵Choose_the_correct_document_file〳Period〵 => ResourceManager.GetString("", resourceCulture);
+    public static string DocumentsManager__〳0〵〳Newline〵Choose_the_correct_document_file〳Period〵 => ResourceManager.GetString("DocumentsManager__〳0〵〳Newline〵Choose_the_correct_document_file〳Period〵", resourceCulture);
 
-    public static string DocumentsManager__〳ParenOpen〵〳0〵〳ParenClose〵_documents => ResourceManager.GetString("", resourceCulture);
+    public static string DocumentsManager__〳ParenOpen〵〳0〵〳ParenClose〵_documents => ResourceManager.GetString("DocumentsManager__〳ParenOpen〵〳0〵〳ParenClose〵_documents", resourceCulture);
 
-    public static string DocumentsManager__All_〳ParenOpen〵〳0〵〳ParenClose〵_documents => ResourceManager.GetString("", resourceCulture);
+    public static string DocumentsManager__All_〳ParenOpen〵〳0〵〳ParenClose〵_documents => ResourceManager.GetString("DocumentsManager__All_〳ParenOpen〵〳0〵〳ParenClose〵_documents", resourceCulture);
 
     public static string DocumentsManager__Click_on_the_Add_Documents_button_in_the_Documents => ResourceManager.GetString("DocumentsManager__Click_on_the_Add_Documents_button_in_the_Documents", resourceCulture);
 
@@ -193,7 +193,7 @@ public partial class UiStrings_zh
 
     public static string DocumentsManager__Document_Export => ResourceManager.GetString("DocumentsManager__Document_Export", resourceCulture);
 
-    public static string DocumentsManager__Document_Groups〳Newline〵〳0〵cannot_be_deleted_as_they_are_used_in => ResourceManager.GetString("", resourceCulture);
+    public static string DocumentsManager__Document_Groups〳Newline〵〳0〵cannot_be_deleted_as_they_are_used_in => ResourceManager.GetString("DocumentsManager__Document_Groups〳Newline〵〳0〵cannot_be_deleted_as_they_are_used_in", resourceCulture);
 
     public static string DocumentsManager__Documents_Export => ResourceManager.GetString("DocumentsManager__Documents_Export", resourceCulture);
 
@@ -219,11 +219,11 @@ public partial class UiStrings_zh
 
     public static string DocumentsManager__Select_a_document_to_show_its_preview => ResourceManager.GetString("DocumentsManager__Select_a_document_to_show_its_preview", resourceCulture);
 
-    public static string DocumentsManager__Selected_documents_〳ParenOpen〵〳0〵〳ParenClose〵 => ResourceManager.GetString("", resourceCulture);
+    public static string DocumentsManager__Selected_documents_〳ParenOpen〵〳0〵〳ParenClose〵 => ResourceManager.GetString("DocumentsManager__Selected_documents_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
 
     public static string DocumentsManager__Text_Document => ResourceManager.GetString("DocumentsManager__Text_Document", resourceCulture);
 
-    public static string DocumentsManagerViewModel__Cannot_export_the_document_into_the_folder_〳0〵_〳Period〵 => ResourceManager.GetString("", resourceCulture);
+    public static string DocumentsManagerViewModel__Cannot_export_the_document_into_the_folder_〳0〵_〳Period〵 => ResourceManager.GetString("DocumentsManagerViewModel__Cannot_export_the_document_into_the_folder_〳0〵_〳Period〵", resourceCulture);
 
     public static string DocumentsManagerViewModel__Document_Export_Failed => ResourceManager.GetString("DocumentsManagerViewModel__Document_Export_Failed", resourceCulture);
 
@@ -235,25 +235,25 @@ public partial class UiStrings_zh
 
     public static string DocumentsManagerViewModel__Export_Warning => ResourceManager.GetString("DocumentsManagerViewModel__Export_Warning", resourceCulture);
 
-    public static string DocumentsManagerViewModel__Missing_content〳Period〵_The_following_documents_will_not_be_exported〳Colon〵 => ResourceManager.GetString("", resourceCulture);
+    public static string DocumentsManagerViewModel__Missing_content〳Period〵_The_following_documents_will_not_be_exported〳Colon〵 => ResourceManager.GetString("DocumentsManagerViewModel__Missing_content〳Period〵_The_following_documents_will_not_be_exported〳Colon〵", resourceCulture);
 
     public static string DocumentsManagerViewModel__Quotation_Count => ResourceManager.GetString("DocumentsManagerViewModel__Quotation_Count", resourceCulture);
 
     public static string DocumentsManagerViewModel__Renumbering_Documents => ResourceManager.GetString("DocumentsManagerViewModel__Renumbering_Documents", resourceCulture);
 
-    public static string DocumentsManagerViewModel__Show_documents_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 => ResourceManager.GetString("", resourceCulture);
+    public static string DocumentsManagerViewModel__Show_documents_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 => ResourceManager.GetString("DocumentsManagerViewModel__Show_documents_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
 
     public static string DocumentsManagerViewModel__Show_documents_created_or_modified_today => ResourceManager.GetString("DocumentsManagerViewModel__Show_documents_created_or_modified_today", resourceCulture);
 
-    public static string DocumentsManagerViewModel__Show_documents_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 => ResourceManager.GetString("", resourceCulture);
+    public static string DocumentsManagerViewModel__Show_documents_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 => ResourceManager.GetString("DocumentsManagerViewModel__Show_documents_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
 
-    public static string DocumentsManagerViewModel__Show_documents_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 => ResourceManager.GetString("", resourceCulture);
+    public static string DocumentsManagerViewModel__Show_documents_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 => ResourceManager.GetString("DocumentsManagerViewModel__Show_documents_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
 
-    public static string DocumentsManagerViewModel__Show_documents_in_group_〳LessThan〵Item_〳GreaterThan〵 => ResourceManager.GetString("", resourceCulture);
+    public static string DocumentsManagerViewModel__Show_documents_in_group_〳LessThan〵Item_〳GreaterThan〵 => ResourceManager.GetString("DocumentsManagerViewModel__Show_documents_in_group_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
 
     public static string DocumentsManagerViewModel__Show_documents_modified_this_week => ResourceManager.GetString("DocumentsManagerViewModel__Show_documents_modified_this_week", resourceCulture);
 
-    public static string DocumentsManagerViewModel__Show_documents_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 => ResourceManager.GetString("", resourceCulture);
+    public static string DocumentsManagerViewModel__Show_documents_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 => ResourceManager.GetString("DocumentsManagerViewModel__Show_documents_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
 
     public static string DocumentsManagerViewModel__Show_documents_not_created_or_modified_today => ResourceManager.GetString("DocumentsManagerViewModel__Show_documents_not_created_or_modified_today", resourceCulture);
 
@@ -269,7 +269,7 @@ public partial class UiStrings_zh
 
     public static string DocumentToolbarTemplates__Quick => ResourceManager.GetString("DocumentToolbarTemplates__Quick", resourceCulture);
 
-    public static string DocumentUsedError_DocumentUsedInQueryError__The_document_〳QuotOpen〵〳0〵〳QuotClose〵_is_part_of_a_query〳Period〵 => ResourceManager.GetString("", resourceCulture);
+    public static string DocumentUsedError_DocumentUsedInQueryError__The_document_〳QuotOpen〵〳0〵〳QuotClose〵_is_part_of_a_query〳Period〵 => ResourceManager.GetString("DocumentUsedError_DocumentUsedInQueryError__The_document_〳QuotOpen〵〳0〵〳QuotClose〵_is_part_of_a_query〳Period〵", resourceCulture);
 
     public static string DocumentViewerContextMenuCommands__Create_Hyperlink_Source => ResourceManager.GetString("DocumentViewerContextMenuCommands__Create_Hyperlink_Source", resourceCulture);
 }

@@ -3,7 +3,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string DocumentWordCountAction__〳0〵_Documents〳Colon〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DocumentWordCountAction__〳0〵_Documents〳Colon〵_〳1〵", resourceCulture);
             }
         }
         
@@ -15,7 +15,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string DownloadModelViewModel__〳0〵〳Colon〵_Downloading_Advanced_Model_〳ParenOpen〵〳1〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DownloadModelViewModel__〳0〵〳Colon〵_Downloading_Advanced_Model_〳ParenOpen〵〳1〵〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -33,7 +33,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string DownloadModelViewModel__Downloading_the_large_〳0〵_Model_failed〳Period〵_Please_check_your {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DownloadModelViewModel__Downloading_the_large_〳0〵_Model_failed〳Period〵_Please_check_your", resourceCulture);
             }
         }
         
@@ -57,7 +57,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string DownloadModelViewModel__Renaming_the_downloaded_file_to_the_model_file_failed〳Period〵〳Newline〵You {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DownloadModelViewModel__Renaming_the_downloaded_file_to_the_model_file_failed〳Period〵〳Newline〵You", resourceCulture);
             }
         }
 
@@ -177,7 +177,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string EditorVM_CreateLinksCommandParameters__Add_Co〳Hyphen〵Occurring_Codes〳Ellipsis〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("EditorVM_CreateLinksCommandParameters__Add_Co〳Hyphen〵Occurring_Codes〳Ellipsis〵", resourceCulture);
             }
         }
         
@@ -201,7 +201,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string EditorVM_CreateLinksCommandParameters__Canceled_〳QuotOpen〵Add_Neighbors〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("EditorVM_CreateLinksCommandParameters__Canceled_〳QuotOpen〵Add_Neighbors〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -243,7 +243,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string EmailPrompterForSupportRequests__Optional〳Colon〵_Supply_your_e〳Hyphen〵mail_address_for_follow〳Hyphen〵up_questions〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("EmailPrompterForSupportRequests__Optional〳Colon〵_Supply_your_e〳Hyphen〵mail_address_for_follow〳Hyphen〵up_questions〳Period〵", resourceCulture);
             }
         }
         
@@ -255,13 +255,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string EmailPrompterForSupportRequests__Please_provide_your_e〳Hyphen〵mail_address〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("EmailPrompterForSupportRequests__Please_provide_your_e〳Hyphen〵mail_address〳Period〵", resourceCulture);
             }
         }
         
         public static string EmailPrompterForSupportRequests__Please_supply_your_e〳Hyphen〵mail_address_for_follow〳Hyphen〵up_questions〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("EmailPrompterForSupportRequests__Please_supply_your_e〳Hyphen〵mail_address_for_follow〳Hyphen〵up_questions〳Period〵", resourceCulture);
             }
         }
         
@@ -297,7 +297,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string EnableDisableAIFeatureDialog__When_enabled〳Comma〵_users_can_leverage_ElsaTia〳SglQuotClose〵s_OpenAI〳Hyphen〵powered_tools_to {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("EnableDisableAIFeatureDialog__When_enabled〳Comma〵_users_can_leverage_ElsaTia〳SglQuotClose〵s_OpenAI〳Hyphen〵powered_tools_to", resourceCulture);
             }
         }
         
@@ -411,13 +411,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string EndnoteImportControl__Source_〳ParenOpen〵EndNote〳Comma〵_Mendeley〳Comma〵_Zotero〳Comma〵_etc〳Period〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("EndnoteImportControl__Source_〳ParenOpen〵EndNote〳Comma〵_Mendeley〳Comma〵_Zotero〳Comma〵_etc〳Period〵〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string EndnoteImportControl__Type_〳ParenOpen〵article〳Comma〵_book〳Comma〵_etc〳Period〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("EndnoteImportControl__Type_〳ParenOpen〵article〳Comma〵_book〳Comma〵_etc〳Period〵〳ParenClose〵", resourceCulture);
             }
         }
 
@@ -459,7 +459,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string EnsureSystemPrincipalsMigrationPlanService__Checking_built〳Hyphen〵in_users〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("EnsureSystemPrincipalsMigrationPlanService__Checking_built〳Hyphen〵in_users〳Period〵", resourceCulture);
             }
         }
 
@@ -573,7 +573,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string EntityRecognitionViewModel__Companies〳Comma〵_agencies〳Comma〵_institutions {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("EntityRecognitionViewModel__Companies〳Comma〵_agencies〳Comma〵_institutions", resourceCulture);
             }
         }
         
@@ -651,7 +651,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string EvernoteSystemError__Evernote_reported_a_system_error_with_code_〳ParenOpen〵〳0〵〳ParenClose〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("EvernoteSystemError__Evernote_reported_a_system_error_with_code_〳ParenOpen〵〳0〵〳ParenClose〵〳Period〵", resourceCulture);
             }
         }
         
@@ -669,25 +669,25 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string ExcelExportDialog__All_Items_Passing_Global_Filter〳Colon〵_〳ParenOpen〵〳0〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ExcelExportDialog__All_Items_Passing_Global_Filter〳Colon〵_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string ExcelExportDialog__All_Items〳Colon〵_〳ParenOpen〵〳0〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ExcelExportDialog__All_Items〳Colon〵_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string ExcelExportDialog__Filtered_Items_〳ParenOpen〵〳0〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ExcelExportDialog__Filtered_Items_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string ExcelExportDialog__Selected_Items_〳ParenOpen〵〳0〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ExcelExportDialog__Selected_Items_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -753,7 +753,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string ExcelHelper__Cannot_export_to_file_〳0〵_〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ExcelHelper__Cannot_export_to_file_〳0〵_〳Period〵", resourceCulture);
             }
         }
         

@@ -441,19 +441,19 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string Global__D_〳0〵〳Colon〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__D_〳0〵〳Colon〵_〳1〵", resourceCulture);
             }
         }
 
         public static string Global__D_〳0〳Colon〵D〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__D_〳0〳Colon〵D〵", resourceCulture);
             }
         }
 
         public static string Global__D_〳0〳Colon〵D〵〳Colon〵_〳1〵_〳〳2〵〵〳3〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__D_〳0〳Colon〵D〵〳Colon〵_〳1〵_〳〳2〵〵〳3〵", resourceCulture);
             }
         }
 
@@ -789,7 +789,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string Global__Density〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Density〳Colon〵_〳0〵", resourceCulture);
             }
         }
 
@@ -831,7 +831,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string Global__Disabled_〳Apos〵Refresh_and_Layout〳Apos〵_statistics_for_this_document_and {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Disabled_〳Apos〵Refresh_and_Layout〳Apos〵_statistics_for_this_document_and", resourceCulture);
             }
         }
 
@@ -939,7 +939,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string Global__Document_Group〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Document_Group〳Colon〵_〳0〵", resourceCulture);
             }
         }
 
@@ -1053,7 +1053,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string Global__Documents〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Documents〳Colon〵_〳0〵", resourceCulture);
             }
         }
 
@@ -1065,7 +1065,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string Global__Document〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Document〳Colon〵_〳0〵", resourceCulture);
             }
         }
 
@@ -1137,7 +1137,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string Global__Duplicate_Document〳ParenOpen〵s〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Duplicate_Document〳ParenOpen〵s〳ParenClose〵", resourceCulture);
             }
         }
 

@@ -756,7 +756,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TempFolderAntiVirusDialog__ATLASti_writes_temporary_files_into_the_Windows_〳Asterisk〵Temporary_Files〳Asterisk〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TempFolderAntiVirusDialog__ATLASti_writes_temporary_files_into_the_Windows_〳Asterisk〵Temporary_Files〳Asterisk〵", resourceCulture);
             }
         }
         
@@ -774,7 +774,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TempFolderFullDialog__ATLASti_writes_temporary_files_into_the_Windows_〳Asterisk〵Temporary_Files〳Asterisk〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TempFolderFullDialog__ATLASti_writes_temporary_files_into_the_Windows_〳Asterisk〵Temporary_Files〳Asterisk〵", resourceCulture);
             }
         }
         
@@ -896,7 +896,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TextDocumentViewer3__Failed_to_load_document〳Period〵〳Newline〵〳Newline〵〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TextDocumentViewer3__Failed_to_load_document〳Period〵〳Newline〵〳Newline〵〳0〵", resourceCulture);
             }
         }
         
@@ -914,7 +914,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TextDocumentViewer3__The_undo_operation_must_close_document_D〳0〵〳Colon〵_〳1〵〳Comma〵_but {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TextDocumentViewer3__The_undo_operation_must_close_document_D〳0〵〳Colon〵_〳1〵〳Comma〵_but", resourceCulture);
             }
         }
         
@@ -923,7 +923,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TextDocumentViewerPlaceholder3__D_〳0〳Colon〵D〵〳Colon〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TextDocumentViewerPlaceholder3__D_〳0〳Colon〵D〵〳Colon〵_〳1〵", resourceCulture);
             }
         }
         
@@ -941,7 +941,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TextEditorContent__Edited_〳0〳Colon〵g〵_by_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TextEditorContent__Edited_〳0〳Colon〵g〵_by_〳1〵", resourceCulture);
             }
         }
         
@@ -959,7 +959,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TextEditorViewModel__Images_〳Asterisk〵〳Period〵jpg_〳Asterisk〵〳Period〵jpeg_〳Asterisk〵〳Period〵png_〳Asterisk〵〳Period〵bmp_All_Files_〳Asterisk〵〳Period〵〳Asterisk〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TextEditorViewModel__Images_〳Asterisk〵〳Period〵jpg_〳Asterisk〵〳Period〵jpeg_〳Asterisk〵〳Period〵png_〳Asterisk〵〳Period〵bmp_All_Files_〳Asterisk〵〳Period〵〳Asterisk〵", resourceCulture);
             }
         }
         
@@ -1192,7 +1192,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TooManySourceItemsValidationError__Cannot_link_more_than_〳0〵_items_at_once〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TooManySourceItemsValidationError__Cannot_link_more_than_〳0〵_items_at_once〳Period〵", resourceCulture);
             }
         }
         
@@ -1219,7 +1219,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TranscribeAI__Remove_〳QuotOpen〵ah〳QuotClose〵〳Comma〵_〳QuotOpen〵um〳QuotClose〵〳Comma〵_and_other_filler_words〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TranscribeAI__Remove_〳QuotOpen〵ah〳QuotClose〵〳Comma〵_〳QuotOpen〵um〳QuotClose〵〳Comma〵_and_other_filler_words〳Period〵", resourceCulture);
             }
         }
         
@@ -1257,7 +1257,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TranscribeAI__You_have_〳0〵_of_transcription_time_in_your_account〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TranscribeAI__You_have_〳0〵_of_transcription_time_in_your_account〳Period〵", resourceCulture);
             }
         }
         
@@ -1267,7 +1267,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TranscribeAI__You_have_〳0〵_of_transcription_time_in_your_account〳Period〵_You {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TranscribeAI__You_have_〳0〵_of_transcription_time_in_your_account〳Period〵_You", resourceCulture);
             }
         }
         
@@ -1327,7 +1327,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TransferBundleChooserControl__〳0〵_additional_document_contents_found〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TransferBundleChooserControl__〳0〵_additional_document_contents_found〳Period〵", resourceCulture);
             }
         }
         
@@ -1337,7 +1337,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TransferBundleChooserControl__〳0〵_document_is_not_linked〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TransferBundleChooserControl__〳0〵_document_is_not_linked〳Period〵", resourceCulture);
             }
         }
         
@@ -1346,7 +1346,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TransferBundleChooserControl__〳0〵_documents_are_not_linked〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TransferBundleChooserControl__〳0〵_documents_are_not_linked〳Period〵", resourceCulture);
             }
         }
         
@@ -1358,7 +1358,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TransferBundleChooserControl__〳0〵_media_sources_not_available〳Period〵_You_can_relink_them {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TransferBundleChooserControl__〳0〵_media_sources_not_available〳Period〵_You_can_relink_them", resourceCulture);
             }
         }
         
@@ -1395,7 +1395,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TransferBundleChooserControl__Browse_Missing_Content_〳ParenOpen〵〳0〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TransferBundleChooserControl__Browse_Missing_Content_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
             }
         }
         

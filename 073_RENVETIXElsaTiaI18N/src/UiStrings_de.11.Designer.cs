@@ -3,7 +3,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string MergeResultHTMLGenerator__Link_〳0〵_〳EnDash〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MergeResultHTMLGenerator__Link_〳0〵_〳EnDash〵_〳1〵", resourceCulture);
             }
         }
         
@@ -33,7 +33,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MergeResultHTMLGenerator__Merged_project_〳QuotOpen〵〳0〵〳QuotClose〵_into_master_project_〳QuotOpen〵〳1〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MergeResultHTMLGenerator__Merged_project_〳QuotOpen〵〳0〵〳QuotClose〵_into_master_project_〳QuotOpen〵〳1〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -123,7 +123,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MergeResultHTMLGenerator__Unified〳Colon〵_〳0〵_entities {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MergeResultHTMLGenerator__Unified〳Colon〵_〳0〵_entities", resourceCulture);
             }
         }
         
@@ -183,7 +183,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MigrateQDAProjectExchangeBundleAction_SchemaValidationFailed_BundleVersionNotSupported_NoValidBundleHasBeenChoosen_ExternalContentFileIsNotAvailable__Referenced_content_is_missing_〳Hyphen〵_first〳Colon〵_〳0〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MigrateQDAProjectExchangeBundleAction_SchemaValidationFailed_BundleVersionNotSupported_NoValidBundleHasBeenChoosen_ExternalContentFileIsNotAvailable__Referenced_content_is_missing_〳Hyphen〵_first〳Colon〵_〳0〵〳Period〵", resourceCulture);
             }
         }
         
@@ -195,13 +195,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MissingContentDocumentBusinessLogic__The_document_content_is_missing〳Period〵〳Newline〵Repair_the_link_to_make {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MissingContentDocumentBusinessLogic__The_document_content_is_missing〳Period〵〳Newline〵Repair_the_link_to_make", resourceCulture);
             }
         }
         
         public static string MissingContentDocumentBusinessLogic__The_document_content_seems_to_be_unavailable〳Period〵〳Newline〵Repair_the_link {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MissingContentDocumentBusinessLogic__The_document_content_seems_to_be_unavailable〳Period〵〳Newline〵Repair_the_link", resourceCulture);
             }
         }
         
@@ -375,7 +375,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MultimediaDocumentBusinessLogic_TextualContentIterator__Video_Frame_D_〳0〵〳Colon〵_〳1〵_〳BracketOpen〵〳2〵〳BracketClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MultimediaDocumentBusinessLogic_TextualContentIterator__Video_Frame_D_〳0〵〳Colon〵_〳1〵_〳BracketOpen〵〳2〵〳BracketClose〵", resourceCulture);
             }
         }
         
@@ -423,13 +423,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Code_Groups〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Code_Groups〳Colon〵", resourceCulture);
             }
         }
         
         public static string MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Codes〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Codes〳Colon〵", resourceCulture);
             }
         }
         
@@ -441,7 +441,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Document_Groups〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Document_Groups〳Colon〵", resourceCulture);
             }
         }
         
@@ -453,7 +453,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Documents〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Documents〳Colon〵", resourceCulture);
             }
         }
         
@@ -471,13 +471,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Memo_Groups〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Memo_Groups〳Colon〵", resourceCulture);
             }
         }
         
         public static string MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Memos〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Memos〳Colon〵", resourceCulture);
             }
         }
         
@@ -501,7 +501,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Network_Groups〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Network_Groups〳Colon〵", resourceCulture);
             }
         }
         
@@ -513,13 +513,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Networks〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Networks〳Colon〵", resourceCulture);
             }
         }
         
         public static string MutiallyExclusiveCategoryValueError__Cannot_move_〳Apos〵〳0〵〳Apos〵_under_〳Apos〵〳1〵〳Apos〵〳Period〵_Quotations_may_be_coded {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MutiallyExclusiveCategoryValueError__Cannot_move_〳Apos〵〳0〵〳Apos〵_under_〳Apos〵〳1〵〳Apos〵〳Period〵_Quotations_may_be_coded", resourceCulture);
             }
         }
         

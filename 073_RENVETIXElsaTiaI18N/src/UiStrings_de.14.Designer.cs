@@ -98,7 +98,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string QDPXExportWarning_QDPXRelationTypesWillBeDroppedExportWarning_QDPXStopAndGoListsWillBeDroppedExportWarning_QDPXPasswordProtectedExportWarning_QDPXEntityRelatedExportWarning_QDPXEmptyGroupExportWarning_QDPXNetworkGroupDroppedExportWarning_QDPXGeoDocumentDroppedExportWarning_QDPXConvertedSmartCodeExportWarning_QDPXConvertedSmartGroupExportWarning_QDPXNetworkNodeDroppedExportWarning_QDPXPDFQuotationsSplittedExportWarning__The_exchange_format_does_not_support_multi〳Hyphen〵page_PDF_quotations〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QDPXExportWarning_QDPXRelationTypesWillBeDroppedExportWarning_QDPXStopAndGoListsWillBeDroppedExportWarning_QDPXPasswordProtectedExportWarning_QDPXEntityRelatedExportWarning_QDPXEmptyGroupExportWarning_QDPXNetworkGroupDroppedExportWarning_QDPXGeoDocumentDroppedExportWarning_QDPXConvertedSmartCodeExportWarning_QDPXConvertedSmartGroupExportWarning_QDPXNetworkNodeDroppedExportWarning_QDPXPDFQuotationsSplittedExportWarning__The_exchange_format_does_not_support_multi〳Hyphen〵page_PDF_quotations〳Period〵", resourceCulture);
             }
         }
         

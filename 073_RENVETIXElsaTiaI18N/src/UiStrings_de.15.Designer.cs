@@ -10,32 +10,32 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string QuotationReaderViewModel__〳0〵_Quotations_of_code_group_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationReaderViewModel__〳0〵_Quotations_of_code_group_〳1〵", resourceCulture);
             }
         }
         public static string QuotationReaderViewModel__〳0〵_Quotations_of_document_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationReaderViewModel__〳0〵_Quotations_of_document_〳1〵", resourceCulture);
             }
         }
         public static string QuotationReaderViewModel__〳0〵_Quotations_of_document_group_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationReaderViewModel__〳0〵_Quotations_of_document_group_〳1〵", resourceCulture);
             }
         }
         public static string QuotationReaderViewModel__〳0〵_Quotations_of_group_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationReaderViewModel__〳0〵_Quotations_of_group_〳1〵", resourceCulture);
             }
         }
         public static string QuotationReaderViewModel__〳0〵_Quotations_of_memo_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationReaderViewModel__〳0〵_Quotations_of_memo_〳1〵", resourceCulture);
             }
         }
         public static string QuotationReaderViewModel__〳0〵_Quotations_of_memo_group_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationReaderViewModel__〳0〵_Quotations_of_memo_group_〳1〵", resourceCulture);
             }
         }
         public static string QuotationsBrowser__Word_Export {
@@ -50,7 +50,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         public static string QuotationsManager__All_〳ParenOpen〵〳0〵〳ParenClose〵_quotations {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationsManager__All_〳ParenOpen〵〳0〵〳ParenClose〵_quotations", resourceCulture);
             }
         }
         public static string QuotationsManager__Filtered_Quotations {
@@ -75,7 +75,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         public static string QuotationsManager__Selected_quotations_〳ParenOpen〵〳0〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationsManager__Selected_quotations_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
             }
         }
         public static string QuotationsManager__Smart_Code {
@@ -90,22 +90,22 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         public static string QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_coded_with_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_coded_with_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         public static string QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_coded_with_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_codes {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_coded_with_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_codes", resourceCulture);
             }
         }
         public static string QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_coded_with_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_codes {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_coded_with_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_codes", resourceCulture);
             }
         }
         public static string QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         public static string QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_created_or_modified_today {
@@ -120,7 +120,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         public static string QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         public static string QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_not_created_or_modified_today {
@@ -150,12 +150,12 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         public static string QuotationWordCountAction__〳0〵_Quotations〳Colon〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationWordCountAction__〳0〵_Quotations〳Colon〵_〳1〵", resourceCulture);
             }
         }
         public static string RansomeWareDetectionWarnDialog__Check_the_〳BracketOpen〵FAQ〳BracketClose〵〳ParenOpen〵https〳Colon〵_kb〳Period〵elsatia〳Period〵com_〳ParenClose〵_for_more_details〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RansomeWareDetectionWarnDialog__Check_the_〳BracketOpen〵FAQ〳BracketClose〵〳ParenOpen〵https〳Colon〵_kb〳Period〵elsatia〳Period〵com_〳ParenClose〵_for_more_details〳Period〵", resourceCulture);
             }
         }
         public static string RansomeWareDetectionWarnDialog__Please_add_ElsaTia_as_a_trusted_application_or_choose {
@@ -165,12 +165,12 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         public static string RansomeWareDetectionWarnDialog__See_〳BracketOpen〵Protect_important_folders_with_Controlled_Folder_Access〳BracketClose〵〳ParenOpen〵https〳Colon〵_docs〳Period〵microsoft〳Period〵com {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RansomeWareDetectionWarnDialog__See_〳BracketOpen〵Protect_important_folders_with_Controlled_Folder_Access〳BracketClose〵〳ParenOpen〵https〳Colon〵_docs〳Period〵microsoft〳Period〵com", resourceCulture);
             }
         }
         public static string RansomeWareDetectionWarnDialog__The_Windows_Defender_feature_〳QuotOpen〵Controlled_Folder_Access〳QuotClose〵_is_enabled {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RansomeWareDetectionWarnDialog__The_Windows_Defender_feature_〳QuotOpen〵Controlled_Folder_Access〳QuotClose〵_is_enabled", resourceCulture);
             }
         }
         public static string RansomeWareDetectionWarnDialog__This_restricts_access_to_your_Documents_folder〳Comma〵_in_which {
@@ -185,17 +185,17 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         public static string RedundantCodingPairViewModel__Codings〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RedundantCodingPairViewModel__Codings〳Colon〵_〳0〵", resourceCulture);
             }
         }
         public static string RedundantCodingPairViewModel__Hyperlinks〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RedundantCodingPairViewModel__Hyperlinks〳Colon〵_〳0〵", resourceCulture);
             }
         }
         public static string RedundantCodingPairViewModel__Memo_Links〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RedundantCodingPairViewModel__Memo_Links〳Colon〵_〳0〵", resourceCulture);
             }
         }
         public static string RedundantCodingsCodeList__Redundancy {
@@ -205,7 +205,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         public static string RedundantCodingsDetectAction__Scanning_document_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RedundantCodingsDetectAction__Scanning_document_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         public static string RedundantCodingsTool__Codes_with_redundant_codings〳Colon〵 {
@@ -260,7 +260,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         public static string RedundantCodingsViewModel__Merge_quotation_〳0〵_into_〳1〵_〳ParenOpen〵〳0〵_will_be_removed〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RedundantCodingsViewModel__Merge_quotation_〳0〵_into_〳1〵_〳ParenOpen〵〳0〵_will_be_removed〳ParenClose〵", resourceCulture);
             }
         }
         public static string RedundantCodingsViewModel__Orphaned_Quotation {
@@ -275,7 +275,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         public static string RedundantCodingsViewModel__Removing_the_selected_coding_will_orphan_quotation_〳0〵〳Period〵_Remove {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RedundantCodingsViewModel__Removing_the_selected_coding_will_orphan_quotation_〳0〵〳Period〵_Remove", resourceCulture);
             }
         }
         public static string RegexSearchPageView__Case〳Hyphen〵sensitive {
@@ -310,7 +310,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         public static string RejectUnsupportedFilesStep__Document_type_is_not_supported〳Period〵〳Newline〵You_may_convert_the_document {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RejectUnsupportedFilesStep__Document_type_is_not_supported〳Period〵〳Newline〵You_may_convert_the_document", resourceCulture);
             }
         }
         public static string RelationCategoryList__Search_Relation_Categories {
@@ -380,7 +380,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         public static string RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         public static string RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_created_or_modified_today {
@@ -390,17 +390,17 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         public static string RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         public static string RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         public static string RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_in_group_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_in_group_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         public static string RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_modified_this_week {
@@ -410,7 +410,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         public static string RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         public static string RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_not_created_or_modified_today {
@@ -530,7 +530,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         public static string RenameCodeRenameDialogClient__Code_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RenameCodeRenameDialogClient__Code_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         public static string RenameCodeRenameDialogClient__Folder_must_have_a_name〳Period〵 {
@@ -545,7 +545,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         public static string RenameCodeRenameDialogClient__Folder_Renamed〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RenameCodeRenameDialogClient__Folder_Renamed〳Colon〵_〳0〵", resourceCulture);
             }
         }
         public static string RenameCodeRenameDialogClient__Renaming_Code {
@@ -560,7 +560,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         public static string RenameDocumentGroupDialogClient__Document_Group_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RenameDocumentGroupDialogClient__Document_Group_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         public static string RenameDocumentGroupDialogClient__Rename_document_group {
@@ -590,7 +590,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         public static string RenameDocumentRenameDialogClient__Document_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RenameDocumentRenameDialogClient__Document_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
     }

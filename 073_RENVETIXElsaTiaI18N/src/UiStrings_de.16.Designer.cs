@@ -27,13 +27,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string SplitCodeNewCodesValidationService_InvalidSplitCodeTagNameError_DuplicateSplitCodeTagNameError_UndecidedSplitCodeTagNameError__The_name_〳QuotOpen〵〳0〵〳QuotClose〵_is_reserved_and_cannot_be_used {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SplitCodeNewCodesValidationService_InvalidSplitCodeTagNameError_DuplicateSplitCodeTagNameError_UndecidedSplitCodeTagNameError__The_name_〳QuotOpen〵〳0〵〳QuotClose〵_is_reserved_and_cannot_be_used", resourceCulture);
             }
         }
         
         public static string SplitCodeServiceImplementation__〳0〵_quotations_have_no_remaining_codings〳Period〵_Would_you_like {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SplitCodeServiceImplementation__〳0〵_quotations_have_no_remaining_codings〳Period〵_Would_you_like", resourceCulture);
             }
         }
         
@@ -51,7 +51,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string SplitCodeServiceImplementation__Quotation_〳0〵_has_no_remaining_codings〳Period〵_Would_you_like {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SplitCodeServiceImplementation__Quotation_〳0〵_has_no_remaining_codings〳Period〵_Would_you_like", resourceCulture);
             }
         }
         
@@ -93,13 +93,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string SPSSExportDialog__Check_this_option_if_any_data_〳ParenOpen〵quotations〳Comma〵_codes〳Comma〵_codings〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SPSSExportDialog__Check_this_option_if_any_data_〳ParenOpen〵quotations〳Comma〵_codes〳Comma〵_codings〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string SPSSExportDialog__Create_〳QuotOpen〵SAVE_OUTFILE〳QuotClose〵_instruction〳Period〵_Use_the_SPSS_job_file {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SPSSExportDialog__Create_〳QuotOpen〵SAVE_OUTFILE〳QuotClose〵_instruction〳Period〵_Use_the_SPSS_job_file", resourceCulture);
             }
         }
         
@@ -111,7 +111,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string SPSSExportDialog__Create_task_section_〳ParenOpen〵〳QuotOpen〵SELECT_IF〳QuotClose〵_and_〳QuotOpen〵DESCRIPTIVES〳QuotClose〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SPSSExportDialog__Create_task_section_〳ParenOpen〵〳QuotOpen〵SELECT_IF〳QuotClose〵_and_〳QuotOpen〵DESCRIPTIVES〳QuotClose〵〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -135,7 +135,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string SPSSExportDialog__SPSS_Job_File_〳ParenOpen〵〳Asterisk〵〳Period〵sps〳ParenClose〵_〳Asterisk〵〳Period〵sps_All_files_〳ParenOpen〵〳Asterisk〵〳Period〵〳Asterisk〵〳ParenClose〵_〳Asterisk〵〳Period〵〳Asterisk〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SPSSExportDialog__SPSS_Job_File_〳ParenOpen〵〳Asterisk〵〳Period〵sps〳ParenClose〵_〳Asterisk〵〳Period〵sps_All_files_〳ParenOpen〵〳Asterisk〵〳Period〵〳Asterisk〵〳ParenClose〵_〳Asterisk〵〳Period〵〳Asterisk〵", resourceCulture);
             }
         }
         
@@ -147,7 +147,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string SPSSExportDialog__The_value_separator_is_a_〳ParenOpen〵single〳ParenClose〵_character_used_to {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SPSSExportDialog__The_value_separator_is_a_〳ParenOpen〵single〳ParenClose〵_character_used_to", resourceCulture);
             }
         }
         
@@ -447,7 +447,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string StopwordListEditor__The_file_〳QuotOpen〵〳0〵〳QuotClose〵_cannot_be_imported_as_it_does {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("StopwordListEditor__The_file_〳QuotOpen〵〳0〵〳QuotClose〵_cannot_be_imported_as_it_does", resourceCulture);
             }
         }
         
@@ -459,7 +459,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string StopwordListEditor__The_stop_or_go_list〳Colon〵〳Newline〵〳0〵〳Newline〵already_exists_in_the_project {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("StopwordListEditor__The_stop_or_go_list〳Colon〵〳Newline〵〳0〵〳Newline〵already_exists_in_the_project", resourceCulture);
             }
         }
         
@@ -483,7 +483,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string SummaryControl__〳0〵_coding〳ParenOpen〵s〳ParenClose〵_created〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SummaryControl__〳0〵_coding〳ParenOpen〵s〳ParenClose〵_created〳Period〵", resourceCulture);
             }
         }
         
@@ -495,7 +495,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string SummaryMatchesViewModel__All_〳ParenOpen〵〳0〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SummaryMatchesViewModel__All_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -711,13 +711,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string SurveyIportCSVDialog__Recommended_by_analyzing_input_file〳Colon〵_semicolon_〳ParenOpen〵_〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SurveyIportCSVDialog__Recommended_by_analyzing_input_file〳Colon〵_semicolon_〳ParenOpen〵_〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string SurveyParticipantFilter__〳0〵_of_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SurveyParticipantFilter__〳0〵_of_〳1〵", resourceCulture);
             }
         }
         
@@ -729,7 +729,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string SurveyParticipantFilter__Participants_〳ParenOpen〵〳0〵_of_〳1〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SurveyParticipantFilter__Participants_〳ParenOpen〵〳0〵_of_〳1〵〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -747,7 +747,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string SurveyQuestionFilter__Questions_〳ParenOpen〵〳0〵_of_〳1〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SurveyQuestionFilter__Questions_〳ParenOpen〵〳0〵_of_〳1〵〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -777,7 +777,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string SwitchCurrentUserDialogClient__No_user_selected〳Period〵_Please_select_a_user〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SwitchCurrentUserDialogClient__No_user_selected〳Period〵_Please_select_a_user〳Period〵", resourceCulture);
             }
         }
         
@@ -801,13 +801,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TagContextMenu__The_smart_code_〳0〵_depends_on_the_code_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagContextMenu__The_smart_code_〳0〵_depends_on_the_code_〳1〵", resourceCulture);
             }
         }
         
         public static string TagContextMenu__The_smart_codes_〳0〵_depend_on_the_code_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagContextMenu__The_smart_codes_〳0〵_depend_on_the_code_〳1〵", resourceCulture);
             }
         }
         

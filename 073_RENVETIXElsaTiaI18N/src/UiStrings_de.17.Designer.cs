@@ -19,7 +19,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagDocumentTable__Column〳Hyphen〵Rel〳Period〵_Frequencies {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagDocumentTable__Column〳Hyphen〵Rel〳Period〵_Frequencies", resourceCulture);
             }
         }
         
@@ -70,7 +70,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagDocumentTable__Row〳Hyphen〵Rel〳Period〵_Frequencies {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagDocumentTable__Row〳Hyphen〵Rel〳Period〵_Frequencies", resourceCulture);
             }
         }
         
@@ -103,7 +103,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagDocumentTable__Table〳Hyphen〵Rel〳Period〵_Frequencies {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagDocumentTable__Table〳Hyphen〵Rel〳Period〵_Frequencies", resourceCulture);
             }
         }
         

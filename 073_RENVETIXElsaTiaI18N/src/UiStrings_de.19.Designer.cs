@@ -124,7 +124,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TransferBundleNamingRule__Export〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TransferBundleNamingRule__Export〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -133,7 +133,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TransferBundleNamingRule__Import〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TransferBundleNamingRule__Import〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -340,7 +340,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TwitterMiner_PosTweetQuotCodes__Sorry〳Comma〵_we_couldn〳SglQuotClose〵t_retrieve_any_tweets〳Exclamation〵_Please_try_another {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TwitterMiner_PosTweetQuotCodes__Sorry〳Comma〵_we_couldn〳SglQuotClose〵t_retrieve_any_tweets〳Exclamation〵_Please_try_another", resourceCulture);
             }
         }
         
@@ -349,7 +349,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TwitterMiner_PosTweetQuotCodes__Tweets〳Colon〵_〳0〵_of_〳1〵_Retweets〳Colon〵_〳2〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TwitterMiner_PosTweetQuotCodes__Tweets〳Colon〵_〳0〵_of_〳1〵_Retweets〳Colon〵_〳2〵", resourceCulture);
             }
         }
         
@@ -412,7 +412,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TwitterMiner_PosTweetQuotCodes__Twitter_Import〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TwitterMiner_PosTweetQuotCodes__Twitter_Import〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -421,7 +421,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TwitterMiner_PosTweetQuotCodes__Twitter_queries_will_now_be_issued_for_〳QuotOpen〵_〳0〵〳QuotClose〵〳Newline〵Do {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TwitterMiner_PosTweetQuotCodes__Twitter_queries_will_now_be_issued_for_〳QuotOpen〵_〳0〵〳QuotClose〵〳Newline〵Do", resourceCulture);
             }
         }
         

@@ -51,25 +51,25 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ConfirmDocumentMinutesStringConverter__Analyzing_〳0〵_codes_will_take_approximately_〳1〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ConfirmDocumentMinutesStringConverter__Analyzing_〳0〵_codes_will_take_approximately_〳1〵〳Period〵", resourceCulture);
             }
         }
         
         public static string ConfirmDocumentMinutesStringConverter__Analyzing_〳0〵_documents_will_take_approximately_〳1〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ConfirmDocumentMinutesStringConverter__Analyzing_〳0〵_documents_will_take_approximately_〳1〵〳Period〵", resourceCulture);
             }
         }
         
         public static string ConfirmDocumentMinutesStringConverter__Analyzing_1_code_will_take_approximately_〳0〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ConfirmDocumentMinutesStringConverter__Analyzing_1_code_will_take_approximately_〳0〵〳Period〵", resourceCulture);
             }
         }
         
         public static string ConfirmDocumentMinutesStringConverter__Analyzing_1_document_will_take_approximately_〳0〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ConfirmDocumentMinutesStringConverter__Analyzing_1_document_will_take_approximately_〳0〵〳Period〵", resourceCulture);
             }
         }
         
@@ -201,7 +201,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string CreateFreeCodesDialog__Create_codes_under_category〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CreateFreeCodesDialog__Create_codes_under_category〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -243,13 +243,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string CreateFreeCodesDialog__Enter_the_folder_names〳Period〵_Press_the_down_arrow_〳ParenOpen〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CreateFreeCodesDialog__Enter_the_folder_names〳Period〵_Press_the_down_arrow_〳ParenOpen〵", resourceCulture);
             }
         }
         
         public static string CreateFreeCodesDialog__Enter_your_code_names〳Period〵_Press_the_down_arrow_〳ParenOpen〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CreateFreeCodesDialog__Enter_your_code_names〳Period〵_Press_the_down_arrow_〳ParenOpen〵", resourceCulture);
             }
         }
         
@@ -579,7 +579,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string CreateProjectAction__Represent_causal_links〳Comma〵_processes〳Comma〵_etc〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CreateProjectAction__Represent_causal_links〳Comma〵_processes〳Comma〵_etc〳Period〵", resourceCulture);
             }
         }
         
@@ -609,13 +609,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string CreateProjectAction__Use_the_〳QuotOpen〵is_a〳QuotClose〵_relation_to_link_specific_concepts {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CreateProjectAction__Use_the_〳QuotOpen〵is_a〳QuotClose〵_relation_to_link_specific_concepts", resourceCulture);
             }
         }
         
         public static string CreateProjectAction__Use_the_〳QuotOpen〵part_of〳QuotClose〵_relation_to_link_entities_〳ParenOpen〵not {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CreateProjectAction__Use_the_〳QuotOpen〵part_of〳QuotClose〵_relation_to_link_entities_〳ParenOpen〵not", resourceCulture);
             }
         }
         
@@ -657,7 +657,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string CreateProjectViewModel__Create_Project〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CreateProjectViewModel__Create_Project〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -669,13 +669,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string CreateProjectViewModel__Invalid_name〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CreateProjectViewModel__Invalid_name〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
         public static string CreateProjectViewModel__The_drive_containing_the_library_is_write〳Hyphen〵protected〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CreateProjectViewModel__The_drive_containing_the_library_is_write〳Hyphen〵protected〳Period〵", resourceCulture);
             }
         }
         
@@ -741,7 +741,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string CreateSmartCodeDialogClient__Invalid_code_name_〳ParenOpen〵empty_or_only_blank_spaces〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CreateSmartCodeDialogClient__Invalid_code_name_〳ParenOpen〵empty_or_only_blank_spaces〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -771,7 +771,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string CreateSmartCodeSnapshotAction__〳0〵_〳ParenOpen〵〳1〵〳ParenClose〵〳Colon〵_Created_snapshot_with_〳2〵_quotations_from_smart {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CreateSmartCodeSnapshotAction__〳0〵_〳ParenOpen〵〳1〵〳ParenClose〵〳Colon〵_Created_snapshot_with_〳2〵_quotations_from_smart", resourceCulture);
             }
         }
         
@@ -849,7 +849,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string CreateUserAction_NameAlreadyExists__A_user_already_exists_with_the_name_〳QuotOpen〵〳0〵〳QuotClose〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CreateUserAction_NameAlreadyExists__A_user_already_exists_with_the_name_〳QuotOpen〵〳0〵〳QuotClose〵〳Period〵", resourceCulture);
             }
         }
         

@@ -5,7 +5,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string DocumentWordCountAction__〳0〵_Documents〳Colon〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DocumentWordCountAction__〳0〵_Documents〳Colon〵_〳1〵", resourceCulture);
             }
         }
         /// <summary>
@@ -21,7 +21,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string DownloadModelViewModel__〳0〵〳Colon〵_Downloading_Advanced_Model_〳ParenOpen〵〳1〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DownloadModelViewModel__〳0〵〳Colon〵_Downloading_Advanced_Model_〳ParenOpen〵〳1〵〳ParenClose〵", resourceCulture);
             }
         }
         /// <summary>
@@ -45,7 +45,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string DownloadModelViewModel__Downloading_the_large_〳0〵_Model_failed〳Period〵_Please_check_your {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DownloadModelViewModel__Downloading_the_large_〳0〵_Model_failed〳Period〵_Please_check_your", resourceCulture);
             }
         }
         /// <summary>
@@ -77,7 +77,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string DownloadModelViewModel__Renaming_the_downloaded_file_to_the_model_file_failed〳Period〵〳Newline〵You {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("DownloadModelViewModel__Renaming_the_downloaded_file_to_the_model_file_failed〳Period〵〳Newline〵You", resourceCulture);
             }
         }
         /// <summary>
@@ -237,7 +237,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string EditorVM_CreateLinksCommandParameters__Add_Co〳Hyphen〵Occurring_Codes〳Ellipsis〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("EditorVM_CreateLinksCommandParameters__Add_Co〳Hyphen〵Occurring_Codes〳Ellipsis〵", resourceCulture);
             }
         }
         /// <summary>
@@ -269,7 +269,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string EditorVM_CreateLinksCommandParameters__Canceled_〳QuotOpen〵Add_Neighbors〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("EditorVM_CreateLinksCommandParameters__Canceled_〳QuotOpen〵Add_Neighbors〳QuotClose〵", resourceCulture);
             }
         }
         /// <summary>
@@ -326,7 +326,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string EmailPrompterForSupportRequests__Optional〳Colon〵_Supply_your_e〳Hyphen〵mail_address_for_follow〳Hyphen〵up_questions〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("EmailPrompterForSupportRequests__Optional〳Colon〵_Supply_your_e〳Hyphen〵mail_address_for_follow〳Hyphen〵up_questions〳Period〵", resourceCulture);
             }
         }
         /// <summary>
@@ -342,7 +342,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string EmailPrompterForSupportRequests__Please_provide_your_e〳Hyphen〵mail_address〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("EmailPrompterForSupportRequests__Please_provide_your_e〳Hyphen〵mail_address〳Period〵", resourceCulture);
             }
         }
         /// <summary>
@@ -350,7 +350,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string EmailPrompterForSupportRequests__Please_supply_your_e〳Hyphen〵mail_address_for_follow〳Hyphen〵up_questions〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("EmailPrompterForSupportRequests__Please_supply_your_e〳Hyphen〵mail_address_for_follow〳Hyphen〵up_questions〳Period〵", resourceCulture);
             }
         }
         /// <summary>
@@ -398,7 +398,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string EnableDisableAIFeatureDialog__When_enabled〳Comma〵_users_can_leverage_ATLASti〳SglQuotClose〵s_OpenAI〳Hyphen〵powered_tools_to {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("EnableDisableAIFeatureDialog__When_enabled〳Comma〵_users_can_leverage_ATLASti〳SglQuotClose〵s_OpenAI〳Hyphen〵powered_tools_to", resourceCulture);
             }
         }
         /// <summary>
@@ -550,7 +550,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string EndnoteImportControl__Source_〳ParenOpen〵EndNote〳Comma〵_Mendeley〳Comma〵_Zotero〳Comma〵_etc〳Period〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("EndnoteImportControl__Source_〳ParenOpen〵EndNote〳Comma〵_Mendeley〳Comma〵_Zotero〳Comma〵_etc〳Period〵〳ParenClose〵", resourceCulture);
             }
         }
         /// <summary>
@@ -558,7 +558,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string EndnoteImportControl__Type_〳ParenOpen〵article〳Comma〵_book〳Comma〵_etc〳Period〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("EndnoteImportControl__Type_〳ParenOpen〵article〳Comma〵_book〳Comma〵_etc〳Period〵〳ParenClose〵", resourceCulture);
             }
         }
         /// <summary>
@@ -614,7 +614,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string EnsureSystemPrincipalsMigrationPlanService__Checking_built〳Hyphen〵in_users〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("EnsureSystemPrincipalsMigrationPlanService__Checking_built〳Hyphen〵in_users〳Period〵", resourceCulture);
             }
         }
         /// <summary>
@@ -872,7 +872,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string EvernoteSystemError__Evernote_reported_a_system_error_with_code_〳ParenOpen〵〳0〵〳ParenClose〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("EvernoteSystemError__Evernote_reported_a_system_error_with_code_〳ParenOpen〵〳0〵〳ParenClose〵〳Period〵", resourceCulture);
             }
         }
         /// <summary>

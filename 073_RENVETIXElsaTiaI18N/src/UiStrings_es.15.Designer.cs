@@ -33,7 +33,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string NetworkViewEditor_constructor_should_is_as__Close_〳QuotOpen〵Add_Nodes〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NetworkViewEditor_constructor_should_is_as__Close_〳QuotOpen〵Add_Nodes〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -225,7 +225,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string NetworkViewsManager__Network_Groups〳Newline〵〳0〵cannot_be_deleted_as_they_are_used_in {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("NetworkViewsManager__Network_Groups〳Newline〵〳0〵cannot_be_deleted_as_they_are_used_in", resourceCulture);
             }
         }
         

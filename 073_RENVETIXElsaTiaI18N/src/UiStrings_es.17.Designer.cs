@@ -15,7 +15,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationReaderViewModel__〳0〵_Quotations_of_code_group_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationReaderViewModel__〳0〵_Quotations_of_code_group_〳1〵", resourceCulture);
             }
         }
         
@@ -24,7 +24,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationReaderViewModel__〳0〵_Quotations_of_document_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationReaderViewModel__〳0〵_Quotations_of_document_〳1〵", resourceCulture);
             }
         }
         
@@ -33,7 +33,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationReaderViewModel__〳0〵_Quotations_of_document_group_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationReaderViewModel__〳0〵_Quotations_of_document_group_〳1〵", resourceCulture);
             }
         }
         
@@ -42,7 +42,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationReaderViewModel__〳0〵_Quotations_of_group_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationReaderViewModel__〳0〵_Quotations_of_group_〳1〵", resourceCulture);
             }
         }
         
@@ -51,7 +51,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationReaderViewModel__〳0〵_Quotations_of_memo_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationReaderViewModel__〳0〵_Quotations_of_memo_〳1〵", resourceCulture);
             }
         }
         
@@ -60,7 +60,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationReaderViewModel__〳0〵_Quotations_of_memo_group_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationReaderViewModel__〳0〵_Quotations_of_memo_group_〳1〵", resourceCulture);
             }
         }
         
@@ -78,7 +78,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string QuotationsManager__All_〳ParenOpen〵〳0〵〳ParenClose〵_quotations {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationsManager__All_〳ParenOpen〵〳0〵〳ParenClose〵_quotations", resourceCulture);
             }
         }
         
@@ -123,7 +123,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationsManager__Selected_quotations_〳ParenOpen〵〳0〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationsManager__Selected_quotations_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -147,7 +147,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_coded_with_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_coded_with_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -156,7 +156,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_coded_with_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_codes {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_coded_with_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_codes", resourceCulture);
             }
         }
         
@@ -165,7 +165,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_coded_with_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_codes {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_coded_with_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_codes", resourceCulture);
             }
         }
         
@@ -174,7 +174,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -201,7 +201,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -255,7 +255,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationWordCountAction__〳0〵_Quotations〳Colon〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationWordCountAction__〳0〵_Quotations〳Colon〵_〳1〵", resourceCulture);
             }
         }
         
@@ -264,7 +264,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RansomeWareDetectionWarnDialog__Check_the_〳BracketOpen〵FAQ〳BracketClose〵〳ParenOpen〵https〳Colon〵_kb〳Period〵elsatia〳Period〵com_〳ParenClose〵_for_more_details〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RansomeWareDetectionWarnDialog__Check_the_〳BracketOpen〵FAQ〳BracketClose〵〳ParenOpen〵https〳Colon〵_kb〳Period〵elsatia〳Period〵com_〳ParenClose〵_for_more_details〳Period〵", resourceCulture);
             }
         }
         
@@ -282,7 +282,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RansomeWareDetectionWarnDialog__See_〳BracketOpen〵Protect_important_folders_with_Controlled_Folder_Access〳BracketClose〵〳ParenOpen〵https〳Colon〵_docs〳Period〵microsoft〳Period〵com {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RansomeWareDetectionWarnDialog__See_〳BracketOpen〵Protect_important_folders_with_Controlled_Folder_Access〳BracketClose〵〳ParenOpen〵https〳Colon〵_docs〳Period〵microsoft〳Period〵com", resourceCulture);
             }
         }
         
@@ -291,7 +291,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RansomeWareDetectionWarnDialog__The_Windows_Defender_feature_〳QuotOpen〵Controlled_Folder_Access〳QuotClose〵_is_enabled {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RansomeWareDetectionWarnDialog__The_Windows_Defender_feature_〳QuotOpen〵Controlled_Folder_Access〳QuotClose〵_is_enabled", resourceCulture);
             }
         }
         
@@ -318,7 +318,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RedundantCodingPairViewModel__Codings〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RedundantCodingPairViewModel__Codings〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -327,7 +327,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RedundantCodingPairViewModel__Hyperlinks〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RedundantCodingPairViewModel__Hyperlinks〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -336,7 +336,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RedundantCodingPairViewModel__Memo_Links〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RedundantCodingPairViewModel__Memo_Links〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -354,7 +354,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RedundantCodingsDetectAction__Scanning_document_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RedundantCodingsDetectAction__Scanning_document_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -453,7 +453,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RedundantCodingsViewModel__Merge_quotation_〳0〵_into_〳1〵_〳ParenOpen〵〳0〵_will_be_removed〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RedundantCodingsViewModel__Merge_quotation_〳0〵_into_〳1〵_〳ParenOpen〵〳0〵_will_be_removed〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -480,7 +480,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RedundantCodingsViewModel__Removing_the_selected_coding_will_orphan_quotation_〳0〵〳Period〵_Remove {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RedundantCodingsViewModel__Removing_the_selected_coding_will_orphan_quotation_〳0〵〳Period〵_Remove", resourceCulture);
             }
         }
         
@@ -545,7 +545,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RejectUnsupportedFilesStep__Document_type_is_not_supported〳Period〵〳Newline〵You_may_convert_the_document {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RejectUnsupportedFilesStep__Document_type_is_not_supported〳Period〵〳Newline〵You_may_convert_the_document", resourceCulture);
             }
         }
         
@@ -671,7 +671,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -689,7 +689,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -698,7 +698,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -707,7 +707,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_in_group_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_in_group_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -725,7 +725,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -935,7 +935,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RenameCodeRenameDialogClient__Code_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RenameCodeRenameDialogClient__Code_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -962,7 +962,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RenameCodeRenameDialogClient__Folder_Renamed〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RenameCodeRenameDialogClient__Folder_Renamed〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -989,7 +989,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RenameDocumentGroupDialogClient__Document_Group_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RenameDocumentGroupDialogClient__Document_Group_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -1043,7 +1043,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RenameDocumentRenameDialogClient__Document_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RenameDocumentRenameDialogClient__Document_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
     }

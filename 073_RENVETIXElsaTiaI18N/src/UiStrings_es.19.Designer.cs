@@ -178,7 +178,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string SPSSExportDialog__Create_task_section_〳ParenOpen〵〳QuotOpen〵SELECT_IF〳QuotClose〵_and_〳QuotOpen〵DESCRIPTIVES〳QuotClose〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SPSSExportDialog__Create_task_section_〳ParenOpen〵〳QuotOpen〵SELECT_IF〳QuotClose〵_and_〳QuotOpen〵DESCRIPTIVES〳QuotClose〵〳ParenClose〵", resourceCulture);
             }
         }
 

@@ -2,7 +2,7 @@ namespace RENVETIX.ElsaTia.I18N {
     public partial class UiStrings_es {
         
         public static string ApplicationPreferences__Saves_the_ElsaTia_MCP_bundle_〳ParenOpen〵〳Period〵mcpb〳ParenClose〵_so_you_can {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("ApplicationPreferences__Saves_the_ElsaTia_MCP_bundle_〳ParenOpen〵〳Period〵mcpb〳ParenClose〵_so_you_can", resourceCulture); }
         }
 
         public static string ApplicationPreferences__Select_a_new_directory_where_ElsaTia_stores_data_for {
@@ -10,7 +10,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         
         public static string ApplicationPreferences__Select_your_language_preference_〳ParenOpen〵requires_restart〳ParenClose〵〳Period〵 {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("ApplicationPreferences__Select_your_language_preference_〳ParenOpen〵requires_restart〳ParenClose〵〳Period〵", resourceCulture); }
         }
 
         public static string ApplicationPreferences__Send_a_system_report_if_requested_by_support〳Period〵 {
@@ -46,11 +46,11 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         
         public static string ApplicationPreferences__Specify_whether_Concepts_〳ParenOpen〵AI〳ParenClose〵_should_be_docked_or_floating〳Comma〵 {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("ApplicationPreferences__Specify_whether_Concepts_〳ParenOpen〵AI〳ParenClose〵_should_be_docked_or_floating〳Comma〵", resourceCulture); }
         }
         
         public static string ApplicationPreferences__Specify_whether_Opinion_Mining_〳ParenOpen〵AI〳ParenClose〵_should_be_docked_or {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("ApplicationPreferences__Specify_whether_Opinion_Mining_〳ParenOpen〵AI〳ParenClose〵_should_be_docked_or", resourceCulture); }
         }
         
         public static string ApplicationPreferences__Specify_whether_the_Code_Co〳Hyphen〵Occurence_Explorer_should_be_docked {
@@ -130,7 +130,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         
         public static string ApplicationPreferences__The_〳QuotOpen〵Worldwide〳QuotClose〵_option_offers_the_best_performance〳Period〵 {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("ApplicationPreferences__The_〳QuotOpen〵Worldwide〳QuotClose〵_option_offers_the_best_performance〳Period〵", resourceCulture); }
         }
         
         public static string ApplicationPreferences__The_directory_where_ElsaTia_stores_Machine_Learning_Models_and {
@@ -158,7 +158,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         
         public static string ApplicationPreferences__When_opening_projects〳Comma〵_automatically_launch_the_following_managers〳Colon〵 {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("ApplicationPreferences__When_opening_projects〳Comma〵_automatically_launch_the_following_managers〳Colon〵", resourceCulture); }
         }
         
         public static string ApplicationPreferences__When_opening_projects〳Comma〵_automatically_launch_the_following_navigation_area {
@@ -178,7 +178,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         
         public static string ApplicationPreferences_Language__https〳Colon〵_elsatia〳Period〵com_privacy {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("ApplicationPreferences_Language__https〳Colon〵_elsatia〳Period〵com_privacy", resourceCulture); }
         }
         
         public static string ApplicationPreferences_Language__Reset_Options_and_Preferences {
@@ -186,7 +186,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         
         public static string ApplicationPreferences_ZoomLevel__Automatic_〳ParenOpen〵〳0〵〳ParenClose〵 {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("ApplicationPreferences_ZoomLevel__Automatic_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture); }
         }
         
         public static string ApplicationUiSessionImplementation__Error_Opening_Project {
@@ -206,15 +206,15 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         
         public static string AsposeWordsReportGenerator__〳0〵_Grouped_by〳Colon〵_〳1〵 {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("AsposeWordsReportGenerator__〳0〵_Grouped_by〳Colon〵_〳1〵", resourceCulture); }
         }
         
         public static string AsposeWordsReportGenerator__〳0〵〳Comma〵_〳1〵_quotations {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("AsposeWordsReportGenerator__〳0〵〳Comma〵_〳1〵_quotations", resourceCulture); }
         }
         
         public static string AsposeWordsReportGenerator__Active〳Colon〵_〳0〵 {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("AsposeWordsReportGenerator__Active〳Colon〵_〳0〵", resourceCulture); }
         }
         
         public static string AsposeWordsReportGenerator__Audio_document {
@@ -230,7 +230,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         
         public static string AsposeWordsReportGenerator__by_〳0〵_on_〳1〵 {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("AsposeWordsReportGenerator__by_〳0〵_on_〳1〵", resourceCulture); }
         }
         
         public static string AsposeWordsReportGenerator__Codeless {
@@ -298,7 +298,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         
         public static string ATextTwitterConverter_TweetLocation_DocumentGenerator__Retweets〳Colon〵_〳0〵_Likes〳Colon〵_〳1〵_〳2〵〳Comma〵_〳3〵 {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("ATextTwitterConverter_TweetLocation_DocumentGenerator__Retweets〳Colon〵_〳0〵_Likes〳Colon〵_〳1〵_〳2〵〳Comma〵_〳3〵", resourceCulture); }
         }
         
         public static string AtlasRunningView__ElsaTia_Is_Running {
@@ -306,7 +306,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         
         public static string AtlasRunningView__ElsaTia_is_running_and_using_the_ElsaTia_project_library〳Period〵〳Newline〵〳Newline〵Please {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("AtlasRunningView__ElsaTia_is_running_and_using_the_ElsaTia_project_library〳Period〵〳Newline〵〳Newline〵Please", resourceCulture); }
         }
         
         public static string AuxiliaryAreaItemImplementation_CommandsImplementation__Dock {
@@ -338,7 +338,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         
         public static string BaseDirectoryDoesNotExistError__The_base_library_path_〳QuotOpen〵〳0〵〳QuotClose〵_does_not_exist〳Period〵 {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("BaseDirectoryDoesNotExistError__The_base_library_path_〳QuotOpen〵〳0〵〳QuotClose〵_does_not_exist〳Period〵", resourceCulture); }
         }
         
         public static string BasePageViewModel__Improve_your_results_by_using_more_comprehensive_machine_learning {
@@ -362,11 +362,11 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         
         public static string BuiltInUserCurrentUserError__〳QuotOpen〵〳0〵〳QuotClose〵_is_a_built〳Hyphen〵in_user_and_cannot_become_the {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("BuiltInUserCurrentUserError__〳QuotOpen〵〳0〵〳QuotClose〵_is_a_built〳Hyphen〵in_user_and_cannot_become_the", resourceCulture); }
         }
         
         public static string BuiltInUserError__〳QuotOpen〵〳0〵〳QuotClose〵_is_a_built〳Hyphen〵in_user_and_cannot_be_changed〳Period〵 {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("BuiltInUserError__〳QuotOpen〵〳0〵〳QuotClose〵_is_a_built〳Hyphen〵in_user_and_cannot_be_changed〳Period〵", resourceCulture); }
         }
         
         public static string BundleModelProcessor__Consolidating_Project {
@@ -410,7 +410,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         
         public static string CannotConvertIndependentCodeWithCodingsToCategoryError__Cannot_add_subcodes_to_code_〳Apos〵〳0〵〳Apos〵_because_it_is {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("CannotConvertIndependentCodeWithCodingsToCategoryError__Cannot_add_subcodes_to_code_〳Apos〵〳0〵〳Apos〵_because_it_is", resourceCulture); }
         }
         
         public static string CannotCreateVariableOrVariableValueError__Cannot_create_a_variable_or_variable_value_for_a {
@@ -438,7 +438,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         
         public static string CannotOpenDocumentService__ElsaTia_cannot_open_document_〳0〵〳Period〵 {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("CannotOpenDocumentService__ElsaTia_cannot_open_document_〳0〵〳Period〵", resourceCulture); }
         }
         
         public static string CannotOpenDocumentService__Unable_to_open_document {
@@ -490,7 +490,7 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         
         public static string CheckPDFFileQualitystep__This_PDF_file_cannot_be_used〳Colon〵_〳Newline〵〳Hyphen〵_the_file {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("CheckPDFFileQualitystep__This_PDF_file_cannot_be_used〳Colon〵_〳Newline〵〳Hyphen〵_the_file", resourceCulture); }
         }
         
         public static string CheckTextFileQuality__This_file_does_not_contain_text〳Period〵 {
@@ -498,11 +498,11 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         
         public static string ChooseAction__All_Files_〳ParenOpen〵〳0〵〳ParenClose〵 {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("ChooseAction__All_Files_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture); }
         }
         
         public static string ChooseAction__ElsaTia_〳0〵_Library_Backups_〳ParenOpen〵〳1〵〳ParenClose〵 {
-            get { return ResourceManager.GetString("", resourceCulture); }
+            get { return ResourceManager.GetString("ChooseAction__ElsaTia_〳0〵_Library_Backups_〳ParenOpen〵〳1〵〳ParenClose〵", resourceCulture); }
         }
         
         public static string ChooseAction__ElsaTia_Library_Backup {

@@ -342,7 +342,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Show_〳QuotOpen〵non〳Hyphen〵free〳QuotClose〵_codes {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Show_〳QuotOpen〵non〳Hyphen〵free〳QuotClose〵_codes", resourceCulture);
             }
         }
 
@@ -396,7 +396,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Show_codes_in_〳0〵_of_the_groups〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Show_codes_in_〳0〵_of_the_groups〳Colon〵", resourceCulture);
             }
         }
 
@@ -711,7 +711,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Skip_version_〳0〵_nWe_won〳SglQuotClose〵t_remind_you_again_until {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Skip_version_〳0〵_nWe_won〳SglQuotClose〵t_remind_you_again_until", resourceCulture);
             }
         }
 
@@ -845,7 +845,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Split_Code〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Split_Code〳Colon〵_〳0〵", resourceCulture);
             }
         }
 
@@ -908,7 +908,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Startup_problem〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Startup_problem〳Colon〵_〳0〵", resourceCulture);
             }
         }
 
@@ -1178,7 +1178,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__The_advanced_model_requires_〳0〵_of_disk_space〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__The_advanced_model_requires_〳0〵_of_disk_space〳Period〵", resourceCulture);
             }
         }
 
@@ -1268,7 +1268,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__The_file_〳0〵_cannot_be_imported〳Period〵〳Newline〵Please_contact_support〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__The_file_〳0〵_cannot_be_imported〳Period〵〳Newline〵Please_contact_support〳Period〵", resourceCulture);
             }
         }
 
@@ -1277,7 +1277,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__The_file_〳0〵_is_not_supported_by_ElsaTia〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__The_file_〳0〵_is_not_supported_by_ElsaTia〳Period〵", resourceCulture);
             }
         }
 
@@ -1295,7 +1295,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__The_file_path_is_too_long_〳ParenOpen〵exceeds_260_characters〳ParenClose〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__The_file_path_is_too_long_〳ParenOpen〵exceeds_260_characters〳ParenClose〵〳Period〵", resourceCulture);
             }
         }
         
@@ -1304,7 +1304,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__The_folder_〳QuotOpen〵〳0〵〳QuotClose〵_is_write〳Hyphen〵protected_by_Controlled_Folder_Access〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__The_folder_〳QuotOpen〵〳0〵〳QuotClose〵_is_write〳Hyphen〵protected_by_Controlled_Folder_Access〳Period〵", resourceCulture);
             }
         }
 
@@ -1412,7 +1412,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__The_selected_shortcut_〳QuotOpen〵〳0〵〳QuotClose〵_does_not_refer_to_a {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__The_selected_shortcut_〳QuotOpen〵〳0〵〳QuotClose〵_does_not_refer_to_a", resourceCulture);
             }
         }
 
@@ -1421,7 +1421,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__The_selected_shortcut_〳QuotOpen〵〳0〵〳QuotClose〵_does_not_refer_to_a_valid {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__The_selected_shortcut_〳QuotOpen〵〳0〵〳QuotClose〵_does_not_refer_to_a_valid", resourceCulture);
             }
         }
 
@@ -1439,7 +1439,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__The_smart_code_〳0〵_depends_on_the_code_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__The_smart_code_〳0〵_depends_on_the_code_〳1〵", resourceCulture);
             }
         }
 
@@ -1448,7 +1448,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__The_survey_cannot_be_exported_because_the_question_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__The_survey_cannot_be_exported_because_the_question_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
 
@@ -1466,7 +1466,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__There_already_is_a_version_of_the_project_〳QuotOpen〵〳0〵〳QuotClose〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__There_already_is_a_version_of_the_project_〳QuotOpen〵〳0〵〳QuotClose〵〳Period〵", resourceCulture);
             }
         }
 
@@ -1574,7 +1574,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__To_import_social_network_comments〳Comma〵_open_your_web_browser〳Comma〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__To_import_social_network_comments〳Comma〵_open_your_web_browser〳Comma〵", resourceCulture);
             }
         }
 
@@ -1601,7 +1601,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Tokens〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Tokens〳Colon〵_〳0〵", resourceCulture);
             }
         }
 

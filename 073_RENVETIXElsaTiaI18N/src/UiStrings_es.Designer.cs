@@ -49,7 +49,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string AboutAtlasControl__Warning〳Colon〵_ElsaTia_is_protected_by_copyright_law〳Period〵_Unauthorized_reproduction {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("AboutAtlasControl__Warning〳Colon〵_ElsaTia_is_protected_by_copyright_law〳Period〵_Unauthorized_reproduction", resourceCulture);
             }
         }
 

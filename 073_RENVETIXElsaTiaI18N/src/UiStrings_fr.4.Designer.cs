@@ -663,7 +663,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__D_〳0〵〳Colon〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__D_〳0〵〳Colon〵_〳1〵", resourceCulture);
             }
         }
         
@@ -672,7 +672,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__D_〳0〳Colon〵D〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__D_〳0〳Colon〵D〵", resourceCulture);
             }
         }
         
@@ -681,7 +681,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>        
         public static string Global__D_〳0〳Colon〵D〵〳Colon〵_〳1〵_〳〳2〵〵〳3〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__D_〳0〳Colon〵D〵〳Colon〵_〳1〵_〳〳2〵〵〳3〵", resourceCulture);
             }
         }
         
@@ -1185,7 +1185,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Density〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Density〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -1412,7 +1412,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Document_Group〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Document_Group〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -1583,7 +1583,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Documents〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Documents〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -1601,7 +1601,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Document〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Document〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -1709,7 +1709,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Duplicate_Document〳ParenOpen〵s〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Duplicate_Document〳ParenOpen〵s〳ParenClose〵", resourceCulture);
             }
         }
         

@@ -6,7 +6,46 @@ namespace RENVETIX.ElsaTia.I18N {
     // class via a tool like ResGen or Visual Studio.
     // To add or remove a member, edit your .ResX file then rerun ResGen
     // with the /str option, or rebuild your VS project.
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     public partial class UiStrings_fr {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal UiStrings_fr() {
+        }
+        
+        /// <summary>
+        ///   Returns the cached ResourceManager instance used by this class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("RENVETIX.ElsaTia.I18N.UiStrings_fr", typeof(UiStrings_fr).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   Overrides the current thread's CurrentUICulture property for all
+        ///   resource lookups using this strongly typed resource class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
         
         public static string ChooseActionView__Backup_ATLASti_Project_Library {
             get {
@@ -16,7 +55,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ChooseActionView__Include_auto〳Hyphen〵recovery_versions〳Period〵〳Newline〵ATLASti_copies_project_files_whenever_a_project {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ChooseActionView__Include_auto〳Hyphen〵recovery_versions〳Period〵〳Newline〵ATLASti_copies_project_files_whenever_a_project", resourceCulture);
             }
         }
         
@@ -70,7 +109,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string CodebookHelper__Codebook_cannot_be_exported_to_file_〳0〵_〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodebookHelper__Codebook_cannot_be_exported_to_file_〳0〵_〳Period〵", resourceCulture);
             }
         }
         
@@ -124,7 +163,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string CodebookHelper__Failed_to_import_Codebook_first_conflict〳Colon〵〳Newline〵〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodebookHelper__Failed_to_import_Codebook_first_conflict〳Colon〵〳Newline〵〳0〵", resourceCulture);
             }
         }
         
@@ -220,7 +259,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string CodeCooccurrenceTableViewModel__Calculated_Cell_〳QuotOpen〵〳0〵〳QuotClose〵_〳QuotOpen〵〳1〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodeCooccurrenceTableViewModel__Calculated_Cell_〳QuotOpen〵〳0〵〳QuotClose〵_〳QuotOpen〵〳1〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -232,7 +271,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string CodeCooccurrenceTableViewModel__Co〳Hyphen〵occurrences_of_〳0〵_and_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodeCooccurrenceTableViewModel__Co〳Hyphen〵occurrences_of_〳0〵_and_〳1〵", resourceCulture);
             }
         }
         
@@ -292,19 +331,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string CodeDocumentHeaderInformation__〳0〵_and_〳1〵_frequencies {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodeDocumentHeaderInformation__〳0〵_and_〳1〵_frequencies", resourceCulture);
             }
         }
         
         public static string CodeDocumentHeaderInformation__〳0〵〳Comma〵_〳1〵_and_〳2〵_frequencies {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodeDocumentHeaderInformation__〳0〵〳Comma〵_〳1〵_and_〳2〵_frequencies", resourceCulture);
             }
         }
         
         public static string CodeDocumentHeaderInformation__〳0〵〳Comma〵_〳1〵〳Comma〵_〳2〵_and_〳3〵_frequencies {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodeDocumentHeaderInformation__〳0〵〳Comma〵_〳1〵〳Comma〵_〳2〵_and_〳3〵_frequencies", resourceCulture);
             }
         }
         
@@ -406,7 +445,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string CodingToolControl__Suggested_〳ParenOpen〵AI〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodingToolControl__Suggested_〳ParenOpen〵AI〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -430,7 +469,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string CodingToolViewModel__Apply_codes_to_〳0〵_segment〳ParenOpen〵s〳ParenClose〵_and_〳1〵_quotation〳ParenOpen〵s〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodingToolViewModel__Apply_codes_to_〳0〵_segment〳ParenOpen〵s〳ParenClose〵_and_〳1〵_quotation〳ParenOpen〵s〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -466,7 +505,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Commands_TextSearchDialog__〳0〵_match_for_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Commands_TextSearchDialog__〳0〵_match_for_〳1〵", resourceCulture);
             }
         }
         
@@ -484,85 +523,85 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Commands_TextSearchDialog__Show_〳0〵_of_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Commands_TextSearchDialog__Show_〳0〵_of_〳1〵", resourceCulture);
             }
         }
         
         public static string CommentaryControl__Code_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Code_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
         public static string CommentaryControl__Color_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Color_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
         public static string CommentaryControl__Document_〳QuotOpen〵D_〳0〵〳Colon〵_〳1〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Document_〳QuotOpen〵D_〳0〵〳Colon〵_〳1〵〳QuotClose〵", resourceCulture);
             }
         }
         
         public static string CommentaryControl__Group_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Group_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
         public static string CommentaryControl__Link_〳QuotOpen〵〳0〵_〳LessThan〵〳1〵〳GreaterThan〵_〳2〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Link_〳QuotOpen〵〳0〵_〳LessThan〵〳1〵〳GreaterThan〵_〳2〵〳QuotClose〵", resourceCulture);
             }
         }
         
         public static string CommentaryControl__Memo_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Memo_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
         public static string CommentaryControl__Memo_Type_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Memo_Type_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
         public static string CommentaryControl__Network_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Network_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
         public static string CommentaryControl__Project_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Project_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
         public static string CommentaryControl__Query_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Query_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
         public static string CommentaryControl__Quotation_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Quotation_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
         public static string CommentaryControl__Relation_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Relation_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
         public static string CommentaryControl__User_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__User_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -604,7 +643,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string CommonCommands__Deleting_the_selected_folders_will_leave_〳0〵_orphaned_quotations〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommonCommands__Deleting_the_selected_folders_will_leave_〳0〵_orphaned_quotations〳Period〵", resourceCulture);
             }
         }
         
@@ -652,7 +691,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string CompleteCellTooltip__Column〳Hyphen〵Relative_Frequency〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CompleteCellTooltip__Column〳Hyphen〵Relative_Frequency〳Colon〵", resourceCulture);
             }
         }
         
@@ -664,19 +703,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string CompleteCellTooltip__Row〳Hyphen〵Relative_Frequency〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CompleteCellTooltip__Row〳Hyphen〵Relative_Frequency〳Colon〵", resourceCulture);
             }
         }
         
         public static string CompleteCellTooltip__Table〳Hyphen〵Relative〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CompleteCellTooltip__Table〳Hyphen〵Relative〳Colon〵", resourceCulture);
             }
         }
         
         public static string ConceptsControl__Concepts〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ConceptsControl__Concepts〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -730,7 +769,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ConceptsControl__Phrases〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ConceptsControl__Phrases〳Colon〵_〳0〵", resourceCulture);
             }
         }
         

@@ -46,7 +46,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__Align_your_content_with_the_right_margin〳Period〵〳Newline〵〳Newline〵Right_alignment_is {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Align_your_content_with_the_right_margin〳Period〵〳Newline〵〳Newline〵Right_alignment_is", resourceCulture);
             }
         }
 
@@ -118,7 +118,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__All_Semantic_Domains_〳ParenOpen〵Agreement〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__All_Semantic_Domains_〳ParenOpen〵Agreement〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -136,7 +136,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__An_error_occurred_while_printing_the_document〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__An_error_occurred_while_printing_the_document〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -196,19 +196,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__ATLASti_could_not_open_the_multimedia_document〳Period〵_〳Newline〵〳Newline〵If_you {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__ATLASti_could_not_open_the_multimedia_document〳Period〵_〳Newline〵〳Newline〵If_you", resourceCulture);
             }
         }
         
         public static string Global__ATLASti_could_not_open_the_multimedia_document〳Period〵_〳Newline〵〳Newline〵This_document {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__ATLASti_could_not_open_the_multimedia_document〳Period〵_〳Newline〵〳Newline〵This_document", resourceCulture);
             }
         }
         
         public static string Global__ATLASti_encountered_some_non〳Hyphen〵critical_problems_while_adding_the_documents〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__ATLASti_encountered_some_non〳Hyphen〵critical_problems_while_adding_the_documents〳Period〵", resourceCulture);
             }
         }
         
@@ -382,7 +382,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__Can〳SglQuotClose〵t_redo_as_there_was_no_undo_action〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Can〳SglQuotClose〵t_redo_as_there_was_no_undo_action〳Period〵", resourceCulture);
             }
         }
         
@@ -592,7 +592,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__Close_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Close_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -604,7 +604,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__Close_All_but_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Close_All_but_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -706,7 +706,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__Code_Group〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Code_Group〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -820,7 +820,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__Code〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Code〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -862,7 +862,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__Coders〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Coders〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -934,7 +934,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__Codes〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Codes〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -946,7 +946,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__Coding_〳ParenOpen〵Agreement〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Coding_〳ParenOpen〵Agreement〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -1042,7 +1042,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__Comment〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Comment〳Colon〵_〳0〵", resourceCulture);
             }
         }
         

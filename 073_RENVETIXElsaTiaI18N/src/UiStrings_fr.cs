@@ -3,7 +3,7 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string MarginCodingControl__Click_to_create_coding_with_〳0〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MarginCodingControl__Click_to_create_coding_with_〳0〵〳Period〵", resourceCulture);
             }
         }
         
@@ -15,7 +15,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string McpServerController__Access_token_renewed〳Period〵_Run_〳QuotOpen〵Copy_Configuration〳QuotClose〵_again_to_get {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("McpServerController__Access_token_renewed〳Period〵_Run_〳QuotOpen〵Copy_Configuration〳QuotClose〵_again_to_get", resourceCulture);
             }
         }
         
@@ -33,19 +33,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string McpServerController__Failed_to_copy_to_clipboard〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("McpServerController__Failed_to_copy_to_clipboard〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
         public static string McpServerController__Failed_to_start〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("McpServerController__Failed_to_start〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
         public static string McpServerController__MCP_bundle_not_found〳Period〵_Please_contact_support〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("McpServerController__MCP_bundle_not_found〳Period〵_Please_contact_support〳Period〵", resourceCulture);
             }
         }
         
@@ -63,7 +63,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string McpServerController__MCP_Server_failed_to_start〳Colon〵_〳0〵〳Period〵_Check_Settings_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("McpServerController__MCP_Server_failed_to_start〳Colon〵_〳0〵〳Period〵_Check_Settings_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -81,7 +81,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string McpServerController__MCP_Server_is_not_running〳Period〵_Enable_it_first〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("McpServerController__MCP_Server_is_not_running〳Period〵_Enable_it_first〳Period〵", resourceCulture);
             }
         }
         
@@ -285,13 +285,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MemosManager__〳ParenOpen〵〳0〵〳ParenClose〵_memos {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MemosManager__〳ParenOpen〵〳0〵〳ParenClose〵_memos", resourceCulture);
             }
         }
         
         public static string MemosManager__All_〳ParenOpen〵〳0〵〳ParenClose〵_memos {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MemosManager__All_〳ParenOpen〵〳0〵〳ParenClose〵_memos", resourceCulture);
             }
         }
         
@@ -321,7 +321,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MemosManager__Duplicate_Memo〳ParenOpen〵s〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MemosManager__Duplicate_Memo〳ParenOpen〵s〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -339,13 +339,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MemosManager__Memo_Groups〳Newline〵〳0〵cannot_be_deleted_as_they_are_used_in {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MemosManager__Memo_Groups〳Newline〵〳0〵cannot_be_deleted_as_they_are_used_in", resourceCulture);
             }
         }
         
         public static string MemosManager__Select_a_category_for_your_memo〳ParenOpen〵s〳ParenClose〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MemosManager__Select_a_category_for_your_memo〳ParenOpen〵s〳ParenClose〵〳Period〵", resourceCulture);
             }
         }
         
@@ -357,7 +357,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MemosManager__Selected_memos_〳ParenOpen〵〳0〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MemosManager__Selected_memos_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -387,13 +387,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MemosManagerViewModel__Memos〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MemosManagerViewModel__Memos〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
         public static string MemosManagerViewModel__Show_memos_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MemosManagerViewModel__Show_memos_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -405,19 +405,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MemosManagerViewModel__Show_memos_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MemosManagerViewModel__Show_memos_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
         public static string MemosManagerViewModel__Show_memos_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MemosManagerViewModel__Show_memos_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
         public static string MemosManagerViewModel__Show_memos_in_group_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MemosManagerViewModel__Show_memos_in_group_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -429,7 +429,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MemosManagerViewModel__Show_memos_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MemosManagerViewModel__Show_memos_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -513,7 +513,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MergeConflictHTMLGenerator__Merge_project_〳QuotOpen〵〳0〵〳QuotClose〵_into_master_project_〳QuotOpen〵〳1〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MergeConflictHTMLGenerator__Merge_project_〳QuotOpen〵〳0〵〳QuotClose〵_into_master_project_〳QuotOpen〵〳1〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -597,7 +597,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MergeConflictResultControl__Merging_〳QuotOpen〵〳0〵〳QuotClose〵_into_〳QuotOpen〵〳1〵〳QuotClose〵_failed〳Period〵〳Newline〵Please_check_the_data_consistency {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MergeConflictResultControl__Merging_〳QuotOpen〵〳0〵〳QuotClose〵_into_〳QuotOpen〵〳1〵〳QuotClose〵_failed〳Period〵〳Newline〵Please_check_the_data_consistency", resourceCulture);
             }
         }
         
@@ -609,7 +609,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MergeConflictResultControl__PDF_〳ParenOpen〵〳Asterisk〵〳Period〵pdf〳ParenClose〵_〳Asterisk〵〳Period〵pdf {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MergeConflictResultControl__PDF_〳ParenOpen〵〳Asterisk〵〳Period〵pdf〳ParenClose〵_〳Asterisk〵〳Period〵pdf", resourceCulture);
             }
         }
         
@@ -627,7 +627,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MergeConflictResultControl__The_document_〳QuotOpen〵〳0〵〳QuotClose〵_will_be_added_to_the_project {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MergeConflictResultControl__The_document_〳QuotOpen〵〳0〵〳QuotClose〵_will_be_added_to_the_project", resourceCulture);
             }
         }
         
@@ -687,7 +687,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MergeQuotationOptionDialog__Merge_〳0〵_quotations_into_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MergeQuotationOptionDialog__Merge_〳0〵_quotations_into_〳1〵", resourceCulture);
             }
         }
         
@@ -699,7 +699,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MergeQuotationOptionDialog__Merge_quotation_〳0〵_into_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MergeQuotationOptionDialog__Merge_quotation_〳0〵_into_〳1〵", resourceCulture);
             }
         }
         
@@ -825,7 +825,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MergeResultHTMLGenerator__Added〳Colon〵_〳0〵_entities {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MergeResultHTMLGenerator__Added〳Colon〵_〳0〵_entities", resourceCulture);
             }
         }
         

@@ -24,7 +24,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string LoaderControlViewModel__This_is_a_beta_feature〳Period〵_Please_try_again_later〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("LoaderControlViewModel__This_is_a_beta_feature〳Period〵_Please_try_again_later〳Period〵", resourceCulture);
             }
         }
         
@@ -120,7 +120,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MachineLearningStartupErrorDialog__The_directory_〳QuotOpen〵〳0〵〳QuotClose〵_for_advanced_Machine_Learning_models_is {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MachineLearningStartupErrorDialog__The_directory_〳QuotOpen〵〳0〵〳QuotClose〵_for_advanced_Machine_Learning_models_is", resourceCulture);
             }
         }
         
@@ -132,19 +132,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MachineLearningStartupErrorDialog__Without_advanced_models〳Comma〵_Named〳Hyphen〵Entity_Recognition_and_Sentiment_Analysis_might {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MachineLearningStartupErrorDialog__Without_advanced_models〳Comma〵_Named〳Hyphen〵Entity_Recognition_and_Sentiment_Analysis_might", resourceCulture);
             }
         }
         
         public static string Main_CoderDropClientImplementation_DocumentDropClientImplementation__Krippendorff〳SglQuotClose〵s_Cu〳Hyphen〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Main_CoderDropClientImplementation_DocumentDropClientImplementation__Krippendorff〳SglQuotClose〵s_Cu〳Hyphen〵", resourceCulture);
             }
         }
         
         public static string Main_CoderDropClientImplementation_DocumentDropClientImplementation__Krippendorff〳SglQuotClose〵s_Cu〳Hyphen〵_cu〳Hyphen〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Main_CoderDropClientImplementation_DocumentDropClientImplementation__Krippendorff〳SglQuotClose〵s_Cu〳Hyphen〵_cu〳Hyphen〵", resourceCulture);
             }
         }
         
@@ -156,7 +156,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MainRibbon__Account_reset_failed〳Period〵_Please_manually_remove_the_file_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__Account_reset_failed〳Period〵_Please_manually_remove_the_file_〳0〵", resourceCulture);
             }
         }
         
@@ -234,7 +234,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MainRibbon__Excel_Files_〳ParenOpen〵〳Asterisk〵〳Period〵xls_〳Asterisk〵〳Period〵xlsx〳ParenClose〵_〳Asterisk〵〳Period〵xls_〳Asterisk〵〳Period〵xlsx {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__Excel_Files_〳ParenOpen〵〳Asterisk〵〳Period〵xls_〳Asterisk〵〳Period〵xlsx〳ParenClose〵_〳Asterisk〵〳Period〵xls_〳Asterisk〵〳Period〵xlsx", resourceCulture);
             }
         }
         
@@ -246,13 +246,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MainRibbon__Export_Codebook_〳ParenOpen〵QDC〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__Export_Codebook_〳ParenOpen〵QDC〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string MainRibbon__Export_Codebook_〳ParenOpen〵XLSX〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__Export_Codebook_〳ParenOpen〵XLSX〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -264,7 +264,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MainRibbon__Exported_to_〳0〵〳Period〵〳Newline〵Do_you_want_to_open_it_in {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__Exported_to_〳0〵〳Period〵〳Newline〵Do_you_want_to_open_it_in", resourceCulture);
             }
         }
         
@@ -288,13 +288,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MainRibbon__Import_Codebook_〳ParenOpen〵QDC〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__Import_Codebook_〳ParenOpen〵QDC〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string MainRibbon__Import_Codebook_〳ParenOpen〵XLSX〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__Import_Codebook_〳ParenOpen〵XLSX〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -354,7 +354,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MainRibbon__Process_line_〳0〵_of_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__Process_line_〳0〵_of_〳1〵", resourceCulture);
             }
         }
         
@@ -492,7 +492,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MainRibbon__Successfully_imported_ExportComments〳Period〵com_file〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__Successfully_imported_ExportComments〳Period〵com_file〳Period〵", resourceCulture);
             }
         }
         
@@ -504,7 +504,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MainRibbon__Survey_Files_〳ParenOpen〵〳Asterisk〵〳Period〵xls_〳Asterisk〵〳Period〵xlsx_〳Asterisk〵〳Period〵csv_〳Asterisk〵〳Period〵ods〳ParenClose〵_〳Asterisk〵〳Period〵xls_〳Asterisk〵〳Period〵xlsx_〳Asterisk〵〳Period〵csv {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__Survey_Files_〳ParenOpen〵〳Asterisk〵〳Period〵xls_〳Asterisk〵〳Period〵xlsx_〳Asterisk〵〳Period〵csv_〳Asterisk〵〳Period〵ods〳ParenClose〵_〳Asterisk〵〳Period〵xls_〳Asterisk〵〳Period〵xlsx_〳Asterisk〵〳Period〵csv", resourceCulture);
             }
         }
         
@@ -540,7 +540,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MainRibbon__The_file_〳0〵_cannot_be_imported〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__The_file_〳0〵_cannot_be_imported〳Period〵", resourceCulture);
             }
         }
         
@@ -576,7 +576,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MainRibbon__Writing_to_file_〳0〵_failed〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainRibbon__Writing_to_file_〳0〵_failed〳Period〵", resourceCulture);
             }
         }
         
@@ -762,13 +762,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MainWindow__Update_has_started〳Period〵_Closing_updater_in_〳0〵_seconds〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainWindow__Update_has_started〳Period〵_Closing_updater_in_〳0〵_seconds〳Period〵", resourceCulture);
             }
         }
         
         public static string MainWindow__Update_to_ATLASti_〳0〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("MainWindow__Update_to_ATLASti_〳0〵〳Period〵", resourceCulture);
             }
         }
         
@@ -786,7 +786,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ManageCodeHelper__〳0〵〳Comma〵_merged_with {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ManageCodeHelper__〳0〵〳Comma〵_merged_with", resourceCulture);
             }
         }
         
@@ -798,25 +798,25 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Manager__Groups〳Newline〵〳0〵cannot_be_deleted_as_they_are_used_in_the {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Manager__Groups〳Newline〵〳0〵cannot_be_deleted_as_they_are_used_in_the", resourceCulture);
             }
         }
         
         public static string ManagerViewModelBase__Show_entities_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ManagerViewModelBase__Show_entities_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
         public static string ManagerViewModelBase__Show_entities_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ManagerViewModelBase__Show_entities_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
         public static string ManagerViewModelBase__Show_entities_in_group_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ManagerViewModelBase__Show_entities_in_group_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -834,13 +834,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ManagerViewModelBase__The_smart_code_〳0〵〳Newline〵depends_on_the_code_〳1〵〳Newline〵selected_for {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ManagerViewModelBase__The_smart_code_〳0〵〳Newline〵depends_on_the_code_〳1〵〳Newline〵selected_for", resourceCulture);
             }
         }
         
         public static string ManagerViewModelBase__The_smart_codes_〳0〵〳Newline〵depend_on_the_code_〳1〵〳Newline〵selected_for {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ManagerViewModelBase__The_smart_codes_〳0〵〳Newline〵depend_on_the_code_〳1〵〳Newline〵selected_for", resourceCulture);
             }
         }
     }

@@ -57,7 +57,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string QDPXExportWarning_QDPXRelationTypesWillBeDroppedExportWarning_QDPXStopAndGoListsWillBeDroppedExportWarning_QDPXPasswordProtectedExportWarning_QDPXEntityRelatedExportWarning_QDPXEmptyGroupExportWarning__The_group_does_not_have_any_members〳Period〵〳Newline〵〳ParenOpen〵Empty_groups_might {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QDPXExportWarning_QDPXRelationTypesWillBeDroppedExportWarning_QDPXStopAndGoListsWillBeDroppedExportWarning_QDPXPasswordProtectedExportWarning_QDPXEntityRelatedExportWarning_QDPXEmptyGroupExportWarning__The_group_does_not_have_any_members〳Period〵〳Newline〵〳ParenOpen〵Empty_groups_might", resourceCulture);
             }
         }
         
@@ -99,19 +99,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string QDPXExportWarning_QDPXRelationTypesWillBeDroppedExportWarning_QDPXStopAndGoListsWillBeDroppedExportWarning_QDPXPasswordProtectedExportWarning_QDPXEntityRelatedExportWarning_QDPXEmptyGroupExportWarning_QDPXNetworkGroupDroppedExportWarning_QDPXGeoDocumentDroppedExportWarning_QDPXConvertedSmartCodeExportWarning_QDPXConvertedSmartGroupExportWarning_QDPXNetworkNodeDroppedExportWarning_QDPXPDFQuotationsSplittedExportWarning__The_exchange_format_does_not_support_multi〳Hyphen〵page_PDF_quotations〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QDPXExportWarning_QDPXRelationTypesWillBeDroppedExportWarning_QDPXStopAndGoListsWillBeDroppedExportWarning_QDPXPasswordProtectedExportWarning_QDPXEntityRelatedExportWarning_QDPXEmptyGroupExportWarning_QDPXNetworkGroupDroppedExportWarning_QDPXGeoDocumentDroppedExportWarning_QDPXConvertedSmartCodeExportWarning_QDPXConvertedSmartGroupExportWarning_QDPXNetworkNodeDroppedExportWarning_QDPXPDFQuotationsSplittedExportWarning__The_exchange_format_does_not_support_multi〳Hyphen〵page_PDF_quotations〳Period〵", resourceCulture);
             }
         }
         
         public static string QDPXExportWarning_QDPXRelationTypesWillBeDroppedExportWarning_QDPXStopAndGoListsWillBeDroppedExportWarning_QDPXPasswordProtectedExportWarning_QDPXEntityRelatedExportWarning_QDPXEmptyGroupExportWarning_QDPXNetworkGroupDroppedExportWarning_QDPXGeoDocumentDroppedExportWarning_QDPXConvertedSmartCodeExportWarning_QDPXConvertedSmartGroupExportWarning_QDPXNetworkNodeDroppedExportWarning_QDPXPDFQuotationsSplittedExportWarning__The_following_quotation_has_been_splitted〳Colon〵〳Newline〵〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QDPXExportWarning_QDPXRelationTypesWillBeDroppedExportWarning_QDPXStopAndGoListsWillBeDroppedExportWarning_QDPXPasswordProtectedExportWarning_QDPXEntityRelatedExportWarning_QDPXEmptyGroupExportWarning_QDPXNetworkGroupDroppedExportWarning_QDPXGeoDocumentDroppedExportWarning_QDPXConvertedSmartCodeExportWarning_QDPXConvertedSmartGroupExportWarning_QDPXNetworkNodeDroppedExportWarning_QDPXPDFQuotationsSplittedExportWarning__The_following_quotation_has_been_splitted〳Colon〵〳Newline〵〳0〵", resourceCulture);
             }
         }
         
         public static string QDPXExportWarning_QDPXRelationTypesWillBeDroppedExportWarning_QDPXStopAndGoListsWillBeDroppedExportWarning_QDPXPasswordProtectedExportWarning_QDPXEntityRelatedExportWarning_QDPXEmptyGroupExportWarning_QDPXNetworkGroupDroppedExportWarning_QDPXGeoDocumentDroppedExportWarning_QDPXConvertedSmartCodeExportWarning_QDPXConvertedSmartGroupExportWarning_QDPXNetworkNodeDroppedExportWarning_QDPXPDFQuotationsSplittedExportWarning__The_following_quotations_have_been_splitted〳Colon〵〳Newline〵〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QDPXExportWarning_QDPXRelationTypesWillBeDroppedExportWarning_QDPXStopAndGoListsWillBeDroppedExportWarning_QDPXPasswordProtectedExportWarning_QDPXEntityRelatedExportWarning_QDPXEmptyGroupExportWarning_QDPXNetworkGroupDroppedExportWarning_QDPXGeoDocumentDroppedExportWarning_QDPXConvertedSmartCodeExportWarning_QDPXConvertedSmartGroupExportWarning_QDPXNetworkNodeDroppedExportWarning_QDPXPDFQuotationsSplittedExportWarning__The_following_quotations_have_been_splitted〳Colon〵〳Newline〵〳0〵", resourceCulture);
             }
         }
         

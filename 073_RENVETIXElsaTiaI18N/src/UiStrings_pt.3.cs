@@ -16,7 +16,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationReaderViewModel__〳0〵_Quotations_of_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationReaderViewModel__〳0〵_Quotations_of_〳1〵", resourceCulture);
             }
         }
         
@@ -25,7 +25,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationReaderViewModel__〳0〵_Quotations_of_code_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationReaderViewModel__〳0〵_Quotations_of_code_〳1〵", resourceCulture);
             }
         }
         
@@ -34,7 +34,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationReaderViewModel__〳0〵_Quotations_of_code_group_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationReaderViewModel__〳0〵_Quotations_of_code_group_〳1〵", resourceCulture);
             }
         }
         
@@ -43,7 +43,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationReaderViewModel__〳0〵_Quotations_of_document_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationReaderViewModel__〳0〵_Quotations_of_document_〳1〵", resourceCulture);
             }
         }
         
@@ -52,7 +52,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationReaderViewModel__〳0〵_Quotations_of_document_group_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationReaderViewModel__〳0〵_Quotations_of_document_group_〳1〵", resourceCulture);
             }
         }
         
@@ -61,7 +61,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationReaderViewModel__〳0〵_Quotations_of_group_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationReaderViewModel__〳0〵_Quotations_of_group_〳1〵", resourceCulture);
             }
         }
         
@@ -70,7 +70,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationReaderViewModel__〳0〵_Quotations_of_memo_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationReaderViewModel__〳0〵_Quotations_of_memo_〳1〵", resourceCulture);
             }
         }
         
@@ -79,7 +79,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationReaderViewModel__〳0〵_Quotations_of_memo_group_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationReaderViewModel__〳0〵_Quotations_of_memo_group_〳1〵", resourceCulture);
             }
         }
         
@@ -106,7 +106,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationsManager__All_〳ParenOpen〵〳0〵〳ParenClose〵_quotations {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationsManager__All_〳ParenOpen〵〳0〵〳ParenClose〵_quotations", resourceCulture);
             }
         }
         
@@ -151,7 +151,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationsManager__Selected_quotations_〳ParenOpen〵〳0〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationsManager__Selected_quotations_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -178,7 +178,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_coded_with_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_coded_with_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -187,7 +187,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_coded_with_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_codes {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_coded_with_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_codes", resourceCulture);
             }
         }
         
@@ -196,7 +196,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_coded_with_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_codes {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_coded_with_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_codes", resourceCulture);
             }
         }
         
@@ -205,7 +205,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -232,7 +232,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationsManagerViewModel_RefreshTagFilteringTask__Show_quotations_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -286,7 +286,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string QuotationWordCountAction__〳0〵_Quotations〳Colon〵_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("QuotationWordCountAction__〳0〵_Quotations〳Colon〵_〳1〵", resourceCulture);
             }
         }
         
@@ -295,7 +295,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RansomeWareDetectionWarnDialog__Check_the_〳BracketOpen〵FAQ〳BracketClose〵〳ParenOpen〵https〳Colon〵_kb〳Period〵atlasti〳Period〵com_〳ParenClose〵_for_more_details〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RansomeWareDetectionWarnDialog__Check_the_〳BracketOpen〵FAQ〳BracketClose〵〳ParenOpen〵https〳Colon〵_kb〳Period〵atlasti〳Period〵com_〳ParenClose〵_for_more_details〳Period〵", resourceCulture);
             }
         }
         
@@ -313,7 +313,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RansomeWareDetectionWarnDialog__See_〳BracketOpen〵Protect_important_folders_with_Controlled_Folder_Access〳BracketClose〵〳ParenOpen〵https〳Colon〵_docs〳Period〵microsoft〳Period〵com {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RansomeWareDetectionWarnDialog__See_〳BracketOpen〵Protect_important_folders_with_Controlled_Folder_Access〳BracketClose〵〳ParenOpen〵https〳Colon〵_docs〳Period〵microsoft〳Period〵com", resourceCulture);
             }
         }
         
@@ -322,7 +322,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RansomeWareDetectionWarnDialog__The_Windows_Defender_feature_〳QuotOpen〵Controlled_Folder_Access〳QuotClose〵_is_enabled {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RansomeWareDetectionWarnDialog__The_Windows_Defender_feature_〳QuotOpen〵Controlled_Folder_Access〳QuotClose〵_is_enabled", resourceCulture);
             }
         }
         
@@ -349,7 +349,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RedundantCodingPairViewModel__Codings〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RedundantCodingPairViewModel__Codings〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -358,7 +358,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RedundantCodingPairViewModel__Hyperlinks〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RedundantCodingPairViewModel__Hyperlinks〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -367,7 +367,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RedundantCodingPairViewModel__Memo_Links〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RedundantCodingPairViewModel__Memo_Links〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -385,7 +385,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RedundantCodingsDetectAction__Scanning_document_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RedundantCodingsDetectAction__Scanning_document_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -484,7 +484,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RedundantCodingsViewModel__Merge_quotation_〳0〵_into_〳1〵_〳ParenOpen〵〳0〵_will_be_removed〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RedundantCodingsViewModel__Merge_quotation_〳0〵_into_〳1〵_〳ParenOpen〵〳0〵_will_be_removed〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -511,7 +511,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RedundantCodingsViewModel__Removing_the_selected_coding_will_orphan_quotation_〳0〵〳Period〵_Remove {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RedundantCodingsViewModel__Removing_the_selected_coding_will_orphan_quotation_〳0〵〳Period〵_Remove", resourceCulture);
             }
         }
         
@@ -575,7 +575,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RejectUnsupportedFilesStep__Document_type_is_not_supported〳Period〵〳Newline〵You_may_convert_the_document {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RejectUnsupportedFilesStep__Document_type_is_not_supported〳Period〵〳Newline〵You_may_convert_the_document", resourceCulture);
             }
         }
         
@@ -701,7 +701,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -719,7 +719,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -728,7 +728,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -737,7 +737,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_in_group_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_in_group_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -755,7 +755,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RelationCategoryViewModel_RelationTypeManagerViewModel__Show_relations_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵", resourceCulture);
             }
         }
         
@@ -971,7 +971,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RenameCodeRenameDialogClient__Code_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RenameCodeRenameDialogClient__Code_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -998,7 +998,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RenameCodeRenameDialogClient__Folder_Renamed〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RenameCodeRenameDialogClient__Folder_Renamed〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -1025,7 +1025,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string RenameDocumentGroupDialogClient__Document_Group_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RenameDocumentGroupDialogClient__Document_Group_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         

@@ -208,7 +208,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Generic__View_your_〳BracketOpen〵ElsaTia_Account〳BracketClose〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Generic__View_your_〳BracketOpen〵ElsaTia_Account〳BracketClose〵〳Period〵", resourceCulture);
             }
         }
         
@@ -280,7 +280,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string GISAddressQueryDialog__No_match_found_for〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("GISAddressQueryDialog__No_match_found_for〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -310,7 +310,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string GISDocumentRibbonTemplates__Geo_Snapshot_〳0〵〳Colon〵〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("GISDocumentRibbonTemplates__Geo_Snapshot_〳0〵〳Colon〵〳1〵", resourceCulture);
             }
         }
         
@@ -322,7 +322,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string GISQuotationTooltipControl__Codes_〳ParenOpen〵〳0〵〳ParenClose〵〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("GISQuotationTooltipControl__Codes_〳ParenOpen〵〳0〵〳ParenClose〵〳Colon〵", resourceCulture);
             }
         }
         
@@ -334,7 +334,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string GISQuotationTooltipControl__Memos_〳ParenOpen〵〳0〵〳ParenClose〵〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("GISQuotationTooltipControl__Memos_〳ParenOpen〵〳0〵〳ParenClose〵〳Colon〵", resourceCulture);
             }
         }
         
@@ -358,25 +358,25 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__〳〳Width_〳0〵〳Comma〵_Height_〳1〵〵〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__〳〳Width_〳0〵〳Comma〵_Height_〳1〵〵〵", resourceCulture);
             }
         }
         
         public static string Global__〳0〵_〳ParenOpen〵Snapshot_〳1〳Colon〵yyyy〳Hyphen〵M〳Hyphen〵d_HH〳Colon〵mm〳Colon〵ss〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__〳0〵_〳ParenOpen〵Snapshot_〳1〳Colon〵yyyy〳Hyphen〵M〳Hyphen〵d_HH〳Colon〵mm〳Colon〵ss〵〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string Global__〳0〵_〳SqrBracketOpen〵SN_〳1〵〳SqrBracketClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__〳0〵_〳SqrBracketOpen〵SN_〳1〵〳SqrBracketClose〵", resourceCulture);
             }
         }
         
         public static string Global__〳0〵_by_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__〳0〵_by_〳1〵", resourceCulture);
             }
         }
         
@@ -430,13 +430,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__〳0〵_filtered_participants_and_〳1〵_filtered_questions {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__〳0〵_filtered_participants_and_〳1〵_filtered_questions", resourceCulture);
             }
         }
         
         public static string Global__〳0〵_for_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__〳0〵_for_〳1〵", resourceCulture);
             }
         }
         
@@ -460,7 +460,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__〳0〵_participants_and_〳1〵_questions {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__〳0〵_participants_and_〳1〵_questions", resourceCulture);
             }
         }
         
@@ -478,19 +478,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__〳0〵_quotations_for_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__〳0〵_quotations_for_〳1〵", resourceCulture);
             }
         }
         
         public static string Global__〳0〵_Quotations_for_Code_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__〳0〵_Quotations_for_Code_〳1〵", resourceCulture);
             }
         }
         
         public static string Global__〳0〵_Quotations_of_〳QuotOpen〵〳1〵〳QuotClose〵_and_〳QuotOpen〵〳2〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__〳0〵_Quotations_of_〳QuotOpen〵〳1〵〳QuotClose〵_and_〳QuotOpen〵〳2〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -508,19 +508,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__〳BracketOpen〵menu〳BracketClose〵_that_contain_the_following〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__〳BracketOpen〵menu〳BracketClose〵_that_contain_the_following〳Colon〵", resourceCulture);
             }
         }
         
         public static string Global__〳ParenOpen〵〳0〵〳ParenClose〵_quotations {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__〳ParenOpen〵〳0〵〳ParenClose〵_quotations", resourceCulture);
             }
         }
         
         public static string Global__〳ParenOpen〵〳ParenClose〵〳〵〳SqrBracketOpen〵〳SqrBracketClose〵_〳Plus〵〳Hyphen〵_〳Percent〵_〳QuotOpen〵〳QuotClose〵_〳SglQuotOpen〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__〳ParenOpen〵〳ParenClose〵〳〵〳SqrBracketOpen〵〳SqrBracketClose〵_〳Plus〵〳Hyphen〵_〳Percent〵_〳QuotOpen〵〳QuotClose〵_〳SglQuotOpen〵", resourceCulture);
             }
         }
         
@@ -532,25 +532,25 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__〳Question〵〳Question〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__〳Question〵〳Question〵", resourceCulture);
             }
         }
         
         public static string Global__〳SqrBracketOpen〵Manage〳SqrBracketClose〵_your_licenses〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__〳SqrBracketOpen〵Manage〳SqrBracketClose〵_your_licenses〳Period〵", resourceCulture);
             }
         }
         
         public static string Global__〳SqrBracketOpen〵Reset_your_password〳SqrBracketClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__〳SqrBracketOpen〵Reset_your_password〳SqrBracketClose〵", resourceCulture);
             }
         }
         
         public static string Global__〳SqrBracketOpen〵Save〳SqrBracketClose〵_support_information〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__〳SqrBracketOpen〵Save〳SqrBracketClose〵_support_information〳Period〵", resourceCulture);
             }
         }
         
@@ -754,7 +754,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__Add_File〳ParenOpen〵s〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Add_File〳ParenOpen〵s〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -832,7 +832,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__Added_〳0〵_〳1〵〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Added_〳0〵_〳1〵〳Colon〵", resourceCulture);
             }
         }
         
@@ -880,7 +880,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__Agreement〳Colon〵_〳0〳Colon〵P1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Agreement〳Colon〵_〳0〳Colon〵P1〵", resourceCulture);
             }
         }
         
@@ -916,25 +916,25 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__AI_Summary〳Colon〵_Code_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__AI_Summary〳Colon〵_Code_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
         public static string Global__AI_Summary〳Colon〵_Code_Group_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__AI_Summary〳Colon〵_Code_Group_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
         public static string Global__AI_Summary〳Colon〵_Document_〳0〵_〳QuotOpen〵〳1〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__AI_Summary〳Colon〵_Document_〳0〵_〳QuotOpen〵〳1〵〳QuotClose〵", resourceCulture);
             }
         }
         
         public static string Global__AI_Summary〳Colon〵_Document_Group_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__AI_Summary〳Colon〵_Document_Group_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         

@@ -36,11 +36,11 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string Global__Type〳Hyphen〵Token_Ratio => ResourceManager.GetString("Global__Type〳Hyphen〵Token_Ratio", resourceCulture);
 
-        public static string Global__Type〳Hyphen〵Token_Ratio_〳0〳Colon〵N3〵 => ResourceManager.GetString("", resourceCulture);
+        public static string Global__Type〳Hyphen〵Token_Ratio_〳0〳Colon〵N3〵 => ResourceManager.GetString("Global__Type〳Hyphen〵Token_Ratio_〳0〳Colon〵N3〵", resourceCulture);
 
         public static string Global__Types => ResourceManager.GetString("Global__Types", resourceCulture);
 
-        public static string Global__Types〳Colon〵_〳0〵 => ResourceManager.GetString("", resourceCulture);
+        public static string Global__Types〳Colon〵_〳0〵 => ResourceManager.GetString("Global__Types〳Colon〵_〳0〵", resourceCulture);
 
         public static string Global__Unable_to_check_for_ATLASti_updates〳Period〵 => ResourceManager.GetString("Global__Unable_to_check_for_ATLASti_updates〳Period〵", resourceCulture);
 
@@ -62,11 +62,11 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string Global__Undo => ResourceManager.GetString("Global__Undo", resourceCulture);
 
-        public static string Global__Undo_recent_action〳ParenOpen〵s〳ParenClose〵〳Period〵 => ResourceManager.GetString("", resourceCulture);
+        public static string Global__Undo_recent_action〳ParenOpen〵s〳ParenClose〵〳Period〵 => ResourceManager.GetString("Global__Undo_recent_action〳ParenOpen〵s〳ParenClose〵〳Period〵", resourceCulture);
 
-        public static string Global__Undo〳Colon〵_〳0〵 => ResourceManager.GetString("", resourceCulture);
+        public static string Global__Undo〳Colon〵_〳0〵 => ResourceManager.GetString("Global__Undo〳Colon〵_〳0〵", resourceCulture);
 
-        public static string Global__Unified_〳0〵_〳1〵〳Colon〵 => ResourceManager.GetString("", resourceCulture);
+        public static string Global__Unified_〳0〵_〳1〵〳Colon〵 => ResourceManager.GetString("Global__Unified_〳0〵_〳1〵〳Colon〵", resourceCulture);
 
         public static string Global__Uninstalling_the_advanced_model_will_free_up_〳0〵_of => ResourceManager.GetString("Global__Uninstalling_the_advanced_model_will_free_up_〳0〵_of", resourceCulture);
 

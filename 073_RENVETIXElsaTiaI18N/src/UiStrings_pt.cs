@@ -52,7 +52,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ExportControl__Collecting_Data_〳EnDash〵_Please_Wait〳Ellipsis〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ExportControl__Collecting_Data_〳EnDash〵_Please_Wait〳Ellipsis〵", resourceCulture);
             }
         }
         
@@ -226,7 +226,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ExportDocumentsContentAction__The_linked_file_〳0〵_for_the_multimedia_document_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ExportDocumentsContentAction__The_linked_file_〳0〵_for_the_multimedia_document_〳1〵", resourceCulture);
             }
         }
         
@@ -238,7 +238,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ExportFilterDescription__Show_documents_in_〳0〵_of_the_groups〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ExportFilterDescription__Show_documents_in_〳0〵_of_the_groups〳Colon〵", resourceCulture);
             }
         }
         
@@ -250,7 +250,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ExportFilterDescription__Show_memos_in_〳0〵_of_the_groups〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ExportFilterDescription__Show_memos_in_〳0〵_of_the_groups〳Colon〵", resourceCulture);
             }
         }
         
@@ -262,7 +262,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ExportFilterDescription__Show_networks_in_〳0〵_of_the_groups〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ExportFilterDescription__Show_networks_in_〳0〵_of_the_groups〳Colon〵", resourceCulture);
             }
         }
         
@@ -274,7 +274,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ExportFilterDescription__Show_quotations_coded_with_〳0〵_of_the_codes〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ExportFilterDescription__Show_quotations_coded_with_〳0〵_of_the_codes〳Colon〵", resourceCulture);
             }
         }
         
@@ -430,7 +430,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string FailedToCreateLinkedDocumentsFolder__Failed_to_create_target_folder_for_linked_documents〳Colon〵〳Newline〵〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("FailedToCreateLinkedDocumentsFolder__Failed_to_create_target_folder_for_linked_documents〳Colon〵〳Newline〵〳0〵", resourceCulture);
             }
         }
         
@@ -460,13 +460,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string FeedbackUtilities__That〳SglQuotClose〵s_great_to_hear〳Exclamation〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("FeedbackUtilities__That〳SglQuotClose〵s_great_to_hear〳Exclamation〵", resourceCulture);
             }
         }
         
         public static string FeedbackUtilities__We〳SglQuotClose〵re_really_sorry_to_hear_that〳Exclamation〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("FeedbackUtilities__We〳SglQuotClose〵re_really_sorry_to_hear_that〳Exclamation〵", resourceCulture);
             }
         }
         
@@ -496,7 +496,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string FileDialogHelper__Please_locate_the_missing_content_file_for_document〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("FileDialogHelper__Please_locate_the_missing_content_file_for_document〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -526,13 +526,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string FocusGroupAutoCodingHandler__Find_code_〳QuotOpen〵〳0〵〳QuotClose〵_in_document_〳QuotOpen〵〳1〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("FocusGroupAutoCodingHandler__Find_code_〳QuotOpen〵〳0〵〳QuotClose〵_in_document_〳QuotOpen〵〳1〵〳QuotClose〵", resourceCulture);
             }
         }
         
         public static string FocusGroupAutoCodingHelper__Create_code_〳QuotOpen〵〳0〵〳QuotClose〵_in_document_〳QuotOpen〵〳1〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("FocusGroupAutoCodingHelper__Create_code_〳QuotOpen〵〳0〵〳QuotClose〵_in_document_〳QuotOpen〵〳1〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -562,7 +562,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string GenerateProjectBrokenAtextLocationsMigrationPlanService__Fixing_Text_Locations〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("GenerateProjectBrokenAtextLocationsMigrationPlanService__Fixing_Text_Locations〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -574,7 +574,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string GenerateProjectDocumentsMigrationPlanService__Converting_Document〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("GenerateProjectDocumentsMigrationPlanService__Converting_Document〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -592,13 +592,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string GenerateProjectMemosMigrationPlanService__Converting_Memo〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("GenerateProjectMemosMigrationPlanService__Converting_Memo〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
         public static string GenerateProjectTextLocationsMigrationPlanService__Updating_Text_Locations〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("GenerateProjectTextLocationsMigrationPlanService__Updating_Text_Locations〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -616,13 +616,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Generic__100〳Percent〵_〳Equals〵_〳0〳Colon〵N0〵_document_units {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Generic__100〳Percent〵_〳Equals〵_〳0〳Colon〵N0〵_document_units", resourceCulture);
             }
         }
         
         public static string Generic__A_〳QuotOpen〵none〳QuotClose〵_condition_can_contain_only_one_rule〳Period〵_To {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Generic__A_〳QuotOpen〵none〳QuotClose〵_condition_can_contain_only_one_rule〳Period〵_To", resourceCulture);
             }
         }
         
@@ -670,7 +670,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Generic__Change_your_avatar_picture_at_〳BracketOpen〵Gravatar〳BracketClose〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Generic__Change_your_avatar_picture_at_〳BracketOpen〵Gravatar〳BracketClose〵〳Period〵", resourceCulture);
             }
         }
         
@@ -688,13 +688,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Generic__Code_group_〳0〵_applied_〳1〳Colon〵N0〵_times_by_〳2〵_to {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Generic__Code_group_〳0〵_applied_〳1〳Colon〵N0〵_times_by_〳2〵_to", resourceCulture);
             }
         }
         
         public static string Generic__Created_by_〳0〵_on_〳1〳Colon〵d〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Generic__Created_by_〳0〵_on_〳1〳Colon〵d〵", resourceCulture);
             }
         }
         
@@ -802,7 +802,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Generic__Last_modified_on_〳0〳Colon〵d〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Generic__Last_modified_on_〳0〳Colon〵d〵", resourceCulture);
             }
         }
         
@@ -886,7 +886,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Generic__Playback_Rate_〳0〳Colon〵0〳Period〵_〵x {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Generic__Playback_Rate_〳0〳Colon〵0〳Period〵_〵x", resourceCulture);
             }
         }
         

@@ -3,13 +3,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError_TableContainsDuplicateDocumentNamesValidationError_TableContainsDuplicateGroupNamesValidationError_AmbiguousDocumentsFoundInProjectValidationError_AmbiguousDocumentGroupsFoundInProjectValidationError_AmbiguousDocumentGroupTypeValidationError_SpecifiedGroupExistsAsSmartGroupValidationError_NotAllDocumentsFoundInProject__〳0〵_documents_were_not_found_in_the_project〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError_TableContainsDuplicateDocumentNamesValidationError_TableContainsDuplicateGroupNamesValidationError_AmbiguousDocumentsFoundInProjectValidationError_AmbiguousDocumentGroupsFoundInProjectValidationError_AmbiguousDocumentGroupTypeValidationError_SpecifiedGroupExistsAsSmartGroupValidationError_NotAllDocumentsFoundInProject__〳0〵_documents_were_not_found_in_the_project〳Period〵", resourceCulture);
             }
         }
         
         public static string ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError_TableContainsDuplicateDocumentNamesValidationError_TableContainsDuplicateGroupNamesValidationError_AmbiguousDocumentsFoundInProjectValidationError_AmbiguousDocumentGroupsFoundInProjectValidationError_AmbiguousDocumentGroupTypeValidationError_SpecifiedGroupExistsAsSmartGroupValidationError_NotAllDocumentsFoundInProject_NotAllProjectDocumentsAreSpecified__〳0〵_project_documents_have_not_been_specified〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError_TableContainsDuplicateDocumentNamesValidationError_TableContainsDuplicateGroupNamesValidationError_AmbiguousDocumentsFoundInProjectValidationError_AmbiguousDocumentGroupsFoundInProjectValidationError_AmbiguousDocumentGroupTypeValidationError_SpecifiedGroupExistsAsSmartGroupValidationError_NotAllDocumentsFoundInProject_NotAllProjectDocumentsAreSpecified__〳0〵_project_documents_have_not_been_specified〳Period〵", resourceCulture);
             }
         }
         
@@ -69,7 +69,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ImportMobileBundleDialog__All_Mobile_Projects_〳Asterisk〵〳Period〵hprx_〳Asterisk〵〳Period〵hprm_iPad_Projects_〳Asterisk〵〳Period〵hprx_Android {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ImportMobileBundleDialog__All_Mobile_Projects_〳Asterisk〵〳Period〵hprx_〳Asterisk〵〳Period〵hprm_iPad_Projects_〳Asterisk〵〳Period〵hprx_Android", resourceCulture);
             }
         }
         
@@ -99,25 +99,25 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ImportProjectControl__another_QDA_application_〳ParenOpen〵QDPX〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ImportProjectControl__another_QDA_application_〳ParenOpen〵QDPX〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string ImportProjectControl__ElsaTia_7_〳ParenOpen〵Transfer_Bundle〳Comma〵_Copy_Bundle_or_Hermeneutic_Unit〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ImportProjectControl__ElsaTia_7_〳ParenOpen〵Transfer_Bundle〳Comma〵_Copy_Bundle_or_Hermeneutic_Unit〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string ImportProjectControl__ElsaTia_Desktop_〳ParenOpen〵version_8_or_higher〳Comma〵_Windows_or_Mac〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ImportProjectControl__ElsaTia_Desktop_〳ParenOpen〵version_8_or_higher〳Comma〵_Windows_or_Mac〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string ImportProjectControl__ElsaTia_Mobile_〳ParenOpen〵iPad_or_Android〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ImportProjectControl__ElsaTia_Mobile_〳ParenOpen〵iPad_or_Android〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -207,13 +207,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ImportTranscript__Code_content_with_speakers_if_tagged_in_transcript_〳ParenOpen〵〳Period〵vtt {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ImportTranscript__Code_content_with_speakers_if_tagged_in_transcript_〳ParenOpen〵〳Period〵vtt", resourceCulture);
             }
         }
         
         public static string ImportTranscript__Reference_as_external_file_〳ParenOpen〵do_not_copy_into_library〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ImportTranscript__Reference_as_external_file_〳ParenOpen〵do_not_copy_into_library〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -237,19 +237,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ImportVersion7ProjectDialog__Import_Legacy_Project_〳ParenOpen〵〳QuotOpen〵Hermeneutic_Unit〳QuotClose〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ImportVersion7ProjectDialog__Import_Legacy_Project_〳ParenOpen〵〳QuotOpen〵Hermeneutic_Unit〳QuotClose〵〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string ImportVersion7ProjectDialog__Important〳Colon〵_Lost_or_forgotten_passwords_cannot_be_recovered〳Period〵_〳Newline〵Remember {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ImportVersion7ProjectDialog__Important〳Colon〵_Lost_or_forgotten_passwords_cannot_be_recovered〳Period〵_〳Newline〵Remember", resourceCulture);
             }
         }
         
         public static string ImportVersion7ProjectDialog__This_project_is_password〳Hyphen〵protected〳Period〵_Please_enter_the_password_to {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ImportVersion7ProjectDialog__This_project_is_password〳Hyphen〵protected〳Period〵_Please_enter_the_password_to", resourceCulture);
             }
         }
         
@@ -333,7 +333,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string IncompleteAuthentificationDataError__Parameter_〳QuotOpen〵〳0〵〳QuotClose〵_is_missing {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("IncompleteAuthentificationDataError__Parameter_〳QuotOpen〵〳0〵〳QuotClose〵_is_missing", resourceCulture);
             }
         }
         
@@ -441,7 +441,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string IntentionalCodingQuestionsViewModel__ElsaTia_has_created_〳0〵_questions_based_on_your_intention〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("IntentionalCodingQuestionsViewModel__ElsaTia_has_created_〳0〵_questions_based_on_your_intention〳Period〵", resourceCulture);
             }
         }
         
@@ -453,31 +453,31 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string InteractionProvider_UserInterfaceInteractionProvider_RENVETIXLayoutExecutor__GraphML_Files_〳Asterisk〵〳Period〵graphml {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("InteractionProvider_UserInterfaceInteractionProvider_RENVETIXLayoutExecutor__GraphML_Files_〳Asterisk〵〳Period〵graphml", resourceCulture);
             }
         }
         
         public static string InvalidCodeNameError__Code_〳QuotOpen〵〳0〵〳QuotClose〵_already_exists_in_a_different_case_〳ParenOpen〵〳QuotOpen〵〳1〵〳QuotClose〵〳ParenClose〵〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("InvalidCodeNameError__Code_〳QuotOpen〵〳0〵〳QuotClose〵_already_exists_in_a_different_case_〳ParenOpen〵〳QuotOpen〵〳1〵〳QuotClose〵〳ParenClose〵〳Period〵", resourceCulture);
             }
         }
         
         public static string InvalidCodeNameError__Code_〳QuotOpen〵〳0〵〳QuotClose〵_is_a_smart_code〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("InvalidCodeNameError__Code_〳QuotOpen〵〳0〵〳QuotClose〵_is_a_smart_code〳Period〵", resourceCulture);
             }
         }
         
         public static string InvalidCodeNameError__Code_〳QuotOpen〵〳0〵〳QuotClose〵_is_already_linked_to_the_quotation〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("InvalidCodeNameError__Code_〳QuotOpen〵〳0〵〳QuotClose〵_is_already_linked_to_the_quotation〳Period〵", resourceCulture);
             }
         }
         
         public static string InvalidCodeNameError__Code_name_〳QuotOpen〵〳0〵〳QuotClose〵_cannot_be_used〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("InvalidCodeNameError__Code_name_〳QuotOpen〵〳0〵〳QuotClose〵_cannot_be_used〳Period〵", resourceCulture);
             }
         }
         
@@ -531,7 +531,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string InvalidPathError__The_path_〳QuotOpen〵〳0〵〳QuotClose〵_is_not_valid〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("InvalidPathError__The_path_〳QuotOpen〵〳0〵〳QuotClose〵_is_not_valid〳Period〵", resourceCulture);
             }
         }
         
@@ -585,7 +585,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string InviteMemberToCloudProjectDialog__Please_enter_the_other_user〳SglQuotClose〵s_email_address〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("InviteMemberToCloudProjectDialog__Please_enter_the_other_user〳SglQuotClose〵s_email_address〳Colon〵", resourceCulture);
             }
         }
         
@@ -639,19 +639,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string KrippendorffCAlphaBinaryCalculation__Krippendorff〳SglQuotClose〵s_c〳Hyphen〵Alpha〳Hyphen〵binary_cannot_be_calculated_because_there_is_not {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("KrippendorffCAlphaBinaryCalculation__Krippendorff〳SglQuotClose〵s_c〳Hyphen〵Alpha〳Hyphen〵binary_cannot_be_calculated_because_there_is_not", resourceCulture);
             }
         }
         
         public static string KrippendorffCuAlphaCalculation_DocumentCalculation__Krippendorff〳SglQuotClose〵s_Cu〳Hyphen〵Alpha_cannot_be_calculated_because_there_is_not {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("KrippendorffCuAlphaCalculation_DocumentCalculation__Krippendorff〳SglQuotClose〵s_Cu〳Hyphen〵Alpha_cannot_be_calculated_because_there_is_not", resourceCulture);
             }
         }
         
         public static string KrippendorffCuAlphaCalculation_DocumentCalculation_SemanticDomainCalculation__Krippendorff〳SglQuotClose〵s_cu〳Hyphen〵Alpha_cannot_be_calculated_because_the_same_user {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("KrippendorffCuAlphaCalculation_DocumentCalculation_SemanticDomainCalculation__Krippendorff〳SglQuotClose〵s_cu〳Hyphen〵Alpha_cannot_be_calculated_because_the_same_user", resourceCulture);
             }
         }
     }

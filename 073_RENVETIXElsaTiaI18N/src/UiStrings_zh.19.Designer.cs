@@ -9,7 +9,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string RenameDocumentRenameDialogClient__Document_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RenameDocumentRenameDialogClient__Document_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -21,7 +21,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string RenameMemoGroupDialogClient__Memo_Group_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RenameMemoGroupDialogClient__Memo_Group_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -39,7 +39,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string RenameMemoRenameDialogClient__Memo_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RenameMemoRenameDialogClient__Memo_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -51,7 +51,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string RenameNetworkViewGroupDialogClient__Network_Group_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RenameNetworkViewGroupDialogClient__Network_Group_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -75,7 +75,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string RenameNetworkViewRenameDialogClient__Network_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RenameNetworkViewRenameDialogClient__Network_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -123,7 +123,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string RenameQuotationRenameDialogClient__Quotation_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RenameQuotationRenameDialogClient__Quotation_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -141,7 +141,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string RenameTagGroupDialogClient__Code_Group_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("RenameTagGroupDialogClient__Code_Group_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -243,7 +243,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ReportPresenterWindow__PDF_〳ParenOpen〵〳Asterisk〵〳Period〵pdf〳ParenClose〵_〳Asterisk〵〳Period〵pdf_Word_Documents_〳ParenOpen〵〳Asterisk〵〳Period〵doc〳ParenClose〵_〳Asterisk〵〳Period〵doc {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ReportPresenterWindow__PDF_〳ParenOpen〵〳Asterisk〵〳Period〵pdf〳ParenClose〵_〳Asterisk〵〳Period〵pdf_Word_Documents_〳ParenOpen〵〳Asterisk〵〳Period〵doc〳ParenClose〵_〳Asterisk〵〳Period〵doc", resourceCulture);
             }
         }
         
@@ -345,19 +345,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ReportSettingsDialog__All_items_〳ParenOpen〵〳0〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ReportSettingsDialog__All_items_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string ReportSettingsDialog__Filtered_items_〳ParenOpen〵〳0〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ReportSettingsDialog__Filtered_items_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string ReportSettingsDialog__Selected_items_〳ParenOpen〵〳0〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ReportSettingsDialog__Selected_items_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -423,7 +423,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ResolveItemsStep_ResolveItemsStepBase_ResolveFilesStep_ResolveFoldersStep__Unable_to_access_the_documents_in_the_directory〳Period〵〳Newline〵You_may {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ResolveItemsStep_ResolveItemsStepBase_ResolveFilesStep_ResolveFoldersStep__Unable_to_access_the_documents_in_the_directory〳Period〵〳Newline〵You_may", resourceCulture);
             }
         }
         

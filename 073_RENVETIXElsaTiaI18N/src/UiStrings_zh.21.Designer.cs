@@ -85,7 +85,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SplitCodeNewCodesValidationService_InvalidSplitCodeTagNameError_DuplicateSplitCodeTagNameError_UndecidedSplitCodeTagNameError__The_name_〳QuotOpen〵〳0〵〳QuotClose〵_is_reserved_and_cannot_be_used {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SplitCodeNewCodesValidationService_InvalidSplitCodeTagNameError_DuplicateSplitCodeTagNameError_UndecidedSplitCodeTagNameError__The_name_〳QuotOpen〵〳0〵〳QuotClose〵_is_reserved_and_cannot_be_used", resourceCulture);
             }
         }
         
@@ -94,7 +94,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SplitCodeServiceImplementation__〳0〵_quotations_have_no_remaining_codings〳Period〵_Would_you_like {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SplitCodeServiceImplementation__〳0〵_quotations_have_no_remaining_codings〳Period〵_Would_you_like", resourceCulture);
             }
         }
         
@@ -121,7 +121,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SplitCodeServiceImplementation__Quotation_〳0〵_has_no_remaining_codings〳Period〵_Would_you_like {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SplitCodeServiceImplementation__Quotation_〳0〵_has_no_remaining_codings〳Period〵_Would_you_like", resourceCulture);
             }
         }
         
@@ -178,13 +178,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string SPSSExportDialog__Check_this_option_if_any_data_〳ParenOpen〵quotations〳Comma〵_codes〳Comma〵_codings〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SPSSExportDialog__Check_this_option_if_any_data_〳ParenOpen〵quotations〳Comma〵_codes〳Comma〵_codings〳ParenClose〵", resourceCulture);
             }
         }
         
         public static string SPSSExportDialog__Create_〳QuotOpen〵SAVE_OUTFILE〳QuotClose〵_instruction〳Period〵_Use_the_SPSS_job_file {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SPSSExportDialog__Create_〳QuotOpen〵SAVE_OUTFILE〳QuotClose〵_instruction〳Period〵_Use_the_SPSS_job_file", resourceCulture);
             }
         }
         
@@ -199,7 +199,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string SPSSExportDialog__Create_task_section_〳ParenOpen〵〳QuotOpen〵SELECT_IF〳QuotClose〵_and_〳QuotOpen〵DESCRIPTIVES〳QuotClose〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SPSSExportDialog__Create_task_section_〳ParenOpen〵〳QuotOpen〵SELECT_IF〳QuotClose〵_and_〳QuotOpen〵DESCRIPTIVES〳QuotClose〵〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -235,7 +235,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SPSSExportDialog__SPSS_Job_File_〳ParenOpen〵〳Asterisk〵〳Period〵sps〳ParenClose〵_〳Asterisk〵〳Period〵sps_All_files_〳ParenOpen〵〳Asterisk〵〳Period〵〳Asterisk〵〳ParenClose〵_〳Asterisk〵〳Period〵〳Asterisk〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SPSSExportDialog__SPSS_Job_File_〳ParenOpen〵〳Asterisk〵〳Period〵sps〳ParenClose〵_〳Asterisk〵〳Period〵sps_All_files_〳ParenOpen〵〳Asterisk〵〳Period〵〳Asterisk〵〳ParenClose〵_〳Asterisk〵〳Period〵〳Asterisk〵", resourceCulture);
             }
         }
         
@@ -250,7 +250,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string SPSSExportDialog__The_value_separator_is_a_〳ParenOpen〵single〳ParenClose〵_character_used_to {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SPSSExportDialog__The_value_separator_is_a_〳ParenOpen〵single〳ParenClose〵_character_used_to", resourceCulture);
             }
         }
         
@@ -694,7 +694,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string StopwordListEditor__The_file_〳QuotOpen〵〳0〵〳QuotClose〵_cannot_be_imported_as_it_does {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("StopwordListEditor__The_file_〳QuotOpen〵〳0〵〳QuotClose〵_cannot_be_imported_as_it_does", resourceCulture);
             }
         }
         
@@ -716,7 +716,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string StopwordListEditor__The_stop_or_go_list〳Colon〵〳Newline〵〳0〵〳Newline〵already_exists_in_the_project {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("StopwordListEditor__The_stop_or_go_list〳Colon〵〳Newline〵〳0〵〳Newline〵already_exists_in_the_project", resourceCulture);
             }
         }
         
@@ -752,7 +752,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SummaryControl__〳0〵_coding〳ParenOpen〵s〳ParenClose〵_created〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SummaryControl__〳0〵_coding〳ParenOpen〵s〳ParenClose〵_created〳Period〵", resourceCulture);
             }
         }
         
@@ -770,7 +770,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SummaryMatchesViewModel__All_〳ParenOpen〵〳0〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SummaryMatchesViewModel__All_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -1088,7 +1088,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SurveyIportCSVDialog__Recommended_by_analyzing_input_file〳Colon〵_semicolon_〳ParenOpen〵_〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SurveyIportCSVDialog__Recommended_by_analyzing_input_file〳Colon〵_semicolon_〳ParenOpen〵_〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -1097,7 +1097,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SurveyParticipantFilter__〳0〵_of_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SurveyParticipantFilter__〳0〵_of_〳1〵", resourceCulture);
             }
         }
         
@@ -1115,7 +1115,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SurveyParticipantFilter__Participants_〳ParenOpen〵〳0〵_of_〳1〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SurveyParticipantFilter__Participants_〳ParenOpen〵〳0〵_of_〳1〵〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -1142,7 +1142,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SurveyQuestionFilter__Questions_〳ParenOpen〵〳0〵_of_〳1〵〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SurveyQuestionFilter__Questions_〳ParenOpen〵〳0〵_of_〳1〵〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -1181,7 +1181,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string SwitchCurrentUserDialogClient__No_user_selected〳Period〵_Please_select_a_user〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("SwitchCurrentUserDialogClient__No_user_selected〳Period〵_Please_select_a_user〳Period〵", resourceCulture);
             }
         }
         
@@ -1214,13 +1214,13 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string TagContextMenu__The_smart_code_〳0〵_depends_on_the_code_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagContextMenu__The_smart_code_〳0〵_depends_on_the_code_〳1〵", resourceCulture);
             }
         }
         
         public static string TagContextMenu__The_smart_codes_〳0〵_depend_on_the_code_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("TagContextMenu__The_smart_codes_〳0〵_depend_on_the_code_〳1〵", resourceCulture);
             }
         }
         

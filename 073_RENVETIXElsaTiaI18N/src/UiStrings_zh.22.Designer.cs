@@ -64,7 +64,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string UserList__ElsaTia_system_user〳Period〵_Renaming_or_deletion_not_permitted〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("UserList__ElsaTia_system_user〳Period〵_Renaming_or_deletion_not_permitted〳Period〵", resourceCulture);
             }
         }
         
@@ -184,7 +184,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string VariableValueTypeMismatchError__Code_〳Apos〵〳0〵〳Apos〵_expects_a_subcode_of_type_〳Apos〵〳1〵〳Apos〵_but {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("VariableValueTypeMismatchError__Code_〳Apos〵〳0〵〳Apos〵_expects_a_subcode_of_type_〳Apos〵〳1〵〳Apos〵_but", resourceCulture);
             }
         }
         
@@ -306,7 +306,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string WelcomeControl__Location_〳QuotOpen〵〳0〵〳QuotClose〵_is_not_accessible〳Period〵〳Newline〵〳Newline〵Library_path_error〳Colon〵〳Newline〵〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("WelcomeControl__Location_〳QuotOpen〵〳0〵〳QuotClose〵_is_not_accessible〳Period〵〳Newline〵〳Newline〵Library_path_error〳Colon〵〳Newline〵〳1〵", resourceCulture);
             }
         }
         
@@ -770,7 +770,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string WordListViewModel__Failed_to_open_table_in_Excel〳Period〵〳Newline〵The_file_is_located {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("WordListViewModel__Failed_to_open_table_in_Excel〳Period〵〳Newline〵The_file_is_located", resourceCulture);
             }
         }
         

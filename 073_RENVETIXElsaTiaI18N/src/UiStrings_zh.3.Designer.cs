@@ -22,7 +22,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string ChooseActionView__Include_auto〳Hyphen〵recovery_versions〳Period〵〳Newline〵ATLASti_copies_project_files_whenever_a_project {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ChooseActionView__Include_auto〳Hyphen〵recovery_versions〳Period〵〳Newline〵ATLASti_copies_project_files_whenever_a_project", resourceCulture);
             }
         }
         
@@ -103,7 +103,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CodebookHelper__Codebook_cannot_be_exported_to_file_〳0〵_〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodebookHelper__Codebook_cannot_be_exported_to_file_〳0〵_〳Period〵", resourceCulture);
             }
         }
         
@@ -184,7 +184,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CodebookHelper__Failed_to_import_Codebook_first_conflict〳Colon〵〳Newline〵〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodebookHelper__Failed_to_import_Codebook_first_conflict〳Colon〵〳Newline〵〳0〵", resourceCulture);
             }
         }
         
@@ -328,7 +328,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CodeCooccurrenceTableViewModel__Calculated_Cell_〳QuotOpen〵〳0〵〳QuotClose〵_〳QuotOpen〵〳1〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodeCooccurrenceTableViewModel__Calculated_Cell_〳QuotOpen〵〳0〵〳QuotClose〵_〳QuotOpen〵〳1〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -346,7 +346,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CodeCooccurrenceTableViewModel__Co〳Hyphen〵occurrences_of_〳0〵_and_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodeCooccurrenceTableViewModel__Co〳Hyphen〵occurrences_of_〳0〵_and_〳1〵", resourceCulture);
             }
         }
         
@@ -436,7 +436,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CodeDocumentHeaderInformation__〳0〵_and_〳1〵_frequencies {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodeDocumentHeaderInformation__〳0〵_and_〳1〵_frequencies", resourceCulture);
             }
         }
         
@@ -445,7 +445,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CodeDocumentHeaderInformation__〳0〵〳Comma〵_〳1〵_and_〳2〵_frequencies {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodeDocumentHeaderInformation__〳0〵〳Comma〵_〳1〵_and_〳2〵_frequencies", resourceCulture);
             }
         }
         
@@ -454,7 +454,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CodeDocumentHeaderInformation__〳0〵〳Comma〵_〳1〵〳Comma〵_〳2〵_and_〳3〵_frequencies {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodeDocumentHeaderInformation__〳0〵〳Comma〵_〳1〵〳Comma〵_〳2〵_and_〳3〵_frequencies", resourceCulture);
             }
         }
         
@@ -607,7 +607,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CodingToolControl__Suggested_〳ParenOpen〵AI〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodingToolControl__Suggested_〳ParenOpen〵AI〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -643,7 +643,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CodingToolViewModel__Apply_codes_to_〳0〵_segment〳ParenOpen〵s〳ParenClose〵_and_〳1〵_quotation〳ParenOpen〵s〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CodingToolViewModel__Apply_codes_to_〳0〵_segment〳ParenOpen〵s〳ParenClose〵_and_〳1〵_quotation〳ParenOpen〵s〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -697,7 +697,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Commands_TextSearchDialog__〳0〵_match_for_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Commands_TextSearchDialog__〳0〵_match_for_〳1〵", resourceCulture);
             }
         }
         
@@ -724,7 +724,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Commands_TextSearchDialog__Show_〳0〵_of_〳1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Commands_TextSearchDialog__Show_〳0〵_of_〳1〵", resourceCulture);
             }
         }
         
@@ -733,7 +733,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Code_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Code_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -742,7 +742,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Color_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Color_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -751,7 +751,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Document_〳QuotOpen〵D_〳0〵〳Colon〵_〳1〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Document_〳QuotOpen〵D_〳0〵〳Colon〵_〳1〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -760,7 +760,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Group_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Group_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -769,7 +769,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Link_〳QuotOpen〵〳0〵_〳LessThan〵〳1〵〳GreaterThan〵_〳2〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Link_〳QuotOpen〵〳0〵_〳LessThan〵〳1〵〳GreaterThan〵_〳2〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -778,7 +778,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Memo_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Memo_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -787,7 +787,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Memo_Type_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Memo_Type_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -796,7 +796,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Network_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Network_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -805,7 +805,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Project_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Project_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -814,7 +814,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Query_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Query_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -823,7 +823,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Quotation_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Quotation_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -832,7 +832,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__Relation_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__Relation_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -841,7 +841,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommentaryControl__User_〳QuotOpen〵〳0〵〳QuotClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommentaryControl__User_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
             }
         }
         
@@ -904,7 +904,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CommonCommands__Deleting_the_selected_folders_will_leave_〳0〵_orphaned_quotations〳Period〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CommonCommands__Deleting_the_selected_folders_will_leave_〳0〵_orphaned_quotations〳Period〵", resourceCulture);
             }
         }
         
@@ -976,7 +976,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CompleteCellTooltip__Column〳Hyphen〵Relative_Frequency〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CompleteCellTooltip__Column〳Hyphen〵Relative_Frequency〳Colon〵", resourceCulture);
             }
         }
         
@@ -994,7 +994,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CompleteCellTooltip__Row〳Hyphen〵Relative_Frequency〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CompleteCellTooltip__Row〳Hyphen〵Relative_Frequency〳Colon〵", resourceCulture);
             }
         }
         
@@ -1003,7 +1003,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CompleteCellTooltip__Table〳Hyphen〵Relative〳Colon〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("CompleteCellTooltip__Table〳Hyphen〵Relative〳Colon〵", resourceCulture);
             }
         }
         
@@ -1012,7 +1012,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string ConceptsControl__Concepts〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ConceptsControl__Concepts〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -1093,7 +1093,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string ConceptsControl__Phrases〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("ConceptsControl__Phrases〳Colon〵_〳0〵", resourceCulture);
             }
         }
         

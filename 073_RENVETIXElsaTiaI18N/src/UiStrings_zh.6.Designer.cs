@@ -202,7 +202,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Memo_〳EnDash〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Memo_〳EnDash〵_〳0〵", resourceCulture);
             }
         }
         
@@ -283,7 +283,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Memo_Group〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Memo_Group〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -373,7 +373,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Memo〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Memo〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -859,7 +859,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Network〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Network〳Colon〵_〳0〵", resourceCulture);
             }
         }
         
@@ -967,7 +967,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__New_from_Selected_Item〳ParenOpen〵s〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__New_from_Selected_Item〳ParenOpen〵s〳ParenClose〵", resourceCulture);
             }
         }
         
@@ -1750,7 +1750,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Percent_Agreement〳Colon〵_〳0〳Colon〵P1〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Percent_Agreement〳Colon〵_〳0〳Colon〵P1〵", resourceCulture);
             }
         }
         
@@ -1822,7 +1822,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Please_contact_support〳Period〵〳Newline〵〳Newline〵〳0〵 {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Please_contact_support〳Period〵〳Newline〵〳Newline〵〳0〵", resourceCulture);
             }
         }
         
@@ -1849,7 +1849,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__Please_import_transcript_files_〳ParenOpen〵〳Period〵vtt_or_〳Period〵srt〳ParenClose〵_one_by {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__Please_import_transcript_files_〳ParenOpen〵〳Period〵vtt_or_〳Period〵srt〳ParenClose〵_one_by", resourceCulture);
             }
         }
         
@@ -1885,7 +1885,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Global__PNG_〳ParenOpen〵〳Asterisk〵〳Period〵png〳ParenClose〵_〳Asterisk〵〳Period〵png {
             get {
-                return ResourceManager.GetString("", resourceCulture);
+                return ResourceManager.GetString("Global__PNG_〳ParenOpen〵〳Asterisk〵〳Period〵png〳ParenClose〵_〳Asterisk〵〳Period〵png", resourceCulture);
             }
         }
     }
