@@ -196,9 +196,9 @@ def value_from_comment(lines):
 
 
 NAMESPACE = re.compile(r"\bnamespace\s+([\w.]+)\s*([{;])")
-CLASS = re.compile(r"\b(?:class|struct)\s+(\w+)[^{;]*\{")
+CLASS = re.compile(r"\b(?:class|struct)\s+@?(\w+)[^{;]*\{")
 NEW_MANAGER = re.compile(r"new\s+(?:global::)?(?:System\.Resources\.)?ResourceManager\s*\(")
-PROPERTY = re.compile(r"\bstatic\s+([\w.:]+(?:\[\])?)\s+(\w+)\s*(\{|=>)")
+PROPERTY = re.compile(r"\bstatic\s+@?([\w.:]+(?:\[\])?)\s+@?(\w+)\s*(\{|=>)")
 LOOKUP = re.compile(r"\bResourceManager\s*\.\s*(GetString|GetObject|GetStream)\s*\(")
 
 

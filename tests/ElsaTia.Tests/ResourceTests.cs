@@ -1,0 +1,65 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using Xunit;
+
+namespace RENVETIX.ElsaTia.Tests;
+
+/// <summary>
+/// The resources that the build makes from the designer files' comments (build/make-resources.py).
+/// </summary>
+public class ResourceTests
+{
+	[Fact]
+	public void UiStringsEntryOfTheCoreReadsBackItsEnglishText()
+	{
+		// The text that the reserved user name rule of the core puts into its error.
+		Assert.Equal("The name “{0}” is reserved for a built-in user.",
+			I18N.UiStrings.ReservedUsernameError__The_name_〳QuotOpen〵〳0〵〳QuotClose〵_is_reserved_for_a_built〳Hyphen〵in_user〳Period〵);
+	}
+
+	[Fact]
+	public void CultureClassEntryReadsBackInItsLanguage()
+	{
+		Assert.Equal("Dokumentgruppe", I18N.I18N.UiStrings_de.EntityNameValidator__ValidateDocumentGroupName);
+	}
+
+	[Fact]
+	public void XamlStringsEntryReadsBackAsXStaticBindsIt()
+	{
+		// x:Static reads a public static member of the named type.
+		var property = typeof(ApplicationModules.I18N.I18N.XamlStrings).GetProperty(
+			"ApplicationModules_Common_Controls_ProjectListControl__Grid__ShowAllCheckBox__Content",
+			BindingFlags.Public | BindingFlags.Static);
+
+		Assert.Equal("Show all projects", property!.GetValue(null));
+	}
+
+	[Fact]
+	public void EveryResourceClassFindsItsResources()
+	{
+		Type[] types;
+		try
+		{
+			types = typeof(I18N.UiStrings).Assembly.GetTypes();
+		}
+		catch (ReflectionTypeLoadException e)
+		{
+			types = e.Types.Where(t => t != null).ToArray()!;
+		}
+
+		var classes = types
+			.Select(t => t.GetProperty("ResourceManager", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.DeclaredOnly))
+			.Where(p => p?.PropertyType == typeof(ResourceManager))
+			.ToList();
+		var missing = classes
+			.Where(p => ((ResourceManager)p!.GetValue(null)!).GetResourceSet(CultureInfo.InvariantCulture, true, true) == null)
+			.Select(p => p!.DeclaringType!.FullName)
+			.ToList();
+
+		Assert.True(classes.Count > 100, $"only {classes.Count} resource classes found");
+		Assert.Empty(missing);
+	}
+}
