@@ -609,6 +609,12 @@ namespace RENVETIX.ElsaTia.Model.Core
 			Always,
 			Automatic,
 			AlwaysThrowingException,
+
+			None = Never,
+			NeverCheck = Never,
+			Off = Never,
+			// A unit that leaves the model incomplete on purpose (a later unit completes it) is not checked.
+			IncompleteWork = Never,
 		}
 
 		public void CompleteWork()
@@ -1389,10 +1395,57 @@ namespace RENVETIX.ElsaTia.Model.Core
 			}
 		}
 
+		/// <summary>
+		/// Completed commits the unit's changes, Aborted rolls them back. The other names are the
+		/// ones the callers give to one of the two.
+		/// </summary>
 		public enum WorkOutcome
 		{
 			Completed,
-			Aborted
+			Aborted,
+
+			Success = Completed,
+			Successful = Completed,
+			SuccessfullyDone = Completed,
+			Succeed = Completed,
+			Succeeded = Completed,
+			SucceededWithWarning = Completed,
+			PartialSuccess = Completed,
+			LegacySuccess = Completed,
+			CompleteSuccess = Completed,
+			Complete = Completed,
+			COMPLETED = Completed,
+			Commit = Completed,
+			Committed = Completed,
+			Save = Completed,
+			Ok = Completed,
+			OK = Completed,
+			AllOk = Completed,
+			NoError = Completed,
+			Done = Completed,
+			Fin = Completed,
+			Finished = Completed,
+			Executed = Completed,
+			Processed = Completed,
+			Continue = Completed,
+			ContinueWork = Completed,
+			Addapted = Completed,
+			DeSerialized = Completed,
+			NotSpecific = Completed,
+
+			Cancel = Aborted,
+			Canceled = Aborted,
+			Cancelled = Aborted,
+			Discard = Aborted,
+			Skipped = Aborted,
+			Rollback = Aborted,
+			RolledBack = Aborted,
+			WorkUnitAborted = Aborted,
+			Error = Aborted,
+			Failed = Aborted,
+			Failure = Aborted,
+			FailureDuringExecution = Aborted,
+			Fatal = Aborted,
 		}
 
 	}

@@ -268,6 +268,54 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 				#endregion Value access methods
 			}
 			/// <summary>
+			/// This sealed class describes the relation <see cref="Document.LocationTables"/> and its
+			/// inverse, <see cref="RENVETIX.ElsaTia.Model.QuotationLocation.LocationTable.RelatedDocuments"/>.
+			/// </summary>
+			public sealed class LocationTablesRelationDefinition: ManyToManyRelationDefinition<Document, RENVETIX.ElsaTia.Model.QuotationLocation.LocationTableDocument, RENVETIX.ElsaTia.Model.QuotationLocation.LocationTable>
+			{
+				public DocumentDefinition Class { get; }
+
+				public LocationTableDocumentDefinition JunctionClass { get; }
+
+				public LocationTableDefinition RelatedClass { get; }
+
+				/// <inheritdoc />
+				public override IManyToOneRelationDefinition<RENVETIX.ElsaTia.Model.QuotationLocation.LocationTableDocument, Document> JunctionToLocalRelation => JunctionClass.Document;
+
+				/// <inheritdoc />
+				public override IManyToOneRelationDefinition<RENVETIX.ElsaTia.Model.QuotationLocation.LocationTableDocument, RENVETIX.ElsaTia.Model.QuotationLocation.LocationTable> JunctionToRelatedRelation => JunctionClass.LocationTable;
+
+				/// <inheritdoc />
+				public override IManyToManyRelationDefinition<RENVETIX.ElsaTia.Model.QuotationLocation.LocationTable, RENVETIX.ElsaTia.Model.QuotationLocation.LocationTableDocument, Document> RelatedRelation => RelatedClass.RelatedDocuments;
+
+				internal LocationTablesRelationDefinition(DocumentDefinition @class)
+					: base(@class, "LocationTables", @class.Model.LocationTableDocument, @class.Model.LocationTable)
+				{
+					Class = @class;
+					JunctionClass = @class.Model.LocationTableDocument;
+					RelatedClass = @class.Model.LocationTable;
+				}
+
+				/// <summary>
+				/// The related set is taken from the document itself.
+				/// </summary>
+				public override ModelManyToManySet<RENVETIX.ElsaTia.Model.QuotationLocation.LocationTable, RENVETIX.ElsaTia.Model.QuotationLocation.LocationTableDocument, Document> GetRelatedObjects(Document @object)
+				{
+					Contract.RequiresNotNull(@object, nameof(@object));
+					return @object.LocationTables;
+				}
+
+				/// <summary>
+				/// The junction is notified before it is handed to the set.
+				/// </summary>
+				public override RENVETIX.ElsaTia.Model.QuotationLocation.LocationTableDocument CreateJunction(Document @object, RENVETIX.ElsaTia.Model.QuotationLocation.LocationTable relatedObject)
+				{
+					var junction = new RENVETIX.ElsaTia.Model.QuotationLocation.LocationTableDocument(relatedObject, @object);
+					junction.JunctionCreated();
+					return junction;
+				}
+			}
+			/// <summary>
 			/// The inverse is Project.DocumentsRelation. Changing this side is matched against that
 			/// one-to-many collection.
 			/// </summary>

@@ -486,6 +486,12 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 
 		[NotMapped]
 		public ProjectLibraryObjectManyToManySet<DocumentGroup, DocumentGroupDocument, Document> DocumentGroups { get; private set; }
+
+		/// <summary>
+		/// The location tables that associate this document (a transcript or a medium) with others.
+		/// </summary>
+		[NotMapped]
+		public ProjectLibraryObjectManyToManySet<RENVETIX.ElsaTia.Model.QuotationLocation.LocationTable, RENVETIX.ElsaTia.Model.QuotationLocation.LocationTableDocument, Document> LocationTables { get; private set; }
 		#endregion
 
 		#region Relations container
@@ -494,6 +500,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 		{
 			base.InitializeCollectionProperties();
 			DocumentGroups = new ProjectLibraryObjectManyToManySet<DocumentGroup, DocumentGroupDocument, Document>(this, Definition.DocumentGroupsRelation);
+			LocationTables = new ProjectLibraryObjectManyToManySet<RENVETIX.ElsaTia.Model.QuotationLocation.LocationTable, RENVETIX.ElsaTia.Model.QuotationLocation.LocationTableDocument, Document>(this, Definition.LocationTables);
 		}
 		#endregion
 

@@ -142,6 +142,12 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public IReadOnlyModelSet<Link> Links { get { return this._Links; } }
+
+        /// <summary>
+        /// The location tables (transcript to media associations) of the project.
+        /// </summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public IReadOnlyModelSet<RENVETIX.ElsaTia.Model.QuotationLocation.LocationTable> LocationTables { get { return this._LocationTables; } }
         
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public ProjectLibraryObjectRelationshipSet<MemoGroup, Project> MemoGroups { get { return this._MemoGroups; } }
@@ -199,6 +205,9 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         private ProjectLibraryObjectRelationshipSet<Link, Project> _Links;
+
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        private ProjectLibraryObjectRelationshipSet<RENVETIX.ElsaTia.Model.QuotationLocation.LocationTable, Project> _LocationTables;
         
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         private ProjectLibraryObjectRelationshipSet<MemoGroup, Project> _MemoGroups;
@@ -247,6 +256,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 			this._DocumentGroups = new ProjectLibraryObjectRelationshipSet<DocumentGroup, Project>(this, this.Definition.DocumentGroupsRelation);
 			this._Documents = new ProjectLibraryObjectRelationshipSet<Document, Project>(this, this.Definition.DocumentsRelation);
 			this._Links = new ProjectLibraryObjectRelationshipSet<Link, Project>(this, this.Definition.LinksRelation);
+			this._LocationTables = new ProjectLibraryObjectRelationshipSet<RENVETIX.ElsaTia.Model.QuotationLocation.LocationTable, Project>(this, this.Definition.LocationTables);
 			this._MemoGroups = new ProjectLibraryObjectRelationshipSet<MemoGroup, Project>(this, this.Definition.MemoGroupsRelation);
 			this._MemoTypes = new ProjectLibraryObjectRelationshipSet<MemoType, Project>(this, this.Definition.MemoTypesRelation);
 			this._Memos = new ProjectLibraryObjectRelationshipSet<Memo, Project>(this, this.Definition.MemosRelation);
@@ -711,6 +721,30 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
                 {
                     Contract.RequiresNotNull(@object, nameof(@object));
                     return @object._Documents;
+                }
+            }
+			
+            /// <summary>
+            /// One-to-many, inverse of LocationTable.Project, backed by _LocationTables.
+            /// </summary>
+            public sealed class LocationTablesRelationDefinition : OneToManyRelationDefinition<Project, RENVETIX.ElsaTia.Model.QuotationLocation.LocationTable>
+            {
+                public ProjectDefinition Class { get; }
+                public LocationTableDefinition RelatedClass { get; }
+                internal LocationTablesRelationDefinition(ProjectDefinition @class)
+                    : base(@class, "LocationTables", @class.Model.LocationTable)
+                {
+                    this.Class = @class;
+                    this.RelatedClass = @class.Model.LocationTable;
+                }
+                public override IManyToOneRelationDefinition<RENVETIX.ElsaTia.Model.QuotationLocation.LocationTable, Project> RelatedRelation
+                {
+                    get { return this.RelatedClass.Project; }
+                }
+                public override ModelOneToManySet<RENVETIX.ElsaTia.Model.QuotationLocation.LocationTable, Project> GetRelatedObjects(Project @object)
+                {
+                    Contract.RequiresNotNull(@object, nameof(@object));
+                    return @object._LocationTables;
                 }
             }
 			

@@ -23,4 +23,26 @@ public class ChangeLogDefinition : ProjectLibraryObjectDefinition
     public ChangeLogEntriesRelationDefinition ChangeLogEntriesRelation { get; private set; }
     public CreationEntryRelationDefinition CreationEntryRelation { get; private set; }
     public LastModificationEntryRelationDefinition LastModificationEntryRelation { get; private set; }
+
+    /// <summary>
+    /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.ChangeLog"/> in <paramref name="model"/>, under the
+    /// definition of its base class. Its relations are set up once every definition of the model exists.
+    /// </summary>
+    public ChangeLogDefinition(AtlasModelDefinition model)
+        : base(model, model.ProjectLibraryObject, typeof(RENVETIX.ElsaTia.Model.CoreModel.ChangeLog))
+    {
+        BaseClass = model.ProjectLibraryObject;
+        OwnProperties.Add(CreationEntryIdProperty = new(this));
+        OwnProperties.Add(LastModificationEntryIdProperty = new(this));
+
+        var baseRelationsInitializer = RelationsInitializer;
+        var relations = OwnRelations;
+        RelationsInitializer = () =>
+        {
+            baseRelationsInitializer();
+            relations.Add(ChangeLogEntriesRelation = new(this));
+            relations.Add(CreationEntryRelation = new(this));
+            relations.Add(LastModificationEntryRelation = new(this));
+        };
+    }
 }

@@ -21,4 +21,27 @@ public class ChangeLogEntryDefinition : ProjectLibraryObjectDefinition
     /// </summary>
     public AuthorRelationDefinition AuthorRelation { get; private set; }
     public ChangeLogRelationDefinition ChangeLogRelation { get; private set; }
+
+    /// <summary>
+    /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.ChangeLogEntry"/> in <paramref name="model"/>, under the
+    /// definition of its base class. Its relations are set up once every definition of the model exists.
+    /// </summary>
+    public ChangeLogEntryDefinition(AtlasModelDefinition model)
+        : base(model, model.ProjectLibraryObject, typeof(RENVETIX.ElsaTia.Model.CoreModel.ChangeLogEntry))
+    {
+        BaseClass = model.ProjectLibraryObject;
+        OwnProperties.Add(AuthorIdProperty = new(this));
+        OwnProperties.Add(ChangeLogEntryTypeProperty = new(this));
+        OwnProperties.Add(ChangeLogIdProperty = new(this));
+        OwnProperties.Add(TimestampProperty = new(this));
+
+        var baseRelationsInitializer = RelationsInitializer;
+        var relations = OwnRelations;
+        RelationsInitializer = () =>
+        {
+            baseRelationsInitializer();
+            relations.Add(AuthorRelation = new(this));
+            relations.Add(ChangeLogRelation = new(this));
+        };
+    }
 }

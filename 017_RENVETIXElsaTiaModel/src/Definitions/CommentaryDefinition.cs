@@ -31,5 +31,24 @@ namespace RENVETIX.ElsaTia.Model.Definitions
 		public Commentary.Properties.OwningEntitiesRelationDefinition OwningEntities { get; private set; }
 
 		#endregion
+
+		/// <summary>
+		/// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.Commentary"/> in <paramref name="model"/>, under the
+		/// definition of its base class. Its relations are set up once every definition of the model exists.
+		/// </summary>
+		public CommentaryDefinition(AtlasModelDefinition model)
+			: base(model, model.ProjectLibraryObject, typeof(RENVETIX.ElsaTia.Model.CoreModel.Commentary))
+		{
+			BaseClass = model.ProjectLibraryObject;
+
+			var baseRelationsInitializer = RelationsInitializer;
+			var relations = OwnRelations;
+			RelationsInitializer = () =>
+			{
+				baseRelationsInitializer();
+				relations.Add(Comments = new(this));
+				relations.Add(OwningEntities = new(this));
+			};
+		}
 	}
 }

@@ -34,4 +34,15 @@ public class ContentDefinition : ProjectLibraryObjectDefinition
         RelationsInitializer = () => { baseRelationsInitializer(); };
     }
     #endregion
+
+    /// <summary>
+    /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.MediaModel.Content"/> in <paramref name="model"/>, under the
+    /// definition of its base class. Its relations are set up once every definition of the model exists.
+    /// </summary>
+    public ContentDefinition(AtlasModelDefinition model)
+        : base(model, model.ProjectLibraryObject, typeof(RENVETIX.ElsaTia.Model.MediaModel.Content))
+    {
+        BaseClass = model.ProjectLibraryObject;
+        FinalizeRelationInitialization(OwnRelations);
+    }
 }

@@ -50,4 +50,17 @@ public class DocumentGroupDocumentDefinition : JunctionEntityDefinition
             relations.Add(DocumentGroupRelation = new DocumentGroupRelationDefinition(this));
         };
     }
+
+    /// <summary>
+    /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.Groups.DocumentGroupDocument"/> in <paramref name="model"/>, under the
+    /// definition of its base class. Its relations are set up once every definition of the model exists.
+    /// </summary>
+    public DocumentGroupDocumentDefinition(AtlasModelDefinition model)
+        : base(model, model.JunctionEntity, typeof(RENVETIX.ElsaTia.Model.CoreModel.Groups.DocumentGroupDocument))
+    {
+        BaseClass = model.JunctionEntity;
+        OwnProperties.Add(DocumentGroupIdProperty = new(this));
+        OwnProperties.Add(DocumentIdProperty = new(this));
+        FinalizeRelationInitialization(OwnRelations);
+    }
 }

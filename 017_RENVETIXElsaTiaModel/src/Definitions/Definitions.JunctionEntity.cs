@@ -33,4 +33,24 @@ public class JunctionEntityDefinition : ProjectLibraryObjectDefinition
         RelationsInitializer = () => { baseRelationsInitializer(); };
     }
     #endregion
+
+    /// <summary>
+    /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.Internals.JunctionEntity"/> in <paramref name="model"/>, under the
+    /// definition of its base class. Its relations are set up once every definition of the model exists.
+    /// </summary>
+    public JunctionEntityDefinition(AtlasModelDefinition model)
+        : base(model, model.ProjectLibraryObject, typeof(RENVETIX.ElsaTia.Model.Internals.JunctionEntity))
+    {
+        BaseClass = model.ProjectLibraryObject;
+        FinalizeRelationInitialization(OwnRelations);
+    }
+
+    /// <summary>
+    /// For the definitions of the classes derived from <see cref="RENVETIX.ElsaTia.Model.Internals.JunctionEntity"/>.
+    /// </summary>
+    protected JunctionEntityDefinition(AtlasModelDefinition model, ProjectLibraryObjectDefinition baseClass, System.Type type)
+        : base(model, baseClass, type)
+    {
+        BaseClass = baseClass;
+    }
 }

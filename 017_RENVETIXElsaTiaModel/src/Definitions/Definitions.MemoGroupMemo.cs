@@ -49,4 +49,17 @@ public class MemoGroupMemoDefinition : JunctionEntityDefinition
             relations.Add(MemoGroupRelation = new MemoGroupRelationDefinition(this));
         };
     }
+
+    /// <summary>
+    /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.Groups.MemoGroupMemo"/> in <paramref name="model"/>, under the
+    /// definition of its base class. Its relations are set up once every definition of the model exists.
+    /// </summary>
+    public MemoGroupMemoDefinition(AtlasModelDefinition model)
+        : base(model, model.JunctionEntity, typeof(RENVETIX.ElsaTia.Model.CoreModel.Groups.MemoGroupMemo))
+    {
+        BaseClass = model.JunctionEntity;
+        OwnProperties.Add(MemoGroupIdProperty = new(this));
+        OwnProperties.Add(MemoIdProperty = new(this));
+        FinalizeRelationInitialization(OwnRelations);
+    }
 }

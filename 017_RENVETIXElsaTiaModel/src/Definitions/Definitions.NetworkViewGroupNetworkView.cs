@@ -49,4 +49,17 @@ public class NetworkViewGroupNetworkViewDefinition : JunctionEntityDefinition
             relations.Add(NetworkViewGroupRelation = new NetworkViewGroupRelationDefinition(this));
         };
     }
+
+    /// <summary>
+    /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.Groups.NetworkViewGroupNetworkView"/> in <paramref name="model"/>, under the
+    /// definition of its base class. Its relations are set up once every definition of the model exists.
+    /// </summary>
+    public NetworkViewGroupNetworkViewDefinition(AtlasModelDefinition model)
+        : base(model, model.JunctionEntity, typeof(RENVETIX.ElsaTia.Model.CoreModel.Groups.NetworkViewGroupNetworkView))
+    {
+        BaseClass = model.JunctionEntity;
+        OwnProperties.Add(NetworkViewGroupIdProperty = new(this));
+        OwnProperties.Add(NetworkViewIdProperty = new(this));
+        FinalizeRelationInitialization(OwnRelations);
+    }
 }

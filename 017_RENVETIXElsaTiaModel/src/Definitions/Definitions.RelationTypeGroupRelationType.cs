@@ -49,4 +49,17 @@ public class RelationTypeGroupRelationTypeDefinition : JunctionEntityDefinition
             relations.Add(RelationTypeGroupRelation = new RelationTypeGroupRelationDefinition(this));
         };
     }
+
+    /// <summary>
+    /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.Groups.RelationTypeGroupRelationType"/> in <paramref name="model"/>, under the
+    /// definition of its base class. Its relations are set up once every definition of the model exists.
+    /// </summary>
+    public RelationTypeGroupRelationTypeDefinition(AtlasModelDefinition model)
+        : base(model, model.JunctionEntity, typeof(RENVETIX.ElsaTia.Model.CoreModel.Groups.RelationTypeGroupRelationType))
+    {
+        BaseClass = model.JunctionEntity;
+        OwnProperties.Add(RelationTypeGroupIdProperty = new(this));
+        OwnProperties.Add(RelationTypeIdProperty = new(this));
+        FinalizeRelationInitialization(OwnRelations);
+    }
 }

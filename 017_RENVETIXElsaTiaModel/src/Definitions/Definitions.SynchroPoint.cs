@@ -61,4 +61,18 @@ public class SynchroPointDefinition : ProjectLibraryObjectDefinition
             relations.Add(TranscriptExtensionRelation = new TranscriptExtensionRelationDefinition(this));
         };
     }
+
+    /// <summary>
+    /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.SynchroPoint"/> in <paramref name="model"/>, under the
+    /// definition of its base class. Its relations are set up once every definition of the model exists.
+    /// </summary>
+    public SynchroPointDefinition(AtlasModelDefinition model)
+        : base(model, model.ProjectLibraryObject, typeof(RENVETIX.ElsaTia.Model.CoreModel.SynchroPoint))
+    {
+        BaseClass = model.ProjectLibraryObject;
+        OwnProperties.Add(MultimediaLocationIdProperty = new(this));
+        OwnProperties.Add(TextLocationIdProperty = new(this));
+        OwnProperties.Add(TranscriptExtensionIdProperty = new(this));
+        FinalizeRelationInitialization(OwnRelations);
+    }
 }

@@ -48,4 +48,17 @@ public class TagGroupTagDefinition : JunctionEntityDefinition
             relations.Add(TagGroupRelation = new TagGroupRelationDefinition(this));
         };
     }
+
+    /// <summary>
+    /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.Groups.TagGroupTag"/> in <paramref name="model"/>, under the
+    /// definition of its base class. Its relations are set up once every definition of the model exists.
+    /// </summary>
+    public TagGroupTagDefinition(AtlasModelDefinition model)
+        : base(model, model.JunctionEntity, typeof(RENVETIX.ElsaTia.Model.CoreModel.Groups.TagGroupTag))
+    {
+        BaseClass = model.JunctionEntity;
+        OwnProperties.Add(TagGroupIdProperty = new(this));
+        OwnProperties.Add(TagIdProperty = new(this));
+        FinalizeRelationInitialization(OwnRelations);
+    }
 }

@@ -54,4 +54,17 @@ public class TranscriptExtensionDefinition : ProjectLibraryObjectDefinition
             relations.Add(TextDocumentRelation = new TextDocumentRelationDefinition(this));
         };
     }
+
+    /// <summary>
+    /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.TranscriptExtension"/> in <paramref name="model"/>, under the
+    /// definition of its base class. Its relations are set up once every definition of the model exists.
+    /// </summary>
+    public TranscriptExtensionDefinition(AtlasModelDefinition model)
+        : base(model, model.ProjectLibraryObject, typeof(RENVETIX.ElsaTia.Model.CoreModel.TranscriptExtension))
+    {
+        BaseClass = model.ProjectLibraryObject;
+        OwnProperties.Add(MultimediaMediumIdProperty = new(this));
+        OwnProperties.Add(TextDocumentIdProperty = new(this));
+        FinalizeRelationInitialization(OwnRelations);
+    }
 }

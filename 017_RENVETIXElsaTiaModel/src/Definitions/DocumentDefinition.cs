@@ -19,6 +19,7 @@ public class DocumentDefinition : SourceDefinition
   public DocumentGroupsRelationDefinition DocumentGroupsRelation { get; private set; } 
   public ProjectRelationDefinition ProjectRelation { get; private set; } 
   public TranscriptExtensionRelationDefinition TranscriptExtensionRelation { get; private set; } 
+  public LocationTablesRelationDefinition LocationTables { get; private set; }
 
   
   /// <summary>
@@ -30,35 +31,37 @@ public class DocumentDefinition : SourceDefinition
     BaseClass = baseClass;
     baseClass.DerivedClasses.Add(this);
     base.IsAbstract = true;
-    NumberProperty = new(this);
-    ProjectIdProperty = new(this);
-    TranscriptExtensionIdProperty = new(this);
+    OwnProperties.Add(NumberProperty = new(this));
+    OwnProperties.Add(ProjectIdProperty = new(this));
+    OwnProperties.Add(TranscriptExtensionIdProperty = new(this));
 
     // The captured initializer already holds the source-level copying, so calling it first fills
     // in the inherited links before the document links.
-    var baseRelationsInitializer = relationsInitializer;
-    relationsInitializer = () =>
+    var baseRelationsInitializer = RelationsInitializer;
+    RelationsInitializer = () =>
     {
       baseRelationsInitializer();
       DocumentGroupsRelation = baseClass.DocumentGroupsRelation;
       ProjectRelation = baseClass.ProjectRelation;
       TranscriptExtensionRelation = baseClass.TranscriptExtensionRelation;
+      LocationTables = baseClass.LocationTables;
     };
   }
   
   
 
-  public DocumentDefinition(AtlasModelDefinition model) : base(EntityId.Document, model, "", true, false)
+  public DocumentDefinition(AtlasModelDefinition model) : base(model, model.Source, typeof(RENVETIX.ElsaTia.Model.CoreModel.Document))
   {
-    NumberProperty = new(this);
-    ProjectIdProperty = new(this);
-    TranscriptExtensionIdProperty = new(this);
+    BaseClass = model.Source;
+    OwnProperties.Add(NumberProperty = new(this));
+    OwnProperties.Add(ProjectIdProperty = new(this));
+    OwnProperties.Add(TranscriptExtensionIdProperty = new(this));
 
     // Calling the captured initializer first registers the source-level links before the
     // document-level ones, which fixes their order in Relations.
-    var baseRelationsInitializer = relationsInitializer;
-    var relations = Relations;
-    relationsInitializer = () =>
+    var baseRelationsInitializer = RelationsInitializer;
+    var relations = OwnRelations;
+    RelationsInitializer = () =>
     {
       baseRelationsInitializer();
       DocumentGroupsRelation = new(this);
@@ -67,6 +70,8 @@ public class DocumentDefinition : SourceDefinition
       relations.Add(ProjectRelation);
       TranscriptExtensionRelation = new(this);
       relations.Add(TranscriptExtensionRelation);
+      LocationTables = new(this);
+      relations.Add(LocationTables);
     };
   }
 }

@@ -39,4 +39,59 @@ public class EntityDefinition : ProjectLibraryObjectDefinition
     public NetworkViewNodesRelationDefinition NetworkViewNodesRelation { get; private set; }
     public OutgoingLinksRelationDefinition OutgoingLinksRelation { get; private set; }
     public OwnerRelationDefinition OwnerRelation { get; private set; }
+
+    /// <summary>
+    /// The entity side of <see cref="CoreModel.Commentary.Properties.OwningEntitiesRelationDefinition"/>.
+    /// Entities keep no reference to a commentary, so there is no such relation: always null.
+    /// </summary>
+    public IManyToOneRelationDefinition<RENVETIX.ElsaTia.Model.CoreModel.Entity, RENVETIX.ElsaTia.Model.CoreModel.Commentary> Commentary => null;
+
+    /// <summary>
+    /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.Entity"/> in <paramref name="model"/>, under the
+    /// definition of its base class. Its relations are set up once every definition of the model exists.
+    /// </summary>
+    public EntityDefinition(AtlasModelDefinition model)
+        : base(model, model.ProjectLibraryObject, typeof(RENVETIX.ElsaTia.Model.CoreModel.Entity))
+    {
+        BaseClass = model.ProjectLibraryObject;
+        OwnProperties.Add(ChangeLogIdProperty = new(this));
+        OwnProperties.Add(ColorDefinitionIdProperty = new(this));
+        OwnProperties.Add(CommentIdProperty = new(this));
+        OwnProperties.Add(FolderIdProperty = new(this));
+        OwnProperties.Add(NameProperty = new(this));
+        OwnProperties.Add(OwnerIdProperty = new(this));
+
+        var baseRelationsInitializer = RelationsInitializer;
+        var relations = OwnRelations;
+        RelationsInitializer = () =>
+        {
+            baseRelationsInitializer();
+            relations.Add(ChangeLogRelation = new(this));
+            relations.Add(ColorDefinitionRelation = new(this));
+            relations.Add(CommentRelation = new(this));
+            relations.Add(FolderRelation = new(this));
+            relations.Add(IncomingLinksRelation = new(this));
+            relations.Add(NetworkViewNodesRelation = new(this));
+            relations.Add(OutgoingLinksRelation = new(this));
+            relations.Add(OwnerRelation = new(this));
+        };
+    }
+
+    /// <summary>
+    /// For the definitions of the classes derived from <see cref="RENVETIX.ElsaTia.Model.CoreModel.Entity"/>.
+    /// </summary>
+    protected EntityDefinition(AtlasModelDefinition model, ProjectLibraryObjectDefinition baseClass, System.Type type)
+        : base(model, baseClass, type)
+    {
+        BaseClass = baseClass;
+    }
+
+    /// <summary>
+    /// For a variant kind made from <paramref name="baseClass"/>.
+    /// </summary>
+    protected EntityDefinition(EntityDefinition baseClass)
+        : base(baseClass)
+    {
+        BaseClass = baseClass;
+    }
 }

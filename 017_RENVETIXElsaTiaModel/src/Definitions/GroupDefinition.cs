@@ -30,6 +30,34 @@ namespace RENVETIX.ElsaTia.Model.Definitions
         public PackedTermRelationDefinition PackedTermRelation { get; private set; }
 
         #endregion
+
+        /// <summary>
+        /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.Groups.Group"/> in <paramref name="model"/>, under the
+        /// definition of its base class. Its relations are set up once every definition of the model exists.
+        /// </summary>
+        public GroupDefinition(AtlasModelDefinition model)
+            : base(model, model.Entity, typeof(RENVETIX.ElsaTia.Model.CoreModel.Groups.Group))
+        {
+            BaseClass = model.Entity;
+            OwnProperties.Add(PackedTermIdProperty = new(this));
+
+            var baseRelationsInitializer = RelationsInitializer;
+            var relations = OwnRelations;
+            RelationsInitializer = () =>
+            {
+                baseRelationsInitializer();
+                relations.Add(PackedTermRelation = new(this));
+            };
+        }
+
+        /// <summary>
+        /// For the definitions of the classes derived from <see cref="RENVETIX.ElsaTia.Model.CoreModel.Groups.Group"/>.
+        /// </summary>
+        protected GroupDefinition(AtlasModelDefinition model, EntityDefinition baseClass, System.Type type)
+            : base(model, baseClass, type)
+        {
+            BaseClass = baseClass;
+        }
     }
 
     // DocumentGroup
@@ -63,6 +91,26 @@ namespace RENVETIX.ElsaTia.Model.Definitions
         public CoreModel.Groups.DocumentGroup.Properties.ProjectRelationDefinition ProjectRelation { get; private set; }
 
         #endregion
+
+        /// <summary>
+        /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.Groups.DocumentGroup"/> in <paramref name="model"/>, under the
+        /// definition of its base class. Its relations are set up once every definition of the model exists.
+        /// </summary>
+        public DocumentGroupDefinition(AtlasModelDefinition model)
+            : base(model, model.Group, typeof(RENVETIX.ElsaTia.Model.CoreModel.Groups.DocumentGroup))
+        {
+            BaseClass = model.Group;
+            OwnProperties.Add(ProjectIdProperty = new(this));
+
+            var baseRelationsInitializer = RelationsInitializer;
+            var relations = OwnRelations;
+            RelationsInitializer = () =>
+            {
+                baseRelationsInitializer();
+                relations.Add(ExplicitEntriesRelation = new(this));
+                relations.Add(ProjectRelation = new(this));
+            };
+        }
     }
 
     // MemoGroup
@@ -86,6 +134,26 @@ namespace RENVETIX.ElsaTia.Model.Definitions
         public CoreModel.Groups.MemoGroup.Properties.ProjectRelationDefinition ProjectRelation { get; private set; }
 
         #endregion
+
+        /// <summary>
+        /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.Groups.MemoGroup"/> in <paramref name="model"/>, under the
+        /// definition of its base class. Its relations are set up once every definition of the model exists.
+        /// </summary>
+        public MemoGroupDefinition(AtlasModelDefinition model)
+            : base(model, model.Group, typeof(RENVETIX.ElsaTia.Model.CoreModel.Groups.MemoGroup))
+        {
+            BaseClass = model.Group;
+            OwnProperties.Add(ProjectIdProperty = new(this));
+
+            var baseRelationsInitializer = RelationsInitializer;
+            var relations = OwnRelations;
+            RelationsInitializer = () =>
+            {
+                baseRelationsInitializer();
+                relations.Add(ExplicitEntriesRelation = new(this));
+                relations.Add(ProjectRelation = new(this));
+            };
+        }
     }
 
     // NetworkViewGroup
@@ -109,6 +177,26 @@ namespace RENVETIX.ElsaTia.Model.Definitions
         public CoreModel.Groups.NetworkViewGroup.Properties.ProjectRelationDefinition ProjectRelation { get; private set; }
 
         #endregion
+
+        /// <summary>
+        /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.Groups.NetworkViewGroup"/> in <paramref name="model"/>, under the
+        /// definition of its base class. Its relations are set up once every definition of the model exists.
+        /// </summary>
+        public NetworkViewGroupDefinition(AtlasModelDefinition model)
+            : base(model, model.Group, typeof(RENVETIX.ElsaTia.Model.CoreModel.Groups.NetworkViewGroup))
+        {
+            BaseClass = model.Group;
+            OwnProperties.Add(ProjectIdProperty = new(this));
+
+            var baseRelationsInitializer = RelationsInitializer;
+            var relations = OwnRelations;
+            RelationsInitializer = () =>
+            {
+                baseRelationsInitializer();
+                relations.Add(ExplicitEntriesRelation = new(this));
+                relations.Add(ProjectRelation = new(this));
+            };
+        }
     }
 
     // RelationTypeGroup
@@ -132,6 +220,26 @@ namespace RENVETIX.ElsaTia.Model.Definitions
         public CoreModel.Groups.RelationTypeGroup.Properties.ProjectRelationDefinition ProjectRelation { get; private set; }
 
         #endregion
+
+        /// <summary>
+        /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.Groups.RelationTypeGroup"/> in <paramref name="model"/>, under the
+        /// definition of its base class. Its relations are set up once every definition of the model exists.
+        /// </summary>
+        public RelationTypeGroupDefinition(AtlasModelDefinition model)
+            : base(model, model.Group, typeof(RENVETIX.ElsaTia.Model.CoreModel.Groups.RelationTypeGroup))
+        {
+            BaseClass = model.Group;
+            OwnProperties.Add(ProjectIdProperty = new(this));
+
+            var baseRelationsInitializer = RelationsInitializer;
+            var relations = OwnRelations;
+            RelationsInitializer = () =>
+            {
+                baseRelationsInitializer();
+                relations.Add(ExplicitEntriesRelation = new(this));
+                relations.Add(ProjectRelation = new(this));
+            };
+        }
     }
 
     // TagGroup
@@ -155,5 +263,25 @@ namespace RENVETIX.ElsaTia.Model.Definitions
         public CoreModel.Groups.TagGroup.Properties.ProjectRelationDefinition ProjectRelation { get; private set; }
 
         #endregion
+
+        /// <summary>
+        /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.Groups.TagGroup"/> in <paramref name="model"/>, under the
+        /// definition of its base class. Its relations are set up once every definition of the model exists.
+        /// </summary>
+        public TagGroupDefinition(AtlasModelDefinition model)
+            : base(model, model.Group, typeof(RENVETIX.ElsaTia.Model.CoreModel.Groups.TagGroup))
+        {
+            BaseClass = model.Group;
+            OwnProperties.Add(ProjectIdProperty = new(this));
+
+            var baseRelationsInitializer = RelationsInitializer;
+            var relations = OwnRelations;
+            RelationsInitializer = () =>
+            {
+                baseRelationsInitializer();
+                relations.Add(ExplicitEntriesRelation = new(this));
+                relations.Add(ProjectRelation = new(this));
+            };
+        }
     }
 }

@@ -29,5 +29,26 @@ namespace RENVETIX.ElsaTia.Model.Definitions
         public SourceRelationDefinition SourceRelation { get; private set; }
 
         #endregion
+
+        /// <summary>
+        /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.Layer"/> in <paramref name="model"/>, under the
+        /// definition of its base class. Its relations are set up once every definition of the model exists.
+        /// </summary>
+        public LayerDefinition(AtlasModelDefinition model)
+            : base(model, model.Entity, typeof(RENVETIX.ElsaTia.Model.CoreModel.Layer))
+        {
+            BaseClass = model.Entity;
+            OwnProperties.Add(NumberProperty = new(this));
+            OwnProperties.Add(SourceIdProperty = new(this));
+
+            var baseRelationsInitializer = RelationsInitializer;
+            var relations = OwnRelations;
+            RelationsInitializer = () =>
+            {
+                baseRelationsInitializer();
+                relations.Add(QuotationsRelation = new(this));
+                relations.Add(SourceRelation = new(this));
+            };
+        }
     }
 }

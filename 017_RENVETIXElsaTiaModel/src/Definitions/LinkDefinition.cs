@@ -41,5 +41,30 @@ namespace RENVETIX.ElsaTia.Model.Definitions
         public TargetRelationDefinition TargetRelation { get; private set; }
 
         #endregion
+
+        /// <summary>
+        /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.Link"/> in <paramref name="model"/>, under the
+        /// definition of its base class. Its relations are set up once every definition of the model exists.
+        /// </summary>
+        public LinkDefinition(AtlasModelDefinition model)
+            : base(model, model.Entity, typeof(RENVETIX.ElsaTia.Model.CoreModel.Link))
+        {
+            BaseClass = model.Entity;
+            OwnProperties.Add(ProjectIdProperty = new(this));
+            OwnProperties.Add(RelationTypeIdProperty = new(this));
+            OwnProperties.Add(SourceIdProperty = new(this));
+            OwnProperties.Add(TargetIdProperty = new(this));
+
+            var baseRelationsInitializer = RelationsInitializer;
+            var relations = OwnRelations;
+            RelationsInitializer = () =>
+            {
+                baseRelationsInitializer();
+                relations.Add(ProjectRelation = new(this));
+                relations.Add(RelationTypeRelation = new(this));
+                relations.Add(SourceRelation = new(this));
+                relations.Add(TargetRelation = new(this));
+            };
+        }
     }
 }

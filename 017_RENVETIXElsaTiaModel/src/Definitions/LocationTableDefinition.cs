@@ -29,5 +29,26 @@ namespace RENVETIX.ElsaTia.Model.Definitions
 		public RelatedDocumentsRelationDefinition RelatedDocuments { get; private set; }
 
 		public RowsRelationDefinition Rows { get; private set; }
+
+		/// <summary>
+		/// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.QuotationLocation.LocationTable"/> in <paramref name="model"/>, under the
+		/// definition of its base class. Its relations are set up once every definition of the model exists.
+		/// </summary>
+		public LocationTableDefinition(AtlasModelDefinition model)
+			: base(model, model.Entity, typeof(RENVETIX.ElsaTia.Model.QuotationLocation.LocationTable))
+		{
+			BaseClass = model.Entity;
+			OwnProperties.Add(ProjectId = new(this));
+
+			var baseRelationsInitializer = RelationsInitializer;
+			var relations = OwnRelations;
+			RelationsInitializer = () =>
+			{
+				baseRelationsInitializer();
+				relations.Add(Project = new(this));
+				relations.Add(RelatedDocuments = new(this));
+				relations.Add(Rows = new(this));
+			};
+		}
 	}
 }

@@ -28,5 +28,26 @@ namespace RENVETIX.ElsaTia.Model.Definitions
 		/// Navigation relations over the two id properties above.
 		/// </summary>
 		public LocationTableRelationDefinition LocationTable { get; private set; }
+
+		/// <summary>
+		/// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.QuotationLocation.LocationTableDocument"/> in <paramref name="model"/>, under the
+		/// definition of its base class. Its relations are set up once every definition of the model exists.
+		/// </summary>
+		public LocationTableDocumentDefinition(AtlasModelDefinition model)
+			: base(model, model.JunctionEntity, typeof(RENVETIX.ElsaTia.Model.QuotationLocation.LocationTableDocument))
+		{
+			BaseClass = model.JunctionEntity;
+			OwnProperties.Add(DocumentId = new(this));
+			OwnProperties.Add(LocationTableId = new(this));
+
+			var baseRelationsInitializer = RelationsInitializer;
+			var relations = OwnRelations;
+			RelationsInitializer = () =>
+			{
+				baseRelationsInitializer();
+				relations.Add(Document = new(this));
+				relations.Add(LocationTable = new(this));
+			};
+		}
 	}
 }

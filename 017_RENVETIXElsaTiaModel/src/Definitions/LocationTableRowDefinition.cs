@@ -25,5 +25,25 @@ namespace RENVETIX.ElsaTia.Model.Definitions
 		public EntriesRelationDefinition Entries { get; private set; }
 
 		public TableRelationDefinition Table { get; private set; }
+
+		/// <summary>
+		/// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.QuotationLocation.LocationTableRow"/> in <paramref name="model"/>, under the
+		/// definition of its base class. Its relations are set up once every definition of the model exists.
+		/// </summary>
+		public LocationTableRowDefinition(AtlasModelDefinition model)
+			: base(model, model.Entity, typeof(RENVETIX.ElsaTia.Model.QuotationLocation.LocationTableRow))
+		{
+			BaseClass = model.Entity;
+			OwnProperties.Add(TableId = new(this));
+
+			var baseRelationsInitializer = RelationsInitializer;
+			var relations = OwnRelations;
+			RelationsInitializer = () =>
+			{
+				baseRelationsInitializer();
+				relations.Add(Entries = new(this));
+				relations.Add(Table = new(this));
+			};
+		}
 	}
 }

@@ -32,5 +32,28 @@ namespace RENVETIX.ElsaTia.Model.Definitions
 		public LocationRelationDefinition Location { get; private set; }
 
 		public TableRowRelationDefinition TableRow { get; private set; }
+
+		/// <summary>
+		/// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.QuotationLocation.LocationTableRowEntry"/> in <paramref name="model"/>, under the
+		/// definition of its base class. Its relations are set up once every definition of the model exists.
+		/// </summary>
+		public LocationTableRowEntryDefinition(AtlasModelDefinition model)
+			: base(model, model.ProjectLibraryObject, typeof(RENVETIX.ElsaTia.Model.QuotationLocation.LocationTableRowEntry))
+		{
+			BaseClass = model.ProjectLibraryObject;
+			OwnProperties.Add(DocumentId = new(this));
+			OwnProperties.Add(LocationId = new(this));
+			OwnProperties.Add(TableRowId = new(this));
+
+			var baseRelationsInitializer = RelationsInitializer;
+			var relations = OwnRelations;
+			RelationsInitializer = () =>
+			{
+				baseRelationsInitializer();
+				relations.Add(Document = new(this));
+				relations.Add(Location = new(this));
+				relations.Add(TableRow = new(this));
+			};
+		}
 	}
 }

@@ -28,6 +28,29 @@ namespace RENVETIX.ElsaTia.Model.Definitions
 		/// </summary>
 		public HandleRelationDefinition HandleRelation { get; private set; }
 		public MediumRelationDefinition MediumRelation { get; private set; }
+
+		/// <summary>
+		/// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.MediaModel.MediaContentAttachment"/> in <paramref name="model"/>, under the
+		/// definition of its base class. Its relations are set up once every definition of the model exists.
+		/// </summary>
+		public MediaContentAttachmentDefinition(AtlasModelDefinition model)
+			: base(model, model.ProjectLibraryObject, typeof(RENVETIX.ElsaTia.Model.MediaModel.MediaContentAttachment))
+		{
+			BaseClass = model.ProjectLibraryObject;
+			OwnProperties.Add(CategoryProperty = new(this));
+			OwnProperties.Add(HandleIdProperty = new(this));
+			OwnProperties.Add(MediumIdProperty = new(this));
+			OwnProperties.Add(NameProperty = new(this));
+
+			var baseRelationsInitializer = RelationsInitializer;
+			var relations = OwnRelations;
+			RelationsInitializer = () =>
+			{
+				baseRelationsInitializer();
+				relations.Add(HandleRelation = new(this));
+				relations.Add(MediumRelation = new(this));
+			};
+		}
 	}
 }
 namespace RENVETIX.ElsaTia.Model.Definitions
@@ -41,6 +64,27 @@ namespace RENVETIX.ElsaTia.Model.Definitions
 		public MediumIdPropertyDefinition MediumIdProperty { get; }
 		public HandleRelationDefinition HandleRelation { get; private set; }
 		public MediumRelationDefinition MediumRelation { get; private set; }
+
+		/// <summary>
+		/// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.MediaModel.MediaContentChild"/> in <paramref name="model"/>, under the
+		/// definition of its base class. Its relations are set up once every definition of the model exists.
+		/// </summary>
+		public MediaContentChildDefinition(AtlasModelDefinition model)
+			: base(model, model.ProjectLibraryObject, typeof(RENVETIX.ElsaTia.Model.MediaModel.MediaContentChild))
+		{
+			BaseClass = model.ProjectLibraryObject;
+			OwnProperties.Add(HandleIdProperty = new(this));
+			OwnProperties.Add(MediumIdProperty = new(this));
+
+			var baseRelationsInitializer = RelationsInitializer;
+			var relations = OwnRelations;
+			RelationsInitializer = () =>
+			{
+				baseRelationsInitializer();
+				relations.Add(HandleRelation = new(this));
+				relations.Add(MediumRelation = new(this));
+			};
+		}
 	}
 }
 namespace RENVETIX.ElsaTia.Model.Definitions
@@ -64,6 +108,30 @@ namespace RENVETIX.ElsaTia.Model.Definitions
 		/// Relation that resolves ContentIdProperty to its content record.
 		/// </summary>
 		public ContentRelationDefinition ContentRelation { get; private set; }
+
+		/// <summary>
+		/// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.MediaModel.MediaContentHandle"/> in <paramref name="model"/>, under the
+		/// definition of its base class. Its relations are set up once every definition of the model exists.
+		/// </summary>
+		public MediaContentHandleDefinition(AtlasModelDefinition model)
+			: base(model, model.ProjectLibraryObject, typeof(RENVETIX.ElsaTia.Model.MediaModel.MediaContentHandle))
+		{
+			BaseClass = model.ProjectLibraryObject;
+			OwnProperties.Add(CompressedProperty = new(this));
+			OwnProperties.Add(ContentHashProperty = new(this));
+			OwnProperties.Add(ContentIdProperty = new(this));
+			OwnProperties.Add(ContentLocationProperty = new(this));
+			OwnProperties.Add(ContentsSizeProperty = new(this));
+			OwnProperties.Add(LocationTypeProperty = new(this));
+
+			var baseRelationsInitializer = RelationsInitializer;
+			var relations = OwnRelations;
+			RelationsInitializer = () =>
+			{
+				baseRelationsInitializer();
+				relations.Add(ContentRelation = new(this));
+			};
+		}
 	}
 }
 namespace RENVETIX.ElsaTia.Model.Definitions
@@ -81,6 +149,27 @@ namespace RENVETIX.ElsaTia.Model.Definitions
 		public TargetIdPropertyDefinition TargetIdProperty { get; }
 		public SourceRelationDefinition SourceRelation { get; private set; }
 		public TargetRelationDefinition TargetRelation { get; private set; }
+
+		/// <summary>
+		/// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.MediaModel.MediaLink"/> in <paramref name="model"/>, under the
+		/// definition of its base class. Its relations are set up once every definition of the model exists.
+		/// </summary>
+		public MediaLinkDefinition(AtlasModelDefinition model)
+			: base(model, model.ProjectLibraryObject, typeof(RENVETIX.ElsaTia.Model.MediaModel.MediaLink))
+		{
+			BaseClass = model.ProjectLibraryObject;
+			OwnProperties.Add(SourceIdProperty = new(this));
+			OwnProperties.Add(TargetIdProperty = new(this));
+
+			var baseRelationsInitializer = RelationsInitializer;
+			var relations = OwnRelations;
+			RelationsInitializer = () =>
+			{
+				baseRelationsInitializer();
+				relations.Add(SourceRelation = new(this));
+				relations.Add(TargetRelation = new(this));
+			};
+		}
 	}
 }
 namespace RENVETIX.ElsaTia.Model.Definitions
@@ -98,5 +187,26 @@ namespace RENVETIX.ElsaTia.Model.Definitions
 		public MediumIdPropertyDefinition MediumIdProperty { get; }
 		public HandleRelationDefinition HandleRelation { get; private set; }
 		public MediumRelationDefinition MediumRelation { get; private set; }
+
+		/// <summary>
+		/// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.MediaModel.MediaSource"/> in <paramref name="model"/>, under the
+		/// definition of its base class. Its relations are set up once every definition of the model exists.
+		/// </summary>
+		public MediaSourceDefinition(AtlasModelDefinition model)
+			: base(model, model.ProjectLibraryObject, typeof(RENVETIX.ElsaTia.Model.MediaModel.MediaSource))
+		{
+			BaseClass = model.ProjectLibraryObject;
+			OwnProperties.Add(HandleIdProperty = new(this));
+			OwnProperties.Add(MediumIdProperty = new(this));
+
+			var baseRelationsInitializer = RelationsInitializer;
+			var relations = OwnRelations;
+			RelationsInitializer = () =>
+			{
+				baseRelationsInitializer();
+				relations.Add(HandleRelation = new(this));
+				relations.Add(MediumRelation = new(this));
+			};
+		}
 	}
 }

@@ -37,5 +37,31 @@ public class MediumDefinition : EntityDefinition
     public CurrentContentHandleRelationDefinition CurrentContentHandleRelation { get; private set; }
     public PredecessorLinkRelationDefinition PredecessorLinkRelation { get; private set; }
     public SourcesRelationDefinition SourcesRelation { get; private set; }
+
+    /// <summary>
+    /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.Medium"/> in <paramref name="model"/>, under the
+    /// definition of its base class. Its relations are set up once every definition of the model exists.
+    /// </summary>
+    public MediumDefinition(AtlasModelDefinition model)
+        : base(model, model.Entity, typeof(RENVETIX.ElsaTia.Model.CoreModel.Medium))
+    {
+        BaseClass = model.Entity;
+        OwnProperties.Add(CurrentContentHandleIdProperty = new(this));
+        OwnProperties.Add(FileExtensionProperty = new(this));
+        OwnProperties.Add(MediaTypeProperty = new(this));
+        OwnProperties.Add(PredecessorLinkIdProperty = new(this));
+
+        var baseRelationsInitializer = RelationsInitializer;
+        var relations = OwnRelations;
+        RelationsInitializer = () =>
+        {
+            baseRelationsInitializer();
+            relations.Add(AttachmentsRelation = new(this));
+            relations.Add(ChildrenRelation = new(this));
+            relations.Add(CurrentContentHandleRelation = new(this));
+            relations.Add(PredecessorLinkRelation = new(this));
+            relations.Add(SourcesRelation = new(this));
+        };
+    }
 }
 }

@@ -29,12 +29,12 @@ public class MemoDefinition : SourceDefinition
     BaseClass = baseClass;
     baseClass.DerivedClasses.Add(this);
     base.IsAbstract = true;
-    MemoTypeIdProperty = new(this);
-    ProjectIdProperty = new(this);
+    OwnProperties.Add(MemoTypeIdProperty = new(this));
+    OwnProperties.Add(ProjectIdProperty = new(this));
 
     // The earlier initializer must run first so the source links are set before the memo links.
-    var baseRelationsInitializer = relationsInitializer;
-    relationsInitializer = () =>
+    var baseRelationsInitializer = RelationsInitializer;
+    RelationsInitializer = () =>
     {
       baseRelationsInitializer();
       MemoGroupsRelation = baseClass.MemoGroupsRelation;
@@ -45,16 +45,17 @@ public class MemoDefinition : SourceDefinition
   
   
 
-  public MemoDefinition(AtlasModelDefinition model) : base(EntityId.Memo, model, "", true, false)
+  public MemoDefinition(AtlasModelDefinition model) : base(model, model.Source, typeof(RENVETIX.ElsaTia.Model.CoreModel.Memo))
   {
-    MemoTypeIdProperty = new(this);
-    ProjectIdProperty = new(this);
+    BaseClass = model.Source;
+    OwnProperties.Add(MemoTypeIdProperty = new(this));
+    OwnProperties.Add(ProjectIdProperty = new(this));
 
     // Source links are added by the captured initializer ahead of the memo links, so Relations
     // keeps that order.
-    var baseRelationsInitializer = relationsInitializer;
-    var relations = Relations;
-    relationsInitializer = () =>
+    var baseRelationsInitializer = RelationsInitializer;
+    var relations = OwnRelations;
+    RelationsInitializer = () =>
     {
       baseRelationsInitializer();
       MemoGroupsRelation = new(this);

@@ -25,5 +25,24 @@ public class MemoTypeDefinition : EntityDefinition
     /// not only in the constructor.
     /// </summary>
     public ProjectRelationDefinition ProjectRelation { get; private set; }
+
+    /// <summary>
+    /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.MemoType"/> in <paramref name="model"/>, under the
+    /// definition of its base class. Its relations are set up once every definition of the model exists.
+    /// </summary>
+    public MemoTypeDefinition(AtlasModelDefinition model)
+        : base(model, model.Entity, typeof(RENVETIX.ElsaTia.Model.CoreModel.MemoType))
+    {
+        BaseClass = model.Entity;
+        OwnProperties.Add(ProjectIdProperty = new(this));
+
+        var baseRelationsInitializer = RelationsInitializer;
+        var relations = OwnRelations;
+        RelationsInitializer = () =>
+        {
+            baseRelationsInitializer();
+            relations.Add(ProjectRelation = new(this));
+        };
+    }
 }
 }

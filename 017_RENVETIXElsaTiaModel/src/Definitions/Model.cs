@@ -42,6 +42,7 @@ namespace RENVETIX.ElsaTia.Model.Definitions
         public DocumentGroupsRelationDefinition DocumentGroupsRelation { get; private set; }
         public DocumentsRelationDefinition DocumentsRelation { get; private set; }
         public LinksRelationDefinition LinksRelation { get; private set; }
+        public LocationTablesRelationDefinition LocationTables { get; private set; }
         public MemoFolderRelationDefinition MemoFolderRelation { get; private set; }
         public MemoGroupsRelationDefinition MemoGroupsRelation { get; private set; }
         public MemoTypesRelationDefinition MemoTypesRelation { get; private set; }
@@ -81,6 +82,7 @@ namespace RENVETIX.ElsaTia.Model.Definitions
             DocumentGroupsRelation = baseClass.DocumentGroupsRelation;
             DocumentsRelation = baseClass.DocumentsRelation;
             LinksRelation = baseClass.LinksRelation;
+            LocationTables = baseClass.LocationTables;
             MemoFolderRelation = baseClass.MemoFolderRelation;
             MemoGroupsRelation = baseClass.MemoGroupsRelation;
             MemoTypesRelation = baseClass.MemoTypesRelation;
@@ -118,6 +120,7 @@ namespace RENVETIX.ElsaTia.Model.Definitions
             relations.Add(DocumentGroupsRelation = new DocumentGroupsRelationDefinition(this));
             relations.Add(DocumentsRelation = new DocumentsRelationDefinition(this));
             relations.Add(LinksRelation = new LinksRelationDefinition(this));
+            relations.Add(LocationTables = new LocationTablesRelationDefinition(this));
             relations.Add(MemoFolderRelation = new MemoFolderRelationDefinition(this));
             relations.Add(MemoGroupsRelation = new MemoGroupsRelationDefinition(this));
             relations.Add(MemoTypesRelation = new MemoTypesRelationDefinition(this));
@@ -133,6 +136,28 @@ namespace RENVETIX.ElsaTia.Model.Definitions
             relations.Add(TagsRelation = new TagsRelationDefinition(this));
             relations.Add(UsersRelation = new UsersRelationDefinition(this));
             relations.Add(WordListsRelation = new WordListsRelationDefinition(this));
+        }
+
+        /// <summary>
+        /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.Project"/> in <paramref name="model"/>, under the
+        /// definition of its base class. Its relations are set up once every definition of the model exists.
+        /// </summary>
+        public ProjectDefinition(AtlasModelDefinition model)
+            : base(model, model.Entity, typeof(RENVETIX.ElsaTia.Model.CoreModel.Project))
+        {
+            BaseClass = model.Entity;
+            OwnProperties.Add(DefaultMemoTypeIdProperty = new(this));
+            OwnProperties.Add(DocumentFolderIdProperty = new(this));
+            OwnProperties.Add(DocumentHighwaterMarkProperty = new(this));
+            OwnProperties.Add(LastSanityCheckProperty = new(this));
+            OwnProperties.Add(MemoFolderIdProperty = new(this));
+            OwnProperties.Add(NetworkFolderIdProperty = new(this));
+            OwnProperties.Add(PreviousSaveIdProperty = new(this));
+            OwnProperties.Add(ProjectFlagsProperty = new(this));
+            OwnProperties.Add(SaveIdProperty = new(this));
+            OwnProperties.Add(TagEntityRelationTypeIdProperty = new(this));
+            OwnProperties.Add(TagFolderIdProperty = new(this));
+            FinalizeRelationInitialization(OwnRelations);
         }
     }
 
@@ -188,6 +213,22 @@ namespace RENVETIX.ElsaTia.Model.Definitions
             // stay in step.
             relations.Add(LayerRelation = new LayerRelationDefinition(this));
             relations.Add(LocationRelation = new LocationRelationDefinition(this));
+        }
+
+        /// <summary>
+        /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.Quotation"/> in <paramref name="model"/>, under the
+        /// definition of its base class. Its relations are set up once every definition of the model exists.
+        /// </summary>
+        public QuotationDefinition(AtlasModelDefinition model)
+            : base(model, model.Entity, typeof(RENVETIX.ElsaTia.Model.CoreModel.Quotation))
+        {
+            BaseClass = model.Entity;
+            OwnProperties.Add(IsAbbreviatedProperty = new(this));
+            OwnProperties.Add(LayerIdProperty = new(this));
+            OwnProperties.Add(LocationIdProperty = new(this));
+            OwnProperties.Add(NumberProperty = new(this));
+            OwnProperties.Add(PlainTextProperty = new(this));
+            FinalizeRelationInitialization(OwnRelations);
         }
     }
 }

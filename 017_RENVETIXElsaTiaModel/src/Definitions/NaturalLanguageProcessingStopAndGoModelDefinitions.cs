@@ -19,6 +19,29 @@ namespace RENVETIX.ElsaTia.Model.Definitions
 		/// Resolves ListIdProperty to the owning word list.
 		/// </summary>
 		public ListRelationDefinition ListRelation { get; private set; }
+
+		/// <summary>
+		/// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo.Word"/> in <paramref name="model"/>, under the
+		/// definition of its base class. Its relations are set up once every definition of the model exists.
+		/// </summary>
+		public WordDefinition(AtlasModelDefinition model)
+			: base(model, model.ProjectLibraryObject, typeof(RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo.Word))
+		{
+			BaseClass = model.ProjectLibraryObject;
+			OwnProperties.Add(CommentProperty = new(this));
+			OwnProperties.Add(IsEnabledProperty = new(this));
+			OwnProperties.Add(IsRegularExpressionProperty = new(this));
+			OwnProperties.Add(ListIdProperty = new(this));
+			OwnProperties.Add(TextProperty = new(this));
+
+			var baseRelationsInitializer = RelationsInitializer;
+			var relations = OwnRelations;
+			RelationsInitializer = () =>
+			{
+				baseRelationsInitializer();
+				relations.Add(ListRelation = new(this));
+			};
+		}
 	}
 }
 namespace RENVETIX.ElsaTia.Model.Definitions
@@ -38,5 +61,28 @@ namespace RENVETIX.ElsaTia.Model.Definitions
 		public ProjectIdPropertyDefinition ProjectIdProperty { get; }
 		public ContentsRelationDefinition ContentsRelation { get; private set; }
 		public ProjectRelationDefinition ProjectRelation { get; private set; }
+
+		/// <summary>
+		/// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo.WordList"/> in <paramref name="model"/>, under the
+		/// definition of its base class. Its relations are set up once every definition of the model exists.
+		/// </summary>
+		public WordListDefinition(AtlasModelDefinition model)
+			: base(model, model.ProjectLibraryObject, typeof(RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo.WordList))
+		{
+			BaseClass = model.ProjectLibraryObject;
+			OwnProperties.Add(CommentProperty = new(this));
+			OwnProperties.Add(ListTypeProperty = new(this));
+			OwnProperties.Add(NameProperty = new(this));
+			OwnProperties.Add(ProjectIdProperty = new(this));
+
+			var baseRelationsInitializer = RelationsInitializer;
+			var relations = OwnRelations;
+			RelationsInitializer = () =>
+			{
+				baseRelationsInitializer();
+				relations.Add(ContentsRelation = new(this));
+				relations.Add(ProjectRelation = new(this));
+			};
+		}
 	}
 }

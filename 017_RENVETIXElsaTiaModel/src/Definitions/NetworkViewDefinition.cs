@@ -33,5 +33,31 @@ public class NetworkViewDefinition : EntityDefinition
     public NetworkViewGroupsRelationDefinition NetworkViewGroupsRelation { get; private set; }
     public NodesRelationDefinition NodesRelation { get; private set; }
     public ProjectRelationDefinition ProjectRelation { get; private set; }
+
+    /// <summary>
+    /// Creates the definition of <see cref="RENVETIX.ElsaTia.Model.CoreModel.NetworkView"/> in <paramref name="model"/>, under the
+    /// definition of its base class. Its relations are set up once every definition of the model exists.
+    /// </summary>
+    public NetworkViewDefinition(AtlasModelDefinition model)
+        : base(model, model.Entity, typeof(RENVETIX.ElsaTia.Model.CoreModel.NetworkView))
+    {
+        BaseClass = model.Entity;
+        OwnProperties.Add(AdHocProjectIdProperty = new(this));
+        OwnProperties.Add(IsDirtyProperty = new(this));
+        OwnProperties.Add(LastUsedLayoutProperty = new(this));
+        OwnProperties.Add(ProjectIdProperty = new(this));
+        OwnProperties.Add(RoutingProperty = new(this));
+
+        var baseRelationsInitializer = RelationsInitializer;
+        var relations = OwnRelations;
+        RelationsInitializer = () =>
+        {
+            baseRelationsInitializer();
+            relations.Add(AdHocProjectRelation = new(this));
+            relations.Add(NetworkViewGroupsRelation = new(this));
+            relations.Add(NodesRelation = new(this));
+            relations.Add(ProjectRelation = new(this));
+        };
+    }
 }
 }

@@ -30,25 +30,25 @@ public class NetworkViewNodeDefinition : ProjectLibraryObjectDefinition
   /// A variant gets its own field definitions, but links to the entity and the view are the base
   /// kind's objects, assigned only when the deferred initializer runs.
   /// </summary>
-  public NetworkViewNodeDefinition(NetworkViewNodeDefinition baseClass)
+  public NetworkViewNodeDefinition(NetworkViewNodeDefinition baseClass) : base(baseClass)
   {
     BaseClass = baseClass;
     baseClass.DerivedClasses.Add(this);
     base.IsAbstract = true;
-    EntityIdProperty = new(this);
-    ExtentProperty = new(this);
-    NetworkViewIdProperty = new(this);
-    OrderProperty = new(this);
-    PositionProperty = new(this);
-    ShowCommentProperty = new(this);
-    ShowDensityProperty = new(this);
-    ShowGroundednessProperty = new(this);
-    ShowPreviewProperty = new(this);
+    OwnProperties.Add(EntityIdProperty = new(this));
+    OwnProperties.Add(ExtentProperty = new(this));
+    OwnProperties.Add(NetworkViewIdProperty = new(this));
+    OwnProperties.Add(OrderProperty = new(this));
+    OwnProperties.Add(PositionProperty = new(this));
+    OwnProperties.Add(ShowCommentProperty = new(this));
+    OwnProperties.Add(ShowDensityProperty = new(this));
+    OwnProperties.Add(ShowGroundednessProperty = new(this));
+    OwnProperties.Add(ShowPreviewProperty = new(this));
 
     // The earlier initializer is captured and run first, so setup from the base constructor stays
     // in place.
-    var baseRelationsInitializer = relationsInitializer;
-    relationsInitializer = () =>
+    var baseRelationsInitializer = RelationsInitializer;
+    RelationsInitializer = () =>
     {
       baseRelationsInitializer();
       // Copying by reference keeps a variant out of Relations; creating new links here would give
@@ -60,22 +60,23 @@ public class NetworkViewNodeDefinition : ProjectLibraryObjectDefinition
   
   
 
-  public NetworkViewNodeDefinition(AtlasModelDefinition model) : base(EntityId.NetworkViewNode, model, "", true, false)
+  public NetworkViewNodeDefinition(AtlasModelDefinition model) : base(model, model.ProjectLibraryObject, typeof(RENVETIX.ElsaTia.Model.CoreModel.NetworkViewNode))
   {
-    EntityIdProperty = new(this);
-    ExtentProperty = new(this);
-    NetworkViewIdProperty = new(this);
-    OrderProperty = new(this);
-    PositionProperty = new(this);
-    ShowCommentProperty = new(this);
-    ShowDensityProperty = new(this);
-    ShowGroundednessProperty = new(this);
-    ShowPreviewProperty = new(this);
+    BaseClass = model.ProjectLibraryObject;
+    OwnProperties.Add(EntityIdProperty = new(this));
+    OwnProperties.Add(ExtentProperty = new(this));
+    OwnProperties.Add(NetworkViewIdProperty = new(this));
+    OwnProperties.Add(OrderProperty = new(this));
+    OwnProperties.Add(PositionProperty = new(this));
+    OwnProperties.Add(ShowCommentProperty = new(this));
+    OwnProperties.Add(ShowDensityProperty = new(this));
+    OwnProperties.Add(ShowGroundednessProperty = new(this));
+    OwnProperties.Add(ShowPreviewProperty = new(this));
 
     // The captured initializer runs first, so any relations it registers come ahead of these two.
-    var baseRelationsInitializer = relationsInitializer;
-    var relations = Relations;
-    relationsInitializer = () =>
+    var baseRelationsInitializer = RelationsInitializer;
+    var relations = OwnRelations;
+    RelationsInitializer = () =>
     {
       baseRelationsInitializer();
       // EntityRelation is added before NetworkViewRelation, which fixes their order in Relations.

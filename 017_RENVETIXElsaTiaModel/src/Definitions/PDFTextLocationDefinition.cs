@@ -1,5 +1,6 @@
 using System;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.MetaModel;
 using RENVETIX.ElsaTia.Model.MetaModel.ClassDefinitions;
@@ -25,10 +26,12 @@ namespace RENVETIX.ElsaTia.Model.Definitions
         /// Creates a new instance of the <see cref="PDFTextLocationDefinition"/> class.
         /// </summary>
         public PDFTextLocationDefinition(AtlasModelDefinition model)
-            : base(model)
+            : base(model, model.PDFLocation, typeof(RENVETIX.ElsaTia.Model.QuotationLocation.PDFTextLocation))
         {
-            //Base Class needs to be created in ctor because it will otherwise be null before base ctor returns
-            BaseClass = new PDFLocationDefinition(this.Model);
+            // The base class definition is the model's own one, which exists before this one.
+            BaseClass = model.PDFLocation;
+            OwnProperties.Add(FirstIndexProperty = new(this));
+            OwnProperties.Add(LastIndexProperty = new(this));
 
             // Base class definitions
             {
@@ -62,12 +65,12 @@ namespace RENVETIX.ElsaTia.Model.Definitions
 		/// <summary>
 		/// Gets the <see cref="Properties.FirstIndexPropertyDefinition"/> for the <see cref="PDFTextLocation.FirstIndex"/> property.
 		/// </summary>
-		public RENVETIX.ElsaTia.Model.QuotationLocation.PDFTextLocation.Properties.FirstIndexPropertyDefinition FirstIndexProperty { get; } = new();
+		public RENVETIX.ElsaTia.Model.QuotationLocation.PDFTextLocation.Properties.FirstIndexPropertyDefinition FirstIndexProperty { get; }
 
 		/// <summary>
 		/// Gets the <see cref="Properties.LastIndexPropertyDefinition"/> for the <see cref="PDFTextLocation.LastIndex"/> property.
 		/// </summary>
-		public RENVETIX.ElsaTia.Model.QuotationLocation.PDFTextLocation.Properties.LastIndexPropertyDefinition LastIndexProperty { get; } = new();
+		public RENVETIX.ElsaTia.Model.QuotationLocation.PDFTextLocation.Properties.LastIndexPropertyDefinition LastIndexProperty { get; }
 		#endregion
 	}
 }

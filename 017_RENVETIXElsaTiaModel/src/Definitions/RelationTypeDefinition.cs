@@ -21,21 +21,21 @@ public class RelationTypeDefinition : EntityDefinition
   public ProjectRelationDefinition ProjectRelation { get; private set; } 
 
   
-  public RelationTypeDefinition(RelationTypeDefinition baseClass)
+  public RelationTypeDefinition(RelationTypeDefinition baseClass) : base(baseClass)
   {
     BaseClass = baseClass;
     baseClass.DerivedClasses.Add(this);
     base.IsAbstract = true;
-    CategoryProperty = new(this);
-    IsSymmetricProperty = new(this);
-    LegacyIdProperty = new(this);
-    LineStyleProperty = new(this);
-    ProjectIdProperty = new(this);
+    OwnProperties.Add(CategoryProperty = new(this));
+    OwnProperties.Add(IsSymmetricProperty = new(this));
+    OwnProperties.Add(LegacyIdProperty = new(this));
+    OwnProperties.Add(LineStyleProperty = new(this));
+    OwnProperties.Add(ProjectIdProperty = new(this));
 
     // The previous initializer is captured and called first, so the base setup still runs before
     // this variant copies the links.
-    var baseRelationsInitializer = relationsInitializer;
-    relationsInitializer = () =>
+    var baseRelationsInitializer = RelationsInitializer;
+    RelationsInitializer = () =>
     {
       baseRelationsInitializer();
       // The variant takes the base kind's link object itself, so both report the same
@@ -46,21 +46,22 @@ public class RelationTypeDefinition : EntityDefinition
   
   
 
-  public RelationTypeDefinition(AtlasModelDefinition model) : base(EntityId.RelationType, model, "", true, false)
+  public RelationTypeDefinition(AtlasModelDefinition model) : base(model, model.Entity, typeof(RENVETIX.ElsaTia.Model.CoreModel.RelationType))
   {
-    CategoryProperty = new(this);
-    IsSymmetricProperty = new(this);
-    LegacyIdProperty = new(this);
-    LineStyleProperty = new(this);
-    ProjectIdProperty = new(this);
+    BaseClass = model.Entity;
+    OwnProperties.Add(CategoryProperty = new(this));
+    OwnProperties.Add(IsSymmetricProperty = new(this));
+    OwnProperties.Add(LegacyIdProperty = new(this));
+    OwnProperties.Add(LineStyleProperty = new(this));
+    OwnProperties.Add(ProjectIdProperty = new(this));
 
     // Chaining keeps any initializer already set by the base constructor; replacing it outright
     // would skip that setup.
-    var baseRelationsInitializer = relationsInitializer;
+    var baseRelationsInitializer = RelationsInitializer;
     // Relations is read here, at construction, so the deferred step adds to this list even if it
     // runs much later.
-    var relations = Relations;
-    relationsInitializer = () =>
+    var relations = OwnRelations;
+    RelationsInitializer = () =>
     {
       baseRelationsInitializer();
       ProjectRelation = new(this);

@@ -19,18 +19,18 @@ public class SourceDefinition : EntityDefinition
   public MediumRelationDefinition MediumRelation { get; private set; } 
 
   
-  public SourceDefinition(SourceDefinition baseClass)
+  public SourceDefinition(SourceDefinition baseClass) : base(baseClass)
   {
     BaseClass = baseClass;
     baseClass.DerivedClasses.Add(this);
     base.IsAbstract = true;
-    MediumIdProperty = new(this);
-    QuotationHighwaterMarkProperty = new(this);
+    OwnProperties.Add(MediumIdProperty = new(this));
+    OwnProperties.Add(QuotationHighwaterMarkProperty = new(this));
 
     // Runs the earlier initializer before copying links, so setup from the base constructor is not
     // lost.
-    var baseRelationsInitializer = relationsInitializer;
-    relationsInitializer = () =>
+    var baseRelationsInitializer = RelationsInitializer;
+    RelationsInitializer = () =>
     {
       baseRelationsInitializer();
       // Links are shared with the base kind rather than created anew, so a variant never registers
@@ -42,16 +42,17 @@ public class SourceDefinition : EntityDefinition
   
   
 
-  public SourceDefinition(AtlasModelDefinition model) : base(EntityId.Source, model, "", true, false)
+  public SourceDefinition(AtlasModelDefinition model) : base(model, model.Entity, typeof(RENVETIX.ElsaTia.Model.CoreModel.Source))
   {
-    MediumIdProperty = new(this);
-    QuotationHighwaterMarkProperty = new(this);
+    BaseClass = model.Entity;
+    OwnProperties.Add(MediumIdProperty = new(this));
+    OwnProperties.Add(QuotationHighwaterMarkProperty = new(this));
 
     // Links are created in the deferred initializer rather than here, since relation objects are
     // built only when that initializer runs.
-    var baseRelationsInitializer = relationsInitializer;
-    var relations = Relations;
-    relationsInitializer = () =>
+    var baseRelationsInitializer = RelationsInitializer;
+    var relations = OwnRelations;
+    RelationsInitializer = () =>
     {
       baseRelationsInitializer();
       LayersRelation = new(this);
@@ -59,5 +60,14 @@ public class SourceDefinition : EntityDefinition
       MediumRelation = new(this);
       relations.Add(MediumRelation);
     };
+  }
+
+  /// <summary>
+  /// For the definitions of the classes derived from <see cref="RENVETIX.ElsaTia.Model.CoreModel.Source"/>.
+  /// </summary>
+  protected SourceDefinition(AtlasModelDefinition model, EntityDefinition baseClass, System.Type type)
+    : base(model, baseClass, type)
+  {
+    BaseClass = baseClass;
   }
 }

@@ -1,5 +1,6 @@
 using System;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.MetaModel;
 using RENVETIX.ElsaTia.Model.MetaModel.ClassDefinitions;
@@ -25,10 +26,14 @@ namespace RENVETIX.ElsaTia.Model.Definitions
         /// Creates a new instance of the <see cref="SurveyLocationDefinition"/> class.
         /// </summary>
         public SurveyLocationDefinition(AtlasModelDefinition model)
-            : base(model)
+            : base(model, model.Location, typeof(RENVETIX.ElsaTia.Model.QuotationLocation.SurveyLocation))
         {
-            //Base Class needs to be created in ctor because it will otherwise be null before base ctor returns
-            BaseClass = new LocationDefinition(this.Model);
+            // The base class definition is the model's own one, which exists before this one.
+            BaseClass = model.Location;
+            OwnProperties.Add(ColumnProperty = new(this));
+            OwnProperties.Add(FirstIndexProperty = new(this));
+            OwnProperties.Add(LastIndexProperty = new(this));
+            OwnProperties.Add(RowProperty = new(this));
 
             // Base class definitions
             {
@@ -44,13 +49,12 @@ namespace RENVETIX.ElsaTia.Model.Definitions
                 BaseRelationsInitializers.Add(baseRelationsInitializer);
             }
             {
-                // This initializer links the base class DocumentOwner through DocumentProperty
-                // using members of Model.PDFTextLocation, so Model.PDFTextLocation must be set
-                // before the initializers run.
+                // A location reaches its document through the quotation that points at it
+                // (Quotation.LocationRelation); the location kinds hold no relation of their own,
+                // so this block registers none either.
                 Action baseRelationsInitializer = () =>
                 {
                     // Base class relations
-                    BaseClass.DocumentOwner.AddUsingNavigation(BaseClass.DocumentProperty, Model.PDFTextLocation.FirstIndexProperty, Model.PDFTextLocation.Quotations);
                 };
                 // Added after the empty first entry, so any code that runs the initializers in
                 // list order runs this relation second.
@@ -63,22 +67,22 @@ namespace RENVETIX.ElsaTia.Model.Definitions
 		/// <summary>
 		/// Gets the <see cref="Properties.ColumnPropertyDefinition"/> for the <see cref="SurveyLocation.Column"/> property.
 		/// </summary>
-		public RENVETIX.ElsaTia.Model.QuotationLocation.SurveyLocation.Properties.ColumnPropertyDefinition ColumnProperty { get; } = new();
+		public RENVETIX.ElsaTia.Model.QuotationLocation.SurveyLocation.Properties.ColumnPropertyDefinition ColumnProperty { get; }
 
 		/// <summary>
 		/// Gets the <see cref="Properties.FirstIndexPropertyDefinition"/> for the <see cref="SurveyLocation.FirstIndex"/> property.
 		/// </summary>
-		public RENVETIX.ElsaTia.Model.QuotationLocation.SurveyLocation.Properties.FirstIndexPropertyDefinition FirstIndexProperty { get; } = new();
+		public RENVETIX.ElsaTia.Model.QuotationLocation.SurveyLocation.Properties.FirstIndexPropertyDefinition FirstIndexProperty { get; }
 
 		/// <summary>
 		/// Gets the <see cref="Properties.LastIndexPropertyDefinition"/> for the <see cref="SurveyLocation.LastIndex"/> property.
 		/// </summary>
-		public RENVETIX.ElsaTia.Model.QuotationLocation.SurveyLocation.Properties.LastIndexPropertyDefinition LastIndexProperty { get; } = new();
+		public RENVETIX.ElsaTia.Model.QuotationLocation.SurveyLocation.Properties.LastIndexPropertyDefinition LastIndexProperty { get; }
 
 		/// <summary>
 		/// Gets the <see cref="Properties.RowPropertyDefinition"/> for the <see cref="SurveyLocation.Row"/> property.
 		/// </summary>
-		public RENVETIX.ElsaTia.Model.QuotationLocation.SurveyLocation.Properties.RowPropertyDefinition RowProperty { get; } = new();
+		public RENVETIX.ElsaTia.Model.QuotationLocation.SurveyLocation.Properties.RowPropertyDefinition RowProperty { get; }
 		#endregion
 	}
 }

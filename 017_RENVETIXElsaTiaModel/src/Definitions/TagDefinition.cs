@@ -39,31 +39,31 @@ public class TagDefinition : EntityDefinition
   /// Builds a variant of an existing tag kind. It gets fresh field definitions, but its links are
   /// the base kind's own link objects, assigned once the deferred initializer runs.
   /// </summary>
-  public TagDefinition(TagDefinition baseClass)
+  public TagDefinition(TagDefinition baseClass) : base(baseClass)
   {
     BaseClass = baseClass;
     baseClass.DerivedClasses.Add(this);
     base.IsAbstract = true;
-    AllowAdHocValuesProperty = new(this);
-    AllowedNumberDecimalsProperty = new(this);
-    BooleanValueProperty = new(this);
-    DateTimeValueProperty = new(this);
-    EffectiveTypeProperty = new(this);
-    LocalNameProperty = new(this);
-    MutuallyExclusiveValuesProperty = new(this);
-    NumberValueProperty = new(this);
-    OrderProperty = new(this);
-    PackedTermIdProperty = new(this);
-    ParentIdProperty = new(this);
-    ProjectIdProperty = new(this);
-    TagTypeProperty = new(this);
-    TextValueProperty = new(this);
-    VariableTypeProperty = new(this);
+    OwnProperties.Add(AllowAdHocValuesProperty = new(this));
+    OwnProperties.Add(AllowedNumberDecimalsProperty = new(this));
+    OwnProperties.Add(BooleanValueProperty = new(this));
+    OwnProperties.Add(DateTimeValueProperty = new(this));
+    OwnProperties.Add(EffectiveTypeProperty = new(this));
+    OwnProperties.Add(LocalNameProperty = new(this));
+    OwnProperties.Add(MutuallyExclusiveValuesProperty = new(this));
+    OwnProperties.Add(NumberValueProperty = new(this));
+    OwnProperties.Add(OrderProperty = new(this));
+    OwnProperties.Add(PackedTermIdProperty = new(this));
+    OwnProperties.Add(ParentIdProperty = new(this));
+    OwnProperties.Add(ProjectIdProperty = new(this));
+    OwnProperties.Add(TagTypeProperty = new(this));
+    OwnProperties.Add(TextValueProperty = new(this));
+    OwnProperties.Add(VariableTypeProperty = new(this));
 
     // The earlier initializer is captured and called first, so setup from the base constructor is
     // kept before links are copied.
-    var baseRelationsInitializer = relationsInitializer;
-    relationsInitializer = () =>
+    var baseRelationsInitializer = RelationsInitializer;
+    RelationsInitializer = () =>
     {
       baseRelationsInitializer();
       // Each link is taken by reference from the base kind, so a variant never adds to Relations
@@ -78,29 +78,30 @@ public class TagDefinition : EntityDefinition
   
   
 
-  public TagDefinition(AtlasModelDefinition model) : base(EntityId.Tag, model, "", true, false)
+  public TagDefinition(AtlasModelDefinition model) : base(model, model.Entity, typeof(RENVETIX.ElsaTia.Model.CoreModel.Tag))
   {
-    AllowAdHocValuesProperty = new(this);
-    AllowedNumberDecimalsProperty = new(this);
-    BooleanValueProperty = new(this);
-    DateTimeValueProperty = new(this);
-    EffectiveTypeProperty = new(this);
-    LocalNameProperty = new(this);
-    MutuallyExclusiveValuesProperty = new(this);
-    NumberValueProperty = new(this);
-    OrderProperty = new(this);
-    PackedTermIdProperty = new(this);
-    ParentIdProperty = new(this);
-    ProjectIdProperty = new(this);
-    TagTypeProperty = new(this);
-    TextValueProperty = new(this);
-    VariableTypeProperty = new(this);
+    BaseClass = model.Entity;
+    OwnProperties.Add(AllowAdHocValuesProperty = new(this));
+    OwnProperties.Add(AllowedNumberDecimalsProperty = new(this));
+    OwnProperties.Add(BooleanValueProperty = new(this));
+    OwnProperties.Add(DateTimeValueProperty = new(this));
+    OwnProperties.Add(EffectiveTypeProperty = new(this));
+    OwnProperties.Add(LocalNameProperty = new(this));
+    OwnProperties.Add(MutuallyExclusiveValuesProperty = new(this));
+    OwnProperties.Add(NumberValueProperty = new(this));
+    OwnProperties.Add(OrderProperty = new(this));
+    OwnProperties.Add(PackedTermIdProperty = new(this));
+    OwnProperties.Add(ParentIdProperty = new(this));
+    OwnProperties.Add(ProjectIdProperty = new(this));
+    OwnProperties.Add(TagTypeProperty = new(this));
+    OwnProperties.Add(TextValueProperty = new(this));
+    OwnProperties.Add(VariableTypeProperty = new(this));
 
     // Chaining onto the captured initializer keeps any setup done by the base constructor, and
     // Relations is captured so the deferred step adds to this kind's list.
-    var baseRelationsInitializer = relationsInitializer;
-    var relations = Relations;
-    relationsInitializer = () =>
+    var baseRelationsInitializer = RelationsInitializer;
+    var relations = OwnRelations;
+    RelationsInitializer = () =>
     {
       // The five links are added in a fixed order. Relations ends up in that order: children,
       // packed term, parent, project, tag groups.

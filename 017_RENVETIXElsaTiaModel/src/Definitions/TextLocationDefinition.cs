@@ -1,5 +1,6 @@
 using System;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.MetaModel;
 using RENVETIX.ElsaTia.Model.MetaModel.ClassDefinitions;
@@ -25,20 +26,26 @@ namespace RENVETIX.ElsaTia.Model.Definitions
         /// Creates a new instance of the <see cref="TextLocationDefinition"/> class.
         /// </summary>
         public TextLocationDefinition(AtlasModelDefinition model)
-            : base(model)
+            : base(model, model.Location, typeof(RENVETIX.ElsaTia.Model.QuotationLocation.TextLocation))
         {
-            //Base Class needs to be created in ctor because it will otherwise be null before base ctor returns
-            BaseClass = new LocationDefinition(this.Model);
+            // The base class definition is the model's own one, which exists before this one.
+            BaseClass = model.Location;
+            OwnProperties.Add(EndElementIdProperty = new(this));
+            OwnProperties.Add(EndOffsetProperty = new(this));
+            OwnProperties.Add(EndParagraphNumberProperty = new(this));
+            OwnProperties.Add(IntervalProperty = new(this));
+            OwnProperties.Add(StartElementIdProperty = new(this));
+            OwnProperties.Add(StartOffsetProperty = new(this));
+            OwnProperties.Add(StartParagraphNumberProperty = new(this));
 
             // Base class definitions
             {
-                // Links the base class DocumentOwner through DocumentProperty to
-                // Model.Quotation.SelectionProperty and Model.Quotation.Selections;
-                // Model.Quotation must exist by the time the initializers run.
+                // A location reaches its document through the quotation that points at it
+                // (Quotation.LocationRelation); the location kinds hold no relation of their own,
+                // so this block registers none.
                 Action baseRelationsInitializer = () =>
                 {
                     // Base class relations
-                    BaseClass.DocumentOwner.AddUsingNavigation(BaseClass.DocumentProperty, Model.Quotation.SelectionProperty, Model.Quotation.Selections);
                 };
                 // The lambda captures this instance and Model, and is deferred so the referenced
                 // Quotation definition can be created after this constructor returns.
@@ -63,37 +70,37 @@ namespace RENVETIX.ElsaTia.Model.Definitions
 		/// <summary>
 		/// Gets the <see cref="Properties.EndElementIdPropertyDefinition"/> for the <see cref="TextLocation.EndElementId"/> property.
 		/// </summary>
-		public RENVETIX.ElsaTia.Model.QuotationLocation.TextLocation.Properties.EndElementIdPropertyDefinition EndElementIdProperty { get; } = new();
+		public RENVETIX.ElsaTia.Model.QuotationLocation.TextLocation.Properties.EndElementIdPropertyDefinition EndElementIdProperty { get; }
 
 		/// <summary>
 		/// Gets the <see cref="Properties.EndOffsetPropertyDefinition"/> for the <see cref="TextLocation.EndOffset"/> property.
 		/// </summary>
-		public RENVETIX.ElsaTia.Model.QuotationLocation.TextLocation.Properties.EndOffsetPropertyDefinition EndOffsetProperty { get; } = new();
+		public RENVETIX.ElsaTia.Model.QuotationLocation.TextLocation.Properties.EndOffsetPropertyDefinition EndOffsetProperty { get; }
 
 		/// <summary>
 		/// Gets the <see cref="Properties.EndParagraphNumberPropertyDefinition"/> for the <see cref="TextLocation.EndParagraphNumber"/> property.
 		/// </summary>
-		public RENVETIX.ElsaTia.Model.QuotationLocation.TextLocation.Properties.EndParagraphNumberPropertyDefinition EndParagraphNumberProperty { get; } = new();
+		public RENVETIX.ElsaTia.Model.QuotationLocation.TextLocation.Properties.EndParagraphNumberPropertyDefinition EndParagraphNumberProperty { get; }
 
 		/// <summary>
 		/// Gets the <see cref="Properties.IntervalPropertyDefinition"/> for the <see cref="TextLocation.Interval"/> property.
 		/// </summary>
-		public RENVETIX.ElsaTia.Model.QuotationLocation.TextLocation.Properties.IntervalPropertyDefinition IntervalProperty { get; } = new();
+		public RENVETIX.ElsaTia.Model.QuotationLocation.TextLocation.Properties.IntervalPropertyDefinition IntervalProperty { get; }
 
 		/// <summary>
 		/// Gets the <see cref="Properties.StartElementIdPropertyDefinition"/> for the <see cref="TextLocation.StartElementId"/> property.
 		/// </summary>
-		public RENVETIX.ElsaTia.Model.QuotationLocation.TextLocation.Properties.StartElementIdPropertyDefinition StartElementIdProperty { get; } = new();
+		public RENVETIX.ElsaTia.Model.QuotationLocation.TextLocation.Properties.StartElementIdPropertyDefinition StartElementIdProperty { get; }
 
 		/// <summary>
 		/// Gets the <see cref="Properties.StartOffsetPropertyDefinition"/> for the <see cref="TextLocation.StartOffset"/> property.
 		/// </summary>
-		public RENVETIX.ElsaTia.Model.QuotationLocation.TextLocation.Properties.StartOffsetPropertyDefinition StartOffsetProperty { get; } = new();
+		public RENVETIX.ElsaTia.Model.QuotationLocation.TextLocation.Properties.StartOffsetPropertyDefinition StartOffsetProperty { get; }
 
 		/// <summary>
 		/// Gets the <see cref="Properties.StartParagraphNumberPropertyDefinition"/> for the <see cref="TextLocation.StartParagraphNumber"/> property.
 		/// </summary>
-		public RENVETIX.ElsaTia.Model.QuotationLocation.TextLocation.Properties.StartParagraphNumberPropertyDefinition StartParagraphNumberProperty { get; } = new();
+		public RENVETIX.ElsaTia.Model.QuotationLocation.TextLocation.Properties.StartParagraphNumberPropertyDefinition StartParagraphNumberProperty { get; }
 		#endregion
 	}
 }

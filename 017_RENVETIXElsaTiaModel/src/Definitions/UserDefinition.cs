@@ -17,17 +17,17 @@ public class UserDefinition : EntityDefinition
   public ProjectRelationDefinition ProjectRelation { get; private set; } 
 
   
-  public UserDefinition(UserDefinition baseClass)
+  public UserDefinition(UserDefinition baseClass) : base(baseClass)
   {
     BaseClass = baseClass;
     baseClass.DerivedClasses.Add(this);
     base.IsAbstract = true;
-    ProjectIdProperty = new(this);
+    OwnProperties.Add(ProjectIdProperty = new(this));
 
     // Calling the captured initializer first keeps setup from the base constructor before the link
     // is copied.
-    var baseRelationsInitializer = relationsInitializer;
-    relationsInitializer = () =>
+    var baseRelationsInitializer = RelationsInitializer;
+    RelationsInitializer = () =>
     {
       baseRelationsInitializer();
       ProjectRelation = baseClass.ProjectRelation;
@@ -36,15 +36,16 @@ public class UserDefinition : EntityDefinition
   
   
 
-  public UserDefinition(AtlasModelDefinition model) : base(EntityId.User, model, "", true, false)
+  public UserDefinition(AtlasModelDefinition model) : base(model, model.Entity, typeof(RENVETIX.ElsaTia.Model.CoreModel.User))
   {
-    ProjectIdProperty = new(this);
+    BaseClass = model.Entity;
+    OwnProperties.Add(ProjectIdProperty = new(this));
 
     // The link is created and registered only when the deferred initializer runs, after the
     // earlier initializer.
-    var baseRelationsInitializer = relationsInitializer;
-    var relations = Relations;
-    relationsInitializer = () =>
+    var baseRelationsInitializer = RelationsInitializer;
+    var relations = OwnRelations;
+    RelationsInitializer = () =>
     {
       baseRelationsInitializer();
       ProjectRelation = new(this);
