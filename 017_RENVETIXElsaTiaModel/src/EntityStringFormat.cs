@@ -8,6 +8,18 @@ namespace RENVETIX.ElsaTia.Model
         Default,
         Short,
         Long,
-        PrefixWithDocName
+        PrefixWithDocName,
+        /// <summary>
+        /// As short as still identifies the entity (a quotation's number), for references in texts.
+        /// </summary>
+        ShortReference,
+        /// <summary>
+        /// The default text in quotation marks, for messages.
+        /// </summary>
+        WithQuotes,
+        /// <summary>
+        /// The text that names an ad hoc network of the entity.
+        /// </summary>
+        AdHocName,
     }
 }

@@ -20,6 +20,16 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         Folders = 256,
 
         /// <summary>
+        /// Not an option: the options from here on (the group views and members) are only collected
+        /// when asked for explicitly, never as part of <see cref="Common"/>.
+        /// </summary>
+        DetachedSentinel = 512,
+        /// <summary>
+        /// The same bound as <see cref="DetachedSentinel"/>: the first option of the second level.
+        /// </summary>
+        SymetricAssociationSecondLevel = DetachedSentinel,
+
+        /// <summary>
         /// when display network of groups, this displays the common objects between the different groups.
         /// </summary>
         Common = 512,

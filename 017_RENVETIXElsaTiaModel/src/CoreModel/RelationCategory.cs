@@ -10,6 +10,10 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         /// Numbers are explicit and may be persisted. Value 5 is not used.
         /// </summary>
         CodeCodeRelation = 0,
+        /// <summary>
+        /// The same category as <see cref="CodeCodeRelation"/> (codes are tags).
+        /// </summary>
+        TagTagRelation = CodeCodeRelation,
         QuotationQuotationRelation = 1,
         CodeQuotationRelation = 2,
         MemoQuotationRelation = 3,

@@ -202,6 +202,13 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
       set { SetProperty(Properties.IsSymmetricProperty, value); }
     }
 
+    /// <summary>
+    /// Whether links of this type chain (A to B and B to C give A to C), as the semantic operators
+    /// (up, down, siblings) follow them. The model stores no flag of its own for it: the directed,
+    /// not symmetric, types are the transitive ones.
+    /// </summary>
+    public bool IsTransitive => !IsSymmetric;
+
     public string? LegacyId
     {
       get { return GetProperty<RelationType, string>(Properties.LegacyIdProperty); }

@@ -655,7 +655,7 @@ namespace RENVETIX.ElsaTia.Model.Data
         public ProjectLibraryObject ResolveReference(ProjectLibraryObjectReference reference) {
 			// The cache is chosen by the reference's stored object type, not by a compile-time
 			// type.
-			return this.Repository.GetFullCache(reference.ObjectType).GetItem(reference.ObjectId);
+			return ((IObjectCache<ProjectLibraryObject>) this.Repository.GetFullCache(reference.ObjectType)).GetItem(reference.ObjectId);
         }
 
 		#endregion

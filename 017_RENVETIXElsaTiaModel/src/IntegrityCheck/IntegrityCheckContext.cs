@@ -118,7 +118,7 @@ namespace RENVETIX.ElsaTia.Model.IntegrityCheck
 
                 TransactionManager.ExecuteWithinTransaction(transaction, (na) =>
                 {
-                    workClient.StatusText = string.Format("Checking {0} Integrity...".NlsNeutral(), Model.Core.Diagnostics.NameResolver.GetName(cache.ObjectType));
+                    workClient.StatusText = string.Format("Checking {0} Integrity...".NlsNeutral(), Model.Core.Diagnostics.NameResolver.GetName(cache.ObjectType)).UiString();
 
                     foreach (ProjectLibraryObject obj in ((IObjectCache<ProjectLibraryObject>)cache).GetItems(transaction))
                     {
@@ -173,7 +173,7 @@ namespace RENVETIX.ElsaTia.Model.IntegrityCheck
 
                 TransactionManager.ExecuteWithinTransaction(transaction, (na) =>
                 {
-                    workClient.StatusText = cache.ObjectType.Name;
+                    workClient.StatusText = cache.ObjectType.Name.UiString();
 
                     foreach (ProjectLibraryObject obj in ((IObjectCache<ProjectLibraryObject>)cache).GetItems(transaction))
                     {

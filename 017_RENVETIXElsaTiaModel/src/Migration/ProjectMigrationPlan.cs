@@ -216,7 +216,7 @@ namespace RENVETIX.ElsaTia.Model.Migration
                 {
                     // Progress counts steps; for example 4 items give a range of 0 to 4 that
                     // advances by 1 after each step.
-                    workClient.SetProgress(value: 0, max: Items.Count, min: 0);
+                    workClient.SetProgress(minimumValue: 0, maximumValue: Items.Count, currentValue: 0);
 
                     foreach (ProjectMigrationItem item in Items)
                     {
@@ -240,7 +240,7 @@ namespace RENVETIX.ElsaTia.Model.Migration
                 finally
                 {
                     workClient.IsProgressVisible = oldProgressVisible;
-                    workClient.SetProgress(min: oldProgressMinimum, max: oldProgressMaximum, value: oldProgressValue);
+                    workClient.SetProgress(minimumValue: oldProgressMinimum, maximumValue: oldProgressMaximum, currentValue: oldProgressValue);
                 }
             }
             finally

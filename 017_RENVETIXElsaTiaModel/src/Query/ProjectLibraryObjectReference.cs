@@ -176,7 +176,7 @@ namespace RENVETIX.ElsaTia.Model.Query
                 // can be null after this.
                 case 1:
                     String typeName = materializer.Reader.ReadString();
-                    this.ObjectType = typeName == String.Empty ? null : Type.GetType(typeName);
+                    this.ObjectType = typeName == String.Empty ? null : System.Type.GetType(typeName);
                     break;
                 // Version 2 stores the enum number instead of a type name, so renaming or moving a
                 // class does not break saved queries.

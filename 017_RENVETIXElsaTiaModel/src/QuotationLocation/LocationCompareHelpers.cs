@@ -12,7 +12,7 @@ public static class LocationCompareHelpers {
     public static bool StartsBeforeImplementation(this ICameraLocation self, ILocation other) {
         self.RequiresNotNull(nameof(self));
         other.RequiresNotNull(nameof(other));
-        other.RequiresType<ILocation, ICameraLocation>(nameof(other));
+        Contract.RequiresType<ILocation, ICameraLocation>(other, nameof(other));
 
         return self.StartsBeforeImplementation((ICameraLocation)other);
     }
@@ -33,7 +33,7 @@ public static class LocationCompareHelpers {
     public static bool EndsAfterImplementation(this ICameraLocation self, ILocation other) {
         self.RequiresNotNull(nameof(self));
         other.RequiresNotNull(nameof(other));
-        other.RequiresType<ILocation, ICameraLocation>(nameof(other));
+        Contract.RequiresType<ILocation, ICameraLocation>(other, nameof(other));
 
         return self.EndsAfterImplementation((ICameraLocation)other);
     }
@@ -51,7 +51,7 @@ public static class LocationCompareHelpers {
     public static bool StartsBeforeImplementation(this IGraphicLocation self, ILocation other) {
         self.RequiresNotNull(nameof(self));
         other.RequiresNotNull(nameof(other));
-        other.RequiresType<ILocation, IGraphicLocation>(nameof(other));
+        Contract.RequiresType<ILocation, IGraphicLocation>(other, nameof(other));
 
         return self.StartsBeforeImplementation((IGraphicLocation)other);
     }
@@ -72,7 +72,7 @@ public static class LocationCompareHelpers {
     public static bool EndsAfterImplementation(this IGraphicLocation self, ILocation other) {
         self.RequiresNotNull(nameof(self));
         other.RequiresNotNull(nameof(other));
-        other.RequiresType<ILocation, IGraphicLocation>(nameof(other));
+        Contract.RequiresType<ILocation, IGraphicLocation>(other, nameof(other));
 
         return self.EndsAfterImplementation((IGraphicLocation)other);
     }
@@ -93,7 +93,7 @@ public static class LocationCompareHelpers {
     public static bool StartsBeforeImplementation(this IMultimediaLocation self, ILocation other) {
         self.RequiresNotNull(nameof(self));
         other.RequiresNotNull(nameof(other));
-        other.RequiresType<ILocation, IMultimediaLocation>(nameof(other));
+        Contract.RequiresType<ILocation, IMultimediaLocation>(other, nameof(other));
 
         return self.StartsBeforeImplementation((IMultimediaLocation)other);
     }
@@ -112,7 +112,7 @@ public static class LocationCompareHelpers {
     public static bool EndsAfterImplementation(this IMultimediaLocation self, ILocation other) {
         self.RequiresNotNull(nameof(self));
         other.RequiresNotNull(nameof(other));
-        other.RequiresType<ILocation, IMultimediaLocation>(nameof(other));
+        Contract.RequiresType<ILocation, IMultimediaLocation>(other, nameof(other));
 
         return self.EndsAfterImplementation((IMultimediaLocation)other);
     }
@@ -132,7 +132,7 @@ public static class LocationCompareHelpers {
         other.RequiresNotNull(nameof(other));
         // Any PDF location is accepted here, but a graphic location never starts before a PDF text
         // location, because the result is false.
-        other.RequiresType<ILocation, IPDFLocation>(nameof(other));
+        Contract.RequiresType<ILocation, IPDFLocation>(other, nameof(other));
 
         return other is IPDFGraphicLocation && self.StartsBeforeImplementation((IPDFGraphicLocation)other);
     }
@@ -154,7 +154,7 @@ public static class LocationCompareHelpers {
     public static bool EndsAfterImplementation(this IPDFGraphicLocation self, ILocation other) {
         self.RequiresNotNull(nameof(self));
         other.RequiresNotNull(nameof(other));
-        other.RequiresType<ILocation, IPDFLocation>(nameof(other));
+        Contract.RequiresType<ILocation, IPDFLocation>(other, nameof(other));
 
         return other is IPDFGraphicLocation && self.EndsAfterImplementation((IPDFGraphicLocation)other);
     }
@@ -176,7 +176,7 @@ public static class LocationCompareHelpers {
     public static bool StartsBeforeImplementation(this IPDFTextLocation self, ILocation other) {
         self.RequiresNotNull(nameof(self));
         other.RequiresNotNull(nameof(other));
-        other.RequiresType<ILocation, IPDFLocation>(nameof(other));
+        Contract.RequiresType<ILocation, IPDFLocation>(other, nameof(other));
 
         // A PDF text location always counts as starting before a PDF location that is not text.
         return other is not IPDFTextLocation || self.StartsBeforeImplementation((IPDFTextLocation)other);
@@ -195,7 +195,7 @@ public static class LocationCompareHelpers {
     public static bool EndsAfterImplementation(this IPDFTextLocation self, ILocation other) {
         self.RequiresNotNull(nameof(self));
         other.RequiresNotNull(nameof(other));
-        other.RequiresType<ILocation, IPDFLocation>(nameof(other));
+        Contract.RequiresType<ILocation, IPDFLocation>(other, nameof(other));
 
         // Against a PDF location that is not text, this returns false.
         return other is IPDFTextLocation && self.EndsAfterImplementation((IPDFTextLocation)other);
@@ -216,7 +216,7 @@ public static class LocationCompareHelpers {
     public static bool StartsBeforeImplementation(this ITextLocation self, ILocation other) {
         self.RequiresNotNull(nameof(self));
         other.RequiresNotNull(nameof(other));
-        other.RequiresType<ILocation, ITextLocation>(nameof(other));
+        Contract.RequiresType<ILocation, ITextLocation>(other, nameof(other));
 
         return self.StartsBeforeImplementation((ITextLocation)other);
     }
@@ -234,7 +234,7 @@ public static class LocationCompareHelpers {
     public static bool EndsAfterImplementation(this ITextLocation self, ILocation other) {
         self.RequiresNotNull(nameof(self));
         other.RequiresNotNull(nameof(other));
-        other.RequiresType<ILocation, ITextLocation>(nameof(other));
+        Contract.RequiresType<ILocation, ITextLocation>(other, nameof(other));
 
         return self.EndsAfterImplementation((ITextLocation)other);
     }
@@ -252,7 +252,7 @@ public static class LocationCompareHelpers {
     internal static bool StartsBeforeImplementation(this ISurveyLocation self, ILocation other) {
         self.RequiresNotNull(nameof(self));
         other.RequiresNotNull(nameof(other));
-        other.RequiresType<ILocation, ISurveyLocation>(nameof(other));
+        Contract.RequiresType<ILocation, ISurveyLocation>(other, nameof(other));
 
         return self.StartsBeforeImplementation((ISurveyLocation)other);
     }
@@ -276,7 +276,7 @@ public static class LocationCompareHelpers {
     internal static bool EndsAfterImplementation(this ISurveyLocation self, ILocation other) {
         self.RequiresNotNull(nameof(self));
         other.RequiresNotNull(nameof(other));
-        other.RequiresType<ILocation, ISurveyLocation>(nameof(other));
+        Contract.RequiresType<ILocation, ISurveyLocation>(other, nameof(other));
 
         return self.EndsAfterImplementation((ISurveyLocation)other);
     }

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Core.Common.Annotations;
 using RENVETIX.ElsaTia.Model.Core;
 using System;
 using System.Collections.Generic;

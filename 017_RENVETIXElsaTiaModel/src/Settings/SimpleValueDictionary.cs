@@ -18,7 +18,7 @@ namespace RENVETIX.ElsaTia.Model.Settings
 		{
 			// A missing key or a value of another type both throw here, because the factory covers
 			// both cases.
-			return InternalGetValue
+			return InternalGetValue<int>
 			(
 				key,
 				() => { throw new KeyNotFoundException(string.Format("No value of type Int32 exists for key '{0}'.".NlsNeutral(), key)); }
@@ -59,7 +59,7 @@ namespace RENVETIX.ElsaTia.Model.Settings
 
 		public long		GetInt64(string key)
 		{
-			return InternalGetValue
+			return InternalGetValue<long>
 			(
 				key,
 				() => { throw new KeyNotFoundException(string.Format("No value of type Int64 exists for key '{0}'.".NlsNeutral(), key)); }
@@ -96,7 +96,7 @@ namespace RENVETIX.ElsaTia.Model.Settings
 
 		public double	GetDouble(string key)
 		{
-			return InternalGetValue
+			return InternalGetValue<double>
 			(
 				key,
 				() => { throw new KeyNotFoundException(string.Format("No value of type Double exists for key '{0}'.".NlsNeutral(), key)); }
@@ -133,7 +133,7 @@ namespace RENVETIX.ElsaTia.Model.Settings
 
 		public bool		GetBoolean(string key)
 		{
-			return InternalGetValue
+			return InternalGetValue<bool>
 			(
 				key,
 				() => { throw new KeyNotFoundException(string.Format("No value of type Boolean exists for key '{0}'.".NlsNeutral(), key)); }
@@ -170,7 +170,7 @@ namespace RENVETIX.ElsaTia.Model.Settings
 
 		public DateTime	GetDateTime(string key)
 		{
-			return InternalGetValue
+			return InternalGetValue<DateTime>
 			(
 				key,
 				() => { throw new KeyNotFoundException(string.Format("No value of type DateTime exists for key '{0}'.".NlsNeutral(), key)); }
@@ -207,7 +207,7 @@ namespace RENVETIX.ElsaTia.Model.Settings
 
 		public string	GetString(string key)
 		{
-			return InternalGetValue
+			return InternalGetValue<string>
 			(
 				key,
 				() => { throw new KeyNotFoundException(string.Format("No value of type String exists for key '{0}'.".NlsNeutral(), key)); }

@@ -1,7 +1,5 @@
-using RENVETIX.ElsaTia.Core.Common.Leto;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using ATLAS.Leto.IO;
 
 namespace RENVETIX.ElsaTia.Model.Text
 {

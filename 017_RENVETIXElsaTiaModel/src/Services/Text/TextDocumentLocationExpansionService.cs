@@ -56,12 +56,12 @@ namespace RENVETIX.ElsaTia.Model.Services.Text
 			// onward.
 			if (textEnumerationType.Value == TextEnumerationType.Document)
 			{
-				return Extensions.TextLocationCodeUnitRange (parameters.TextDocument,
+				return RENVETIX.ElsaTia.Model.QuotationLocation.Extensions.TextLocationCodeUnitRange (parameters.TextDocument,
 					Range.StartLength (0, parameters.TextDocument.CodeUnitLength-1));
 			}
 			
 			var result = parameters.Location;
-			var range = Extensions.CodeUnitRangeForTextLocation
+			var range = RENVETIX.ElsaTia.Model.QuotationLocation.Extensions.CodeUnitRangeForTextLocation
 				(parameters.TextDocument, parameters.Location);
 			int start = range.Start;
 			int end   = range.End;
@@ -110,7 +110,7 @@ namespace RENVETIX.ElsaTia.Model.Services.Text
 			// reaches back to the beginning of the document.
 			start = Math.Min (start, newStart);
 			
-			result = Extensions.TextLocationCodeUnitRange
+			result = RENVETIX.ElsaTia.Model.QuotationLocation.Extensions.TextLocationCodeUnitRange
 				(parameters.TextDocument, RangeExtensions.RangeTo (start,end));
 			return result;
 
