@@ -192,7 +192,8 @@ public abstract class Entity : ProjectLibraryObject, IEntity, INamedObject, IEnt
 
   private void WithCommonImportNeighborsOptionsDo(Action<NeighborhoodOption> action)
   {
-    foreach (var option in Enum.GetValues<NeighborhoodOption>())
+    // Distinct: several names stand for one option, and each option is collected once.
+    foreach (var option in Enum.GetValues<NeighborhoodOption>().Distinct())
     {
       if (option == NeighborhoodOption.None)
       {

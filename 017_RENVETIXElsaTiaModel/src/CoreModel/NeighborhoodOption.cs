@@ -40,6 +40,19 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         MemberQuotations = 2048,
         Groups = 4096,
 
-        Members = 8192
+        Members = 8192,
+
+        // The names the network editor's menus and actions give to the same options.
+        DocumentMemos = Sources,
+        Comments = CodedMemos,
+        GroupQuotations = Quotations,
+        NetworkGroups = LinkedGroups,
+        FolderMembers = Folders,
+        AllCodes = Common,
+        AllNeighborsWithCodeReference = Common,
+        DynamicCodes = MemberCodes,
+        AllQuotations = MemberQuotations,
+        AllGroups = Groups,
+        DynamicFolders = Members,
     }
 }

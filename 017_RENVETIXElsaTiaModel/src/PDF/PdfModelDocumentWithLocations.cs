@@ -13,6 +13,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using Range = RENVETIX.ElsaTia.Common.Range;
 
 #endregion
 

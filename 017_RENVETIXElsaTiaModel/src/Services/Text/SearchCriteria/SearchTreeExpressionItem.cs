@@ -5,6 +5,7 @@ using RENVETIX.ElsaTia.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Range = RENVETIX.ElsaTia.Common.Range;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 {

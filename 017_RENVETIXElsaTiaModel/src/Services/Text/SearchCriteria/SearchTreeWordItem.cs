@@ -4,6 +4,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
 using System;
 using System.Collections.Generic;
+using Range = RENVETIX.ElsaTia.Common.Range;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 {

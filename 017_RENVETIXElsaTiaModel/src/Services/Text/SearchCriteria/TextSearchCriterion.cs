@@ -1,6 +1,7 @@
 using RENVETIX.ElsaTia.Common;
 using System;
 using System.Collections.Generic;
+using Range = RENVETIX.ElsaTia.Common.Range;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 {
