@@ -77,8 +77,8 @@ namespace RENVETIX.ElsaTia.Model.Services.Text
         /// </summary>
         /// <param name="text">The text to be segmented.</param>
         /// <param name="trim">Boolean affecting whether to trim whitespace and other delimiters from beginning and ending offset.</param>
-        /// <param name="enumerationType">The kind of text segments to return.</param>
-        public static IEnumerable<Range> GetTextRangesUsingICU(string text, bool trim, TextEnumerationType enumerationType)
+        /// <param name="enumerationType">The kind of text segments to return; words unless given.</param>
+        public static IEnumerable<Range> GetTextRangesUsingICU(string text, bool trim, TextEnumerationType enumerationType = TextEnumerationType.Word)
         {
             // The segmentation rules follow the detected language of the whole text.
             var languageCode = LanguageDetectionService.Execute (new LanguageDetectionService.Parameters ()

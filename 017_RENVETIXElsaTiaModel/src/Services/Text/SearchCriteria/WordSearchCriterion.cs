@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Api;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
 using System;
