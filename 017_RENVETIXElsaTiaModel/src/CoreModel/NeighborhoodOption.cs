@@ -20,6 +20,16 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         Folders = 256,
 
         /// <summary>
+        /// Not an option: the options from here on (the group views and members) are only collected
+        /// when asked for explicitly, never as part of <see cref="Common"/>.
+        /// </summary>
+        DetachedSentinel = 512,
+        /// <summary>
+        /// The same bound as <see cref="DetachedSentinel"/>: the first option of the second level.
+        /// </summary>
+        SymetricAssociationSecondLevel = DetachedSentinel,
+
+        /// <summary>
         /// when display network of groups, this displays the common objects between the different groups.
         /// </summary>
         Common = 512,
@@ -30,6 +40,19 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         MemberQuotations = 2048,
         Groups = 4096,
 
-        Members = 8192
+        Members = 8192,
+
+        // The names the network editor's menus and actions give to the same options.
+        DocumentMemos = Sources,
+        Comments = CodedMemos,
+        GroupQuotations = Quotations,
+        NetworkGroups = LinkedGroups,
+        FolderMembers = Folders,
+        AllCodes = Common,
+        AllNeighborsWithCodeReference = Common,
+        DynamicCodes = MemberCodes,
+        AllQuotations = MemberQuotations,
+        AllGroups = Groups,
+        DynamicFolders = Members,
     }
 }

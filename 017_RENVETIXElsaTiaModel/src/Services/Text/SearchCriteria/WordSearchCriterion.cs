@@ -1,9 +1,9 @@
-using RENVETIX.ElsaTia.Api;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Range = RENVETIX.ElsaTia.Common.Range;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 {
