@@ -4,6 +4,8 @@ using RENVETIX.ElsaTia.BootstrapperApp.View;
 using RENVETIX.ElsaTia.BootstrapperApp.ViewModel;
 using bextui = Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
 
+[assembly: bextui.BootstrapperApplication(typeof(RENVETIX.ElsaTia.BootstrapperApp.WixBA))]
+
 namespace RENVETIX.ElsaTia.BootstrapperApp
 {
     public class WixBA : bextui.BootstrapperApplication

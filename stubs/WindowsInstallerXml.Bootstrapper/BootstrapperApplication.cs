@@ -23,12 +23,12 @@ namespace Microsoft.Tools.WindowsInstallerXml.Bootstrapper
         /// <summary>
         /// What the setup was started for; set by the host when it creates the application.
         /// </summary>
-        public Command Command { get; init; } = new Command();
+        public Command Command { get; internal set; } = new Command();
 
         /// <summary>
         /// Runs the user interface; the host calls it once.
         /// </summary>
-        protected abstract void Run();
+        protected internal abstract void Run();
 
         public event EventHandler<DetectBeginEventArgs> DetectBegin;
         public event EventHandler<DetectRelatedBundleEventArgs> DetectRelatedBundle;
@@ -47,8 +47,12 @@ namespace Microsoft.Tools.WindowsInstallerXml.Bootstrapper
         public event EventHandler<ShutdownEventArgs> Shutdown;
 
         internal void OnDetectBegin(DetectBeginEventArgs e) => DetectBegin?.Invoke(this, e);
+        internal void OnDetectPackageBegin(DetectPackageBeginEventArgs e) => DetectPackageBegin?.Invoke(this, e);
+        internal void OnDetectPackageComplete(DetectPackageCompleteEventArgs e) => DetectPackageComplete?.Invoke(this, e);
         internal void OnDetectComplete(DetectCompleteEventArgs e) => DetectComplete?.Invoke(this, e);
+        internal void OnPlanPackageBegin(PlanPackageBeginEventArgs e) => PlanPackageBegin?.Invoke(this, e);
         internal void OnPlanComplete(PlanCompleteEventArgs e) => PlanComplete?.Invoke(this, e);
+        internal void OnExecuteProgress(ExecuteProgressEventArgs e) => ExecuteProgress?.Invoke(this, e);
         internal void OnApplyComplete(ApplyCompleteEventArgs e) => ApplyComplete?.Invoke(this, e);
     }
 }

@@ -7,6 +7,7 @@ namespace Microsoft.Tools.WindowsInstallerXml.Bootstrapper
     {
         Unknown,
         Uninstall,
+        Install,
         Repair,
         Layout,
     }
@@ -63,6 +64,7 @@ namespace Microsoft.Tools.WindowsInstallerXml.Bootstrapper
     {
         Unknown,
         Absent,
+        Present,
     }
 
     public enum RequestState

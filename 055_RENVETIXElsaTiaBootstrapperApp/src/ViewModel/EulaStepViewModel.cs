@@ -5,7 +5,6 @@ using System.Security.Cryptography;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using RENVETIX.ElsaTia.BootstrapperApp.Data;
 
 namespace RENVETIX.ElsaTia.BootstrapperApp.ViewModel
 {

@@ -398,6 +398,7 @@ namespace RENVETIX.ElsaTia.BootstrapperApp.ViewModel
                    else
                    {
                        ParseCommandLine();
+                       SetupStepViewModels();
 
                        InstallState = InstallationState.Waiting;
 
