@@ -23,7 +23,7 @@ namespace RENVETIX.ElsaTia.Backup
 		public App()
 		{
 			AssemblyInitializer.Load();
-			ITelemetry.TrackEvent("Backup Start", eventAttributes: ("LicenseStatus", "unknown"));
+			ITelemetry.TrackEvent("Backup Start", ("LicenseStatus", "unknown"));
 		}
 
 		[STAThread]

@@ -14,7 +14,7 @@ public sealed class Backup: BackupRestoreBase
 	public Backup(BackupModel backupModel, string backupFile, bool backupRecoveryVersions)
 		: base(backupModel, backupFile)
 	{
-		ITelemetry.TrackEvent("Backup.Backup", eventAttributes: ("LicenseStatus", "unknown"));
+		ITelemetry.TrackEvent("Backup.Backup", ("LicenseStatus", "unknown"));
 		BackupRecoveryVersions = backupRecoveryVersions;
 	}
 

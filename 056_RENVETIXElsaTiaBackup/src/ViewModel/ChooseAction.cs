@@ -88,7 +88,7 @@ public sealed class ChooseAction : State
 	/// </summary>
 	private static string GetFileFilterTemplate(int majorVersion)
 	{
-		var result = string.Format((string)UiStrings.ChooseAction__ATLASti_〳0〵_Library_Backups_〳ParenOpen〵〳1〵〳ParenClose〵.UiString(), majorVersion.ToString(), "{0}".NlsNeutral());
+		var result = string.Format((string)UiStrings.ChooseAction__ElsaTia_〳0〵_Library_Backups_〳ParenOpen〵〳1〵〳ParenClose〵.UiString(), majorVersion.ToString(), "{0}".NlsNeutral());
 		return result;
 	}
 
@@ -109,7 +109,7 @@ public sealed class ChooseAction : State
 			Filter= filterList,
 			FilterIndex = 0,
 			OverwritePrompt = true,
-			Title = UiStrings.ChooseAction__Backup_ATLASti_Library_to_File,
+			Title = UiStrings.ChooseAction__Backup_ElsaTia_Library_to_File,
 			ValidateNames = true
 		};
 		var result = dlg.ShowDialog(Application.Current.MainWindow);
@@ -128,7 +128,7 @@ public sealed class ChooseAction : State
 
 	private void Restore()
 	{
-		var backupFile = ChooseBackupFile(UiStrings.ChooseAction__Restore_ATLASti_Library_from_File);
+		var backupFile = ChooseBackupFile(UiStrings.ChooseAction__Restore_ElsaTia_Library_from_File);
 		if (string.IsNullOrWhiteSpace(backupFile)) return;
 
 		BackupModel.SwitchToState(new Restore(BackupModel, backupFile));
@@ -142,7 +142,7 @@ public sealed class ChooseAction : State
 	{
 		var filterList = string.Empty;
 		var allBackupFilesExtension = ".atlbak*".NlsNeutral();
-		AddFilter(ref filterList, (string)UiStrings.ChooseAction__ATLASti_Library_Backup.UiString(), allBackupFilesExtension);
+		AddFilter(ref filterList, (string)UiStrings.ChooseAction__ElsaTia_Library_Backup.UiString(), allBackupFilesExtension);
 		// Stays null when the current version is not in the list, so the dialog then adds no
 		// default extension.
 		string defaultExtension = null;

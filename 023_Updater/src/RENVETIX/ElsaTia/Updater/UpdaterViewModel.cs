@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.UI.Controls.Core;
 using RENVETIX.ElsaTia.UI.Controls.Web;
 using System;
 using System.ComponentModel;
