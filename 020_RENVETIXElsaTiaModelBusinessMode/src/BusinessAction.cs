@@ -44,6 +44,52 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel
 			/// The action works with or without a transaction and uses one when given.
 			/// </summary>
 			Supports,
+
+			/// <summary>
+			/// The action runs in a transaction of its own: one that the caller opened for it alone,
+			/// or ones that the action opens itself (for instance on a project library it creates).
+			/// The work unit it is given is not checked.
+			/// </summary>
+			RequiresNew,
+
+			/// <summary>Same as <see cref="Neutral"/>.</summary>
+			None = Neutral,
+
+			/// <summary>Same as <see cref="Neutral"/>: the action handles transactions as it needs.</summary>
+			ActionBased = Neutral,
+
+			/// <summary>Same as <see cref="Neutral"/>: the action is independent of a transaction.</summary>
+			IndependentAction = Neutral,
+
+			/// <summary>Same as <see cref="Requires"/>.</summary>
+			Required = Requires,
+
+			/// <summary>Same as <see cref="Requires"/>.</summary>
+			ActionRequiresTransaction = Requires,
+
+			/// <summary>Same as <see cref="Requires"/>; the action itself registers no undo.</summary>
+			RequiresTransactionWithoutUndo = Requires,
+
+			/// <summary>Same as <see cref="Supports"/>: a transaction is not mandatory.</summary>
+			NonMandatory = Supports,
+
+			/// <summary>Same as <see cref="Supports"/>: the action uses a transaction when given.</summary>
+			WantsToBeInTransaction = Supports,
+
+			/// <summary>Same as <see cref="Supports"/>: the action only reads, within a given transaction or without one.</summary>
+			ReadTransaction = Supports,
+
+			/// <summary>Same as <see cref="RequiresNew"/>.</summary>
+			RequireNew = RequiresNew,
+
+			/// <summary>Same as <see cref="RequiresNew"/>.</summary>
+			WithNewTransaction = RequiresNew,
+
+			/// <summary>Same as <see cref="RequiresNew"/>.</summary>
+			NewTransaction = RequiresNew,
+
+			/// <summary>Same as <see cref="RequiresNew"/>: the action opens the transaction it requires.</summary>
+			OpenRequiredTransaction = RequiresNew,
 		}
 
 		/// <summary>
