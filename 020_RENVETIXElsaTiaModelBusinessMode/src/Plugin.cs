@@ -1,7 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
-using RENVETIX.ElsaTia.Model.BusinessModel.ProjectMigrationPlanServices;
 using RENVETIX.ElsaTia.Model.BusinessModel.Services;
-using RENVETIX.ElsaTia.Model.BusinessModel.Utils;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Data;

@@ -14,7 +14,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel
         public override string ToString()
         {
             // Produces the type name and default text, for diagnostics rather than display.
-            return "{0}: {1}".NlsNeutral().FormatString(GetType(), DefaultErrorText);
+            return "{0}: {1}".NlsNeutral().FormatWith(GetType(), DefaultErrorText);
         }
     }
 }

@@ -5,7 +5,6 @@ using Newtonsoft.Json.Linq;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Content;
 using RENVETIX.ElsaTia.Common.Licensing;
-using RENVETIX.ElsaTia.Model.Constants;
 using RENVETIX.ElsaTia.Model.Data;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle

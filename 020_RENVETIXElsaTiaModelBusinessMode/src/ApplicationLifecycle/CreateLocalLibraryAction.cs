@@ -4,11 +4,9 @@ using NLog;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Content;
 using RENVETIX.ElsaTia.Data.Sqlite;
-using RENVETIX.ElsaTia.Model.Constants;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Data;
-using RENVETIX.ElsaTia.Model.ErrorModel;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle
 {

@@ -2,15 +2,9 @@ using System;
 using NLog;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Content;
-using RENVETIX.ElsaTia.Io;
-using RENVETIX.ElsaTia.Io.Error;
-using RENVETIX.ElsaTia.Media.Image;
-using RENVETIX.ElsaTia.Model.Constants;
-using RENVETIX.ElsaTia.Model.Public.AFX;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Data;
-using RENVETIX.ElsaTia.Model.UiModel;
 namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle
 {
     /// <summary>

@@ -4,9 +4,7 @@ using System.IO;
 using System.Linq;
 using NLog;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Css;
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.Model.Constants;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Data;
 

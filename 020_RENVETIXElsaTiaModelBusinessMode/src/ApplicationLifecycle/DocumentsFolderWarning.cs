@@ -1,10 +1,6 @@
 using NLog;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.Io;
-using RENVETIX.ElsaTia.Io.Error;
-using RENVETIX.ElsaTia.Media.Image;
-using RENVETIX.ElsaTia.Model.ErrorModel;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle
 {

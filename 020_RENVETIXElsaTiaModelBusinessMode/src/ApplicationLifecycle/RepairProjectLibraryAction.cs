@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Model.BusinessModel.Transaction.Internal;
-using RENVETIX.ElsaTia.Model.BusinessModel.UpgradeLifecycle;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.InterApplicationSupport.LibraryAccess;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle {
     public class RepairProjectLibraryAction : ProjectLibraryAction<bool> {

@@ -8,8 +8,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.CoreModel.Query;
-using RENVETIX.ElsaTia.Model.CoreModel.TextAnalysis;
 using RENVETIX.ElsaTia.Model.Query;
 using RelationCategory = RENVETIX.ElsaTia.Model.CoreModel.RelationCategory;
 using Size = RENVETIX.ElsaTia.Model.Geometry.Size;

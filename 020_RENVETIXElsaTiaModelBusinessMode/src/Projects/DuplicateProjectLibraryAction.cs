@@ -1,7 +1,5 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Data.Sqlite;
-using RENVETIX.ElsaTia.Data.Sqlite.Database;
-using RENVETIX.ElsaTia.Model.BusinessModel.Action.Document.Read;
 using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.LibraryLocation;
 using RENVETIX.ElsaTia.Model.Core;
@@ -9,7 +7,6 @@ using RENVETIX.ElsaTia.Model.Core.Licensing;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Native;
-using RENVETIX.ElsaTia.Security;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices;
 using static System.Guid;

@@ -3,17 +3,12 @@ using System.Data.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
-using RENVETIX.ElsaTia.Common.Logging;
 using RENVETIX.ElsaTia.Data.Sqlite;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.CoreFramework;
 using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Model.Internals;
-using RENVETIX.ElsaTia.Security;
-using RENVETIX.ElsaTia.Model.BusinessModel.Projects.Detailed;
 using System.Linq;
-using RENVETIX.ElsaTia.Model.Backup;
 using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects {

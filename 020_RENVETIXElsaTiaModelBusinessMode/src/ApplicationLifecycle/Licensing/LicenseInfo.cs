@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.Core.Licensing;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Query;
-using RENVETIX.ElsaTia.Model.Syntax;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Licensing
 {

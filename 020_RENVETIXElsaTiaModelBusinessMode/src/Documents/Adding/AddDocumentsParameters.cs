@@ -3,10 +3,8 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
-using RENVETIX.ElsaTia.Model.CoreModel.Media;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
-using RENVETIX.ElsaTia.Model.Project.Options.Library;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
 

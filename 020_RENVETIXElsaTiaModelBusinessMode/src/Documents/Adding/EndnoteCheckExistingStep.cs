@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Content;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.CoreFramework.Logging;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 

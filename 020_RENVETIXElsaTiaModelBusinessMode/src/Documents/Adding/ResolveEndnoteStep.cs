@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Markup;
-using RENVETIX.ElsaTia.CoreFramework.BusinessActionFramework;
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;

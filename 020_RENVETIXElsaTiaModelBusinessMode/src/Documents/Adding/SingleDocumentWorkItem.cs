@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.CoreFramework.Logging;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 

@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments.Steps;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
-using RENVETIX.ElsaTia.Model.BusinessModel.Documents.SpecializedWorkItems;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Tags;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Users;
 using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;

@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Documents.PDF;
 using RENVETIX.ElsaTia.Common.Pdf;
 using RENVETIX.ElsaTia.Common.Pdf.Model;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.DataCaching;
 using RENVETIX.ElsaTia.Model.PDF;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.MediaModel;

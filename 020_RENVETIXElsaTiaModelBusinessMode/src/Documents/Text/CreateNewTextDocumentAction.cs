@@ -11,7 +11,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Text;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
-using RENVETIX.ElsaTia.Model.DataCaching;
 using RENVETIX.ElsaTia.Model.Text;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.MediaModel;

@@ -1,14 +1,10 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Common.Diagnostics;
-using RENVETIX.ElsaTia.Common.InterfaceImplementation;
 using RENVETIX.ElsaTia.Common.MachineLearning;
 using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
-using RENVETIX.ElsaTia.Core.Common.Text;
-using RENVETIX.ElsaTia.Core.Common.Text.MachineLearning;
 using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.ColorSets;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using System;
 using System.Collections.Generic;

@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Common.MachineLearning;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Core.Native.Text;
-using RENVETIX.ElsaTia.Core.Service.Documents.BinaryDocumentText;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Semantics;
 using RENVETIX.ElsaTia.Model.Services.Documents;
-using RENVETIX.ElsaTia.Model.Services.Documents.MachineLearning;
 using RENVETIX.ElsaTia.Model.TextualContentIteration;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount

@@ -3,9 +3,6 @@ using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Model.BusinessModel.Text;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Tags;
-using RENVETIX.ElsaTia.Model.CoreModel.Text.Ahtml.Nodes;
-using RENVETIX.ElsaTia.Model.CoreModel.TextDocs;
 using UiStrings = RENVETIX.ElsaTia.I18N.UiStrings;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;

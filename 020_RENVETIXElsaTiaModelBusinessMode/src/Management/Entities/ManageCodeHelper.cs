@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.Model.MediaModel;
 
 using System.Collections.Generic;
 using System.Linq;
-using RENVETIX.ElsaTia.CrossPlatform.Common.MachineLearning;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities
 {

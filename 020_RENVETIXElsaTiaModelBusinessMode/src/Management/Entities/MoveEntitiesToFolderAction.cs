@@ -4,7 +4,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
 using RENVETIX.ElsaTia.Model.BusinessModel.NetworkViews;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
-using RENVETIX.ElsaTia.Model.CoreModel.Tags;
 using I18N = RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Core;

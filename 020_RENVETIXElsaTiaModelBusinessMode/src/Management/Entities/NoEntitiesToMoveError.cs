@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Model.CoreModel.Tags;
 using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;

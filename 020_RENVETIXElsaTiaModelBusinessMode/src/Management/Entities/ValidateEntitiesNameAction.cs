@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Model.BusinessModel.Folders;
-using RENVETIX.ElsaTia.Model.BusinessModel.Codes;
 using RENVETIX.ElsaTia.Model.Text;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Core;

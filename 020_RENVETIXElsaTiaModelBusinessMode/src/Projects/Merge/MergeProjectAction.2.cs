@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.Core.Persistence.AtlasXml.Messages;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Documents;
-using RENVETIX.ElsaTia.Model.CoreModel.Projects.Persistence;
 using RENVETIX.ElsaTia.Model.Geometry;
 using RENVETIX.ElsaTia.Model.Internals;
 

@@ -5,14 +5,10 @@ using System.Linq;
 
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.Model;
-using RENVETIX.ElsaTia.Model.BusinessModel.Codes;
 using RENVETIX.ElsaTia.Model.BusinessModel.Folders;
-using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Codings;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Memos;
 using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
-using RENVETIX.ElsaTia.Model.BusinessModel.References;
-using RENVETIX.ElsaTia.Model.BusinessModel.Verbs;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;

@@ -1,30 +1,6 @@
-using RENVETIX.ElsaTia.Common.Shared.BusinessFramework;
-using RENVETIX.ElsaTia.CoreFramework.BusinessModel.Actions;
 using RENVETIX.ElsaTia.CoreFramework.Exceptions;
-using RENVETIX.ElsaTia.CoreFramework.Helper;
-using RENVETIX.ElsaTia.Model.BusinessModel.BusinessActions;
-using RENVETIX.ElsaTia.Model.BusinessModel.Common;
-using RENVETIX.ElsaTia.Model.BusinessModel.Common.MultipleDelete;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
-using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Edit;
-using RENVETIX.ElsaTia.Model.BusinessModel.Documents.GetSet;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups;
-using RENVETIX.ElsaTia.Model.BusinessModel.Groups.TagGroups.Edit;
-using RENVETIX.ElsaTia.Model.BusinessModel.Entities.Codes.Edit;
-using RENVETIX.ElsaTia.Model.BusinessModel.Entities.Memos.Edit;
-using RENVETIX.ElsaTia.Model.BusinessModel.Entities.RelationTypes.Edit;
-using RENVETIX.ElsaTia.Model.BusinessModel.Entities.Tags.Edit;
-using RENVETIX.ElsaTia.Model.BusinessModel.Entities.Memos.GetSet;
-using RENVETIX.ElsaTia.Model.BusinessModel.Entities.Quotations.GetSet;
-using RENVETIX.ElsaTia.Model.BusinessModel.Entities.Relations;
-using RENVETIX.ElsaTia.Model.BusinessModel.Entities.Tags.GetSet;
-using RENVETIX.ElsaTia.Model.BusinessModel.Networks;
-using RENVETIX.ElsaTia.Model.BusinessModel.Networks.Edit;
-using RENVETIX.ElsaTia.Model.BusinessModel.Networks.GetSet;
-using RENVETIX.ElsaTia.Model.BusinessModel.Navigation.GetSet;
-using RENVETIX.ElsaTia.Model.BusinessModel.Passages.Edit;
-using RENVETIX.ElsaTia.Model.BusinessModel.Projects.GetSet;
-using RENVETIX.ElsaTia.Model.Core.BusinessModel;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.MediaModel;
@@ -32,12 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Model.BusinessModel.MediaContent;
-using RENVETIX.ElsaTia.Model.BusinessModel.MediaContent.MigrateMedia;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.BusinessModel.Common.SpreadSheets.Edit;
-using RENVETIX.ElsaTia.Model.CoreModel.Documents.SpreadSheet;
-using RENVETIX.ElsaTia.Model.CoreModel.NetworkEditor;
-using RENVETIX.ElsaTia.Model.BusinessModel.MediaContent.MigrateMedia.Contents;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
 {

@@ -1,6 +1,5 @@
 #nullable enable
 
-using RENVETIX.ElsaTia.CoreFramework.Utility;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Collections.Generic;

@@ -1,21 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RENVETIX.ElsaTia.Common.Util;
-using RENVETIX.ElsaTia.Core.BusinessFramework.BusinessActions;
 using RENVETIX.ElsaTia.CoreFramework;
-using RENVETIX.ElsaTia.CoreFramework.DependencyInjection;
 using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Memos;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.NetworkViews;
-using RENVETIX.ElsaTia.Model.BusinessModel.Util;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Documents;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.CoreModel.Memos;
-using RENVETIX.ElsaTia.Model.CoreModel.NetworkViews;
 using RENVETIX.ElsaTia.Model.Query;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge

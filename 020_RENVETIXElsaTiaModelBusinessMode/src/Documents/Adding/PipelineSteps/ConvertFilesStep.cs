@@ -5,7 +5,6 @@ using System.Linq;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Exceptions;
 using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Model.MediaModel;
 

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.Injection;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.I18N;
@@ -20,9 +19,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Text;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 using System.Linq;
-using RENVETIX.ElsaTia.Common.Text.Encodings;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.CoreModel.Sequences;
 using RENVETIX.ElsaTia.Common.Telemetry;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport

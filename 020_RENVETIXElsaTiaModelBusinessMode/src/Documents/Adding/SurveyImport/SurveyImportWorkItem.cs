@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Text.Encodings;
 using RENVETIX.ElsaTia.Common.Telemetry;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 

@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
-using RENVETIX.ElsaTia.Model.BusinessModel.Management.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments.Steps;

@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.PipelineSteps;
-using RENVETIX.ElsaTia.Model.BusinessModel.Documents.SpecializedWorkItems;
 using System.IO;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Model.BusinessModel.Models;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo;
 using RENVETIX.ElsaTia.Common;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair.Context;
 using RENVETIX.ElsaTia.Model.CoreModel;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair.ModelInconsistency {
