@@ -34,7 +34,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle
 
         public bool CurrentVersionLibraryExists { get; private set; }
 
-        public static string CurrentLibraryVersion => GlobalsMajorVersion;
+        public static string CurrentLibraryVersion => Globals.VersionMajor;
         public string CurrentLibrarySubFolderName { get; private set; }
 
         public bool OlderVersionLibraryExists => OlderLibraryVersionInfo != null;
@@ -301,16 +301,6 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle
 
         }
 
-        public class LibraryUpgradeWarning : LibraryRelatedWarning
-        {
-            public LibraryUpgrade LibraryUpgrade { get; private set; }
-            public LibraryUpgradeWarning(LibraryUpgrade upgrade)
-            {
-                LibraryUpgrade = upgrade;
-            }
-
-            public override UiString DefaultErrorText => "The existing (older) library should be upgraded to the current version.".NlsNeutral();
-        }
 
     }
 }

@@ -22,7 +22,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle
         {
             get
             {
-                return I18N.I18N.UiStrings.LibraryUpgradeWarning__get_DefaultErrorText.UiString();
+                return RENVETIX.ElsaTia.I18N.I18N.UiStrings.LibraryUpgradeWarning__get_DefaultErrorText.UiString();
             }
         }
     }

@@ -24,6 +24,8 @@ using RENVETIX.ElsaTia.Model.Core.Licensing;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle
 {
+	using Settings = RENVETIX.ElsaTia.Common.Licensing.Settings;
+
 	/// <summary>
 	/// Startup sequence: InternalCheckRules acquires the license lease, checks the data folder and
 	/// validates the library actions; InternalExecute then locks, creates the session and loads or
@@ -439,7 +441,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle
 					this.StartupTimer.Completed(nameof(StartupAction), nameof(InternalExecute), nameof(InitializePlugins));
 
 					TextAnalysisEnvironment.UserBaseDirectory = FolderManager.Current.SpecialFolderATLASUserTextAnalysisData();
-					ServiceRegistry.Global.GetService<MachineLearningService, MachineLearningService.MachineLearningServiceParameters>()?.WarmUp();
+					ServiceRegistry.Global.GetService<MachineLearningService, MachineLearningService.MachineLearningServiceParameters>(default)?.WarmUp();
 
 					// The lock is held for the whole session and released when it is disposed.
 					appSession.Disposed += (s, e) => UnlockLibraryAction.Execute(WorkUnit.FromAmbientTransaction());
@@ -478,7 +480,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle
 			LibraryUpgrade libraryUpgrade = new LibraryUpgrade();
 			if(libraryUpgrade.ShouldPerformLibraryUpgrade)
 			{
-				ValidationWarnings.Add(new LibraryUpgrade.LibraryUpgradeWarning(libraryUpgrade));
+				ValidationWarnings.Add(new LibraryUpgradeWarning(libraryUpgrade));
 			}
 		}
 

@@ -11,6 +11,8 @@ using RENVETIX.ElsaTia.Model.Core.Licensing;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Licensing
 {
+	using Settings = RENVETIX.ElsaTia.Common.Licensing.Settings;
+
 	/// <summary>
 	/// Global holders for license state, plus text and zip dumps of it, used for support
 	/// diagnostics.

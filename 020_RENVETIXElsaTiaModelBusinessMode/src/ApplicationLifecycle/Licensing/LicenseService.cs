@@ -23,6 +23,9 @@ using static RENVETIX.ElsaTia.Common.UiStringExtensions;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Licensing;
 
+using LicenseManager = RENVETIX.ElsaTia.Common.Licensing.LicenseManager;
+using Settings = RENVETIX.ElsaTia.Common.Licensing.Settings;
+
 public sealed partial class LicenseService : ILicenseService, IDisposable
 {
 	private static Task<LicenseAquisitionStateMachine> CreateLicenseAquisitionStateMachineTask;

@@ -11,7 +11,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments
         {
             get
             {
-                return I18N.I18N.UiStrings.InvalidAssociationNameError__get_DefaultErrorText.UiString();
+                return RENVETIX.ElsaTia.I18N.I18N.UiStrings.InvalidAssociationNameError__get_DefaultErrorText.UiString();
             }
         }
     }
@@ -26,7 +26,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments
         {
             get
             {
-                return I18N.I18N.UiStrings.InvalidDocumentMediaTypesError__get_DefaultErrorText.UiString();
+                return RENVETIX.ElsaTia.I18N.I18N.UiStrings.InvalidDocumentMediaTypesError__get_DefaultErrorText.UiString();
             }
         }
     }
@@ -40,7 +40,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments
         {
             get
             {
-                return I18N.I18N.UiStrings.InvalidPointError__get_DefaultErrorText.UiString();
+                return RENVETIX.ElsaTia.I18N.I18N.UiStrings.InvalidPointError__get_DefaultErrorText.UiString();
             }
         }
     }
@@ -51,7 +51,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments
         {
             get
             {
-                return I18N.I18N.UiStrings.NoAssociationError__get_DefaultErrorText.UiString();
+                return RENVETIX.ElsaTia.I18N.I18N.UiStrings.NoAssociationError__get_DefaultErrorText.UiString();
             }
         }
     }
@@ -62,7 +62,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments
         {
             get
             {
-                return I18N.I18N.UiStrings.NoAssociationPointError__get_DefaultErrorText.UiString();
+                return RENVETIX.ElsaTia.I18N.I18N.UiStrings.NoAssociationPointError__get_DefaultErrorText.UiString();
             }
         }
     }
@@ -76,7 +76,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments
         {
             get
             {
-                return I18N.I18N.UiStrings.NotEnoughDocumentsError__get_DefaultErrorText.UiString();
+                return RENVETIX.ElsaTia.I18N.I18N.UiStrings.NotEnoughDocumentsError__get_DefaultErrorText.UiString();
             }
         }
     }

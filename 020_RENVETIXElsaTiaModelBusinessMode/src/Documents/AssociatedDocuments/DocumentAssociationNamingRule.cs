@@ -24,12 +24,12 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments
             // "id1 - id2 - id3".
             var seed = documents.Aggregate(string.Empty, (that, doc) => that + (string.IsNullOrEmpty(that) ? string.Empty : " - ".NlsNeutral()) + DocumentId(doc));
             // With no format given, the localized default pattern wraps the joined ids.
-            return string.Format(format ?? I18N.I18N.UiStrings.DocumentAssociationNamingRule__DefaultName, seed);
+            return string.Format(format ?? RENVETIX.ElsaTia.I18N.I18N.UiStrings.DocumentAssociationNamingRule__DefaultName, seed);
         }
 
         public static string DocumentId(Document document)
         {
-            return string.Format(I18N.I18N.UiStrings.DocumentAssociationNamingRule__DocumentId, document.Number);
+            return string.Format(RENVETIX.ElsaTia.I18N.I18N.UiStrings.DocumentAssociationNamingRule__DocumentId, document.Number);
         }
 
         /// <summary>
