@@ -15,6 +15,6 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects
             ErrorTerm = error;
         }
 
-        public override UiString DefaultErrorText => UiString(ErrorTerm);
+        public override UiString DefaultErrorText => ErrorTerm.UiString();
     }
 }
