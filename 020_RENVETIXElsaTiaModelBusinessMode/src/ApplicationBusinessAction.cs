@@ -23,5 +23,10 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel
         /// The application session the action works on.
         /// </summary>
         public ApplicationSession Session { get; }
+
+        /// <summary>
+        /// The local library of the application session (the catalogue of the projects).
+        /// </summary>
+        public Data.LocalLibrary LocalLibrary => Session.LocalLibrary;
     }
 }

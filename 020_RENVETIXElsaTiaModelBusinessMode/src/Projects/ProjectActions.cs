@@ -206,7 +206,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects {
 			}finally{
 				var saveProjectAction = new SaveProjectLibraryAction(library, Session, false);
 				saveProjectAction.Execute(WorkUnit.CreateTransactionless());
-				var updateProjectInfoAction = new UpdateProjectInfoAction(Session, project.Library, null);
+				var updateProjectInfoAction = new UpdateProjectInfoAction(Session, project.Library, (string)null);
 				updateProjectInfoAction.Execute(WorkUnit.FromAmbientTransaction());
 				ReleaseProjectSession();
 			}
