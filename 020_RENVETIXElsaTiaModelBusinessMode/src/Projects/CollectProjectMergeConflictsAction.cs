@@ -790,7 +790,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects
         {
             if (Client != null)
             {
-                Client.StatusText = status;
+                Client.StatusText = status.UiString();
             }
         }
 

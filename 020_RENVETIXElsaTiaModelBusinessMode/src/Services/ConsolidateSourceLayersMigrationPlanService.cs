@@ -34,7 +34,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Services
       if (EnumerateSources(project).Any(source => source.Layers.Count > 1))
       {
         // 1580 is the order key of this step within the migration plan.
-        plan.RegisterItem(1580, "Consolidate layers.".NlsNeutral(), (workUnit) => ConsolidateSourceLayers(project));
+        plan.RegisterItem(1580, "Consolidate layers.".NlsNeutral().UiString(), (workUnit) => ConsolidateSourceLayers(project));
       }
     }
 

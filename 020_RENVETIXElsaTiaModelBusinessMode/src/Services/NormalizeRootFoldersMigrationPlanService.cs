@@ -46,7 +46,7 @@ internal class NormalizeRootFoldersMigrationPlanService : GenerateProjectMigrati
             // 1590 orders this item among the other migration items; the lambda runs later, so it
             // captures the session and project and re-checks each type at execution time.
             plan.RegisterItem(1590,
-                "Normalize root folders.".NlsNeutral(),
+                "Normalize root folders.".NlsNeutral().UiString(),
                 _ => NormalizeRootFolders(plan.Session, project));
         }
     }

@@ -28,7 +28,7 @@ internal class UnifyLocationDuplicatesMigrationPlanService : GenerateProjectMigr
         {
             // 900 puts this item before the memo type fix (1570) and the root folder normalization
             // (1590).
-            plan.RegisterItem(900, "Check location duplicates.".NlsNeutral(), workUnit => CheckLocations(plan));
+            plan.RegisterItem(900, "Check location duplicates.".NlsNeutral().UiString(), workUnit => CheckLocations(plan));
         }
     }
 

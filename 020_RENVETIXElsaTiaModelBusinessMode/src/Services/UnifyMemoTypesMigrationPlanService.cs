@@ -27,7 +27,7 @@ internal class UnifyMemoTypesMigrationPlanService : GenerateProjectMigrationPlan
         {
             // The item is registered under order 1570, before the root folder normalization at
             // 1590.
-            plan.RegisterItem(1570, "Unify Memo Types.".NlsNeutral(), workUnit => CheckIssue(plan));
+            plan.RegisterItem(1570, "Unify Memo Types.".NlsNeutral().UiString(), workUnit => CheckIssue(plan));
         }
     }
 

@@ -366,7 +366,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
 			{
 				RequestedFile = null;
 				Status = Status.Failed;
-				AddError(UiStrings.Global__The_file_path_is_too_long_〳ParenOpen〵exceeds_260_characters〳ParenClose〵〳Period〵);
+				AddError(UiStrings.Global__The_file_path_is_too_long_〳ParenOpen〵exceeds_260_characters〳ParenClose〵〳Period〵.UiString());
 				MediaContentType = MediaContentType.Unknown;
 				return;
 			}
@@ -383,7 +383,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
 				MediaContentType = MediaContentType.Unknown;
 				if (exception != null)
 				{
-					AddError(UiStrings.Global__The_file_path_is_too_long_〳ParenOpen〵exceeds_260_characters〳ParenClose〵〳Period〵);
+					AddError(UiStrings.Global__The_file_path_is_too_long_〳ParenOpen〵exceeds_260_characters〳ParenClose〵〳Period〵.UiString());
 				}
 			}
 		}

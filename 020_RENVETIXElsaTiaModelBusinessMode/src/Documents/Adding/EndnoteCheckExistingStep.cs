@@ -75,7 +75,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
 						endNoteWorkItem.Status = Status.Failed;
 						endNoteWorkItem.MediaContentType = MediaContentType.Unknown;
 
-						endNoteWorkItem.AddError(UiStrings.EndnoteCheckExistingStep__There_is_already_a_document_with_the_same_name);
+						endNoteWorkItem.AddError(UiStrings.EndnoteCheckExistingStep__There_is_already_a_document_with_the_same_name.UiString());
 					}
 					else
 					{
@@ -94,13 +94,13 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
 				UiString message = UiString.Empty;
 				if (exception is IOException)
 				{
-					message = UiStrings.EndnoteCheckExistingStep__The_document_〳0〵_cannot_be_opened_for_import_into;
+					message = UiStrings.EndnoteCheckExistingStep__The_document_〳0〵_cannot_be_opened_for_import_into.UiString();
 				}
 				else
 				{
-					message = UiStrings.EndnoteCheckExistingStep__Unable_to_open_the_document_〳0〵_for_import_into;
+					message = UiStrings.EndnoteCheckExistingStep__Unable_to_open_the_document_〳0〵_for_import_into.UiString();
 				}
-				message = string.Format(message, endNoteWorkItem.RequestedFilePath);
+				message = string.Format(message, endNoteWorkItem.RequestedFilePath).UiString();
 				endNoteWorkItem.AddError(message);
 			}
 		}

@@ -52,7 +52,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
             groups.Add(new GroupDefinition("RM-Import".NlsNeutral()));
             groups.Add(new GroupDefinition("RM-LastImport".NlsNeutral()));
             if (Record.Database != null && !string.IsNullOrEmpty(Record.Database.Value))
-                groups.Add(new GroupDefinition("RM-Library".NlsNeutral(), Path.GetFileNameWithoutExtension(Record.Database.Value)));
+                groups.Add(new GroupDefinition("RM-Library".NlsNeutral().UiString(), Path.GetFileNameWithoutExtension(Record.Database.Value)));
             if (ImportedFromAbstract)
                 groups.Add(new GroupDefinition("Abstract".NlsNeutral()));
             AuthorDescription firstAuthor = null;
@@ -71,40 +71,40 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
                 // With authors A, B and C, the first-author option yields group A and the
                 // co-author option yields B and C.
                 if (Configuration.ImportFirstAuthor && firstAuthor != null)
-                    groups.Add(new GroupDefinition("Author".NlsNeutral(), firstAuthor.FullName));
+                    groups.Add(new GroupDefinition("Author".NlsNeutral().UiString(), firstAuthor.FullName));
                 if (Configuration.ImportCoAuthors && coAuthors != null)
                 {
                     foreach (var coAuthor in coAuthors)
                     {
-                        groups.Add(new GroupDefinition("Author".NlsNeutral(), coAuthor.FullName));
+                        groups.Add(new GroupDefinition("Author".NlsNeutral().UiString(), coAuthor.FullName));
                     }
                 }
             }
             if (Configuration.ImportWorkType && Record.Reference != null && !string.IsNullOrEmpty(Record.Reference.Name))
-                groups.Add(new GroupDefinition("Publication Type".NlsNeutral(), Record.Reference.Name));
+                groups.Add(new GroupDefinition("Publication Type".NlsNeutral().UiString(), Record.Reference.Name));
             if (Configuration.ImportLanguage && !string.IsNullOrEmpty(Record.Language))
-                groups.Add(new GroupDefinition("Language".NlsNeutral(), Record.Language));
+                groups.Add(new GroupDefinition("Language".NlsNeutral().UiString(), Record.Language));
             if (Configuration.ImportApplication && Record.SourceApplication != null)
             {
                 var application = Record.SourceApplication.SourceApplicationName;
                 if (!string.IsNullOrEmpty(application))
-                    groups.Add(new GroupDefinition("RM-Source".NlsNeutral(), application));
+                    groups.Add(new GroupDefinition("RM-Source".NlsNeutral().UiString(), application));
             }
             if (Configuration.ImportPeriodical && Record.Periodical != null && !string.IsNullOrEmpty(Record.Periodical.FullTitle))
-                groups.Add(new GroupDefinition("Periodical".NlsNeutral(), Record.Periodical.FullTitle));
+                groups.Add(new GroupDefinition("Periodical".NlsNeutral().UiString(), Record.Periodical.FullTitle));
             if (Configuration.ImportYear && Record.Dates != null && !string.IsNullOrEmpty(Record.Dates.PublicationYear))
-                groups.Add(new GroupDefinition("Year".NlsNeutral(), Record.Dates.PublicationYear));
+                groups.Add(new GroupDefinition("Year".NlsNeutral().UiString(), Record.Dates.PublicationYear));
             if (Record.PublicationInformation != null)
             {
                 var publInfo = Record.PublicationInformation;
                 if (Configuration.ImportVolume && !string.IsNullOrEmpty(publInfo.Volume))
-                    groups.Add(new GroupDefinition("Volume".NlsNeutral(), publInfo.Volume));
+                    groups.Add(new GroupDefinition("Volume".NlsNeutral().UiString(), publInfo.Volume));
                 if (Configuration.ImportIssue && !string.IsNullOrEmpty(publInfo.Issue))
-                    groups.Add(new GroupDefinition("Issue".NlsNeutral(), publInfo.Issue));
+                    groups.Add(new GroupDefinition("Issue".NlsNeutral().UiString(), publInfo.Issue));
                 if (Configuration.ImportEdition && !string.IsNullOrEmpty(publInfo.Edition))
-                    groups.Add(new GroupDefinition("Edition".NlsNeutral(), publInfo.Edition));
+                    groups.Add(new GroupDefinition("Edition".NlsNeutral().UiString(), publInfo.Edition));
                 if (Configuration.ImportPublisher && !string.IsNullOrEmpty(publInfo.Publisher))
-                    groups.Add(new GroupDefinition("Publisher".NlsNeutral(), publInfo.Publisher));
+                    groups.Add(new GroupDefinition("Publisher".NlsNeutral().UiString(), publInfo.Publisher));
             }
             
             

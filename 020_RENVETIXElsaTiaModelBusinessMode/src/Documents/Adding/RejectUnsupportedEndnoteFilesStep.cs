@@ -45,7 +45,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
             {
                 tmp.Status = Status.Failed;
                 tmp.MediaContentType = MediaContentType.Unknown;
-                tmp.AddError(string.Format(UiStrings.Global__The_file_〳0〵_is_not_supported_by_ATLASti〳Period〵, tmp.RequestedFile));
+                tmp.AddError(string.Format(UiStrings.Global__The_file_〳0〵_is_not_supported_by_ATLASti〳Period〵, tmp.RequestedFile).UiString());
                 return false;
             }
                 

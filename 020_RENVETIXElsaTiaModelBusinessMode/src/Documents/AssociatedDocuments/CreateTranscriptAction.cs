@@ -82,7 +82,7 @@ public class CreateTranscriptAction : ProjectBusinessAction<CoreModel.Transcript
 class InvalidMultimediaMediumError : ValidationError
 {
   public override sealed UiString DefaultErrorText =>
-    "The medium has not the type multimedia which is required for transcript creation.";
+    "The medium has not the type multimedia which is required for transcript creation.".NlsNeutral().UiString();
 }
 
 class InvalidDocumentError : ValidationError
@@ -95,5 +95,5 @@ class InvalidDocumentError : ValidationError
   }
 
   public override sealed UiString DefaultErrorText =>
-    "The given document is not supported for transcript creation.";
+    "The given document is not supported for transcript creation.".NlsNeutral().UiString();
 }

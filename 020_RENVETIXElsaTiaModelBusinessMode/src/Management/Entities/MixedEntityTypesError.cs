@@ -11,5 +11,5 @@ public class MixedEntityTypesError : ValidationError
    {
    }
 
-   public override UiString DefaultErrorText => "All entities must have the same entity type.".NlsNeutral();
+   public override UiString DefaultErrorText => "All entities must have the same entity type.".NlsNeutral().UiString();
 }

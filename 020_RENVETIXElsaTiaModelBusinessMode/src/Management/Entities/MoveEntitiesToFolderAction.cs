@@ -355,7 +355,7 @@ public class EntityAlreadyInFolderError : ValidationError
    /// Neutral text that is not localized. A null entity yields empty quotes.
    /// </summary>
    public override UiString DefaultErrorText =>
-      $"The entity '{Entity?.Name}' is already in the target folder.".NlsNeutral();
+      $"The entity '{Entity?.Name}' is already in the target folder.".NlsNeutral().UiString();
 }
 
 /// <summary>
@@ -373,7 +373,7 @@ public class IncompatibleFolderContentTypeError : ValidationError
    }
 
    public override UiString DefaultErrorText =>
-      $"The entity type '{Entity?.EntityType}' is not compatible with the folder content type '{TargetFolder?.ContentType}'.".NlsNeutral();
+      $"The entity type '{Entity?.EntityType}' is not compatible with the folder content type '{TargetFolder?.ContentType}'.".NlsNeutral().UiString();
 }
 
 /// <summary>
@@ -391,5 +391,5 @@ public class CyclicFolderHierarchyError : ValidationError
    }
 
    public override UiString DefaultErrorText =>
-      $"Moving folder '{SourceFolder?.Name}' to '{TargetFolder?.Name}' would create a cyclic hierarchy.".NlsNeutral();
+      $"Moving folder '{SourceFolder?.Name}' to '{TargetFolder?.Name}' would create a cyclic hierarchy.".NlsNeutral().UiString();
 }

@@ -11,5 +11,5 @@ public class NoEntitiesToMoveError : ValidationError
    {
    }
 
-   public override UiString DefaultErrorText => "No entities specified to move.".NlsNeutral();
+   public override UiString DefaultErrorText => "No entities specified to move.".NlsNeutral().UiString();
 }

@@ -279,7 +279,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
 			// Without a client the status text is dropped silently.
 			if (this.Client != null)
 			{
-				this.Client.StatusText = status;
+				this.Client.StatusText = status.UiString();
 			}
 		}
 
