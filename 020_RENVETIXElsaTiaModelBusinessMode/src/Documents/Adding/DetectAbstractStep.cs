@@ -82,7 +82,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
 			var enumParameters = new TextEnumerationService.Parameters()
 			{
 				Medium = ((Source)document).Medium,
-				EnumerationType = Common.Text.TextEnumerationType.FullText
+				EnumerationType = TextEnumerationType.Document
 			};
 
 			var enumResult = TextEnumerationService.Execute(pipelineInstance.Parameters.Session, enumParameters);
@@ -143,7 +143,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
 			}
 		}
 
-		private void CreateCodings(int start, string quotationText, Services.Text.TextSegment segment, Document document, Endnote.EndnoteRecordDescription record, ProjectSession session, WorkUnit unit)
+		private void CreateCodings(int start, string quotationText, Model.Services.Text.TextSegment segment, Document document, Endnote.EndnoteRecordDescription record, ProjectSession session, WorkUnit unit)
 		{
 
 			// Without keywords there is nothing to code, so no quotation is created either.
@@ -158,8 +158,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
 
 			ILocation codingQuotationLocation = segment.GetLocationFromRange(r);
 
-			ITextualContentIterator codingQuotationIterator = Services.Documents.TextualContentIteratorService
-				.Execute(session, new Services.Documents.TextualContentIteratorService.Parameters()
+			ITextualContentIterator codingQuotationIterator = Model.Services.Documents.TextualContentIteratorService
+				.Execute(session, new Model.Services.Documents.TextualContentIteratorService.Parameters()
 				{
 					Medium = ((Source)document).Medium,
 					LimitingLocation = codingQuotationLocation // limit enumeration to location, otherwise full text is enumerated first

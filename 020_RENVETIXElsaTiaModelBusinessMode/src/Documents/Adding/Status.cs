@@ -20,5 +20,15 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
         /// Processing failed.
         /// </summary>
         Failed,
+
+        /// <summary>
+        /// Same as <see cref="Unprocessed"/>: not yet handled by any step.
+        /// </summary>
+        New = Unprocessed,
+
+        /// <summary>
+        /// Same as <see cref="Failed"/>.
+        /// </summary>
+        Error = Failed,
     }
 }

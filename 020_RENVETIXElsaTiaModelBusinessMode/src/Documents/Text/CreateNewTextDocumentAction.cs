@@ -92,7 +92,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Text
                     Session, 
                     executeParameters.WorkUnit,
                     LinkedMediaSupportRule.DefaultForNotLinked()),
-                executeParameters.WorkUnit.As<AsyncWorkUnit>()?.AsyncClient ?? new NullWorkClient(),
+                (executeParameters.WorkUnit as AsyncWorkUnit)?.AsyncClient ?? new NullWorkClient(),
                 new[] {documentInstruction});
 
             if (pipelineIntance.IsAborted)

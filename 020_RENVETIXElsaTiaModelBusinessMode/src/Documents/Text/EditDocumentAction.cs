@@ -374,7 +374,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Text
             }
 
             var textRange = textLocation.TextRange;
-            textRange = sourceDocument.TextRangeFromVersion(textRange, previousVersion, out textHasChanged);
+            textRange = sourceDocument.TextRangeFromVersion(textRange, previousVersion, ref textHasChanged);
 
             // An unchanged range keeps the original location object; a changed range that
             // collapses to zero code units means the text was removed.

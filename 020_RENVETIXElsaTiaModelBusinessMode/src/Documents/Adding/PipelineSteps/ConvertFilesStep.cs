@@ -87,6 +87,19 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.PipelineSteps
             groupItem.SourceMediaAccessor = new MediaAccessor(tempLibrary, medium);
         }
 
+        /// <summary>
+        /// Gives the medium the extension (without the dot) of the file the group was requested
+        /// from, so the document keeps the type of its original file.
+        /// </summary>
+        protected static void UpdateFileExtension(IdentifierGroupWorkItem groupItem, Medium medium)
+        {
+            var extension = groupItem.Extension;
+            if (!string.IsNullOrEmpty(extension))
+            {
+                medium.FileExtension = extension.FileExtensionWithoutDot();
+            }
+        }
+
         protected abstract MediaContentType MediaContentType { get; }
 
         protected abstract void Process(PipelineInstance<AddDocumentsParameters> pipelineInstance, IdentifierGroupWorkItem groupItem);

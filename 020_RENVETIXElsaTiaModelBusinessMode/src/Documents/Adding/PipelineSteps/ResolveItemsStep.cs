@@ -10,6 +10,15 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.PipelineSteps
     /// </summary>
     public class ResolveItemsStep : CompositePipelineTransformStep<AddDocumentsParameters, LocationWorkItem, SingleDocumentWorkItem>
     {
+        /// <summary>
+        /// Runs the given resolving steps one after the other (see
+        /// <see cref="CompositePipelineTransformStep{TParameters, TInput, TOutput}"/>).
+        /// </summary>
+        public ResolveItemsStep(params ResolveItemsStepBase[] subSteps)
+            : base(subSteps)
+        {
+        }
+
         public override UiString ProgressStatusText
         {
             get { return UiStrings.Global__Resolving_Documents.UiString(); }
