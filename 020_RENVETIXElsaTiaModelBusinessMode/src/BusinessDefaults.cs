@@ -171,6 +171,14 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel
 		}
 
 		/// <summary>
+		/// True for the root user of the project library.
+		/// </summary>
+		public static bool IsRootUser(this User user)
+		{
+			return user != null && user.Id == BusinessDefaults.RootUserId;
+		}
+
+		/// <summary>
 		/// True for the system principals 'ai' and 'ai-via-MCP'.
 		/// </summary>
 		public static bool IsAiPrincipal(this User user)

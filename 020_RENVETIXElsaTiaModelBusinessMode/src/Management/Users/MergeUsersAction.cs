@@ -30,7 +30,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Management.Users
     /// because at least one source user is required.
     /// </summary>
     public MergeUsersAction(ProjectSession projectSession, User targetUser, params User[] sourceUsers)
-      : this(projectSession, targetUser, sourceUsers ?? Array.Empty<User>())
+      : this(projectSession, targetUser, (IEnumerable<User>)(sourceUsers ?? Array.Empty<User>()))
     {
     }
 

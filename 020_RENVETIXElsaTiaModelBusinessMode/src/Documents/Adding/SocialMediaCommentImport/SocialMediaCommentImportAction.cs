@@ -22,6 +22,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using Link = RENVETIX.ElsaTia.BusinessFramework.Text.Interchange.Link;
+using Quotation = RENVETIX.ElsaTia.Model.CoreModel.Quotation;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SocialMediaCommentImport
 {

@@ -9,6 +9,7 @@ using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Text;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
+using Quotation = RENVETIX.ElsaTia.Model.CoreModel.Quotation;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport;
 

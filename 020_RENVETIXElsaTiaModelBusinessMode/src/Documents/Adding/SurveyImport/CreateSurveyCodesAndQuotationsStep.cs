@@ -20,6 +20,8 @@ using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Internals;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.TextualContentIteration;
+using Link = RENVETIX.ElsaTia.Model.CoreModel.Link;
+using Quotation = RENVETIX.ElsaTia.Model.CoreModel.Quotation;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport
 {
