@@ -8,4 +8,14 @@ public enum ResolveType
     Keep,
 
     Override,
+
+    /// <summary>
+    /// Same as <see cref="Keep"/>: on a conflict the master version stays as it is.
+    /// </summary>
+    KeepMasterVersion = Keep,
+
+    /// <summary>
+    /// Same as <see cref="Keep"/>: the import entity is placed without changing the master entity.
+    /// </summary>
+    PlaceWithoutMaster = Keep,
 }

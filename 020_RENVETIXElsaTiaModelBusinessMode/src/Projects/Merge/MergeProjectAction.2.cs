@@ -1,4 +1,5 @@
 using System;
+using RENVETIX.ElsaTia.Common;
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
