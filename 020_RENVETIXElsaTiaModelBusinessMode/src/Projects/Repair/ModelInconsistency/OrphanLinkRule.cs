@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.Model.CoreModel;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair.ModelInconsistency {
@@ -9,7 +10,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair.ModelInconsistenc
             foreach (Link link in links) {
                 // One deleted end is enough; the link is detached by clearing its project.
                 if (EntityIsDeleted(link.Source) || EntityIsDeleted(link.Target)) {
-                    link.Project = null;
+                    link.SetProperty<Link, Project>(Link.Properties.ProjectProperty, null);
                 }
             }
         }

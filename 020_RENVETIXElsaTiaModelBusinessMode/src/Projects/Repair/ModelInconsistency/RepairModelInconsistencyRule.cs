@@ -31,6 +31,14 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair.ModelInconsistenc
         #region Static Methods
 
         /// <summary>
+        /// True when the entity is missing or deleted (no longer part of its project).
+        /// </summary>
+        protected static bool EntityIsDeleted (Entity entity)
+        {
+            return entity == null || entity.IsDeleted;
+        }
+
+        /// <summary>
         /// Returns a fresh array each call, so rules keep no state between runs; the context
         /// argument is not read. Rules run in array order, so a rule placed later sees the changes
         /// made by earlier ones, such as users restored before unnamed users are renamed.
