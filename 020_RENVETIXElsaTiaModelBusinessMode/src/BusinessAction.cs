@@ -16,9 +16,10 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel
 	public abstract class BusinessAction : IBusinessAction
 	{
 		/// <summary>
-		/// Logger shared by all business actions; each execution is logged through it.
+		/// Logger shared by all business actions; each execution is logged through it, and the
+		/// latest executions are kept for diagnostics.
 		/// </summary>
-		protected static readonly Logger Logger = LogManager.GetCurrentClassLogger();
+		internal static readonly BusinessActionLogger Logger = new BusinessActionLogger();
 
 		/// <summary>
 		/// States how an action relates to the transaction of the work unit it executes in.

@@ -128,13 +128,13 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair.DataInconsistency
         /// Maps a library record to a model location by its type tag. Returns null for an unknown
         /// type, or when the record's runtime class does not match its tag.
         /// </summary>
-        private Location CreateLocation(Data.Sqlite.ProjectLibraryResolver.Location resolvedLocation)
+        private Location CreateLocation(ElsaTia.Data.Sqlite.ProjectLibraryResolver.Location resolvedLocation)
         {
             Location newLocation = null;
             switch (resolvedLocation.LocationType)
             {
-                case Data.Sqlite.ProjectLibraryResolver.LocationType.Text:
-                    var resolvedTextLocation = resolvedLocation as Data.Sqlite.ProjectLibraryResolver.TextLocation;
+                case ElsaTia.Data.Sqlite.ProjectLibraryResolver.LocationType.Text:
+                    var resolvedTextLocation = resolvedLocation as ElsaTia.Data.Sqlite.ProjectLibraryResolver.TextLocation;
                     if (resolvedTextLocation != null)
                     {
                         newLocation = Model.QuotationLocation.TextLocation.ReCreate(resolvedTextLocation.Id, resolvedTextLocation.StartElementId,
@@ -142,8 +142,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair.DataInconsistency
                             resolvedTextLocation.IntervalFirstIndex, resolvedTextLocation.IntervalLastIndex);
                     }
                     break;
-                case Data.Sqlite.ProjectLibraryResolver.LocationType.Graphic:
-                    var resolvedGraphicLocation = resolvedLocation as Data.Sqlite.ProjectLibraryResolver.GraphicLocation;
+                case ElsaTia.Data.Sqlite.ProjectLibraryResolver.LocationType.Graphic:
+                    var resolvedGraphicLocation = resolvedLocation as ElsaTia.Data.Sqlite.ProjectLibraryResolver.GraphicLocation;
                     if (resolvedGraphicLocation != null)
                     {
                         newLocation = Model.QuotationLocation.GraphicLocation.ReCreate(resolvedGraphicLocation.Id, resolvedGraphicLocation.Page,
@@ -151,16 +151,16 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair.DataInconsistency
                            resolvedGraphicLocation.BoundingRectangleHeight);
                     }
                     break;
-                case Data.Sqlite.ProjectLibraryResolver.LocationType.PdfText:
-                    var resolvedPDFTextLocation = resolvedLocation as Data.Sqlite.ProjectLibraryResolver.PDFTextLocation;
+                case ElsaTia.Data.Sqlite.ProjectLibraryResolver.LocationType.PdfText:
+                    var resolvedPDFTextLocation = resolvedLocation as ElsaTia.Data.Sqlite.ProjectLibraryResolver.PDFTextLocation;
                     if (resolvedPDFTextLocation != null)
                     {
                         newLocation = Model.QuotationLocation.PDFTextLocation.ReCreate(resolvedPDFTextLocation.Id, resolvedPDFTextLocation.FirstPage,
                             resolvedPDFTextLocation.FirstIndex, resolvedPDFTextLocation.LastPage, resolvedPDFTextLocation.LastIndex);
                     }
                     break;
-                case Data.Sqlite.ProjectLibraryResolver.LocationType.PdfGraphic:
-                    var resolvedPDFGraphicLocation = resolvedLocation as Data.Sqlite.ProjectLibraryResolver.PDFGraphicLocation;
+                case ElsaTia.Data.Sqlite.ProjectLibraryResolver.LocationType.PdfGraphic:
+                    var resolvedPDFGraphicLocation = resolvedLocation as ElsaTia.Data.Sqlite.ProjectLibraryResolver.PDFGraphicLocation;
                     if (resolvedPDFGraphicLocation != null)
                     {
                         newLocation = Model.QuotationLocation.PDFGraphicLocation.ReCreate(resolvedPDFGraphicLocation.Id, resolvedPDFGraphicLocation.FirstPage,
@@ -168,16 +168,16 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair.DataInconsistency
                             resolvedPDFGraphicLocation.Y2);
                     }
                     break;
-                case Data.Sqlite.ProjectLibraryResolver.LocationType.Multimedia:
-                    var resolvedMultimediaLocation = resolvedLocation as Data.Sqlite.ProjectLibraryResolver.MultimediaLocation;
+                case ElsaTia.Data.Sqlite.ProjectLibraryResolver.LocationType.Multimedia:
+                    var resolvedMultimediaLocation = resolvedLocation as ElsaTia.Data.Sqlite.ProjectLibraryResolver.MultimediaLocation;
                     if (resolvedMultimediaLocation != null)
                     {
                         newLocation = Model.QuotationLocation.MultimediaLocation.ReCreate(resolvedMultimediaLocation.Id, resolvedMultimediaLocation.IntervalFirstIndex,
                             resolvedMultimediaLocation.IntervalLastIndex);
                     }
                     break;
-                case Data.Sqlite.ProjectLibraryResolver.LocationType.Camera:
-                    var resolvedCameraLocation = resolvedLocation as Data.Sqlite.ProjectLibraryResolver.CameraLocation;
+                case ElsaTia.Data.Sqlite.ProjectLibraryResolver.LocationType.Camera:
+                    var resolvedCameraLocation = resolvedLocation as ElsaTia.Data.Sqlite.ProjectLibraryResolver.CameraLocation;
                     if (resolvedCameraLocation != null)
                     {
                         newLocation = Model.QuotationLocation.CameraLocation.ReCreate(resolvedCameraLocation.Id, resolvedCameraLocation.Latitude,
