@@ -1,6 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.Data.ProjectInfo;
+using static RENVETIX.ElsaTia.Model.Data.ProjectInfo;
 using RENVETIX.ElsaTia.Model.Services.Documents;
 using System;
 using System.Collections.Generic;

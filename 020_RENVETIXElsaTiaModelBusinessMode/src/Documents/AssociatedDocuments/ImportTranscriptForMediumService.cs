@@ -1,6 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
-using RENVETIX.ElsaTia.Common.Text.Sources.TranscriptSource;
+using static RENVETIX.ElsaTia.Common.Text.Sources.TranscriptSource;
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;

@@ -1,5 +1,5 @@
 using RENVETIX.ElsaTia.Common.Text.Analytics;
-using RENVETIX.ElsaTia.Common.Text.Sources.TranscriptSource;
+using static RENVETIX.ElsaTia.Common.Text.Sources.TranscriptSource;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
 using RENVETIX.ElsaTia.Model.CoreModel;

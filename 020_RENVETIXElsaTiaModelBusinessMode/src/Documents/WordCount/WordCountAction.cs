@@ -139,7 +139,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount
       return false;
     }
 
-    protected string CreateWordCloudTitle(IEnumerable<Entity> entities, int maxLength)
+    protected string CreateWordCloudTitle(IEnumerable<Entity> entities, int maxLength = 150)
     {
       int onTitleLength = 0;
       string title = string.Empty;
