@@ -9,7 +9,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects
         /// <summary>
         /// Fixed localized message for a wrong password.
         /// </summary>
-        public override UiString DefaultErrorText => UiStrings.InValidPasswordError__The_password_is_incorrect_.UiString();
+        public override UiString DefaultErrorText => UiStrings.InValidPasswordError__The_password_is_incorrect〳Period〵.UiString();
     }
 
     /// <summary>
@@ -17,6 +17,6 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects
     /// </summary>
     public class LibraryDisposedError : ValidationError
     {
-        public override UiString DefaultErrorText => UiStrings.LibraryDisposedError__The_project_has_been_closed_.UiString();
+        public override UiString DefaultErrorText => UiStrings.LibraryDisposedError__The_project_has_been_closed〳Period〵.UiString();
     }
 }

@@ -19,6 +19,6 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Licensing
         public bool RestartApp { get; }
 
         public override UiString DefaultErrorText =>
-            UiStrings.UserCanceledError__The_user_has_canceled_the_operation_.UiString();
+            UiStrings.UserCanceledError__The_user_has_canceled_the_operation〳Period〵.UiString();
     }
 }

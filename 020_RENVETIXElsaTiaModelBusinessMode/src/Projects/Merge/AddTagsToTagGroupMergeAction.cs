@@ -24,7 +24,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
 
         protected override UiString ItemAlreadyInGroupText
         {
-            get { return UiStrings.Global__The_code_is_already_in_the_code_group_Period.UiString(); }
+            get { return UiStrings.Global__The_code_is_already_in_the_code_group〳Period〵.UiString(); }
         }
 
         protected override bool GroupContainsItem(Tag item)

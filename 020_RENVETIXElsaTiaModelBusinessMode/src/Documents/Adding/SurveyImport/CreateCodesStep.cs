@@ -14,7 +14,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport
     /// </summary>
     public class CreateCodesStep : PipelineProcessStep<AddDocumentsParameters, SurveyImportWorkItem>
     {
-        public override UiString ProgressStatusText => UiStrings.CreateCodesStep__Creating_Codes.UiString();
+        public override UiString ProgressStatusText => UiStrings.CreateCodesStep__Creating_Codes〳Ellipsis〵.UiString();
 
         /// <summary>
         /// One code per link, looked up or created by name, so repeated code names resolve through

@@ -40,5 +40,5 @@ public class LinkCodesAndQuotationsStep : PipelineProcessStep<AddDocumentsParame
         }
     }
 
-    public override UiString ProgressStatusText => UiStrings.LinkCodesAndQuotationsStep__Linking_Codes_to_Quotations__.UiString();
+    public override UiString ProgressStatusText => UiStrings.LinkCodesAndQuotationsStep__Linking_Codes_to_Quotations〳Ellipsis〵.UiString();
 }
