@@ -1,12 +1,11 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
-using RENVETIX.ElsaTia.Common.Text.Sources.TranscriptSource;
+using static RENVETIX.ElsaTia.Common.Text.Sources.TranscriptSource;
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments.Steps;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
-using RENVETIX.ElsaTia.Model.BusinessModel.Documents.SpecializedWorkItems;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Tags;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Users;
 using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;

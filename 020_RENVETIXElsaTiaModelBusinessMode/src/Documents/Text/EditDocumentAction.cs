@@ -12,13 +12,8 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments;
 using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 using RENVETIX.ElsaTia.Model.BusinessModel.Text;
-using RENVETIX.ElsaTia.Model.Content;
-using RENVETIX.ElsaTia.Model.Content.Stream;
-using RENVETIX.ElsaTia.Model.Content.Tracking;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.DataCaching;
-using RENVETIX.ElsaTia.Model.Management;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Services.Documents;
@@ -379,7 +374,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Text
             }
 
             var textRange = textLocation.TextRange;
-            textRange = sourceDocument.TextRangeFromVersion(textRange, previousVersion, out textHasChanged);
+            textRange = sourceDocument.TextRangeFromVersion(textRange, previousVersion, ref textHasChanged);
 
             // An unchanged range keeps the original location object; a changed range that
             // collapses to zero code units means the text was removed.
