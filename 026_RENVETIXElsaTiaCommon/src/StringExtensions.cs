@@ -74,6 +74,26 @@ namespace RENVETIX.ElsaTia.Common
         }
 
         /// <summary>
+        /// The plain form of <see cref="NlsNeutral(string)"/>, for files that import this class with
+        /// <c>using static</c> and call <c>NlsNeutral("…")</c> by its simple name (a <c>using static</c>
+        /// brings extension methods in only for the <c>"…".NlsNeutral()</c> form). Without arguments the
+        /// text comes back unchanged; with arguments it is formatted as by <see cref="NlsNeutralFormat"/>.
+        /// </summary>
+        public static string NlsNeutral(string text, params object[] args)
+        {
+            return args == null || args.Length == 0 ? text : text.NlsNeutralFormat(args);
+        }
+
+        /// <summary>
+        /// Formats a text that is not to be translated with the invariant culture, for example
+        /// "{0:D2}:{1:D2}".NlsNeutralFormat(5, 7) gives "05:07".
+        /// </summary>
+        public static string NlsNeutralFormat(this string format, params object[] args)
+        {
+            return string.Format(System.Globalization.CultureInfo.InvariantCulture, format, args);
+        }
+
+        /// <summary>
         /// Widens the range so a surrogate pair is never split. A start on a low surrogate moves
         /// back one, and an end on a high surrogate moves forward one. For "a😀b", (2, 1) returns
         /// the whole emoji.

@@ -11,12 +11,12 @@ namespace RENVETIX.ElsaTia.Common
         /// </summary>
         public static TValue GetValueOrDefault<TKey, TValue>(this Dictionary<TKey, TValue> self, TKey key)
         {
-            return CollectionExtensions.GetValueOrDefault((IReadOnlyDictionary<TKey, TValue>)self, key);
+            return global::System.Collections.Generic.CollectionExtensions.GetValueOrDefault((IReadOnlyDictionary<TKey, TValue>)self, key);
         }
 
         public static TValue GetValueOrDefault<TKey, TValue>(this ConcurrentDictionary<TKey, TValue> self, TKey key)
         {
-            return CollectionExtensions.GetValueOrDefault((IReadOnlyDictionary<TKey, TValue>)self, key);
+            return global::System.Collections.Generic.CollectionExtensions.GetValueOrDefault((IReadOnlyDictionary<TKey, TValue>)self, key);
         }
 
     }

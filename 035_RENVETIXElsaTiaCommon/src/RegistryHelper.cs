@@ -410,6 +410,14 @@ namespace RENVETIX.ElsaTia.Common
             return !string.IsNullOrEmpty(stage);
         }
 
+        /// <summary>
+        /// The licence stage stored under "License\Stage" of the given version's registry, or null.
+        /// </summary>
+        internal static string LicenseStageValue(AtlasRegistry registry)
+        {
+            return registry?.ReadAtlasEntry("License", "Stage") as string;
+        }
+
         internal static void MigrateSettingsFromOlderVersion(AtlasRegistry targetRegistry, AtlasRegistry sourceRegistry)
         {
             // migrate settings from values in MigratableValues from previous version to current one

@@ -13,7 +13,15 @@ public enum BackendStage
     Development = 3, // Not in use, deprecated
     Testing = 2, // Apis with data in Midgard
     Staging = 1, // Apis with data in Lotus, "stag" for authentication
-    Production = 0 // Apis with data in Annie
+    Production = 0, // Apis with data in Annie
+
+    // Other names for the same stages
+    Release = Production, // the name of the BackendStage configuration value
+    Live = Production,
+    Beta = Staging,
+    Dev = Development,
+    Internal = FromLease, // the processing cloud's buckets follow the backend's own stage
+    SameAsBackend = FromLeaseDevForTesting // as FromLease, the testing backend using the "dev" buckets
 }
 
 
@@ -22,5 +30,7 @@ public enum BackendStage
 public enum CydavioServerRegion
 {
     UnitedStates,
-    Europe
+    Europe,
+    Us = UnitedStates,
+    Eu = Europe
 }

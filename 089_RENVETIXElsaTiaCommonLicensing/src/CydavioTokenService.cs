@@ -112,7 +112,7 @@ public sealed class CydavioTokenService
         , CancellationToken cancellationToken)
     {
         // The broker host depends on both the backend's stage and the requested region.
-        var httpBrokerUrl = CydavioSettings.HttpBrokerUrl(stage: _authorizedBackend.BackendStage, serverRegion: region);
+        var httpBrokerUrl = CydavioSettings.HttpBrokerUrl(stage: _authorizedBackend.BackendStage, region: region);
         var requestUri = httpBrokerUrl + "/api/token";
 
         var body = JsonSerializer.Serialize<TokenRequest>(new TokenRequest(ClientAppName: ClientAppName

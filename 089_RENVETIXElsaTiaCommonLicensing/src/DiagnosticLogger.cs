@@ -4,7 +4,6 @@ using NLog.Config;
 using NLog.Layouts;
 using NLog.Targets;
 using static System.Environment;
-using static RENVETIX.ElsaTia.Common.Extensions.StringExtensions;
 
 namespace RENVETIX.ElsaTia.Common.Licensing;
 

@@ -5,10 +5,8 @@ using System.Threading.Tasks;
 using JetBrains.Annotations;
 using Polly;
 using RestSharp;
-using RENVETIX.ElsaTia.Common.Extensions;
 using RENVETIX.ElsaTia.Common.Licensing.Model;
 using RENVETIX.ElsaTia.Common.Services;
-using static RENVETIX.ElsaTia.Common.I18N.I18NHelper;
 
 namespace RENVETIX.ElsaTia.Common.Licensing;
 

@@ -592,13 +592,13 @@ namespace RENVETIX.ElsaTia.Common.Licensing
 					}
 					else
 					{
-						notification = new(LeaseResponseCode.Offline, Lease, null, Settings.ApplicationVersion);
+						notification = new(LeaseResponseCode.Offline, Lease, null);
 					}
 				}
 			}
 
 			// A null notification, or one whose validity is Inactive, is not raised.
-			if (notification is { LeaseValidity: not LicenseValidity.Inactive } x)
+			if (notification is { LeaseValidity: not LeaseValidity.Inactive } x)
 			{
 				LeaseUserNotificationEvent?.Invoke(this, x);
 			}

@@ -23,5 +23,17 @@ public enum LicenseManagerState
     /// <summary>
     ///     This is the state we are in when everything is okay
     /// </summary>
-    Leased
+    Leased,
+
+    // The names of the steps the licence service takes in each state; each names the same value.
+    /// <summary>No valid tokens: the user must sign in.</summary>
+    AuthFlow = Unauthorized,
+    /// <summary>Signed in without a lease: a lease is requested.</summary>
+    Lease = Authorized,
+    /// <summary>Signed in without a lease, the user having no licence yet.</summary>
+    NoLicenseForUser = Authorized,
+    /// <summary>A lease is held: the stored lease is used (and renewed when due).</summary>
+    CachedLease = Leased,
+    /// <summary>Offline: a lease is asked for through the offline lease page.</summary>
+    RequestOfflineLease = Offline
 }

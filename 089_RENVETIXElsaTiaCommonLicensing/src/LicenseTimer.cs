@@ -456,7 +456,7 @@ public sealed class LicenseTimer : IDisposable
 	{
 		// Both the Dispose call and the finaliser take the same path, which stops the timer and
 		// detaches the handler.
-		_ = Contract.ParameterNotUsed(disposing);
+		Contract.ParameterNotUsed(disposing);
 
 		if (Disposed)
 		{

@@ -27,5 +27,22 @@ namespace RENVETIX.ElsaTia.Common.Async
         ///   Erhält den Ausnahme Error, der aufgetreten ist, während ein asynchroner Vorgang ausgeführt wurde.
         /// </summary>
         public Exception Error { get; }
+
+        /// <summary>
+        ///   Löst eine Ausnahme aus, wenn der Vorgang abgebrochen wurde (<see cref="InvalidOperationException" />)
+        ///   oder fehlschlug (<see cref="AsyncException" /> mit <see cref="Error" />). Abbruch wird zuerst geprüft.
+        /// </summary>
+        protected void ThrowExceptionIfNecessary()
+        {
+            if (Canceled)
+            {
+                throw new InvalidOperationException("The asynchronous operation has been canceled.".NlsNeutral(), Error);
+            }
+
+            if (Error != null)
+            {
+                throw AsyncException.FromException(Error);
+            }
+        }
     }
 }

@@ -47,5 +47,18 @@ namespace RENVETIX.ElsaTia.Common.Async
         }
 
         public string CallerStackTrace { get; }
+
+        /// <summary>
+        ///   Bildet die Meldung: die der inneren Ausnahme, gefolgt von der Stapelverfolgung des Aufrufers, falls
+        ///   angegeben.
+        /// </summary>
+        private static string GetMessage(Exception inner, string callerStackTrace)
+        {
+            var message = inner?.Message ?? "An asynchronous operation failed.".NlsNeutral();
+
+            return string.IsNullOrEmpty(callerStackTrace)
+                ? message
+                : message + Environment.NewLine + "Caller stack trace:".NlsNeutral() + Environment.NewLine + callerStackTrace;
+        }
     }
 }

@@ -131,6 +131,23 @@ namespace RENVETIX.ElsaTia.Common.Async
         }
 
         /// <summary>
+        ///   Startet die Arbeit in einem Thread des Pools. Der Abschluss wird dem beim Start aktuellen
+        ///   Synchronisationskontext (meist dem UI-Thread) gemeldet.
+        /// </summary>
+        /// <param name="debuggable">Ob Ausnahmen im Arbeitsthread ungefangen bleiben (angehängter Debugger).</param>
+        private void RunWorkerAsync(bool debuggable)
+        {
+            IsRunning = true;
+
+            var context = new AsyncWorkContext(AsyncOperationManager.CreateOperation(null), debuggable);
+            AsyncWorkerThreadStartDelegate threadStart = AsyncWorkerThreadStart;
+
+            // An exception that leaves the thread start (it is logged there) stays in the task and is
+            // not rethrown on another thread.
+            System.Threading.Tasks.Task.Run(() => threadStart(context));
+        }
+
+        /// <summary>
         ///   Definiert den benutzerseitigen Threadeinstiegspunkt.
         /// </summary>
         private void AsyncWorkerThreadStart(object argument)

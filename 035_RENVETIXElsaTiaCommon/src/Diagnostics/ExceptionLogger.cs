@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using System.IO;
 using System.Runtime.Versioning;
 
@@ -10,6 +12,8 @@ public partial class ExceptionLogger
 
     private StreamWriter? Log;
 
+    private readonly object SyncLock = new();
+
     private ExceptionLogger()
     {
         
@@ -19,5 +23,45 @@ public partial class ExceptionLogger
     {
         // The empty string is passed as the name argument to OpenLogFile.
         Log = OpenLogFile(string.Empty);
+    }
+
+    /// <summary>
+    /// Opens (appending) the exception log "exceptions{name}.txt" in the application's log folder,
+    /// creating the folder if needed.
+    /// </summary>
+    private static StreamWriter OpenLogFile(string name)
+    {
+        var folder = Content.FolderManager.Current.SpecialFolderATLASLogs();
+        Directory.CreateDirectory(folder);
+        var path = Path.Combine(folder, "exceptions".NlsNeutral() + name + ".txt".NlsNeutral());
+        return new StreamWriter(new FileStream(path, FileMode.Append, FileAccess.Write, FileShare.ReadWrite)) { AutoFlush = true };
+    }
+
+    /// <summary>
+    /// Appends an exception (or any other thrown object) to the exception log, opening the log on
+    /// first use. <paramref name="fatal"/> marks an exception that nothing caught,
+    /// <paramref name="handled"/> one that the caller has dealt with. A failure to write is ignored,
+    /// so that logging never throws in place of the logged exception.
+    /// </summary>
+    public void LogException(object exception, bool fatal, bool handled)
+    {
+        lock (SyncLock)
+        {
+            try
+            {
+                if (Log == null)
+                {
+                    Open();
+                }
+
+                Log!.WriteLine("{0:o} fatal={1} handled={2}".NlsNeutralFormat(DateTime.UtcNow, fatal, handled));
+                Log.WriteLine(Convert.ToString(exception, CultureInfo.InvariantCulture));
+                Log.WriteLine();
+            }
+            catch (Exception)
+            {
+                AppServices.NoOp();
+            }
+        }
     }
 }

@@ -16,5 +16,15 @@ public enum JoinPoolResponse
     FailInviteKeyDeactivated,
     FailUserBlocked,
     FailUnauthorized,
-    FailException
+    FailException,
+    /// <summary>
+    /// The server could not be reached.
+    /// </summary>
+    Offline,
+
+    // The names the sign-in dialogs use; each names the same outcome.
+    ErrorToken = FailWrongInviteKey,
+    ErrorCodeAlreadyUsed = FailInviteKeyDeactivated,
+    LicenseRevoked = FailUserBlocked,
+    CommunicationError = FailException
 }

@@ -3,10 +3,17 @@ namespace RENVETIX.ElsaTia.Common.Licensing.Model;
 
 
 
+/// <summary>
+/// The second names are the ones some views and telemetry use; each names the same value.
+/// </summary>
 public enum LicenseType
 {
 #pragma warning disable CS1591
-    Commercial, Educational, Student, Government, Campus, Trial, Training, Beta
+    Commercial, Educational, Student, Government, Campus, Trial, Training, Beta,
+    Education = Educational,
+    TrialVersion = Trial,
+    TrialInstallationLicense = Trial,
+    TrainingEducational = Training
 #pragma warning restore CS1591
 }
 
@@ -18,10 +25,13 @@ public enum LicenseClass
 }
 
 /// <summary>
-/// With AiBlocked the lease works but AI features are disabled.
+/// With AiBlocked the lease works but AI features are disabled (by the licence owner); the views
+/// call this mode LimitedUI or Restricted.
 /// </summary>
 public enum LeaseOperatingMode
 {
     Unlimited,
-    AiBlocked
+    AiBlocked,
+    LimitedUI = AiBlocked,
+    Restricted = AiBlocked
 }

@@ -155,6 +155,22 @@ namespace RENVETIX.ElsaTia.Common.Licensing.Internal
             return result;
         }
 
+        /// <summary>
+        /// Decodes the payload without checking the signature, and returns null unless the token has
+        /// exactly three dot-separated parts.
+        /// </summary>
+        internal static String FromJwtToJson(this String jwt)
+        {
+            var jwtParts = jwt.Split('.');
+            if (jwtParts.Length != 3)
+            {
+                Log.Error("Invalid JWT");
+                return null;
+            }
+
+            return Encoding.UTF8.GetString(jwtParts[1].Base64UrlDecode());
+        }
+
         private const String PublicKey = "MIIBIjANBgkqhkiG9w0BAQEFAAOCAQ8AMIIBCgKCAQEA22Y7dodselhgNh0y03WGyG1Z73fH3Bpoa6VO3GsgziVvnyTdq09ZS3aG9rNJV94ypl3h8b3Ubl53wUDLY8KjkpZoPqvl/rT1mkTf/rdOyVOzph9C5dzAAUDXTJu1nu8Nn5P8tkDJa49it11u+hXriGa9L81fCyVTeY7HUvnxja6uzGUpjP40obiAELrp+DgIiv+/GxwO7fzvFjfvenhG5YfMXXeHRCoDAGCfJG39xZ65Kqx4QX7dL/d08w1QDnyOS3bh+pL0iQMkop6R8Zf4NWgP9sli6NiEDCBnIUzD+tyMB+a0+OP3oxL9YtmDuOMiExb/CdeJZWrEn1YbOHQQswIDAQAB";
 
         private const Char Minus = '-';

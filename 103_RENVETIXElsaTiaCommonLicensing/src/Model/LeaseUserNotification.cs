@@ -28,7 +28,11 @@ namespace RENVETIX.ElsaTia.Common.Licensing.Model
         /// are available, the title and explanation stay empty so the caller can offer a choice
         /// instead.
         /// </summary>
-        public LeaseUserNotification(LeaseResponseCode responseCode, IdentityToken identityToken, LeaseRequirements leaseRequirements)
+        /// <param name="responseCode">The outcome of the lease request.</param>
+        /// <param name="identityToken">The signed-in user, if known.</param>
+        /// <param name="leaseRequirements">What the server asks of the user, if anything.</param>
+        /// <param name="applicationVersion">The version a lease was asked for; the texts do not name it.</param>
+        public LeaseUserNotification(LeaseResponseCode responseCode, IdentityToken identityToken, LeaseRequirements leaseRequirements, String applicationVersion = null)
         {
             LeaseResponseCode = responseCode;
             LeaseRequirements = leaseRequirements;
@@ -63,7 +67,7 @@ namespace RENVETIX.ElsaTia.Common.Licensing.Model
         /// Checks run from most to least severe: unusable, then expired, then expiring soon, then
         /// fine. Each branch returns early, so only the first match sets the state.
         /// </summary>
-        public LeaseUserNotification(LeaseResponseCode responseCode, Lease lease, LeaseRequirements leaseRequirements, String utcCheckDateString = null)
+        public LeaseUserNotification(LeaseResponseCode responseCode, Lease lease, LeaseRequirements leaseRequirements = null, String utcCheckDateString = null)
         {
             Title = string.Empty;
             Explanation = string.Empty;
