@@ -6,17 +6,17 @@ namespace RENVETIX.ElsaTia.Common
     public static class Net6Extensions
     {
         /// <summary>
-        /// The cast picks the IReadOnlyDictionary overload, so a call on Dictionary or
-        /// ConcurrentDictionary has a single candidate and isn't ambiguous.
+        /// These overloads for Dictionary and ConcurrentDictionary are the most specific candidates,
+        /// so a call on either is not ambiguous between the IDictionary and IReadOnlyDictionary forms.
         /// </summary>
         public static TValue GetValueOrDefault<TKey, TValue>(this Dictionary<TKey, TValue> self, TKey key)
         {
-            return global::System.Collections.Generic.CollectionExtensions.GetValueOrDefault((IReadOnlyDictionary<TKey, TValue>)self, key);
+            return self.TryGetValue(key, out var value) ? value : default;
         }
 
         public static TValue GetValueOrDefault<TKey, TValue>(this ConcurrentDictionary<TKey, TValue> self, TKey key)
         {
-            return global::System.Collections.Generic.CollectionExtensions.GetValueOrDefault((IReadOnlyDictionary<TKey, TValue>)self, key);
+            return self.TryGetValue(key, out var value) ? value : default;
         }
 
     }

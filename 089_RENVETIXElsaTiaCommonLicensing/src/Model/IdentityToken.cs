@@ -89,7 +89,7 @@ public sealed class IdentityToken
     {
         try
         {
-            var keySet = JsonWebKeySet.LazyLoad(settings.AuthenticationUrl + "/", Path.Combine(settings.RoamingWorkDir, "jwks.json"));
+            var keySet = Internal.JsonWebKeySet.LazyLoad(settings.AuthenticationUrl + "/", Path.Combine(settings.RoamingWorkDir, "jwks.json"));
             var keys = keySet?.SecurityKeys;
             if (keys is null || !keys.Any())
             {
