@@ -20,4 +20,9 @@ public enum CacheMode
   /// Use only local memory cache (if the data is available). Useful for real-time user interface operations. No quota used up on the server.
   /// </summary>
   RealTimeProcessing,
+
+  /// <summary>
+  /// The name the request dispatcher uses for <see cref="Default"/>: cache read first, result cached.
+  /// </summary>
+  Full = Default,
 }

@@ -1,3 +1,4 @@
+using NLog;
 using System.Security.Cryptography;
 using System.Text;
 using EasyCaching.Core;

@@ -1,3 +1,4 @@
+using NLog;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;

@@ -1,3 +1,4 @@
+using NLog;
 using RENVETIX.ElsaTia.Common.Caching.Interfaces;
 using RENVETIX.ElsaTia.Common.Services;
 using System;

@@ -1,3 +1,4 @@
+using NLog;
 using StackExchange.Redis;
 using System;
 using System.Threading;
