@@ -85,6 +85,18 @@ namespace RENVETIX.ElsaTia.Common
         }
 
         /// <summary>
+        /// The form with arguments: formats a text that is not to be translated as by
+        /// <see cref="NlsNeutralFormat"/>, for example "{0}: {1}".NlsNeutral(label, name).
+        /// </summary>
+        public static string NlsNeutral(this string format, object arg0, params object[] moreArgs)
+        {
+            var args = new object[1 + (moreArgs?.Length ?? 0)];
+            args[0] = arg0;
+            moreArgs?.CopyTo(args, 1);
+            return format.NlsNeutralFormat(args);
+        }
+
+        /// <summary>
         /// Formats a text that is not to be translated with the invariant culture, for example
         /// "{0:D2}:{1:D2}".NlsNeutralFormat(5, 7) gives "05:07".
         /// </summary>

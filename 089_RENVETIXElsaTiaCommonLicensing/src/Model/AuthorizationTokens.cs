@@ -32,7 +32,7 @@ public class AuthorizationTokens
     /// <summary>
     /// The lifetime of the access token in seconds, as the token endpoint states it.
     /// </summary>
-    [JsonProperty("expires_in")] public int ExpiresInSeconds { get; protected set; }
+    [JsonProperty("expires_in")] public int ExpiresIn { get; protected set; }
 
     /// <summary>
     /// When the access token expires (UTC), computed when the tokens are received; unset (never)
@@ -81,8 +81,8 @@ public class AuthorizationTokens
                                                  ?? throw new InvalidDataException("The identity token was refused");
         }
 
-        if (authorizationTokens.ExpiresInSeconds > 0)
-            authorizationTokens.ExpiresAt = DateTime.UtcNow.AddSeconds(authorizationTokens.ExpiresInSeconds);
+        if (authorizationTokens.ExpiresIn > 0)
+            authorizationTokens.ExpiresAt = DateTime.UtcNow.AddSeconds(authorizationTokens.ExpiresIn);
 
         return authorizationTokens;
     }

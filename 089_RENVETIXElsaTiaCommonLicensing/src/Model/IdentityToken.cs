@@ -30,8 +30,13 @@ public sealed class IdentityToken
     [JsonProperty("iss")] public string? Issuer { get; set; }
     [JsonProperty("sub")] public string? Subject { get; set; }
     public string? Email { get; set; }
+    public bool EmailVerified { get; set; }
     public string? Name { get; set; }
+    public string? GivenName { get; set; }
+    public string? FamilyName { get; set; }
+    public string? Nickname { get; set; }
     public string? Picture { get; set; }
+    public DateTime? UpdatedAt { get; set; }
     public UserMetadata? UserMetadata { get; set; }
 
     /// <summary>
