@@ -27,6 +27,10 @@ public sealed class Settings
     {
         get
         {
+            // Stage parameters that name the sign-in server take the place of the configured issuer.
+            if (!string.IsNullOrWhiteSpace(StageParameters.AuthenticationUrl))
+                return StageParameters.AuthenticationUrl.TrimEnd('/');
+
             // Reading Stage here has no effect on the result; the issuer key is the same for every
             // stage.
             _ = Stage;
@@ -46,13 +50,16 @@ public sealed class Settings
     /// <summary>
     /// Auth0 client ID for current client and stage.
     /// </summary>
-    public string ClientId => ApplicationConfiguration.Get<ClientIdConfigurationParameter>()
+    public string ClientId => (string.IsNullOrWhiteSpace(StageParameters.ClientId) ? null : StageParameters.ClientId)
+        ?? ApplicationConfiguration.Get<ClientIdConfigurationParameter>()
         ?? throw new InvalidOperationException($"{nameof(ClientIdConfigurationParameter)} is not defined.");
 
     /// <summary>
     /// License service base URL
     /// </summary>
-    public string LicenseServiceUrl => "https://my.elsatia.com";
+    public string LicenseServiceUrl => string.IsNullOrWhiteSpace(StageParameters.LicenseServiceUrl)
+        ? "https://my.elsatia.com"
+        : StageParameters.LicenseServiceUrl.TrimEnd('/');
 
     /// <summary>
     /// Gets the URI of the web site presenting users with a login dialog.
