@@ -26,12 +26,19 @@ public partial class ExceptionLogger
     }
 
     /// <summary>
-    /// Opens (appending) the exception log "exceptions{name}.txt" in the application's log folder,
-    /// creating the folder if needed.
+    /// Opens (appending) the exception log "exceptions{name}.txt" beside the application's log file
+    /// (the path in RENVETIX_LOGFILE_PATH, which the start of the program sets). Without that path
+    /// there is no exception log, as there is no log file: null.
     /// </summary>
-    private static StreamWriter OpenLogFile(string name)
+    private static StreamWriter? OpenLogFile(string name)
     {
-        var folder = Content.FolderManager.Current.SpecialFolderATLASLogs();
+        var logFilePath = Environment.GetEnvironmentVariable("RENVETIX_LOGFILE_PATH");
+        var folder = string.IsNullOrEmpty(logFilePath) ? null : Path.GetDirectoryName(logFilePath);
+        if (string.IsNullOrEmpty(folder))
+        {
+            return null;
+        }
+
         Directory.CreateDirectory(folder);
         var path = Path.Combine(folder, "exceptions".NlsNeutral() + name + ".txt".NlsNeutral());
         return new StreamWriter(new FileStream(path, FileMode.Append, FileAccess.Write, FileShare.ReadWrite)) { AutoFlush = true };
@@ -39,7 +46,7 @@ public partial class ExceptionLogger
 
     /// <summary>
     /// Appends an exception (or any other thrown object) to the exception log, opening the log on
-    /// first use. <paramref name="fatal"/> marks an exception that nothing caught,
+    /// first use (nothing is written when there is no log). <paramref name="fatal"/> marks an exception that nothing caught,
     /// <paramref name="handled"/> one that the caller has dealt with. A failure to write is ignored,
     /// so that logging never throws in place of the logged exception.
     /// </summary>
@@ -52,9 +59,13 @@ public partial class ExceptionLogger
                 if (Log == null)
                 {
                     Open();
+                    if (Log == null)
+                    {
+                        return;
+                    }
                 }
 
-                Log!.WriteLine("{0:o} fatal={1} handled={2}".NlsNeutralFormat(DateTime.UtcNow, fatal, handled));
+                Log.WriteLine("{0:o} fatal={1} handled={2}".NlsNeutralFormat(DateTime.UtcNow, fatal, handled));
                 Log.WriteLine(Convert.ToString(exception, CultureInfo.InvariantCulture));
                 Log.WriteLine();
             }
