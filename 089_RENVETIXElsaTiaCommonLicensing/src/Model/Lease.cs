@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using Newtonsoft.Json;
 using NLog;
 using RENVETIX.ElsaTia.Common.Licensing.Internal;
@@ -14,7 +15,7 @@ namespace RENVETIX.ElsaTia.Common.Licensing.Model;
 /// against the product's public key.
 /// </summary>
 [Serializable]
-public sealed class Lease
+public sealed class Lease : INotifyPropertyChanged
 {
     static readonly Logger Log = LogManager.GetCurrentClassLogger();
 
@@ -61,9 +62,29 @@ public sealed class Lease
     public ulong ShareCloudQuotaSizeBytes { get; set; }
 
     /// <summary>
+    /// Raised when the rating of the lease (<see cref="LeaseValidity"/>) changes; the token's own
+    /// values do not change.
+    /// </summary>
+    [field: NonSerialized]
+    public event PropertyChangedEventHandler? PropertyChanged;
+
+    private LeaseValidity _LeaseValidity;
+
+    /// <summary>
     /// Set by <see cref="LeaseUserNotification"/> when it rates the lease; not part of the token.
     /// </summary>
-    [JsonIgnore] public LeaseValidity LeaseValidity { get; set; }
+    [JsonIgnore]
+    public LeaseValidity LeaseValidity
+    {
+        get => _LeaseValidity;
+        set
+        {
+            if (_LeaseValidity == value)
+                return;
+            _LeaseValidity = value;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(LeaseValidity)));
+        }
+    }
 
     /// <summary>
     /// Local UTC time at which the server response carrying this lease was received; not part of
