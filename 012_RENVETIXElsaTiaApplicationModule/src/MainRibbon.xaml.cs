@@ -150,7 +150,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.EndnoteImport
             // rather than silently ignored.
             if (pipelineResult.OutputItems.Count == 0)
             {
-                uiService.Warn(UiStrings.MainRibbon__ElsaTia_did_not_detect_any_EndNote_references_to_be.UiString(), UiStrings.MainRibbon__Adding_EndNote_References.UiString());
+                uiService.Warn(global::RENVETIX.ElsaTia.I18N.UiStrings.MainRibbon__ATLASti_did_not_detect_any_EndNote_references_to_be.UiString(), UiStrings.MainRibbon__Adding_EndNote_References.UiString());
                 return;
             }
 
@@ -162,7 +162,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.EndnoteImport
                 var newDocuments = pipelineResult.OutputItems.Where(di => di.Status == Status.Error).OrderBy(di => di.DocumentName);
                 var existingDocuments = pipelineResult.OutputItems.Where(di => di.Status == Status.Skipped && di.HasWarnings);
                 var title = UiStrings.Global__Reference_Manager.UiString();
-                var ui = UiStrings.Global__ElsaTia_encountered_some_non〳Hyphen〵critical_problems_while_adding_the_documents〳Period〵.UiString();
+                var ui = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__ATLASti_encountered_some_non〳Hyphen〵critical_problems_while_adding_the_documents〳Period〵.UiString();
 
                 var control = new AddDocumentsResultDialog(uiService, title, ui, newDocuments, existingDocuments, session.ApplicationSession);
                 var bvm = new AddDocumentsResultDialogButtonsViewModel();

@@ -16,7 +16,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel
 
 		public override UiString DefaultErrorText
 		{
-			get { return I18N.UiStrings.NameNotUniqueError__This_name_is_already_used〳Period〵_Please_select_a_unique.UiString(); }
+			get { return global::RENVETIX.ElsaTia.I18N.UiStrings.NameNotUniqueError__This_name_is_already_used〳Period〵_Please_select_a_unique.UiString(); }
 		}
 	} // NameNotUniqueError
 } // RENVETIX.ATLASti.Model.BusinessModel

@@ -31,7 +31,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel
 		/// <summary>
 		/// The default error text.
 		/// </summary>
-		public override UiString DefaultErrorText => string.Format(UiStrings.NoVariableValueError__No_value_given_for_code_Apos_0_Apos_Period, Tag.Name).UiString();
+		public override UiString DefaultErrorText => string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.NoVariableValueError__No_value_given_for_code_〳Apos〵〳0〵〳Apos〵〳Period〵, Tag.Name).UiString();
 	}
 
 }

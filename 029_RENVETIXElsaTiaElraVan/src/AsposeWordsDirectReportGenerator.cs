@@ -7,8 +7,6 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using StyleType = Aspose.Words.StyleType;
-using RENVETIX.ElsaTia.Common.Text.DocumentModel;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.ElraVan
 {

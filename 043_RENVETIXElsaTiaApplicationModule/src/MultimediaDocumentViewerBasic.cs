@@ -529,10 +529,10 @@ public abstract partial class MultimediaDocumentViewerBasic : Control, IBasicDoc
         && DocumentMedium.CurrentContentHandle != null 
         && 
         DocumentMedium.CurrentContentHandle.LocationType == MediaContentLocationType.Link) {
-      UiService.Warn(UiStrings.Global__ElsaTia_could_not_open_the_multimedia_document〳Period〵_〳Newline〵〳Newline〵This_document.UiString(),
+      UiService.Warn(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__ATLASti_could_not_open_the_multimedia_document〳Period〵_〳Newline〵〳Newline〵This_document.UiString(),
                      UiStrings.Global__Cannot_Open_Multimedia_File.UiString());
     } else {
-      UiService.Warn(UiStrings.Global__ElsaTia_could_not_open_the_multimedia_document〳Period〵_〳Newline〵〳Newline〵If_you.UiString(),
+      UiService.Warn(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__ATLASti_could_not_open_the_multimedia_document〳Period〵_〳Newline〵〳Newline〵If_you.UiString(),
                      UiStrings.Global__Cannot_Open_Multimedia_File.UiString());
     }
   }

@@ -67,7 +67,7 @@ namespace RENVETIX.ElsaTia.Mcp
 			bool isLinked = false;
 			var speakerCodes = new System.Collections.Generic.List<EntityRefDto>();
 
-			ExecuteMcpWrite(session, "import_transcript", UiStrings.Global__Importing_Transcript〳Ellipsis〵.UiString(), wu =>
+			ExecuteMcpWrite(session, "import_transcript", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Importing_Transcript_Ellipsis_.UiString(), wu =>
 			{
 				var location = DetermineFolder(folderPath, session, wu, targetType: EntityType.Document);
 				var linkedMediaRule = linked

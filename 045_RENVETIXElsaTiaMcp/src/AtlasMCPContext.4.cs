@@ -49,7 +49,7 @@ namespace RENVETIX.ElsaTia.Mcp
 
             var linkCreated = false;
 
-            ExecuteMcpWrite(session, "link_memo", UiStrings.Global__Link_Memo__Ellipsis_.UiString(), wu =>
+            ExecuteMcpWrite(session, "link_memo", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Link_Memo_Ellipsis_.UiString(), wu =>
             {
                 var action = new AddMemoLinkAction(session, memo, entity, false);
 
@@ -212,7 +212,7 @@ namespace RENVETIX.ElsaTia.Mcp
                             // properties may not be readable once it has been removed. Both the
                             // log entry and the response use this value.
                             deletedName = doc.Name ?? string.Empty;
-                            ExecuteMcpWrite(session, "delete_entity", UiStrings.Global__Delete_Entity__Ellipsis_.UiString(), wu =>
+                            ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
                                 var action = new DeleteDocumentAction(session, doc);
                                 return DeleteEntityResult(action, wu, ref deleted);
@@ -228,7 +228,7 @@ namespace RENVETIX.ElsaTia.Mcp
                             }
                             deletedName = tag.Name ?? string.Empty;
 
-                            ExecuteMcpWrite(session, "delete_entity", UiStrings.Global__Delete_Entity__Ellipsis_.UiString(), wu =>
+                            ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
                                 var action = new DeleteTagAction(session, [tag]);
                                 return DeleteEntityResult(action, wu, ref deleted);
@@ -244,7 +244,7 @@ namespace RENVETIX.ElsaTia.Mcp
                             }
                             deletedName = memo.Name ?? string.Empty;
 
-                            ExecuteMcpWrite(session, "delete_entity", UiStrings.Global__Delete_Entity__Ellipsis_.UiString(), wu =>
+                            ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
                                 var action = new DeleteMemoAction(session, [memo]);
                                 return DeleteEntityResult(action, wu, ref deleted);
@@ -264,7 +264,7 @@ namespace RENVETIX.ElsaTia.Mcp
                             }
                             deletedName = quotation.DisplayName ?? string.Empty;
 
-                            ExecuteMcpWrite(session, "delete_entity", UiStrings.Global__Delete_Entity__Ellipsis_.UiString(), wu =>
+                            ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
                                 var action = new DeleteQuotationAction(session, [quotation]);
                                 return DeleteEntityResult(action, wu, ref deleted);
@@ -281,7 +281,7 @@ namespace RENVETIX.ElsaTia.Mcp
                             }
                             deletedName = nv.Name ?? string.Empty;
 
-                            ExecuteMcpWrite(session, "delete_entity", UiStrings.Global__Delete_Entity__Ellipsis_.UiString(), wu =>
+                            ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
                                 var action = new DeleteNetworkViewAction(session, [nv]);
                                 return DeleteEntityResult(action, wu, ref deleted);
@@ -297,7 +297,7 @@ namespace RENVETIX.ElsaTia.Mcp
                             }
                             deletedName = folder.Name ?? string.Empty;
 
-                            ExecuteMcpWrite(session, "delete_entity", UiStrings.Global__Delete_Entity__Ellipsis_.UiString(), wu =>
+                            ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
                                 var action = new DeleteFolderAction(session, folder);
                                 return DeleteEntityResult(action, wu, ref deleted);
@@ -314,7 +314,7 @@ namespace RENVETIX.ElsaTia.Mcp
                             }
                             deletedName = group.Name ?? string.Empty;
 
-                            ExecuteMcpWrite(session, "delete_entity", UiStrings.Global__Delete_Entity__Ellipsis_.UiString(), wu =>
+                            ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
                                 var action = new DeleteDocumentGroupAction(session, [group]);
                                 return DeleteEntityResult(action, wu, ref deleted);
@@ -331,7 +331,7 @@ namespace RENVETIX.ElsaTia.Mcp
                             }
                             deletedName = group.Name ?? string.Empty;
 
-                            ExecuteMcpWrite(session, "delete_entity", UiStrings.Global__Delete_Entity__Ellipsis_.UiString(), wu =>
+                            ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
                                 var action = new DeleteTagGroupAction(session, [group]);
                                 return DeleteEntityResult(action, wu, ref deleted);
@@ -348,7 +348,7 @@ namespace RENVETIX.ElsaTia.Mcp
                             }
                             deletedName = group.Name ?? string.Empty;
 
-                            ExecuteMcpWrite(session, "delete_entity", UiStrings.Global__Delete_Entity__Ellipsis_.UiString(), wu =>
+                            ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
                                 var action = new DeleteMemoGroupAction(session, [group]);
                                 return DeleteEntityResult(action, wu, ref deleted);
@@ -364,7 +364,7 @@ namespace RENVETIX.ElsaTia.Mcp
                             }
                             deletedName = group.Name ?? string.Empty;
 
-                            ExecuteMcpWrite(session, "delete_entity", UiStrings.Global__Delete_Entity__Ellipsis_.UiString(), wu =>
+                            ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
                                 var action = new DeleteNetworkViewGroupAction(session, [group]);
                                 return DeleteEntityResult(action, wu, ref deleted);
@@ -381,7 +381,7 @@ namespace RENVETIX.ElsaTia.Mcp
                                 return CreateFailingDeleteEntityResponse("entity_not_found", "The specified link could not be found.");
                             }
 
-                            ExecuteMcpWrite(session, "delete_entity", UiStrings.Global__Delete_Entity__Ellipsis_.UiString(), wu =>
+                            ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
                                 var action = new DeleteLinkAction(session, [link]);
                                 return DeleteEntityResult(action, wu, ref deleted);
@@ -501,7 +501,7 @@ namespace RENVETIX.ElsaTia.Mcp
                 // treated as a clear: it is stored through the add or modify path.
                 var clearing = string.IsNullOrEmpty(comment);
 
-                ExecuteMcpWrite(session, "set_comment", UiStrings.Global__Set_Comment__Ellipsis_.UiString(), wu =>
+                ExecuteMcpWrite(session, "set_comment", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Set_Comment〳Ellipsis〵.UiString(), wu =>
                 {
                     IBusinessAction action;
                     if (clearing)

@@ -898,7 +898,7 @@ namespace RENVETIX.ElsaTia
         private void Current_ThemeChanged(ColorThemeOption option)
         {
             UiString equivalent = UiStrings.TEMP__Color_Theme.UiString();
-            UiString message = UiStrings.TEMP__The_new_color_theme_will_not_take_effect_until_ElsaTia_is_restarted_.UiString();
+            UiString message = global::RENVETIX.ElsaTia.I18N.UiStrings.TEMP__The_new_color_theme_will_not_take_effect_until_ATLAS_ti_is_restarted_.UiString();
             // Stays empty for an option or high-contrast mode not listed below, and the title then
             // ends after "to ".
             string colorTheme = string.Empty;

@@ -314,7 +314,7 @@ public static class Program
 
     private static void ShowBackupRunningWarning()
     {
-        MessageBox.Show(UiStringExtensions.UiString(I18N.UiStrings.Program_implement_should_App_name_will_DbConfig__ElsaTia_is_performing_a_backup_or_restore_operation〳Period〵〳Newline〵〳Newline〵Please_close), UiStringExtensions.UiString(I18N.UiStrings.Global__ElsaTia), MessageBoxButton.OK, MessageBoxImage.Warning);
+        MessageBox.Show(UiStringExtensions.UiString(I18N.UiStrings.Program_implement_should_App_name_will_DbConfig__ElsaTia_is_performing_a_backup_or_restore_operation〳Period〵〳Newline〵〳Newline〵Please_close), UiStringExtensions.UiString(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__ATLASti), MessageBoxButton.OK, MessageBoxImage.Warning);
     }
 
 	/// <summary>

@@ -6,8 +6,6 @@ using System.Text;
 using System.Security;
 using Aspose.Cells;
 using System.Text.RegularExpressions;
-using RENVETIX.ElsaTia.Common.ExcelExport;
-using System.Xml.Linq;
 
 
 namespace RENVETIX.ElsaTia.AsposeExtensions

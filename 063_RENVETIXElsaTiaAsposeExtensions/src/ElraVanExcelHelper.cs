@@ -1,7 +1,5 @@
 using System.Drawing;
 using Aspose.Cells;
-using RENVETIX.ElsaTia.Common.ExcelExport;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

@@ -8,7 +8,6 @@ using System.Drawing;
 using Aspose.Cells;
 using System.Text;
 using System.Globalization;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

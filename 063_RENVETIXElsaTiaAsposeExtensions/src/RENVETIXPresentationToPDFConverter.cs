@@ -2,7 +2,6 @@ using System;
 using Aspose.Slides;
 using Aspose.Slides.Export;
 using NLog;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions;
 

@@ -24,10 +24,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
 			// Only Solid is singled out, so any new dash style falls through to the dashed caption
 			// and image.
 			if ( ( style ) == RelationTypeDashStyle.Solid ) {
-				this.DashType = I18N.I18N.UiStrings.LineStyleItem__this_DashType.UiString();
+				this.DashType = global::RENVETIX.ElsaTia.ApplicationModules.Common.I18N.UiStrings.LineStyleItem__this_DashType.UiString();
 				this.Image = ImageLoader.Load( this, "Images/Misc/Lines/Line2.png".NlsNeutral() );
 			} else {
-				this.DashType = I18N.I18N.UiStrings.LineStyleItem__this_DashType2.UiString();
+				this.DashType = global::RENVETIX.ElsaTia.ApplicationModules.Common.I18N.UiStrings.LineStyleItem__this_DashType2.UiString();
 				this.Image = ImageLoader.Load( this, "Images/Misc/Lines/Line-Dash.png".NlsNeutral() );
 			}
 		}

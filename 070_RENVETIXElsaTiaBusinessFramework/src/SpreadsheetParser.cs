@@ -8,8 +8,6 @@ using Aspose.Cells;
 using NLog;
 using RENVETIX.ElsaTia.Common;
 using Ude;
-using RENVETIX.ElsaTia.Common.ExcelExport;
-using System.Xml.Linq;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text
 {

@@ -1060,7 +1060,7 @@ public class CloudSyncHelper
 
         if (transferBundleInfo.Integrity == BundleIntegrity.NotABundle)
         {
-            return UiStrings.TransferBundleChooserControl__The_file_is_not_a_valid_ATLASti_transfer_bundle.UiString();
+            return global::RENVETIX.ElsaTia.I18N.UiStrings.TransferBundleChooserControl__The_file_is_not_a_valid_ElsaTia_transfer_bundle.UiString();
         }
 
         if (transferBundleInfo.Integrity == BundleIntegrity.Corrupted)

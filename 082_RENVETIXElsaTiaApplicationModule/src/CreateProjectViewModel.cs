@@ -137,8 +137,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 			{
 				// A blank or whitespace-only name gets a prompt instead of an "invalid name"
 				// message quoting empty text.
-				if (string.IsNullOrWhiteSpace(ProjectName)) ErrorText = I18N.UiStrings.CreateProjectViewModel__Enter_a_name_for_your_project_Period;
-				else ErrorText = string.Format(I18N.UiStrings.CreateProjectViewModel__Invalid_name_Colon__0_, ProjectName);
+				if (string.IsNullOrWhiteSpace(ProjectName)) ErrorText = global::RENVETIX.ElsaTia.I18N.UiStrings.CreateProjectViewModel__Enter_a_name_for_your_project〳Period〵;
+				else ErrorText = string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.CreateProjectViewModel__Invalid_name〳Colon〵_〳0〵, ProjectName);
 			}
 
 			OnNameValidated(ProjectCanBeCreated);
@@ -175,7 +175,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 		{
 			var projectName = ProjectName;
 
-			UiString workTitle = (UiString)string.Format((string)I18N.UiStrings.CreateProjectViewModel__Create_Project_Colon__0_.UiString(), projectName);
+			UiString workTitle = (UiString)string.Format((string)global::RENVETIX.ElsaTia.I18N.UiStrings.CreateProjectViewModel__Create_Project〳Colon〵_〳0〵.UiString(), projectName);
 
 			Service.ExecuteWorkTransactionless(false, workTitle,
 				(worker, wu) =>
@@ -253,7 +253,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 
 		private void ReportError(System.Exception ex)
 		{
-			Service.Error((UiString)GetErrorMessage(ex), I18N.UiStrings.CreateProjectViewModel__Create_New_Project_Failed.UiString());
+			Service.Error((UiString)GetErrorMessage(ex), global::RENVETIX.ElsaTia.I18N.UiStrings.CreateProjectViewModel__Create_New_Project_Failed.UiString());
 		}
 
 		private static string GetErrorMessage(System.Exception ex)
@@ -275,15 +275,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 			var hResult = ex.HResult&0xffff;
 			switch (hResult)
 			{
-				case 0x02: return (string)I18N.UiStrings.CreateProjectViewModel__Unable_to_create_database_file.UiString();
-				case 0x03: return (string)I18N.UiStrings.CreateProjectViewModel__ATLASti_could_not_find_the_library_in_its_assigned.UiString();
-				case 0x05: return (string)I18N.UiStrings.CreateProjectViewModel__Access_to_library_directory_denied.UiString();
-				case 0x13: return (string)I18N.UiStrings.CreateProjectViewModel__The_drive_containing_the_library_is_write_Hyphen_protected_Period.UiString();
-				case 0x20: return (string)I18N.UiStrings.CreateProjectViewModel__ATLASti_cannot_access_the_library_because_it_is_blocked.UiString();
-				case 0x21: return (string)I18N.UiStrings.CreateProjectViewModel__ATLASti_cannot_access_the_library_because_it_is_locked.UiString();
+				case 0x02: return (string)global::RENVETIX.ElsaTia.I18N.UiStrings.CreateProjectViewModel__Unable_to_create_database_file.UiString();
+				case 0x03: return (string)global::RENVETIX.ElsaTia.I18N.UiStrings.CreateProjectViewModel__ATLASti_could_not_find_the_library_in_its_assigned.UiString();
+				case 0x05: return (string)global::RENVETIX.ElsaTia.I18N.UiStrings.CreateProjectViewModel__Access_to_library_directory_denied.UiString();
+				case 0x13: return (string)global::RENVETIX.ElsaTia.I18N.UiStrings.CreateProjectViewModel__The_drive_containing_the_library_is_write〳Hyphen〵protected〳Period〵.UiString();
+				case 0x20: return (string)global::RENVETIX.ElsaTia.I18N.UiStrings.CreateProjectViewModel__ATLASti_cannot_access_the_library_because_it_is_blocked.UiString();
+				case 0x21: return (string)global::RENVETIX.ElsaTia.I18N.UiStrings.CreateProjectViewModel__ATLASti_cannot_access_the_library_because_it_is_locked.UiString();
 			}
 
-			return (string)I18N.UiStrings.CreateProjectViewModel__Unable_to_create_new_project.UiString();
+			return (string)global::RENVETIX.ElsaTia.I18N.UiStrings.CreateProjectViewModel__Unable_to_create_new_project.UiString();
 		}
 
 		private static string GetCommonErrorMessage(System.Exception ex)
@@ -292,7 +292,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 			// CR and LF with RemoveEmptyEntries drops the blank pieces a CRLF pair would leave. An
 			// empty message yields null from FirstOrDefault and the second slot stays blank.
 			var lines = ex.Message.Split(Environment.NewLine.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-            return string.Format("{0}:\n\n{1}".NlsNeutral(), I18N.UiStrings.CreateProjectViewModel__Unable_to_create_new_project.UiString(), lines.FirstOrDefault());
+            return string.Format("{0}:\n\n{1}".NlsNeutral(), global::RENVETIX.ElsaTia.I18N.UiStrings.CreateProjectViewModel__Unable_to_create_new_project.UiString(), lines.FirstOrDefault());
 		}
 
 	}

@@ -100,7 +100,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools
             OriginalCodeName = name;
         }
 
-        public override UiString DefaultErrorText => string.Format(UiStrings.Global__It_is_not_allowed_to_choose_a_name_〳0〵.UiString(), OriginalCodeName);
+        public override UiString DefaultErrorText => string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__It_is_not_allowed_to_choose_a_name__0_.UiString(), OriginalCodeName);
     }
 
     public class DuplicateSplitCodeTagNameError : ValidationError

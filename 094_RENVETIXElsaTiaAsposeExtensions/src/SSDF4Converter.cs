@@ -7,7 +7,6 @@ using System.IO;
 using Aspose.Words;
 using Aspose.Words.Lists;
 using System.Text.RegularExpressions;
-using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 using System.Xml.Linq;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions

@@ -9,8 +9,6 @@ using Aspose.Words.Fonts;
 using Aspose.Words.Saving;
 using Aspose.Words.Drawing;
 using NLog;
-using RENVETIX.ElsaTia.Common.Text.DocumentModel;
-using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions

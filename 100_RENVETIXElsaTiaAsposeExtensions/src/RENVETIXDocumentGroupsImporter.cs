@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using Aspose.Cells;
-using RENVETIX.ElsaTia.Common.ExcelExport;
-using System.Xml.Linq;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

@@ -3,7 +3,6 @@ using System;
 using System.IO;
 using System.Text;
 using System.Xml.Linq;
-using RENVETIX.ElsaTia.Common.ExcelExport;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

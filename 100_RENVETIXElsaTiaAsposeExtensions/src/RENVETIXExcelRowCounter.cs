@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Aspose.Cells;
-using RENVETIX.ElsaTia.Common.ExcelExport;
-using System.Xml.Linq;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Text;
 using Aspose.Cells;
-using RENVETIX.ElsaTia.Common.ExcelExport;
-using System.Xml.Linq;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

@@ -1,6 +1,5 @@
 using System;
 using Aspose.Cells;
-using RENVETIX.ElsaTia.Common.ExcelExport;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

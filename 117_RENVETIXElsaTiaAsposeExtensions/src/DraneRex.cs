@@ -9,7 +9,6 @@ using RENVETIX.Softwarecooperative.HTMLConverter.Assets;
 using System.Text.RegularExpressions;
 using System.Security;
 using System.Drawing;
-using System.Xml.Linq;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

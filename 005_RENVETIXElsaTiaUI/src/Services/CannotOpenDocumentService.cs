@@ -22,7 +22,7 @@ namespace RENVETIX.ElsaTia.UI.Services
             
             // The cast assumes the source is an Entity, and its name fills the placeholder of the
             // localized message.
-            UiString message = string.Format(UiStrings.CannotOpenDocumentService__ATLASti_cannot_open_document_〳0〵〳Period〵, ((Entity)parameters.Source).Name).UiString();
+            UiString message = string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.CannotOpenDocumentService__ElsaTia_cannot_open_document_〳0〵〳Period〵, ((Entity)parameters.Source).Name).UiString();
             IBasicUiService dialog = parameters.UiService;
             // Falls back to the main window's UI service when the caller gives none, so the error
             // is always shown somewhere.

@@ -308,7 +308,7 @@ namespace RENVETIX.ElsaTia.UI.Services
 
             XpsDocumentWriter documentWriter = CurrentPrinterService.CurrentPrinter.CreateXpsDocumentWriter();
 
-            CurrentPrinterService.CurrentPrinter.PrintQueue.CurrentJobSettings.Description = (string)UiStrings.DocumentPrintService_Parameters__ATLASti_Document.UiString();
+            CurrentPrinterService.CurrentPrinter.PrintQueue.CurrentJobSettings.Description = (string)global::RENVETIX.ElsaTia.I18N.UiStrings.DocumentPrintService_Parameters__ElsaTia_Document.UiString();
 
             if (documentWriter == null)
             {

@@ -705,7 +705,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2
             // at the end, so the first page gets no running headline.
             if (PageIndex > 1)
             {
-                var headline = string.Format("{0}: {1}".NlsNeutral(), UiStrings.Global__Intercoder_Agreement_for_Project〳Colon〵, this.MainModel.Session.Project.Name);
+                var headline = string.Format("{0}: {1}".NlsNeutral(), global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Intercoder_Agreement_for_Project_Colon_, this.MainModel.Session.Project.Name);
                 MainPageGrid.RowDefinitions.Add(NormalRow());
                 var text = CreateTextBlock(headline, true, 11, new Thickness(16, 0, 16, 0));
                 text.TextTrimming = TextTrimming.WordEllipsis;
@@ -973,7 +973,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2
             switch (method)
             {
                 case CalculationMethod.Holsti:
-                    descriptionBlock.Text = string.Format(UiStrings.Global__Holsti〳Colon〵_〳0〳Colon〵P1〵, value);
+                    descriptionBlock.Text = string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Holsti_Colon__0_Colon_P1_, value);
                     break;
                 case CalculationMethod.PercentAgreement:
                     // With forTimeline the label is shorter, and for Krippendorff the method name
@@ -1013,7 +1013,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2
             switch (method)
             {
                 case CalculationMethod.Holsti:
-                    descriptionBlock.Text = string.Format(UiStrings.Global__Holsti〳Colon〵_〳0〳Colon〵P1〵, value);
+                    descriptionBlock.Text = string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Holsti_Colon__0_Colon_P1_, value);
                     break;
                 case CalculationMethod.PercentAgreement:
                     if (forTimeline)
@@ -1051,7 +1051,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2
             switch (method)
             {
                 case CalculationMethod.Holsti:
-                    descriptionBlock.Text = string.Format(UiStrings.Global__Holsti〳Colon〵_〳0〳Colon〵P1〵, value);
+                    descriptionBlock.Text = string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Holsti_Colon__0_Colon_P1_, value);
                     break;
                 case CalculationMethod.PercentAgreement:
                     if (forTimeline)
@@ -1089,7 +1089,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2
             switch (method)
             {
                 case CalculationMethod.Holsti:
-                    descriptionBlock.Text = string.Format(UiStrings.Global__Holsti〳Colon〵_〳0〳Colon〵P1〵, value);
+                    descriptionBlock.Text = string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Holsti_Colon__0_Colon_P1_, value);
                     break;
                 case CalculationMethod.PercentAgreement:
                     if (forTimeline)

@@ -60,7 +60,7 @@ public class XMLReportGenerator
     CellHeaders = new string[4];
     CellHeaders[0] = UiStrings.Global__Relevance_〳ParenOpen〵Agreement〳ParenClose〵.UiString();
     CellHeaders[1] = UiStrings.Global__All_Semantic_Domains_〳ParenOpen〵Agreement〳ParenClose〵.UiString();
-    CellHeaders[2] = UiStrings.Global__Identification_〳ParenOpen〵Agreement〳ParenClose〵.UiString();
+    CellHeaders[2] = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Identification_ParenOpen_Agreement_ParenClose_.UiString();
     CellHeaders[3] = UiStrings.Global__Coding_〳ParenOpen〵Agreement〳ParenClose〵.UiString();
 
     switch (CalculationMethod)
@@ -69,7 +69,7 @@ public class XMLReportGenerator
         CellPattern    = "{0:P1}".NlsNeutral();
         CellHeaders[0] = UiStrings.Global__Relevance_〳ParenOpen〵Agreement〳ParenClose〵.UiString();
         CellHeaders[1] = UiStrings.Global__All_Semantic_Domains_〳ParenOpen〵Agreement〳ParenClose〵.UiString();
-        CellHeaders[2] = UiStrings.Global__Identification_〳ParenOpen〵Agreement〳ParenClose〵.UiString();
+        CellHeaders[2] = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Identification_ParenOpen_Agreement_ParenClose_.UiString();
         CellHeaders[3] = UiStrings.Global__Coding_〳ParenOpen〵Agreement〳ParenClose〵.UiString();
         break;
       case CalculationMethod.Holsti:

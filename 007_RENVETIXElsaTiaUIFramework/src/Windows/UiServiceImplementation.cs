@@ -2453,22 +2453,22 @@ namespace RENVETIX.ElsaTia.UI.Framework.Windows
                 {
                     if(info.IsForFile)
                     {
-                        text = UiStrings.UiServiceImplementation_Win32WindowWrapper__ATLASti_cannot_access_〳0〵_〳Period〵_Please_check_the_access;
+                        text = global::RENVETIX.ElsaTia.I18N.UiStrings.UiServiceImplementation_Win32WindowWrapper__ElsaTia_cannot_access_〳0〵_〳Period〵_Please_check_the_access;
                     }
                     else
                     {
-                        text = UiStrings.UiServiceImplementation_Win32WindowWrapper__ATLASti_cannot_access_〳0〵_〳Period〵_Please_check_the_access_rights;
+                        text = global::RENVETIX.ElsaTia.I18N.UiStrings.UiServiceImplementation_Win32WindowWrapper__ElsaTia_cannot_access_〳0〵_〳Period〵_Please_check_the_access_rights;
                     }
                 }
                 else
                 {
                     if(info.IsForFile)
                     {
-                        text = UiStrings.UiServiceImplementation_Win32WindowWrapper__ATLASti_cannot_write_to_〳0〵〳Period〵_Please_check_the_access;
+                        text = global::RENVETIX.ElsaTia.I18N.UiStrings.UiServiceImplementation_Win32WindowWrapper__ElsaTia_cannot_write_to_〳0〵〳Period〵_Please_check_the_access;
                     }
                     else
                     {
-                        text = UiStrings.UiServiceImplementation_Win32WindowWrapper__ATLASti_cannot_write_into_〳0〵〳Period〵_Please_check_the_access;
+                        text = global::RENVETIX.ElsaTia.I18N.UiStrings.UiServiceImplementation_Win32WindowWrapper__ElsaTia_cannot_write_into_〳0〵〳Period〵_Please_check_the_access;
                     }
                 }
 

@@ -25,7 +25,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.AddDocuments
 	/// </summary>
 	public class AddVersionIdToTextFilesStep : PipelineProcessStep<AddDocumentsParameters, IdentifierGroupWorkItem>
 	{
-		public override UiString ProgressStatusText => I18N.UiStrings.Global__Converting_Documents.UiString();
+		public override UiString ProgressStatusText => global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Converting_Documents.UiString();
 
 		protected override void Execute(PipelineInstance pipelineInstance, IdentifierGroupWorkItem groupItem)
 		{
@@ -62,7 +62,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.AddDocuments
 			{
 				groupItem.Status = Status.Warning;
 				groupItem.ContentsFilePath = null;
-				groupItem.AddError(I18N.UiStrings.Global__Document_conversion_failed.UiString());
+				groupItem.AddError(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Document_conversion_failed.UiString());
 			}
 		}
 

@@ -53,11 +53,11 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.AddDocuments
 			if (transcriptExtensions.Contains(Path.GetExtension(groupItem.FilePath)))
 			{
 				// Transcript files are pointed to their own one-by-one import path.
-				groupItem.AddError(I18N.UiStrings.Global__Please_import_transcript_files_〳ParenOpen〵〳Period〵vtt_or_〳Period〵srt〳ParenClose〵_one_by.UiString());
+				groupItem.AddError(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Please_import_transcript_files_〳ParenOpen〵〳Period〵vtt_or_〳Period〵srt〳ParenClose〵_one_by.UiString());
 				return;
 			}
 
-			groupItem.AddError(I18N.UiStrings.CheckTextFileQuality__This_file_does_not_contain_text〳Period〵.UiString());
+			groupItem.AddError(global::RENVETIX.ElsaTia.I18N.UiStrings.CheckTextFileQuality__This_file_does_not_contain_text〳Period〵.UiString());
 		}
 	}
 }

@@ -41,7 +41,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.AddDocuments
 			// Not supported
 			groupItem.Status = Status.Error;
 			groupItem.MediaContentType = MediaContentType.None;
-			groupItem.AddError(I18N.UiStrings.Global__This_file_cannot_be_used_as_a_transcript_because.UiString());
+			groupItem.AddError(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__This_file_cannot_be_used_as_a_transcript_because.UiString());
 		}
 	}
 }

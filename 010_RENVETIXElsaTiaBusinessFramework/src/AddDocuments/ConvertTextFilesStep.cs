@@ -48,13 +48,13 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.AddDocuments
 				groupItem.Status = Status.Warning;
 				groupItem.ContentsFilePath = null;
 				// Clearing ContentsFilePath keeps later steps from using a partly written file.
-				groupItem.AddError(I18N.UiStrings.Global__The_document_is_password_protected〳Period〵_This_is_not_currently.UiString());
+				groupItem.AddError(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__The_document_is_password_protected〳Period〵_This_is_not_currently.UiString());
 			}
 			catch (Exception)
 			{
 				groupItem.Status = Status.Warning;
 				groupItem.ContentsFilePath = null;
-				groupItem.AddError(I18N.UiStrings.Global__Document_conversion_failed.UiString());
+				groupItem.AddError(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Document_conversion_failed.UiString());
 			}
 		}
 

@@ -27,7 +27,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle
             get
             {
                 // The localized format has one placeholder, filled with DirectoryName.
-                return String.Format(I18N.UiStrings.BaseDirectoryDoesNotExistError__The_base_library_path_〳QuotOpen〵〳0〵〳QuotClose〵_does_not_exist〳Period〵, DirectoryName).UiString();
+                return String.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.BaseDirectoryDoesNotExistError__The_base_library_path_〳QuotOpen〵〳0〵〳QuotClose〵_does_not_exist〳Period〵, DirectoryName).UiString();
             }
         }
         

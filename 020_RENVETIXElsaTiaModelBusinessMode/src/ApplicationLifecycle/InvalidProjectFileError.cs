@@ -9,6 +9,6 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle
     public class InvalidProjectFileError : LibraryRelatedError
     {
         // ReSharper disable once InconsistentNaming
-        public override UiString DefaultErrorText => UiStrings.InvalidProjectFileError__The_project_is_not_a_valid_ATLASti_project〳Period〵.UiString();
+        public override UiString DefaultErrorText => global::RENVETIX.ElsaTia.I18N.UiStrings.InvalidProjectFileError__The_project_is_not_a_valid_ElsaTia_project〳Period〵.UiString();
     }
 }

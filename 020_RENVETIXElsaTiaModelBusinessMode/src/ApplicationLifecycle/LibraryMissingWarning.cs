@@ -14,6 +14,6 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle
         {
             DirectoryName = directoryName;
         }
-        public override UiString DefaultErrorText => string.Format(UiStrings.LibraryMissingWarning__The_ATLASti_library_is_missing〳Period〵_A_new_empty_library, DirectoryName).UiString();
+        public override UiString DefaultErrorText => string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.LibraryMissingWarning__The_ElsaTia_library_is_missing〳Period〵_A_new_empty_library, DirectoryName).UiString();
     }
 }

@@ -19,7 +19,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents
 		public LemmaWord(string text, int occurrences)
 			: base(text, occurrences)
 		{
-			_ToolTipTitle = I18N.UiStrings.LemmaWord__Inflected_Form.UiString();
+			_ToolTipTitle = global::RENVETIX.ElsaTia.I18N.UiStrings.LemmaWord__Inflected_Form.UiString();
 			// Words is still empty at this point, so this loop adds nothing; details are filled by
 			// AddLocation.
 			foreach (Word word in Words)

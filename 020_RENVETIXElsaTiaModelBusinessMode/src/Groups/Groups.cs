@@ -134,7 +134,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups
     /// </summary>
     public class NotAnExplicitGroupError : ValidationError
     {
-        public override UiString DefaultErrorText => I18N.UiStrings.NotAnExplicitGroupError__Entities_cannot_be_added_to_or_removed_from_a.UiString();
+        public override UiString DefaultErrorText => global::RENVETIX.ElsaTia.I18N.UiStrings.NotAnExplicitGroupError__Entities_cannot_be_added_to_or_removed_from_a.UiString();
     }
 
     /// <summary>

@@ -60,7 +60,7 @@ public class CreateMemoAction : ProjectBusinessAction<Memo, NoExecuteParameters>
   }
 
   public CreateMemoAction(ProjectSession session, MemoType? memoType, Folder? folder = null)
-    : this(I18N.UiStrings.Global__New_Memo.UiString(), session, memoType, null, folder) { }
+    : this(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__New_Memo.UiString(), session, memoType, null, folder) { }
 
   protected override TransactionRequirementEnum TransactionRequirement => TransactionRequirementEnum.Requires;
 

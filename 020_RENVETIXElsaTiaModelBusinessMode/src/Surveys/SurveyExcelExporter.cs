@@ -131,7 +131,7 @@ public static class SurveyExcelExporter
             headerRow.WriteData();
 
             client.IsProgressVisible = true;
-            client.StatusText = UiStrings.Global__Exporting_the_survey〳Ellipsis〵.UiString();
+            client.StatusText = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Exporting_the_survey_Ellipsis_.UiString();
 
             bool aborted = false;
             for (int rowIndex = 0; rowIndex < spreadsheet.Rows.Count && !aborted; rowIndex++)

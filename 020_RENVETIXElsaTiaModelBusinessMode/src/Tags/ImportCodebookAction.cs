@@ -412,7 +412,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 					skipAssist = true;
 				}
 
-				this.StatusMessage(string.Format( I18N.UiStrings.ImportCodebookAction__Importing_Group_〳QuotOpen〵〳0〵〳QuotClose〵, set.Name ));
+				this.StatusMessage(string.Format( global::RENVETIX.ElsaTia.I18N.UiStrings.ImportCodebookAction__Importing_Group_〳QuotOpen〵〳0〵〳QuotClose〵, set.Name ));
 				if( group == null )
 				{
 					// A group that exists in the repository but not in the project is added back
@@ -484,7 +484,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 				skipAssist = existingEntry.SameDescription;
 			}
 
-			this.StatusMessage(string.Format( I18N.UiStrings.ImportCodebookAction__Importing_Code_〳QuotOpen〵〳0〵〳QuotClose〵, hierarchicalName ));
+			this.StatusMessage(string.Format( global::RENVETIX.ElsaTia.I18N.UiStrings.ImportCodebookAction__Importing_Code_〳QuotOpen〵〳0〵〳QuotClose〵, hierarchicalName ));
 			if( codeTag == null )
 			{
 				codeTag = Session.CurrentLibrary.Repository?.GetCache(typeof(Tag), false)?.GetItem(code.Id, false) as Tag;
@@ -759,7 +759,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 		{
 			get
 			{
-				return string.Format(I18N.UiStrings.NotASpreadsheetFile__The_import_file_〳0〵_does_not_contain_a_valid, ImportFilePath);
+				return string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.NotASpreadsheetFile__The_import_file_〳0〵_does_not_contain_a_valid, ImportFilePath);
 			}
 		}
 	}
@@ -779,7 +779,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 		{
 			get
 			{
-				return string.Format(I18N.UiStrings.NotASpreadsheetFile_ExecutionError__Failed_to_import_〳0〵_〳Period〵〳Newline〵Reason〳Colon〵_〳1〵, ImportFilePath, this.Reason);
+				return string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.NotASpreadsheetFile_ExecutionError__Failed_to_import_〳0〵_〳Period〵〳Newline〵Reason〳Colon〵_〳1〵, ImportFilePath, this.Reason);
 			}
 		}
 	}

@@ -117,7 +117,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
             foreach (var desc in Codes)
             {
                 Client.SetProgress(Client.ProgressValue + 1);
-                Client.StatusText = string.Format(UiStrings.NotASpreadsheetFile_ExecutionError_ImportCodesAction__Create_Code_Colon_0, desc.Name).UiString();
+                Client.StatusText = string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.NotASpreadsheetFile_ExecutionError_ImportCodesAction__Create_Code〳Colon〵_〳0〵, desc.Name).UiString();
 
                 string resolvedName = GetCodeName(desc);
 
@@ -158,7 +158,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
             foreach (var desc in Categories)
             {
                 Client.SetProgress(Client.ProgressValue + 1);
-                Client.StatusText = string.Format(UiStrings.NotASpreadsheetFile_ExecutionError_ImportCodesAction__Create_Code_Colon_0, desc.Name).UiString();
+                Client.StatusText = string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.NotASpreadsheetFile_ExecutionError_ImportCodesAction__Create_Code〳Colon〵_〳0〵, desc.Name).UiString();
 
                 string name = RestoreEscapedColons(GetCodeName(desc));
 
@@ -236,7 +236,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
             foreach (var item in GroupMap)
             {
                 Client.SetProgress(Client.ProgressValue + 1);
-                Client.StatusText = string.Format(UiStrings.NotASpreadsheetFile_ExecutionError_ImportCodesAction__Create_Code_Group_Colon_0, item.Key).UiString();
+                Client.StatusText = string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.NotASpreadsheetFile_ExecutionError_ImportCodesAction__Create_Code_Group〳Colon〵_〳0〵, item.Key).UiString();
 
                 var group = CreateNormalTagGroupAction.GetNewOrExistingUniqueTagGroup(item.Key, wu, Session, throwIfExists: false);
                 // Smart groups are left alone; only tags not already explicit members are added.

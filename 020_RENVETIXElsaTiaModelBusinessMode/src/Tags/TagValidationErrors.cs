@@ -28,7 +28,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
         public Tag Child { get; }
         public string Message { get; }
 
-        public override UiString DefaultErrorText => UiStrings.InvalidTagParentError__Cannot_move_code_under_this_parent_Period.UiString();
+        public override UiString DefaultErrorText => global::RENVETIX.ElsaTia.I18N.UiStrings.InvalidTagParentError__Cannot_move_code_under_this_parent〳Period〵.UiString();
 
         /// <summary>
         /// Falls back to the base text when no message was given.
@@ -54,7 +54,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
         }
 
         public override UiString DefaultErrorText => string.Format(
-            UiStrings.MutiallyExclusiveCategoryValueError__Cannot_move_Apos_0_Apos_under_Apos_1_Apos_Period_Quotations_may_be_coded,
+            global::RENVETIX.ElsaTia.I18N.UiStrings.MutiallyExclusiveCategoryValueError__Cannot_move_〳Apos〵〳0〵〳Apos〵_under_〳Apos〵〳1〵〳Apos〵〳Period〵_Quotations_may_be_coded,
             CategoryValue.LocalName, Category.LocalName).UiString();
     }
 }

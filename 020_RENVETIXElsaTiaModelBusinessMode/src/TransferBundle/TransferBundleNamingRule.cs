@@ -49,8 +49,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.TransferBundle
 
         public static string SaveFileDialogFilterEntry = string.Format("{0} (*{1})|*{1}".NlsNeutral(), BundleName, ExportFileExtension);
 
-        public static string OpenFileDialogTitle = string.Format(UiStrings.TransferBundleNamingRule__Import_Colon__0_, BundleName);
+        public static string OpenFileDialogTitle = string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.TransferBundleNamingRule__Import〳Colon〵_〳0〵, BundleName);
 
-        public static string SaveFileDialogTitle = string.Format(UiStrings.TransferBundleNamingRule__Export_Colon__0_, BundleName);
+        public static string SaveFileDialogTitle = string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.TransferBundleNamingRule__Export〳Colon〵_〳0〵, BundleName);
     }
 }

@@ -4,7 +4,6 @@ using System.Linq;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using Aspose.Cells;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.ExcelExport;
 
 namespace RENVETIX.ElsaTia.ElraVan.DocumentGroupTransfer
 {

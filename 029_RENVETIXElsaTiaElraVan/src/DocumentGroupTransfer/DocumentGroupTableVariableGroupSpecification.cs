@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RENVETIX.ElsaTia.Common.ExcelExport;
 
 namespace RENVETIX.ElsaTia.ElraVan.DocumentGroupTransfer
 {

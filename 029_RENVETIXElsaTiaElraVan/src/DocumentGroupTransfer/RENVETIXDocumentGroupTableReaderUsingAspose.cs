@@ -1,8 +1,6 @@
 using Aspose.Cells;
 using RENVETIX.ElsaTia.AsposeExtensions;
 using System;
-using RENVETIX.ElsaTia.Common.ExcelExport;
-using System.Xml.Linq;
 
 namespace RENVETIX.ElsaTia.ElraVan.DocumentGroupTransfer
 {

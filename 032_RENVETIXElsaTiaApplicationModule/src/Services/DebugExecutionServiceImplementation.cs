@@ -81,7 +81,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Services
                     OpenDocumentService.DefaultStartupTimerFactory = DiagnosticOpenDocumentStartupTimerFactory.Default;
                     DocumentViewerHost.DefaultAnnotationRefreshAndLayoutContextFactory = DiagnosticAnnotationRefreshAndLayoutContextFactory.Default;
                     documentViewerHost.AnnotationRefreshAndLayoutContextFactory = DiagnosticAnnotationRefreshAndLayoutContextFactory.Default;
-                    documentViewerHost?.UiService?.Notify(UiStrings.Global__Enabled_〳Apos〵Refresh_and_Layout〳Apos〵_statistics_for_this_document_and.UiString());
+                    documentViewerHost?.UiService?.Notify(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Enabled_Apos_Refresh_and_Layout_Apos__statistics_for_this_document_and.UiString());
                     break;
 
                 // Clearing the global defaults affects every document opened afterwards. Only the

@@ -600,7 +600,7 @@ namespace RENVETIX.ElsaTia.Internals
 			if (workCopyInfo != null && workCopyInfo.WorkCopyType == WorkCopyType.Recovery)
 			{
 				isRecovered = true;
-				UiService.Inform(UiStrings.ProjectControl__ATLASti_has_recovered_this_project〳Period〵_〳Newline〵Save_this_version_if.UiString(), UiStrings.ProjectControl__Project_Recovery.UiString());
+				UiService.Inform(global::RENVETIX.ElsaTia.I18N.UiStrings.ProjectControl__ElsaTia_has_recovered_this_project〳Period〵_〳Newline〵Save_this_version_if.UiString(), UiStrings.ProjectControl__Project_Recovery.UiString());
 			}
 
 			// When the user declines to continue with a damaged project, the session is closed and

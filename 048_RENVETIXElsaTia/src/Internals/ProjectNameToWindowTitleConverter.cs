@@ -28,7 +28,7 @@ namespace RENVETIX.ElsaTia.Internals
                 license = values[1] as ILicenseInformation;
             }
 
-            RENVETIX.ElsaTia.Common.UiString suffix = UiStrings.Global__ElsaTia.UiString();
+            RENVETIX.ElsaTia.Common.UiString suffix = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__ATLASti.UiString();
             // Restricted mode takes precedence over the grace period, which takes precedence over
             // the trial.
             if (license != null)

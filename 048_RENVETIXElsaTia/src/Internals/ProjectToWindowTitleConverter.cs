@@ -16,7 +16,7 @@ namespace RENVETIX.ElsaTia.Internals
     {
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
-            string applicationName = (string)UiStrings.Global__ElsaTia.UiString();
+            string applicationName = (string)global::RENVETIX.ElsaTia.I18N.UiStrings.Global__ATLASti.UiString();
             string title = applicationName;
 
             // Without a string project name the title is just the application name.

@@ -234,19 +234,19 @@ internal partial class WelcomeControl : System.Windows.Controls.UserControl, IWe
         // dialog is shown.
         if (libraryPathError != null)
         {
-            var message = (string)UiStrings.WelcomeControl__ElsaTia_Library_Location_Invalid.UiString();
-            var content = (string)UiStrings.WelcomeControl__ElsaTia_failed_to_start_because_it_could_not_access.UiString();
+            var message = (string)global::RENVETIX.ElsaTia.I18N.UiStrings.WelcomeControl__ATLASti_Library_Location_Invalid.UiString();
+            var content = (string)global::RENVETIX.ElsaTia.I18N.UiStrings.WelcomeControl__ATLASti_failed_to_start_because_it_could_not_access.UiString();
             var extendedInfo = string.Format(UiStrings.WelcomeControl__Location_〳QuotOpen〵〳0〵〳QuotClose〵_is_not_accessible〳Period〵〳Newline〵〳Newline〵Library_path_error〳Colon〵〳Newline〵〳1〵,
                libraryPathError.Directory,
                libraryPathError.AdditionalInformation ?? UiStrings.WelcomeControl__no_information);
             var cmdResult = TaskDialogInterop.TaskDialog.Show(new TaskDialogInterop.TaskDialogOptions
             {
-                Title = (string)UiStrings.WelcomeControl__ElsaTia_Library_Missing.UiString(),
+                Title = (string)global::RENVETIX.ElsaTia.I18N.UiStrings.WelcomeControl__ATLASti_Library_Missing.UiString(),
                 MainInstruction = message,
                 Content = content,
                 ExpandedInfo = extendedInfo,
                 AllowDialogCancellation = true,
-                CommandButtons = new[] { (string)UiStrings.WelcomeControl__Change_Location〳Newline〵Create_a_new_library_or_open_an_existing.UiString(), (string)UiStrings.WelcomeControl__Exit〳Newline〵Close_ElsaTia〳Comma〵_resolve_the_issue〳Comma〵_and_try_again〳Period〵.UiString() },
+                CommandButtons = new[] { (string)UiStrings.WelcomeControl__Change_Location〳Newline〵Create_a_new_library_or_open_an_existing.UiString(), (string)global::RENVETIX.ElsaTia.I18N.UiStrings.WelcomeControl__Exit〳Newline〵Close_ATLASti〳Comma〵_resolve_the_issue〳Comma〵_and_try_again〳Period〵.UiString() },
                 MainIcon = TaskDialogInterop.VistaTaskDialogIcon.Error,
                 CommonButtons = TaskDialogInterop.TaskDialogCommonButtons.None
             }).CommandButtonResult;
@@ -298,8 +298,8 @@ internal partial class WelcomeControl : System.Windows.Controls.UserControl, IWe
 
         if (alreadyLockedError != null)
         {
-            var message = (string)UiStrings.WelcomeControl__Another_user_or_computer_is_using_the_ElsaTia_Library.UiString();
-            var content = (string)UiStrings.WelcomeControl__Exclusive_library_ownership_required〳Exclamation〵_ElsaTia_is_unable_to_start.UiString();
+            var message = (string)global::RENVETIX.ElsaTia.I18N.UiStrings.WelcomeControl__Another_user_or_computer_is_using_the_ATLASti_Library.UiString();
+            var content = (string)global::RENVETIX.ElsaTia.I18N.UiStrings.WelcomeControl__Exclusive_library_ownership_required〳Exclamation〵_ATLASti_is_unable_to_start.UiString();
             var extendedInfo = string.Format(UiStrings.WelcomeControl__Locked_by〳Colon〵_〳0〵〳Newline〵Computer〳Colon〵_〳1〵〳Newline〵Opened〳Colon〵_〳2〵〳Newline〵Last_verified〳Colon〵_〳3〵,
                alreadyLockedError.Lock.UserName,
                alreadyLockedError.Lock.ComputerName,
@@ -307,12 +307,12 @@ internal partial class WelcomeControl : System.Windows.Controls.UserControl, IWe
                alreadyLockedError.Lock.Updated);
             var cmdResult = TaskDialogInterop.TaskDialog.Show(new TaskDialogInterop.TaskDialogOptions
             {
-                Title = (string)UiStrings.WelcomeControl__ElsaTia_Library_in_Use.UiString(),
+                Title = (string)global::RENVETIX.ElsaTia.I18N.UiStrings.WelcomeControl__ATLASti_Library_in_Use.UiString(),
                 MainInstruction = message,
                 Content = content,
                 ExpandedInfo = extendedInfo,
                 AllowDialogCancellation = true,
-                CommandButtons = new[] { (string)UiStrings.WelcomeControl__Take_Ownership〳Newline〵If_you_are_100〳Percent〵_certain_there_is_no.UiString(), (string)UiStrings.WelcomeControl__Exit〳Newline〵Close_ElsaTia_and_try_again_when_other_users_have.UiString() },
+                CommandButtons = new[] { (string)UiStrings.WelcomeControl__Take_Ownership〳Newline〵If_you_are_100〳Percent〵_certain_there_is_no.UiString(), (string)global::RENVETIX.ElsaTia.I18N.UiStrings.WelcomeControl__Exit〳Newline〵Close_ATLASti_and_try_again_when_other_users_have.UiString() },
                 MainIcon = TaskDialogInterop.VistaTaskDialogIcon.Warning,
                 CommonButtons = TaskDialogInterop.TaskDialogCommonButtons.None
             }).CommandButtonResult;
@@ -481,7 +481,7 @@ internal partial class WelcomeControl : System.Windows.Controls.UserControl, IWe
 
     #region Properties
 
-    public UiString Title => UiStrings.Global__ElsaTia.UiString();
+    public UiString Title => global::RENVETIX.ElsaTia.I18N.UiStrings.Global__ATLASti.UiString();
 
     private bool IsSessionActive => Session is { State: SessionState.Active };
 

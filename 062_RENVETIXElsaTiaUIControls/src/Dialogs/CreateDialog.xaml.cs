@@ -97,7 +97,7 @@ public partial class CreateDialog : DialogContentUserControl, INotifyPropertyCha
 			IsModal            = true,
 			ButtonsType        = MessageButtons.OKCancel,
 			OKButtonContent    = client.ButtonText,
-			CancelButtonContent= $"{UiStrings.Global__Cancel}"
+			CancelButtonContent= $"{global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Cancel}"
 		});
 
 		var title = client.Title;

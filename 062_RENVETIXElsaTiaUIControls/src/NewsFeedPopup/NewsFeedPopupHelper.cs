@@ -268,7 +268,7 @@ public class NewsFeedPopupHelper
     try
     {
       var view = new NewsFeedWindow(session, url);
-      var uiTitle = UiStrings.NewsFeedWindow__What〳SglQuotClose〵s_new_in_ATLASti.UiString();
+      var uiTitle = global::RENVETIX.ElsaTia.I18N.UiStrings.NewsFeedWindow__What〳SglQuotClose〵s_new_in_ElsaTia.UiString();
       var properties = new ButtonsConfiguration()
       {
         IsModal = true,

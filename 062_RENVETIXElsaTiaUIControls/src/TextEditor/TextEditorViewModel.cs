@@ -1972,9 +1972,9 @@ namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
         void InitializeContextMenu()
         {
             var menuItems = new List<MenuItem>();
-            var item = new MenuItem { Header = I18N.UiStrings.Global__Paste, Command = PasteCommand };
+            var item = new MenuItem { Header = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Paste, Command = PasteCommand };
             menuItems.Add(item);
-            item = new MenuItem { Header = I18N.UiStrings.Global__Paste_Plain_Text, Command = PastePlainCommand };
+            item = new MenuItem { Header = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Paste_Plain_Text, Command = PastePlainCommand };
             menuItems.Add(item);
             ContextMenuItems = menuItems;
         }
@@ -2134,7 +2134,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
             {
                 Url = hyperlinks.FirstOrDefault()?.NavigateUri
             };
-            var title = I18N.UiStrings.Global__Hyperlink_Target.UiString();
+            var title = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Hyperlink_Target.UiString();
             var dialog = AtlasDialog.ModalDialog(hyperlinkControl, title, MessageButtons.OkCancel, MessageResult.Ok);
             var dialogResult = Owner.UiService?.ShowDialog(dialog);
             // A null result, whether cancelled or no UI service, leaves the document unchanged.
@@ -2203,9 +2203,9 @@ namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
             openParameters.CheckFileExists = true;
             openParameters.CheckPathExists = true;
             openParameters.DereferenceLinks = true;
-            openParameters.FileTypeFilter = (string)I18N.UiStrings.TextEditorViewModel__Images_asterisk_period_jpg_asterisk_period_jpeg_asterisk_period_png_asterisk_period_bmp_All_Files_asterisk_period_asterisk.UiString();
+            openParameters.FileTypeFilter = (string)global::RENVETIX.ElsaTia.I18N.UiStrings.TextEditorViewModel__Images_〳Asterisk〵〳Period〵jpg_〳Asterisk〵〳Period〵jpeg_〳Asterisk〵〳Period〵png_〳Asterisk〵〳Period〵bmp_All_Files_〳Asterisk〵〳Period〵〳Asterisk〵.UiString();
             openParameters.FilterIndex = 1 /* 1-based */;
-            openParameters.DialogTitle = (string)I18N.UiStrings.TextEditorViewModel__Insert_Image.UiString();
+            openParameters.DialogTitle = (string)global::RENVETIX.ElsaTia.I18N.UiStrings.TextEditorViewModel__Insert_Image.UiString();
             openParameters.ValidateNames = true;
             var filename = Owner.UiService?.AskForOpenFileName(openParameters);
             if (string.IsNullOrWhiteSpace(filename))
@@ -2216,7 +2216,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
             var imageSource = filename.CreateImageSource();
             if (imageSource == null)
             {
-                Owner.UiService?.Warn(I18N.UiStrings.TextEditorViewModel__Invalid_Image_File.UiString(), openParameters.DialogTitle.UiString());
+                Owner.UiService?.Warn(global::RENVETIX.ElsaTia.I18N.UiStrings.TextEditorViewModel__Invalid_Image_File.UiString(), openParameters.DialogTitle.UiString());
                 return;
             }
 
@@ -2245,7 +2245,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
             }
             // The current size falls back to the source size when Width or Height is unset (NaN).
             var resizeControl = new ResizeImageControl(image.Source.Width, image.Source.Height, (((FrameworkElement)image).Width).IfInfinityOrNan(image.Source.Width), (((FrameworkElement)image).Height).IfInfinityOrNan(image.Source.Height));
-            var title = I18N.UiStrings.TextEditorViewModel__Resize_Image.UiString();
+            var title = global::RENVETIX.ElsaTia.I18N.UiStrings.TextEditorViewModel__Resize_Image.UiString();
             var dialog = AtlasDialog.ModalDialog(resizeControl, title, MessageButtons.OkCancel, MessageResult.Ok);
             var dialogResult = Owner.UiService?.ShowDialog(dialog);
             if (dialogResult == null)

@@ -248,7 +248,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Memos
             UiService.ShowDialog(dialog);
         }
 
-        protected override UiString NotDeletedGroupReason => UiStrings.Global__Memo_Group_0_cannot_be_deleted_as_it_is.UiString();
+        protected override UiString NotDeletedGroupReason => global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Memo_Group_〳0〵_cannot_be_deleted_as_it_is.UiString();
 
         protected override UiString NotDeletedGroupsReason =>
             UiStrings.MemosManager__Memo_Groups_sNewline_s_cannot_be_deleted_as_they_are_used_in.UiString();

@@ -141,7 +141,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Services
 				floating_pos = FloatingWindowHelper.FindFloatingPositionAtCursor( Session, w, h );
 			}
 
-			item.Title = I18N.I18N.UiStrings.OpenQuotationBrowserService__InternalExecute__item_Title.UiString();
+			item.Title = global::RENVETIX.ElsaTia.ApplicationModules.Common.I18N.UiStrings.OpenQuotationBrowserService__InternalExecute__item_Title.UiString();
 			var item_params = new AddAuxiliaryItemParameters(
 				CreateTitle( parameters, context, item ), item, parameters.Area, ContentLocation.Top, floating, floating_pos );
 			item_params.SkipPositionCheck = skip_check;
@@ -169,7 +169,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Services
 
 			var title = CreateTitle( parameters, context, quotations_browser );
 
-			quotations_browser.Title = I18N.I18N.UiStrings.OpenQuotationBrowserService__InternalExecute__item_Title;
+			quotations_browser.Title = global::RENVETIX.ElsaTia.ApplicationModules.Common.I18N.UiStrings.OpenQuotationBrowserService__InternalExecute__item_Title;
 			item.Title = title;
 		}
 
@@ -247,7 +247,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Services
 			// The localized title is a format string taking the quotation count and the entity
 			// name.
 			return string.Format(
-					I18N.I18N.UiStrings.OpenQuotationBrowserService__InternalExecute__item_Title,
+					global::RENVETIX.ElsaTia.ApplicationModules.Common.I18N.UiStrings.OpenQuotationBrowserService__InternalExecute__item_Title,
 					browser.Quotations.Count(),
 					parameters.Entity.Name
 				);
@@ -259,7 +259,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Services
 				return parameters.Caption;
 			}
 
-			return I18N.I18N.UiStrings.OpenQuotationBrowserService__InternalExecute__item_Title.UiString();
+			return global::RENVETIX.ElsaTia.ApplicationModules.Common.I18N.UiStrings.OpenQuotationBrowserService__InternalExecute__item_Title.UiString();
 		}
 
 		private bool DeterminQuotationBrowser( AuxiliaryItem item, QuotationBrowserContext source )

@@ -326,7 +326,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
             var buttonsViewModel = new ButtonsViewModel(buttonsConfiguration);
 
             var dialogTitle = UiStrings.CodebookHelper__Codebook_Import.UiString();
-            var message = UiStrings.Global__Import_a_codebook_from_an_Excel_spreadsheet〳Period〵.UiString();
+            var message = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Import_a_codebook_from_an_Excel_spreadsheet_Period_.UiString();
             var importCodesDialog = new ImportCodesDialog(Session, UiService);
             var atlasDialog = AtlasDialog.ModalDialog(importCodesDialog, dialogTitle, message, buttonsViewModel);
 
@@ -359,7 +359,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
             var buttonsViewModel = new ButtonsViewModel(buttonsConfiguration);
 
             var dialogTitle = UiStrings.Global__Codebook_Export.UiString();
-            var message = UiStrings.Global__Export_codes_to_an_Excel_spreadsheet〳Period〵.UiString();
+            var message = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Export_codes_to_an_Excel_spreadsheet_Period_.UiString();
             var exportCodesDialog = new CodeListExportDialog(Session, UiService);
             var atlasDialog = AtlasDialog.ModalDialog(exportCodesDialog, dialogTitle, message, buttonsViewModel);
 

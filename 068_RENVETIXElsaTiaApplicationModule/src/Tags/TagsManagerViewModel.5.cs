@@ -65,11 +65,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
             return string.Format(UiStrings.Global__Codes_Colon_0_1, ManagerHelper.ConcatenateEntityNames(entities.ToArray(), 120));
         }
 
-        protected override UiString SingleGroupFilterHeading => UiStrings.TagsManagerViewModel__Show_codes_in_group_LessThan_Item_GreaterThan.UiString();
+        protected override UiString SingleGroupFilterHeading => global::RENVETIX.ElsaTia.I18N.UiStrings.TagsManagerViewModel__Show_codes_in_group_〳LessThan〵Item_〳GreaterThan〵.UiString();
 
-        protected override UiString MultipleGroupsUnionFilterHeading => UiStrings.TagsManagerViewModel__Show_codes_in_LessThan_Operator_GreaterThan_any_LessThan__Operator_GreaterThan_of_the_groups_LessThan_ItemList_GreaterThan.UiString();
+        protected override UiString MultipleGroupsUnionFilterHeading => global::RENVETIX.ElsaTia.I18N.UiStrings.TagsManagerViewModel__Show_codes_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵.UiString();
 
-        protected override UiString MultipleGroupsIntersectionFilterHeading => UiStrings.TagsManagerViewModel__Show_codes_in_LessThan_Operator_GreaterThan_all_LessThan__Operator_GreaterThan_of_the_groups_LessThan_ItemList_GreaterThan.UiString();
+        protected override UiString MultipleGroupsIntersectionFilterHeading => global::RENVETIX.ElsaTia.I18N.UiStrings.TagsManagerViewModel__Show_codes_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_groups_〳LessThan〵ItemList〳GreaterThan〵.UiString();
 
 
 

@@ -27,10 +27,6 @@ using Direction = RENVETIX.ElsaTia.Common.Text.DocumentModel.Direction;
 using DocumentBuilder = RENVETIX.ElsaTia.Common.Text.DocumentBuilder;
 using DocumentModel = RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using Shared = RENVETIX.ElsaTia.Common.Text.Shared;
-using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
-using RENVETIX.ElsaTia.Common.ExcelExport;
-using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
-using System.Xml.Linq;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText;
 

@@ -92,7 +92,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr1
         private void WriteTitle()
         {
             Row headerRow = CurrentWorkSheet.NewFrozenRow();
-            string str = UiStrings.Global__Intercoder_Agreement_for_Project〳Colon〵 + Model.Name;
+            string str = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Intercoder_Agreement_for_Project_Colon_ + Model.Name;
             // The title spans all six columns.
             headerRow.AddBoldSpannedCell(str, 6);
             headerRow.WriteData();
@@ -456,7 +456,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr1
 
             Row titleRow = CurrentWorkSheet.NewRow();
             titleRow.AddBoldCell(UiStrings.Global__Title〳Colon〵.UiString(), -1);
-            titleRow.AddCell(UiStrings.XMLExportGenerator__ElsaTia_〳Hyphen〵_Intercoder_Agreement.UiString(), -1);
+            titleRow.AddCell(global::RENVETIX.ElsaTia.I18N.UiStrings.XMLExportGenerator__ATLASti_〳Hyphen〵_Intercoder_Agreement.UiString(), -1);
             titleRow.WriteData();
 
             Row projectRow = CurrentWorkSheet.NewRow();

@@ -59,10 +59,10 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr2
 			{
 				case ExportMethod.Holsti:
 
-					this.CellPatterns[0] = UiStrings.Global__Holsti〳Colon〵_〳0〳Colon〵P1〵.UiString();
-					this.CellPatterns[1] = UiStrings.Global__Holsti〳Colon〵_〳0〳Colon〵P1〵.UiString();
-					this.CellPatterns[2] = UiStrings.Global__Holsti〳Colon〵_〳0〳Colon〵P1〵.UiString();
-					this.CellPatterns[3] = UiStrings.Global__Holsti〳Colon〵_〳0〳Colon〵P1〵.UiString();
+					this.CellPatterns[0] = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Holsti_Colon__0_Colon_P1_.UiString();
+					this.CellPatterns[1] = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Holsti_Colon__0_Colon_P1_.UiString();
+					this.CellPatterns[2] = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Holsti_Colon__0_Colon_P1_.UiString();
+					this.CellPatterns[3] = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Holsti_Colon__0_Colon_P1_.UiString();
 
 					break;
 				case ExportMethod.PercentAgreement:
@@ -154,7 +154,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr2
 			this.Writer.WriteStartElement("row");
 
 			// These title cells take the localized resource directly, without calling UiString().
-			this.WriteBoldCell(0, string.Empty, UiStrings.Global__Intercoder_Agreement_for_Project〳Colon〵);
+			this.WriteBoldCell(0, string.Empty, global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Intercoder_Agreement_for_Project_Colon_);
 			this.WriteCell(0, string.Empty, this.Model.Name, 4);
 
 			this.Writer.WriteEndElement();

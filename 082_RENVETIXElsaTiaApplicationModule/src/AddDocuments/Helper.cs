@@ -1610,7 +1610,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
 
             if (all)
             {
-                nameForAll = nameForAll ?? UiStrings.Helper__ATLASti_Documents.UiString();
+                nameForAll = nameForAll ?? global::RENVETIX.ElsaTia.I18N.UiStrings.Helper__ElsaTia_Documents.UiString();
                 builder.Append(nameForAll);
                 builder.Append(" (");
 

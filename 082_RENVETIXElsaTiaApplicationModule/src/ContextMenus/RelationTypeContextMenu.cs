@@ -109,7 +109,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 
             var title = UiStrings.Global__Rename_Relation_Type.UiString();
             var diag = AtlasDialog.ModalDialog(renameView, title,
-                (string)UiStrings.Global__Enter_the_names_for_the_relation_type〳Period〵.UiString(),
+                (string)global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Enter_the_names_for_the_relation_type_Period_.UiString(),
                 buttons);
 
             var result = service.ShowDialog(diag);

@@ -66,7 +66,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls {
     private string DefaultEmail { get; }
 
     private void UpdateEmailLabel () {
-      string label = IsRequired ? UiStrings.EmailPrompterForSupportRequests__Please_supply_your_e_Hyphen_mail_address_for_follow_Hyphen_up_questions_Period_.UiString() : UiStrings.EmailPrompterForSupportRequests__Optional_Colon__Supply_your_e_Hyphen_mail_address_for_follow_Hyphen_up_questions_Period_.UiString();
+      string label = IsRequired ? global::RENVETIX.ElsaTia.I18N.UiStrings.EmailPrompterForSupportRequests__Please_supply_your_e〳Hyphen〵mail_address_for_follow〳Hyphen〵up_questions〳Period〵.UiString() : global::RENVETIX.ElsaTia.I18N.UiStrings.EmailPrompterForSupportRequests__Optional〳Colon〵_Supply_your_e〳Hyphen〵mail_address_for_follow〳Hyphen〵up_questions〳Period〵.UiString();
       label = $"{label} {UiStrings.EmailPrompterForSupportRequests__Ensure_you_use_the_same_address_as_the_one.UiString()}";
       EmailLabel.Text = label;
     }
@@ -96,7 +96,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls {
     private void UpdateEmail (bool showHintIfEmpty) {
       EmailTextField.Foreground = DetermineTextColor(showHintIfEmpty && string.IsNullOrEmpty(Email));
       if (showHintIfEmpty && string.IsNullOrEmpty(Email)) {
-        SubstitudeEmail(IsRequired ? UiStrings.EmailPrompterForSupportRequests__Please_provide_your_e_Hyphen_mail_address_Period_.UiString() : UiStrings.EmailPrompterForSupportRequests__Please_provide_your_e_Hyphen_mail_address_if_you_would_like.UiString());
+        SubstitudeEmail(IsRequired ? global::RENVETIX.ElsaTia.I18N.UiStrings.EmailPrompterForSupportRequests__Please_provide_your_e〳Hyphen〵mail_address〳Period〵.UiString() : global::RENVETIX.ElsaTia.I18N.UiStrings.EmailPrompterForSupportRequests__Please_provide_your_e〳Hyphen〵mail_address_if_you_would_like.UiString());
       }
       else if (EmailTextField.Text != Email) {
         EmailTextField.Text = Email;

@@ -610,7 +610,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
                     // archive never reports a version message.
                     if (newBundleProjectInfo.Integrity == BundleIntegrity.NotABundle_WrongDsm)
                     {
-                        errorMessage = (string)UiStrings.TransferBundleChooserControl__The_file_is_not_a_valid_ATLASti_transfer_bundle.UiString();
+                        errorMessage = (string)global::RENVETIX.ElsaTia.I18N.UiStrings.TransferBundleChooserControl__The_file_is_not_a_valid_ElsaTia_transfer_bundle.UiString();
                     }
                     else if (newBundleProjectInfo.Integrity == BundleIntegrity.NotABundle_OpenArchiveFailed)
                     {

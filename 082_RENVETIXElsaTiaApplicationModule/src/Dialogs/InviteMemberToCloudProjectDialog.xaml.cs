@@ -26,7 +26,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs
         {
             Contract.RequiresNotNull(uiService, nameof(uiService));
 
-            UiString windowTitle = UiStrings.InviteMemberToCloudProjectDialog__Send_project_to_another_ATLASti_user.UiString();
+            UiString windowTitle = global::RENVETIX.ElsaTia.I18N.UiStrings.InviteMemberToCloudProjectDialog__Send_project_to_another_ElsaTia_user.UiString();
 
             InviteMemberToCloudProjectDialog dialog =
                 new InviteMemberToCloudProjectDialog(uiService, info);

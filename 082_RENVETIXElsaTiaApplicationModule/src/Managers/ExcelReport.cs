@@ -100,7 +100,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers
                     return;
                 }
 
-                var progressMessage = UiStrings.Global__Export_〳0〵;
+                var progressMessage = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Export__0_;
 
                 // Quotations report their FullDisplayName; other entities report Name.
                 if(entity is Quotation)

@@ -112,7 +112,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers
 
                 var name = tag == null ? (folder?.Name ?? string.Empty) : tag.Name;
 
-                client.StatusText = (UiString)string.Format((string)UiStrings.Global__Export_〳0〵.UiString(), name);
+                client.StatusText = (UiString)string.Format((string)global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Export__0_.UiString(), name);
 
                 var row = CurrentWorkSheet.NewRow();
 

@@ -104,20 +104,20 @@ public static partial class AIHelper
         if (message == "Trial limit reached")
         {
             limitReached = true;
-            return (UiStrings.LoaderControlViewModel__You_have_reached_the_trial_usage_limit_Period_Please_visit.UiString(), limitReached);
+            return (global::RENVETIX.ElsaTia.I18N.UiStrings.LoaderControlViewModel__You_have_reached_the_trial_usage_limit〳Period〵_Please_visit.UiString(), limitReached);
         }
         if (message == "User limit reached")
         {
-            return (UiStrings.AIHelper__Your_AI_usage_limit_has_been_reached_Period_Please_contact.UiString(), limitReached);
+            return (global::RENVETIX.ElsaTia.I18N.UiStrings.AIHelper__Your_AI_usage_limit_has_been_reached〳Period〵_Please_contact.UiString(), limitReached);
         }
         if (message == "Company limit reached" || message == "Too many requests to OpenAI")
         {
-            return (UiStrings.LoaderControlViewModel__AI_functionality_is_currently_experiencing_high_load_Period_Please_wait.UiString(), limitReached);
+            return (global::RENVETIX.ElsaTia.I18N.UiStrings.LoaderControlViewModel__AI_functionality_is_currently_experiencing_high_load〳Period〵_Please_wait.UiString(), limitReached);
         }
         // Matched by prefix because this message may carry extra text after the fixed start.
         if (message.StartsWith("Unspecified usage limit reached"))
         {
-            return (UiStrings.LoaderControlViewModel__This_is_a_beta_feature_Period_Please_try_again_later_Period_.UiString(), limitReached);
+            return (global::RENVETIX.ElsaTia.I18N.UiStrings.LoaderControlViewModel__This_is_a_beta_feature〳Period〵_Please_try_again_later〳Period〵.UiString(), limitReached);
         }
         if (message == "Malformed request")
         {
@@ -381,7 +381,7 @@ public static partial class AIHelper
     {
         var bvm = new ButtonsViewModel(new ButtonsConfiguration() { IsModal = true, ButtonsType = MessageButtons.OK, OKButtonContent = UiStrings.Global__OK.UiString() });
         var title = UiStrings.OpenAIToolServiceImplementation__AI_features_not_available.UiString();
-        var body = UiStrings.OpenAIToolServiceImplementation__This_feature_requires_a_valid_ATLASti_license_Period_Please_visit.UiString();
+        var body = global::RENVETIX.ElsaTia.I18N.UiStrings.OpenAIToolServiceImplementation__This_feature_requires_a_valid_ElsaTia_license〳Period〵_Please_visit.UiString();
         var content = new MdXaml.MarkdownScrollViewer
         {
             ClickAction = MdXaml.ClickAction.OpenBrowser,

@@ -368,7 +368,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ViewModels
                         // negative. Rounding makes the key whole degrees: −33.9 becomes 56.1 and
                         // then 56, so nearby latitudes tie.
                         SortReference = Convert.ToUInt32((latitude + 90).AtLeast(0).AtMost(0xffffffff));
-                        reference = string.Format(UiStrings.Global__Lat〳U2009〵〳0〵_〳Comma〵_Lon〳U2009〵〳1〵.UiString(), latitude, longitude);
+                        reference = string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Lat_U2009__0__Comma__Lon_U2009__1_.UiString(), latitude, longitude);
                     }
                     break;
 

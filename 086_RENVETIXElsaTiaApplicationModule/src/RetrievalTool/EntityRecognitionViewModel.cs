@@ -469,7 +469,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
                 SelectedRetrievalContextType = RetrievalContextType.Quotation;
             }
 
-            ContextSelector = new RetrievalContextSelector(RetrievalCategory.NamedEntity, SelectedRetrievalContextType, UiStrings.Global__Find_〳BracketOpen〵menu〳BracketClose〵.UiString(), UiStrings.Global__〳BracketOpen〵menu〳BracketClose〵_that_contain_the_following〳Colon〵.UiString(), Configuration.IsDocumentScope);
+            ContextSelector = new RetrievalContextSelector(RetrievalCategory.NamedEntity, SelectedRetrievalContextType, global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Find__BracketOpen_menu_BracketClose_.UiString(), UiStrings.Global__〳BracketOpen〵menu〳BracketClose〵_that_contain_the_following〳Colon〵.UiString(), Configuration.IsDocumentScope);
             // A new selector is created on each reload, and this handler is attached to each new
             // one.
             ContextSelector.RetrievalContextChanged += ContextSelector_RetrievalContextChanged;

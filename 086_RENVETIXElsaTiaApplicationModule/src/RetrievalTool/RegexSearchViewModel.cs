@@ -274,7 +274,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
             SelectedRetrievalContextType = RetrievalContextType.Quotation;
          }
 
-         ContextSelector = new RetrievalContextSelector(RetrievalCategory.Simple, SelectedRetrievalContextType, UiStrings.Global__Find_〳BracketOpen〵menu〳BracketClose〵.UiString(), UiStrings.Global__〳BracketOpen〵menu〳BracketClose〵_that_contain_the_following〳Colon〵.UiString(), Configuration.IsDocumentScope);
+         ContextSelector = new RetrievalContextSelector(RetrievalCategory.Simple, SelectedRetrievalContextType, global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Find__BracketOpen_menu_BracketClose_.UiString(), UiStrings.Global__〳BracketOpen〵menu〳BracketClose〵_that_contain_the_following〳Colon〵.UiString(), Configuration.IsDocumentScope);
          ContextSelector.RetrievalContextChanged += ContextSelector_RetrievalContextChanged;
 
          ComputeSearchDescription();

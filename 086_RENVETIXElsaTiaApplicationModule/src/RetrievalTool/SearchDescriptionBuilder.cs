@@ -250,7 +250,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
                 case RetrievalContextType.Word:
                     if (UsesLemata)
                     {
-                        text = UiStrings.Global__Find_all_inflected_forms〳Colon〵.UiString();
+                        text = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Find_all_inflected_forms_Colon_.UiString();
                     }
                     else
                     {
@@ -260,7 +260,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
                 case RetrievalContextType.Exact:
                     if (UsesLemata)
                     {
-                        text = UiStrings.Global__Find_all_inflected_forms〳Colon〵.UiString();
+                        text = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Find_all_inflected_forms_Colon_.UiString();
                     }
                     else
                     {

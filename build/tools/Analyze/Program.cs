@@ -7,6 +7,8 @@
 //   analyze errors <path-prefix> every file in, errors of the files under the prefix
 //   analyze deps <file>...      every file in; the files that these files use, transitively, which have errors
 //                                 of their own (what keeps them out), with their first error
+//   analyze strings              every file in; a member that a resource class (UiStrings, XamlStrings…) lacks and
+//                                 exactly one other resource class of that name holds: the caller is pointed at it
 //   analyze usings [path-prefix] every file in; adds the using directive that a missing name needs, where
 //                                 one namespace of the project's own code (else of a few framework
 //                                 namespaces) defines it, or Linq / a project extension method for a member
@@ -91,6 +93,56 @@ string Describe(Diagnostic d) => $"{d.Id}: {d.GetMessage()}".Replace('\n', ' ').
 
 switch (mode)
 {
+    case "strings":
+    {
+        var inFiles = all.Where(f => !listed.TryGetValue(f, out var r) || IsCompilerReason(r)).ToList();
+        Parallel.ForEach(inFiles, f => Tree(f));
+        var comp = CSharpCompilation.Create("ElsaTia", inFiles.Concat(generated).Select(Tree), refs, options);
+        var diags = comp.GetDiagnostics().Where(d => d.Id == "CS0117" && FileOf(d) != null && !Path.IsPathRooted(FileOf(d))).ToList();
+        var holders = new Dictionary<(string, string), List<INamedTypeSymbol>>();
+        // Names that differ only in how punctuation is spelled (〳Period〵 / _Period) or in the product's old name.
+        var near = new Dictionary<(string, string), List<(INamedTypeSymbol Type, string Member)>>();
+        string Norm(string name) => Regex.Replace(name, "[^A-Za-z0-9]", "").ToLowerInvariant().Replace("atlasti", "elsatia");
+        void Collect(INamespaceSymbol ns)
+        {
+            foreach (var t in ns.GetTypeMembers().Where(t => t.Locations.Any(l => l.IsInSource) && t.Name is "UiStrings" or "XamlStrings" or "Resources"))
+                foreach (var m in t.GetMembers().OfType<IPropertySymbol>().Where(m => m.IsStatic))
+                {
+                    (holders.TryGetValue((t.Name, m.Name), out var l) ? l : holders[(t.Name, m.Name)] = new()).Add(t);
+                    (near.TryGetValue((t.Name, Norm(m.Name)), out var n) ? n : near[(t.Name, Norm(m.Name))] = new()).Add((t, m.Name));
+                }
+            foreach (var n in ns.GetNamespaceMembers()) Collect(n);
+        }
+        Collect(comp.GlobalNamespace);
+        var edits = new Dictionary<string, List<(int Start, int End, string Text)>>();
+        foreach (var d in diags)
+        {
+            var m = Regex.Match(d.GetMessage(), "^'([^']+)' does not contain a definition for '([^']+)'");
+            if (!m.Success) continue;
+            var cls = m.Groups[1].Value.Split('.').Last();
+            string target;
+            if (holders.TryGetValue((cls, m.Groups[2].Value), out var types) && types.Count == 1)
+                target = "global::" + types[0].ToDisplayString() + "." + m.Groups[2].Value;
+            else if (near.TryGetValue((cls, Norm(m.Groups[2].Value)), out var close) && close.Select(c => c.Type).Distinct().Count() == 1 && close.Select(c => c.Member).Distinct().Count() == 1)
+                target = "global::" + close[0].Type.ToDisplayString() + "." + close[0].Member;
+            else continue;
+            var tree = d.Location.SourceTree;
+            var node = tree.GetRoot().FindNode(d.Location.SourceSpan).AncestorsAndSelf()
+                .OfType<Microsoft.CodeAnalysis.CSharp.Syntax.MemberAccessExpressionSyntax>()
+                .FirstOrDefault(a => a.Name.Identifier.Text == m.Groups[2].Value);
+            if (node == null) continue;
+            (edits.TryGetValue(tree.FilePath, out var e) ? e : edits[tree.FilePath] = new())
+                .Add((node.SpanStart, node.Span.End, target));
+        }
+        foreach (var (file, list) in edits)
+        {
+            var text = File.ReadAllText(file);
+            foreach (var e in list.Distinct().OrderByDescending(e => e.Start)) text = text[..e.Start] + e.Text + text[e.End..];
+            File.WriteAllText(file, text);
+        }
+        Console.Error.WriteLine($"{diags.Count} CS0117; {edits.Sum(e => e.Value.Count)} callers pointed at the resource class that holds the member, in {edits.Count} files");
+        break;
+    }
     case "deps":
     {
         var inFiles = all.Where(f => !listed.TryGetValue(f, out var r) || IsCompilerReason(r)).ToList();

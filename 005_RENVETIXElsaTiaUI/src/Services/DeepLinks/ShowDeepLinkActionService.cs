@@ -146,7 +146,7 @@ namespace RENVETIX.ElsaTia.UI.Services.DeepLinks
                 {
                     DeepLinkResult = DeepLinkTelemetryResults.Failure;
                     LinkPhase = DeepLinkPhase.Unknown;
-                    errorMessage = UiStrings.ShowQuotationURLActionService__The_project_could_not_be_found_Period_.UiString();
+                    errorMessage = global::RENVETIX.ElsaTia.I18N.UiStrings.ShowQuotationURLActionService__The_project_could_not_be_found〳Period〵.UiString();
                 }
             }
             else
@@ -155,7 +155,7 @@ namespace RENVETIX.ElsaTia.UI.Services.DeepLinks
                 // code stands.
                 DeepLinkResult = DeepLinkTelemetryResults.Unchanged;
                 LinkPhase = DeepLinkPhase.Unknown;
-                errorMessage = UiStrings.ShowQuotationURLActionService__The_link_is_not_valid_Period_.UiString();
+                errorMessage = global::RENVETIX.ElsaTia.I18N.UiStrings.ShowQuotationURLActionService__The_link_is_not_valid〳Period〵.UiString();
             }
 
             
@@ -247,7 +247,7 @@ namespace RENVETIX.ElsaTia.UI.Services.DeepLinks
 
                 var entity = FindEntity(session, reference);
                 if (entity == null)
-                    return UiStrings.ShowQuotationURLActionService__The_link_is_not_valid_Period_.UiString();
+                    return global::RENVETIX.ElsaTia.I18N.UiStrings.ShowQuotationURLActionService__The_link_is_not_valid〳Period〵.UiString();
 
                 var openEntityParameters = new OpenEntityService.Parameters(entity);
                 session.ExecuteService<OpenEntityService, OpenEntityService.Parameters>(openEntityParameters);
@@ -401,7 +401,7 @@ namespace RENVETIX.ElsaTia.UI.Services.DeepLinks
                 m.Id.Equals(DocumentId));
 
             if (document == null)
-                return UiStrings.ShowQuotationURLActionService__The_document_could_not_be_found_Period_.UiString();
+                return global::RENVETIX.ElsaTia.I18N.UiStrings.ShowQuotationURLActionService__The_document_could_not_be_found〳Period〵.UiString();
 
             // Opens without letting the viewer take focus, then reuses an already open viewer if
             // there is one.
@@ -427,7 +427,7 @@ namespace RENVETIX.ElsaTia.UI.Services.DeepLinks
                 documentViewerHost.AllowDocumentViewerToTakeFocus = allowFocus;
             }
             
-            return UiStrings.ShowQuotationURLActionService__The_quotation_could_not_be_found_Period_.UiString();
+            return global::RENVETIX.ElsaTia.I18N.UiStrings.ShowQuotationURLActionService__The_quotation_could_not_be_found〳Period〵.UiString();
         }
 
         /// <summary>

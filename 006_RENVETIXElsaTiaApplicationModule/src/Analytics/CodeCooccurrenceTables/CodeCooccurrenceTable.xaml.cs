@@ -455,7 +455,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.CodeCooccurrenc
 					Project = Session.Project,
 					Title = UiStrings.CodeCooccurrenceTable__Code_Co〳Hyphen〵Occurrence_Report,
 					Creator = Session.CurrentUser,
-					GroundednessText = UiStrings.Global__Groundedness_of_a_code_〳ParenOpen〵number_of_quotations_coded_by,
+					GroundednessText = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Groundedness_of_a_code_ParenOpen_number_of_quotations_coded_by,
 					CreationDate = DateTime.Now,
 				};
 

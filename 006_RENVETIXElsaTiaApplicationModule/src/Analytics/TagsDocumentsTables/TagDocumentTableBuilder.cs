@@ -887,7 +887,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTa
             if (entity.EntityType == EntityType.Document) {
                 // Documents are shown with their number and name through the localized format.
                 // Other entities show only their name.
-                result = string.Format(I18N.UiStrings.Global__D___0_______Colon___1_, ((Document)entity).Number, ((Entity)(Document)entity).Name);
+                result = string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__D_〳0〵〳Colon〵_〳1〵, ((Document)entity).Number, ((Entity)(Document)entity).Name);
             } else {
                 result = entity.Name;
             }

@@ -47,7 +47,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel
             }
             using (var writer = new StringWriter())
             {
-                writer.Write(UiStrings.Global__Semantic_DomainColon);
+                writer.Write(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Semantic_Domain〳Colon〵);
                 writer.Write(" ".NlsNeutral());
                 writer.Write(Codes[0].CodeName);
                 for (int i = 1; i < Codes.Count; i++)

@@ -110,7 +110,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel
             // always written, even if it alone exceeds 120 characters.
             using (var writer = new StringWriter())
             {
-                writer.Write(UiStrings.Global__Semantic_Domain__Colon_.UiString());
+                writer.Write(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Semantic_Domain〳Colon〵.UiString());
                 writer.Write(" ".NlsNeutral());
                 writer.Write(Codes[0].WrappedTag.Name);
                 for (var index = 1; index < Codes.Count; index++)

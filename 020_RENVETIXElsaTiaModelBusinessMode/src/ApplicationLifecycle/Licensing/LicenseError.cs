@@ -12,6 +12,6 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Licensing
 		/// <summary>
 		/// Message shown when the license cannot be validated.
 		/// </summary>
-		public override UiString DefaultErrorText => UiStrings.LicenseError__ATLASti_could_not_validate_your_license〳Period〵.UiString();
+		public override UiString DefaultErrorText => global::RENVETIX.ElsaTia.I18N.UiStrings.LicenseError__ElsaTia_could_not_validate_your_license〳Period〵.UiString();
 	}
 }

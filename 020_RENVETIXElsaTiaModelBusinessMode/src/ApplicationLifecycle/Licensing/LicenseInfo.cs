@@ -161,30 +161,30 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Licensing
 
                     if (days == 1)
                     {
-                        return UiStrings.LicenseInfo__ATLASti_Trial_License_〳Hyphen〵_1_Remaining_Trial_Day.UiString();
+                        return global::RENVETIX.ElsaTia.I18N.UiStrings.LicenseInfo__ElsaTia_Trial_License_〳Hyphen〵_1_Remaining_Trial_Day.UiString();
                     }
 
-                    return string.Format(UiStrings.LicenseInfo__ATLASti_Trial_License_〳Hyphen〵_〳0〵_Remaining_Trial_Days, days).UiString();
+                    return string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.LicenseInfo__ElsaTia_Trial_License_〳Hyphen〵_〳0〵_Remaining_Trial_Days, days).UiString();
                 }
 
                 switch (Lease.License.LicenseType)
                 {
                     case LicenseType.Commercial:
-                        return UiStrings.LicenseInfo__ATLASti_Commercial_License.UiString();
+                        return global::RENVETIX.ElsaTia.I18N.UiStrings.LicenseInfo__ElsaTia_Commercial_License.UiString();
                     case LicenseType.Educational:
-                        return UiStrings.LicenseInfo__ATLASti_Educational_License.UiString();
+                        return global::RENVETIX.ElsaTia.I18N.UiStrings.LicenseInfo__ElsaTia_Educational_License.UiString();
                     case LicenseType.Student:
-                        return UiStrings.LicenseInfo__ATLASti_Student_License.UiString();
+                        return global::RENVETIX.ElsaTia.I18N.UiStrings.LicenseInfo__ElsaTia_Student_License.UiString();
                     case LicenseType.Government:
-                        return UiStrings.LicenseInfo__ATLASti_Government_License.UiString();
+                        return global::RENVETIX.ElsaTia.I18N.UiStrings.LicenseInfo__ElsaTia_Government_License.UiString();
                     case LicenseType.Campus:
-                        return UiStrings.LicenseInfo__ATLASti_Campus_License.UiString();
+                        return global::RENVETIX.ElsaTia.I18N.UiStrings.LicenseInfo__ElsaTia_Campus_License.UiString();
                     case LicenseType.Trial:
                         return UiStrings.Global__ATLASti_Trial_License.UiString();
                     case LicenseType.Training:
-                        return UiStrings.LicenseInfo__ATLASti_Training_License.UiString();
+                        return global::RENVETIX.ElsaTia.I18N.UiStrings.LicenseInfo__ElsaTia_Training_License.UiString();
                     case LicenseType.Beta:
-                        return UiStrings.LicenseInfo__ATLASti_Beta_License.UiString();
+                        return global::RENVETIX.ElsaTia.I18N.UiStrings.LicenseInfo__ElsaTia_Beta_License.UiString();
                     default:
                         return UiStrings.Global__No_License.UiString();
                 }

@@ -18,6 +18,6 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Locking
 
 		public string BasePath { get; }
 
-		public override UiString DefaultErrorText => UiStrings.LibraryPathNotFoundError__The_path_to_the_ATLASti_library_is_invalid〳Period〵.UiString();
+		public override UiString DefaultErrorText => global::RENVETIX.ElsaTia.I18N.UiStrings.LibraryPathNotFoundError__The_path_to_the_ElsaTia_library_is_invalid〳Period〵.UiString();
 	}
 }

@@ -29,7 +29,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount
     {
       get
       {
-        return I18N.UiStrings.Global__Codes.UiString();
+        return global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Codes.UiString();
       }
     }
 
@@ -50,18 +50,18 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount
     public override string CreateWordCloudTitle()
     {
       if (Tags is null)
-        return I18N.UiStrings.Global__Code.UiString();
+        return global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Code.UiString();
       if (!Tags.Any())
-        return I18N.UiStrings.Global__Code.UiString();
+        return global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Code.UiString();
 
       // A single code gets its name in the title; several codes get a count plus a name list
       // capped at 150 characters.
       if (Tags.Count() == 1)
-        return string.Format(I18N.UiStrings.Global__Code〳Colon〵_〳0〵, Tags.First().Name);
+        return string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Code〳Colon〵_〳0〵, Tags.First().Name);
       else
       {
         string codeNames = CreateWordCloudTitle(Tags, 150);
-        return string.Format(I18N.UiStrings.TagWordCountAction__〳0〵_Codes〳Colon〵_〳1〵,
+        return string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.TagWordCountAction__〳0〵_Codes〳Colon〵_〳1〵,
                              Tags.Count(),
                              codeNames);
       }

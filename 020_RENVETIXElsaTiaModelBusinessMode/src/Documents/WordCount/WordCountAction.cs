@@ -101,7 +101,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount
       return string.Empty;
     }
 
-    public virtual string EntityTypeName => I18N.UiStrings.Global__Documents.UiString();
+    public virtual string EntityTypeName => global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Documents.UiString();
     public virtual WordCountActionEntityType EntityType => WordCountActionEntityType.Unknown;
 
     public virtual bool DocumentsChanged(List<Document> availableDocuments)

@@ -26,7 +26,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents
         {
         }
 
-        protected override UiString ItemAlreadyInGroupText => UiStrings.AddDocumentsToDocumentGroupAction__The_document_is_already_in_the_document_group_Period.UiString();
+        protected override UiString ItemAlreadyInGroupText => global::RENVETIX.ElsaTia.I18N.UiStrings.AddDocumentsToDocumentGroupAction__The_document_is_already_in_the_document_group〳Period〵.UiString();
 
         /// <summary>
         /// Only explicit entries count here; a document that a query puts in the group is not

@@ -12,7 +12,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents
         {
         }
 
-        protected override UiString ItemNotInGroupText => UiStrings.RemoveDocumentsFromDocumentGroupAction__The_document_is_not_in_the_document_group_Period.UiString();
+        protected override UiString ItemNotInGroupText => global::RENVETIX.ElsaTia.I18N.UiStrings.RemoveDocumentsFromDocumentGroupAction__The_document_is_not_in_the_document_group〳Period〵.UiString();
 
         protected override bool GroupContainsItem(Document item)
         {

@@ -24,7 +24,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.Tags
         }
 
         protected override UiString ItemAlreadyInGroupText
-            => I18N.UiStrings.Global__The_code_is_already_in_the_code_group〳Period〵.UiString();
+            => global::RENVETIX.ElsaTia.I18N.UiStrings.Global__The_code_is_already_in_the_code_group〳Period〵.UiString();
 
         protected override bool GroupContainsItem(Tag item)
         {
@@ -71,7 +71,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.Tags
         }
 
         public override UiString DefaultErrorText => (UiString)string.Format(
-            I18N.UiStrings.AddTagsToTagGroupAction_GroupInSmartTagError__The_group_〳QuotOpen〵〳1〵〳QuotClose〵_is_a_query_element_stored_in,
+            global::RENVETIX.ElsaTia.I18N.UiStrings.AddTagsToTagGroupAction_GroupInSmartTagError__The_group_〳QuotOpen〵〳1〵〳QuotClose〵_is_a_query_element_stored_in,
             Tag.Name, Group.Name);
     }
 }

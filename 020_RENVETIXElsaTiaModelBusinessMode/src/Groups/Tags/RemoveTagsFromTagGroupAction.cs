@@ -13,7 +13,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.Tags
         {
         }
 
-        protected override UiString ItemNotInGroupText => I18N.UiStrings.RemoveTagsFromTagGroupAction__The_code_is_not_in_the_code_group〳Period〵.UiString();
+        protected override UiString ItemNotInGroupText => global::RENVETIX.ElsaTia.I18N.UiStrings.RemoveTagsFromTagGroupAction__The_code_is_not_in_the_code_group〳Period〵.UiString();
 
         /// <summary>
         /// Only explicit entries count here; codes included through a query are not members in this

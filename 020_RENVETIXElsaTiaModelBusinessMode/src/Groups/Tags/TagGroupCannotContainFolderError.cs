@@ -20,7 +20,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.Tags
         /// built when either is missing.
         /// </summary>
         public override UiString DefaultErrorText => string.Format(
-            I18N.UiStrings.TagGroupCannotContainFolderError__Cannot_add_folder_〳Apos〵〳0〵〳Apos〵_to_code_group_〳Apos〵〳1〵〳Apos〵〳Period〵,
+            global::RENVETIX.ElsaTia.I18N.UiStrings.TagGroupCannotContainFolderError__Cannot_add_folder_〳Apos〵〳0〵〳Apos〵_to_code_group_〳Apos〵〳1〵〳Apos〵〳Period〵,
             Tag?.Name,
             Group?.Name).UiString();
     }

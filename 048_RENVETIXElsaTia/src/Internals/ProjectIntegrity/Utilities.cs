@@ -172,7 +172,7 @@ namespace RENVETIX.ElsaTia.Internals.ProjectIntegrity {
         }
 
         // Automatically open repair form and populate it with the project's entity name and integrity check results
-        var txt = String.Format(UiStrings.Utilities__ElsaTia_has_detected_a_problem_with_the_integrity_of, session.Project.Name, session.CurrentLibrary.Uuid, sb.ToString()).UiString();
+        var txt = String.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Utilities__ATLASti_has_detected_a_problem_with_the_integrity_of, session.Project.Name, session.CurrentLibrary.Uuid, sb.ToString()).UiString();
 
         // Sending is deferred until the main window opens, because this runs during project load,
         // before the window exists. The handler is never detached.

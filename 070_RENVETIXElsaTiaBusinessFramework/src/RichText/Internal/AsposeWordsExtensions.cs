@@ -10,8 +10,6 @@ using Aspose.Words.Drawing;
 using DocumentBuilder = RENVETIX.ElsaTia.Common.Text.DocumentBuilder;
 using ParagraphAlignment = RENVETIX.ElsaTia.Common.Text.DocumentModel.ParagraphAlignment;
 using Underline = RENVETIX.ElsaTia.Common.Text.DocumentModel.Underline;
-using RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements;
-using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal;
 

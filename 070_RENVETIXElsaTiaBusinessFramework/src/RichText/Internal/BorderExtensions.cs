@@ -9,7 +9,6 @@ using Color = RENVETIX.ElsaTia.Common.Text.DocumentModel.Color;
 using HorizontalAlignment = RENVETIX.ElsaTia.Common.Text.DocumentModel.HorizontalAlignment;
 using TableStyle = RENVETIX.ElsaTia.Common.Text.DocumentModel.TableStyle;
 using VerticalAlignment = RENVETIX.ElsaTia.Common.Text.DocumentModel.VerticalAlignment;
-using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal;
 

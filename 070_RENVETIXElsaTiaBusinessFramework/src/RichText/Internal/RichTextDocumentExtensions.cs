@@ -5,8 +5,6 @@ using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.Common.Text.Generation;
 using ParagraphAlignment = RENVETIX.ElsaTia.Common.Text.DocumentModel.ParagraphAlignment;
 using Underline = RENVETIX.ElsaTia.Common.Text.DocumentModel.Underline;
-using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
-using RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal;
 

@@ -9,7 +9,6 @@ using NLog;
 using SkiaSharp;
 using Svg.Skia;
 using Shape = Aspose.Words.Drawing.Shape;
-using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal;
 

@@ -4,7 +4,6 @@ using System.Text;
 using Aspose.Words;
 using JetBrains.Annotations;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal;
 

@@ -31,7 +31,7 @@ public static class LibraryCleanupHelper
 
         var dialog = AtlasDialog.ModalDialog(null,
             UiStrings.LibraryCleanupHelper__Library_Cleanup.UiString(),
-            UiStrings.LibraryCleanupHelper__Your_ATLASti_Library_accumulates_non〳Hyphen〵essential_data_in_the_course.UiString(),
+            global::RENVETIX.ElsaTia.I18N.UiStrings.LibraryCleanupHelper__Your_ElsaTia_Library_accumulates_non〳Hyphen〵essential_data_in_the_course.UiString(),
             viewModel);
 
         var result = session.MainWindow.UiService.ShowDialog(dialog);

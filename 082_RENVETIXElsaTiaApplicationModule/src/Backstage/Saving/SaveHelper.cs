@@ -137,7 +137,7 @@ public static class SaveHelper
         
         if (!contactLockOrError.Successful)
         {
-            var title = UiStrings.SaveHelper__ATLASti_Library_Sharing_Violation.UiString();
+            var title = global::RENVETIX.ElsaTia.I18N.UiStrings.SaveHelper__ElsaTia_Library_Sharing_Violation.UiString();
 
             string message;
             // Only an existing lock carries user and computer names; other failures fall back to a
@@ -145,12 +145,12 @@ public static class SaveHelper
             if (contactLockOrError.State == LibraryLockResultState.AlreadyLocked)
             {
                 var error = contactLockOrError.ExistingLock;
-                message = UiStrings.SaveHelper__The_ATLASti_library_can_only_be_accessed_by_one.UiString();
+                message = global::RENVETIX.ElsaTia.I18N.UiStrings.SaveHelper__The_ElsaTia_library_can_only_be_accessed_by_one.UiString();
                 message = string.Format(message, error?.UserName, error?.ComputerName);
             }
             else
             {
-                message = UiStrings.SaveHelper__The_ATLASti_library_can_only_be_accessed_by_one_user.UiString();
+                message = global::RENVETIX.ElsaTia.I18N.UiStrings.SaveHelper__The_ElsaTia_library_can_only_be_accessed_by_one_user.UiString();
                 message = string.Format(message, session.ApplicationSession.BaseDirectoryPath);
             }
 

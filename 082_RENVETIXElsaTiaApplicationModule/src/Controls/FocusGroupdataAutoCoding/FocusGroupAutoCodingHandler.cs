@@ -74,8 +74,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAuto
             // again on the same handler adds the earlier selections again.
             GetMappedCodes(items);
             UiService.ExecuteWork(false,
-                UiStrings.Global__Focus_Group_Coding.UiString(),
-                UiStrings.Global__Focus_Group_Coding.UiString(),
+                global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Focus_Group_Coding.UiString(),
+                global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Focus_Group_Coding.UiString(),
                 wu =>
                 {
                     // The steps depend on their order: mappings, then marker search, then segment
@@ -163,7 +163,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAuto
                         ExpansionType = ExpansionType.None,
                         EnumerationType = TextEnumerationType.Selectable
                     };
-                    workUnit.AsyncClient.StatusText = string.Format(UiStrings
+                    workUnit.AsyncClient.StatusText = string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings
                         .FocusGroupAutoCodingHandler__Find_code_〳QuotOpen〵〳0〵〳QuotClose〵_in_document_〳QuotOpen〵〳1〵〳QuotClose〵.UiString(),
                         cmElement.Code, d.Name).UiString();
                     var locations = action.Execute(workUnit);

@@ -34,7 +34,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Legacy.Services
       ImportVersion7ProjectDialog dialog = new ImportVersion7ProjectDialog(parameters.UiService, parameters.Session);
       dialog.SetFilename(parameters.Filename);
       UiString title = UiStrings.LegacyProjectImportServiceImplementation__Legacy_Project_Import.UiString();
-      UiString message = UiStrings.LegacyProjectImportServiceImplementation__Import_a_project_〳ParenOpen〵aka_〳QuotOpen〵Hermeneutic_Unit〳QuotClose〵〳ParenClose〵_saved_in_ATLASti.UiString();
+      UiString message = global::RENVETIX.ElsaTia.I18N.UiStrings.LegacyProjectImportServiceImplementation__Import_a_project_〳ParenOpen〵aka_〳QuotOpen〵Hermeneutic_Unit〳QuotClose〵〳ParenClose〵_saved_in_ElsaTia.UiString();
       AtlasDialog wrapper = AtlasDialog.ModalDialog(dialog, title, (string)message, buttons);
       // Import runs only when the dialog is confirmed and gives an action; resources are released
       // in every case.

@@ -27,10 +27,10 @@ internal abstract class CreateNetworkViewGroupDialogClient<TAction>
     /// so they live in this base.
     /// </summary>
     protected override UiString GroupMustHaveNameErrorMessage =>
-        UiStrings.Global__Network_group_must_have_a_name_Period.UiString();
+        global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Network_group_must_have_a_name〳Period〵.UiString();
 
     protected override UiString GroupNameIsInvalidErrorMessage =>
-        UiStrings.Global__Network_group_name_cannot_be_used_Period.UiString();
+        global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Network_group_name_cannot_be_used〳Period〵.UiString();
 }
 
 internal class CreateNormalNetworkViewGroupDialogClient

@@ -17,7 +17,7 @@ public class RenameNetworkViewGroupDialogClient : RenameEntityDialogClient<Netwo
         ExecuteTitle = UiStrings.RenameNetworkViewGroupDialogClient__Renaming_Network_Group.UiString();
         // Uses the group's name from when the dialog opened, so the success message shows the name
         // before the rename.
-        ExecuteSuccessMessage = (UiString)string.Format(UiStrings.RenameNetworkViewGroupDialogClient__Network_Group_Renamed_Colon__QuotOpen__0__QuotClose, group.Name);
+        ExecuteSuccessMessage = (UiString)string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.RenameNetworkViewGroupDialogClient__Network_Group_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵, group.Name);
         ExecuteUndoMessage = UiStrings.Global__Rename_Network_Group.UiString();
     }
 
@@ -26,8 +26,8 @@ public class RenameNetworkViewGroupDialogClient : RenameEntityDialogClient<Netwo
     /// the same wording.
     /// </summary>
     protected override UiString EntityMustHaveNameErrorMessage =>
-        UiStrings.Global__Network_group_must_have_a_name_Period.UiString();
+        global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Network_group_must_have_a_name〳Period〵.UiString();
 
     protected override UiString EntityNameIsInvalidErrorMessage =>
-        UiStrings.Global__Network_group_name_cannot_be_used_Period.UiString();
+        global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Network_group_name_cannot_be_used〳Period〵.UiString();
 }

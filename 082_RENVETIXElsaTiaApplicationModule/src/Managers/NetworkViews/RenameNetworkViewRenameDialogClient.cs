@@ -22,14 +22,14 @@ public class RenameNetworkViewRenameDialogClient : RenameEntityDialogClient<Netw
         // The success message is built from the network's name at construction time, so it names
         // the network as it was before renaming.
         ExecuteSuccessMessage =
-            (UiString)string.Format(UiStrings.RenameNetworkViewRenameDialogClient__Network_Renamed_Colon__QuotOpen__0__QuotClose,
+            (UiString)string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.RenameNetworkViewRenameDialogClient__Network_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵,
                 networkView.Name);
         ExecuteUndoMessage = UiStrings.Global__Rename_Network.UiString();
     }
 
     protected override UiString EntityMustHaveNameErrorMessage =>
-        UiStrings.RenameNetworkViewRenameDialogClient__Network_must_have_a_name_Period.UiString();
+        global::RENVETIX.ElsaTia.I18N.UiStrings.RenameNetworkViewRenameDialogClient__Network_must_have_a_name〳Period〵.UiString();
 
     protected override UiString EntityNameIsInvalidErrorMessage =>
-        UiStrings.RenameNetworkViewRenameDialogClient__Network_name_cannot_be_used_Period.UiString();
+        global::RENVETIX.ElsaTia.I18N.UiStrings.RenameNetworkViewRenameDialogClient__Network_name_cannot_be_used〳Period〵.UiString();
 }

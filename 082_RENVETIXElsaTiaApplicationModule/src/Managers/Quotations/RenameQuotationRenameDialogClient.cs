@@ -23,16 +23,16 @@ public class RenameQuotationRenameDialogClient : RenameEntityDialogClient<Quotat
         Title = UiStrings.Global__Rename_Quotation.UiString();
         ExecuteTitle = UiStrings.RenameQuotationRenameDialogClient__Renaming_Quotation.UiString();
         ExecuteSuccessMessage =
-            (UiString)string.Format(UiStrings.RenameQuotationRenameDialogClient__Quotation_Renamed_Colon__QuotOpen__0__QuotClose,
+            (UiString)string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.RenameQuotationRenameDialogClient__Quotation_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵,
                 displayName);
         ExecuteUndoMessage = UiStrings.Global__Rename_Quotation.UiString();
     }
 
     protected override UiString EntityMustHaveNameErrorMessage =>
-        UiStrings.RenameQuotationRenameDialogClient__Quotation_must_have_a_name_Period.UiString();
+        global::RENVETIX.ElsaTia.I18N.UiStrings.RenameQuotationRenameDialogClient__Quotation_must_have_a_name〳Period〵.UiString();
 
     protected override UiString EntityNameIsInvalidErrorMessage =>
-        UiStrings.RenameQuotationRenameDialogClient__Quotation_name_cannot_be_used_Period.UiString();
+        global::RENVETIX.ElsaTia.I18N.UiStrings.RenameQuotationRenameDialogClient__Quotation_name_cannot_be_used〳Period〵.UiString();
 
     /// <summary>
     /// Reads the name through the action's entity and yields null when that entity is null, rather

@@ -7,7 +7,6 @@ using Svg;
 using NLog;
 
 using Path = System.IO.Path;
-using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal
 {

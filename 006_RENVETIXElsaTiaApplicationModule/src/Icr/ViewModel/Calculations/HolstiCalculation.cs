@@ -43,7 +43,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Calculation
                 SemanticDomain.Coefficient = Coefficient;
                 // The format shows the coefficient as a percent with one decimal, e.g. 0.875 shows
                 // as 87.5 %.
-                SemanticDomain.CoefficientText = new Run(string.Format(UiStrings.Global__Holsti_Index〳Colon〵_〳0〳Colon〵P1〵, Coefficient)) { FontWeight = FontWeights.Bold };
+                SemanticDomain.CoefficientText = new Run(string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Holsti_Index_Colon__0_Colon_P1_, Coefficient)) { FontWeight = FontWeights.Bold };
             }
 
             public override double CalculateCoefficient(IntersectedContinuum intersectedContinuum)
@@ -81,7 +81,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Calculation
             public override void Complete()
             {
                 Document.Coefficient = Coefficient;
-                Document.CoefficientText = new Run(string.Format(UiStrings.Global__Holsti_Index〳Colon〵_〳0〳Colon〵P1〵, Coefficient)) { FontWeight = FontWeights.Bold };
+                Document.CoefficientText = new Run(string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Holsti_Index_Colon__0_Colon_P1_, Coefficient)) { FontWeight = FontWeights.Bold };
             }
         }
     }

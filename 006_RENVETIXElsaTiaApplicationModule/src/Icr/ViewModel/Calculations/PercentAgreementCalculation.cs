@@ -44,7 +44,7 @@ internal sealed class PercentAgreementCalculation : CalculationBase
             SemanticDomain.Coefficient = Coefficient;
             // The localized format uses P1, so 0.8532 shows as "85.3 %" (the exact spacing depends
             // on culture).
-            SemanticDomain.CoefficientText = new Run(string.Format(I18N.UiStrings.Global__Percent_Agreement〳Colon〵_〳0〳Colon〵P1〵, Coefficient)) { FontWeight = FontWeights.Bold };
+            SemanticDomain.CoefficientText = new Run(string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Percent_Agreement〳Colon〵_〳0〳Colon〵P1〵, Coefficient)) { FontWeight = FontWeights.Bold };
         }
 
         public override double CalculateCoefficient(IntersectedContinuum intersectedContinuum)
@@ -75,7 +75,7 @@ internal sealed class PercentAgreementCalculation : CalculationBase
         public override void Complete()
         {
             Document.Coefficient = Coefficient;
-            Document.CoefficientText = new Run(string.Format(I18N.UiStrings.Global__Percent_Agreement〳Colon〵_〳0〳Colon〵P1〵, Coefficient)) { FontWeight = FontWeights.Bold };
+            Document.CoefficientText = new Run(string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Percent_Agreement〳Colon〵_〳0〳Colon〵P1〵, Coefficient)) { FontWeight = FontWeights.Bold };
         }
     }
 }

@@ -64,8 +64,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel.Calculatio
 			Metric metric = calculation.Metric;
 			// Bold long text and short text for display are built from localised formats; P1 gives
 			// a percent with one decimal, so 0.8765 reads as 87.7 %.
-			metric.CoefficientText = new System.Windows.Documents.Run(string.Format(UiStrings.Global__Holsti_Index〳Colon〵_〳0〳Colon〵P1〵, metric.Coefficient)) { FontWeight = System.Windows.FontWeights.Bold };
-			metric.CoefficientShortText = new System.Windows.Documents.Run(string.Format(UiStrings.Global__Holsti〳Colon〵_〳0〳Colon〵P1〵, metric.Coefficient));
+			metric.CoefficientText = new System.Windows.Documents.Run(string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Holsti_Index_Colon__0_Colon_P1_, metric.Coefficient)) { FontWeight = System.Windows.FontWeights.Bold };
+			metric.CoefficientShortText = new System.Windows.Documents.Run(string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Holsti_Colon__0_Colon_P1_, metric.Coefficient));
 			// The diagnostic text stays in one language regardless of the user's locale.
 			metric.DiagnosticText = string.Format("Holsti Index: {0:P1}".NlsNeutral(), metric.Coefficient);
 		}

@@ -55,7 +55,7 @@ public abstract class CreateProjectArchiveAction : ProjectBusinessAction<bool, N
 
 		/// <inheritdoc/>
 		public override UiString DefaultErrorText =>
-			string.Format(UiStrings.CreateTransferBundleProjectAction_InvalidBundlePath_UnusableBundlePath_DocumentsWithoutContent_ExcludedDocumentContents__The_content_of_some_documents_will_not_be_included_Period);
+			string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.CreateTransferBundleProjectAction_InvalidBundlePath_UnusableBundlePath_DocumentsWithoutContent_ExcludedDocumentContents__The_content_of_some_documents_will_not_be_included〳Period〵);
 	}
 
 	/// <inheritdoc/>

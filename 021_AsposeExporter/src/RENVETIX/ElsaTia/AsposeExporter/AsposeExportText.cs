@@ -4,7 +4,6 @@ using Aspose.Words.Saving;
 using System;
 using System.IO;
 using System.Text;
-using System.Xml.Linq;
 
 namespace RENVETIX.ElsaTia.AsposeExporter
 {

@@ -80,7 +80,7 @@ public class EvernoteImportHelper
         // An empty output means no importable files were found, which gets its own warning.
         if (pipelineResult.OutputItems.Count == 0)
         {
-            uiService.Warn(UiStrings.Global__ElsaTia_could_not_find_any_document_files_that_could.UiString(), UiStrings.Global__Adding_Documents.UiString());
+            uiService.Warn(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__ATLASti_could_not_find_any_document_files_that_could.UiString(), UiStrings.Global__Adding_Documents.UiString());
             return;
         }
 
@@ -111,7 +111,7 @@ public class EvernoteImportHelper
 
         string dialogTitle = (string)UiStrings.Global__Evernote.UiString();
 
-        UiString dialogMessage = UiStrings.Global__ElsaTia_encountered_some_non〳Hyphen〵critical_problems_while_adding_the_documents〳Period〵.UiString();
+        UiString dialogMessage = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__ATLASti_encountered_some_non〳Hyphen〵critical_problems_while_adding_the_documents〳Period〵.UiString();
 
         var contentViewModel = new AddDocumentsResultDialog(uiService, dialogTitle, (string)dialogMessage, succesful, withWarnings, session.ApplicationSession);
         var buttonsViewModel = new AddDocumentsResultDialogButtonsViewModel();
