@@ -40,7 +40,15 @@ namespace RENVETIX.RtfModel {
 		/// <summary>
 		/// {\brdrdb}
 		/// </summary>
-		Double
+		Double,
+		/// <summary>
+		/// Names of the RTF model builder for the same styles.
+		/// </summary>
+		NoBorder = None,
+		ThinLine = Solid,
+		DottedLine = Dotted,
+		DashedLine = Dashed,
+		DoubleLine = Double,
 	}
 
 	/// <summary>
@@ -102,12 +110,24 @@ namespace RENVETIX.RtfModel {
 		Alpha = 0x0003,
 		UpperRoman = 0x1002,
 		UpperAlpha = 0x1003,
+		/// <summary>
+		/// Same as Roman and Alpha.
+		/// </summary>
+		LowerRoman = Roman,
+		LowerAlpha = Alpha,
 
 		#endregion
 
 		DefaultOrdered = Decimal,
 		DefaultUnordered = Disc,
 		Default = DefaultUnordered,
+
+		/// <summary>
+		/// The flag nibble (see RtfListStyleFlag): Style &amp; Mask is None for unordered and
+		/// Uppercase for upper case styles.
+		/// </summary>
+		Mask = (int)RtfListStyleFlag.ValueMask,
+		Uppercase = (int)RtfListStyleFlag.Uppercase,
 	}
 
 
@@ -125,6 +145,14 @@ namespace RENVETIX.RtfModel {
 
 		ValueMask = 0x0F00,
 		Default = None,
+
+		/// <summary>
+		/// Names of the AHTML generator: "1)" is Parenthesis, "(1)" Parentheses, and a plain number
+		/// without decoration None.
+		/// </summary>
+		ParentheseRight = Parenthesis,
+		ParentheseBoth = Parentheses,
+		Right = None,
 	}
 
 	[Flags]

@@ -59,7 +59,7 @@ namespace RENVETIX.RtfModel
 		{
 			// A break consisting of a single vertical tab.
 			return ModelText != null && ModelText.Length == 1
-				 && ModelText[0].Equals(RtfBasics.CHAR_VERTICAL_TAB);
+				 && ModelText[0].Equals(CharacterConstants.VerticalTab);
 		}
 
 		public int ValidModelTextLength
@@ -100,7 +100,7 @@ namespace RENVETIX.RtfModel
 			get
 			{
 				return !string.IsNullOrEmpty(_ModelText) &&
-					ModelText.Last() == RtfBasics.CHAR_VERTICAL_TAB;
+					ModelText.Last() == CharacterConstants.VerticalTab;
 			}
 		}
 
@@ -110,7 +110,7 @@ namespace RENVETIX.RtfModel
 			char[] clearModelText = ModelText.ToCharArray();
 			// The trailing vertical tab becomes a carriage return. The length is unchanged, so
 			// indices stay valid.
-			clearModelText[clearModelText.Length - 1] = RtfBasics.CHAR_CARRIAGE_RETURN;
+			clearModelText[clearModelText.Length - 1] = CharacterConstants.CR;
 			ModelText = new String(clearModelText);
 		}
 

@@ -94,6 +94,53 @@ namespace RENVETIX.MiniRtfParser
             return ErrorCode.EcOK;
         }
 
+        /// <summary>
+        /// The list table holds one \list group for each list; those groups do the work.
+        /// </summary>
+        internal ErrorCode EcParseListTable()
+        {
+            return ErrorCode.EcOK;
+        }
+
+        /// <summary>
+        /// Starts a new list; list properties that follow go to it.
+        /// </summary>
+        internal ErrorCode EcParseList()
+        {
+            this.Lists.Add(new RtfList());
+            return ErrorCode.EcOK;
+        }
+
+        /// <summary>
+        /// Starts a new level of the current list; level properties that follow go to it.
+        /// </summary>
+        internal ErrorCode EcParseListLevel()
+        {
+            var list = this.CurrentList;
+            if (list == null) return ErrorCode.EcUnexpectedKeyword;
+            list.AddLevel();
+            return ErrorCode.EcOK;
+        }
+
+        /// <summary>
+        /// The level text (the number's template) is collected, so that it does not reach any
+        /// table cell.
+        /// </summary>
+        internal ErrorCode EcParseLevelText()
+        {
+            this.DestinationState = DestinationState.DsCollect;
+            return ErrorCode.EcOK;
+        }
+
+        /// <summary>
+        /// The level numbers (offsets into the level text) are collected like the level text.
+        /// </summary>
+        internal ErrorCode EcParseLevelNumbers()
+        {
+            this.DestinationState = DestinationState.DsCollect;
+            return ErrorCode.EcOK;
+        }
+
         private Dictionary<string, KeywordEntry> _Keywords;
         private Dictionary<string, KeywordEntry> Keywords
         {

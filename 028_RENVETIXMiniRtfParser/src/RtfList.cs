@@ -13,6 +13,16 @@ namespace RENVETIX.MiniRtfParser
     internal Dictionary<string, RtfPropertyValue> Properties = new Dictionary<string, RtfPropertyValue>();
 
     /// <summary>
+    /// Adds a level, which becomes the current one.
+    /// </summary>
+    internal RtfListLevel AddLevel()
+    {
+      var level = new RtfListLevel();
+      Levels.Add(level);
+      return level;
+    }
+
+    /// <summary>
     /// Null when no level exists; otherwise the most recently added level.
     /// </summary>
     internal RtfListLevel CurrentLevel

@@ -13,6 +13,7 @@ using RENVETIX.MiniRtfParser;
 using RENVETIX.RtfModel;
 using RtfMainSegmentContainer = RENVETIX.RtfModel.RtfMainSegmentContainer;
 using RtfTable = RENVETIX.RtfModel.RtfTable;
+using RtfList = RENVETIX.RtfModel.RtfList;
 using RENVETIX.ElsaTia.Common.Text;
 
 namespace RENVETIX.RtfModelBuilder
@@ -485,7 +486,7 @@ namespace RENVETIX.RtfModelBuilder
 
             var listPara = RtfListParagraph.ForParagraph(para, listParaLevelStack, true);
             // Paragraphs without a list decorator end the run of list paragraphs.
-            if (listPara != null && listPara.Format.Decorator == RtfDisplayTextDecorator.None) listPara = null;
+            if (listPara != null && listPara.Format.Decorator == RtfListStyleDecorator.None) listPara = null;
             if (listPara != null) iter.MoveToNextSegment();
             return listPara;
         }
@@ -651,6 +652,10 @@ namespace RENVETIX.RtfModelBuilder
         {
             Undefined,
             Loading,
+            /// <summary>
+            /// Same as Loading: the control reads the rich text.
+            /// </summary>
+            ReadingRtf = Loading,
             BuildingDom,
             /// <summary>
             /// Finished has the explicit value 42; the other values count from zero.
