@@ -2,7 +2,6 @@ using System.IO;
 using AngleSharp;
 using AngleSharp.Dom;
 using AngleSharp.Html.Dom;
-using RENVETIX.ElsaTia.Common.Contracts;
 using RENVETIX.ElsaTia.Common.Text.Ahtml.Internal;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml;

@@ -102,7 +102,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml
 		{
 		}
 
-		void IDestination.StartDocument(Generation.IDocument document)
+		void IDestination.StartDocument(Text.Generation.IDocument document)
 		{
 			// Clears any earlier document so one destination can be reused; LastElementId restarts
 			// at 0.
@@ -125,7 +125,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml
 			ElementStack.Push(Document.Body);
 		}
 
-		void IDestination.EndDocument(Generation.IDocument document)
+		void IDestination.EndDocument(Text.Generation.IDocument document)
 		{
 			// An open list is still on the element stack and must be popped before the stack is
 			// cleared.
@@ -192,9 +192,9 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml
 				SemanticIntent.Heading4 => TagNames.H4,
 				SemanticIntent.Heading5 => TagNames.H5,
 				SemanticIntent.Heading6 => TagNames.H6,
-				SemanticIntent.Quotation => TagNames.BlockQuote,
+				SemanticIntent.Quote => TagNames.BlockQuote,
 				// ReSharper disable once RedundantCaseLabel
-				SemanticIntent.Normal or SemanticIntent.Emphasis => TagNames.P,
+				SemanticIntent.Body or SemanticIntent.Emphasis => TagNames.P,
 				_ => TagNames.P
 			};
 			var se = (IHtmlElement)CreateAndPushChildElement(tag);
@@ -222,6 +222,64 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml
 			if (LastNextParagraphRunId > -1 && int.TryParse(CurrentParagraphElement.Id, out var paragraphElementId))
 			{
 				AtextToAhtmlTranslator?.StoreHtmlLocation(LastNextParagraphRunId, new HtmlLocation(paragraphElementId, ElementLocation.Start), false);
+			}
+		}
+
+		void IDestination.StartListParagraph(IListParagraph paragraph)
+		{
+			// The paragraph joins the open list when it continues it; otherwise that list is closed
+			// and a new one is opened with this paragraph's marker.
+			switch (paragraph.ListItem)
+			{
+				case OrderedListItem orderedListItem when !CanContinueCurrentList(paragraph, orderedListItem):
+					StartNewList(paragraph, orderedListItem);
+					var orderedList = (IHtmlOrderedListElement)CreateAndPushChildElement(TagNames.Ol);
+					orderedList.Start = orderedListItem.Value;
+					var type = OrderedListTypeAttribute(orderedListItem.Style);
+					if (type != null)
+					{
+						orderedList.SetAttribute(AttributeNames.Type, type);
+					}
+					SetListClassAndStyle(orderedList, paragraph);
+					break;
+				case UnorderedListItem unorderedListItem when !CanContinueCurrentList(paragraph, unorderedListItem):
+					StartNewList(paragraph, unorderedListItem);
+					SetListClassAndStyle(CreateAndPushChildElement(TagNames.Ul), paragraph);
+					break;
+			}
+			var listItem = CreateAndPushChildElement(TagNames.Li);
+			listItem.ClassName = ClassNameForListItemStyle(paragraph.ParagraphStyleId);
+			var se = (IHtmlElement)CreateAndPushChildElement(TagNames.P);
+			StoreHtmlParagraphLocation(se);
+			se.ClassName = ClassNameForParagraphStyle(paragraph.ParagraphStyleId);
+			IsInParagraph = true;
+			StartDeferredHyperlink();
+		}
+
+		private static void SetListClassAndStyle(IElement listElement, IListParagraph paragraph)
+		{
+			listElement.ClassName = ClassNameForListStyle(paragraph.ParagraphStyleId);
+			var style = paragraph.GetListStyle();
+			if (!string.IsNullOrEmpty(style))
+			{
+				listElement.SetAttribute(AttributeNames.Style, style);
+			}
+		}
+
+		/// <summary>
+		/// The HTML type of an ordered list ("1", "a", "A", "i", "I"); numbers with a leading zero
+		/// have none.
+		/// </summary>
+		private static string? OrderedListTypeAttribute(OrderedListStyle style)
+		{
+			switch (style)
+			{
+				case OrderedListStyle.Number: return "1";
+				case OrderedListStyle.LowerAlpha: return "a";
+				case OrderedListStyle.UpperAlpha: return "A";
+				case OrderedListStyle.LowerRoman: return "i";
+				case OrderedListStyle.UpperRoman: return "I";
+				default: return null;
 			}
 		}
 
@@ -374,6 +432,20 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml
 		{
 			EndDeferredHyperlink();
 			CurrentHyperlink = null;
+		}
+
+		/// <summary>
+		/// Opens the anchor of the current hyperlink inside the open paragraph; without a current
+		/// hyperlink nothing is opened.
+		/// </summary>
+		private void StartDeferredHyperlink()
+		{
+			if (CurrentHyperlink == null)
+			{
+				return;
+			}
+			var anchor = (IHtmlAnchorElement)CreateAndPushChildElement(TagNames.A);
+			anchor.Href = CurrentHyperlink.Href;
 		}
 
 		private void EndDeferredHyperlink()

@@ -23,12 +23,12 @@ namespace RENVETIX . ElsaTia . Common . Text . Ahtml
         factory . RegisterFont ( name: "Arial", genericFont: GenericFont . SansSerif, secondaryName: "Helvetica" );
         factory . RegisterFont ( name: "Arial Black", genericFont: GenericFont . SansSerif, secondaryName: "Gadget" );
         // Book Antiqua and Palatino Linotype are mapped to SansSerif here, so callers passing
-        // Undefined for them get a sans-serif generic family.
+        // DontCare for them get a sans-serif generic family.
         factory . RegisterFont ( name: "Book Antiqua", genericFont: GenericFont . SansSerif, secondaryName: new [] { "Palatino Linotype" , "Palatino"} );
         factory . RegisterFont ( name: "Bookman Old Style", genericFont: GenericFont . Serif );
-        // Comic Sans MS stays Undefined in the generic map, so lookups with Undefined keep
-        // Undefined; "cursive" travels only as a secondary name.
-        factory . RegisterFont ( name: "Comic Sans MS", genericFont: GenericFont . Undefined, secondaryName: "cursive" );
+        // Comic Sans MS stays DontCare in the generic map, so lookups with DontCare keep
+        // DontCare; "cursive" travels only as a secondary name.
+        factory . RegisterFont ( name: "Comic Sans MS", genericFont: GenericFont . DontCare, secondaryName: "cursive" );
         factory . RegisterFont ( name: "Courier", genericFont: GenericFont . Monospace, secondaryName: "Courier New" );
         factory . RegisterFont ( name: "Courier New", genericFont: GenericFont . Monospace, secondaryName: "Courier" );
         factory . RegisterFont ( name: "Garamond", genericFont: GenericFont . Serif );
@@ -96,9 +96,9 @@ namespace RENVETIX . ElsaTia . Common . Text . Ahtml
     public override FontFamily GetFontFamily ( string name , GenericFont genericFont )
     {
       // A generic family given by the caller wins over the map; the map only fills in when the
-      // caller passes Undefined.
-      if ( genericFont is GenericFont . Undefined )
-      genericFont = GenericFontMap . GetValueOrFallback ( name , fallback: genericFont );
+      // caller passes DontCare.
+      if ( genericFont is GenericFont . DontCare )
+      genericFont = GenericFontMap . GetValueOrFallback ( name , fallbackValue: genericFont );
       
       var secondaryFonts = AlternativeFontMap.GetValueOrDefault ( name );
       
@@ -113,8 +113,8 @@ namespace RENVETIX . ElsaTia . Common . Text . Ahtml
     /// </summary>
     public override FontFamily GetFontFamily ( string name , GenericFont genericFont , params string [] secondaryFonts )
     {
-      if ( genericFont is GenericFont . Undefined )
-      genericFont = GenericFontMap . GetValueOrFallback ( name , fallback: genericFont );
+      if ( genericFont is GenericFont . DontCare )
+      genericFont = GenericFontMap . GetValueOrFallback ( name , fallbackValue: genericFont );
       
       return base . GetFontFamily ( name , genericFont , secondaryFonts );
     }

@@ -8,6 +8,7 @@ using AngleSharp.Dom;
 using AngleSharp.Html.Dom;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
+using RENVETIX.ElsaTia.BusinessFramework.Text;
 using static RENVETIX.ElsaTia.Common.RangeExtensions;
 using static RENVETIX.ElsaTia.Common.StreamExtension;
 using Range = RENVETIX.ElsaTia.Common.Range;
@@ -337,13 +338,13 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml
                     // its end.
                     if (this.EndElementId < 0)
                         return location == Located.Start
-                            ? new HtmlLocation(this.StartElementId, ElementLocation.AtBegin)
+                            ? new HtmlLocation(this.StartElementId, ElementLocation.AtStart)
                             : new HtmlLocation(this.StartElementId, ElementLocation.AtEnd);
                     // A separator between two siblings (a newline or a tab) runs from the end of
                     // the previous element to the start of the next one.
                     return location == Located.Start
                         ? new HtmlLocation(this.StartElementId, ElementLocation.AtEnd)
-                        : new HtmlLocation(this.EndElementId, ElementLocation.AtBegin);
+                        : new HtmlLocation(this.EndElementId, ElementLocation.AtStart);
                 }
 
                 // Offset inside the text node. The End side points just past the unit, so offset 2

@@ -5,6 +5,7 @@ using AngleSharp.Html.Dom;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements;
+using Element = RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements.Element;
 using System;
 using System.Collections.Generic;
 using System.Linq;

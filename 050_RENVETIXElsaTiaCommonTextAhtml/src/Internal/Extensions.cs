@@ -12,6 +12,8 @@ using RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.Common.Text.Generation;
 using RENVETIX.ElsaTia.Common.BiDISupport;
+using FontStyle = RENVETIX.ElsaTia.Common.Text.DocumentModel.FontStyle;
+using Underline = RENVETIX.ElsaTia.Common.Text.DocumentModel.Underline;
 
 namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 {
@@ -511,7 +513,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 		/// removed before lookup. The first name left becomes the primary font and the rest become
 		/// fallbacks. The list passed in is changed.
 		/// </summary>
-		public static FontFamily? GetFontFamily(List<string> names, bool testForGenericFonts, IFontFactory fontFactory)
+		public static FontFamily? GetFontFamily(this List<string> names, bool testForGenericFonts, IFontFactory fontFactory)
 		{
 			if (names.Count == 0)
 				return null;
@@ -528,13 +530,13 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 					generic = GenericFont.Monospace;
 
 				else if (name.Equals("system-ui", StringComparison.OrdinalIgnoreCase))
-					generic = GenericFont.Unset;
+					generic = GenericFont.DontCare;
 
 				// Don't know about these so we ignore them...
 				else if (name.Equals(CssKeywords.Cursive, StringComparison.OrdinalIgnoreCase))
-					generic = GenericFont.Unset;
+					generic = GenericFont.DontCare;
 				else if (name.Equals(CssKeywords.Fantasy, StringComparison.OrdinalIgnoreCase))
-					generic = GenericFont.Unset;
+					generic = GenericFont.DontCare;
 
 				if (generic != null)
 				{
@@ -542,7 +544,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 				}
 			}
 			
-			generic ??= GenericFont.Unset;
+			generic ??= GenericFont.DontCare;
 
 			// With no factory supplied, the default factory is used.
 			fontFactory ??= FontFactory.Default;
@@ -708,7 +710,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 			styleValue = styleValue?.Trim()?.ToLower() ?? string.Empty;
 			lineValue  = lineValue?.Trim()?.ToLower() ?? string.Empty;
 			if (styleValue.Contains(CssKeywords.Underline) || lineValue.Contains(CssKeywords.Underline))
-				return Underline.Simple;
+				return Underline.Single;
 				
 			return null;
 		}
@@ -759,7 +761,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 			styleValue = styleValue?.Trim()?.ToLower() ?? string.Empty;
 			lineValue  = lineValue?.Trim()?.ToLower() ?? string.Empty;
 			if (styleValue.Contains(CssKeywords.LineThrough) || lineValue.Contains(CssKeywords.LineThrough))
-				return StrikeTrough.Simple;
+				return StrikeTrough.Single;
 				
 			return null;
 		}
@@ -971,7 +973,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 				else if (value.Equals(CssKeywords.UpperRoman, StringComparison.OrdinalIgnoreCase))
 					self.ListItemStyle = OrderedListStyle.UpperRoman;
 				else if (value.Equals(CssKeywords.DecimalLeadingZero, StringComparison.OrdinalIgnoreCase))
-					self.ListItemStyle = OrderedListStyle.LeadingZeros;
+					self.ListItemStyle = OrderedListStyle.NumberWithLeadingZero;
 			}
 			else
 			{
@@ -1804,7 +1806,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 				sb.Append(", ");
 			switch (value.GenericFont)
 			{
-				case GenericFont.Unset: sb.Append("system-ui"); break;
+				case GenericFont.DontCare: sb.Append("system-ui"); break;
 				case GenericFont.Serif: sb.Append(CssKeywords.Serif); break;
 				case GenericFont.SansSerif: sb.Append(CssKeywords.SansSerif); break;
 				case GenericFont.Monospace: sb.Append(CssKeywords.Monospace); break;

@@ -58,7 +58,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Validation
         public static DocumentValidationError[] ValidateDocumentStream(Stream html)
         {
             Contract.RequiresNotNull(html, nameof(html));
-            var document = Utilities.ParseHtmlDocument(html, null);
+            var document = Utilities.ParseHtmlDocument(html, (string)null);
             var errors   = ValidateDocument(document);
             return errors;
         }
@@ -69,7 +69,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Validation
         public static bool IsDocumentStreamValid(Stream html)
         {
             Contract.RequiresNotNull(html, nameof(html));
-            var document = Utilities.ParseHtmlDocument(html, null);
+            var document = Utilities.ParseHtmlDocument(html, (string)null);
             return IsDocumentValid(document);
         }
 
@@ -80,7 +80,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Validation
         public static DocumentValidationError[] ValidateRuleStream(Stream html, int chapter, int section)
         {
             Contract.RequiresNotNull(html, nameof(html));
-            var document = Utilities.ParseHtmlDocument(html, null);
+            var document = Utilities.ParseHtmlDocument(html, (string)null);
             var errors   = ValidateRule(document, chapter, section);
             return errors;
         }
@@ -88,7 +88,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Validation
         public static bool IsRuleValidStream(Stream html, int chapter, int section)
         {
             Contract.RequiresNotNull(html, nameof(html));
-            var document = Utilities.ParseHtmlDocument(html, null);
+            var document = Utilities.ParseHtmlDocument(html, (string)null);
             return IsRuleValid(document, chapter, section);
         }
 

@@ -96,7 +96,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 			var result = VisitRecursiveResult.Continue;
 
 			if (filterResult == FilterResult.VisitElementAndChildren
-				&& visitEnterResult == VisitEnterResult.Continue)
+				&& visitEnterResult == VisitEnterResult.VisitChildren)
 			{
 				var children = ProviderChildren.GetChildren(elementReference);
 				if (children != null)

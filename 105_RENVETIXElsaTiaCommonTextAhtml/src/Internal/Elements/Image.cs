@@ -49,7 +49,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements
 				if (mimeType.Equals(MimeTypePng, StringComparison.OrdinalIgnoreCase))
 					imageType = ImageType.Png;
 				else if (mimeType.Equals(MimeTypeJpeg, StringComparison.OrdinalIgnoreCase))
-					imageType = ImageType.Jpg;
+					imageType = ImageType.Jpeg;
 
 				// The bytes must be a recognisable image even when the declared MIME type matched,
 				// otherwise the image is dropped.
@@ -80,8 +80,8 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements
 			if (imageData == null)
 				return;
 
-			var width = htmlImgElement.DisplayWidth;
-			var height = htmlImgElement.DisplayHeight;
+			double width = htmlImgElement.DisplayWidth;
+			double height = htmlImgElement.DisplayHeight;
 
 			// Load image only if parameters incomplete
 			if (imageType == null || width < 1.0 || height < 1.0)

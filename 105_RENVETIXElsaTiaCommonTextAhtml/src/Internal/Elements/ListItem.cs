@@ -15,7 +15,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements
 		/// style sheet are applied.
 		/// </summary>
 		private static readonly ParagraphStyle InitialParagraphStyle =
-			new ParagraphStyle().DeriveWithSemanticIntent(SemanticIntent.None);
+			new ParagraphStyle().DeriveWithSemanticIntent(SemanticIntent.Unknown);
 
 		public List List => Parent as List;
 		public ParagraphStyle ParagraphStyle { get; private set; }

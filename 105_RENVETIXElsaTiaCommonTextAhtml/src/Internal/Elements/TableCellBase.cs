@@ -137,8 +137,8 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements
 				}
 			}
 
-			// Vertical margins of the parent box are not applied to a cell.
-			this.ApplyStyleSheetBoxModel(parentBoxModelAlsoVertical: false);
+			// Border widths are not added to a cell's spacing; the cell style carries the borders.
+			this.ApplyStyleSheetBoxModel(includeBorder: false);
 
 			TableCellStyle = this.GetTableCellStyle();
 			Converter.DocumentBuilder.StartTableCell(TableCellStyle, ColumnSpan, RowSpan);
