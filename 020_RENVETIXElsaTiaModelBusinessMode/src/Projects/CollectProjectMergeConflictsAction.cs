@@ -1,4 +1,5 @@
 using System;
+using RENVETIX.ElsaTia.Common;
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Common.Async;
@@ -8,8 +9,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.CoreModel.Query;
-using RENVETIX.ElsaTia.Model.CoreModel.TextAnalysis;
 using RENVETIX.ElsaTia.Model.Query;
 using RelationCategory = RENVETIX.ElsaTia.Model.CoreModel.RelationCategory;
 using Size = RENVETIX.ElsaTia.Model.Geometry.Size;
@@ -792,7 +791,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects
         {
             if (Client != null)
             {
-                Client.StatusText = status;
+                Client.StatusText = status.UiString();
             }
         }
 

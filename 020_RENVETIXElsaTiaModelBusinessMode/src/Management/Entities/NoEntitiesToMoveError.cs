@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Model.CoreModel.Tags;
 using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
@@ -12,5 +11,5 @@ public class NoEntitiesToMoveError : ValidationError
    {
    }
 
-   public override UiString DefaultErrorText => "No entities specified to move.".NlsNeutral();
+   public override UiString DefaultErrorText => "No entities specified to move.".NlsNeutral().UiString();
 }

@@ -1,12 +1,10 @@
 using System;
+using RENVETIX.ElsaTia.Common;
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.Core.Persistence.AtlasXml.Messages;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Documents;
-using RENVETIX.ElsaTia.Model.CoreModel.Projects.Persistence;
 using RENVETIX.ElsaTia.Model.Geometry;
 using RENVETIX.ElsaTia.Model.Internals;
 
@@ -282,7 +280,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
 			// Without a client the status text is dropped silently.
 			if (this.Client != null)
 			{
-				this.Client.StatusText = status;
+				this.Client.StatusText = status.UiString();
 			}
 		}
 

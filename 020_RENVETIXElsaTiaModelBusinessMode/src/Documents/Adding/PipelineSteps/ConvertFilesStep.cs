@@ -5,7 +5,6 @@ using System.Linq;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Exceptions;
 using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Model.MediaModel;
 
@@ -86,6 +85,19 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.PipelineSteps
 
             UpdateFileExtension(groupItem, medium);
             groupItem.SourceMediaAccessor = new MediaAccessor(tempLibrary, medium);
+        }
+
+        /// <summary>
+        /// Gives the medium the extension (without the dot) of the file the group was requested
+        /// from, so the document keeps the type of its original file.
+        /// </summary>
+        protected static void UpdateFileExtension(IdentifierGroupWorkItem groupItem, Medium medium)
+        {
+            var extension = groupItem.Extension;
+            if (!string.IsNullOrEmpty(extension))
+            {
+                medium.FileExtension = extension.FileExtensionWithoutDot();
+            }
         }
 
         protected abstract MediaContentType MediaContentType { get; }

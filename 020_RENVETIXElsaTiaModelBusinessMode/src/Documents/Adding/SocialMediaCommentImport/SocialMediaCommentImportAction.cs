@@ -6,7 +6,6 @@ using System.IO;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.CoreModel.Layers;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.TextualContentIteration;
@@ -18,13 +17,12 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 using RENVETIX.ElsaTia.Model.BusinessModel.Text;
 using RENVETIX.ElsaTia.Model.Text;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
-using RENVETIX.ElsaTia.Model.BusinessModel.Commenting;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Coding;
 using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using Link = RENVETIX.ElsaTia.BusinessFramework.Text.Interchange.Link;
+using Quotation = RENVETIX.ElsaTia.Model.CoreModel.Quotation;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SocialMediaCommentImport
 {
