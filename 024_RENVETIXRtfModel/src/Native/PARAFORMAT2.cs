@@ -1,4 +1,4 @@
-namespace RENVETIX.CustomRichEdit.TextObjectModel {
+namespace RENVETIX.CustomRichEdit.Native {
     using System;
     using System.Runtime.InteropServices;
 
