@@ -128,6 +128,10 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
     {
         LeftToRight,
         RightToLeft,
+        /// <summary>
+        /// No direction is given; the element takes its parent's.
+        /// </summary>
+        Unspecified,
     }
 
     /// <summary>
@@ -298,5 +302,9 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         /// Same as <see cref="NumberWithLeadingZero"/>.
         /// </summary>
         DecimalLeadingZero = NumberWithLeadingZero,
+        /// <summary>
+        /// No list style is set yet.
+        /// </summary>
+        None,
     }
 }
