@@ -1,4 +1,6 @@
+using System;
 using System.Runtime.InteropServices;
+using System.Windows;
 
 namespace RENVETIX.ElsaTia.Com.Ole
 {
@@ -21,5 +23,15 @@ namespace RENVETIX.ElsaTia.Com.Ole
       this.cx = cx;
       this.cy = cy;
     }
+
+    /// <summary>
+    /// The size as a point (cx, cy), e.g. to be transformed by a matrix.
+    /// </summary>
+    public Point ToPoint() => new Point(cx, cy);
+
+    /// <summary>
+    /// The size (x, y) of a point, each rounded to the nearest integer.
+    /// </summary>
+    public static RefSIZE FromPoint(Point point) => new RefSIZE((int)Math.Round(point.X), (int)Math.Round(point.Y));
   }
 }
