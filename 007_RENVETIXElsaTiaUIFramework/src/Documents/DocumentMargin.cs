@@ -1558,7 +1558,7 @@ namespace RENVETIX.ElsaTia.UI.Framework.Documents
 			double oneLine = scrollEdge / host.ZoomFactor;
 
 			POINT cursorPoint = new POINT();
-			if ( !NativeApi.GetCursorPos(ref cursorPoint) )
+			if ( !NativeApi.GetCursorPos(out cursorPoint) )
 				return;
 
 			PresentationSource source = PresentationSource.FromVisual(scrollViewer);
