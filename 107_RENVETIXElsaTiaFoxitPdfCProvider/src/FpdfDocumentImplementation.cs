@@ -92,6 +92,14 @@ namespace RENVETIX.ElsaTia.FoxitPdfCProvider
 			Handle.Dispose();
 		}
 
+		/// <summary>
+		/// The engine's entry points here read no bookmarks, so the list is empty.
+		/// </summary>
+		public List<PdfBookmark> ReadBookmarks()
+		{
+			return new List<PdfBookmark>();
+		}
+
 		public IPdfPageImplementation GetPageImplementation(int pageNumber)
 		{
 			// pageNumber is 1-based; 0 or PageCount + 1 throws.

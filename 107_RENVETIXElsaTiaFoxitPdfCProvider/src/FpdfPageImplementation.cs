@@ -191,6 +191,14 @@ namespace RENVETIX.ElsaTia.FoxitPdfCProvider
 			return GetText(0, TextLength);
 		}
 
+		/// <summary>
+		/// The engine's entry points here read no annotations, so the list is empty.
+		/// </summary>
+		public System.Collections.Generic.List<PDFAnnotationModel> GetAnnotations()
+		{
+			return new System.Collections.Generic.List<PDFAnnotationModel>();
+		}
+
 		public Rect[] GetSelectionRectangles()
 		{
 			LoadText();

@@ -125,6 +125,13 @@ namespace RENVETIX.ElsaTia.FoxitPdfNetProvider
         }
 
         /// <summary>
+        /// Reads the document's bookmarks; this provider reads none from the engine, so the list is
+        /// empty.
+        /// </summary>
+        /// <returns>The bookmarks.</returns>
+        public List<PdfBookmark> ReadBookmarks() => new List<PdfBookmark>();
+
+        /// <summary>
         /// Gets the page.
         /// </summary>
         /// <param name="pageNumber">The page number.</param>

@@ -474,6 +474,12 @@ namespace RENVETIX.ElsaTia.FoxitPdfNetProvider
         }
 
         /// <summary>
+        /// Gets the annotations; this provider reads none from the engine, so the list is empty.
+        /// </summary>
+        /// <returns>The annotations.</returns>
+        public List<PDFAnnotationModel> GetAnnotations() => new List<PDFAnnotationModel>();
+
+        /// <summary>
         /// Gets the image rectangles.
         /// </summary>
         /// <returns>Rect[].</returns>
