@@ -1,7 +1,7 @@
 namespace RENVETIX.ElsaTia.Common.Pdf;
 
 /// <summary>
-/// Values match the engine's annotation subtype numbers; 20 and 21 are not defined here.
+/// Values match the engine's annotation subtype numbers, as the provider casts the subtype.
 /// </summary>
 public enum PdfAnnotationType
 {
@@ -91,19 +91,29 @@ public enum PdfAnnotationType
     Popup = 16,
 
     /// <summary>
+    /// A file attachment annotation.
+    /// </summary>
+    FileAttachment = 17,
+
+    /// <summary>
     /// A sound annotation.
     /// </summary>
-    Sound = 17,
+    Sound = 18,
 
     /// <summary>
     /// A Movie annotation.
     /// </summary>
-    Movie = 18,
+    Movie = 19,
+
+    /// <summary>
+    /// A widget (form field) annotation.
+    /// </summary>
+    Widget = 20,
 
     /// <summary>
     /// A screen annotation.
     /// </summary>
-    Screen = 19,
+    Screen = 21,
 
     /// <summary>
     /// A printer's mark annotation.
@@ -111,12 +121,27 @@ public enum PdfAnnotationType
     Printermark = 22,
 
     /// <summary>
-    /// A 3D annotation.
+    /// A trap network annotation.
     /// </summary>
-    ThreeD = 23,
+    TrapNet = 23,
 
     /// <summary>
     /// A watermark annotation
     /// </summary>
-    Watermark = 24
+    Watermark = 24,
+
+    /// <summary>
+    /// A 3D annotation.
+    /// </summary>
+    ThreeD = 25,
+
+    /// <summary>
+    /// A rich media annotation.
+    /// </summary>
+    RichMedia = 26,
+
+    /// <summary>
+    /// An XFA widget annotation.
+    /// </summary>
+    Xfawidget = 27
 }

@@ -71,7 +71,7 @@ class PdfNativeDocument : IPdfNativeDocument, IDisposable
         }
 
         // Form fields are never requested when loading pages here.
-        ProviderDocument.LoadPage(page.ProviderPage, formFieldsRequired: false);
+        ProviderDocument.LoadPage(page.ProviderPage, initialize: false);
     }
 
     /// <summary>

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common.Geometry;
-using System.Windows;
 using System;
 
 namespace RENVETIX.ElsaTia.Common.Pdf;

@@ -1,9 +1,10 @@
 namespace RENVETIX.ElsaTia.Common.Pdf.Model;
 
 /// <summary>
-/// Only one direction is defined.
+/// Only one direction is defined; LeftToRight_TopToBottom is another name for Latin.
 /// </summary>
 public enum ReadingDirection
 {
-    Latin
+    Latin,
+    LeftToRight_TopToBottom = Latin
 }

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common.Geometry;
-using System.Windows;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Model
 {

@@ -1,4 +1,4 @@
-using static RENVETIX.ElsaTia.Common.Text.StringExtensions;
+using static RENVETIX.ElsaTia.Common.StringExtensions;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Model
 {
@@ -148,14 +148,14 @@ namespace RENVETIX.ElsaTia.Common.Pdf.Model
             // Matches a sentence end (period, question or exclamation mark, optionally followed by
             // whitespace) directly before a CRLF, so that line break can be kept while all others
             // are joined.
-            var regEx = new Regex(NlsNeutral(@"(?<matchGroup>(\.|\?|\!)(\s)*)(?<secondMatchGroup>\r\n)"));
+            var regEx = new Regex(@"(?<matchGroup>(\.|\?|\!)(\s)*)(?<secondMatchGroup>\r\n)".NlsNeutral());
 
             // Order matters: kept breaks are first masked as "#R#N", then every remaining CRLF
             // becomes two spaces, then the mask is turned back into CRLF. "end.\r\nnext\r\nline"
             // becomes "end.\r\nnext  line".
-            var firstStepFormat = text.Replace(regEx, NlsNeutral("secondMatchGroup"), NlsNeutral("#R#N"))
-                       .Replace(NlsNeutral("\r\n"), NlsNeutral("  "))
-                       .Replace(NlsNeutral("#R#N"), NlsNeutral("\r\n"));
+            var firstStepFormat = text.Replace(regEx, "secondMatchGroup".NlsNeutral(), "#R#N".NlsNeutral())
+                       .Replace("\r\n".NlsNeutral(), "  ".NlsNeutral())
+                       .Replace("#R#N".NlsNeutral(), "\r\n".NlsNeutral());
             return firstStepFormat;
         }
 
@@ -230,18 +230,18 @@ namespace RENVETIX.ElsaTia.Common.Pdf.Model
                 // when lastEntryIndex is still 0.
                 if (missingEntry.Key == 1)
                 {
-                    sb.Append(NlsNeutral(" "));
+                    sb.Append(" ".NlsNeutral());
                     lastEntryIndex = missingEntry.Key;
                 }
                 else if (missingEntry.Key == lastEntryIndex + 1)
                 {
-                    sb.Append(NlsNeutral(" "));
+                    sb.Append(" ".NlsNeutral());
                     lastEntryIndex = missingEntry.Key;
                 }
                 else if (missingEntry.Key > lastEntryIndex + 1)
                 {
                     sb.Append(page.GetText(lastEntryIndex + 1, missingEntry.Key - 1));
-                    sb.Append(NlsNeutral(" "));
+                    sb.Append(" ".NlsNeutral());
                     lastEntryIndex = missingEntry.Key;
                 }
             }
@@ -409,7 +409,7 @@ namespace RENVETIX.ElsaTia.Common.Pdf.Model
             // punctuation returns false.
             for (int i = text.Length - 1; i >= 0; i--)
             {
-                if (text.Substring(i, 1).Equals(NlsNeutral(".")) || text.Substring(i, 1).Equals(NlsNeutral("?")) || text.Substring(i, 1).Equals(NlsNeutral("!")))
+                if (text.Substring(i, 1).Equals(".".NlsNeutral()) || text.Substring(i, 1).Equals("?".NlsNeutral()) || text.Substring(i, 1).Equals("!".NlsNeutral()))
                 {
                     return true;
                 }
@@ -498,7 +498,7 @@ namespace RENVETIX.ElsaTia.Common.Pdf.Model
                         {
                             if (elem.Value.Left - RecognitionThreshold <= item.Value.Right)
                             {
-                                if (Rect.IsDistanceSmallerThen(elem.Value, item.Value, RecognitionThreshold))
+                                if (RectangleUtilitiy.IsDistanceSmallerThen(elem.Value, item.Value, RecognitionThreshold))
                                 {
                                     elements.Add(item);
                                 }

@@ -380,7 +380,7 @@ public class PdfiumProviderPage : IPdfProviderPage, IDisposable
 		{
 			var pageObject = PdfiumDllImportWrapper.FPDFPage_GetObject(NativePage, i);
 
-			if (PdfiumDllImportWrapper.FPDFPageObj_GetType(pageObject) == FPDF_PAGE_OBJECT_TYPES.FPDF_PAGEOBJ_IMAGE)
+			if (PdfiumDllImportWrapper.FPDFPageObj_GetType(pageObject) == (int)FPDFObjectType.FPDF_PAGEOBJ_IMAGE)
 			{
 				PdfiumDllImportWrapper.FPDFPageObj_GetBounds(pageObject, out var left, out var bottom, out var right, out var top);
 				var bounds = new Rect(
@@ -447,7 +447,7 @@ public class PdfiumProviderPage : IPdfProviderPage, IDisposable
 					/* Retrieve color from pdfium */
 					if (PdfiumDllImportWrapper.FPDFAnnot_GetColor(annotation.GetHandle(), FPDFAnnotationColorType.FPDFANNOT_COLORTYPE_InteriorColor, out var r, out var g, out var b, out var a))
 					{
-						obj.Color = RgbColorValue.FromRgb(r, b, g);
+						obj.Color = RgbColorValue.FromRgb((int)r, (int)g, (int)b);
 					}
 
 					nativeAnnotationObjects.Add(obj);

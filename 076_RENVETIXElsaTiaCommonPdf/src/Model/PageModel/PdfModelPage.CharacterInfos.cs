@@ -1,6 +1,5 @@
 using System;
 using RENVETIX.ElsaTia.Common.Geometry;
-using RENVETIX.ElsaTia.Common.Pdf.Utilities;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Model.PageModel
 {

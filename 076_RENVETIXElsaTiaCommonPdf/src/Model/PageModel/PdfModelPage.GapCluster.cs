@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Common.Geometry;
-using RENVETIX.ElsaTia.Common.Pdf.Utilities;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Model.PageModel
 {

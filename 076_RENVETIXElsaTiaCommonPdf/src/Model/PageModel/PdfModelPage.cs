@@ -5,7 +5,6 @@ using System.Resources;
 using System.Text;
 using System.Collections.ObjectModel;
 using RENVETIX.ElsaTia.Common.Geometry;
-using RENVETIX.ElsaTia.Common.Pdf.Utilities;
 
 namespace RENVETIX.ElsaTia.Common.Pdf.Model.PageModel
 {
