@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common.Geometry;
-using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
 using System;
 using System.Collections.Generic;
 
