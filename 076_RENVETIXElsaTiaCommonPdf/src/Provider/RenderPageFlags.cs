@@ -17,6 +17,12 @@ public enum RenderPageFlags : int
     // Set whether to render in gray scale.
     FPDF_GRAYSCALE = 0x08,
 
+    // A bit that the engine's render flags leave unused: text is drawn as without it.
+    FPDF_OPTIMIZE_TEXT = 0x40,
+
+    // Set if rendering for printing.
+    FPDF_PRINTING = 0x800,
+
     // Quick setting to render a thumbnail.
     FPDF_THUMBNAIL = 0x32768
 }
