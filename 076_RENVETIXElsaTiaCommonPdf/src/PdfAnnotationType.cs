@@ -71,6 +71,11 @@ public enum PdfAnnotationType
     Strikeout = 12,
 
     /// <summary>
+    /// Another name for Strikeout.
+    /// </summary>
+    StrikeOut = Strikeout,
+
+    /// <summary>
     /// A Stamp annotation.
     /// </summary>
     Stamp = 13,

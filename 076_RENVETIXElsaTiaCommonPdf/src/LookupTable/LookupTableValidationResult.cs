@@ -13,5 +13,13 @@ public enum LookupTableValidationResult
     /// <summary>
     /// Per-page check that text and character boxes agree.
     /// </summary>
-    TextLengthDoesNotMatchTextRectanglesLength
+    TextLengthDoesNotMatchTextRectanglesLength,
+    /// <summary>
+    /// No table was read, so nothing was validated.
+    /// </summary>
+    NoValidStructureFound,
+    /// <summary>
+    /// Another name for Valid.
+    /// </summary>
+    Correct = Valid
 }
