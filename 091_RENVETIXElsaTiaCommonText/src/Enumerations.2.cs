@@ -57,7 +57,11 @@ namespace RENVETIX.ElsaTia.Common.Text
         Paragraph,
         Chapter,
         Page,
-        Document
+        Document,
+        /// <summary>
+        /// The characters in the order they are seen on the page (a PDF page's reading layout).
+        /// </summary>
+        VisualOrder
     }
 }
 namespace RENVETIX.ElsaTia.Common.Text.Analytics
