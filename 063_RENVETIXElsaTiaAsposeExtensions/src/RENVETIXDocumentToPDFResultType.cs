@@ -8,5 +8,11 @@ namespace RENVETIX.ElsaTia.AsposeExtensions;
 public enum RENVETIXDocumentToPDFResultType {
     None,
     Success,
-    Error
+    Error,
+    /// <summary>
+    /// No converter is registered for the file's extension (the result stays None).
+    /// </summary>
+    UnsupportedType = None,
+    PDF = Success,
+    ConversionFailed = Error
 }

@@ -87,7 +87,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
             transcription.WriteXML(outfile);
             if (this.CallbackReceiver != null)
             {
-                this.CallbackReceiver.Url(outfile + ".xml");
+                this.CallbackReceiver.URL(outfile + ".xml");
                 this.CallbackReceiver.Status(0);
             }
         }

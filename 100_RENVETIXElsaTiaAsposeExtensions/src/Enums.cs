@@ -45,7 +45,8 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
         CONTAINSPDF = 10,
         CONTAINSMEDIAANDPDF = 11,
         OUTOFMEMORY = 12,
-        CHANGEDDOCUMENT = 13
+        CHANGEDDOCUMENT = 13,
+        WorkbookNotRead = CANTPARSE
     }
 
     public enum HorizontalOrientation
@@ -77,7 +78,16 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
         REPORTDOCX = 1,
         REPORTPDF = 2,
         REPORTOPENOFFICE = 3,
-        REPORTHTML = 4
+        REPORTHTML = 4,
+        DOC = REPORTDOC,
+        DOCX = REPORTDOCX,
+        HTML = REPORTHTML,
+        /// <summary>
+        /// RTF and TXT have no case of their own in RENVETIXWordWriter.ExportWord, which writes
+        /// them as DOC.
+        /// </summary>
+        RTF = 5,
+        TXT = 6
     }
 
     public enum RENVETIXExportFormats
@@ -105,12 +115,29 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
         CellTypePercentage = 9
     }
 
+    /// <summary>
+    /// EXCELXML is written as .xlsx, EXCEL as legacy .xls, OPENOFFICE as .ods. The other names are
+    /// the ones callers use for the same formats.
+    /// </summary>
     public enum SpreadSheetFormats
     {
         EXCELXML = 0,
         EXCEL = 1,
         CSV = 2,
-        OPENOFFICE = 3
+        OPENOFFICE = 3,
+        Xlsx = EXCELXML,
+        XLSX = EXCELXML,
+        ss_xlsx = EXCELXML,
+        SpreadsheetML = EXCELXML,
+        StandardExcelFormat = EXCELXML,
+        /// <summary>
+        /// An unknown format is written as .xlsx, the default for a missing or unknown extension.
+        /// </summary>
+        SpreadSheetUnknown = EXCELXML,
+        ss_xls = EXCEL,
+        Excels95To2003 = EXCEL,
+        Csv = CSV,
+        ss_ods = OPENOFFICE
     }
 
     public enum TextParserStates

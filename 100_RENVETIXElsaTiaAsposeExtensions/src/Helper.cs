@@ -9,7 +9,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
 {
     public static class Helper
     {
-        private static readonly Logger Log;
+        private static readonly NLog.Logger Log;
         
         static Helper()
         {

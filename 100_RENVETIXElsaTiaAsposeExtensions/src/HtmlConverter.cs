@@ -24,7 +24,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
 
         #region private vars
 
-        private static readonly Logger Log = LogManager.GetCurrentClassLogger();
+        private static readonly NLog.Logger Log = LogManager.GetCurrentClassLogger();
 
         #endregion
 

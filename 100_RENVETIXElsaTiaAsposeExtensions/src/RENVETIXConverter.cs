@@ -32,7 +32,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
         public string ApplicationVersion;
         protected string[] BlockElements;
 
-        private static readonly Logger Log = LogManager.GetCurrentClassLogger();
+        private static readonly NLog.Logger Log = LogManager.GetCurrentClassLogger();
 
         public RENVETIXConverter()
         {

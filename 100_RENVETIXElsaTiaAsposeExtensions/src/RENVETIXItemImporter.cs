@@ -31,7 +31,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
 			if (CallbackReceiver != null)
 			{
 				CallbackReceiver.URL(xmlFile);
-				CallbackReceiver.Status(RENVETIXStatus.IMPORT_COMPLETE);
+				CallbackReceiver.Status((int)ReturnCodes.COMPLETED);
 			}
 		}
 	}

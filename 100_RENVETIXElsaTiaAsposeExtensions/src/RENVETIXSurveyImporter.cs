@@ -18,7 +18,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
     public class RENVETIXSurveyImporter : RENVETIXLightCellsImporter
     {
                         
-        private static readonly Logger Log = LogManager.GetCurrentClassLogger();
+        private static readonly NLog.Logger Log = LogManager.GetCurrentClassLogger();
 
         /* diagnostics */
         private int CellCount;

@@ -13,7 +13,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions {
     public class RENVETIXWordWriter : RENVETIXWriter
     {
 
-        private static readonly Logger Log = LogManager.GetCurrentClassLogger();
+        private static readonly NLog.Logger Log = LogManager.GetCurrentClassLogger();
 
 
         public RENVETIXWordWriter(IConverterCallback callback) : base(callback)

@@ -8,7 +8,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
     public class RENVETIXWriter : RENVETIXConverter
     {
 
-        private static readonly Logger Log = LogManager.GetCurrentClassLogger();
+        private static readonly NLog.Logger Log = LogManager.GetCurrentClassLogger();
 
         protected enum ParserStates
         {

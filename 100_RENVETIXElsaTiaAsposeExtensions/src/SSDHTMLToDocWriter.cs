@@ -112,7 +112,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
 			{
 				CallbackReceiver.Done(1);
 				CallbackReceiver.URL(docOutFile);
-				CallbackReceiver.Status(RENVETIXStatus.IMPORT_COMPLETE);
+				CallbackReceiver.Status((int)ReturnCodes.COMPLETED);
 			}
 
 			return success;

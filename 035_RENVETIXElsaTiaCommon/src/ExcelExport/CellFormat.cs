@@ -10,6 +10,16 @@ namespace RENVETIX.ElsaTia.Common.ExcelExport
         Integer,
         Percent,
         Date,
-        Currency
+        Currency,
+        Text = None,
+        EXCEL_TEXT = None,
+        EXCEL_INT = Integer,
+        EXCEL_FLOAT = Float,
+        Decimal = Float,
+        Decimal3 = Float,
+        DecimalFraction = Float,
+        Numeric3 = Float,
+        Percentage = Percent,
+        Percent2 = Percent
     }
 }

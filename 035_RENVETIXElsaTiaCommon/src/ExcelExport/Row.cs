@@ -1,4 +1,5 @@
 using System;
+using System.Xml;
 
 namespace RENVETIX.ElsaTia.Common.ExcelExport {
     /// <summary>
@@ -10,6 +11,18 @@ namespace RENVETIX.ElsaTia.Common.ExcelExport {
 
         public int Height { get; set; }
         public bool IsFrozen { get; set; }
+
+        /// <summary>
+        /// Starts the row element; a frozen row is marked so that the sheet is frozen below it.
+        /// </summary>
+        public Row(XmlWriter writer, bool isFrozen, int height) : base(writer) {
+            this.IsFrozen = isFrozen;
+            this.Height = height;
+            this.Writer.WriteStartElement("row");
+            if(isFrozen) {
+                this.Writer.WriteAttributeString("freeze", "true");
+            }
+        }
 
         /// <summary>
         /// Closes the row element, so every cell must already be written. Base then clears Writer

@@ -1,3 +1,4 @@
+using System.Xml;
 using WinMedia = System.Windows.Media;
 
 namespace RENVETIX.ElsaTia.Common.ExcelExport {
@@ -10,14 +11,43 @@ namespace RENVETIX.ElsaTia.Common.ExcelExport {
 
         protected bool HasContent = true;
 
-        public TextFragment(string content) {
+        public TextFragment(string text) {
             // Characters not allowed in XML are removed, so the writer does not fail on the text.
             // HasContent stays true even if nothing is left.
-            if(StringExtensions.IsValidXmlString(content)) {
-                this.Content = content;
+            if(StringExtensions.IsValidXmlString(text)) {
+                this.Content = text;
 			} else {
-                this.Content = StringExtensions.RemoveInvalidXmlChars(content);
+                this.Content = StringExtensions.RemoveInvalidXmlChars(text);
 			}
+        }
+
+        /// <summary>
+        /// Writes the text, inside bold, italic and textcolor elements as far as they are set.
+        /// </summary>
+        public void WriteData(XmlWriter writer) {
+            bool colored = !this.IsBlackColor(this.ForegroundColor);
+            if(this.Bold) {
+                writer.WriteStartElement("bold");
+            }
+            if(this.Italic) {
+                writer.WriteStartElement("italic");
+            }
+            if(colored) {
+                writer.WriteStartElement("textcolor");
+                writer.WriteAttributeString("color", Cell.ToHtml(this.ForegroundColor));
+            }
+
+            writer.WriteString(this.Content);
+
+            if(colored) {
+                writer.WriteEndElement();
+            }
+            if(this.Italic) {
+                writer.WriteEndElement();
+            }
+            if(this.Bold) {
+                writer.WriteEndElement();
+            }
         }
 
 

@@ -8,6 +8,7 @@ namespace RENVETIX.ElsaTia.Common.ExcelExport
         None,
         Bottom,
         Center,
-        Top
+        Top,
+        Middle = Center
     }
 }

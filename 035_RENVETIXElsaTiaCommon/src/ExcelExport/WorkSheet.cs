@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.I18N;
 using System.Runtime.Versioning;
 
 using System.Linq;
+using System.Xml;
 
 #pragma warning disable CA1031 //Do not catch general exception types
 
@@ -12,6 +13,15 @@ public class WorkSheet : ExcelBase
 {
 
     private Row? CurrentRow;
+
+    /// <summary>
+    /// Starts the sheet element under a name that a spreadsheet accepts.
+    /// </summary>
+    public WorkSheet(XmlWriter writer, string? name) : base(writer)
+    {
+        Writer.WriteStartElement("sheet");
+        Writer.WriteAttributeString("name", CreateSheetName(name));
+    }
 
     public override void WriteData()
     {

@@ -47,7 +47,7 @@ namespace RENVETIX.ElsaTia.AsposeSurveyConverter
         /// <summary>
         /// Appends in call order with no de-duplication, so a repeated URL appears twice.
         /// </summary>
-        public void Url(string urlstring)
+        public void URL(string urlstring)
         {
             URLs.Add(urlstring);
         }
