@@ -7,7 +7,7 @@ using System.IO;
 using Aspose.Words;
 using Aspose.Words.Lists;
 using System.Text.RegularExpressions;
-using System.Xml.Linq;
+using Aspose.Words.Loading;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {

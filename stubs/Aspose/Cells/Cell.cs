@@ -106,6 +106,42 @@ namespace Aspose.Cells
 			}
 		}
 
+		/// <summary>The cell holds a formula.</summary>
+		public bool IsFormula => XL.HasFormula;
+
+		/// <summary>
+		/// The cell's text as HTML: one Font element a run (the whole text when it has no runs of
+		/// its own), its style naming the run's font family, size and colour (#rrggbb).
+		/// </summary>
+		public string HtmlString
+		{
+			get
+			{
+				var workbook = XL.Worksheet.Workbook as XLWorkbook;
+				var html = new System.Text.StringBuilder();
+				if (XL.HasRichText)
+				{
+					foreach (var run in XL.GetRichText())
+						AppendHtmlRun(html, run.Text, run.FontName, run.FontSize, CellsConvert.FromXL(run.FontColor, workbook));
+				}
+				else
+				{
+					var font = XL.Style.Font;
+					AppendHtmlRun(html, XL.GetFormattedString(), font.FontName, font.FontSize, CellsConvert.FromXL(font.FontColor, workbook));
+				}
+				return html.ToString();
+			}
+		}
+
+		private static void AppendHtmlRun(System.Text.StringBuilder html, string text, string fontName, double fontSize, System.Drawing.Color color)
+		{
+			html.Append("<Font Style=\"FONT-FAMILY: ").Append(fontName).Append(";FONT-SIZE: ")
+				.Append(fontSize.ToString(CultureInfo.InvariantCulture)).Append("pt;");
+			if (!color.IsEmpty)
+				html.Append("COLOR: #").Append(color.R.ToString("x2")).Append(color.G.ToString("x2")).Append(color.B.ToString("x2")).Append(';');
+			html.Append("\">").Append(System.Net.WebUtility.HtmlEncode(text)).Append("</Font>");
+		}
+
 		/// <summary>The cell has a style of its own (not the worksheet's default).</summary>
 		public bool IsStyleSet => !XL.Style.Equals(XL.Worksheet.Style);
 
@@ -199,6 +235,16 @@ namespace Aspose.Cells
 
 		/// <summary>Row height in points.</summary>
 		public double Height => XL?.Height ?? 0;
+
+		/// <summary>The last cell of the row that holds something; null for an empty row.</summary>
+		public Cell LastCell
+		{
+			get
+			{
+				var last = XL?.LastCellUsed(XLCellsUsedOptions.All);
+				return last == null ? null : new Cell(last);
+			}
+		}
 	}
 
 	/// <summary>The cell grid of a worksheet (0-based indices).</summary>
