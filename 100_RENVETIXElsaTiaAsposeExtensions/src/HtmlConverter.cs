@@ -56,6 +56,94 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
         }
 
         /// <summary>
+        /// Converts a document to HTML in outfile, its images as files in outdir (the folder of
+        /// outfile when empty), where ProcessResult renames them; tempdir, when given, holds the
+        /// save's scratch data. Hidden text is dropped. Embedded PDFs and media, images without
+        /// data and metafile images (which may render wrong) are counted and reported through
+        /// CreateFeedback. Returns false when the document cannot be opened or saved; the reason
+        /// goes to the callback.
+        /// </summary>
+        public bool Convert(string infile, string outfile, string tempdir, string outdir)
+        {
+            setDocumentName(infile);
+            Document doc;
+            try
+            {
+                var loadOptions = new Aspose.Words.Loading.LoadOptions { Password = Password };
+                doc = new Document(infile, loadOptions);
+            }
+            catch (Exception e)
+            {
+                ProcessOpenException(e);
+                return false;
+            }
+
+            DeleteHiddenText(ref doc);
+
+            uint missingPDFs = 0, missingMedia = 0, missingImages = 0, possibleWrongImages = 0;
+            int imageAmount = 0;
+            foreach (Shape shape in doc.GetChildNodes(NodeType.Shape, true))
+            {
+                if (shape.OleFormat != null)
+                {
+                    string progId = shape.OleFormat.ProgId ?? string.Empty;
+                    if (progId.IndexOf("PDF", StringComparison.OrdinalIgnoreCase) >= 0)
+                    {
+                        missingPDFs++;
+                    }
+                    else if (progId.IndexOf("Media", StringComparison.OrdinalIgnoreCase) >= 0
+                        || progId.IndexOf("Video", StringComparison.OrdinalIgnoreCase) >= 0
+                        || progId.IndexOf("Sound", StringComparison.OrdinalIgnoreCase) >= 0)
+                    {
+                        missingMedia++;
+                    }
+                    continue;
+                }
+                if (shape.ShapeType != ShapeType.Image && !shape.HasImage)
+                {
+                    continue;
+                }
+                imageAmount++;
+                if (!shape.HasImage)
+                {
+                    missingImages++;
+                }
+                else if (shape.ImageData.ImageType == ImageType.Emf || shape.ImageData.ImageType == ImageType.Wmf)
+                {
+                    possibleWrongImages++;
+                }
+            }
+
+            try
+            {
+                var saveOptions = CreateSaveOptions();
+                if (!string.IsNullOrEmpty(outdir))
+                {
+                    saveOptions.ImagesFolder = outdir;
+                }
+                if (!string.IsNullOrEmpty(tempdir))
+                {
+                    saveOptions.TempFolder = tempdir;
+                }
+                doc.Save(outfile, saveOptions);
+            }
+            catch (Exception e)
+            {
+                Log.Error("cant save " + outfile + ": " + e.Message);
+                Helper.WriteExceptionData(e, infile, outdir, Logpath);
+                if (CallbackReceiver != null)
+                {
+                    CallbackReceiver.Exception(Exceptions.FINALIZEERROR, e.Message);
+                }
+                return false;
+            }
+
+            CheckRaw(outfile);
+            CreateFeedback(missingPDFs, missingMedia, missingImages, possibleWrongImages, imageAmount);
+            return true;
+        }
+
+        /// <summary>
         /// Rewrites outfile as UTF-8 with a leading HTML5 doctype, normalizing the text to form C
         /// when needed. Calling this twice adds a second doctype.
         /// </summary>

@@ -473,6 +473,8 @@ namespace Aspose.Internal
 			public int ImageIndex;
 		}
 
+		private static readonly HashSet<string> VoidElements = new HashSet<string> { "area", "base", "br", "col", "embed", "hr", "img", "input", "link", "meta", "source", "track", "wbr" };
+
 		internal static void Write(Document document, Stream stream, HtmlSaveOptions options, string fileName)
 		{
 			var state = new State { Options = options, FileName = fileName };
@@ -497,6 +499,10 @@ namespace Aspose.Internal
 					new XElement("meta", new XAttribute("http-equiv", "Content-Type"), new XAttribute("content", "text/html; charset=utf-8")),
 					new XElement("title")),
 				body);
+			// HTML knows only its void elements as empty: any other element gets an end tag, so that
+			// an HTML reader does not take "<title />" or "<p />" as an element left open.
+			foreach (var element in html.DescendantsAndSelf().Where(e => e.IsEmpty && !VoidElements.Contains(e.Name.LocalName)))
+				element.Value = string.Empty;
 			var settings = new System.Xml.XmlWriterSettings
 			{
 				OmitXmlDeclaration = true,

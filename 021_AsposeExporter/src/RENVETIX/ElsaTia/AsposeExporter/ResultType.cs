@@ -1,7 +1,7 @@
 namespace RENVETIX.ElsaTia.AsposeExporter {
     /// <summary>
     /// None is never assigned by the result class, whose constructors always set OK or a failure
-    /// kind.
+    /// kind. Success and Completed are the names some callers use for OK.
     /// </summary>
-    public enum ResultType { None, OK, RaisedException, AsposeException };
+    public enum ResultType { None, OK, RaisedException, AsposeException, Success = OK, Completed = OK };
 }
