@@ -9,7 +9,6 @@ using Aspose.Words.Fonts;
 using Aspose.Words.Saving;
 using Aspose.Words.Drawing;
 using NLog;
-using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {
