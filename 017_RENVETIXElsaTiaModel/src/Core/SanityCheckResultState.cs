@@ -8,5 +8,10 @@ namespace RENVETIX.ElsaTia.Model.Core
         Unknown = -1,
         Valid = 1,
         Invalid = 0,
+
+        /// <summary>
+        /// A project that has not been checked yet.
+        /// </summary>
+        NotChecked = Unknown,
     }
 }

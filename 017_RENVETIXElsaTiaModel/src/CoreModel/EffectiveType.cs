@@ -5,6 +5,42 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
     /// </summary>
     public enum EffectiveType
     {
-        Independent = 0, Folder, Category, CategoryValue, Variable, VariableValue
+        Independent = 0, Folder, Category, CategoryValue, Variable, VariableValue,
+
+        /// <summary>
+        /// Names callers use for a plain code without parent (an Independent).
+        /// </summary>
+        Code = Independent, IndependentCode = Independent, Concept = Independent,
+        /// <summary>
+        /// Callers read a missing type as these two and create plain codes with them.
+        /// </summary>
+        Undefined = Independent, None = Independent,
+
+        /// <summary>
+        /// Names callers use for a code that has subcodes (a Category).
+        /// </summary>
+        CategoryCode = Category, DependentCode = Category,
+
+        /// <summary>
+        /// Names callers use for a subcode of a Category.
+        /// </summary>
+        SubCode = CategoryValue, Subcode = CategoryValue, CodeInCode = CategoryValue, CategoryValues = CategoryValue,
+        CategoryAtTopLevel = CategoryValue, CodeGroup = CategoryValue, CodeFamily = CategoryValue,
+
+        /// <summary>
+        /// Names callers use for a Variable; Result and SmartCodeFolder stand beside Category as
+        /// the parent kinds whose children are named within the parent.
+        /// </summary>
+        VariableType = Variable, Result = Variable, SmartCodeFolder = Variable,
+
+        /// <summary>
+        /// A value of a Variable, named within its parent.
+        /// </summary>
+        CategoryVariable = VariableValue,
+
+        /// <summary>
+        /// Named by the folder repair rule only; no tag is made with these types.
+        /// </summary>
+        Network = 6, NetworkFamily = 7,
     }
 }

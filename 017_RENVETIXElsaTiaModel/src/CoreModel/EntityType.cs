@@ -33,5 +33,18 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         /// A row of a location table.
         /// </summary>
         LocationTableRow = 21,
+
+        /// <summary>
+        /// Names callers use for the types above (folder contents, groups, colours).
+        /// </summary>
+        Codes = Tag, CodeFolder = Tag, TagFolder = Tag,
+        Network = NetworkView, GraphicalView = NetworkView,
+        ColorDefinition = Color,
+        EntityGroup = Group, TagGroup = Group,
+
+        /// <summary>
+        /// Named by the merge conflicts of transcript synchro points; it has its own number.
+        /// </summary>
+        New = 22,
     }
 }

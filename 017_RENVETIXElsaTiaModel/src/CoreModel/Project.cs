@@ -60,6 +60,23 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 
             FixMemoTypeDuplicates = 0x200,
 
+            /// <summary>
+            /// Names callers use for an intercoder reliability project, in which several coders may
+            /// code one quotation with the same code.
+            /// </summary>
+            IntercoderReliability = AllowMultipleCodingsPerQuotationForTheSameCode,
+            IcrProject = AllowMultipleCodingsPerQuotationForTheSameCode,
+            ForeInterCoderReliability = AllowMultipleCodingsPerQuotationForTheSameCode,
+            SharedQuotationExcerpts = AllowMultipleCodingsPerQuotationForTheSameCode,
+
+            /// <summary>
+            /// Names the migration services use for the fix each of them records as done.
+            /// </summary>
+            ResetAsPublic = Fix13787FallbackOwnerIssue,
+            JustCreatedBackupLocationDuplicatesBeingCleanedUp = FixQuotationLocationDuplicates,
+            JustCreatedMemoTypesUnfied = FixMemoTypeDuplicates,
+            ImageReferencesAreFixedFlag = Fix13717BrokenAText3Images,
+
             AllFixes = Fix7016 | Fix7016WordLists | Fix13717BrokenAText3Images | Fix13787FallbackOwnerIssue
                 | FixQuotationLocationDuplicates | FixMemoTypeDuplicates
         }

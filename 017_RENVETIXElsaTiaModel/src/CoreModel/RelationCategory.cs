@@ -31,6 +31,38 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 
         MemoDocumentRelation = 9,
         MemoGroupRelation = 10,
-        MemoNetworkRelation = 11
+        MemoNetworkRelation = 11,
+
+        /// <summary>
+        /// Names callers use for the categories above (the project's default relation types and
+        /// the link rules name them so).
+        /// </summary>
+        Concept = CodeCodeRelation, Semantic = CodeCodeRelation,
+        Hyperlink = QuotationQuotationRelation, ContentRelation = QuotationQuotationRelation,
+        ConceptToDocument = CodeQuotationRelation, Coding = CodeQuotationRelation, CodesQuotation = CodeQuotationRelation,
+        /// <summary>
+        /// Codings that each coder of an intercoder reliability project keeps apart.
+        /// </summary>
+        Coder = CodeQuotationRelation, IntercoderReliability = CodeQuotationRelation,
+        MiscToDocument = MemoQuotationRelation, MemoQuotation = MemoQuotationRelation,
+        MiscToConcept = MemoCodeRelation, MemoCode = MemoCodeRelation,
+        /// <summary>
+        /// Memos linked to a code comment on it.
+        /// </summary>
+        Commenting = MemoCodeRelation,
+        MiscToMisc = MemoMemoRelation, MemoMemo = MemoMemoRelation,
+        ConceptToPrimaryDocument = TagDocumentRelation,
+        MiscToPrimaryDocument = MemoDocumentRelation, MemoDocument = MemoDocumentRelation,
+        MiscToGroup = MemoGroupRelation, MemoGroup = MemoGroupRelation,
+        MiscToNetwork = MemoNetworkRelation, MemoNetwork = MemoNetworkRelation,
+
+        /// <summary>
+        /// Categories that callers name without saying which of the above they are (the repair of
+        /// unnamed relation types, the social media defaults); each has its own number.
+        /// </summary>
+        Symmetric = 12,
+        Antisymmetric = 13,
+        Regular = 14,
+        Asymmetric = 15,
     }
 }

@@ -6,6 +6,11 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
     public enum RelationTypeDashStyle
     {
         Solid = 0,
-        Dash
+        Dash,
+
+        /// <summary>
+        /// Names callers use for the non-solid style.
+        /// </summary>
+        Dotted = Dash,
     }
 }

@@ -12,5 +12,15 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         Code = 0,
         Person,
         Location,
+
+        /// <summary>
+        /// Names callers use for a code.
+        /// </summary>
+        Normal = Code, Default = Code, Standard = Code, Generic = Code, FreeCode = Code, Tag = Code,
+
+        /// <summary>
+        /// Name callers use for a person tag.
+        /// </summary>
+        PersonGroup = Person,
     }
 }

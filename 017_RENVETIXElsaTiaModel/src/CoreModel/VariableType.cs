@@ -10,6 +10,13 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         Boolean,
         Date,
         Time,
-        DateTime
+        DateTime,
+
+        /// <summary>
+        /// Names callers use for the types above.
+        /// </summary>
+        YesNo = Boolean,
+        DateAndTime = DateTime,
+        TimeOfDay = Time,
     }
 }

@@ -526,7 +526,15 @@ namespace RENVETIX.ElsaTia.Model.IntegrityCheck
             DataIntegrityOnly,
             ModelIntegrityOnly,
             DataThenModelIntegrity,
-			DataAndModelIntegrity
+			DataAndModelIntegrity,
+
+			/// <summary>
+			/// Names callers use for the checks above; the sanity check of a session is the data
+			/// check followed by the model check.
+			/// </summary>
+			DataIntegrity = DataIntegrityOnly,
+			ModelIntegrity = ModelIntegrityOnly,
+			SanityCheck = DataThenModelIntegrity,
 		}
 
 		public Type ObjectType { get; }

@@ -24,7 +24,11 @@ namespace RENVETIX.ElsaTia.Model.MediaModel
         /// Cached information and metadata follow the preview category.
         /// </summary>
         CachedInformation,
-        MetaData
+        MetaData,
 
+        /// <summary>
+        /// Name callers use for the lookup table that stores a document's model (the PDF model).
+        /// </summary>
+        Fundamental = LookupTable,
     }
 }

@@ -16,6 +16,20 @@ namespace RENVETIX.ElsaTia.Model.MediaModel
         Local, // content does reside in a local directory that is not the document directory. ---- not used any more
         Linked, // content does reside on the local or remote machine
         Shared, // content does reside on the local or remote machine
-        AppPrivate // content does reside in the application's own private storage; created, like Private content, in the project's current library
+        AppPrivate, // content does reside in the application's own private storage; created, like Private content, in the project's current library
+
+        /// <summary>
+        /// Names callers use for the locations above.
+        /// </summary>
+        ProjectLibrary = Internal,
+        File = Private,
+        ExternalLocation = Linked, UserSpecificLocation = Linked,
+
+        /// <summary>
+        /// Locations that callers name without saying which of the above they are; each has its
+        /// own number.
+        /// </summary>
+        ManagedDocument = 6,
+        LoadFromMasterDataHandle = 7,
     }
 }

@@ -38,5 +38,38 @@ namespace RENVETIX.ElsaTia.Model.MediaModel
         /// Follows AText30 = 12, so it takes 13.
         /// </summary>
         Survey,
+
+        /// <summary>
+        /// Names callers use for the types above.
+        /// </summary>
+        None = Unknown, NotSet = Unknown, Undefined = Unknown, UndefinedMedium = Unknown,
+        /// <summary>
+        /// A plain text file's content.
+        /// </summary>
+        Plaintext = UnicodeText,
+        Rtf = RichTextFormat,
+        Pdf = PDF,
+        Image = Graphic,
+        /// <summary>
+        /// Geographic documents; their quotations are camera locations.
+        /// </summary>
+        Geo = Geographic, GeoDocument = Geographic, GoogleEarth = Geographic, Camera = Geographic,
+        AHTML = AHtml1, Html = AHtml1,
+        /// <summary>
+        /// The text document (saved in the binary text format, read as a text document source).
+        /// </summary>
+        Text = AText30, Textual = AText30, ATEXT30 = AText30, aTextReloaded = AText30, Document = AText30,
+        PlainText = AText30, Txt = AText30,
+        EXCEL = Survey, SurveyData = Survey, SurveyTable = Survey,
+
+        /// <summary>
+        /// Types that callers name without saying which of the above they are; each has its own
+        /// number.
+        /// </summary>
+        Email = 100,
+        EndnoteDocument = 101,
+        Md = 102,
+        Multimedia = 103,
+        Supplementary = 104,
     }
 }

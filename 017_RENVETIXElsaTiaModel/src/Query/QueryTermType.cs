@@ -57,5 +57,34 @@ namespace RENVETIX.ElsaTia.Model.Query
         /// Falls after the removed members, with the value 24.
         /// </summary>
         EmptyTerm,
+
+        /// <summary>
+        /// Names callers use for the term kinds above: atomic terms (one object), operator terms
+        /// (an operator with child terms) and empty terms.
+        /// </summary>
+        Atom = AtomicTerm, Value = AtomicTerm, Variable = AtomicTerm,
+        OperatorTerm = Term, OperationAnd = Term,
+        Empty = EmptyTerm,
+
+        /// <summary>
+        /// Names callers use for the operators above.
+        /// </summary>
+        Not = ComplementOperator, Complement = ComplementOperator,
+        Or = UnionOperator,
+        And = IntersectionOperator,
+        TimeWithinOperator = WithinOperator,
+        TimeEnclosesOperator = EnclosesOperator,
+        TimeOverlappedByOperator = OverlappedByOperator,
+        TimeOverlapsOperator = OverlapsOperator,
+        TimeFollowsOperator = FollowsOperator,
+        TimePrecedesOperator = PrecedesOperator,
+        CoOccurrenceOperator = CooccurOperator,
+
+        /// <summary>
+        /// Operators that callers name (the term name generator gives them a symbol) and no
+        /// operator class implements; each has its own number.
+        /// </summary>
+        IntervalIntersectionOperator = 25,
+        SequenceOperator = 26,
     }
 }

@@ -14,5 +14,11 @@ namespace RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo
         /// This is an alias, not a third kind, and equals StopList (0).
         /// </summary>
         Default = StopList,             
+
+        /// <summary>
+        /// Names callers use for the two kinds.
+        /// </summary>
+        Stop = StopList,
+        Go = GoList,
     }
 }

@@ -12,6 +12,11 @@ namespace RENVETIX.ElsaTia.Model.Services.Text
         Sentence,
         Paragraph,
         Chapter,
-        Document
+        Document,
+
+        /// <summary>
+        /// The location is kept as it is.
+        /// </summary>
+        NoLocation = Exact,
     }
 }

@@ -18,5 +18,11 @@ namespace RENVETIX.ElsaTia.Model.Services.Text
 		Chapter,
 		Page,
 		Document,
+
+		/// <summary>
+		/// Names callers use for the units above.
+		/// </summary>
+		Words = Word,
+		Paragraphs = Paragraph,
 	}
 }
