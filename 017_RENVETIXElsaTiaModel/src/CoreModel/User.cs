@@ -50,9 +50,10 @@ public partial class User : Entity
     { }
 
     /// <summary>
-    /// The constructor the others lead to; a null uuid gets a new id.
+    /// The constructor the others lead to; a null uuid gets a new id. Callers that know the user's
+    /// id (the licence's user, an imported user) make users with it.
     /// </summary>
-    private User(string name, Guid? uuid, User author, User owner)
+    internal User(string name, Guid? uuid, User author, User owner)
             : base(InstantiationReason.Creation, uuid ?? Guid.NewGuid(), name, author, owner)
     { }
 
