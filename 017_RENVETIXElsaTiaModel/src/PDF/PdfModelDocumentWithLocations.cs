@@ -585,7 +585,7 @@ namespace RENVETIX.ElsaTia.Model.PDF
             if (actPage.Number == 1)
             {
                 // First page of document...
-                newIndex = actPage.Text.GetParagraphs(true).First().Start + 1;
+                newIndex = TextSplitter.GetParagraphs(actPage.Text, true).First().Start + 1;
             }
             else
             {
@@ -599,7 +599,7 @@ namespace RENVETIX.ElsaTia.Model.PDF
                 }
                 else
                 {
-                    newIndex = actPage.Text.GetParagraphs(true).First().Start + 1;
+                    newIndex = TextSplitter.GetParagraphs(actPage.Text, true).First().Start + 1;
                 }
             }
 
@@ -622,7 +622,7 @@ namespace RENVETIX.ElsaTia.Model.PDF
                 }
                 else
                 {
-                    newIndex = actPage.Text.GetParagraphs(true).First().Start + 1;
+                    newIndex = TextSplitter.GetParagraphs(actPage.Text, true).First().Start + 1;
                 }
             }
             else
@@ -636,7 +636,7 @@ namespace RENVETIX.ElsaTia.Model.PDF
         public IPDFTextLocation GetLocationBeginNextParagraph(IPDFTextLocation location)
         {
             PdfModelPage actPage = GetStartPage(location);
-            var paragraphs = actPage.Text.GetParagraphs(true);
+            var paragraphs = TextSplitter.GetParagraphs(actPage.Text, true);
             int newIndex = 0;
             bool passedIndex = false;
             foreach (var each in paragraphs)
@@ -669,7 +669,7 @@ namespace RENVETIX.ElsaTia.Model.PDF
                     }
                     else
                     {
-                        newIndex = actPage.Text.GetParagraphs(true).First().Start + 1;
+                        newIndex = TextSplitter.GetParagraphs(actPage.Text, true).First().Start + 1;
                     }
                 }
                 else
@@ -687,7 +687,7 @@ namespace RENVETIX.ElsaTia.Model.PDF
         public IPDFTextLocation GetLocationBeginPreviousParagraph(IPDFTextLocation location)
         {
             PdfModelPage actPage = GetStartPage(location);
-            var paragraphs = actPage.Text.GetParagraphs(true);
+            var paragraphs = TextSplitter.GetParagraphs(actPage.Text, true);
             int newIndex = 0;
             int previousParagraphStart = -1;
             foreach (var each in paragraphs)
@@ -727,7 +727,7 @@ namespace RENVETIX.ElsaTia.Model.PDF
                     }
 
                     // Moves to the start of the last paragraph of the previous page.
-                    newIndex = actPage.Text.GetParagraphs(true).Last().Start + 1;
+                    newIndex = TextSplitter.GetParagraphs(actPage.Text, true).Last().Start + 1;
                     break;
                 }
 
@@ -740,7 +740,7 @@ namespace RENVETIX.ElsaTia.Model.PDF
         public IPDFTextLocation GetLocationBeginSameParagraph(IPDFTextLocation location)
         {
             PdfModelPage actPage = GetStartPage(location);
-            var paragraphs = actPage.Text.GetParagraphs(true);
+            var paragraphs = TextSplitter.GetParagraphs(actPage.Text, true);
             int newIndex = 0;
             foreach (var each in paragraphs)
             {

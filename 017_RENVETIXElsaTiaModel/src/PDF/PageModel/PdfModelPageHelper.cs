@@ -6,7 +6,7 @@ namespace RENVETIX.ElsaTia.Model.PDF.PageModel;
 
 public static class PdfModelPageHelper
 {
-    public static IPDFTextSelection GetCaretLocationMovedBackward(PdfModelPage page, IPDFTextLocation location)
+    public static IPDFTextSelection GetCaretLocationMovedBackward(this PdfModelPage page, IPDFTextLocation location)
     {
         if (page is null || !page.Layout.GetLines().Any())
         {
@@ -53,7 +53,7 @@ public static class PdfModelPageHelper
         return null;
     }
 
-    public static IPDFTextSelection GetCaretLocationMovedForward(PdfModelPage page, IPDFTextLocation location)
+    public static IPDFTextSelection GetCaretLocationMovedForward(this PdfModelPage page, IPDFTextLocation location)
     {
         if (page is null || !page.Layout.GetLines().Any())
         {

@@ -3,7 +3,8 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.PDF;
-using RENVETIX.ElsaTia.PDF;
+using RENVETIX.ElsaTia.Common.Pdf;
+using RENVETIX.ElsaTia.Common.Pdf.Model;
 using System.IO;
 using RENVETIX.ElsaTia.Common.Pdf.LookupTable;
 
@@ -55,7 +56,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.PDF
         {
             IContentReadAccess access = MainAccessor.GetMainAccess();
 
-            PdfFactory factory = PdfFactory.Currrent;
+            PdfFactory factory = PdfFactory.Current;
             DocumentExtractor extractor = new DocumentExtractor(factory);
             // The extractor works on a file path, so the content is exposed as a readable file
             // only for the extraction.

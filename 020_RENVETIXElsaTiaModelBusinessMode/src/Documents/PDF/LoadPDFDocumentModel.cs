@@ -7,6 +7,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.PDF;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Common.Pdf.LookupTable;
+using RENVETIX.ElsaTia.Common.Pdf.Model;
 
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.PDF {
@@ -62,7 +63,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.PDF {
 
         private CompactPdfDocument InternalExecuteWorker(BusinessActionExecuteParameters executeParameters) {
             WithReadStreamOnExistingAttachmentDo(stream => {
-                                                     return PdfDocument = LookupTableMaterializer.Materialize(stream);
+                                                     return PdfDocument = LookupTableMaterializer.Materialize(stream, typeof(CompactPdfDocumentWithLocations));
                                                  }
                 );
             // A null model with an existing attachment means the content could not be
