@@ -249,7 +249,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 		/// delegate, so the set is rebuilt from the current layers rather than taken as a snapshot
 		/// here.
 		/// </summary>
-		QueryCollection<Quotation> IQueryContext<Quotation>.AllQueryElements
+		public QueryCollection<Quotation> AllQueryElements
 		{
 			get
 			{

@@ -342,7 +342,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 		#region IQueryContext<Quotation> Members
 
 
-		QueryCollection<Quotation> IQueryContext<Quotation>.AllQueryElements
+		public QueryCollection<Quotation> AllQueryElements
 		{
 			get
 			{

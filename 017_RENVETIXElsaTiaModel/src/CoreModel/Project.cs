@@ -1128,7 +1128,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         /// document and memo into a HashSet, so a quotation reachable through several layers
         /// appears only once.
         /// </summary>
-        QueryCollection<Quotation> IQueryContext<Quotation>.AllQueryElements
+        public QueryCollection<Quotation> AllQueryElements
         {
             get
             {

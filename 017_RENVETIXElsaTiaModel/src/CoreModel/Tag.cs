@@ -718,7 +718,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 
 		#region IQueryContext
 
-		QueryCollection<Quotation> IQueryContext<Quotation>.AllQueryElements
+		public QueryCollection<Quotation> AllQueryElements
 		{
 			get
 			{

@@ -117,6 +117,16 @@ public class ProjectInfo : IEquatable<ProjectInfo>, INotifyPropertyChanged
         }
 
         UpdateNumbers(projectLibrary);
+
+        // A preview that the library holds for saving replaces the stored one (a holder with no
+        // preview deletes it) and is then taken from the library.
+        var previewToSave = projectLibrary.ProjectPreviewInfoToSave;
+        if (previewToSave != null)
+        {
+            Preview = previewToSave.Value?.Image;
+            _PreviewDocumentIds = previewToSave.Value?.DocumentIds;
+            projectLibrary.ProjectPreviewInfoToSave = null;
+        }
     }
 
     public void UpdateNumbers(ProjectLibrary projectLibrary)
@@ -332,6 +342,37 @@ public class ProjectInfo : IEquatable<ProjectInfo>, INotifyPropertyChanged
             _PasswordProtected = value;
             OnPropertyChanged("PasswordProtected");
         }
+    }
+
+    /// <summary>
+    /// The project's preview: the image and the documents whose thumbnails it shows, in their
+    /// order.
+    /// </summary>
+    public sealed class ProjectPreviewInfo
+    {
+        public ProjectPreviewInfo(IEnumerable<Guid> documentIds, byte[] image)
+        {
+            DocumentIds = (documentIds ?? Enumerable.Empty<Guid>()).ToArray();
+            Image = image;
+        }
+
+        public IReadOnlyList<Guid> DocumentIds { get; }
+
+        /// <summary>
+        /// The image (PNG); null when no document gave a thumbnail.
+        /// </summary>
+        public byte[] Image { get; }
+    }
+
+    private IReadOnlyList<Guid> _PreviewDocumentIds;
+
+    /// <summary>
+    /// The stored preview, or null when there is none. The documents are known for a preview set
+    /// in this session only; otherwise the list is empty.
+    /// </summary>
+    public ProjectPreviewInfo GetProjectPreviewInfo()
+    {
+        return Preview == null ? null : new ProjectPreviewInfo(_PreviewDocumentIds, Preview);
     }
 
     private byte[] _Preview;

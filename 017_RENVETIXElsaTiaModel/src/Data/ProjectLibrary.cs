@@ -38,6 +38,13 @@ namespace RENVETIX.ElsaTia.Model.Data
 		public bool SendTelemetryOnClose { get; set; }
 
 		/// <summary>
+		/// A new preview of the project that is stored with the project's information when it is
+		/// next updated; a holder without a preview deletes the stored one. Null when there is
+		/// nothing to store.
+		/// </summary>
+		public ValueHolder<ProjectInfo.ProjectPreviewInfo> ProjectPreviewInfoToSave { get; set; }
+
+		/// <summary>
 		/// The path to the database file.
 		/// </summary>
 		public string DatabaseLocation { get; }

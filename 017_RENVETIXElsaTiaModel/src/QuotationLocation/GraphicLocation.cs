@@ -1,4 +1,5 @@
 using System;
+using System.Windows;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Definitions;
@@ -112,6 +113,20 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
             : this(0, left, top, width, height)
         {
         }
+
+        /// <summary>
+        /// A region on the first (or only) page, from a rectangle in the medium's pixels; the
+        /// coordinates are rounded to whole pixels.
+        /// </summary>
+        public GraphicLocation(Rect rectangle)
+            : this((int)Math.Round(rectangle.Left), (int)Math.Round(rectangle.Top), (int)Math.Round(rectangle.Width), (int)Math.Round(rectangle.Height))
+        {
+        }
+
+        /// <summary>
+        /// The bounding rectangle as a rectangle of the presentation layer (empty without one).
+        /// </summary>
+        public Rect Rectangle => BoundingRectangle.ToRect();
 
         /// <summary>
         /// Rebuilds a location with a known id.

@@ -96,7 +96,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Folders
        /// </summary>
        public int Grounding => ContentType == EntityType.NetworkView ? 0 : ((IQueryContext<Quotation>)this).AllQueryElements.Count;
 
-       QueryCollection<Quotation> IQueryContext<Quotation>.AllQueryElements
+       public QueryCollection<Quotation> AllQueryElements
        {
           get
           {

@@ -175,7 +175,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
 		// IQueryContext<Document> Implementation
 		// =====================================================================
 
-		QueryCollection<Document> IQueryContext<Document>.AllQueryElements
+		public QueryCollection<Document> AllQueryElements
 		{
 			get
 			{

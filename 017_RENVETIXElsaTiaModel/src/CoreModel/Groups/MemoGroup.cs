@@ -326,7 +326,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
             get { return AllEntries; }
         }
 
-        QueryCollection<Memo> IQueryContext<Memo>.AllQueryElements
+        public QueryCollection<Memo> AllQueryElements
         {
             get
             {

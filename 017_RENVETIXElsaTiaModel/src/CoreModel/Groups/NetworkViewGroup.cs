@@ -179,7 +179,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
 		/// The result collection is created once and then reused. Invalidation refreshes it in
 		/// place, so callers that hold the collection keep seeing current results.
 		/// </summary>
-		QueryCollection<NetworkView> IQueryContext<NetworkView>.AllQueryElements
+		public QueryCollection<NetworkView> AllQueryElements
 		{
 			get
 			{

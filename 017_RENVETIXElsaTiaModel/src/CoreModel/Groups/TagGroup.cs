@@ -144,7 +144,7 @@ public partial class TagGroup :
     }
 
     /// <inheritdoc />
-    QueryCollection<Tag> IQueryContext<Tag>.AllQueryElements
+    public QueryCollection<Tag> AllQueryElements
     {
         get
         {
