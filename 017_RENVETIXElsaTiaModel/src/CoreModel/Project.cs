@@ -76,6 +76,27 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
             JustCreatedBackupLocationDuplicatesBeingCleanedUp = FixQuotationLocationDuplicates,
             JustCreatedMemoTypesUnfied = FixMemoTypeDuplicates,
             ImageReferencesAreFixedFlag = Fix13717BrokenAText3Images,
+            ValidatedPDFIllegalCharacters = Fix7016,
+            ValidatedPDFWordlistIllegalCharacters = Fix7016WordLists,
+
+            /// <summary>
+            /// More names callers use for the intercoder reliability project (several codings of one
+            /// quotation with the same code allowed, as a transfer bundle records it).
+            /// </summary>
+            is_intercoderMode = AllowMultipleCodingsPerQuotationForTheSameCode,
+            AllowDuplicateCodings = AllowMultipleCodingsPerQuotationForTheSameCode,
+            AllowDuplicateNaming = AllowMultipleCodingsPerQuotationForTheSameCode,
+
+            /// <summary>
+            /// Flags that callers name without saying which of the above they are; each has a bit of
+            /// its own.
+            /// </summary>
+            UnleashVotingIndicator_Experimental = 0x400,
+            UnleashAbsence = 0x800,
+            ProjectWideWorkingSetExperimental = 0x1000,
+            PandoraBox_Experimental = 0x2000,
+            CalculatedSmartCodes = 0x4000,
+            IsAtlasProject = 0x8000,
 
             AllFixes = Fix7016 | Fix7016WordLists | Fix13717BrokenAText3Images | Fix13787FallbackOwnerIssue
                 | FixQuotationLocationDuplicates | FixMemoTypeDuplicates

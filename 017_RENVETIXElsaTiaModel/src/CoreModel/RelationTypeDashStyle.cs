@@ -11,6 +11,11 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         /// <summary>
         /// Names callers use for the non-solid style.
         /// </summary>
-        Dotted = Dash,
+        Dotted = Dash, Dashed = Dash, DASH = Dash, DashStyle = Dash,
+
+        /// <summary>
+        /// Names callers use for the solid line.
+        /// </summary>
+        Plain = Solid, LINE = Solid, None = Solid,
     }
 }

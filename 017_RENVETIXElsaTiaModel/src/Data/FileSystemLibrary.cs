@@ -26,6 +26,16 @@ namespace RENVETIX.ElsaTia.Model.Data
         }
 
         /// <summary>
+        /// Read access to a file as linked content whose size and hash are already known (the
+        /// identifier computed when the file was chosen), so the file is not read again here.
+        /// </summary>
+        public static IContentReadAccess ReadContentAccess(FileInfo file, ContentIdentifier contentIdentifier)
+        {
+            file.RequiresNotNull(nameof(file));
+            return new FileSystemLibrary().GetReadContentAccess(new MediaContentHandle(file, contentIdentifier.Size, contentIdentifier.Hash));
+        }
+
+        /// <summary>
         /// A linked handle for content that has no file: it carries the expected size and hash, and
         /// an empty location, so <see cref="IsMissingContentHandle"/> is true for it.
         /// </summary>

@@ -61,6 +61,18 @@ namespace RENVETIX.ElsaTia.Model.MediaModel
         Text = AText30, Textual = AText30, ATEXT30 = AText30, aTextReloaded = AText30, Document = AText30,
         PlainText = AText30, Txt = AText30,
         EXCEL = Survey, SurveyData = Survey, SurveyTable = Survey,
+        Surveys = Survey, TextSurvey = Survey, SurveyAnswerFileContent = Survey,
+        AText3 = AText30, ATextDocument = AText30, TextDocument = AText30, TEXT = AText30, text = AText30,
+        RichText = RichTextFormat, Rich = RichTextFormat, RTF = RichTextFormat,
+        PdfDocument = PDF, Document_PDF = PDF, PortableDocumentFormat = PDF,
+        Picture = Graphic, GraphicsFile = Graphic, ImageBitmap = Graphic, GraphicJPEG = Graphic,
+        VideoFile = Video, VIDEO = Video, video = Video, Movie = Video, NativeVideo = Video, VideoMP4 = Video,
+        AudioFile = Audio, Sound = Audio, SoundFile = Audio, NativeAudio = Audio, AudioWAVE = Audio,
+        GeoLocation = Geographic, GeoPosition = Geographic, GeoReference = Geographic, GeoReferenced = Geographic,
+        Geographical = Geographic, GIS = Geographic, GISLocation = Geographic, GisEntity = Geographic,
+        Kml = Geographic, GoogleEarthKmlFile = Geographic, CameraCoordinates = Geographic,
+        UNKNOWN = Unknown, Unspecified = Unknown, none = Unknown,
+        AHtml = AHtml1, Ahtml = AHtml1, AHml = AHtml1, AHtmlDocument = AHtml1, HyperText = AHtml1, Html1 = AHtml1,
 
         /// <summary>
         /// Types that callers name without saying which of the above they are; each has its own

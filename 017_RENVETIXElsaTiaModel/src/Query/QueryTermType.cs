@@ -79,6 +79,23 @@ namespace RENVETIX.ElsaTia.Model.Query
         TimeFollowsOperator = FollowsOperator,
         TimePrecedesOperator = PrecedesOperator,
         CoOccurrenceOperator = CooccurOperator,
+        Atomic = AtomicTerm, QTAtomic = AtomicTerm, QTTerm = Term, EmptyOperator = EmptyTerm,
+        BooleanNot = ComplementOperator,
+        Union = UnionOperator,
+        Intersection = IntersectionOperator,
+        Difference = DifferenceOperator,
+        /// <summary>
+        /// The elements in exactly one of two sets.
+        /// </summary>
+        SymmetricDifference = SymmetricDifferenceOperator, Xor = SymmetricDifferenceOperator,
+        Element = ElementsOperator,
+        Within = WithinOperator,
+        Encloses = EnclosesOperator,
+        OverlappedBy = OverlappedByOperator,
+        Overlaps = OverlapsOperator,
+        Follows = FollowsOperator,
+        Precedes = PrecedesOperator,
+        Cooccur = CooccurOperator, Cooccurence = CooccurOperator,
 
         /// <summary>
         /// Operators that callers name (the term name generator gives them a symbol) and no

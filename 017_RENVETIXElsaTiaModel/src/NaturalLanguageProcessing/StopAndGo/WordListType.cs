@@ -20,5 +20,7 @@ namespace RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo
         /// </summary>
         Stop = StopList,
         Go = GoList,
+        Stoplist = StopList,
+        Golist = GoList,
     }
 }
