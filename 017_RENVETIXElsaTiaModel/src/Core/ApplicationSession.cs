@@ -429,6 +429,11 @@ public class ApplicationSession : Session
     public event EventHandler<CloseApplicationSessionEventArgs> PrepareClosing;
 
     /// <summary>
+    /// Raised when the session closes and the close can no longer be cancelled.
+    /// </summary>
+    public event EventHandler<CloseApplicationSessionEventArgs> Closing;
+
+    /// <summary>
     /// Raised once the session has been disposed.
     /// </summary>
     public event EventHandler Disposed;
@@ -476,6 +481,7 @@ public class ApplicationSession : Session
         }
 
         State = SessionState.Closing;
+        Closing?.Invoke(this, new CloseApplicationSessionEventArgs(false));
         State = SessionState.Closed;
         return true;
     }

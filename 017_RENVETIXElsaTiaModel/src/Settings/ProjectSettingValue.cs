@@ -51,7 +51,7 @@ namespace RENVETIX.ElsaTia.Model.Settings
 		}
 
 		public virtual ProjectInfo	ProjectInfo { get; set; }
-		public long					ProjectInfoId { get; set; }
+		public long?					ProjectInfoId { get; set; }
 
 		/// <summary>
 		/// Parameterless constructor for Entity Framework materialization only.

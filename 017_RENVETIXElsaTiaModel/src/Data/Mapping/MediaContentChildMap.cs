@@ -1,7 +1,10 @@
+using RENVETIX.ElsaTia.Common;
+
 namespace RENVETIX.ElsaTia.Model.Data.Mapping
 {
    /// <summary>
-   /// Sets only the key for MediaContentChild; its table name follows convention.
+   /// Table and key of MediaContentChild; the table is named MediaContentChilds, as the schema
+   /// creates it (the pluralizing convention would give another name).
    /// </summary>
    public class MediaContentChildMap : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<RENVETIX.ElsaTia.Model.MediaModel.MediaContentChild>
    {
@@ -9,6 +12,8 @@ namespace RENVETIX.ElsaTia.Model.Data.Mapping
       {
          // Primary Key
          HasKey(t => t.Id);
+
+         ToTable("MediaContentChilds".NlsNeutral());
       }
    }
 }

@@ -19,7 +19,7 @@ namespace RENVETIX.ElsaTia.Model.Data.Mapping
 
 		   // Navigation
          HasMany(p => p.Settings)
-		      .WithOptional()
+		      .WithOptional(s => s.ProjectInfo)
 		      .HasForeignKey(p => p.ProjectInfoId);
 		}
 	}
