@@ -60,6 +60,44 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 
             FixMemoTypeDuplicates = 0x200,
 
+            /// <summary>
+            /// Names callers use for an intercoder reliability project, in which several coders may
+            /// code one quotation with the same code.
+            /// </summary>
+            IntercoderReliability = AllowMultipleCodingsPerQuotationForTheSameCode,
+            IcrProject = AllowMultipleCodingsPerQuotationForTheSameCode,
+            ForeInterCoderReliability = AllowMultipleCodingsPerQuotationForTheSameCode,
+            SharedQuotationExcerpts = AllowMultipleCodingsPerQuotationForTheSameCode,
+
+            /// <summary>
+            /// Names the migration services use for the fix each of them records as done.
+            /// </summary>
+            ResetAsPublic = Fix13787FallbackOwnerIssue,
+            JustCreatedBackupLocationDuplicatesBeingCleanedUp = FixQuotationLocationDuplicates,
+            JustCreatedMemoTypesUnfied = FixMemoTypeDuplicates,
+            ImageReferencesAreFixedFlag = Fix13717BrokenAText3Images,
+            ValidatedPDFIllegalCharacters = Fix7016,
+            ValidatedPDFWordlistIllegalCharacters = Fix7016WordLists,
+
+            /// <summary>
+            /// More names callers use for the intercoder reliability project (several codings of one
+            /// quotation with the same code allowed, as a transfer bundle records it).
+            /// </summary>
+            is_intercoderMode = AllowMultipleCodingsPerQuotationForTheSameCode,
+            AllowDuplicateCodings = AllowMultipleCodingsPerQuotationForTheSameCode,
+            AllowDuplicateNaming = AllowMultipleCodingsPerQuotationForTheSameCode,
+
+            /// <summary>
+            /// Flags that callers name without saying which of the above they are; each has a bit of
+            /// its own.
+            /// </summary>
+            UnleashVotingIndicator_Experimental = 0x400,
+            UnleashAbsence = 0x800,
+            ProjectWideWorkingSetExperimental = 0x1000,
+            PandoraBox_Experimental = 0x2000,
+            CalculatedSmartCodes = 0x4000,
+            IsAtlasProject = 0x8000,
+
             AllFixes = Fix7016 | Fix7016WordLists | Fix13717BrokenAText3Images | Fix13787FallbackOwnerIssue
                 | FixQuotationLocationDuplicates | FixMemoTypeDuplicates
         }
@@ -1111,7 +1149,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         /// document and memo into a HashSet, so a quotation reachable through several layers
         /// appears only once.
         /// </summary>
-        QueryCollection<Quotation> IQueryContext<Quotation>.AllQueryElements
+        public QueryCollection<Quotation> AllQueryElements
         {
             get
             {

@@ -6,6 +6,16 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
     public enum RelationTypeDashStyle
     {
         Solid = 0,
-        Dash
+        Dash,
+
+        /// <summary>
+        /// Names callers use for the non-solid style.
+        /// </summary>
+        Dotted = Dash, Dashed = Dash, DASH = Dash, DashStyle = Dash,
+
+        /// <summary>
+        /// Names callers use for the solid line.
+        /// </summary>
+        Plain = Solid, LINE = Solid, None = Solid,
     }
 }
