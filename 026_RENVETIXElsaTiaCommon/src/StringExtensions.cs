@@ -22,6 +22,38 @@ namespace RENVETIX.ElsaTia.Common
         private static readonly Lazy<string> _appVersion = new Lazy<string>(GetAppVersion);
 
         /// <summary>
+        /// The text without unpaired surrogates and noncharacters, which make Unicode normalization
+        /// throw; null stays null.
+        /// </summary>
+        public static string StripInvalidUnicodeCharacters(this string self)
+        {
+            if (self == null)
+            {
+                return null;
+            }
+
+            var result = new StringBuilder(self.Length);
+            for (var i = 0; i < self.Length; i++)
+            {
+                var c = self[i];
+                if (char.IsHighSurrogate(c) && i + 1 < self.Length && char.IsLowSurrogate(self[i + 1]))
+                {
+                    var codePoint = char.ConvertToUtf32(c, self[++i]);
+                    if ((codePoint & 0xFFFE) != 0xFFFE)
+                    {
+                        result.Append(c).Append(self[i]);
+                    }
+                }
+                else if (!char.IsSurrogate(c) && (c < '\uFDD0' || c > '\uFDEF') && c != '\uFFFE' && c != '\uFFFF')
+                {
+                    result.Append(c);
+                }
+            }
+
+            return result.ToString();
+        }
+
+        /// <summary>
         /// The left side gets half the padding rounded down, and the extra goes right. For example,
         /// "ab" padded to 7 gives 2 left and 3 right. With a non-negative length no longer than the
         /// text, the text comes back unchanged.

@@ -26,7 +26,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.AsposeHtmlConverter
             System.Console.WriteLine(string.Format("{0}: done:{1}".NlsNeutral(), DateTime.Now, done));
         }
 
-        public void Url(string urlstring)
+        public void URL(string urlstring)
         {
             System.Console.WriteLine(string.Format("{0}: url:{1}".NlsNeutral(), DateTime.Now, urlstring));
         }
@@ -84,7 +84,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.AsposeHtmlConverter
             this.CallbackArrived.Invoke(this, toRaise);
         }
 
-        public void Url(string urlstring)
+        public void URL(string urlstring)
         {
             var toRaise = new HTMLConverterEventArgs(EventType.Url, urlstring);
             this.CallbackArrived.Invoke(this, toRaise);
