@@ -10,6 +10,10 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis
         /// </summary>
         None,
         /// <summary>
+        /// keep everything as normal (the same as <see cref="None"/>)
+        /// </summary>
+        NoProcessing = None,
+        /// <summary>
         /// If too short, merge with next one
         /// </summary>
         Merge,

@@ -2,7 +2,6 @@ using NLog;
 
 using RENVETIX.ElsaTia.Common.Services;
 
-using static RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices.ColllocationService;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis
 {

@@ -142,6 +142,15 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis
 
         #region Constructor
 
+        /// <summary>
+        /// Parameters without paragraph processing: no minimum or maximum paragraph length, no
+        /// dropping of duplicate paragraphs.
+        /// </summary>
+        protected TextAnalysisParameter(ContentExtent contentExtent, IDictionary<Guid, string> documentContents)
+            : this(contentExtent, documentContents, 0, 0, ParagraphProcessingType.None, false, 0)
+        {
+        }
+
         protected TextAnalysisParameter(ContentExtent contentExtent, IDictionary<Guid, string> documentContents, int minimumParagraphLength, int maximumParagraphLength, ParagraphProcessingType paragraphProcessing, bool dropDuplicateParagraphs, int minDocuments)
         {
             ContentExtent = contentExtent;

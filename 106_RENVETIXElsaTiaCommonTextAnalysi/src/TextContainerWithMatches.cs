@@ -23,7 +23,7 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis
         #endregion // Constructors
 
         #region ITextContainerWithMatches Members
-        public IReadOnlyList<ITextMatch> MatchLocations  { get; }
+        public IReadOnlyList<ITextMatch> MatchLocations  { get; set; }
         #endregion // ITextContainerWithMatches Members
     }
 }

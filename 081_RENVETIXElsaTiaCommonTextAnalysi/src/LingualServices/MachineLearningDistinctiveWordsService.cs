@@ -2,7 +2,6 @@ using NLog;
 using RENVETIX.ElsaTia.Common.MachineLearning;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Common.TextAnalysis;
-using RENVETIX.ElsaTia.Common.TextAnalysis.LanguageDetectionServices;
 using RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using RENVETIX.ElsaTia.Common.TextAnalysis.SentimentServices;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RENVETIX.ElsaTia.CrossPlatform.Common.MachineLearning;
 using RENVETIX.ElsaTia.Common.Text;
 using Sentiment = RENVETIX.ElsaTia.Common.MachineLearning.Sentiment;
 
@@ -73,7 +72,7 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices
 
                         // Neutral texts carry no opinion, so they are neither analysed for aspects
                         // nor kept.
-                        if (processingObject.Sentiment == Sentiment.POSITIVE || processingObject.Sentiment == Sentiment.NEGATIVE)
+                        if (processingObject.Sentiment == Sentiment.Positive || processingObject.Sentiment == Sentiment.Negative)
                         {
                             MachineLearningService.Execute(nlpService =>
                             {
@@ -363,15 +362,15 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices
                     var sentimentAnalyzerTextMatch = iTextContainerWithMatches.First().MatchLocations.First() as SentimentAnalysisTextMatch;
                     if (sentimentAnalyzerTextMatch.Sentiment == Common.TextAnalysis.SentimentServices.Sentiment.Positive)
                     {
-                        return Sentiment.POSITIVE;
+                        return Sentiment.Positive;
                     }
                     else if (sentimentAnalyzerTextMatch.Sentiment == Common.TextAnalysis.SentimentServices.Sentiment.Negative)
                     {
-                        return Sentiment.NEGATIVE;
+                        return Sentiment.Negative;
                     }
                 }
             }
-            return Sentiment.NEUTRAL;
+            return Sentiment.Neutral;
         }
 
         protected override ServiceMerit InternalQueryMerit(OpinionMiningParameters parameters)

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using RENVETIX.ElsaTia.Common.TextAnalysis.SentimentServices;
+using Sentiment = RENVETIX.ElsaTia.Common.MachineLearning.Sentiment;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices
 {

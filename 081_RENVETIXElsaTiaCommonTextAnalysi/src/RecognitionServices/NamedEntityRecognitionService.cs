@@ -2,7 +2,6 @@ using System.Globalization;
 using System.Text.RegularExpressions;
 using RENVETIX.ElsaTia.Common.Diagnostics.Maintenance;
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.Common.Services.Stagers;
 using RENVETIX.ElsaTia.Common.Text;
 using System;
 using System.Collections.Generic;
@@ -72,7 +71,7 @@ public abstract class NamedEntityRecognitionService : ServiceBase<NamedEntityRec
     public static TextAnalysisResult Execute(NamedEntityRecognitionParameter parameter) {
         var cancel = false;
         var progressStep = 0.0;
-        parameter.WorkClient?.SetProgress(0, parameter.MaxProgressValue);
+        parameter.WorkClient?.SetProgress(0, parameter.MaxProgressValue, 0);
         // Shared across all documents and cultures so that capitalisation is aligned over the
         // whole run, not per segment.
         var proposedCodeNames = new Dictionary<string, List<NamedEntityRecognitionTextMatch>>();

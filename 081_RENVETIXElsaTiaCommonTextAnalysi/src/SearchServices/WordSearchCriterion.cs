@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using RENVETIX.ElsaTia.Common.Text;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices
 {
@@ -16,7 +17,7 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices
 
         public override IReadOnlyList<ITextMatch> Match(ITextContainer textContainer)
         {
-            var textSegments = LingualServices.SegmentationService.Execute(textContainer.CultureInfo, textContainer.DocumentGuid, textContainer.Content);
+            var textSegments = LingualServices.SegmentationService.Execute(textContainer.CultureInfo, textContainer.DocumentGuid, textContainer.Content, ContentExtent.Word);
             int index = 0;
             foreach (var textSegment in textSegments)
             {

@@ -51,13 +51,12 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices
             var languageParams = new LanguageDetectionService.Parameters {Text = parameters.DocumentContent};
             // Detection falls back to the invariant culture, so this locale may not name a real
             // language.
-            var culture = new Locale(LanguageDetectionService.Execute(languageParams).ThreeLetterISOLanguageName);
+            var culture = LanguageDetectionService.Execute(languageParams);
             switch (parameters.ContentExtent)
             {                                
                 case ContentExtent.Word:
                 case ContentExtent.Sentence:
-                    return RangesForBoundaries(ICUTextSplitter.Split(parameters.DocumentContent, culture,
-                        parameters.ContentExtent));
+                    return ICUTextSplitter.Split(parameters.DocumentContent, culture, parameters.ContentExtent);
                 case ContentExtent.Line:
                     return TextSplitter.GetLines(parameters.DocumentContent, true);
                 case ContentExtent.Paragraph:
