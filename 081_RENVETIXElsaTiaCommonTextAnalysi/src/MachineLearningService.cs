@@ -164,6 +164,8 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis
 			Starting,
 			Started,
 			Failed,
+			Initializing = Starting,
+			Running = Started,
 		}
 
 		private static readonly Logger Log = LogManager.GetCurrentClassLogger();

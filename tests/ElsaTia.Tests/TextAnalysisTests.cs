@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using RENVETIX.ElsaTia.Common.MachineLearning;
+using RENVETIX.ElsaTia.Common.Text;
+using RENVETIX.ElsaTia.Common.TextAnalysis;
+using RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices;
+using RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices;
+using Xunit;
+
+namespace RENVETIX.ElsaTia.Tests;
+
+/// <summary>
+/// Text analysis (parts 081/106 with 008's machine-learning client and the engine's stand-in) on a
+/// short English and a short German text: segmentation into sentences and words, lexemes, a text
+/// search and language detection, through the services that the text analysis part registers.
+/// </summary>
+public class TextAnalysisTests
+{
+	private const string English = "The old dog sleeps in the garden. Anna reads a good book!";
+	private const string German = "Der alte Hund schläft im Garten. Anna liest ein gutes Buch!";
+
+	static TextAnalysisTests()
+	{
+		// The models' folder that the machine-learning service hands on to its engine.
+		var baseDirectory = Path.Combine(Path.GetTempPath(), "ElsaTia.Tests.TextAnalysis." + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(Path.Combine(baseDirectory, "MachineLearningModels", "en_core_web_sm"));
+		File.WriteAllText(Path.Combine(baseDirectory, "MachineLearningModels", "en_core_web_sm", "model.bin"), "12345");
+		TextAnalysisEnvironment.UserBaseDirectory = baseDirectory;
+		AssemblyInitializer.Load();
+	}
+
+	[Theory]
+	[InlineData(English, "en", "The old dog sleeps in the garden.", "dog")]
+	[InlineData(German, "de", "Der alte Hund schläft im Garten.", "Hund")]
+	public void TextIsSegmentedIntoSentencesAndWords(string text, string language, string firstSentence, string word)
+	{
+		var culture = new CultureInfo(language);
+
+		var sentences = SegmentationService.Execute(culture, Guid.NewGuid(), text, ContentExtent.Sentence);
+		Assert.Equal(2, sentences.Count);
+		Assert.Equal(firstSentence, sentences[0].Content.Trim());
+
+		var words = SegmentationService.Execute(culture, Guid.NewGuid(), text, ContentExtent.Word).Select(w => w.Content).ToList();
+		Assert.Contains(word, words);
+		Assert.Contains("Anna", words);
+		Assert.DoesNotContain(" ", words);
+	}
+
+	[Theory]
+	[InlineData(English, "en", "garden", "dog")]
+	[InlineData(German, "de", "Garten", "Hund")]
+	public void LexemesHoldTheTextsWords(string text, string language, string word, string noun)
+	{
+		var lexemes = LexemisationService.Execute(text, new CultureInfo(language));
+
+		var lexeme = Assert.Single(lexemes, l => l.Original == word);
+		Assert.Equal(word.ToLower(), lexeme.Content);
+		Assert.Equal(word, text.Substring(lexeme.Range.Start, lexeme.Range.Length));
+		Assert.Contains(lexemes, l => l.Original == noun);
+		Assert.Contains(lexemes, l => l.Original == "!" && l.PartOfSpeech == PartOfSpeech.Punctuation);
+		if (language == "de")
+		{
+			// German nouns are capitalised: the engine's stand-in tags them as nouns.
+			Assert.Equal(PartOfSpeech.Noun, lexeme.PartOfSpeech);
+		}
+
+		// The machine-learning service's engine lists the models of its folder.
+		var service = Common.Services.ServiceRegistry.Global.GetService<MachineLearningService, MachineLearningService.MachineLearningServiceParameters>(default, out _);
+		var model = Assert.Single(service.NaturalLanguageProcessingServiceInternals.MachineLearningModelInfos);
+		Assert.Equal("en", model.Language);
+		Assert.Equal(5, model.LocalModelSizeBytes);
+	}
+
+	[Theory]
+	[InlineData(English, "garden", "cat")]
+	[InlineData(German, "Garten", "Katze")]
+	public void TextSearchFindsWhatTheTextHolds(string text, string term, string absentTerm)
+	{
+		var documentGuid = Guid.NewGuid();
+		TextAnalysisResult Search(string searchTerm)
+		{
+			var root = SearchCriteriaFactory.CreateSearchTreeItem(ContentExtent.Sentence, searchTerm, false);
+			var criterion = SearchCriteriaFactory.CreateSearchCriterion(ContentExtent.Sentence, false, root);
+			return SearchService.Execute(new TextSearchParameter(ContentExtent.Sentence, new Dictionary<Guid, string> { [documentGuid] = text }, criterion));
+		}
+
+		var result = Search(term);
+		var container = Assert.Single(Assert.Contains(documentGuid, result.DocumentsAndMatches));
+		var match = Assert.Single(container.MatchLocations);
+		Assert.Equal(term, text.Substring(match.AbsoluteRange.Start, match.AbsoluteRange.Length));
+		Assert.Contains(term, container.Content);
+
+		Assert.False(Search(absentTerm).DocumentsAndMatches.TryGetValue(documentGuid, out var none) && none.Count > 0);
+	}
+
+	[Theory]
+	[InlineData(English)]
+	[InlineData(German)]
+	public void LanguageDetectionAnswersThroughItsDetector(string text)
+	{
+		// The detector's stand-in finds no language, so the service answers with its fallback,
+		// the invariant culture; a detector that finds one answers with a supported language.
+		var culture = LanguageDetectionService.Execute(new LanguageDetectionService.Parameters { Text = text });
+
+		Assert.NotNull(culture);
+		Assert.True(culture.Equals(CultureInfo.InvariantCulture)
+			|| LanguageDetectionService.SupportedLanguages.Contains(culture.ThreeLetterISOLanguageName));
+		Assert.Contains("deu", LanguageDetectionService.SupportedLanguages);
+		Assert.Contains("eng", LanguageDetectionService.SupportedLanguages);
+	}
+}
