@@ -36,6 +36,31 @@ namespace RENVETIX.ElsaTia.Common.Text
         /// A collection of multiple paragraphs containing a title and no other title.
         /// </summary>
         Chapter,
+
+        /// <summary>
+        /// The whole document.
+        /// </summary>
+        Document,
+
+        /// <summary>
+        /// Same as <see cref="Document"/>.
+        /// </summary>
+        Whole = Document,
+
+        /// <summary>
+        /// Several paragraphs together.
+        /// </summary>
+        Paragraphs,
+
+        /// <summary>
+        /// Several sentences together.
+        /// </summary>
+        Sentences,
+
+        /// <summary>
+        /// The extent of a search result itself.
+        /// </summary>
+        Result,
     }
 
     /// <summary>
