@@ -8,6 +8,6 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel
     /// </summary>
     public class InvalidNameError : ValidationError
     {
-        public override Common.UiString DefaultErrorText => UiStrings.InvalidNameError__The_name_cannot_be_used_.UiString();
+        public override Common.UiString DefaultErrorText => UiStrings.InvalidNameError__The_name_cannot_be_used〳Period〵.UiString();
     }
 }

@@ -9,6 +9,6 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
    /// </summary>
    public class DocumentCollectionIsEmptyError : ValidationError
    {
-      public override UiString DefaultErrorText => UiStrings.DocumentCollectionIsEmptyError__No_document_in_document_collection__.UiString();
+      public override UiString DefaultErrorText => UiStrings.DocumentCollectionIsEmptyError__No_document_in_document_collection〳Period〵.UiString();
    }
 }

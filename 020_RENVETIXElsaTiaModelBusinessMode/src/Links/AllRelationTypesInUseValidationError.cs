@@ -15,6 +15,6 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Links {
 			RelationTypes = relations;
 		}
 
-		public override UiString DefaultErrorText => UiStrings.AllRelationTypesInUseValidationError__All_selected_relations_are_used_in_links.UiString();
+		public override UiString DefaultErrorText => UiStrings.AllRelationTypesInUseValidationError__All_selected_relations_are_used_in_links〳Period〵.UiString();
 	}
 }

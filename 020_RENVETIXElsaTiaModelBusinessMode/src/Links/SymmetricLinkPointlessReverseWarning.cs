@@ -8,7 +8,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Links {
     public class SymmetricLinkPointlessReverseWarning : ValidationWarning {
         public override UiString DefaultErrorText {
             get {
-                return UiStrings.SymmetricLinkPointlessReverseWarning__Symmetric_links_are_immune_to_reversing.UiString();
+                return UiStrings.SymmetricLinkPointlessReverseWarning__Symmetric_links_are_immune_to_reversing〳Period〵.UiString();
             }
         }
     }

@@ -11,7 +11,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Links {
 
             // The text is formatted once at construction, so a later change to the threshold does
             // not update it.
-            DefaultErrorText = string.Format(UiStrings.TooManySourceItemsValidationError__Cannot_link_more_than_0_items_at_once,
+            DefaultErrorText = string.Format(UiStrings.TooManySourceItemsValidationError__Cannot_link_more_than_〳0〵_items_at_once〳Period〵,
                 linkAction.ItemsCountThreshold).UiString();
         }
 

@@ -2,6 +2,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Data;
+using RENVETIX.ElsaTia.Security;
 using System.Diagnostics.CodeAnalysis;
 #if __ANDROID__ || __IOS__ || __CATALYST__
 using Path = System.IO.Path;

@@ -7,6 +7,7 @@ using RENVETIX.ElsaTia.Model.Core.Licensing;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Native;
+using RENVETIX.ElsaTia.Security;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices;
 using static System.Guid;

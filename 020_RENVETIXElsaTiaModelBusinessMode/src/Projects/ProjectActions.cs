@@ -10,6 +10,7 @@ using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Model.Internals;
 using System.Linq;
 using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle;
+using RENVETIX.ElsaTia.Security;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects {
 	/// <summary>

@@ -4,6 +4,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Text;
+using RENVETIX.ElsaTia.Security;
 using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects

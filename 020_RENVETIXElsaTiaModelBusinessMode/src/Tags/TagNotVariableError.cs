@@ -21,6 +21,6 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
         /// throws.
         /// </summary>
         public override UiString DefaultErrorText =>
-            string.Format(UiStrings.TagNotVariableError__Code_曗0_is_not_a_variable_, Tag?.Name ?? UiStrings.TagNotVariableError__unknown_).UiString();
+            string.Format(UiStrings.TagNotVariableError__Code_〳Apos〵〳0〵〳Apos〵_is_not_a_variable〳Period〵, Tag?.Name ?? UiStrings.TagNotVariableError__〳LessThan〵unknown〳GreaterThan〵).UiString();
     }
 }

@@ -21,6 +21,6 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
         public Tag VariableValue { get; }
 
         public override UiString DefaultErrorText =>
-            UiStrings.VariableValueNotDeletableError__Cannot_delete_a_variable_value_.UiString();
+            UiStrings.VariableValueNotDeletableError__Cannot_delete_a_variable_value〳Period〵.UiString();
     }
 }

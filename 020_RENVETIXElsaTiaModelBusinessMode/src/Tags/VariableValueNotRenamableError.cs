@@ -21,6 +21,6 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
         public Tag VariableValue { get; }
 
         public override UiString DefaultErrorText =>
-            UiStrings.VariableValueNotRenamableError__Cannot_rename_a_variable_value_.UiString();
+            UiStrings.VariableValueNotRenamableError__Cannot_rename_a_variable_value〳Period〵.UiString();
     }
 }

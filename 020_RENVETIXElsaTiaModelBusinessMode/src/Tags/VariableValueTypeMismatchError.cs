@@ -27,7 +27,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
         /// </summary>
         public override UiString DefaultErrorText =>
             string.Format(UiStrings
-                .VariableValueTypeMismatchError__Code_曗0_expects_a_subcode_of_type_曗1_but, Variable.Name,
+                .VariableValueTypeMismatchError__Code_〳Apos〵〳0〵〳Apos〵_expects_a_subcode_of_type_〳Apos〵〳1〵〳Apos〵_but, Variable.Name,
                 Variable.VariableType, ValueType).UiString();
     }
 }

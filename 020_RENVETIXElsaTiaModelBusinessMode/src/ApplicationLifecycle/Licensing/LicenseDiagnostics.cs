@@ -12,6 +12,7 @@ using RENVETIX.ElsaTia.Model.Core.Licensing;
 namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Licensing
 {
 	using Settings = RENVETIX.ElsaTia.Common.Licensing.Settings;
+	using License = RENVETIX.ElsaTia.Common.Licensing.Model.License;
 
 	/// <summary>
 	/// Global holders for license state, plus text and zip dumps of it, used for support

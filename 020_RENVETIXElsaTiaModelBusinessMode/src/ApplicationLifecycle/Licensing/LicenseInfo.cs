@@ -12,6 +12,8 @@ using RENVETIX.ElsaTia.Model.Query;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Licensing
 {
+    using ValidationResult = RENVETIX.ElsaTia.Model.Core.Licensing.ValidationResult;
+
     internal sealed class LicenseInfo : ILicenseInformation
     {
         /// <summary>
@@ -340,7 +342,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Licensing
                 sw.WriteLine();
                 sw.WriteLine(footer);
 
-                result = sw.ToString();
+                result = sw.ToString().UiString();
             }
 
             return result;

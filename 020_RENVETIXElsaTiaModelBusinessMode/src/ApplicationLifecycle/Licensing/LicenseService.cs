@@ -521,6 +521,25 @@ public sealed partial class LicenseService : ILicenseService, IDisposable
 			this.ShowThankYou = true;
 		}
 
+		/// <summary>
+		/// Signed in without a lease: asks the licence server for one. The server's answer (a
+		/// refusal included) is handled as the notification of this pass.
+		/// </summary>
+		/// <exception cref="OfflineException"></exception>
+		private void RequestLease()
+		{
+			this.EnsureAutomaticOrganizationJoin();
+
+			this.Lease = this.LicenseManager.RequestOrRenewLease(this.PreferredPoolId, this.ExpectedLeaseTimeMinutes,
+			                                                     out var notification, forceOnlineCheck: true);
+			LicenseDiagnostics.SetCurrentLease(this.Lease, nameof(RequestLease));
+			LicenseDiagnostics.SetCurrentNotification(notification, nameof(RequestLease));
+
+			// Without an answer the lease that was got is rated; no lease gives NoLease, which ends
+			// the acquisition without a lease.
+			this.Notification = notification ?? new LeaseUserNotification(LeaseResponseCode.Unknown, this.Lease);
+		}
+
 		private void GetCachedLease()
 		{
 			LeaseUserNotification notification = null;
@@ -532,7 +551,7 @@ public sealed partial class LicenseService : ILicenseService, IDisposable
 
 				this.Lease =
 					this.LicenseManager.RequestOrRenewLease(this.PreferredPoolId, 0,
-					                                        out notification, onlyCache: true);
+					                                        out notification, forceOnlineCheck: false);
 				LicenseDiagnostics.SetCurrentLease(this.Lease, nameof(GetCachedLease));
 				LicenseDiagnostics.SetCurrentNotification(notification, nameof(GetCachedLease));
 			}
@@ -614,7 +633,7 @@ public sealed partial class LicenseService : ILicenseService, IDisposable
 					case LeaseValidity.NotValid:
 						if (!alreadyShown)
 						{
-							licensingUserInterface.ShowNoLicense(this.LicenseManager, this.Notification.Title, this.Notification.Explanation,
+							licensingUserInterface.ShowNoLicense(this.LicenseManager, this.Notification.Title.UiString(), this.Notification.Explanation.UiString(),
 																this.Notification.LeaseResponseCode, joinPoolResponse);
 						}
 						// An invalid lease always ends the acquisition, even when its dialog was
@@ -623,7 +642,7 @@ public sealed partial class LicenseService : ILicenseService, IDisposable
 					case LeaseValidity.Expiring:
 						if (!alreadyShown)
 						{
-							licensingUserInterface.ShowLicenseExpiring(this.LicenseManager, this.Notification.Title, this.Notification.Explanation,
+							licensingUserInterface.ShowLicenseExpiring(this.LicenseManager, this.Notification.Title.UiString(), this.Notification.Explanation.UiString(),
 																	joinPoolResponse);
 						}
 
@@ -634,7 +653,7 @@ public sealed partial class LicenseService : ILicenseService, IDisposable
 					case LeaseValidity.ExpiredGrace:
 						if (!alreadyShown)
 						{
-							licensingUserInterface.ShowLicenseExpiredGrace(this.LicenseManager, this.Notification.Title, this.Notification.Explanation,
+							licensingUserInterface.ShowLicenseExpiredGrace(this.LicenseManager, this.Notification.Title.UiString(), this.Notification.Explanation.UiString(),
 																		joinPoolResponse);
 						}
 						return true;
@@ -642,7 +661,7 @@ public sealed partial class LicenseService : ILicenseService, IDisposable
 					case LeaseValidity.ExpiredFinal:
 						if (!alreadyShown)
 						{
-							licensingUserInterface.ShowLicenseExpiredFinal(this.LicenseManager, this.Notification.Title, this.Notification.Explanation,
+							licensingUserInterface.ShowLicenseExpiredFinal(this.LicenseManager, this.Notification.Title.UiString(), this.Notification.Explanation.UiString(),
 																			joinPoolResponse);
 						}
 						return true;

@@ -19,7 +19,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules {
         }
 
         public override UiString DefaultErrorText {
-            get { return UiStrings.CannotCodeWithCategoryError__Cannot_code_with_a_category_Please_choose_one_of.UiString(); }
+            get { return UiStrings.CannotCodeWithCategoryError__Cannot_code_with_a_category〳Period〵_Please_choose_one_of.UiString(); }
         }
     }
 }

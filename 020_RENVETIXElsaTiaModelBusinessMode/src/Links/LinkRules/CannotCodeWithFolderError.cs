@@ -11,7 +11,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules {
         }
 
         public override UiString DefaultErrorText {
-            get { return UiStrings.CannotCodeWithFolderError__Cannot_code_with_a_folder.UiString(); }
+            get { return UiStrings.CannotCodeWithFolderError__Cannot_code_with_a_folder〳Period〵.UiString(); }
         }
     }
 }

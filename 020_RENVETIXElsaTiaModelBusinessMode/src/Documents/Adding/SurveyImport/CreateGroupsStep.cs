@@ -56,5 +56,5 @@ public class CreateGroupsStep : PipelineProcessStep<AddDocumentsParameters, Surv
         }
     }
 
-    public override UiString ProgressStatusText => UiStrings.CreateGroupsStep__Creating_Document_Groups__.UiString();
+    public override UiString ProgressStatusText => UiStrings.CreateGroupsStep__Creating_Document_Groups〳Ellipsis〵.UiString();
 }

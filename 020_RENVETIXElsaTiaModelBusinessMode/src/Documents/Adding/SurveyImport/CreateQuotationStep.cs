@@ -84,7 +84,7 @@ public class CreateQuotationStep : PipelineProcessStep<AddDocumentsParameters, S
         }
     }
 
-    public override UiString ProgressStatusText => UiStrings.CreateQuotationStep__Creating_Quotations__.UiString();
+    public override UiString ProgressStatusText => UiStrings.CreateQuotationStep__Creating_Quotations〳Ellipsis〵.UiString();
     
     private Layer CreateDocumentLayer(ProjectSession session, Document document)
     {
