@@ -58,12 +58,13 @@ namespace RENVETIX.ElsaTia.Security
         }
 
         /// <summary>
-        /// Converts hex text (two digits a byte, either case) into bytes; throws on a non-hex digit.
+        /// Converts hex text (two digits a byte, either case) into bytes; throws on an odd length or
+        /// a non-hex digit.
         /// </summary>
         public static byte[] HexToBytes(string hex)
         {
             Contract.RequiresNotNull(hex, nameof(hex));
-            return PartialMD5.HexToBytes(hex, -1);
+            return Convert.FromHexString(hex);
         }
 
         /// <summary>

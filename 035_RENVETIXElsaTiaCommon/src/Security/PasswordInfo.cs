@@ -102,7 +102,7 @@ namespace RENVETIX.ElsaTia.Security
 
             using var workUnit = WorkUnit.CreateTransactionless();
             var attributes = new LoadProjectAttributesAction(libraryPath, session).Execute(workUnit);
-            if (attributes == null || !attributes.Loaded)
+            if (!attributes.Loaded)
                 return null;
 
             return new PasswordInfo(attributes.Id, attributes.Password);

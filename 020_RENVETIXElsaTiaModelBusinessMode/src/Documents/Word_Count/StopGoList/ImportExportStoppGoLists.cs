@@ -110,7 +110,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Word_Count.StopGoList
         {
             // Recreate uses the definition's fixed GUID, so the list keeps the same identity each
             // time it is installed.
-            WordList wordList = WordList.Recreate(stopListDefinition.StopListGuid, WordListType.StopList, stopListDefinition.StopListName);
+            WordList wordList = WordList.Recreate(stopListDefinition.StopListGuid, WordListType.StopList, stopListDefinition.StopListName, null);
             // The rule object is created but not kept; lines from resource text are added without
             // name validation.
             new WordNamingRule(wordList, false);
@@ -134,7 +134,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Word_Count.StopGoList
 
         private WordList CreateWordList(StopListDefinition stopListDefinition, string[] words)
         {
-            WordList wordList = WordList.Recreate(stopListDefinition.StopListGuid, WordListType.StopList, stopListDefinition.StopListName);
+            WordList wordList = WordList.Recreate(stopListDefinition.StopListGuid, WordListType.StopList, stopListDefinition.StopListName, null);
             // Unlike the text overload, each file line is checked by the naming rule so invalid
             // names are skipped.
             WordNamingRule wordRule = new WordNamingRule(wordList, false);
