@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.I18N;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects;
 

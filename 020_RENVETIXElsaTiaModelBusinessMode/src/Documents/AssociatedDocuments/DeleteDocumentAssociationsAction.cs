@@ -27,7 +27,9 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments
             {
                 // Null or empty input, or any null element, is rejected here, so an action never
                 // holds an empty set.
-                value.MustNotBeNull().MustNotBeEmptyOrContainNulls();
+                Contract.RequiresNotNull(value, nameof(value));
+                Contract.CollectionMustContainValues(value, nameof(value));
+                Contract.CollectionMayNotContainNulls(value, nameof(value));
                 // Copied into an array so later changes to the caller's sequence do not alter what
                 // gets deleted.
                 _DocumentAssociations = value.ToArray();

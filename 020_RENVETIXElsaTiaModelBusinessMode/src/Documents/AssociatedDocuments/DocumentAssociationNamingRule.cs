@@ -13,7 +13,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments
     {
         public static string DefaultName(LocationTable association)
         {
-            association.MustNotBeNull();
+            Contract.RequiresNotNull(association, nameof(association));
 
             return DefaultName(association.RelatedDocuments.ToArray());
         }
