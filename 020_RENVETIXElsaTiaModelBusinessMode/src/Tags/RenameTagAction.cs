@@ -31,13 +31,10 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 
         protected override void InternalCheckRules()
         {
-            if (Entity.EffectiveType == EffectiveType.VariableValue)
-            {
-                ValidationErrors.Add(new VariableValueNotRenamableError(Entity));
-                return;
-            }
-
             base.InternalCheckRules();
+
+            if (Entity.EffectiveType == EffectiveType.VariableValue)
+                ValidationErrors.Add(new VariableValueNotRenamableError(Entity));
         }
 
         protected override bool InternalExecute(BusinessActionExecuteParameters executeParameters)
