@@ -176,7 +176,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.SPSSExport
         /// </summary>
         public void CreateSPSsJob()
         {
-            if (Settings.Mode == ModeType.Local)
+            if (Settings.Mode == ExportModes.Editor)
             {
                 using (StringWriter writer = new StringWriter()) // NlsSkip
                 {
@@ -898,7 +898,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.SPSSExport
         {
             if (Settings.UseSeperateDataFile)
             {
-                if (Settings.Mode == ModeType.Local)
+                if (Settings.Mode == ExportModes.Editor)
                 {
                     using (StringWriter sw = new StringWriter())
                     {

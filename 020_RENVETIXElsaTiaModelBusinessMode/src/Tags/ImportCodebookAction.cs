@@ -759,7 +759,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 		{
 			get
 			{
-				return string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.NotASpreadsheetFile__The_import_file_〳0〵_does_not_contain_a_valid, ImportFilePath);
+				return string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.NotASpreadsheetFile__The_import_file_〳0〵_does_not_contain_a_valid, ImportFilePath).UiString();
 			}
 		}
 	}
@@ -779,7 +779,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 		{
 			get
 			{
-				return string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.NotASpreadsheetFile_ExecutionError__Failed_to_import_〳0〵_〳Period〵〳Newline〵Reason〳Colon〵_〳1〵, ImportFilePath, this.Reason);
+				return string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.NotASpreadsheetFile_ExecutionError__Failed_to_import_〳0〵_〳Period〵〳Newline〵Reason〳Colon〵_〳1〵, ImportFilePath, this.Reason).UiString();
 			}
 		}
 	}

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Telemetry;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 using RENVETIX.ElsaTia.Model.CoreModel;
@@ -35,6 +37,43 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport
 
         public SurveyImportWorkItem()
         {
+        }
+
+        private readonly Dictionary<string, Tag> CodesByName = new Dictionary<string, Tag>();
+
+        private readonly Dictionary<TextRange, Quotation> QuotationsByRange = new Dictionary<TextRange, Quotation>();
+
+        /// <summary>
+        /// Records the code created (or found) for a survey code name; a later one of the same name
+        /// replaces it.
+        /// </summary>
+        public void AddTag(string name, Tag tag)
+        {
+            CodesByName[name] = tag;
+        }
+
+        /// <summary>
+        /// The code recorded for the name; null when none is.
+        /// </summary>
+        public Tag GetTag(string name)
+        {
+            return name != null && CodesByName.TryGetValue(name, out var tag) ? tag : null;
+        }
+
+        /// <summary>
+        /// Records the quotation created for a text range of the case's document.
+        /// </summary>
+        public void AddQuotation(TextRange textRange, Quotation quotation)
+        {
+            QuotationsByRange[textRange] = quotation;
+        }
+
+        /// <summary>
+        /// The quotation recorded for the text range; null when none is (its location was invalid).
+        /// </summary>
+        public Quotation GetQuotation(TextRange textRange)
+        {
+            return QuotationsByRange.TryGetValue(textRange, out var quotation) ? quotation : null;
         }
     }
 }
