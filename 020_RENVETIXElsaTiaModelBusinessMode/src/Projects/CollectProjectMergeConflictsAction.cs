@@ -40,7 +40,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects
             ImportSession = import;
             ImportProject = import.Project;
             Conflicts = new List<MergeConflict>();
-            ForeInterCoderReliability = master.Project.ProjectFlags.HasFlag(ProjectFlags.Forinterreliabilitycoefficientregress);
+            ForeInterCoderReliability = master.Project.ProjectFlags.HasFlag(CoreModel.Project.ProjectFlagsEnum.IntercoderReliability);
             CompareHelper = new MergeCompareHelper();
         }
 

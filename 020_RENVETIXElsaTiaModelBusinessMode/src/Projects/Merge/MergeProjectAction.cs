@@ -18,9 +18,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Formatting = System.Xml.Formatting;
-using PdfLocation = RENVETIX.ElsaTia.Model.QuotationLocation.Locators.Types.PdfLocation;
-using TableLocation = RENVETIX.ElsaTia.Model.QuotationLocation.Locators.Types.TableLocation;
-using View = RENVETIX.ElsaTia.Model.CoreModel.NetworkMedium.View;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
 {
@@ -52,7 +49,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
 		/// Defaults the inter-coder reliability flag from the master project's
 		/// PerformInterCoderReliability flag.
 		/// </summary>
-		public MergeProjectAction(ProjectSession master, ProjectSession import, ResolveType resolve, Core.WorkUnit wu) : this(master, import, resolve, wu, (master.Project.ProjectFlags & ProjectFlagsEnumeration.PerformInterCoderReliability) != 0) { }
+		public MergeProjectAction(ProjectSession master, ProjectSession import, ResolveType resolve, Core.WorkUnit wu) : this(master, import, resolve, wu, (master.Project.ProjectFlags & CoreModel.Project.ProjectFlagsEnum.IntercoderReliability) != 0) { }
 
 		public MergeProjectAction(ProjectSession master, ProjectSession import, ResolveType resolve, Core.WorkUnit wu, bool icr) : base(master.ApplicationSession)
 		{
