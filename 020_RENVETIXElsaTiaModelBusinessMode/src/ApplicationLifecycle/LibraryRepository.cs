@@ -110,7 +110,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle
                     {
                         using (var lib = new ProjectLibraryResolver(libraryReference.LibraryPath))
                         {
-                            var found = lib.FindLocations(notYetFound, ref notPresent);
+                            var found = lib.FindLocations(notYetFound, out notPresent);
                             // Nothing found in this file, so move on to the next reference.
                             if (found.Count == 0) // neither found nor notPresent
                             {

@@ -63,7 +63,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 			// one.
 			if (document.Doctype == null)
 				document.InsertBefore(
-					document.Implementation.CreateDocumentType("HTML".NlsNeutral()),
+					document.Implementation.CreateDocumentType("HTML".NlsNeutral(), string.Empty, string.Empty),
 					document.FirstChild
 				);
 			// The UTF-8 encoder writes no byte order mark, and the stream is left open for the

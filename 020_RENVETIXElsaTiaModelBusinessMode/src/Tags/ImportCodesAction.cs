@@ -238,7 +238,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
                 Client.SetProgress(Client.ProgressValue + 1);
                 Client.StatusText = string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.NotASpreadsheetFile_ExecutionError_ImportCodesAction__Create_Code_Group〳Colon〵_〳0〵, item.Key).UiString();
 
-                var group = CreateNormalTagGroupAction.GetNewOrExistingUniqueTagGroup(item.Key, wu, Session, throwIfExists: false);
+                var group = CreateNormalTagGroupAction.GetNewOrExistingUniqueTagGroup(item.Key, wu, Session, false);
                 // Smart groups are left alone; only tags not already explicit members are added.
                 if (group != null && !group.IsSmart)
                 {

@@ -386,7 +386,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
                 guid = import.Id;
             }
 
-            Tag result_tag = Tag.Recreate(id: guid, name: name, type: import.TagType, owner: user, parent: masterParent, effectiveType: import.EffectiveType, variableType: null);
+            Tag result_tag = Tag.Recreate(id: guid, name: name, tagType: import.TagType, owner: user, parent: masterParent, effectiveType: import.EffectiveType, variableType: null);
             if (!keepId)
             {
                 this.TagsWithTypeChange[import] = result_tag;
@@ -459,7 +459,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
                 guid = import.Id;
             }
 
-            Tag result_tag = Tag.Recreate(id: guid, name: name, type: import.TagType, owner: user, parent: masterParent, effectiveType: import.EffectiveType, variableType: null);
+            Tag result_tag = Tag.Recreate(id: guid, name: name, tagType: import.TagType, owner: user, parent: masterParent, effectiveType: import.EffectiveType, variableType: null);
             if (!keepId)
             {
                 this.TagsWithTypeChange[import] = result_tag;

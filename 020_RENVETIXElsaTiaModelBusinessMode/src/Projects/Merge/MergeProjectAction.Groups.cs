@@ -95,7 +95,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
 			{
 				// A fresh copy of the smart query is made rather than sharing the import project's
 				// instance.
-				newGroup.PackedTerm = PackedTerm.Recreate(import.PackedTerm);
+				newGroup.PackedTerm = PackedTerm.Recreate(Guid.NewGuid(), import.PackedTerm.Storage);
 			}
 
 			// check for documents
@@ -180,7 +180,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
 			{
 				// A fresh copy of the smart query is made rather than sharing the import project's
 				// instance.
-				newGroup.PackedTerm = PackedTerm.Recreate(import.PackedTerm);
+				newGroup.PackedTerm = PackedTerm.Recreate(Guid.NewGuid(), import.PackedTerm.Storage);
 			}
 
 			// check for memos
@@ -261,7 +261,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
 			{
 				// A fresh copy of the smart query is made rather than sharing the import project's
 				// instance.
-				newGroup.PackedTerm = PackedTerm.Recreate(import.PackedTerm);
+				newGroup.PackedTerm = PackedTerm.Recreate(Guid.NewGuid(), import.PackedTerm.Storage);
 			}
 
 			// check for tags
@@ -342,7 +342,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
 			{
 				// A fresh copy of the smart query is made rather than sharing the import project's
 				// instance.
-				newGroup.PackedTerm = PackedTerm.Recreate(import.PackedTerm);
+				newGroup.PackedTerm = PackedTerm.Recreate(Guid.NewGuid(), import.PackedTerm.Storage);
 			}
 
 			// check for network views
@@ -440,7 +440,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
 
 					// A master group that was not smart becomes smart here. The two queries are
 					// compared only by PackedTerm Id, not by content.
-					master.PackedTerm = PackedTerm.Recreate(import.PackedTerm);
+					master.PackedTerm = PackedTerm.Recreate(Guid.NewGuid(), import.PackedTerm.Storage);
 					changes = true;
 				}
 			}
