@@ -6,6 +6,7 @@ using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.TextAnalysis;
 using RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices;
+using LingualServices = RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel.Surveys;
 using RENVETIX.ElsaTia.Model.Core;
