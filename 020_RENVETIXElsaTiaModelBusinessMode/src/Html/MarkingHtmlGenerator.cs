@@ -143,7 +143,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 			return result;
 		}
 
-	    protected override Marker AddMarker(Element element)
+	    protected internal override Marker AddMarker(Element element)
 		{
 			Marker marker = base.AddMarker(element);
 			Markers.Add(marker);
@@ -166,7 +166,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 
 		public bool IsEmpty => ContentsState < ContentsStateEnum.HasContents;
 
-	    protected override void ElementAdded(Element element, Element parent, int id)
+	    protected internal override void ElementAdded(Element element, Element parent, int id)
 		{
 			base.ElementAdded(element, parent, id);
 
@@ -210,7 +210,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 			}
 		}
 
-		protected override void TextAdded(Element element, string text)
+		protected internal override void TextAdded(Element element, string text)
 		{
 			base.TextAdded(element, text);
 

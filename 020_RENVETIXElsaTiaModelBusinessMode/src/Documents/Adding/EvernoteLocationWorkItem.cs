@@ -13,7 +13,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
     {
         public Note Note { get; }
         public List<IResource> Resources { get;  }
-        public List<Tag> Tags { get; }
+        public List<RENVETIX.ElsaTia.EvernoteExport.EvernoteModel.Tag> Tags { get; }
         public string ExportDirectory { get; }
 
         /// <summary>
