@@ -14,6 +14,8 @@ using System.Windows;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using System;
 using RENVETIX.ElsaTia.Model.Core;
+using Rect = System.Windows.Rect;
+using RectConverter = RENVETIX.ElsaTia.Common.Geometry.RectConverter;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.SPSSExport
 {
