@@ -9,6 +9,9 @@ using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Word_Count.StopGoList
 {
+    // The word of a stop or go list, not the word of a word count (Documents.Word).
+    using Word = RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo.Word;
+
     public class ImportExportStoppGoLists
     {
 	    /// <summary>
