@@ -162,7 +162,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 		#region ITextContents implementation
 
 		[ResourceConsumption(ResourceScope.Machine, ResourceScope.Machine)]
-		Medium ITextContents.Save(ProjectSession session, WorkUnit workUnit)
+		Medium ITextContents.Save(ProjectSession session, WorkUnit workUnit, MigrateTextContentsParameters migrateTextContentsParameters)
 		{
 			ITextLookupTable lookupTable;
 			Medium medium = SaveDocument(session, workUnit, true, out lookupTable);
@@ -408,7 +408,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 				{
 					if (WorkClient.IsCancelable)
 						WorkClient.IsCancelEnabled = true;
-					WorkClient.SetProgress(0, progressCount);
+					WorkClient.SetProgress(0, progressCount, 0);
 				}
 			}
 

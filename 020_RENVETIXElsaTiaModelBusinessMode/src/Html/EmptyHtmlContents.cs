@@ -23,7 +23,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 
 		public bool IsEmpty => true;
 
-		public Medium Save(ProjectSession session, WorkUnit workUnit)
+		public Medium Save(ProjectSession session, WorkUnit workUnit, MigrateTextContentsParameters migrateTextContentsParameters)
 		{
 			var contents = GetCachedContents();
 			MediaAccessor media = MigrateMediumAction.MigrateTextMediumFor(session, workUnit, false,

@@ -37,7 +37,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 
 		bool IsCanceled = false;
 
-		Medium ITextContents.Save(ProjectSession session, WorkUnit workUnit)
+		Medium ITextContents.Save(ProjectSession session, WorkUnit workUnit, MigrateTextContentsParameters migrateTextContentsParameters)
 		{
 			ITextLookupTable lookupTable;
 			var result = SaveDocument(session, workUnit, true, out lookupTable);

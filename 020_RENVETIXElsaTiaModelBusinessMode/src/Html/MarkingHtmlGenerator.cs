@@ -156,7 +156,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 		private readonly List<Marker> Markers = new List<Marker>();
 		private ContentsStateEnum ContentsState = ContentsStateEnum.EmptyHtml;
 
-		Medium ITextContents.Save(ProjectSession session, WorkUnit workUnit)
+		Medium ITextContents.Save(ProjectSession session, WorkUnit workUnit, MigrateTextContentsParameters migrateTextContentsParameters)
 		{
 			ITextLookupTable lookupTable;
 			var result = SaveHtml(session, workUnit, true, out lookupTable);
