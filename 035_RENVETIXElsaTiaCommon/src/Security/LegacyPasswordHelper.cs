@@ -12,6 +12,12 @@ namespace RENVETIX.ElsaTia.Security
     /// </summary>
     public static class LegacyPasswordHelper
     {
+        static LegacyPasswordHelper()
+        {
+            // The old projects' code pages (1252 and others) are not built into .NET.
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+        }
+
         /// <summary>
         /// True when <paramref name="password"/>, encoded in <paramref name="codePage"/>, matches the
         /// hex hash <paramref name="passwordHashHex"/> of the project <paramref name="projectId"/>.
