@@ -27,9 +27,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments
             {
                 // Null or empty input, or any null element, is rejected here, so an action never
                 // holds an empty set.
-                Contract.RequiresNotNull(value, nameof(value));
-                Contract.CollectionMustContainValues(value, nameof(value));
-                Contract.CollectionMayNotContainNulls(value, nameof(value));
+                value.MustNotBeNull().MustNotBeEmptyOrContainNulls();
                 // Copied into an array so later changes to the caller's sequence do not alter what
                 // gets deleted.
                 _DocumentAssociations = value.ToArray();

@@ -13,7 +13,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments
     {
         public static string DefaultName(LocationTable association)
         {
-            Contract.RequiresNotNull(association, nameof(association));
+            association.MustNotBeNull();
 
             return DefaultName(association.RelatedDocuments.ToArray());
         }
