@@ -7,7 +7,7 @@ using System.IO;
 using Aspose.Words;
 using Aspose.Words.Lists;
 using System.Text.RegularExpressions;
-using System.Xml.Linq;
+using Aspose.Words.Loading;
 
 namespace RENVETIX.ElsaTia.AsposeExtensions
 {
@@ -87,7 +87,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
             transcription.WriteXML(outfile);
             if (this.CallbackReceiver != null)
             {
-                this.CallbackReceiver.Url(outfile + ".xml");
+                this.CallbackReceiver.URL(outfile + ".xml");
                 this.CallbackReceiver.Status(0);
             }
         }
