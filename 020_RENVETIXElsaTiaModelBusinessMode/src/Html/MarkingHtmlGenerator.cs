@@ -143,7 +143,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 			return result;
 		}
 
-	    protected override Marker AddMarker(Element element)
+	    protected internal override Marker AddMarker(Element element)
 		{
 			Marker marker = base.AddMarker(element);
 			Markers.Add(marker);
@@ -156,7 +156,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 		private readonly List<Marker> Markers = new List<Marker>();
 		private ContentsStateEnum ContentsState = ContentsStateEnum.EmptyHtml;
 
-		Medium ITextContents.Save(ProjectSession session, WorkUnit workUnit)
+		Medium ITextContents.Save(ProjectSession session, WorkUnit workUnit, MigrateTextContentsParameters migrateTextContentsParameters)
 		{
 			ITextLookupTable lookupTable;
 			var result = SaveHtml(session, workUnit, true, out lookupTable);
@@ -166,7 +166,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 
 		public bool IsEmpty => ContentsState < ContentsStateEnum.HasContents;
 
-	    protected override void ElementAdded(Element element, Element parent, int id)
+	    protected internal override void ElementAdded(Element element, Element parent, int id)
 		{
 			base.ElementAdded(element, parent, id);
 
@@ -210,7 +210,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 			}
 		}
 
-		protected override void TextAdded(Element element, string text)
+		protected internal override void TextAdded(Element element, string text)
 		{
 			base.TextAdded(element, text);
 

@@ -14,6 +14,8 @@ using System.Windows;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using System;
 using RENVETIX.ElsaTia.Model.Core;
+using Rect = System.Windows.Rect;
+using RectConverter = RENVETIX.ElsaTia.Common.Geometry.RectConverter;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.SPSSExport
 {
@@ -176,7 +178,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.SPSSExport
         /// </summary>
         public void CreateSPSsJob()
         {
-            if (Settings.Mode == ModeType.Local)
+            if (Settings.Mode == ExportModes.Editor)
             {
                 using (StringWriter writer = new StringWriter()) // NlsSkip
                 {
@@ -898,7 +900,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.SPSSExport
         {
             if (Settings.UseSeperateDataFile)
             {
-                if (Settings.Mode == ModeType.Local)
+                if (Settings.Mode == ExportModes.Editor)
                 {
                     using (StringWriter sw = new StringWriter())
                     {
