@@ -13,6 +13,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Threading;
+using yWorks.Controls;
 using yWorks.Controls.Input;
 using yWorks.Geometry;
 using yWorks.Graph;
@@ -726,11 +727,8 @@ namespace yWorks.Controls
 	}
 
 	/// <summary>A selection of items.</summary>
-	public interface ISelectionModel<T> : IEnumerable<T>
+	public interface ISelectionModel<T> : IEnumerable<T>, IListEnumerable
 	{
-		/// <summary>The number of selected items.</summary>
-		int Count { get; }
-
 		/// <summary>Whether the item is selected.</summary>
 		bool IsSelected(T item);
 
@@ -742,19 +740,6 @@ namespace yWorks.Controls
 
 		/// <summary>Raised after an item was selected or deselected.</summary>
 		event EventHandler<ItemSelectionChangedEventArgs<T>> ItemSelectionChanged;
-	}
-
-	/// <summary>Event data of a changed selection state.</summary>
-	public class ItemSelectionChangedEventArgs<T> : ItemEventArgs<T>
-	{
-		/// <summary>Creates the event data.</summary>
-		public ItemSelectionChangedEventArgs(T item, bool selected) : base(item)
-		{
-			ItemSelected = selected;
-		}
-
-		/// <summary>Whether the item is now selected.</summary>
-		public bool ItemSelected { get; }
 	}
 
 	/// <summary>A selection kept in an ordered set.</summary>
@@ -799,25 +784,6 @@ namespace yWorks.Controls
 	/// <summary>A selection model over the items of one kind (the same as <see cref="DefaultSelectionModel{T}"/>).</summary>
 	public class SelectionModel<T> : DefaultSelectionModel<T>
 	{
-	}
-
-	/// <summary>The selection of a graph: nodes, edges, labels, ports and bends.</summary>
-	public interface IGraphSelection : ISelectionModel<IModelItem>
-	{
-		/// <summary>The selected nodes.</summary>
-		ISelectionModel<INode> SelectedNodes { get; }
-
-		/// <summary>The selected edges.</summary>
-		ISelectionModel<IEdge> SelectedEdges { get; }
-
-		/// <summary>The selected labels.</summary>
-		ISelectionModel<ILabel> SelectedLabels { get; }
-
-		/// <summary>The selected ports.</summary>
-		ISelectionModel<IPort> SelectedPorts { get; }
-
-		/// <summary>The selected bends.</summary>
-		ISelectionModel<IBend> SelectedBends { get; }
 	}
 
 	/// <summary>The selection of a graph, one model per kind of item.</summary>
@@ -1434,5 +1400,50 @@ namespace yWorks.Controls
 				fe.Height = rect.Height;
 			}
 		}
+	}
+}
+
+namespace yWorks.Graph
+{
+}
+
+namespace yWorks.Graph
+{
+	/// <summary>Event data of a changed selection state.</summary>
+	public class ItemSelectionChangedEventArgs<T> : ItemEventArgs<T>
+	{
+		/// <summary>Creates the event data.</summary>
+		public ItemSelectionChangedEventArgs(T item, bool selected) : base(item)
+		{
+			ItemSelected = selected;
+		}
+
+		/// <summary>Whether the item is now selected.</summary>
+		public bool ItemSelected { get; }
+
+		/// <summary>Whether the item is now selected (the same as <see cref="ItemSelected"/>).</summary>
+		public bool IsSelected => ItemSelected;
+	}
+}
+
+namespace yWorks.Controls
+{
+	/// <summary>The selection of a graph: nodes, edges, labels, ports and bends.</summary>
+	public interface IGraphSelection : ISelectionModel<IModelItem>
+	{
+		/// <summary>The selected nodes.</summary>
+		ISelectionModel<INode> SelectedNodes { get; }
+
+		/// <summary>The selected edges.</summary>
+		ISelectionModel<IEdge> SelectedEdges { get; }
+
+		/// <summary>The selected labels.</summary>
+		ISelectionModel<ILabel> SelectedLabels { get; }
+
+		/// <summary>The selected ports.</summary>
+		ISelectionModel<IPort> SelectedPorts { get; }
+
+		/// <summary>The selected bends.</summary>
+		ISelectionModel<IBend> SelectedBends { get; }
 	}
 }

@@ -453,6 +453,9 @@ namespace yWorks.Geometry
 		/// <summary>The point as a value.</summary>
 		public static PointD ToPointD(this IPoint p) => new PointD(p.X, p.Y);
 
+		/// <summary>The WPF point as a value.</summary>
+		public static PointD ToPointD(this System.Windows.Point p) => new PointD(p.X, p.Y);
+
 		/// <summary>The size as a value.</summary>
 		public static SizeD ToSizeD(this ISize s) => new SizeD(s.Width, s.Height);
 

@@ -31,12 +31,16 @@ namespace yWorks.Graph
 	{
 	}
 
-	/// <summary>A read-only list that can be enumerated and counted.</summary>
-	public interface IListEnumerable<out T> : IEnumerable<T>
+	/// <summary>A read-only collection that can be enumerated and counted.</summary>
+	public interface IListEnumerable : IEnumerable
 	{
 		/// <summary>The number of elements.</summary>
 		int Count { get; }
+	}
 
+	/// <summary>A read-only list that can be enumerated and counted.</summary>
+	public interface IListEnumerable<out T> : IEnumerable<T>, IListEnumerable
+	{
 		/// <summary>The element at the index.</summary>
 		T this[int index] { get; }
 	}
@@ -117,7 +121,7 @@ namespace yWorks.Graph
 		ILabelModelParameter LayoutParameter { get; }
 
 		/// <summary>The style that draws the label.</summary>
-		ILabelStyle Style { get; }
+		LabelStyleBase Style { get; }
 
 		/// <summary>The size the label wants.</summary>
 		SizeD PreferredSize { get; }
@@ -447,6 +451,9 @@ namespace yWorks.Graph
 		/// <summary>Removes an item, and what hangs on it (a node's edges, ports and labels).</summary>
 		void Remove(IModelItem item);
 
+		/// <summary>Removes every item.</summary>
+		void Clear();
+
 		/// <summary>Whether the item belongs to the graph.</summary>
 		bool Contains(IModelItem item);
 
@@ -614,7 +621,7 @@ namespace yWorks.Graph
 				?? (owner is INode ? NodeDefaults.Labels.LayoutParameter : EdgeDefaults.Labels.LayoutParameter)
 				?? (owner is INode ? InteriorLabelModel.Center : new EdgePathLabelModel().CreateRatioParameter(0.5, EdgeSides.OnEdge));
 			var labelStyle = style ?? (owner is INode ? NodeDefaults.Labels.Style : EdgeDefaults.Labels.Style);
-			var label = new GraphLabel(this, owner, text, parameter, labelStyle, tag);
+			var label = new GraphLabel(this, owner, text, parameter, labelStyle as LabelStyleBase, tag);
 			label.PreferredSizeValue = preferredSize ?? label.ComputePreferredSize();
 			((OwnerItem)owner).LabelList.Add(label);
 			OnChanged();
@@ -661,7 +668,7 @@ namespace yWorks.Graph
 		/// <inheritdoc />
 		public void SetStyle(ILabel label, ILabelStyle style)
 		{
-			((GraphLabel)label).Style = style;
+			((GraphLabel)label).Style = style as LabelStyleBase;
 			OnChanged();
 		}
 
@@ -1023,7 +1030,7 @@ namespace yWorks.Graph
 		/// <summary>A label of the graph.</summary>
 		internal sealed class GraphLabel : Item, ILabel
 		{
-			public GraphLabel(DefaultGraph graph, ILabelOwner owner, string text, ILabelModelParameter parameter, ILabelStyle style, object tag) : base(graph, tag)
+			public GraphLabel(DefaultGraph graph, ILabelOwner owner, string text, ILabelModelParameter parameter, LabelStyleBase style, object tag) : base(graph, tag)
 			{
 				Owner = owner;
 				Text = text;
@@ -1037,7 +1044,7 @@ namespace yWorks.Graph
 
 			public ILabelModelParameter LayoutParameter { get; set; }
 
-			public ILabelStyle Style { get; set; }
+			public LabelStyleBase Style { get; set; }
 
 			public SizeD PreferredSizeValue;
 

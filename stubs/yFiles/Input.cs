@@ -21,18 +21,6 @@ using yWorks.Input;
 
 namespace yWorks.Geometry
 {
-	/// <summary>What an input mode knows about where it runs.</summary>
-	public interface IInputModeContext : ICanvasContext
-	{
-		/// <summary>The object the gesture came from: the canvas control.</summary>
-		object Source { get; }
-
-		/// <summary>The input mode that made the context.</summary>
-		IInputMode ParentInputMode { get; }
-
-		/// <summary>The graph of the control, if it shows one.</summary>
-		IGraph Graph { get; }
-	}
 
 	/// <summary>An animation that runs over time.</summary>
 	public interface IAnimation
@@ -181,6 +169,20 @@ namespace yWorks.Graph
 
 		/// <summary>The target candidates without a source.</summary>
 		public IEnumerable<IPortCandidate> GetTargetPortCandidates(IInputModeContext context) => GetTargetPortCandidates(context, null);
+	}
+
+	/// <summary>Port candidate providers of a special kind.</summary>
+	public static class PortCandidateProvider
+	{
+		/// <summary>A provider that gives no candidates, so that no edge starts or ends at the item.</summary>
+		public static readonly IPortCandidateProvider Missing = new NoCandidates();
+
+		private sealed class NoCandidates : IPortCandidateProvider
+		{
+			public IEnumerable<IPortCandidate> GetSourcePortCandidates(IInputModeContext context) => Enumerable.Empty<IPortCandidate>();
+
+			public IEnumerable<IPortCandidate> GetTargetPortCandidates(IInputModeContext context, IPortCandidate source) => Enumerable.Empty<IPortCandidate>();
+		}
 	}
 
 	/// <summary>Factories of the usual port candidate providers.</summary>
@@ -425,6 +427,9 @@ namespace yWorks.Controls.Input
 		/// <summary>The menu to fill.</summary>
 		public ContextMenu Menu { get; }
 
+		/// <summary>The menu to fill (the same as <see cref="Menu"/>).</summary>
+		public ContextMenu MenuContextElement => Menu;
+
 		/// <summary>Whether the menu is shown.</summary>
 		public bool ShowMenu { get; set; }
 
@@ -494,6 +499,12 @@ namespace yWorks.Controls.Input
 
 		/// <summary>The modifier keys held.</summary>
 		public ModifierKeys Modifiers => Keyboard.Modifiers;
+
+		/// <summary>The modifier keys held (the same as <see cref="Modifiers"/>).</summary>
+		public ModifierKeys ModifierState => Modifiers;
+
+		/// <summary>The wheel turn in steps (one notch: 1).</summary>
+		public double ScrollValue => WheelDelta / 120.0;
 
 		/// <summary>Whether a handler dealt with the event.</summary>
 		public bool Handled { get; set; }
@@ -839,151 +850,6 @@ namespace yWorks.Controls.Input
 
 	/// <summary>Creates an edge from a source port candidate to a target port candidate.</summary>
 	public delegate IEdge EdgeCreator(IInputModeContext context, IGraph graph, IPortCandidate sourcePortCandidate, IPortCandidate targetPortCandidate, IEdge templateEdge);
-
-	/// <summary>Lets the user draw new edges between nodes.</summary>
-	public class CreateEdgeInputMode : InputModeBase
-	{
-		private TaskCompletionSource<IEdge> pending;
-		private IPortCandidate pendingSource;
-
-		/// <summary>Creates the mode with the default edge creator.</summary>
-		public CreateEdgeInputMode()
-		{
-			EdgeCreator = (context, graph, source, target, template) =>
-			{
-				if (graph == null || source == null || target == null)
-					return null;
-				var sourcePort = source.Port ?? source.CreatePort(context);
-				var targetPort = target.Port ?? target.CreatePort(context);
-				return graph.CreateEdge(sourcePort, targetPort, template?.Style, null);
-			};
-		}
-
-		/// <summary>Makes the edge at the end of the gesture.</summary>
-		public EdgeCreator EdgeCreator { get; set; }
-
-		/// <summary>The graph that holds the preview edge.</summary>
-		public IGraph PreviewGraph { get; } = new DefaultGraph();
-
-		/// <summary>The graph that holds the preview edge (the same as <see cref="PreviewGraph"/>).</summary>
-		public IGraph DummyEdgeGraph => PreviewGraph;
-
-		/// <summary>The snapping of the gesture.</summary>
-		public SnapContext SnapContext { get; set; }
-
-		/// <summary>Where a started edge may begin (null: anywhere on a node).</summary>
-		public IHitTestable HitTestable { get; set; }
-
-		/// <summary>Whether port candidates are shown.</summary>
-		public bool ShowPortCandidate { get; set; } = true;
-
-		/// <summary>When port candidates are shown.</summary>
-		public ShowPortCandidates ShowPortCandidates { get; set; } = ShowPortCandidates.Target;
-
-		/// <summary>Whether the gesture starts over existing ports.</summary>
-		public bool MouseOverPorts { get; set; } = true;
-
-		/// <summary>Whether the handles of the items are shown.</summary>
-		public bool ShowHandleItems { get; set; } = true;
-
-		/// <summary>Whether an existing edge's end can be moved.</summary>
-		public bool AllowExistingEdgeReconnection { get; set; }
-
-		/// <summary>Whether bends can be made during the gesture.</summary>
-		public bool AllowCreateBend { get; set; } = true;
-
-		/// <summary>Whether an edge may end at its source.</summary>
-		public bool AllowSelfloops { get; set; } = true;
-
-		/// <summary>Whether edges may end at edges.</summary>
-		public bool AllowEdgeToEdgeConnections { get; set; }
-
-		/// <summary>Whether the gesture is cancelled over an invalid target.</summary>
-		public bool CancelGestureOnInvalidTarget { get; set; }
-
-		/// <summary>Whether the gesture snaps to the target candidate.</summary>
-		public bool SnapToTargetCandidate { get; set; } = true;
-
-		/// <summary>Raised when a gesture is about to start.</summary>
-		public event EventHandler<InputModeEventArgs> GestureStarting;
-
-		/// <summary>Raised when an edge creation started; the item is the preview edge.</summary>
-		public event EventHandler<EdgeEventArgs> EdgeCreationStarted;
-
-		/// <summary>Raised after an edge was created.</summary>
-		public event EventHandler<EdgeEventArgs> EdgeCreated;
-
-		/// <summary>The owner where an edge starting at the location begins: the topmost node there.</summary>
-		protected virtual IPortOwner GetSource(PointD sourceLocation)
-		{
-			var graph = InputModeContext?.Graph;
-			if (graph == null)
-				return null;
-			return graph.Nodes.Reverse().FirstOrDefault(n => n.Layout.ToRectD().Contains(sourceLocation));
-		}
-
-		/// <summary>The candidate nearest to the location.</summary>
-		protected virtual IPortCandidate GetClosestSourceCandidate(IEnumerable<IPortCandidate> candidates, PointD location)
-		{
-			return candidates?
-				.OrderBy(c => c.LocationParameter?.Model is IPortLocationModel m && c.Owner != null ? 0 : 1)
-				.FirstOrDefault();
-		}
-
-		/// <summary>
-		/// Starts an edge at the source candidate; the task ends with the edge when a target is
-		/// chosen (<see cref="CompleteEdgeCreation"/>) or with null when the gesture is cancelled.
-		/// </summary>
-		public Task<IEdge> StartEdgeCreationAsync(IPortCandidate sourceCandidate, object templateOrOptions = null)
-		{
-			pending?.TrySetResult(null);
-			pending = new TaskCompletionSource<IEdge>();
-			pendingSource = sourceCandidate;
-			GestureStarting?.Invoke(this, new InputModeEventArgs(InputModeContext));
-			var preview = CreatePreviewEdge(sourceCandidate);
-			EdgeCreationStarted?.Invoke(this, new EdgeCreationStartEventArgs(InputModeContext, preview));
-			return pending.Task;
-		}
-
-		/// <summary>Ends the started edge at the target candidate, making it through the edge creator.</summary>
-		public IEdge CompleteEdgeCreation(IPortCandidate targetCandidate)
-		{
-			var graph = InputModeContext?.Graph;
-			IEdge edge = null;
-			if (pendingSource != null && targetCandidate != null && (AllowSelfloops || targetCandidate.Owner != pendingSource.Owner))
-				edge = EdgeCreator?.Invoke(InputModeContext, graph, pendingSource, targetCandidate, PreviewGraph.Edges.FirstOrDefault());
-			if (edge != null)
-				EdgeCreated?.Invoke(this, new EdgeEventArgs(edge));
-			Finish(edge);
-			return edge;
-		}
-
-		/// <inheritdoc />
-		public override void Cancel()
-		{
-			Finish(null);
-			base.Cancel();
-		}
-
-		private void Finish(IEdge edge)
-		{
-			var task = pending;
-			pending = null;
-			pendingSource = null;
-			((DefaultGraph)PreviewGraph).Clear();
-			task?.TrySetResult(edge);
-		}
-
-		private IEdge CreatePreviewEdge(IPortCandidate sourceCandidate)
-		{
-			var preview = (DefaultGraph)PreviewGraph;
-			preview.Clear();
-			var sourceBounds = sourceCandidate?.Owner is INode n ? n.Layout.ToRectD() : new RectD(0, 0, 1, 1);
-			var source = preview.CreateNode(sourceBounds, VoidNodeStyle.Instance, null);
-			var target = preview.CreateNode(new RectD(sourceBounds.Center, new SizeD(1, 1)), VoidNodeStyle.Instance, null);
-			return preview.CreateEdge(source, target);
-		}
-	}
 
 	/// <summary>The full editor mode: selection, moving, handles, edge creation, clicks, context menu, snapping.</summary>
 	public class GraphEditorInputMode : MultiplexingInputMode
@@ -1373,6 +1239,174 @@ namespace yWorks.Controls.Input
 		}
 	}
 
+}
+
+namespace yWorks.Input
+{
+	/// <summary>Which key adds to the selection.</summary>
+	public enum MultiSelectionRecognizers
+	{
+		/// <summary>The control key.</summary>
+		Ctrl,
+
+		/// <summary>The shift key.</summary>
+		Shift,
+
+		/// <summary>None.</summary>
+		None
+	}
+}
+
+namespace yWorks.Graph
+{
+	/// <summary>Lets the user draw new edges between nodes.</summary>
+	public class CreateEdgeInputMode : InputModeBase
+	{
+		private TaskCompletionSource<IEdge> pending;
+		private IPortCandidate pendingSource;
+
+		/// <summary>Creates the mode with the default edge creator.</summary>
+		public CreateEdgeInputMode()
+		{
+			EdgeCreator = (context, graph, source, target, template) =>
+			{
+				if (graph == null || source == null || target == null)
+					return null;
+				var sourcePort = source.Port ?? source.CreatePort(context);
+				var targetPort = target.Port ?? target.CreatePort(context);
+				return graph.CreateEdge(sourcePort, targetPort, template?.Style, null);
+			};
+		}
+
+		/// <summary>Makes the edge at the end of the gesture.</summary>
+		public EdgeCreator EdgeCreator { get; set; }
+
+		/// <summary>The graph that holds the preview edge.</summary>
+		public IGraph PreviewGraph { get; } = new DefaultGraph();
+
+		/// <summary>The graph that holds the preview edge (the same as <see cref="PreviewGraph"/>).</summary>
+		public IGraph DummyEdgeGraph => PreviewGraph;
+
+		/// <summary>The snapping of the gesture.</summary>
+		public SnapContext SnapContext { get; set; }
+
+		/// <summary>Where a started edge may begin (null: anywhere on a node).</summary>
+		public IHitTestable HitTestable { get; set; }
+
+		/// <summary>Whether port candidates are shown.</summary>
+		public bool ShowPortCandidate { get; set; } = true;
+
+		/// <summary>When port candidates are shown.</summary>
+		public ShowPortCandidates ShowPortCandidates { get; set; } = ShowPortCandidates.Target;
+
+		/// <summary>Whether the gesture starts over existing ports.</summary>
+		public bool MouseOverPorts { get; set; } = true;
+
+		/// <summary>Whether the handles of the items are shown.</summary>
+		public bool ShowHandleItems { get; set; } = true;
+
+		/// <summary>Whether an existing edge's end can be moved.</summary>
+		public bool AllowExistingEdgeReconnection { get; set; }
+
+		/// <summary>Whether bends can be made during the gesture.</summary>
+		public bool AllowCreateBend { get; set; } = true;
+
+		/// <summary>Whether an edge may end at its source.</summary>
+		public bool AllowSelfloops { get; set; } = true;
+
+		/// <summary>Whether edges may end at edges.</summary>
+		public bool AllowEdgeToEdgeConnections { get; set; }
+
+		/// <summary>Whether the gesture is cancelled over an invalid target.</summary>
+		public bool CancelGestureOnInvalidTarget { get; set; }
+
+		/// <summary>Whether the gesture snaps to the target candidate.</summary>
+		public bool SnapToTargetCandidate { get; set; } = true;
+
+		/// <summary>Raised when a gesture is about to start.</summary>
+		public event EventHandler<InputModeEventArgs> GestureStarting;
+
+		/// <summary>Raised when an edge creation started; the item is the preview edge.</summary>
+		public event EventHandler<EdgeCreationStartEventArgs> EdgeCreationStarted;
+
+		/// <summary>Raised after an edge was created.</summary>
+		public event EventHandler<EdgeEventArgs> EdgeCreated;
+
+		/// <summary>The owner where an edge starting at the location begins: the topmost node there.</summary>
+		protected virtual IPortOwner GetSource(PointD sourceLocation)
+		{
+			var graph = InputModeContext?.Graph;
+			if (graph == null)
+				return null;
+			return graph.Nodes.Reverse().FirstOrDefault(n => n.Layout.ToRectD().Contains(sourceLocation));
+		}
+
+		/// <summary>The candidate nearest to the location.</summary>
+		protected virtual IPortCandidate GetClosestSourceCandidate(IEnumerable<IPortCandidate> candidates, PointD location)
+		{
+			return candidates?
+				.OrderBy(c => c.LocationParameter?.Model is IPortLocationModel m && c.Owner != null ? 0 : 1)
+				.FirstOrDefault();
+		}
+
+		/// <summary>
+		/// Starts an edge at the source candidate; the task ends with the edge when a target is
+		/// chosen (<see cref="CompleteEdgeCreation"/>) or with null when the gesture is cancelled.
+		/// </summary>
+		public Task<IEdge> StartEdgeCreationAsync(IPortCandidate sourceCandidate, object templateOrOptions = null)
+		{
+			pending?.TrySetResult(null);
+			pending = new TaskCompletionSource<IEdge>();
+			pendingSource = sourceCandidate;
+			GestureStarting?.Invoke(this, new InputModeEventArgs(InputModeContext));
+			var preview = CreatePreviewEdge(sourceCandidate);
+			EdgeCreationStarted?.Invoke(this, new EdgeCreationStartEventArgs(InputModeContext, preview));
+			return pending.Task;
+		}
+
+		/// <summary>Ends the started edge at the target candidate, making it through the edge creator.</summary>
+		public IEdge CompleteEdgeCreation(IPortCandidate targetCandidate)
+		{
+			var graph = InputModeContext?.Graph;
+			IEdge edge = null;
+			if (pendingSource != null && targetCandidate != null && (AllowSelfloops || targetCandidate.Owner != pendingSource.Owner))
+				edge = EdgeCreator?.Invoke(InputModeContext, graph, pendingSource, targetCandidate, PreviewGraph.Edges.FirstOrDefault());
+			if (edge != null)
+				EdgeCreated?.Invoke(this, new EdgeEventArgs(edge));
+			Finish(edge);
+			return edge;
+		}
+
+		/// <inheritdoc />
+		public override void Cancel()
+		{
+			Finish(null);
+			base.Cancel();
+		}
+
+		private void Finish(IEdge edge)
+		{
+			var task = pending;
+			pending = null;
+			pendingSource = null;
+			((DefaultGraph)PreviewGraph).Clear();
+			task?.TrySetResult(edge);
+		}
+
+		private IEdge CreatePreviewEdge(IPortCandidate sourceCandidate)
+		{
+			var preview = (DefaultGraph)PreviewGraph;
+			preview.Clear();
+			var sourceBounds = sourceCandidate?.Owner is INode n ? n.Layout.ToRectD() : new RectD(0, 0, 1, 1);
+			var source = preview.CreateNode(sourceBounds, VoidNodeStyle.Instance, null);
+			var target = preview.CreateNode(new RectD(sourceBounds.Center, new SizeD(1, 1)), VoidNodeStyle.Instance, null);
+			return preview.CreateEdge(source, target);
+		}
+	}
+}
+
+namespace yWorks.Controls
+{
 	/// <summary>Switches the editing features of a graph control on and off.</summary>
 	public class GraphInputManager
 	{
@@ -1404,18 +1438,18 @@ namespace yWorks.Controls.Input
 	}
 }
 
-namespace yWorks.Input
+namespace yWorks.Controls
 {
-	/// <summary>Which key adds to the selection.</summary>
-	public enum MultiSelectionRecognizers
+	/// <summary>What an input mode knows about where it runs.</summary>
+	public interface IInputModeContext : ICanvasContext
 	{
-		/// <summary>The control key.</summary>
-		Ctrl,
+		/// <summary>The object the gesture came from: the canvas control.</summary>
+		object Source { get; }
 
-		/// <summary>The shift key.</summary>
-		Shift,
+		/// <summary>The input mode that made the context.</summary>
+		IInputMode ParentInputMode { get; }
 
-		/// <summary>None.</summary>
-		None
+		/// <summary>The graph of the control, if it shows one.</summary>
+		IGraph Graph { get; }
 	}
 }

@@ -12,6 +12,15 @@ namespace yWorks.Controls.Utils
 	}
 }
 
+namespace yWorks.Algorithms
+{
+	/// <summary>Marks a parameter that must not be null.</summary>
+	[AttributeUsage(AttributeTargets.Parameter | AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false)]
+	public sealed class RequiredAttribute : Attribute
+	{
+	}
+}
+
 namespace yWorks.Graph.Animations
 {
 	/// <summary>Runs animations: the stand-in shows their end state at once.</summary>

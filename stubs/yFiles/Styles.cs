@@ -11,6 +11,7 @@ using System.Windows.Shapes;
 using yWorks.Controls;
 using yWorks.Controls.Input;
 using yWorks.Geometry;
+using yWorks.Graph.Styles;
 
 namespace yWorks.Graph.Styles
 {
@@ -96,13 +97,6 @@ namespace yWorks.Graph.Styles
 	{
 		/// <summary>The renderer.</summary>
 		INodeStyleRenderer Renderer { get; }
-	}
-
-	/// <summary>The look of edges.</summary>
-	public interface IEdgeStyle : ICloneable
-	{
-		/// <summary>The renderer.</summary>
-		IEdgeStyleRenderer Renderer { get; }
 	}
 
 	/// <summary>The look of labels.</summary>
@@ -1220,4 +1214,14 @@ namespace yWorks.Graph.Styles
 	}
 
 	#endregion
+}
+
+namespace yWorks.Graph
+{
+	/// <summary>The look of edges.</summary>
+	public interface IEdgeStyle : ICloneable
+	{
+		/// <summary>The renderer.</summary>
+		IEdgeStyleRenderer Renderer { get; }
+	}
 }
