@@ -1,6 +1,7 @@
 // Stand-in for the yFiles canvas and graph control (namespace yWorks.Controls): the canvas control
 // with its zoom, view point and canvas object tree, the graph control that shows a graph, the
-// selection and the highlight/selection managers, render contexts and the visual group.
+// selection and the highlight/selection managers, render contexts and the visual group (the
+// selection event data stands in yWorks.Graph, where all its callers look for it).
 // Written from the desktop program's calls. The controls are plain WPF controls (derived from
 // Control) that draw through a plain renderer: each canvas object's visual is put on a canvas
 // that is scaled by the zoom and moved by the view point.
@@ -1176,6 +1177,17 @@ namespace yWorks.Controls
 			}
 		}
 
+		private static readonly INodeStyle DefaultNodeStyle = new ShapeNodeStyle { Brush = Brushes.White, Pen = FrozenPen(Brushes.Black, 1) };
+		private static readonly IEdgeStyle DefaultEdgeStyle = new PolylineEdgeStyle();
+		private static readonly ILabelStyle DefaultLabelStyle = new DefaultLabelStyle();
+
+		private static Pen FrozenPen(Brush brush, double thickness)
+		{
+			var pen = new Pen(brush, thickness);
+			pen.Freeze();
+			return pen;
+		}
+
 		/// <summary>Draws an item with its style.</summary>
 		private sealed class ItemVisualCreator : IVisualCreator
 		{
@@ -1188,13 +1200,23 @@ namespace yWorks.Controls
 
 			public Visual CreateVisual(IRenderContext context)
 			{
+				// Items without a style are drawn with the plain default of their kind; ports without
+				// one are not drawn.
 				switch (item)
 				{
-					case INode n: return n.Style?.Renderer?.GetVisualCreator(n, n.Style)?.CreateVisual(context);
-					case IEdge e: return e.Style?.Renderer?.GetVisualCreator(e, e.Style)?.CreateVisual(context);
-					case ILabel l: return l.Style?.Renderer?.GetVisualCreator(l, l.Style)?.CreateVisual(context);
-					case IPort p: return p.Style?.Renderer?.GetVisualCreator(p, p.Style)?.CreateVisual(context);
-					default: return null;
+					case INode n:
+						var nodeStyle = n.Style ?? DefaultNodeStyle;
+						return nodeStyle.Renderer?.GetVisualCreator(n, nodeStyle)?.CreateVisual(context);
+					case IEdge e:
+						var edgeStyle = e.Style ?? DefaultEdgeStyle;
+						return edgeStyle.Renderer?.GetVisualCreator(e, edgeStyle)?.CreateVisual(context);
+					case ILabel l:
+						ILabelStyle labelStyle = l.Style ?? DefaultLabelStyle;
+						return labelStyle.Renderer?.GetVisualCreator(l, labelStyle)?.CreateVisual(context);
+					case IPort p:
+						return p.Style?.Renderer?.GetVisualCreator(p, p.Style)?.CreateVisual(context);
+					default:
+						return null;
 				}
 			}
 

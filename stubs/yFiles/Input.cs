@@ -1,7 +1,9 @@
-// Stand-in for the yFiles input modes (namespaces yWorks.Controls.Input and, for the context and
-// the port candidates that callers name without that namespace, yWorks.Geometry and yWorks.Graph):
-// the input mode context, the editor input mode with its child modes (click, move, handles, edge
-// creation, hover, context menu), snapping, grids, event data. Written from the desktop program's
+// Stand-in for the yFiles input modes (namespace yWorks.Controls.Input; the types that callers
+// name without importing it stand in the namespaces they do import: the context in
+// yWorks.Controls, animations in yWorks.Geometry, position handlers, port candidates and edge
+// creation in yWorks.Graph, the multi-selection keys in yWorks.Input): the editor input mode with
+// its child modes (click, move, handles, edge creation, hover, context menu), snapping, grids,
+// event data. Written from the desktop program's
 // calls. The modes keep their settings and raise their events; the editor mode hit-tests clicks
 // on the control and selects items, and edge creation creates the edge through the edge creator.
 using System;

@@ -1,4 +1,5 @@
-// Stand-in for the yFiles styles (namespace yWorks.Graph.Styles): node, edge, label and port
+// Stand-in for the yFiles styles (namespace yWorks.Graph.Styles; the edge style interface stands
+// in yWorks.Graph, where all its callers look for it): node, edge, label and port
 // styles, their renderers, arrows, node/label controls and the decoration installers for
 // selection, focus and highlight. Written from the desktop program's calls. Drawing is plain:
 // each style makes a simple WPF element (shape, polyline path, text block) at the item's place.
@@ -603,7 +604,14 @@ namespace yWorks.Graph.Styles
 		public PolylineEdgeStyleRenderer PolylineRenderer { get; }
 
 		/// <summary>The line pen.</summary>
-		public Pen Pen { get; set; } = new Pen(Brushes.Black, 1);
+		public Pen Pen { get; set; } = BlackPen();
+
+		private static Pen BlackPen()
+		{
+			var pen = new Pen(Brushes.Black, 1);
+			pen.Freeze();
+			return pen;
+		}
 
 		/// <summary>How far bends are rounded.</summary>
 		public double SmoothingLength { get; set; }
