@@ -23,12 +23,6 @@ namespace yWorks.Algorithms
 		/// <summary>The position of the node in its graph.</summary>
 		public int Index { get; }
 
-		/// <summary>The edges that start here.</summary>
-		public IEnumerable<Edge> OutEdges => Graph.Edges.Where(e => e.Source == this);
-
-		/// <summary>The edges that end here.</summary>
-		public IEnumerable<Edge> InEdges => Graph.Edges.Where(e => e.Target == this);
-
 		/// <summary>The edges at the node.</summary>
 		public IEnumerable<Edge> Edges => Graph.Edges.Where(e => e.Source == this || e.Target == this);
 
@@ -79,9 +73,6 @@ namespace yWorks.Algorithms
 		/// <summary>The number of nodes.</summary>
 		public int NodeCount => nodes.Count;
 
-		/// <summary>The number of edges.</summary>
-		public int EdgeCount => edges.Count;
-
 		/// <summary>Adds a node.</summary>
 		public virtual Node CreateNode()
 		{
@@ -106,9 +97,6 @@ namespace yWorks.Algorithms
 
 		/// <summary>Removes the data provider under the key.</summary>
 		public void RemoveDataProvider(object key) => dataProviders.Remove(key);
-
-		/// <summary>The keys of the registered data providers.</summary>
-		public IEnumerable<object> DataProviderKeys => dataProviders.Keys;
 	}
 
 	/// <summary>Gives values for the items of a graph.</summary>
@@ -220,12 +208,6 @@ namespace yWorks.Algorithms.Util
 	{
 		/// <summary>A node map kept in a dictionary.</summary>
 		public static yWorks.Algorithms.INodeMap CreateHashedNodeMap() => new HashedMap();
-
-		/// <summary>An edge map kept in a dictionary.</summary>
-		public static yWorks.Algorithms.IEdgeMap CreateHashedEdgeMap() => new HashedMap();
-
-		/// <summary>A data map kept in a dictionary.</summary>
-		public static yWorks.Algorithms.IDataMap CreateHashedDataMap() => new HashedMap();
 	}
 }
 

@@ -145,9 +145,6 @@ namespace yWorks.Controls
 		/// <summary>As <see cref="Visual"/>, drawn again each time.</summary>
 		public static readonly ICanvasObjectDescriptor AlwaysDirtyInstance = new Descriptor(true);
 
-		/// <summary>As <see cref="Visual"/>.</summary>
-		public static readonly ICanvasObjectDescriptor VisualCreator = Visual;
-
 		private sealed class Descriptor : ICanvasObjectDescriptor
 		{
 			private readonly bool dirty;
@@ -494,9 +491,6 @@ namespace yWorks.Controls
 
 		/// <summary>The hit test radius in view coordinates.</summary>
 		public double HitTestRadius { get; set; } = 3;
-
-		/// <summary>The root of the canvas object tree.</summary>
-		public ICanvasObjectGroup RootGroup => root;
 
 		/// <summary>The group drawn behind everything.</summary>
 		public ICanvasObjectGroup BackgroundGroup { get; }
@@ -975,9 +969,6 @@ namespace yWorks.Controls
 
 		/// <summary>Highlights the item.</summary>
 		public void AddHighlight(T item) => SelectionModel?.SetSelected(item, true);
-
-		/// <summary>Removes the highlight of the item.</summary>
-		public void RemoveHighlight(T item) => SelectionModel?.SetSelected(item, false);
 
 		/// <summary>Removes every highlight.</summary>
 		public void ClearHighlights() => SelectionModel?.Clear();

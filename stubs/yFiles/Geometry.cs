@@ -120,9 +120,6 @@ namespace yWorks.Geometry
 		/// <summary>A point with the WPF point's coordinates.</summary>
 		public static implicit operator PointD(System.Windows.Point p) => new PointD(p.X, p.Y);
 
-		/// <summary>Converts to a WPF point.</summary>
-		public System.Windows.Point ToPoint() => new System.Windows.Point(X, Y);
-
 		/// <inheritdoc />
 		public bool Equals(PointD other) => this == other;
 
@@ -236,12 +233,6 @@ namespace yWorks.Geometry
 		/// <inheritdoc />
 		public double Height { get; set; }
 
-		/// <summary>The smallest x coordinate.</summary>
-		public double MinX => X;
-
-		/// <summary>The smallest y coordinate.</summary>
-		public double MinY => Y;
-
 		/// <summary>The largest x coordinate.</summary>
 		public double MaxX => X + Width;
 
@@ -257,20 +248,11 @@ namespace yWorks.Geometry
 		/// <summary>The top left corner.</summary>
 		public PointD TopLeft => new PointD(X, Y);
 
-		/// <summary>The top right corner.</summary>
-		public PointD TopRight => new PointD(MaxX, Y);
-
-		/// <summary>The bottom left corner.</summary>
-		public PointD BottomLeft => new PointD(X, MaxY);
-
 		/// <summary>The bottom right corner.</summary>
 		public PointD BottomRight => new PointD(MaxX, MaxY);
 
 		/// <summary>Whether the rectangle has a negative size.</summary>
 		public bool IsEmpty => Width < 0 || Height < 0;
-
-		/// <summary>Whether the rectangle has a size that is not a number.</summary>
-		public bool IsFinite => !double.IsNaN(X) && !double.IsNaN(Y) && !double.IsInfinity(Width) && !double.IsInfinity(Height);
 
 		/// <summary>The rectangle of the given size centred on the point.</summary>
 		public static RectD FromCenter(PointD center, SizeD size) => new RectD(center.X - size.Width / 2, center.Y - size.Height / 2, size.Width, size.Height);
@@ -464,9 +446,6 @@ namespace yWorks.Geometry
 
 		/// <summary>The middle of the top side.</summary>
 		public static PointD TopCenter(this IRectangle r) => new PointD(r.X + r.Width / 2, r.Y);
-
-		/// <summary>The top left corner.</summary>
-		public static PointD GetTopLeft(this IRectangle r) => new PointD(r.X, r.Y);
 
 		/// <summary>The axis-parallel bounds of the oriented rectangle.</summary>
 		public static RectD GetBounds(this IOrientedRectangle r)

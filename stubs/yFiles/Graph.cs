@@ -505,7 +505,6 @@ namespace yWorks.Graph
 		private readonly ItemList<INode> nodes = new ItemList<INode>();
 		private readonly ItemList<IEdge> edges = new ItemList<IEdge>();
 		private readonly Dictionary<Type, List<IContextLookupChainLink>> lookupChains = new Dictionary<Type, List<IContextLookupChainLink>>();
-		private readonly Dictionary<Type, object> graphLookups = new Dictionary<Type, object>();
 
 		/// <summary>Creates an empty graph.</summary>
 		public DefaultGraph()
@@ -786,17 +785,9 @@ namespace yWorks.Graph
 			GraphChanged?.Invoke(this, EventArgs.Empty);
 		}
 
-		/// <summary>Registers an implementation that the graph itself answers.</summary>
-		public void SetLookup(Type type, object implementation)
-		{
-			graphLookups[type] = implementation;
-		}
-
 		/// <inheritdoc />
 		public virtual object Lookup(Type type)
 		{
-			if (graphLookups.TryGetValue(type, out var impl))
-				return impl;
 			if (type.IsInstanceOfType(this))
 				return this;
 			if (type == typeof(GraphDecorator))
@@ -1125,9 +1116,6 @@ namespace yWorks.Graph
 		/// <summary>Sets where the label lies.</summary>
 		public static void SetLabelModelParameter(this IGraph graph, ILabel label, ILabelModelParameter parameter) => graph.SetLabelLayoutParameter(label, parameter);
 
-		/// <summary>Moves the node so that its centre lies at the point.</summary>
-		public static void SetNodeCenter(this IGraph graph, INode node, PointD center) => graph.SetNodeLayout(node, RectD.FromCenter(center, node.Layout.ToSizeD()));
-
 		/// <summary>Removes every bend of the edge.</summary>
 		public static void ClearBends(this IGraph graph, IEdge edge)
 		{
@@ -1143,9 +1131,6 @@ namespace yWorks.Graph
 
 		/// <summary>The edges that start at the item.</summary>
 		public static IListEnumerable<IEdge> OutEdgesAt(this IGraph graph, IPortOwner owner) => graph.EdgesAt(owner, AdjacencyTypes.Outgoing);
-
-		/// <summary>The edges that end at the item.</summary>
-		public static IListEnumerable<IEdge> InEdgesAt(this IGraph graph, IPortOwner owner) => graph.EdgesAt(owner, AdjacencyTypes.Incoming);
 
 		/// <summary>The edges at the node, in both directions.</summary>
 		public static IEnumerable<IEdge> GetEdgesAtNode(this IGraph graph, INode node) => graph.EdgesAt(node, AdjacencyTypes.All);
@@ -1204,12 +1189,6 @@ namespace yWorks.Graph
 
 		/// <summary>Raised after a unit was redone.</summary>
 		public event EventHandler UnitRedone;
-
-		/// <summary>Whether there is something to undo (never in the stand-in).</summary>
-		public bool CanUndo() => false;
-
-		/// <summary>Whether there is something to redo (never in the stand-in).</summary>
-		public bool CanRedo() => false;
 
 		/// <summary>Forgets the history.</summary>
 		public void Clear()

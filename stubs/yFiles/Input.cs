@@ -193,9 +193,6 @@ namespace yWorks.Graph
 		/// <summary>One candidate in the node's centre.</summary>
 		public static PortCandidateProviderBase FromNodeCenter(INode node) => new CenterProvider(node);
 
-		/// <summary>The node's existing ports.</summary>
-		public static PortCandidateProviderBase FromExistingPorts(IPortOwner owner) => new ExistingProvider(owner);
-
 		private sealed class CenterProvider : PortCandidateProviderBase
 		{
 			private readonly INode node;
@@ -210,18 +207,6 @@ namespace yWorks.Graph
 				yield return new DefaultPortCandidate(node, FreeNodePortLocationModel.NodeCenterAnchored);
 			}
 		}
-
-		private sealed class ExistingProvider : PortCandidateProviderBase
-		{
-			private readonly IPortOwner owner;
-
-			public ExistingProvider(IPortOwner owner)
-			{
-				this.owner = owner;
-			}
-
-			protected override IEnumerable<IPortCandidate> GetPortCandidates(IInputModeContext context) => owner.Ports.Select(p => (IPortCandidate)new DefaultPortCandidate(p));
-		}
 	}
 }
 
@@ -232,9 +217,6 @@ namespace yWorks.Controls.Input
 	{
 		/// <summary>Whether the mode may run now.</summary>
 		public bool Enabled { get; set; } = true;
-
-		/// <summary>Whether the mode is the one running now.</summary>
-		public bool Active { get; set; }
 	}
 
 	/// <summary>A mode that handles the user's gestures on a canvas.</summary>
@@ -530,9 +512,6 @@ namespace yWorks.Controls.Input
 		/// <inheritdoc />
 		public int Priority { get; set; }
 
-		/// <summary>Whether the mode may run in its controller.</summary>
-		public bool Exclusive { get; set; }
-
 		/// <inheritdoc />
 		public IInputModeContext InputModeContext { get; private set; }
 
@@ -594,9 +573,6 @@ namespace yWorks.Controls.Input
 	public class MultiplexingInputMode : InputModeBase
 	{
 		private readonly List<IInputMode> modes = new List<IInputMode>();
-
-		/// <summary>The child modes, lowest priority first.</summary>
-		public IEnumerable<IInputMode> Modes => modes.OrderBy(m => m.Priority);
 
 		/// <summary>The cursor shown while no child mode sets one.</summary>
 		public Cursor DefaultCursor { get; set; }
@@ -711,9 +687,6 @@ namespace yWorks.Controls.Input
 		/// <summary>The cursor shown over a valid item.</summary>
 		public Cursor HoverCursor { get; set; }
 
-		/// <summary>The item under the mouse.</summary>
-		public IModelItem CurrentHoverItem => current;
-
 		/// <summary>Raised after the item under the mouse changed.</summary>
 		public event EventHandler<HoveredItemChangedEventArgs> HoveredItemChanged;
 
@@ -802,9 +775,6 @@ namespace yWorks.Controls.Input
 
 		/// <summary>Raised when a drag ended.</summary>
 		public event EventHandler<InputModeEventArgs> DragFinished;
-
-		/// <summary>Raised when a drag was cancelled.</summary>
-		public event EventHandler<InputModeEventArgs> DragCanceled;
 
 		/// <summary>Moves the items by the delta through their position handlers, as one finished drag.</summary>
 		public void MoveItems(IEnumerable<IModelItem> items, PointD delta)
@@ -904,18 +874,6 @@ namespace yWorks.Controls.Input
 		/// <summary>Which key adds to the selection.</summary>
 		public MultiSelectionRecognizers MultiSelectionRecognizer { get; set; } = MultiSelectionRecognizers.Ctrl;
 
-		/// <summary>The kinds of items that can be selected.</summary>
-		public GraphItemTypes SelectableItems { get; set; } = GraphItemTypes.All;
-
-		/// <summary>The kinds of items whose clicks are reported.</summary>
-		public GraphItemTypes ClickableItems { get; set; } = GraphItemTypes.All;
-
-		/// <summary>Whether nodes can be created by clicking.</summary>
-		public bool AllowCreateNode { get; set; } = true;
-
-		/// <summary>Whether edges can be created.</summary>
-		public bool AllowCreateEdge { get; set; } = true;
-
 		/// <summary>Whether cut, copy and paste are on.</summary>
 		public bool AllowClipboardOperations { get; set; } = true;
 
@@ -960,22 +918,6 @@ namespace yWorks.Controls.Input
 		/// <summary>Brings the child modes into their initial state.</summary>
 		public void Initialize()
 		{
-		}
-
-		/// <summary>Deletes the selected items.</summary>
-		public void DeleteSelection()
-		{
-			var control = InputModeContext?.CanvasControl as GraphControl;
-			if (control?.Graph == null)
-				return;
-			foreach (var item in control.Selection.ToArray())
-			{
-				if (!control.Graph.Contains(item))
-					continue;
-				control.Graph.Remove(item);
-				DeletedItem?.Invoke(this, new ItemEventArgs<IModelItem>(item));
-			}
-			control.Selection.Clear();
 		}
 
 		private GraphControl Control => InputModeContext?.CanvasControl as GraphControl;
@@ -1050,9 +992,6 @@ namespace yWorks.Controls.Input
 	{
 		/// <summary>Whether snapping is on.</summary>
 		public bool Enabled { get; set; } = true;
-
-		/// <summary>The distance within which items snap, in view coordinates.</summary>
-		public double SnapDistance { get; set; } = 5;
 	}
 
 	/// <summary>The snapping of graph items, to each other and to a grid.</summary>
@@ -1061,14 +1000,8 @@ namespace yWorks.Controls.Input
 		/// <summary>Whether items snap to the grid.</summary>
 		public bool GridSnapEnabled { get; set; }
 
-		/// <summary>Whether nodes snap to each other.</summary>
-		public bool CollectNodeSnapLines { get; set; } = true;
-
 		/// <summary>The grid that nodes snap to (null: none).</summary>
 		public GridConstraintProvider<INode> NodeGridConstraintProvider { get; set; }
-
-		/// <summary>The grid that bends snap to (null: none).</summary>
-		public GridConstraintProvider<IBend> BendGridConstraintProvider { get; set; }
 	}
 
 	/// <summary>A grid: spacing and origin.</summary>
@@ -1113,9 +1046,6 @@ namespace yWorks.Controls.Input
 
 		/// <summary>The grid.</summary>
 		public GridInfo GridInfo { get; }
-
-		/// <summary>The grid point nearest to the location.</summary>
-		public PointD DoSnap(IInputModeContext context, T item, PointD location) => GridInfo.Snap(location);
 	}
 
 	/// <summary>The minimum and maximum size of nodes.</summary>
@@ -1142,11 +1072,6 @@ namespace yWorks.Controls.Input
 
 		/// <summary>The area a node must always cover.</summary>
 		public RectD MinimumEnclosedArea { get; }
-
-		/// <summary>The size limited to the range.</summary>
-		public SizeD Constrain(SizeD size) => new SizeD(
-			Math.Max(MinimumSize.Width, Math.Min(MaximumSize.Width, size.Width)),
-			Math.Max(MinimumSize.Height, Math.Min(MaximumSize.Height, size.Height)));
 	}
 
 	/// <summary>How a grid is drawn.</summary>

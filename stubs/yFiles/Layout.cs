@@ -191,15 +191,6 @@ namespace yWorks.Layout
 			l.SetLocation(center.X - l.Width / 2, center.Y - l.Height / 2);
 		}
 
-		/// <summary>The bounds of all nodes.</summary>
-		public RectD GetBoundingBox()
-		{
-			var bounds = RectD.Empty;
-			foreach (var l in nodeLayouts.Values)
-				bounds = RectD.Add(bounds, new RectD(l.X, l.Y, l.Width, l.Height));
-			return bounds;
-		}
-
 		internal void AddLabel(Node node, NodeLabelLayout label) => labelLayouts[node].Add(label);
 
 		internal IEnumerable<NodeLabelLayout> LabelsOf(Node node) => labelLayouts[node];
@@ -344,15 +335,6 @@ namespace yWorks.Layout
 		/// <summary>The copy that layouts work on.</summary>
 		public LayoutGraph LayoutGraph { get; }
 
-		/// <summary>The layout node of a node (null if it has none).</summary>
-		public Node GetLayoutNode(INode node) => node != null && layoutNodes.TryGetValue(node, out var n) ? n : null;
-
-		/// <summary>The layout edge of an edge (null if it has none).</summary>
-		public Edge GetLayoutEdge(IEdge edge) => edge != null && layoutEdges.TryGetValue(edge, out var e) ? e : null;
-
-		/// <summary>The original node of a layout node.</summary>
-		public INode GetOriginalNode(Node node) => originalNodes.TryGetValue(node, out var n) ? n : null;
-
 		/// <summary>The original edge of a layout edge.</summary>
 		public IEdge GetOriginalEdge(Edge edge) => originalEdges.TryGetValue(edge, out var e) ? e : null;
 
@@ -387,9 +369,6 @@ namespace yWorks.Layout
 	{
 		/// <summary>The value for every item.</summary>
 		public TValue Constant { get; set; }
-
-		/// <summary>Whether <see cref="Constant"/> was set.</summary>
-		public bool HasConstant { get; private set; }
 
 		private Func<TItem, TValue> function;
 

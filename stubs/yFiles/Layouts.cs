@@ -26,12 +26,6 @@ namespace yWorks.Layout.Hierarchic
 	{
 		/// <summary>How ports are spread along the node's sides.</summary>
 		public PortAssignmentMode PortAssignment { get; set; } = PortAssignmentMode.Default;
-
-		/// <summary>Where the node sits in its layer (0 top, 1 bottom).</summary>
-		public double LayerAlignment { get; set; } = 0.5;
-
-		/// <summary>The smallest distance to other nodes.</summary>
-		public double MinimumDistance { get; set; } = -1;
 	}
 
 	/// <summary>Whether a hierarchic layout starts anew or keeps the current positions.</summary>
@@ -61,9 +55,6 @@ namespace yWorks.Layout.Hierarchic
 			if (before != null && after != null)
 				constraints.Add(Tuple.Create(before, after));
 		}
-
-		/// <summary>Places the first node before the second.</summary>
-		public void PlaceBefore(INode before, INode after) => AddSubgraphSequenceConstraint(before, after);
 	}
 
 	/// <summary>The data of a hierarchic layout for the graph's items.</summary>
@@ -85,9 +76,6 @@ namespace yWorks.Layout.Hierarchic
 
 		/// <summary>The sequence constraints.</summary>
 		public SequenceConstraintData Constraints() => sequenceConstraints;
-
-		/// <summary>The sequence constraints.</summary>
-		public SequenceConstraintData SequenceConstraints => sequenceConstraints;
 
 		/// <summary>The key under which the layout graph gets the edge thicknesses.</summary>
 		public static readonly object EdgeThicknessDpKey = "yWorks.Layout.Hierarchic.EdgeThickness";
@@ -125,12 +113,6 @@ namespace yWorks.Layout.Hierarchic
 
 		/// <summary>Whether the layout starts anew.</summary>
 		public LayoutMode LayoutMode { get; set; } = LayoutMode.FromScratch;
-
-		/// <summary>Whether edges are routed at right angles.</summary>
-		public bool OrthogonalRouting { get; set; }
-
-		/// <summary>Whether labels are placed with the layout.</summary>
-		public bool IntegratedEdgeLabeling { get; set; }
 
 		/// <summary>Whether node labels are taken into account.</summary>
 		public bool ConsiderNodeLabels { get; set; }
