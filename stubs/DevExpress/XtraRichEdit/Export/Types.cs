@@ -1,0 +1,12 @@
+// Stand-in for DevExpress.XtraRichEdit.Export (DevExpress): DocumentExporterOptions.
+// Written from the desktop program's callers: only the members that they use.
+using System;
+using System.Collections.Generic;
+
+namespace DevExpress.XtraRichEdit.Export
+{
+	/// <summary>The options of a document exporter.</summary>
+	public class DocumentExporterOptions : DevExpress.Office.Export.IExporterOptions
+	{
+	}
+}
