@@ -10,8 +10,4 @@ namespace DevExpress.Office.Utils
 	{
 	}
 
-	/// <summary>A picture of a document model.</summary>
-	public class OfficeImage
-	{
-	}
 }

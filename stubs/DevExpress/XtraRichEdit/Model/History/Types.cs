@@ -1,12 +1,23 @@
-// Stand-in for DevExpress.XtraRichEdit.Model.History (DevExpress): RichEditHistoryItem.
-// Written from the desktop program's callers: only the members that they use.
+// Stand-in for DevExpress.XtraRichEdit.Model.History (DevExpress): RichEditHistoryItem, an undoable
+// change of a rich-text piece table.
 using System;
-using System.Collections.Generic;
 
 namespace DevExpress.XtraRichEdit.Model.History
 {
-	/// <summary>An undoable change of a rich-text document.</summary>
+	/// <summary>An undoable change of a rich-text piece table.</summary>
 	public class RichEditHistoryItem : DevExpress.Office.History.HistoryItem
 	{
+		/// <summary>Makes a change of <paramref name="pieceTable"/>.</summary>
+		public RichEditHistoryItem(PieceTable pieceTable)
+			: base(pieceTable.DocumentModel)
+		{
+			PieceTable = pieceTable;
+		}
+
+		/// <summary>The piece table.</summary>
+		public PieceTable PieceTable { get; }
+
+		/// <summary>The document model.</summary>
+		public new DocumentModel DocumentModel => PieceTable.DocumentModel;
 	}
 }
