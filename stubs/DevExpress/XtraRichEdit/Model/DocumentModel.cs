@@ -55,6 +55,25 @@ namespace DevExpress.XtraRichEdit.Model
 		public int PointsToModelUnits(int value) => value * 20;
 	}
 
+	/// <summary>Converts between layout units (pixels at a resolution) and twips.</summary>
+	public class DocumentLayoutUnitConverter
+	{
+		/// <summary>Makes a converter for the resolution <paramref name="dpi"/>.</summary>
+		public DocumentLayoutUnitConverter(float dpi) { Dpi = dpi; }
+
+		/// <summary>The resolution.</summary>
+		public float Dpi { get; }
+
+		/// <summary>Layout units to twips.</summary>
+		public int LayoutUnitsToTwips(int value) => (int)Math.Round(value * 1440f / Dpi);
+
+		/// <summary>Twips to layout units.</summary>
+		public int TwipsToLayoutUnits(int value) => (int)Math.Round(value * Dpi / 1440f);
+
+		/// <summary>Layout units to pixels.</summary>
+		public int LayoutUnitsToPixels(int value) => value;
+	}
+
 	/// <summary>The abstract numbering lists of a document model, by index.</summary>
 	public class AbstractNumberingListCollection : List<AbstractNumberingList>
 	{
@@ -141,6 +160,11 @@ namespace DevExpress.XtraRichEdit.Model
 
 		/// <summary>Converts model units.</summary>
 		public DocumentModelUnitConverter UnitConverter { get; } = new DocumentModelUnitConverter();
+
+		/// <summary>Converts layout units (pixels at the screen's resolution) and twips.</summary>
+		public DocumentLayoutUnitConverter LayoutUnitConverter => layoutUnitConverter ??= new DocumentLayoutUnitConverter(ScreenDpiX);
+
+		private DocumentLayoutUnitConverter layoutUnitConverter;
 
 		/// <summary>The undo history.</summary>
 		public DocumentHistory History { get; }

@@ -139,6 +139,13 @@ namespace DevExpress.XtraRichEdit.Model
 			set => SetUsed(nameof(CharacterFormattingInfo.FontUnderlineType), value);
 		}
 
+		/// <summary>Whether the languages are set.</summary>
+		public bool UseLangInfo
+		{
+			get => IsUsed(nameof(CharacterFormattingInfo.LangInfo));
+			set => SetUsed(nameof(CharacterFormattingInfo.LangInfo), value);
+		}
+
 		/// <summary>The names of the set values.</summary>
 		public IEnumerable<string> UsedNames => used;
 

@@ -326,6 +326,47 @@ namespace DevExpress.XtraRichEdit.Model
 
 		/// <summary>The properties.</summary>
 		public TableProperties TableProperties { get; }
+
+		/// <summary>The first paragraph of the table.</summary>
+		public ParagraphIndex StartParagraphIndex => Rows.Count == 0 || Rows[0].Cells.Count == 0 ? ParagraphIndex.Zero : Rows[0].Cells[0].StartParagraphIndex;
+
+		/// <summary>The last paragraph of the table.</summary>
+		public ParagraphIndex EndParagraphIndex => Rows.Count == 0 || Rows[Rows.Count - 1].Cells.Count == 0 ? StartParagraphIndex : Rows[Rows.Count - 1].Cells[Rows[Rows.Count - 1].Cells.Count - 1].EndParagraphIndex;
+
+		/// <summary>The preferred width.</summary>
+		public WidthUnit PreferredWidth => TableProperties.PreferredWidth;
+		/// <summary>The space between cells.</summary>
+		public WidthUnit CellSpacing => TableProperties.CellSpacing;
+		/// <summary>The indent.</summary>
+		public WidthUnit TableIndent => TableProperties.TableIndent;
+		/// <summary>The alignment.</summary>
+		public TableRowAlignment TableAlignment => TableProperties.TableAlignment;
+		/// <summary>How the columns are laid out.</summary>
+		public TableLayoutType TableLayout => TableProperties.TableLayout;
+		/// <summary>Which parts of the table style apply.</summary>
+		public int TableLook { get; set; }
+		/// <summary>The table's style, or null.</summary>
+		public TableCellStyle TableStyle { get; set; }
+		/// <summary>The default left cell margin.</summary>
+		public WidthUnit LeftMargin => TableProperties.CellMargins.Left;
+		/// <summary>The default top cell margin.</summary>
+		public WidthUnit TopMargin => TableProperties.CellMargins.Top;
+		/// <summary>The default right cell margin.</summary>
+		public WidthUnit RightMargin => TableProperties.CellMargins.Right;
+		/// <summary>The default bottom cell margin.</summary>
+		public WidthUnit BottomMargin => TableProperties.CellMargins.Bottom;
+		/// <summary>The left border in force.</summary>
+		public BorderBase GetActualLeftBorder() => TableProperties.Borders.LeftBorder;
+		/// <summary>The top border in force.</summary>
+		public BorderBase GetActualTopBorder() => TableProperties.Borders.TopBorder;
+		/// <summary>The right border in force.</summary>
+		public BorderBase GetActualRightBorder() => TableProperties.Borders.RightBorder;
+		/// <summary>The bottom border in force.</summary>
+		public BorderBase GetActualBottomBorder() => TableProperties.Borders.BottomBorder;
+		/// <summary>The inner vertical border in force.</summary>
+		public BorderBase GetActualInsideVerticalBorder() => TableProperties.Borders.LeftBorder;
+		/// <summary>The inner horizontal border in force.</summary>
+		public BorderBase GetActualInsideHorizontalBorder() => TableProperties.Borders.TopBorder;
 	}
 
 	/// <summary>A row of a table.</summary>

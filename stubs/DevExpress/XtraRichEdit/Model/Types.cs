@@ -12,16 +12,6 @@ namespace DevExpress.XtraRichEdit.Model
 		None,
 	}
 
-	/// <summary>A section's header.</summary>
-	public class SectionHeader
-	{
-	}
-
-	/// <summary>A section's footer.</summary>
-	public class SectionFooter
-	{
-	}
-
 	/// <summary>Visits the kinds of drawing objects.</summary>
 	public interface IDrawingObjectVisitor
 	{
@@ -30,6 +20,8 @@ namespace DevExpress.XtraRichEdit.Model
 	/// <summary>An embedded object.</summary>
 	public class EmbeddedObject
 	{
+		/// <summary>The picture that shows the object.</summary>
+		public DevExpress.Office.Utils.OfficeImage Image { get; set; }
 	}
 
 	/// <summary>Makes the commands that a document model runs.</summary>
@@ -45,6 +37,8 @@ namespace DevExpress.XtraRichEdit.Model
 	/// <summary>What changed in a document model.</summary>
 	public enum DocumentModelChangeType
 	{
+		/// <summary>A new document was loaded.</summary>
+		LoadNewDocument,
 		/// <summary>None.</summary>
 		None,
 	}
@@ -229,8 +223,4 @@ namespace DevExpress.XtraRichEdit.Model
 		Superscript,
 	}
 
-	/// <summary>Walks a document model for an exporter: one call per part, paragraph and run.</summary>
-	public class DocumentModelExporter
-	{
-	}
 }
