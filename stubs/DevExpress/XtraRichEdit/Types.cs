@@ -5,21 +5,6 @@ using System.Collections.Generic;
 
 namespace DevExpress.XtraRichEdit
 {
-	/// <summary>A rich-text control: its document model and services.</summary>
-	public interface IRichEditControl
-	{
-	}
-
-	/// <summary>A rich-text document without a user interface.</summary>
-	public class RichEditDocumentServer
-	{
-	}
-
-	/// <summary>A document format (RTF, plain text, OpenXML, ...).</summary>
-	public class DocumentFormat
-	{
-	}
-
 	/// <summary>Whether a control uses the clipboard.</summary>
 	public enum RichEditClipboardMode
 	{
@@ -32,16 +17,21 @@ namespace DevExpress.XtraRichEdit
 	/// <summary>The arguments of the event raised before a page is painted.</summary>
 	public class BeforePagePaintEventArgs : System.EventArgs
 	{
-	}
+		/// <summary>Makes the arguments for <paramref name="page"/>.</summary>
+		public BeforePagePaintEventArgs(DevExpress.XtraRichEdit.API.Layout.LayoutPage page, DevExpress.XtraRichEdit.API.Layout.CanvasOwnerType canvasOwnerType)
+		{
+			Page = page;
+			CanvasOwnerType = canvasOwnerType;
+		}
 
-	/// <summary>The arguments of a click on a hyperlink.</summary>
-	public class HyperlinkClickEventArgs : System.EventArgs
-	{
-	}
+		/// <summary>The page.</summary>
+		public DevExpress.XtraRichEdit.API.Layout.LayoutPage Page { get; }
 
-	/// <summary>The registry of exporters of a control.</summary>
-	public interface IDocumentExportManagerService
-	{
+		/// <summary>What owns the canvas painted on.</summary>
+		public DevExpress.XtraRichEdit.API.Layout.CanvasOwnerType CanvasOwnerType { get; }
+
+		/// <summary>The painter of the page; a handler may give its own.</summary>
+		public DevExpress.XtraRichEdit.API.Layout.PagePainter Painter { get; set; }
 	}
 
 	/// <summary>What lies at a point of a page.</summary>
@@ -52,5 +42,21 @@ namespace DevExpress.XtraRichEdit
 	/// <summary>Finds what lies at a point of a laid-out document.</summary>
 	public class HitTestManager
 	{
+	}
+}
+
+namespace DevExpress.XtraRichEdit
+{
+	/// <summary>The arguments of a click on a hyperlink.</summary>
+	public class HyperlinkClickEventArgs : System.EventArgs
+	{
+		/// <summary>Makes the arguments for <paramref name="hyperlink"/>.</summary>
+		public HyperlinkClickEventArgs(DevExpress.XtraRichEdit.API.Native.Hyperlink hyperlink) { Hyperlink = hyperlink; }
+
+		/// <summary>The hyperlink clicked.</summary>
+		public DevExpress.XtraRichEdit.API.Native.Hyperlink Hyperlink { get; }
+
+		/// <summary>Whether a handler handled the click.</summary>
+		public bool Handled { get; set; }
 	}
 }

@@ -5,18 +5,4 @@ using System.Collections.Generic;
 
 namespace DevExpress.Xpf.RichEdit
 {
-	/// <summary>The rich-text control.</summary>
-	public class RichEditControl : System.Windows.Controls.Control
-	{
-	}
-
-	/// <summary>The commands of a rich-text control, for binding.</summary>
-	public class CommandProvider
-	{
-	}
-
-	/// <summary>A command of a rich-text control, for binding.</summary>
-	public class RichEditUICommand
-	{
-	}
 }
