@@ -282,7 +282,7 @@ namespace DevExpress.Xpf.RichEdit
 		public void ReplaceService<T>(T service) where T : class => services.ReplaceService(service);
 
 		/// <summary>Loads a document of <paramref name="format"/> from <paramref name="stream"/>.</summary>
-		public bool LoadDocument(Stream stream, DocumentFormat format)
+		public bool LoadDocument(Stream stream, DevExpress.XtraRichEdit.DocumentFormat format)
 		{
 			var result = DocumentIO.Load(services, DocumentModel, stream, format);
 			DocumentLoaded?.Invoke(this, EventArgs.Empty);
@@ -291,14 +291,14 @@ namespace DevExpress.Xpf.RichEdit
 		}
 
 		/// <summary>Loads the file <paramref name="fileName"/> of <paramref name="format"/>.</summary>
-		public bool LoadDocument(string fileName, DocumentFormat format)
+		public bool LoadDocument(string fileName, DevExpress.XtraRichEdit.DocumentFormat format)
 		{
 			using var stream = File.OpenRead(fileName);
 			return LoadDocument(stream, format);
 		}
 
 		/// <summary>Saves the document in <paramref name="format"/> to <paramref name="stream"/>.</summary>
-		public bool SaveDocument(Stream stream, DocumentFormat format) => DocumentIO.Save(services, DocumentModel, stream, format);
+		public bool SaveDocument(Stream stream, DevExpress.XtraRichEdit.DocumentFormat format) => DocumentIO.Save(services, DocumentModel, stream, format);
 
 		/// <summary>Empties the document.</summary>
 		public void CreateNewDocument(bool hasFinishedLoading = true)

@@ -687,6 +687,9 @@ namespace DevExpress.XtraRichEdit.Model
 		/// <summary>The document model.</summary>
 		public DocumentModel DocumentModel { get; }
 
+		/// <summary>The piece table whose paragraphs are looked at.</summary>
+		public PieceTable ActivePieceTable => DocumentModel.MainPieceTable;
+
 		/// <summary>The kind of list looked for.</summary>
 		public NumberingType NumberingListType { get; }
 

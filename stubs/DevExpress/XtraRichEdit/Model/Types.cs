@@ -24,16 +24,6 @@ namespace DevExpress.XtraRichEdit.Model
 		public DevExpress.Office.Utils.OfficeImage Image { get; set; }
 	}
 
-	/// <summary>Makes the commands that a document model runs.</summary>
-	public interface ICommandsCreationStrategy
-	{
-	}
-
-	/// <summary>What a model copy takes.</summary>
-	public class DocumentModelCopyOptions
-	{
-	}
-
 	/// <summary>What changed in a document model.</summary>
 	public enum DocumentModelChangeType
 	{
