@@ -25,14 +25,4 @@ namespace DevExpress.Office
 		Point,
 	}
 
-	/// <summary>The unit of a layout's measures.</summary>
-	public enum DocumentLayoutUnit
-	{
-		/// <summary>Document.</summary>
-		Document,
-		/// <summary>Twip.</summary>
-		Twip,
-		/// <summary>Pixel.</summary>
-		Pixel,
-	}
 }

@@ -60,3 +60,17 @@ namespace DevExpress.XtraRichEdit
 		public bool Handled { get; set; }
 	}
 }
+
+namespace DevExpress.XtraRichEdit
+{
+	/// <summary>The unit of a layout's measures.</summary>
+	public enum DocumentLayoutUnit
+	{
+		/// <summary>Document units (1/300 inch).</summary>
+		Document,
+		/// <summary>Twips (1/1440 inch).</summary>
+		Twip,
+		/// <summary>Pixels.</summary>
+		Pixel,
+	}
+}

@@ -9,6 +9,8 @@ using DevExpress.Utils.Commands;
 using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraRichEdit.Model;
 using NumberingType = DevExpress.XtraRichEdit.Model.NumberingType;
+using NumberingList = DevExpress.XtraRichEdit.Model.NumberingList;
+using AbstractNumberingList = DevExpress.XtraRichEdit.Model.AbstractNumberingList;
 using UnderlineType = DevExpress.XtraRichEdit.API.Native.UnderlineType;
 
 namespace DevExpress.XtraRichEdit.Commands

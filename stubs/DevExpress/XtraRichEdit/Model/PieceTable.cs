@@ -86,6 +86,11 @@ namespace DevExpress.XtraRichEdit.Model
 		public int Count => items.Count;
 	}
 
+	/// <summary>The fields of a piece table.</summary>
+	public class FieldCollection : List<Field>
+	{
+	}
+
 	/// <summary>The tables of a piece table.</summary>
 	public class TableCollection : List<Table>
 	{
@@ -140,7 +145,7 @@ namespace DevExpress.XtraRichEdit.Model
 		public ParagraphCollection Paragraphs { get; } = new ParagraphCollection();
 
 		/// <summary>The fields (hyperlinks among them).</summary>
-		public List<Field> Fields { get; } = new List<Field>();
+		public FieldCollection Fields { get; } = new FieldCollection();
 
 		/// <summary>The hyperlinks of the fields.</summary>
 		public HyperlinkInfoCollection HyperlinkInfos { get; } = new HyperlinkInfoCollection();
