@@ -139,6 +139,16 @@ namespace DevExpress.Xpf.RichEdit
 			Views.PrintLayoutView.Control = this;
 			ActiveView = Views.SimpleView;
 			CommandProvider = new CommandProvider(this);
+			services.ReplaceService<DevExpress.XtraRichEdit.Services.IRichEditCommandFactoryService>(new DevExpress.XtraRichEdit.Services.RichEditCommandFactoryService(this));
+			services.ReplaceService<DevExpress.Services.IKeyboardHandlerService>(new KeyboardHandlerService());
+		}
+
+		/// <summary>The control's own keyboard handler: the keys reach the control as WPF key events, so it adds nothing.</summary>
+		private sealed class KeyboardHandlerService : DevExpress.Services.IKeyboardHandlerService
+		{
+			public void OnKeyDown(DevExpress.Portable.Input.PortableKeyEventArgs e) { }
+			public void OnKeyPress(DevExpress.Portable.Input.PortableKeyPressEventArgs e) { }
+			public void OnKeyUp(DevExpress.Portable.Input.PortableKeyEventArgs e) { }
 		}
 
 		/// <summary>The horizontal resolution.</summary>

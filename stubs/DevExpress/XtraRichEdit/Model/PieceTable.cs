@@ -845,6 +845,9 @@ namespace DevExpress.XtraRichEdit.Model
 		/// <summary>Makes the run.</summary>
 		public DrawingObjectRun(Paragraph paragraph) : base(paragraph) { }
 
+		/// <summary>The drawing object.</summary>
+		public DrawingObject DrawingObject { get; set; }
+
 		/// <summary>The object's size in model units.</summary>
 		public System.Drawing.SizeF ActualSize { get; set; }
 	}

@@ -12,18 +12,6 @@ namespace DevExpress.XtraRichEdit.Model
 		None,
 	}
 
-	/// <summary>Visits the kinds of drawing objects.</summary>
-	public interface IDrawingObjectVisitor
-	{
-	}
-
-	/// <summary>An embedded object.</summary>
-	public class EmbeddedObject
-	{
-		/// <summary>The picture that shows the object.</summary>
-		public DevExpress.Office.Utils.OfficeImage Image { get; set; }
-	}
-
 	/// <summary>What changed in a document model.</summary>
 	public enum DocumentModelChangeType
 	{
