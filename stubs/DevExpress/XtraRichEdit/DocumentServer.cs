@@ -224,6 +224,30 @@ namespace DevExpress.XtraRichEdit
 		/// <summary>Raises <see cref="BeforePagePaint"/>.</summary>
 		protected void RaiseBeforePagePaint(BeforePagePaintEventArgs e) => BeforePagePaint?.Invoke(this, e);
 
+		private DevExpress.XtraRichEdit.API.Layout.DocumentLayout documentLayout;
+
+		/// <summary>The layout of the document.</summary>
+		public DevExpress.XtraRichEdit.API.Layout.DocumentLayout DocumentLayout => documentLayout ??= new DevExpress.XtraRichEdit.API.Layout.DocumentLayout(() => Document);
+
+		/// <summary>Whether pages can be printed on this machine (where System.Drawing printing works).</summary>
+		public bool IsPrintingAvailable => OperatingSystem.IsWindows();
+
+		/// <summary>
+		/// Paints page <paramref name="pageIndex"/> on <paramref name="graphics"/>: with the painter that a
+		/// <see cref="BeforePagePaint"/> handler gives, else with a plain one.
+		/// </summary>
+		public void PaintPage(int pageIndex, System.Drawing.Graphics graphics)
+		{
+			var page = DocumentLayout.GetPage(pageIndex);
+			if (page == null)
+				return;
+			var args = new BeforePagePaintEventArgs(page, DevExpress.XtraRichEdit.API.Layout.CanvasOwnerType.Page);
+			RaiseBeforePagePaint(args);
+			var painter = args.Painter ?? new DevExpress.XtraRichEdit.API.Layout.PagePainter();
+			painter.Canvas = new DevExpress.XtraRichEdit.API.Layout.PageCanvas(graphics);
+			painter.DrawPage(page);
+		}
+
 		/// <inheritdoc/>
 		public object GetService(Type serviceType) => services.GetService(serviceType);
 
