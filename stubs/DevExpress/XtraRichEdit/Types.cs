@@ -34,15 +34,6 @@ namespace DevExpress.XtraRichEdit
 		public DevExpress.XtraRichEdit.API.Layout.PagePainter Painter { get; set; }
 	}
 
-	/// <summary>What lies at a point of a page.</summary>
-	public class RichEditHitTestResult
-	{
-	}
-
-	/// <summary>Finds what lies at a point of a laid-out document.</summary>
-	public class HitTestManager
-	{
-	}
 }
 
 namespace DevExpress.XtraRichEdit

@@ -539,6 +539,37 @@ namespace DevExpress.XtraRichEdit.API.Layout
 		}
 	}
 
+	/// <summary>What lies at a point of a page.</summary>
+	public class RichEditHitTestResult
+	{
+		internal RichEditHitTestResult(LayoutElement layoutElement) { LayoutElement = layoutElement; }
+
+		/// <summary>The innermost layout element at the point, or null.</summary>
+		public LayoutElement LayoutElement { get; }
+	}
+
+	/// <summary>Finds what lies at a point of a laid-out document.</summary>
+	public class HitTestManager
+	{
+		/// <summary>Makes the finder for <paramref name="layout"/>.</summary>
+		public HitTestManager(DocumentLayout layout) { Layout = layout; }
+
+		/// <summary>The layout.</summary>
+		public DocumentLayout Layout { get; }
+
+		/// <summary>The innermost element of <paramref name="page"/> whose bounds hold <paramref name="point"/>.</summary>
+		public RichEditHitTestResult HitTest(LayoutPage page, Point point)
+		{
+			LayoutElement found = null;
+			for (LayoutElement element = page; element != null && element.Bounds.Contains(point);)
+			{
+				found = element;
+				element = element.Children.FirstOrDefault(c => c.Bounds.Contains(point));
+			}
+			return new RichEditHitTestResult(found);
+		}
+	}
+
 	/// <summary>
 	/// The surface that a page painter paints on: a System.Drawing graphics where there is one;
 	/// without one, painting does nothing.
@@ -552,6 +583,17 @@ namespace DevExpress.XtraRichEdit.API.Layout
 		public Graphics Graphics { get; }
 
 		private static System.Drawing.Color ToDrawing(System.Windows.Media.Color c) => System.Drawing.Color.FromArgb(c.A, c.R, c.G, c.B);
+
+		/// <summary>
+		/// <paramref name="value"/>, given in <paramref name="unit"/>, in the canvas' units (pixels at 96
+		/// dots per inch).
+		/// </summary>
+		public int ConvertToDrawingLayoutUnits(int value, DevExpress.XtraRichEdit.DocumentLayoutUnit unit) => unit switch
+		{
+			DevExpress.XtraRichEdit.DocumentLayoutUnit.Twip => (int)Math.Round(value * 96f / 1440f),
+			DevExpress.XtraRichEdit.DocumentLayoutUnit.Document => (int)Math.Round(value * 96f / 300f),
+			_ => value,
+		};
 
 		/// <summary>Fills a rectangle.</summary>
 		public virtual void FillRectangle(RichEditBrush brush, Rectangle rectangle)

@@ -182,6 +182,26 @@ namespace DevExpress.XtraRichEdit.API.Native
 
 		/// <summary>The style's name.</summary>
 		public string Name => ModelStyle.StyleName;
+
+		/// <summary>The style's text colour.</summary>
+		public System.Drawing.Color? ForeColor
+		{
+			get => ModelStyle.CharacterProperties.Options.IsUsed(nameof(DevExpress.XtraRichEdit.Model.CharacterFormattingInfo.ForeColor)) ? ModelStyle.CharacterProperties.ForeColor : null;
+			set { if (value.HasValue) ModelStyle.CharacterProperties.ForeColor = value.Value; }
+		}
+
+		/// <summary>The style's underline.</summary>
+		public UnderlineType? Underline
+		{
+			get => ModelStyle.CharacterProperties.Options.UseFontUnderlineType
+				? ModelStyle.CharacterProperties.FontUnderlineType == DevExpress.XtraRichEdit.Model.UnderlineType.None ? UnderlineType.None : UnderlineType.Single
+				: null;
+			set
+			{
+				if (value.HasValue)
+					ModelStyle.CharacterProperties.FontUnderlineType = value.Value == UnderlineType.None ? DevExpress.XtraRichEdit.Model.UnderlineType.None : DevExpress.XtraRichEdit.Model.UnderlineType.Single;
+			}
+		}
 	}
 
 	/// <summary>The character styles of a document, by name.</summary>
@@ -424,6 +444,15 @@ namespace DevExpress.XtraRichEdit.API.Native
 	{
 		internal ParagraphCollection(ModelPieceTable pieceTable) : base(pieceTable) { }
 
+		/// <summary>Inserts a paragraph mark at <paramref name="position"/>; returns the paragraph that it ends.</summary>
+		public Paragraph Insert(DocumentPosition position)
+		{
+			var input = new DevExpress.XtraRichEdit.Model.InputPosition(PieceTable) { LogPosition = new ModelLogPosition(position.ToInt()) };
+			var index = PieceTable.FindParagraphIndex(input.LogPosition);
+			PieceTable.InsertParagraphCore(input);
+			return this[index.ToInt()];
+		}
+
 		/// <summary>Takes the paragraphs of <paramref name="range"/> out of their lists.</summary>
 		public void RemoveNumberingFromParagraphs(DocumentRange range)
 		{
@@ -484,6 +513,13 @@ namespace DevExpress.XtraRichEdit.API.Native
 	/// <summary>A section of a document: its page and margins.</summary>
 	public class Section
 	{
+		private readonly SubDocument document;
+
+		internal Section(SubDocument document) { this.document = document; }
+
+		/// <summary>The section's text (this model has one section: the whole text).</summary>
+		public DocumentRange Range => document.Range;
+
 		/// <summary>The page settings.</summary>
 		public SectionPage Page { get; } = new SectionPage();
 
@@ -722,7 +758,9 @@ namespace DevExpress.XtraRichEdit.API.Native
 		public DocumentUnit Unit { get; set; } = DocumentUnit.Document;
 
 		/// <summary>The sections.</summary>
-		public IReadOnlyList<Section> Sections { get; } = new List<Section> { new Section() };
+		public IReadOnlyList<Section> Sections => sections ??= new List<Section> { new Section(this) };
+
+		private List<Section> sections;
 
 		/// <summary>The selected ranges.</summary>
 		public SelectionCollection Selections { get; } = new SelectionCollection();

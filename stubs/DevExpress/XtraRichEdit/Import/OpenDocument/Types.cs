@@ -10,8 +10,27 @@ namespace DevExpress.XtraRichEdit.Import.OpenDocument
 	{
 	}
 
-	/// <summary>Imports OpenDocument text.</summary>
+}
+
+namespace DevExpress.XtraRichEdit.Import.OpenDocument
+{
+	/// <summary>Imports OpenDocument text into a document model.</summary>
 	public class OpenDocumentTextImporter
 	{
+		/// <summary>Makes the importer into <paramref name="documentModel"/>.</summary>
+		public OpenDocumentTextImporter(DevExpress.XtraRichEdit.Model.DocumentModel documentModel, OpenDocumentImporterOptions options)
+		{
+			DocumentModel = documentModel;
+			Options = options;
+		}
+
+		/// <summary>The document model.</summary>
+		public DevExpress.XtraRichEdit.Model.DocumentModel DocumentModel { get; }
+
+		/// <summary>The options.</summary>
+		public OpenDocumentImporterOptions Options { get; }
+
+		/// <summary>Makes the main text one empty paragraph.</summary>
+		public void SetMainDocumentEmptyContent() => DocumentModel.MainPieceTable.Clear();
 	}
 }
