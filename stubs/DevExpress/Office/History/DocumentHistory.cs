@@ -49,7 +49,7 @@ namespace DevExpress.Office.History
 		public IDocumentModel DocumentModel { get; }
 
 		/// <summary>The items, oldest first.</summary>
-		public IReadOnlyList<HistoryItem> Items => items;
+		public System.Collections.ObjectModel.ReadOnlyCollection<HistoryItem> Items => items.AsReadOnly();
 
 		/// <summary>The number of items.</summary>
 		public int Count => items.Count;

@@ -399,6 +399,16 @@ namespace DevExpress.Xpf.RichEdit
 			this.action = action;
 		}
 
+		/// <summary>Makes the command that runs the control's command <paramref name="commandId"/> (made by its command factory service).</summary>
+		public RichEditUICommand(RichEditControl control, DevExpress.XtraRichEdit.Commands.RichEditCommandId commandId)
+			: this(control, () => control.GetService<DevExpress.XtraRichEdit.Services.IRichEditCommandFactoryService>()?.CreateCommand(commandId)?.Execute())
+		{
+			CommandId = commandId;
+		}
+
+		/// <summary>The id of the control's command that this one runs.</summary>
+		public DevExpress.XtraRichEdit.Commands.RichEditCommandId CommandId { get; }
+
 		internal RichEditControl Control { get; }
 
 		/// <summary>The value that the command sets.</summary>

@@ -15,29 +15,44 @@ using UnderlineType = DevExpress.XtraRichEdit.API.Native.UnderlineType;
 
 namespace DevExpress.XtraRichEdit.Commands
 {
-	/// <summary>Identifies a command of a rich-text control.</summary>
-	public enum RichEditCommandId
+	/// <summary>Identifies a command of a rich-text control: a number (callers may make their own).</summary>
+	public readonly struct RichEditCommandId : IEquatable<RichEditCommandId>
 	{
+		/// <summary>Makes the id numbered <paramref name="value"/>.</summary>
+		public RichEditCommandId(int value) { Value = value; }
+
+		/// <summary>The id's number.</summary>
+		public int Value { get; }
+
 		/// <summary>No command.</summary>
-		None,
+		public static readonly RichEditCommandId None = new RichEditCommandId(0);
 		/// <summary>Copies the selection.</summary>
-		CopySelection,
+		public static readonly RichEditCommandId CopySelection = new RichEditCommandId(1);
 		/// <summary>Pastes at the selection.</summary>
-		PasteSelection,
+		public static readonly RichEditCommandId PasteSelection = new RichEditCommandId(2);
 		/// <summary>Cuts the selection.</summary>
-		CutSelection,
+		public static readonly RichEditCommandId CutSelection = new RichEditCommandId(3);
 		/// <summary>Shows the hyperlink form.</summary>
-		ShowHyperlinkForm,
+		public static readonly RichEditCommandId ShowHyperlinkForm = new RichEditCommandId(4);
 		/// <summary>Turns underlining on or off.</summary>
-		ToggleFontUnderline,
-		/// <summary>Turns a bulleted list on or off.</summary>
-		ToggleBulletedList,
-		/// <summary>Turns a numbered list on or off.</summary>
-		ToggleSimpleNumberingList,
+		public static readonly RichEditCommandId ToggleFontUnderline = new RichEditCommandId(5);
 		/// <summary>Makes the selected paragraphs a numbered list.</summary>
-		InsertSimpleList,
+		public static readonly RichEditCommandId InsertSimpleList = new RichEditCommandId(6);
 		/// <summary>Makes the selected paragraphs a bulleted list.</summary>
-		InsertBulletList,
+		public static readonly RichEditCommandId InsertBulletList = new RichEditCommandId(7);
+
+		/// <summary>Equal when the numbers are.</summary>
+		public bool Equals(RichEditCommandId other) => Value == other.Value;
+		/// <inheritdoc/>
+		public override bool Equals(object obj) => obj is RichEditCommandId other && Equals(other);
+		/// <inheritdoc/>
+		public override int GetHashCode() => Value;
+		/// <inheritdoc/>
+		public override string ToString() => Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		/// <summary>Equal when the numbers are.</summary>
+		public static bool operator ==(RichEditCommandId a, RichEditCommandId b) => a.Value == b.Value;
+		/// <summary>Not equal.</summary>
+		public static bool operator !=(RichEditCommandId a, RichEditCommandId b) => a.Value != b.Value;
 	}
 
 	/// <summary>A command of a rich-text control.</summary>
@@ -295,15 +310,15 @@ namespace DevExpress.XtraRichEdit.Services
 		public RichEditCommandFactoryService(IRichEditControl control) { this.control = control; }
 
 		/// <inheritdoc/>
-		public RichEditCommand CreateCommand(RichEditCommandId id) => id switch
+		public RichEditCommand CreateCommand(RichEditCommandId id)
 		{
-			RichEditCommandId.CopySelection => new CopySelectionCommand(control),
-			RichEditCommandId.PasteSelection => new PasteSelectionCommand(control),
-			RichEditCommandId.ShowHyperlinkForm => new ShowHyperlinkFormCommand(control),
-			RichEditCommandId.ToggleFontUnderline => new ToggleFontUnderlineCommand(control),
-			RichEditCommandId.InsertSimpleList => new InsertSimpleListCommand(control),
-			RichEditCommandId.InsertBulletList => new InsertBulletListCommand(control),
-			_ => null,
-		};
+			if (id == RichEditCommandId.CopySelection) return new CopySelectionCommand(control);
+			if (id == RichEditCommandId.PasteSelection) return new PasteSelectionCommand(control);
+			if (id == RichEditCommandId.ShowHyperlinkForm) return new ShowHyperlinkFormCommand(control);
+			if (id == RichEditCommandId.ToggleFontUnderline) return new ToggleFontUnderlineCommand(control);
+			if (id == RichEditCommandId.InsertSimpleList) return new InsertSimpleListCommand(control);
+			if (id == RichEditCommandId.InsertBulletList) return new InsertBulletListCommand(control);
+			return null;
+		}
 	}
 }

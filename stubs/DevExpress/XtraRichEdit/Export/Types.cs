@@ -8,5 +8,10 @@ namespace DevExpress.XtraRichEdit.Export
 	/// <summary>The options of a document exporter.</summary>
 	public class DocumentExporterOptions : DevExpress.Office.Export.IExporterOptions
 	{
+		/// <summary>The format that the options are for.</summary>
+		protected virtual DevExpress.XtraRichEdit.DocumentFormat Format => DevExpress.XtraRichEdit.DocumentFormat.Undefined;
+
+		/// <summary>The format that the options are for.</summary>
+		public DevExpress.XtraRichEdit.DocumentFormat GetFormat() => Format;
 	}
 }

@@ -8,5 +8,10 @@ namespace DevExpress.XtraRichEdit.Import
 	/// <summary>The options of a document importer.</summary>
 	public class DocumentImporterOptions : DevExpress.Office.Import.IImporterOptions
 	{
+		/// <summary>The format that the options are for.</summary>
+		protected virtual DevExpress.XtraRichEdit.DocumentFormat Format => DevExpress.XtraRichEdit.DocumentFormat.Undefined;
+
+		/// <summary>The format that the options are for.</summary>
+		public DevExpress.XtraRichEdit.DocumentFormat GetFormat() => Format;
 	}
 }

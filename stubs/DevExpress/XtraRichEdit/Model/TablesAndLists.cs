@@ -312,6 +312,17 @@ namespace DevExpress.XtraRichEdit.Model
 			TableProperties = new TableProperties(pieceTable.DocumentModel);
 		}
 
+		/// <summary>Makes a table of <paramref name="pieceTable"/> with the given numbers of rows and cells per row (added as empty rows and cells).</summary>
+		public Table(PieceTable pieceTable, TableCell parentCell, int rowCount, int cellCount)
+			: this(pieceTable, parentCell)
+		{
+			for (var r = 0; r < rowCount; r++)
+			{
+				var row = new TableRow(this, cellCount);
+				Rows.Add(row);
+			}
+		}
+
 		/// <summary>The piece table.</summary>
 		public PieceTable PieceTable { get; }
 
@@ -379,6 +390,22 @@ namespace DevExpress.XtraRichEdit.Model
 			Properties = new TableRowProperties(table.DocumentModel);
 		}
 
+		/// <summary>Makes a row of <paramref name="table"/> with <paramref name="cellCount"/> empty cells.</summary>
+		public TableRow(Table table, int cellCount)
+			: this(table)
+		{
+			for (var c = 0; c < cellCount; c++)
+				Cells.Add(new TableCell(this));
+		}
+
+		/// <summary>Makes a row of <paramref name="table"/> with <paramref name="cellCount"/> empty cells and the given properties (or defaults).</summary>
+		public TableRow(Table table, int cellCount, TableRowProperties properties)
+			: this(table, cellCount)
+		{
+			if (properties != null)
+				Properties = properties;
+		}
+
 		/// <summary>The table.</summary>
 		public Table Table { get; }
 
@@ -389,7 +416,7 @@ namespace DevExpress.XtraRichEdit.Model
 		public TableCellCollection Cells { get; } = new TableCellCollection();
 
 		/// <summary>The properties.</summary>
-		public TableRowProperties Properties { get; }
+		public TableRowProperties Properties { get; private set; }
 
 		/// <summary>The height.</summary>
 		public HeightUnit Height => Properties.Height;

@@ -162,6 +162,9 @@ namespace DevExpress.XtraRichEdit.API.Native
 		/// <summary>Whether <paramref name="position"/> lies in the range.</summary>
 		public bool Contains(int position) => position >= Start && position <= End;
 
+		/// <summary>Whether <paramref name="other"/> lies wholly in the range.</summary>
+		public bool Contains(FixedRange other) => other != null && other.Start >= Start && other.End <= End;
+
 		/// <inheritdoc/>
 		public override bool Equals(object obj) => obj is FixedRange other && Start == other.Start && Length == other.Length;
 
