@@ -26,8 +26,6 @@ namespace DevExpress.Utils.Graphics { /// <summary>Marks the namespace, which th
 	public static class NamespaceDoc { } }
 namespace DevExpress.Utils.Services { /// <summary>Marks the namespace, which the callers import.</summary>
 	public static class NamespaceDoc { } }
-namespace DevExpress.Xpf.Bars { /// <summary>Marks the namespace, which the callers import.</summary>
-	public static class NamespaceDoc { } }
 namespace DevExpress.Xpf.Core.Native { /// <summary>Marks the namespace, which the callers import.</summary>
 	public static class NamespaceDoc { } }
 namespace DevExpress.Xpf.Core.ServerMode { /// <summary>Marks the namespace, which the callers import.</summary>

@@ -36,3 +36,13 @@ namespace DevExpress.Office.Internal
 		DevExpress.Office.Export.IExporterOptions SetupSaving();
 	}
 }
+
+namespace DevExpress.Office.Internal
+{
+	/// <summary>Gives the font sizes that a font size list offers.</summary>
+	public interface IOfficeFontSizeProvider
+	{
+		/// <summary>The font sizes offered, in points.</summary>
+		System.Collections.Generic.IList<int> GetPredefinedFontSizes();
+	}
+}

@@ -108,7 +108,7 @@ namespace DevExpress.Xpf.RichEdit
 	/// The rich-text control: a plain WPF control over an inner control, which holds the document
 	/// model and document. The scroll values are dependency properties in twips.
 	/// </summary>
-	public class RichEditControl : Control, IRichEditControl, IInnerRichEditControlOwner
+	public class RichEditControl : Control, IRichEditControl, IInnerRichEditControlOwner, DevExpress.Office.Internal.IOfficeFontSizeProvider
 	{
 		/// <summary>Identifies <see cref="VerticalScrollValue"/>.</summary>
 		public static readonly DependencyProperty VerticalScrollValueProperty =
@@ -351,6 +351,9 @@ namespace DevExpress.Xpf.RichEdit
 		public void ShowPrintDialog() { }
 
 		bool IRichEditControl.Focus() => Focus();
+
+		/// <summary>The font sizes that the font size list offers, in points.</summary>
+		public System.Collections.Generic.IList<int> GetPredefinedFontSizes() => new[] { 8, 9, 10, 11, 12, 14, 16, 18, 20, 22, 24, 26, 28, 36, 48, 72 };
 	}
 
 	/// <summary>The commands of a rich-text control, for binding.</summary>
@@ -440,6 +443,10 @@ namespace DevExpress.Xpf.RichEdit
 			if (parameter != null) EditValue = parameter;
 			action?.Invoke();
 		}
+
+		/// <summary>Runs the command on <paramref name="target"/> with the value that <paramref name="parameter"/> (or the bar item it is) holds.</summary>
+		public void Execute(object parameter, object target) =>
+			Execute(parameter is DevExpress.Xpf.Bars.BarSplitButtonEditItem item ? item.EditValue : parameter);
 
 		/// <summary>Raises <see cref="CanExecuteChanged"/>.</summary>
 		public void RaiseCanExecuteChanged() => CanExecuteChanged?.Invoke(this, EventArgs.Empty);
