@@ -327,37 +327,50 @@ namespace DevExpress.XtraRichEdit.Model
 		protected internal void AddNumberingListUsingHistory(NumberingList numberingList) => NumberingLists.Add(numberingList);
 
 		/// <summary>Called before runs are split in several places.</summary>
-		protected internal virtual void OnBeginMultipleRunSplit(PieceTable pieceTable) { }
+		protected virtual void OnBeginMultipleRunSplit(PieceTable pieceTable) { }
 
 		/// <summary>Called after runs were split in several places.</summary>
-		protected internal virtual void OnEndMultipleRunSplit(PieceTable pieceTable) { }
+		protected virtual void OnEndMultipleRunSplit(PieceTable pieceTable) { }
 
 		/// <summary>Called when a run was inserted or grew.</summary>
-		protected internal virtual void OnRunInserted(PieceTable pieceTable, ParagraphIndex paragraphIndex, RunIndex newRunIndex, int length, int historyNotificationId) => Modified = true;
+		protected virtual void OnRunInserted(PieceTable pieceTable, ParagraphIndex paragraphIndex, RunIndex newRunIndex, int length, int historyNotificationId) => Modified = true;
 
 		/// <summary>Called when a split run was joined again.</summary>
-		protected internal virtual void OnRunJoined(PieceTable pieceTable, ParagraphIndex paragraphIndex, RunIndex joinedRunIndex, int splitOffset, int tailRunLength) { }
+		protected virtual void OnRunJoined(PieceTable pieceTable, ParagraphIndex paragraphIndex, RunIndex joinedRunIndex, int splitOffset, int tailRunLength) { }
 
 		/// <summary>Called when a run grew by merging.</summary>
-		protected internal virtual void OnRunMerged(PieceTable pieceTable, ParagraphIndex paragraphIndex, RunIndex runIndex, int deltaRunLength) { }
+		protected virtual void OnRunMerged(PieceTable pieceTable, ParagraphIndex paragraphIndex, RunIndex runIndex, int deltaRunLength) { }
 
 		/// <summary>Called when a run was removed.</summary>
-		protected internal virtual void OnRunRemoved(PieceTable pieceTable, ParagraphIndex paragraphIndex, RunIndex runIndex, int length, int historyNotificationId) => Modified = true;
+		protected virtual void OnRunRemoved(PieceTable pieceTable, ParagraphIndex paragraphIndex, RunIndex runIndex, int length, int historyNotificationId) => Modified = true;
 
 		/// <summary>Called when a run was split in two.</summary>
-		protected internal virtual void OnRunSplit(PieceTable pieceTable, ParagraphIndex paragraphIndex, RunIndex runIndex, int splitOffset) { }
+		protected virtual void OnRunSplit(PieceTable pieceTable, ParagraphIndex paragraphIndex, RunIndex runIndex, int splitOffset) { }
 
 		/// <summary>Called when a run shrank by unmerging.</summary>
-		protected internal virtual void OnRunUnmerged(PieceTable pieceTable, ParagraphIndex paragraphIndex, RunIndex runIndex, int deltaRunLength) { }
+		protected virtual void OnRunUnmerged(PieceTable pieceTable, ParagraphIndex paragraphIndex, RunIndex runIndex, int deltaRunLength) { }
 
 		/// <summary>Called when a paragraph was inserted.</summary>
-		protected internal virtual void OnParagraphInserted(PieceTable pieceTable, SectionIndex sectionIndex, ParagraphIndex paragraphIndex, RunIndex runIndex, TableCell cell, bool isParagraphMerged, ParagraphIndex actualParagraphIndex, int historyNotificationId) => Modified = true;
+		protected virtual void OnParagraphInserted(PieceTable pieceTable, SectionIndex sectionIndex, ParagraphIndex paragraphIndex, RunIndex runIndex, TableCell cell, bool isParagraphMerged, ParagraphIndex actualParagraphIndex, int historyNotificationId) => Modified = true;
 
 		/// <summary>Called when a paragraph was merged with the next one.</summary>
-		protected internal virtual void OnParagraphMerged(PieceTable pieceTable, SectionIndex sectionIndex, ParagraphIndex paragraphIndex, RunIndex runIndex, int historyNotificationId) => Modified = true;
+		protected virtual void OnParagraphMerged(PieceTable pieceTable, SectionIndex sectionIndex, ParagraphIndex paragraphIndex, RunIndex runIndex, int historyNotificationId) => Modified = true;
 
 		/// <summary>Called when a paragraph was removed.</summary>
-		protected internal virtual void OnParagraphRemoved(PieceTable pieceTable, SectionIndex sectionIndex, ParagraphIndex paragraphIndex, RunIndex runIndex, int historyNotificationId) => Modified = true;
+		protected virtual void OnParagraphRemoved(PieceTable pieceTable, SectionIndex sectionIndex, ParagraphIndex paragraphIndex, RunIndex runIndex, int historyNotificationId) => Modified = true;
+
+		// The piece table tells its model of its changes through these.
+		internal void RaiseBeginMultipleRunSplit(PieceTable pieceTable) => OnBeginMultipleRunSplit(pieceTable);
+		internal void RaiseEndMultipleRunSplit(PieceTable pieceTable) => OnEndMultipleRunSplit(pieceTable);
+		internal void RaiseRunInserted(PieceTable pieceTable, ParagraphIndex paragraphIndex, RunIndex newRunIndex, int length, int historyNotificationId) => OnRunInserted(pieceTable, paragraphIndex, newRunIndex, length, historyNotificationId);
+		internal void RaiseRunJoined(PieceTable pieceTable, ParagraphIndex paragraphIndex, RunIndex joinedRunIndex, int splitOffset, int tailRunLength) => OnRunJoined(pieceTable, paragraphIndex, joinedRunIndex, splitOffset, tailRunLength);
+		internal void RaiseRunMerged(PieceTable pieceTable, ParagraphIndex paragraphIndex, RunIndex runIndex, int deltaRunLength) => OnRunMerged(pieceTable, paragraphIndex, runIndex, deltaRunLength);
+		internal void RaiseRunRemoved(PieceTable pieceTable, ParagraphIndex paragraphIndex, RunIndex runIndex, int length, int historyNotificationId) => OnRunRemoved(pieceTable, paragraphIndex, runIndex, length, historyNotificationId);
+		internal void RaiseRunSplit(PieceTable pieceTable, ParagraphIndex paragraphIndex, RunIndex runIndex, int splitOffset) => OnRunSplit(pieceTable, paragraphIndex, runIndex, splitOffset);
+		internal void RaiseRunUnmerged(PieceTable pieceTable, ParagraphIndex paragraphIndex, RunIndex runIndex, int deltaRunLength) => OnRunUnmerged(pieceTable, paragraphIndex, runIndex, deltaRunLength);
+		internal void RaiseParagraphInserted(PieceTable pieceTable, SectionIndex sectionIndex, ParagraphIndex paragraphIndex, RunIndex runIndex, TableCell cell, bool isParagraphMerged, ParagraphIndex actualParagraphIndex, int historyNotificationId) => OnParagraphInserted(pieceTable, sectionIndex, paragraphIndex, runIndex, cell, isParagraphMerged, actualParagraphIndex, historyNotificationId);
+		internal void RaiseParagraphMerged(PieceTable pieceTable, SectionIndex sectionIndex, ParagraphIndex paragraphIndex, RunIndex runIndex, int historyNotificationId) => OnParagraphMerged(pieceTable, sectionIndex, paragraphIndex, runIndex, historyNotificationId);
+		internal void RaiseParagraphRemoved(PieceTable pieceTable, SectionIndex sectionIndex, ParagraphIndex paragraphIndex, RunIndex runIndex, int historyNotificationId) => OnParagraphRemoved(pieceTable, sectionIndex, paragraphIndex, runIndex, historyNotificationId);
 
 		/// <summary>Releases the model.</summary>
 		public void Dispose()

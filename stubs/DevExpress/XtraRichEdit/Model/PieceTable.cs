@@ -263,8 +263,10 @@ namespace DevExpress.XtraRichEdit.Model
 			var runIndex = SplitRunAt(at);
 			var previous = runIndex > 0 ? Runs.Items[runIndex - 1] : null;
 			TextRun run;
+			var merged = false;
 			if (previous is TextRun textRun && previous.StartIndex + previous.Length == at && textRun.CharacterProperties.HasSameValues(position.CharacterFormatting))
 			{
+				merged = true;
 				run = textRun;
 				ShiftAfter(at, text.Length);
 				TextBuffer.Insert(at, text);
@@ -285,7 +287,10 @@ namespace DevExpress.XtraRichEdit.Model
 			LastInsertedRunInfo = new LastInsertedRunInfo<TextRun> { Run = run, LogPosition = new DocumentLogPosition(run.StartIndex + run.Length) };
 			LastInsertedInlinePictureRunInfo = null;
 			LastInsertedSeparatorRunInfo = null;
-			DocumentModel?.OnRunInserted(this, run.Paragraph.Index, run.GetRunIndex(), text.Length, 0);
+			if (merged)
+				DocumentModel?.RaiseRunMerged(this, run.Paragraph.Index, run.GetRunIndex(), text.Length);
+			else
+				DocumentModel?.RaiseRunInserted(this, run.Paragraph.Index, run.GetRunIndex(), text.Length, 0);
 		}
 
 		/// <summary>
@@ -316,7 +321,7 @@ namespace DevExpress.XtraRichEdit.Model
 			Renumber();
 			position.LogPosition = new DocumentLogPosition(at + 1);
 			position.ParagraphIndex = next.Index;
-			DocumentModel?.OnParagraphInserted(this, SectionIndex.Zero, paragraph.Index, mark.GetRunIndex(), paragraph.Cell, false, paragraph.Index, 0);
+			DocumentModel?.RaiseParagraphInserted(this, SectionIndex.Zero, paragraph.Index, mark.GetRunIndex(), paragraph.Cell, false, paragraph.Index, 0);
 		}
 
 		/// <summary>
@@ -415,6 +420,8 @@ namespace DevExpress.XtraRichEdit.Model
 			var first = SplitRunAt(from);
 			var end = SplitRunAt(to);
 			var removed = Runs.Items.GetRange(first, end - first);
+			for (var i = removed.Count - 1; i >= 0; i--)
+				DocumentModel?.RaiseRunRemoved(this, removed[i].Paragraph.Index, new RunIndex(first + i), removed[i].Length, 0);
 			foreach (var run in removed.OfType<ParagraphRun>())
 			{
 				var paragraph = run.Paragraph;
@@ -424,6 +431,7 @@ namespace DevExpress.XtraRichEdit.Model
 					other.Paragraph = next;
 				next.ParagraphProperties.CopyFrom(paragraph.ParagraphProperties);
 				Paragraphs.Items.RemoveAt(index);
+				DocumentModel?.RaiseParagraphMerged(this, SectionIndex.Zero, new ParagraphIndex(index), next.FirstRunIndex, 0);
 			}
 			Runs.Items.RemoveRange(first, end - first);
 			TextBuffer.Remove(from, to - from);
@@ -454,7 +462,7 @@ namespace DevExpress.XtraRichEdit.Model
 						if (field.FirstRunIndex.ToInt() > i) field.FirstRunIndex = field.FirstRunIndex + 1;
 						if (field.LastRunIndex.ToInt() >= i) field.LastRunIndex = field.LastRunIndex + 1;
 					}
-					DocumentModel?.OnRunSplit(this, run.Paragraph.Index, new RunIndex(i), run.Length);
+					DocumentModel?.RaiseRunSplit(this, run.Paragraph.Index, new RunIndex(i), run.Length);
 					return i + 1;
 				}
 			}
