@@ -104,3 +104,16 @@ namespace DevExpress.Utils
 }
 namespace DevExpress.Xpf.Layout { /// <summary>Marks the namespace, which the callers import.</summary>
 	public static class NamespaceDoc { } }
+
+namespace DevExpress.Utils
+{
+	/// <summary>A list that can be read by index.</summary>
+	public interface IVectorReadOnly<T>
+	{
+		/// <summary>The number of items.</summary>
+		int Count { get; }
+
+		/// <summary>The item at <paramref name="index"/>.</summary>
+		T this[int index] { get; }
+	}
+}

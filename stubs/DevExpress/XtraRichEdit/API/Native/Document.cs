@@ -531,9 +531,9 @@ namespace DevExpress.XtraRichEdit.API.Native
 	}
 
 	/// <summary>A level of a numbering list of a document.</summary>
-	public class ListLevel
+	public class NumberingListLevel
 	{
-		internal ListLevel(DevExpress.XtraRichEdit.Model.IListLevel modelLevel) { ModelLevel = modelLevel; }
+		internal NumberingListLevel(DevExpress.XtraRichEdit.Model.IListLevel modelLevel) { ModelLevel = modelLevel; }
 
 		internal DevExpress.XtraRichEdit.Model.IListLevel ModelLevel { get; }
 
@@ -565,7 +565,7 @@ namespace DevExpress.XtraRichEdit.API.Native
 		internal DevExpress.XtraRichEdit.Model.AbstractNumberingList ModelList { get; }
 
 		/// <summary>The levels.</summary>
-		public IReadOnlyList<ListLevel> Levels => ModelList.Levels.Select(l => new ListLevel(l)).ToList();
+		public IReadOnlyList<NumberingListLevel> Levels => ModelList.Levels.Select(l => new NumberingListLevel(l)).ToList();
 
 		/// <summary>The kind of the list: bulleted, numbered (one level) or multi-level.</summary>
 		public NumberingType NumberingType =>
