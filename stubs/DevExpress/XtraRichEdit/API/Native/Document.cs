@@ -746,8 +746,8 @@ namespace DevExpress.XtraRichEdit.API.Native
 		}
 	}
 
-	/// <summary>The main document of a rich-text control or server: a sub-document with selections, sections and units.</summary>
-	public class Document : SubDocument
+	/// <summary>The main document of a rich-text control or server: a sub-document (over its piece table) with selections, sections and units.</summary>
+	public class Document : NativeSubDocument
 	{
 		private DocumentRange selection;
 
