@@ -328,7 +328,7 @@ namespace DevExpress.XtraRichEdit.Model
 		/// Inserts a picture before the input position, as a run of one character; the input
 		/// position moves past it.
 		/// </summary>
-		public InlinePictureRun AppendImage(InputPosition position, DevExpress.Office.Utils.OfficeImage image, System.Drawing.SizeF size)
+		public InlinePictureRun AppendImage(InputPosition position, DevExpress.Office.Utils.OfficeImage image, System.Drawing.Size size)
 		{
 			var at = position.LogPosition.ToInt();
 			var runIndex = SplitRunAt(at);
@@ -346,9 +346,6 @@ namespace DevExpress.XtraRichEdit.Model
 			return run;
 		}
 
-		/// <summary>Inserts a picture before the input position (a picture of given size in model units).</summary>
-		public InlinePictureRun AppendImage(InputPosition position, DevExpress.Office.Utils.OfficeImage image, System.Drawing.Size size) =>
-			AppendImage(position, image, new System.Drawing.SizeF(size.Width, size.Height));
 
 		/// <summary>
 		/// Removes an empty last paragraph that follows another one, so that the text does not end
@@ -792,7 +789,7 @@ namespace DevExpress.XtraRichEdit.Model
 		public InlineObjectRun(Paragraph paragraph) : base(paragraph) { }
 
 		/// <summary>The object's size in model units.</summary>
-		public System.Drawing.SizeF ActualSize { get; set; }
+		public System.Drawing.Size ActualSize { get; set; }
 	}
 
 	/// <summary>A run that holds a picture in the text.</summary>
@@ -857,7 +854,7 @@ namespace DevExpress.XtraRichEdit.Model
 		public DrawingObject DrawingObject { get; set; }
 
 		/// <summary>The object's size in model units.</summary>
-		public System.Drawing.SizeF ActualSize { get; set; }
+		public System.Drawing.Size ActualSize { get; set; }
 	}
 
 	/// <summary>A footnote reference run.</summary>
