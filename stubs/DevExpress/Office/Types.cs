@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Office (DevExpress): IDocumentModel, DocumentUnit, DocumentLayoutUnit.
+// Stand-in for DevExpress.Office (DevExpress): IDocumentModel, DocumentUnit.
 // Written from the desktop program's callers: only the members that they use.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraRichEdit (DevExpress): IRichEditControl, RichEditDocumentServer, DocumentFormat, RichEditClipboardMode, BeforePagePaintEventArgs, HyperlinkClickEventArgs, IDocumentExportManagerService, RichEditHitTestResult, HitTestManager.
+// Stand-in for DevExpress.XtraRichEdit (DevExpress): RichEditClipboardMode, BeforePagePaintEventArgs, HyperlinkClickEventArgs, DocumentLayoutUnit.
 // Written from the desktop program's callers: only the members that they use.
 using System;
 using System.Collections.Generic;

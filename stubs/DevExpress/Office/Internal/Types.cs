@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Office.Internal (DevExpress): FileDialogFilter, IExporter, IImporter.
+// Stand-in for DevExpress.Office.Internal (DevExpress): FileDialogFilter.
 // Written from the desktop program's callers: only the members that they use.
 using System;
 using System.Collections.Generic;

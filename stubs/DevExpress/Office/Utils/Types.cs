@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Office.Utils (DevExpress): Units, OfficeImage.
+// Stand-in for DevExpress.Office.Utils (DevExpress): Units.
 // Written from the desktop program's callers: only the members that they use.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraRichEdit.API.Native (DevExpress): SubDocument, Document, DocumentRange, DocumentPosition, FixedRange, Paragraph, ReadOnlyParagraphCollection, Section, Hyperlink, SelectionCollection, AbstractNumberingList, NumberingFormat, NumberingType.
+// Stand-in for DevExpress.XtraRichEdit.API.Native (DevExpress): NumberingFormat, NumberingType.
 // Written from the desktop program's callers: only the members that they use.
 using System;
 using System.Collections.Generic;
