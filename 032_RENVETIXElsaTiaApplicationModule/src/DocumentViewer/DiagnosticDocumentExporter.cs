@@ -12,8 +12,6 @@ using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Web;
 using System.IO;
 using System.Text;
 using System.Xml;
-using RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal;
-using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 using System;
 using System.Linq;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources.Internal;

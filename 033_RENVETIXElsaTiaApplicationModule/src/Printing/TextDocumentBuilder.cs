@@ -25,7 +25,6 @@ using Document = DevExpress.XtraRichEdit.API.Native.Document;
 using LayoutPage = DevExpress.XtraRichEdit.API.Layout.LayoutPage;
 using PageOrientation = System.Printing.PageOrientation;
 using Unit = RENVETIX.ElsaTia.UI.Documents.Printing.Units.Unit;
-using System.Windows.Controls;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing

@@ -6,7 +6,6 @@ using yWorks.Algorithms.Util;
 using yWorks.Graph;
 using yWorks.Layout;
 using yWorks.Layout.Hierarchic;
-using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey;
 

@@ -19,8 +19,6 @@ using OfficeImage = DevExpress.Office.Utils.OfficeImage;
 using ParagraphStyle = RENVETIX.ElsaTia.Common.Text.DocumentModel.ParagraphStyle;
 using CharacterStyle = RENVETIX.ElsaTia.Common.Text.DocumentModel.CharacterStyle;
 using Direction = RENVETIX.ElsaTia.Common.Text.DocumentModel.Direction;
-using RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal;
-using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 #pragma warning disable 4014
 #pragma warning disable 162
 

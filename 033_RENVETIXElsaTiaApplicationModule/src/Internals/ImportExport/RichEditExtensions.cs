@@ -22,8 +22,6 @@ using ParagraphStyle = RENVETIX.ElsaTia.Common.Text.DocumentModel.ParagraphStyle
 using TableCellStyle = RENVETIX.ElsaTia.Common.Text.DocumentModel.TableCellStyle;
 using TableStyle = RENVETIX.ElsaTia.Common.Text.DocumentModel.TableStyle;
 using VerticalAlignment = RENVETIX.ElsaTia.Common.Text.DocumentModel.VerticalAlignment;
-using RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal;
-using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 using RENVETIX.RtfModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.ImportExport;

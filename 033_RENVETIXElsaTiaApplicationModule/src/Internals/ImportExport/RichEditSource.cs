@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mapping
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.Versioning;
-using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources.Internal;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.ImportExport;

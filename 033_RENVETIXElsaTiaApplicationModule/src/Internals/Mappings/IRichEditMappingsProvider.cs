@@ -1,5 +1,4 @@
 using DevExpress.XtraRichEdit.Model;
-using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings
 {

@@ -17,7 +17,6 @@ using System.Collections.Generic;
 using Document = RENVETIX.ElsaTia.Common.Text.Analytics.Document;
 using Paragraph = DevExpress.XtraRichEdit.Model.Paragraph;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources.Internal;
-using RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat;
 using System.Linq;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings

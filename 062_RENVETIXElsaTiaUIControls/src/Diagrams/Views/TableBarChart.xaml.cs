@@ -12,7 +12,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.Controls.Diagrams.ViewModels;
-using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
 using System.Windows.Threading;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Diagrams.Views;
