@@ -19,7 +19,8 @@ namespace RENVETIX.ElsaTia.Common.NetworkEditor
         HierarchicalTopToBottom,
         HierarchicalBottomToTop,
         HierarchicalLeftToRight,
-        HierarchicalRightToLeft
+        HierarchicalRightToLeft,
+        Default = None
     }
 
     public enum RouteType

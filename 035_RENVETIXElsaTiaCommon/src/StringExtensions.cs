@@ -9,6 +9,18 @@ namespace RENVETIX.ElsaTia.Common
     public static partial class StringExtensions
     {
         /// <summary>
+        /// A file extension given with or without its dot, returned with it: "txt" and ".txt" give
+        /// ".txt". Null or an empty string is returned unchanged.
+        /// </summary>
+        public static string FileExtensionWithDot(this string s)
+        {
+            if (string.IsNullOrEmpty(s) || s[0] == '.')
+                return s;
+
+            return "." + s;
+        }
+
+        /// <summary>
         /// Returns null or an empty string unchanged when there is no extension. For example
         /// "a.txt" gives "txt".
         /// </summary>

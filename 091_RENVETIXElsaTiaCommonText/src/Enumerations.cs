@@ -85,6 +85,14 @@ namespace RENVETIX.ElsaTia.Common.Text
         /// Same as <see cref="AtEnd"/>.
         /// </summary>
         End = AtEnd,
+        /// <summary>
+        /// Outside the run, before it: the position is stored as <see cref="AtStart"/>.
+        /// </summary>
+        OutOfRangeToTheLeft = AtStart,
+        /// <summary>
+        /// Outside the run, after it: the position is stored as <see cref="AtEnd"/>.
+        /// </summary>
+        OutOfRangeToTheRight = AtEnd,
     }
 
     /// <summary>

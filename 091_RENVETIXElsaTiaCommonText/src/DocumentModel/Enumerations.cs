@@ -96,6 +96,14 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         /// Text in a manual combined into a table of contents.
         /// </summary>
         TableOfContents = 0x0043,
+        /// <summary>
+        /// Same as <see cref="Unknown"/>: a paragraph without a semantic intent.
+        /// </summary>
+        Plain = Unknown,
+        /// <summary>
+        /// Same as <see cref="Quote"/>.
+        /// </summary>
+        BlockQuote = Quote,
     }
 
     /// <summary>
@@ -222,7 +230,11 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         /// <summary>
         /// Simple Underline.
         /// </summary>
-        Single
+        Single,
+        /// <summary>
+        /// Same as <see cref="Single"/>.
+        /// </summary>
+        On = Single,
     }
 
     public enum StrikeTrough
@@ -235,6 +247,10 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         /// Regular StrikeTrough.
         /// </summary>
         Single,
+        /// <summary>
+        /// Same as <see cref="Single"/>.
+        /// </summary>
+        SingleStrikeTrough = Single,
     }
 
     /// <summary>
@@ -272,6 +288,14 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         /// Same as <see cref="Solid"/>.
         /// </summary>
         Simple = Solid,
+        /// <summary>
+        /// Same as <see cref="None"/>.
+        /// </summary>
+        Clear = None,
+        /// <summary>
+        /// Same as <see cref="Solid"/>.
+        /// </summary>
+        Single = Solid,
     }
 
     /// <summary>
@@ -281,6 +305,10 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
     {
         Jpeg,
         Png,
+        /// <summary>
+        /// A drawing shape, emitted as its rendered PNG bitmap; same as <see cref="Png"/>.
+        /// </summary>
+        Shape = Png,
     }
 
     /// <summary>
@@ -306,5 +334,15 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         /// No list style is set yet.
         /// </summary>
         None,
+        /// <summary>Same as <see cref="UpperRoman"/>.</summary>
+        RomanLargeCase = UpperRoman,
+        /// <summary>Same as <see cref="LowerRoman"/>.</summary>
+        RomanSmallCase = LowerRoman,
+        /// <summary>Same as <see cref="UpperAlpha"/>.</summary>
+        LettersLargeCase = UpperAlpha,
+        /// <summary>Same as <see cref="LowerAlpha"/>.</summary>
+        LettersSmallCase = LowerAlpha,
+        /// <summary>Same as <see cref="Number"/>.</summary>
+        Numbers = Number,
     }
 }

@@ -14,6 +14,7 @@ namespace RENVETIX.ElsaTia.Common.Services
 			Fallback = 1000,
 			Normal = 2000,
 			Priority = 3000,
+			Highest = 4000,
 		}
 
 		public int Merit { get; }
