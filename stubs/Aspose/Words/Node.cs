@@ -393,6 +393,9 @@ namespace Aspose.Words
 		/// <summary>A copy of the nodes.</summary>
 		public T[] ToArray() => Inner.ToArray().Cast<T>().ToArray();
 
+		/// <summary>The same nodes as an untyped collection, as callers that take any node collection use them.</summary>
+		public static implicit operator NodeCollection(NodeCollection<T> collection) => collection?.Inner;
+
 		/// <inheritdoc/>
 		public IEnumerator<T> GetEnumerator() => Inner.Cast<T>().GetEnumerator();
 
