@@ -1,11 +1,8 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.Core.InfrastructureInterfaces;
-using RENVETIX.ElsaTia.Model.Core.IO;
 using RENVETIX.ElsaTia.UI.Internals;
 using RENVETIX.ElsaTia.UI.I18N;
-using RENVETIX.ElsaTia.UI.WorkDialogs;
 using System;
 using System.Runtime.CompilerServices;
 

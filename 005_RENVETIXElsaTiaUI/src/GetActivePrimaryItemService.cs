@@ -1,7 +1,6 @@
 using System.Windows;
 
 using RENVETIX.ElsaTia.Model;
-using RENVETIX.ElsaTia.Model.DataModel;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Common;

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Model.Core.Collections;
 using System.ComponentModel;
 
 

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Model.Core.Collections;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

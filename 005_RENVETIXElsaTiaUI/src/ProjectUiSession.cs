@@ -7,13 +7,11 @@ using System.Windows.Threading;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.Core.WorkUnit;
+using static RENVETIX.ElsaTia.Model.Core.WorkUnit;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Data;
-using RENVETIX.ElsaTia.Model.DataModel;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
-using RENVETIX.ElsaTia.UI.Environment;
 using RENVETIX.ElsaTia.UI.Preferences;
 using RENVETIX.ElsaTia.UI.Services;
 using System.Diagnostics.CodeAnalysis;
@@ -149,7 +147,7 @@ public abstract class ProjectUiSession : ProjectSession, IUiServiceHost
 
         MainWindow = null;
 
-        ApplicationLifecycle.ProjectStatistics.ReportProjectClosed( CurrentLibrary, ApplicationUiSession );
+        Model.BusinessModel.ApplicationLifecycle.ProjectStatistics.ReportProjectClosed( CurrentLibrary, ApplicationUiSession );
     }
 
     protected override void OnDisposed()

@@ -8,7 +8,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI.Controls.TextEditor;
 using RENVETIX.ElsaTia.UI.Framework.Windows;
-using RENVETIX.ElsaTia.Model.XMLSettings;
 
 namespace RENVETIX.ElsaTia.UI.Framework
 {

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Linq;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.UI.Framework.ApplicationSettings;
 using RENVETIX.ElsaTia.UI.Ribbons;
 using RENVETIX.ElsaTia.UI.StatusBars;
 using System.Collections.ObjectModel;

@@ -7,34 +7,21 @@ using System.Windows;
 using Microsoft.ApplicationInsights;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Diagnostics;
-using RENVETIX.ElsaTia.Common.Extensions;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.Exceptions;
-using RENVETIX.ElsaTia.Common.Types;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using RENVETIX.ElsaTia.Model.BusinessModel.BusinessParameters;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
-using RENVETIX.ElsaTia.Model.BusinessModel.Coding.BusinessParameters;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
 using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
-using RENVETIX.ElsaTia.Model.BusinessModel.Search;
-using RENVETIX.ElsaTia.Model.BusinessModel.Selection;
-using RENVETIX.ElsaTia.Model.BusinessModel.TreeBased.Nodes;
-using RENVETIX.ElsaTia.Model.BusinessModel.TreeBased.TagManager;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.UI.BusinessContext;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
 using RENVETIX.ElsaTia.UI.Documents.BusinessLogic;
 using RENVETIX.ElsaTia.UI.Documents.DocumentAnnotations;
 using RENVETIX.ElsaTia.UI.Documents.Margin;
-using RENVETIX.ElsaTia.UI.Dragging;
-using RENVETIX.ElsaTia.UI.FlyoutCore;
-using RENVETIX.ElsaTia.UI.ManagerFlyoutCore.BusinessLogicComponents;
-using RENVETIX.ElsaTia.UI.TreeView.TagTree.TagManager;
 
 namespace RENVETIX.ElsaTia.UI.Documents
 {

@@ -12,7 +12,6 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Logging;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
 using RENVETIX.ElsaTia.UI.Documents.Margin;
 using RENVETIX.ElsaTia.UI.DragAndDrop;

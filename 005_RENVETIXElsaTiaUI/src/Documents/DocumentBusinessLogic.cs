@@ -12,7 +12,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
-using RENVETIX.ElsaTia.Model.BusinessModel.Coding.Commands;
 using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
@@ -24,12 +23,9 @@ using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
 using RENVETIX.ElsaTia.UI.Documents.DocumentAnnotations;
 using RENVETIX.ElsaTia.UI.Documents.Margin;
 using RENVETIX.ElsaTia.UI.Documents.Selection;
-using RENVETIX.ElsaTia.UI.Import;
 using RENVETIX.ElsaTia.UI.Ribbons;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Services.TextEditing;
-using RENVETIX.ElsaTia.UI.Styles;
-using RENVETIX.ElsaTia.UI.ToolSets;
 
 namespace RENVETIX.ElsaTia.UI.Documents
 {

@@ -9,10 +9,8 @@ using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Logging;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using RENVETIX.ElsaTia.UI.Documents.DocumentAnnotations;
-using RENVETIX.ElsaTia.UI.Documents.AnnotationModel.Html;
 
 namespace RENVETIX.ElsaTia.UI.Documents;
 

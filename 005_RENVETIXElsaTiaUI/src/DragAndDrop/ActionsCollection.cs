@@ -4,7 +4,6 @@ using System.Collections;
 using System.Linq;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.CrossPlatform.Common.Query.UiItemSelections;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.DragDrop;

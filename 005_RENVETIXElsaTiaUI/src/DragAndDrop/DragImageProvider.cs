@@ -3,7 +3,6 @@ using System.Windows.Data;
 using System.Windows.Media;
 using System.Windows.Media.Effects;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.UI.WpfPixelShaders;
 using DragEventArgs = System.Windows.DragEventArgs;
 using System;
 

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.CrossPlatform.Common.OperatingSystems.Windows.Win32.Constants;
 using System;
 using System.Collections.Generic;
 using System.Windows;

@@ -1,13 +1,8 @@
-using RENVETIX.ElsaTia.CrossPlatform.Common.Exceptions;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI.Controls;
-using RENVETIX.ElsaTia.UI.Core.Shell;
 using System;
 using Microsoft.Win32;
 using System.IO;
-using RENVETIX.ElsaTia.CrossPlatform.Common.OperatingSystems.Windows.Win32;
-using RENVETIX.ElsaTia.CrossPlatform.Common.OperatingSystems.Windows.Win32.Exceptions;
-using RENVETIX.ElsaTia.UI.Helpers;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.FileSystem;
 using System.Windows;

@@ -1,8 +1,6 @@
 using Microsoft.Win32;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.FileSystem;
-using RENVETIX.ElsaTia.CrossPlatform.Common.Charsets;
-using RENVETIX.ElsaTia.CrossPlatform.Common.Helpers;
 using System.Diagnostics.CodeAnalysis;
 using System.IO;
 

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.CrossPlatform.Common.OperatingSystems.Windows.Win32.Constants;
 using System.Windows;
 using Windows.Win32;
 using Windows.Win32.Foundation;

@@ -1,4 +1,3 @@
-using WpfEvolved = RENVETIX.ElsaTia.UI.WpfEvolved;
 
 namespace RENVETIX.ElsaTia.UI.Preferences
 {

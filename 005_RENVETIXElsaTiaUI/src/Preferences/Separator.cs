@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using WpfEvolved = RENVETIX.ElsaTia.UI.WpfEvolved;
 using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.UI.Preferences

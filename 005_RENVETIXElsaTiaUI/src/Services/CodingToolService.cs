@@ -3,15 +3,12 @@ using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Users;
-using RENVETIX.ElsaTia.Model.CodingModel;
-using RENVETIX.ElsaTia.Model.CodingModel.AnalysisCode;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using RENVETIX.ElsaTia.Model.BusinessModel.Editing;
 
 
 namespace RENVETIX.ElsaTia.UI.Services

@@ -1,9 +1,7 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.Model.BusinessModel.Medias;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.EnhancedWorkUnits;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using System;
 

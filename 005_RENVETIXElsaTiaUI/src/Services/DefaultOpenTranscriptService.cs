@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.UI.Documents;
-using RENVETIX.ElsaTia.UI.MVVM.ISAT.Services.Media;
 
 using static RENVETIX.ElsaTia.Common.Contract;
 using static RENVETIX.ElsaTia.Common.DebuggingHelper;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.Model.BusinessModel.OpenAI;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Model.BusinessModel.OpenAI;
 
 namespace RENVETIX.ElsaTia.UI.Services;
 

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.Model.BusinessModel.Default;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Windows;

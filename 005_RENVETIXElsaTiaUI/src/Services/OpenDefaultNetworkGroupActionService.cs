@@ -1,8 +1,6 @@
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.Model.BusinessModel.Default;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.NetworkModel;
 
 
 namespace RENVETIX.ElsaTia.UI.Services;

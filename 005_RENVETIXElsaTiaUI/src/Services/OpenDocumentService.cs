@@ -31,7 +31,6 @@ using RENVETIX.ElsaTia.UI.Documents.Margin;
 using RENVETIX.ElsaTia.UI.Documents.Overlay;
 using RENVETIX.ElsaTia.UI.Documents.Selection;
 using RENVETIX.ElsaTia.UI.Documents.Viewer;
-using RENVETIX.ElsaTia.UI.Properties;
 using RENVETIX.ElsaTia.UI.QuickAccess;
 using RENVETIX.ElsaTia.UI.Ribbons;
 using RENVETIX.ElsaTia.UI.ToolBars;

@@ -1,12 +1,10 @@
 using System.Diagnostics.CodeAnalysis;
-using RENVETIX.ElsaTia.Core.Common.Telemetry;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Settings;
 using RENVETIX.ElsaTia.UI.Documents.Preview;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Services.DeepLinks;
-using RENVETIX.ElsaTia.UI.Services.Upload;
 using System;
 
 

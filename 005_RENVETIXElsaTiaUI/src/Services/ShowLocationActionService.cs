@@ -1,11 +1,9 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
-using RENVETIX.ElsaTia.Core.Common.Telemetry;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.Model.Core.Resolvers;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Documents.Viewer;

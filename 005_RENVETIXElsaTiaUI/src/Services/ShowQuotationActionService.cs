@@ -1,14 +1,11 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Windows;
-using RENVETIX.ElsaTia.Core.Common.Telemetry;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Documents.Viewer;
-using RENVETIX.ElsaTia.UI.Managers;
-using RENVETIX.ElsaTia.UI.Views;
 
 namespace RENVETIX.ElsaTia.UI.Services
 {

@@ -11,7 +11,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.PDF;
 using RENVETIX.ElsaTia.Model.BusinessModel.Text;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.Core.Transactions;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.PDF;

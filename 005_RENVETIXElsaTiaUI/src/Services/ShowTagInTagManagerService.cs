@@ -5,13 +5,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.Documents;
-using RENVETIX.ElsaTia.UI.Documents.PdfRegion;
 using RENVETIX.ElsaTia.UI.Documents.Viewer;
-using RENVETIX.ElsaTia.UI.Documents.Viewer.Pdf;
-using RENVETIX.ElsaTia.UI.Managers;
-using RENVETIX.ElsaTia.UI.Managers.Pdf;
-using RENVETIX.ElsaTia.UI.Popups;
-using RENVETIX.ElsaTia.UI.Views.TagManager;
 
 namespace RENVETIX.ElsaTia.UI.Services
 {

@@ -3,7 +3,6 @@ using System.Windows;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.UI.Documents;
-using RENVETIX.ElsaTia.UI.MediaViewer;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using System.Linq.Expressions;
 

@@ -1,7 +1,6 @@
 using System;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
-using RENVETIX.ElsaTia.Model.BusinessModel.Core;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.UI.Internals;
 

@@ -5,8 +5,6 @@ using System.Windows.Input;
 
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.UI.CommonUICommands;
-using RENVETIX.ElsaTia.UI.ContextMenus;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
 using RENVETIX.ElsaTia.UI.Documents.DocumentAnnotations;
 using RENVETIX.ElsaTia.UI.DragAndDrop;

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using RENVETIX.ElsaTia.UI.Support;
 
 namespace RENVETIX.ElsaTia.UI.Framework.Documents
 {

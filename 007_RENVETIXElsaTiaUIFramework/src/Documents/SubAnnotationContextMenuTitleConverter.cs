@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.Windows.Data;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Logging;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;

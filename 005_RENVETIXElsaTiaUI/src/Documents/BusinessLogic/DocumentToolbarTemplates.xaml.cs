@@ -1,7 +1,5 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.UI.Dialogs;
-using RENVETIX.ElsaTia.UI.Documents.BusinessLogic.ViewModels;
 using RENVETIX.ElsaTia.UI.Documents.DocumentAnnotations;
 using RENVETIX.ElsaTia.UI.I18N;
 using RENVETIX.ElsaTia.UI.ToolBars;

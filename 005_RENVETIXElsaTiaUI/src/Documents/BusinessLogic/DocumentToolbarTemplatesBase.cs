@@ -1,8 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.UI.Dialogs;
-using RENVETIX.ElsaTia.UI.Documents.BusinessLogic.ViewModels;
 using RENVETIX.ElsaTia.UI.Documents.DocumentAnnotations;
 using RENVETIX.ElsaTia.UI.I18N;
 using RENVETIX.ElsaTia.UI.ToolBars;

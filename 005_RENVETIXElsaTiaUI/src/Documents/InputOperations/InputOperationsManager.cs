@@ -10,7 +10,6 @@ using RENVETIX.ElsaTia.UI.Caret;
 using RENVETIX.ElsaTia.UI.Documents.Viewer;
 using RENVETIX.ElsaTia.UI.Documents.Overlay;
 using RENVETIX.ElsaTia.UI.Documents.Selection;
-using RENVETIX.ElsaTia.UI.Documents.Utilities;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
 
 

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using RENVETIX.ElsaTia.I18N;
-using Microsoft.Xaml.Behaviors;
 using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.UI.Filters.PredicateFilter

@@ -14,9 +14,9 @@ namespace RENVETIX.ElsaTia.UI.Filters.PredicateFilter
         /// Both properties default to false, so no handler is attached until a template sets one of
         /// them to true.
         /// </summary>
-        public static readonly DependencyProperty CommitsOnChoiceProperty = DependencyProperty.RegisterAttached(nameof(CommitsOnChoice), typeof(bool), typeof(PredicateOperandBox), new PropertyMetadata(false, OnCommitsOnChoiceChanged));
+        public static readonly DependencyProperty CommitsOnChoiceProperty = DependencyProperty.RegisterAttached("CommitsOnChoice", typeof(bool), typeof(PredicateOperandBox), new PropertyMetadata(false, OnCommitsOnChoiceChanged));
 
-        public static readonly DependencyProperty CommitsOnEnterProperty = DependencyProperty.RegisterAttached(nameof(CommitsOnEnter), typeof(bool), typeof(PredicateOperandBox), new PropertyMetadata(false, OnCommitsOnEnterChanged));
+        public static readonly DependencyProperty CommitsOnEnterProperty = DependencyProperty.RegisterAttached("CommitsOnEnter", typeof(bool), typeof(PredicateOperandBox), new PropertyMetadata(false, OnCommitsOnEnterChanged));
 
         public static bool GetCommitsOnChoice(ComboBox box)
         {
