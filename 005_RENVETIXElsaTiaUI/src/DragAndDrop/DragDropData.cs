@@ -145,6 +145,17 @@ namespace RENVETIX.ElsaTia.UI.DragAndDrop
         }
 
         /// <summary>
+        /// The one item of <paramref name="data"/> that is a <typeparamref name="T"/>; null when
+        /// there is none or more than one.
+        /// </summary>
+        public static T GetSingleItem<T>(this IDragDropData data) where T : class
+        {
+            Contract.RequiresNotNull(data, nameof(data));
+            var items = data.GetItems<T>().Take(2).ToList();
+            return items.Count == 1 ? items[0] : null;
+        }
+
+        /// <summary>
         /// Puts <paramref name="dataObject"/> on the clipboard. Its session data is remembered by the
         /// session, because it cannot pass through the system clipboard.
         /// </summary>
