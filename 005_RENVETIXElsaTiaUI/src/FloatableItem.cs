@@ -228,7 +228,27 @@ namespace RENVETIX.ElsaTia.UI
             /// <summary>
             /// The reason of closing of <c>this</c> is closing of a session.
             /// </summary>
-            SessionClose
+            SessionClose,
+
+            /// <summary>
+            /// The user closes <c>this</c>; the same as <see cref="ExplicitClose"/>.
+            /// </summary>
+            User = ExplicitClose,
+
+            /// <summary>
+            /// The application closes; a session close.
+            /// </summary>
+            Application = SessionClose,
+
+            /// <summary>
+            /// The application closes; a session close.
+            /// </summary>
+            AppClose = SessionClose,
+
+            /// <summary>
+            /// The project closes; a session close.
+            /// </summary>
+            ProjectClosing = SessionClose
         }
 
         /// <summary>

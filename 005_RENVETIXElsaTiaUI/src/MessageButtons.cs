@@ -6,6 +6,10 @@ namespace RENVETIX.ElsaTia.UI {
 		OK,
 		OKCancel,
 		YesNo,
-		YesNoCancel
+		YesNoCancel,
+		Ok = OK,
+		OkAndCancel = OKCancel,
+		YesAndNo = YesNo,
+		YesNoAndCancel = YesNoCancel
 	}
 }

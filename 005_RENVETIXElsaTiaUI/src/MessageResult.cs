@@ -7,6 +7,11 @@ namespace RENVETIX.ElsaTia.UI {
 		OK,
 		Cancel,
 		Yes,
-		No
+		No,
+		/// <summary>
+		/// The box was closed without choosing a button.
+		/// </summary>
+		CloseButton,
+		Ok = OK
 	}
 }

@@ -7,6 +7,14 @@ namespace RENVETIX.ElsaTia.UI {
 		Medium,
 		Long,
 		VeryLong,
-		Infinite
+		Infinite,
+		/// <summary>
+		/// The usual duration of a notice.
+		/// </summary>
+		Standard = Medium,
+		/// <summary>
+		/// A notice that matters more stays longer.
+		/// </summary>
+		Important = Long
 	}
 }

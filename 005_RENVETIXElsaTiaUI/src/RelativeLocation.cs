@@ -10,6 +10,10 @@ namespace RENVETIX.ElsaTia.UI {
 		LeftOfAndBelow,
 		ExactlyLeftOf,
 		LeftOfAndAbove,
-		ExactlyAbove
+		ExactlyAbove,
+		Right = ExactlyRightOf,
+		Below = ExactlyBelow,
+		Left = ExactlyLeftOf,
+		Above = ExactlyAbove
 	}
 }

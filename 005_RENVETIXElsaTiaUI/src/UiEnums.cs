@@ -39,7 +39,9 @@ namespace RENVETIX.ElsaTia.UI
     public enum ContentLocation
     {
         Upper,
-        Lower
+        Lower,
+        Top = Upper,
+        Bottom = Lower
     }
 
     /// <summary>
@@ -59,7 +61,9 @@ namespace RENVETIX.ElsaTia.UI
     /// </summary>
     public enum ColorThemeOption
     {
-        Regular, Dark, OS, HighContrast
+        Regular, Dark, OS, HighContrast,
+        Light = Regular,
+        System = OS
     }
 
     public enum HighContrastOption

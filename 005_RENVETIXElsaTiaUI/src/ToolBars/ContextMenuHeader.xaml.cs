@@ -6,7 +6,7 @@ namespace RENVETIX.ElsaTia.UI.ToolBars
     /// <summary>
     /// A separator that carries a header text, for titled groups in context menus.
     /// </summary>
-    public class ContextMenuHeader : Separator
+    public partial class ContextMenuHeader : Separator
     {
         public static readonly DependencyProperty HeaderProperty =
             DependencyProperty.Register("Header", typeof(string), typeof(ContextMenuHeader), new PropertyMetadata(string.Empty));

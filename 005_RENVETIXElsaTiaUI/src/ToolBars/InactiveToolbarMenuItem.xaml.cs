@@ -10,7 +10,7 @@ namespace RENVETIX.ElsaTia.UI.ToolBars
     /// <summary>
     /// Menu item type kept distinct so styles can target inactive toolbar entries.
     /// </summary>
-    public class InactiveToolbarMenuItem : MenuItem
+    public partial class InactiveToolbarMenuItem : MenuItem
     {
         public InactiveToolbarMenuItem() : base() { }
     }

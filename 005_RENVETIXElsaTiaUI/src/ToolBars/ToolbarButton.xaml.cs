@@ -6,7 +6,7 @@ namespace RENVETIX.ElsaTia.UI.ToolBars
     /// <summary>
     /// Distinct button type so toolbar styles can target it.
     /// </summary>
-    public class ToolbarButton : Button
+    public partial class ToolbarButton : Button
     {
 
         

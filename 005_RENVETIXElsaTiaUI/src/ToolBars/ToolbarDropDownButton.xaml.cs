@@ -78,7 +78,7 @@ namespace RENVETIX.ElsaTia.UI.ToolBars
     /// Toggle button whose checked state mirrors whether its context menu is open; clicking or
     /// pressing Down opens the menu below the button.
     /// </summary>
-    public class ToolbarDropDownButton : ToolbarToggleButton
+    public partial class ToolbarDropDownButton : ToolbarToggleButton
     {
         public static readonly DependencyProperty MenuProperty =
             DependencyProperty.Register(nameof(Menu), typeof(ContextMenu), typeof(ToolbarDropDownButton),

@@ -8,7 +8,7 @@ namespace RENVETIX.ElsaTia.UI.ToolBars
     /// Toolbar button with an image, optional header, size and highlight brushes that its template
     /// can bind to.
     /// </summary>
-    public class ToolbarImageButton : Button
+    public partial class ToolbarImageButton : Button
     {
         #region ImagePath Property
 

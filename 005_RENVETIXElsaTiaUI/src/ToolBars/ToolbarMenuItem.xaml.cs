@@ -6,7 +6,7 @@ namespace RENVETIX.ElsaTia.UI.ToolBars
     /// <summary>
     /// Distinct menu item type for toolbar styling.
     /// </summary>
-    public class ToolbarMenuItem : MenuItem
+    public partial class ToolbarMenuItem : MenuItem
     {
         public ToolbarMenuItem() : base() { ;}
     }

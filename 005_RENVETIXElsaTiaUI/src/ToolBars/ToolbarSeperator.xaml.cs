@@ -6,7 +6,7 @@ namespace RENVETIX.ElsaTia.UI.ToolBars
     /// <summary>
     /// Separator indented 22 units from the left.
     /// </summary>
-    public class ToolbarSeperator : Separator
+    public partial class ToolbarSeperator : Separator
     {
         public ToolbarSeperator()
         {
