@@ -189,7 +189,7 @@ namespace RENVETIX.ElsaTia.UI.ColorModel
     {
       // This is a weighted root of squared channels. The weights sum to 1, so white gives 255 and
       // pure green about 212.
-      return ((c.R * c.R * 0.241) + (c.G * c.G * 0.691) + (c.B * c.B * 0.068)).Sqrt();
+      return Math.Sqrt((c.R * c.R * 0.241) + (c.G * c.G * 0.691) + (c.B * c.B * 0.068));
     }
   }
 }

@@ -238,7 +238,7 @@ public abstract class PreferenceBase : DependencyObject, INotifyPropertyChanged
         // NotSupportedException.
         var result = binding switch
         {
-            Binding => new Binding(),
+            Binding => (BindingBase)new Binding(),
             MultiBinding => new MultiBinding(),
             PriorityBinding => new PriorityBinding(),
             _ => throw new NotSupportedException($"Unrecognized binding type {binding.GetType().FullName}".NlsNeutral())

@@ -5,6 +5,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using RENVETIX.ElsaTia.Common;
 using System.Windows;
+using System.Windows.Markup;
 
 namespace RENVETIX.ElsaTia.UI.Preferences
 {

@@ -94,7 +94,7 @@ namespace RENVETIX.ElsaTia.UI.Services
                         // URL does not stop the listing.
                         try
                         {
-                            p.IsAvailableOnServer = WebDownloadHelper.IsModelOnServer(p.DownloadURL, ref modelSize);
+                            p.IsAvailableOnServer = WebDownloadHelper.IsModelOnServer(p.DownloadURL, out modelSize);
                         }
                         catch (Exception)
                         {
@@ -117,7 +117,7 @@ namespace RENVETIX.ElsaTia.UI.Services
                     {
                         try
                         {
-                            p.IsAvailableOnServer = WebDownloadHelper.IsModelOnServer(p.DownloadURL, ref modelSize);
+                            p.IsAvailableOnServer = WebDownloadHelper.IsModelOnServer(p.DownloadURL, out modelSize);
                         }
                         catch (Exception)
                         {
@@ -134,7 +134,7 @@ namespace RENVETIX.ElsaTia.UI.Services
                     p.LocalPath = p.LocalPath.Replace("small".NlsNeutral(), "large".NlsNeutral());
                     try
                     {
-                        p.IsAvailableOnServer = WebDownloadHelper.IsModelOnServer(p.DownloadURL, ref modelSize);
+                        p.IsAvailableOnServer = WebDownloadHelper.IsModelOnServer(p.DownloadURL, out modelSize);
                     }
                     catch (Exception)
                     {

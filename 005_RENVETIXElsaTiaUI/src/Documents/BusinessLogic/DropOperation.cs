@@ -29,7 +29,7 @@ namespace RENVETIX.ElsaTia.UI.Documents.BusinessLogic
         public static readonly DropOperation BasicTextDrop = new DropOperation
         {
             DragDropEffects = DragDropEffects.Copy,
-            UndoTitle = I18N.UiStrings.Text_Drop.UiString()
+            UndoTitle = global::RENVETIX.ElsaTia.I18N.UiStrings.Text_Drop.UiString()
         };
 
         #endregion

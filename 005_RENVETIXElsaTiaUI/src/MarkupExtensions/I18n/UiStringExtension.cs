@@ -151,10 +151,10 @@ namespace RENVETIX.ElsaTia.UI.MarkupExtensions.I18n
             Object? targetProperty = (valueTargetService.TargetObject as Setter)?.Property ?? valueTargetService.TargetProperty;
 
             if (targetProperty is DependencyProperty dependencyProperty)            
-                return dependencyProperty.PropertyType == typeof(UiStrings.UiString);
+                return dependencyProperty.PropertyType == typeof(UiString);
 
             if (targetProperty is PropertyInfo property)            
-                return property.PropertyType == typeof(UiStrings.UiString);
+                return property.PropertyType == typeof(UiString);
 
             return false;
         }
