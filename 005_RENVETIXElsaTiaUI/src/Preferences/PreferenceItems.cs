@@ -3,6 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 using Media = System.Windows.Media;
 using System.Windows;
+using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.UI.Preferences
 {
