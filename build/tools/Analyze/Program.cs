@@ -48,7 +48,7 @@ string PageOf(string gcs)
     foreach (var l in File.ReadLines(gcs).Take(20))
     {
         var m = Regex.Match(l, "#pragma checksum \"([^\"]+)\"");
-        if (m.Success) return Path.GetRelativePath(root, m.Groups[1].Value).Replace('\\', '/');
+        if (m.Success) return Path.GetRelativePath(root, Path.GetFullPath(Path.Combine(Path.GetDirectoryName(gcs)!, m.Groups[1].Value.Replace('\\', '/')))).Replace('\\', '/');
     }
     return null;
 }
