@@ -55,7 +55,7 @@ namespace RENVETIX.ElsaTia.Common
         {
             try
             {
-                using var registryKey = OpenBaseKey(registryType).OpenSubKey(KeyPath(key), false);
+                using var registryKey = OpenBaseKey(registryType)?.OpenSubKey(KeyPath(key), false);
                 return registryKey?.GetValue(valueName);
             }
             catch (Exception ex) when (ex is System.Security.SecurityException || ex is UnauthorizedAccessException || ex is System.IO.IOException)
@@ -98,6 +98,9 @@ namespace RENVETIX.ElsaTia.Common
 
         private string KeyPath(string key) => string.IsNullOrEmpty(key) ? RootKeyPath : RootKeyPath + @"\" + key;
 
+        /// <summary>
+        /// Null where the system has no registry.
+        /// </summary>
         private static RegistryKey OpenBaseKey(RegistryType registryType)
             => registryType == RegistryType.LocalMachine ? Registry.LocalMachine : Registry.CurrentUser;
     }

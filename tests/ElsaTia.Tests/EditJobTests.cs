@@ -1,0 +1,70 @@
+using System.Linq;
+using RENVETIX.ElsaTia.Model.BusinessModel;
+using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
+using RENVETIX.ElsaTia.Model.BusinessModel.Links;
+using RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules;
+using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
+using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.Model.CoreModel;
+using Xunit;
+using static RENVETIX.ElsaTia.Tests.ProjectJobTests;
+
+namespace RENVETIX.ElsaTia.Tests;
+
+/// <summary>
+/// Renaming and deleting with undo and redo, and the naming and link rules that refuse an edit.
+/// </summary>
+[Collection(CoreCollection.Name)]
+public class EditJobTests : System.IDisposable
+{
+	private readonly CoreStart Start;
+	private readonly ProjectSession Session;
+
+	public EditJobTests(CoreStart start)
+	{
+		Start = start;
+		Session = start.Open(start.CreateProject("Edits " + System.Guid.NewGuid().ToString("N")));
+	}
+
+	public void Dispose() => Session.Dispose();
+
+	[Fact]
+	public void RenameAndDeleteAreUndoneAndRedone()
+	{
+		var code = Codes(Start, Session, "Weather")[0];
+		var undoRedo = CoreStart.UndoRedo(Session);
+
+		Start.Work(wu => new RenameTagAction(Session, code) { Name = "Climate" }.Execute(wu), "Rename");
+		Assert.Equal("Climate", code.Name);
+		undoRedo.Undo();
+		Assert.Equal("Weather", code.Name);
+		undoRedo.Redo();
+		Assert.Equal("Climate", code.Name);
+
+		Start.Work(wu => new DeleteTagsAction(Session, new[] { code }).Execute(wu), "Delete");
+		Assert.DoesNotContain(code, Session.Project.Tags);
+		undoRedo.Undo();
+		Assert.Contains(code, Session.Project.Tags);
+		undoRedo.Redo();
+		Assert.DoesNotContain(code, Session.Project.Tags);
+	}
+
+	[Fact]
+	public void NamesThatBreakTheRuleAreRefused()
+	{
+		Codes(Start, Session, "Weather");
+		Assert.IsType<InvalidNameError>(Assert.Single(new CreateFreeCodesAction(Session, new[] { " " }).GetValidationErrors()));
+		Assert.IsType<NameNotUniqueError>(Assert.Single(new CreateFreeCodesAction(Session, new[] { "Weather" }).GetValidationErrors()));
+		Assert.Single(Session.Project.Tags);
+	}
+
+	[Fact]
+	public void LinkThatNoRuleAllowsIsRefused()
+	{
+		var first = AddTextDocument(Start, Session, "One");
+		var second = AddTextDocument(Start, Session, "Two");
+		var link = new LinkAction(Session, new Entity[] { first }, second);
+		Assert.IsType<EntitiesNotLinkableError>(Assert.Single(link.GetValidationErrors()));
+		Assert.Empty(Session.Project.Links);
+	}
+}

@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Text;
+using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents;
+using RENVETIX.ElsaTia.Model.BusinessModel.Links;
+using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
+using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
+using RENVETIX.ElsaTia.Model.BusinessModel.Text;
+using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Model.CoreModel.Groups;
+using RENVETIX.ElsaTia.Model.QuotationLocation;
+using RENVETIX.ElsaTia.Model.Services.Documents;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
+using RENVETIX.ElsaTia.Common.Text;
+using RENVETIX.ElsaTia.Model.Text;
+using Xunit;
+
+namespace RENVETIX.ElsaTia.Tests;
+
+/// <summary>
+/// The core's jobs run through the business actions as the program calls them: a project made,
+/// filled, saved, closed and opened again.
+/// </summary>
+[Collection(CoreCollection.Name)]
+public class ProjectJobTests
+{
+	internal const string Text = "The first interview. It was about rain and sun.";
+
+	private readonly CoreStart Start;
+
+	public ProjectJobTests(CoreStart start) => Start = start;
+
+	/// <summary>A text document as the add-documents pipeline makes it: the text saved as a medium, then the document.</summary>
+	internal static Document AddTextDocument(CoreStart start, ProjectSession session, string name, string text = Text) =>
+		start.Work(wu =>
+		{
+			var contents = new PlainTextContents(text) { TargetDocumentParameters = new DocumentParameters(Guid.NewGuid()) };
+			return new CreateDocumentAction(name, contents.Save(session, wu, MigrateTextContentsParameters.ForDocumentUsage()), session).Execute(wu);
+		});
+
+	internal static Quotation Quote(CoreStart start, ProjectSession session, Document document, int from, int to)
+	{
+		var location = session.GetTextDocument(document).TextLocationForNaturalRange(RENVETIX.ElsaTia.Common.Range.StartEnd(from, to));
+		var iterator = TextualContentIteratorService.Execute(session, new TextualContentIteratorService.Parameters { Medium = document.Medium, LimitingLocation = location }).Result;
+		return start.Work(wu => new CreateQuotationAction(session, document.DefaultLayer(), location, iterator).Execute(wu));
+	}
+
+	internal static IReadOnlyList<Tag> Codes(CoreStart start, ProjectSession session, params string[] names) =>
+		start.Work(wu => new CreateFreeCodesAction(session, names).Execute(wu));
+
+	internal static void Code(CoreStart start, ProjectSession session, Quotation quotation, params Tag[] codes) =>
+		start.Work(wu => new CreateQuotationCodingAction(session, new List<Quotation> { quotation }, codes.Cast<Entity>().ToList()).Execute(wu));
+
+	/// <summary>A model set as the sequence it is (its WPF view factory stays unnamed here).</summary>
+	internal static IEnumerable<T> Items<T>(object set) => (IEnumerable<T>)set;
+
+	[Fact]
+	public void TextDocumentKeepsItsTextOverSaveAndReopen()
+	{
+		var libraryId = Start.CreateProject("Interviews");
+		var session = Start.Open(libraryId);
+		var document = AddTextDocument(Start, session, "Interview 1");
+		Assert.Equal(Text, session.GetTextDocument(document).Text);
+		Start.SaveAndClose(session);
+
+		session = Start.Open(libraryId);
+		var reopened = Assert.Single(session.Project.Documents);
+		Assert.Equal((document.Id, "Interview 1"), (reopened.Id, reopened.Name));
+		Assert.Equal(Text, session.GetTextDocument(reopened).Text);
+		session.Dispose();
+	}
+
+	[Fact]
+	public void CodedQuotationMemoLinkAndGroupComeBackAfterReopen()
+	{
+		var libraryId = Start.CreateProject("Coding");
+		var session = Start.Open(libraryId);
+		var document = AddTextDocument(Start, session, "Interview 1");
+		var second = AddTextDocument(Start, session, "Interview 2", "Another one.");
+		var codes = Codes(Start, session, "Weather", "Mood");
+		var quotation = Quote(Start, session, document, 21, 47);
+		Code(Start, session, quotation, codes[0]);
+		var memo = Start.Work(wu => new CreateMemoAction("On weather", session, session.Project.DefaultMemoType, new PlainTextContents("Rain matters.")).Execute(wu));
+		Start.Work(wu => new LinkAction(session, new Entity[] { memo }, quotation).Execute(wu));
+		var group = Start.Work(wu =>
+		{
+			var create = new CreateNormalDocumentGroupAction(session) { Name = "Interviews" };
+			var made = create.Execute(wu);
+			new AddDocumentsToDocumentGroupAction(session, made) { Items = new[] { document, second } }.Execute(wu);
+			return made;
+		});
+		Start.SaveAndClose(session);
+
+		session = Start.Open(libraryId);
+		var project = session.Project;
+		var q = Assert.Single(Items<Quotation>(project.Documents.Single(d => d.Id == document.Id).DefaultLayer().Quotations));
+		Assert.Equal(quotation.Id, q.Id);
+		Assert.Equal("It was about rain and sun.", q.Name);
+		Assert.Equal(new[] { "Weather" }, project.Tags.Where(t => t.OutgoingQuotations.Contains(q)).Select(t => t.Name));
+		var link = Assert.Single(q.IncomingLinks);
+		Assert.Equal((memo.Id, "On weather"), (link.Source.Id, link.Source.Name));
+		Assert.Equal(new[] { "Mood", "Weather" }, project.Tags.Select(t => t.Name).OrderBy(n => n));
+		var reopenedGroup = Assert.Single(Items<DocumentGroup>(project.DocumentGroups));
+		Assert.Equal(group.Id, reopenedGroup.Id);
+		Assert.Equal(new[] { document.Id, second.Id }.OrderBy(i => i), reopenedGroup.AllEntries.Select(d => d.Id).OrderBy(i => i));
+		session.Dispose();
+	}
+}

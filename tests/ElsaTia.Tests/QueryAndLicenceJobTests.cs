@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Common.Licensing;
+using RENVETIX.ElsaTia.Common.Licensing.Model;
+using RENVETIX.ElsaTia.Model.BusinessModel;
+using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle;
+using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Licensing;
+using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Model.Query;
+using Xunit;
+using static RENVETIX.ElsaTia.Tests.ProjectJobTests;
+
+namespace RENVETIX.ElsaTia.Tests;
+
+/// <summary>
+/// Queries over codes: each operator returns the quotations that its codes' quotations give.
+/// </summary>
+[Collection(CoreCollection.Name)]
+public class QueryJobTests
+{
+	private readonly CoreStart Start;
+
+	public QueryJobTests(CoreStart start) => Start = start;
+
+	[Fact]
+	public void OperatorsOverCodesReturnTheirQuotations()
+	{
+		using var session = Start.Open(Start.CreateProject("Query"));
+		var document = AddTextDocument(Start, session, "Interview");
+		var (a, b, c) = Codes(Start, session, "A", "B", "C") is var t ? (t[0], t[1], t[2]) : default;
+		var first = Quote(Start, session, document, 0, 20);
+		var second = Quote(Start, session, document, 21, 47);
+		var inner = Quote(Start, session, document, 34, 42);
+		Code(Start, session, first, a);
+		Code(Start, session, second, a, b);
+		Code(Start, session, inner, c);
+
+		ISet<Quotation> Evaluate(Operator<Quotation> op, Tag x, Tag y) =>
+			QueryProcessor<Quotation>.EvaluateTerm(new Term<Quotation>(op, AtomicTerm<Quotation>.NewElementsTerm(x), AtomicTerm<Quotation>.NewElementsTerm(y)));
+
+		Assert.Equal(new[] { first, second }.ToHashSet(), Evaluate(new UnionOperator<Quotation>(), a, b));
+		Assert.Equal(new[] { second }.ToHashSet(), Evaluate(new IntersectionOperator<Quotation>(), a, b));
+		Assert.Equal(new[] { second }.ToHashSet(), Evaluate(new CooccurOperator<Quotation>(), b, c));
+		Assert.Empty(Evaluate(new CooccurOperator<Quotation>(), a, c).Except(new[] { second }));
+	}
+}
+
+/// <summary>
+/// The licence service that the start asks for a lease: with no sign-in it gives none.
+/// </summary>
+[Collection(CoreCollection.Name)]
+public class LicenceTests
+{
+	/// <summary>A user who signs in to nothing and asks for no offline lease.</summary>
+	private sealed class NoUser : ILicensingUserInterface
+	{
+		public bool SignInResourceOwnerPasswordFlow(LicenseManager licenseManager) => false;
+		public Uri SignInCodeFlowPkce(LicenseManager licenseManager, Uri authenticationUri) => null;
+		public void ShowSignInFailed(LicenseManager licenseManager) { }
+		public LicensePool SelectLicensPool(LicenseManager licenseManager, IList<LicensePool> licensePools) => null;
+		public Lease RequestOfflineLease(LicenseManager licenseManager) => null;
+		public void ShowLicenseExpiring(LicenseManager licenseManager, UiString title, UiString message, JoinPoolResponse joinPoolResponse) { }
+		public void ShowLicenseExpiredGrace(LicenseManager licenseManager, UiString title, UiString message, JoinPoolResponse joinPoolResponse) { }
+		public void ShowLicenseExpiredFinal(LicenseManager licenseManager, UiString title, UiString message, JoinPoolResponse joinPoolResponse) { }
+		public void ShowNoLicense(LicenseManager licenseManager, UiString title, UiString message, LeaseResponseCode? responseCode, JoinPoolResponse joinPoolResponse) { }
+		public void ShowThankYou(LicenseManager licenseManager) { }
+	}
+
+	[Fact]
+	public void NoLeaseWithoutSignIn()
+	{
+		var folder = Path.Combine(Path.GetTempPath(), "elsatia-licence-" + Guid.NewGuid().ToString("N"));
+		var settings = LicenseService.GetSettings(Path.Combine(folder, "roaming"), Path.Combine(folder, "local"));
+		var manager = new LicenseManager(settings, null);
+		var errors = new HashSet<ValidationError>();
+
+		Assert.Null(LicenseService.RenewLease(manager, new NoUser(), validationErrors: errors));
+		Assert.NotEmpty(errors);
+		manager.Shutdown();
+	}
+}
