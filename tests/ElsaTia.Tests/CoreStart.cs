@@ -26,6 +26,13 @@ namespace RENVETIX.ElsaTia.Tests;
 /// </summary>
 public sealed class CoreStart : IDisposable
 {
+	/// <summary>
+	/// Why the jobs over the model do not run on the plain runtime yet: loading the model's types
+	/// loads WPF, which does not load here.
+	/// </summary>
+	internal const string NeedsWpf = "The model loads WPF: Tag caches a System.Windows.Media.Color (PresentationCore, so Project's IQueryContext<Tag> too), "
+		+ "the model collections implement ICollectionViewFactory, the undo stack is a DispatcherObject and the weak event managers derive from WeakEventManager (WindowsBase).";
+
 	/// <summary>The business plugins of StartupUiAction.GetBusinessPluginTypes that are built.</summary>
 	private static readonly Type[] BusinessPluginTypes =
 	{
@@ -67,7 +74,9 @@ public sealed class CoreStart : IDisposable
 
 	public CoreStart()
 	{
-		var basePath = Path.Combine(Folder, "Libraries");
+		// StartupAction.UdpadeLibraryProperties: the libraries folder exists before the library is made.
+		var basePath = Path.Combine(Folder, LocalLibraryNamingRule.DefaultBaseDirectory);
+		Directory.CreateDirectory(basePath);
 		var plugins = BusinessPluginTypes.Select(t => (IBusinessPlugin)Activator.CreateInstance(t)).ToArray();
 		App = new ApplicationSession(basePath, null, null, plugins);
 		// CreateLocalLibraryAction and ApplicationSession.SetProperties are internal to the program.

@@ -26,7 +26,7 @@ public class QueryJobTests
 
 	public QueryJobTests(CoreStart start) => Start = start;
 
-	[Fact]
+	[Fact(Skip = CoreStart.NeedsWpf)]
 	public void OperatorsOverCodesReturnTheirQuotations()
 	{
 		using var session = Start.Open(Start.CreateProject("Query"));
@@ -52,7 +52,6 @@ public class QueryJobTests
 /// <summary>
 /// The licence service that the start asks for a lease: with no sign-in it gives none.
 /// </summary>
-[Collection(CoreCollection.Name)]
 public class LicenceTests
 {
 	/// <summary>A user who signs in to nothing and asks for no offline lease.</summary>
@@ -74,7 +73,9 @@ public class LicenceTests
 	public void NoLeaseWithoutSignIn()
 	{
 		var folder = Path.Combine(Path.GetTempPath(), "elsatia-licence-" + Guid.NewGuid().ToString("N"));
-		var settings = LicenseService.GetSettings(Path.Combine(folder, "roaming"), Path.Combine(folder, "local"));
+		// The sign-in and licence servers named on this machine's loopback, where nothing answers.
+		var servers = new StageParameters { AuthenticationUrl = "http://127.0.0.1:9", ClientId = "tests", LicenseServiceUrl = "http://127.0.0.1:9" };
+		var settings = LicenseService.GetSettings(Path.Combine(folder, "roaming"), Path.Combine(folder, "local"), "test-machine", stageParameters: servers);
 		var manager = new LicenseManager(settings, null);
 		var errors = new HashSet<ValidationError>();
 

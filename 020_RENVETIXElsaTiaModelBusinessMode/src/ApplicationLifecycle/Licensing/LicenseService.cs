@@ -269,7 +269,7 @@ public sealed partial class LicenseService : ILicenseService, IDisposable
 		{
 			var workerLicenseManager = new LicenseManager(
 				new Settings(workerDirectory, licenseManager.Settings.UniqueMachineId, licenseManager.Settings.ApplicationVersion,
-							 licenseManager.Settings.Stage, default),
+							 licenseManager.Settings.Stage, licenseManager.Settings.StageParameters),
 				licenseManager.NetworkReachabilityService);
 			LicenseDiagnostics.WorkerLicenseManager = workerLicenseManager;
 			try
