@@ -10,6 +10,7 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Internals;
 using RENVETIX.ElsaTia.Mcp;
 using RENVETIX.ElsaTia.Model;
+using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
@@ -612,6 +613,34 @@ namespace RENVETIX.ElsaTia
             app.Dispatcher.InvokeAsync(Program.StartupTimer.StartupCompleted, DispatcherPriority.ApplicationIdle);
 
             app.Run();
+        }
+
+        /// <summary>
+        /// Opens the main window on the welcome page, whose startup action checks the licence,
+        /// loads the plugins and creates the application session. A vetoed start shuts the
+        /// application down, and starts it anew when the veto asks for a restart.
+        /// </summary>
+        private void Application_Startup(object sender, StartupEventArgs e)
+        {
+            MainWindow window;
+            try
+            {
+                window = new MainWindow(this);
+            }
+            catch (VetoStartupException veto)
+            {
+                Log.Info(veto, "Startup vetoed");
+                Shutdown();
+                if (veto.RestartApp)
+                {
+                    ApplicationUiSession.RestartApplicationWorker();
+                }
+                return;
+            }
+
+            ApplicationUiSession = (window.Content as IMainWindowContent)?.ApplicationUiSession;
+            MainWindow = window;
+            window.Show();
         }
 
         // invoked when a second ElsaTia process is used to (successfully) connect to this ElsaTia process

@@ -30,9 +30,7 @@ using RENVETIX.ElsaTia.Internals;
 using RENVETIX.ElsaTia.Internals.Diagnostics;
 using RENVETIX.ElsaTia.Mcp;
 using RENVETIX.ElsaTia.Model;
-using RENVETIX.ElsaTia.Model.AslModel;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.WebView;
 using System.Runtime.InteropServices;
 using RENVETIX.ElsaTia.SingleAppInstance;
 

@@ -1,11 +1,8 @@
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Preferences;
 using RENVETIX.ElsaTia.UI.Framework;
-using RENVETIX.ElsaTia.UI.Framework.Commands;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.UI.Mru;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.BaseCommands;
 using RENVETIX.ElsaTia.I18N;
 
 namespace RENVETIX.ElsaTia;

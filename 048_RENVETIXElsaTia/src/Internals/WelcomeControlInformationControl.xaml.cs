@@ -1,4 +1,3 @@
-using Microsoft.Xaml.Behaviors.Layout;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;

@@ -79,7 +79,7 @@ internal class StartupLicensingUserInterface : LicensingUserInterface, IStartupW
         var outcome = AccessUiThread(() => ShowViewModel((svm, uiOperation) => new LicenseThankYouViewModel(svm, uiOperation, licenseManager)).Outcome);
         if (outcome == LicenseThankYouViewModel.OutcomeEnum.SignOutAndRestart)
         {
-            throw new TerminateException(resetUserSettings: true, restart: true);
+            throw new TerminateException(signOut: true, restartApp: true);
         }
     }
 
@@ -94,7 +94,7 @@ internal class StartupLicensingUserInterface : LicensingUserInterface, IStartupW
     /// Opens the sign-in browser as a fixed-height modal. When left and top are both null the
     /// dialog centres on its owner.
     /// </summary>
-    internal static void ShowSignInDialog(LicenseAuthenticateCodeFlowPkceViewModel viewModel, Window owner, double? left, double? top)
+    internal static void ShowSignInDialog(LicenseAuthenticateCodeFlowPkceViewModel viewModel, Window owner, double? left = null, double? top = null)
     {
         var dialog = new LicenseWindow(viewModel.Parent)
         {

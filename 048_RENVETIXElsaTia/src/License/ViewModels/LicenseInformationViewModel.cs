@@ -12,6 +12,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Core.Licensing;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
+using SecureClipboard = RENVETIX.ElsaTia.Common.SecureClipboard;
 
 namespace RENVETIX.ElsaTia.License.ViewModels;
 

@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.Common.Licensing.Model;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
+using SecureClipboard = RENVETIX.ElsaTia.Common.SecureClipboard;
 
 using static RENVETIX.ElsaTia.Common.StringExtensions;
 using static RENVETIX.ElsaTia.Common.UiStringExtensions;

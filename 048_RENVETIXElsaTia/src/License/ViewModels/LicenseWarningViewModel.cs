@@ -3,6 +3,7 @@ using System.Windows;
 
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Licensing;
+using LicenseManager = RENVETIX.ElsaTia.Common.Licensing.LicenseManager;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI;
 using static RENVETIX.ElsaTia.Common.StringExtensions;

@@ -4,6 +4,7 @@ using System.Windows;
 
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Licensing;
+using LicenseManager = RENVETIX.ElsaTia.Common.Licensing.LicenseManager;
 using RENVETIX.ElsaTia.Common.Licensing.Model;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Licensing;
