@@ -22,37 +22,37 @@ public class Plugin : BusinessPluginBase
         base.ProjectSessionCreated(session);
 
         session.RegisterService(
-            serviceType: typeof(GetSupportedFileTypesService),
+            registrationType: typeof(GetSupportedFileTypesService),
             service: new GetSupportedGraphicsFileTypesService(session: session));
 
         session.RegisterService(
-            serviceType: typeof(GetPipelineStepsService),
+            registrationType: typeof(GetPipelineStepsService),
             service: new RENVETIX.ElsaTia.BusinessFramework.Graphics.AddDocuments.GetGraphicsPipelineStepsService());
 
         session.RegisterService(
-            serviceType: typeof(CreateMediaThumbnailService),
+            registrationType: typeof(CreateMediaThumbnailService),
             service: new CreateGraphicMediaThumbnailService(session: session));
 
         session.RegisterService(
-            serviceType: typeof(GetEvernoteImportPipelineStepsService),
+            registrationType: typeof(GetEvernoteImportPipelineStepsService),
             service: new GetGraphicsEvernotePipelineStepsService());
 
         session.RegisterService(
-            serviceType: typeof(GetEndnoteImportPipelineStepsService),
+            registrationType: typeof(GetEndnoteImportPipelineStepsService),
             service: new GetGraphicsEndnotePipelineStepsService());
 
         // Both extraction services are constructed with the session; the parameter name is spelled
         // as the constructors declare it.
         session.RegisterService(
-            serviceType: typeof(MediaContentExtractionQueryFormatsService),
+            registrationType: typeof(MediaContentExtractionQueryFormatsService),
             service: new GraphicsMediaContentExtractionQueryFormatsService(sesison: session));
 
         session.RegisterService(
-            serviceType: typeof(MediaContentExtractionService),
+            registrationType: typeof(MediaContentExtractionService),
             service: new GraphicMediaContentExtractionService(sesison: session));
 
         session.RegisterService(
-            serviceType: typeof(CreateAssociatedInformationService),
+            registrationType: typeof(CreateAssociatedInformationService),
             service: new CreateGraphicsAssociatedInformationService(session: session));
     }
 

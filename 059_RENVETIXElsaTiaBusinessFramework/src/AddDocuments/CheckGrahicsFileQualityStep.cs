@@ -1,3 +1,4 @@
+using JetBrains.Annotations;
 using System.Linq;
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;

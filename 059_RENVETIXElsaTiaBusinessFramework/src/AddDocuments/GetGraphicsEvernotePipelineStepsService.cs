@@ -1,3 +1,4 @@
+using JetBrains.Annotations;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.Services;
 

@@ -1,3 +1,4 @@
+using JetBrains.Annotations;
 using System;
 using System.Windows.Media.Imaging;
 using RENVETIX.ElsaTia.Model.BusinessModel.MediaContent;

@@ -1,3 +1,4 @@
+using JetBrains.Annotations;
 using System;
 using System.IO;
 using System.Windows;
@@ -6,6 +7,7 @@ using System.Windows.Media.Imaging;
 using RENVETIX.ElsaTia.Model.BusinessModel.MediaContent;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
+using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Services.Documents;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;

@@ -1,3 +1,4 @@
+using JetBrains.Annotations;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media.Imaging;

@@ -58,7 +58,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.SocialNetworkComments
                 Log.Error("Source URL '{SourceUrl}' too short.", sourceUrl);
                 return SocialNetwork.Unsupported;
             }
-            var hostName = string.Join(".", new ArraySegment<string>(hostParts, hostParts.Length - 2, 2));
+            var hostName = string.Join(".", (IEnumerable<string>)new ArraySegment<string>(hostParts, hostParts.Length - 2, 2));
 
             if (Mapping.TryGetValue(hostName, out var value)) return value;
 

@@ -48,7 +48,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Surveys
             FontStyle.Italic,
             Underline.None,
             TextEffects.None,
-            foreground: Color.FromRgb(102, 102, 102));
+            color: Color.FromRgb(102, 102, 102));
         private readonly ParagraphStyle AnswerParagraphStyle = new ParagraphStyle(
             Twip.Zero,
             Twip.FromPoints(8),
@@ -237,8 +237,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Surveys
         {
             // FileMode.Create truncates any existing file at this path.
             FileStream = new FileStream(FilePath, FileMode.Create);
-            // leaveOpen keeps the stream alive for EndDocument, which closes it explicitly.
-            var binaryDestination = new BinaryDocumentDestination(FileStream, leaveOpen: true);
+            // The document carries a version id; EndDocument closes the stream explicitly.
+            var binaryDestination = new BinaryDocumentDestination(FileStream, true);
             DocumentBuilder = new DocumentBuilder(binaryDestination);
             DocumentBuilder.DefaultLanguage = "en";
             var id = Guid.NewGuid();

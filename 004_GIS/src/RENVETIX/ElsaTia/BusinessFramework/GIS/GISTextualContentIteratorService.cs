@@ -2,6 +2,8 @@ using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Services.Documents;
+using RENVETIX.ElsaTia.Model.TextualContentIteration;
+using RENVETIX.ElsaTia.BusinessFramework.GIS.Services;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.GIS
 {
@@ -30,6 +32,14 @@ namespace RENVETIX.ElsaTia.BusinessFramework.GIS
                 return ServiceMerit.Normal;
 
             return ServiceMerit.Uncapable;
+        }
+
+        /// <summary>
+        /// The text of a GIS quotation is its location: the coordinates, with the address where one is found.
+        /// </summary>
+        protected override ITextualContentIterator InternalExecute(TextualContentIteratorService.Parameters parameters)
+        {
+            return new GISLocationContentIterator((ICameraLocation)parameters.LimitingLocation);
         }
     }
 }

@@ -25,6 +25,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SocialMediaCommentImport;
 using RENVETIX.ElsaTia.UI.Services;
 using static RENVETIX.ElsaTia.I18N.UiStrings;
+using Link = RENVETIX.ElsaTia.BusinessFramework.Text.Interchange.Link;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.ExportCommentsImport
 {
@@ -112,7 +113,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.ExportCommentsImport
                 importer = new ExportCommentsImporter(ExportCommentsImportFile);
                 // A null result with a filled-in message means the file parsed but holds nothing
                 // importable; the warning is shown inside the work below.
-                results = importer.Process(ref message);
+                results = importer.Process(out message);
             }
             catch (Exception ex)
             {

@@ -35,7 +35,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.GIS.Services
 
         protected override CreateMediaThumbnailService.ThumbnailServiceResult InternalExecute(CreateMediaThumbnailService.Parameters parameters)
         {
-            Size previewSize = CreateMediaThumbnailService.GetPreviewSize(parameters.ThumbnailSize);
+            System.Windows.Size previewSize = CreateMediaThumbnailService.GetPreviewSize(parameters.ThumbnailSize);
             // ImageLoader takes height before width, the reverse of the Size order. The sizes are
             // rounded with Convert.ToInt32, e.g. 127.5 becomes 128.
             BitmapSource bitmapSource = ImageLoader.Load(ImageLoader.GetPackUri(StringExtensions.NlsNeutral("UI/Misc/PreviewPlaceholder.png")), Convert.ToInt32(previewSize.Height), Convert.ToInt32(previewSize.Width), 1);
