@@ -48,7 +48,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Surveys
             FontStyle.Italic,
             Underline.None,
             TextEffects.None,
-            color: Color.FromRgb(102, 102, 102));
+            color: Color.FromRgb(102, 102, 102),
+            background: Color.Default);
         private readonly ParagraphStyle AnswerParagraphStyle = new ParagraphStyle(
             Twip.Zero,
             Twip.FromPoints(8),

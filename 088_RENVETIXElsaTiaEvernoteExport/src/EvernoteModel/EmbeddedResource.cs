@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Security.Cryptography;
+using RENVETIX.ElsaTia.EvernoteExport.ENMLtoHTML;
 
 namespace RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
 

@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using ClosedXML.Excel;
+using Evernote.ZENTEREX.Type;
+using EvernoteSDK;
+using RENVETIX.ElsaTia.BusinessFramework.Text.ReferenceManager;
+using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
+using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
+using Xunit;
+
+namespace RENVETIX.ElsaTia.Tests;
+
+/// <summary>
+/// Import jobs that need no project: the business framework's survey model (070) from a workbook
+/// made here, a BibTeX entry (070), and a note's ENML exported as HTML with its image (088).
+/// Every file is made by the test in a temporary folder.
+/// </summary>
+public class ImportsTests : IDisposable
+{
+	private readonly string Folder = Path.Combine(Path.GetTempPath(), "ElsaTia.Tests.Imports." + Guid.NewGuid().ToString("N"));
+
+	public ImportsTests() => Directory.CreateDirectory(Folder);
+
+	public void Dispose()
+	{
+		try { Directory.Delete(Folder, true); } catch (IOException) { }
+	}
+
+	[Fact]
+	public void SurveyModelBuildsOneCasePerRow()
+	{
+		var path = Path.Combine(Folder, "survey.xlsx");
+		using (var workbook = new XLWorkbook())
+		{
+			var sheet = workbook.AddWorksheet("Survey");
+			string[][] rows =
+			[
+				["!Name", ":Gender", "What do you like about the city?"],
+				["Anna", "female", "The old bridges and the river."],
+				["Ben", "male", "Quiet parks."],
+				["Clara", "female", ""],
+			];
+			for (var r = 0; r < rows.Length; r++)
+				for (var c = 0; c < rows[r].Length; c++)
+					sheet.Cell(r + 1, c + 1).Value = rows[r][c];
+			workbook.SaveAs(path);
+		}
+
+		var importer = new SurveyImporter(path) { WorkDirectory = Path.Combine(Folder, "cases") };
+		var (options, contents) = importer.Start();
+		Assert.Equal(3, contents.Count);
+		var survey = importer.Finish(options);
+
+		Assert.Equal(new[] { "Anna", "Ben", "Clara" }, survey.Cases.Select(c => c.Name));
+		var anna = survey.Cases[0];
+		Assert.Contains(anna.DocumentGroups, g => g.Name == "Gender::female");
+		Assert.Contains(survey.Cases[1].DocumentGroups, g => g.Name == "Gender::male");
+		Assert.Contains(anna.DocumentGroups, g => g.Name == SurveyCase.ImportedGroupName);
+		// The open-ended answer is the coded text of the case's document.
+		var link = Assert.Single(anna.Links);
+		Assert.Equal("What do you like about the city?", link.Code.Name);
+		Assert.Equal("The old bridges and the river.", link.Quotation.TextContent);
+		Assert.Empty(survey.Cases[2].Links);
+		Assert.All(survey.Cases, c => Assert.True(new FileInfo(c.FilePath).Length > 0));
+	}
+
+	[Fact]
+	public void BibTeXEntryParses()
+	{
+		var path = Path.Combine(Folder, "refs.bib");
+		File.WriteAllText(path,
+			"@article{miller2021,\n" +
+			"  title = {Coding Interviews in Practice},\n" +
+			"  author = {Miller, Anna and Smith, Ben},\n" +
+			"  journal = {Journal of Qualitative Methods},\n" +
+			"  year = {2021},\n" +
+			"  pages = {12--34}\n" +
+			"}\n");
+
+		var parser = new BibTeXParser(path);
+		Assert.Equal(1, parser.Process());
+
+		var reference = Assert.Single(parser.References);
+		Assert.Equal("Coding Interviews in Practice", reference.Titles.Single());
+		Assert.Equal("Journal of Qualitative Methods", reference.Journal);
+		Assert.Equal("2021", reference.Year);
+		Assert.Equal(2, reference.Authors.Count);
+		Assert.Contains("Miller", reference.Authors[0]);
+	}
+
+	[Fact]
+	public void NoteContentExportsAsHtmlWithItsImage()
+	{
+		var image = new byte[] { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3, 4, 5 };
+		var hash = MD5.HashData(image);
+		var hex = Convert.ToHexString(hash).ToLowerInvariant();
+		var content =
+			"<?xml version=\"1.0\" encoding=\"UTF-8\"?>" +
+			"<!DOCTYPE en-note SYSTEM \"http://xml.evernote.com/pub/enml2.dtd\">" +
+			"<en-note><div>Interview with &quot;Anna&quot; about the river.</div>" +
+			"<en-media type=\"image/png\" hash=\"" + hex + "\" width=\"40\"/>" +
+			"<pre>line one</pre></en-note>";
+
+		var resource = new Resource { Mime = "image/png", Data = new Data { BodyHash = hash, Size = image.Length }, Attributes = new ResourceAttributes { FileName = "river.png" } };
+		var note = new Note { Guid = Guid.NewGuid().ToString(), Title = "River interview", Content = content, Resources = [resource] };
+
+		var body = new EmbeddedResource(note);
+		body.AddResource(new ExternalResource(resource, string.Empty));
+		Assert.False(body.IsResolved());
+		body.ResourceResolved(new ENNote(content, [new ENResource(image, "image/png", "river.png")]));
+		Assert.True(body.HasContent());
+
+		var exported = body.ExportResource(Folder);
+
+		Assert.Equal(Path.Combine(Folder, "River interview.html"), exported);
+		var html = File.ReadAllText(exported, Encoding.UTF8);
+		Assert.Contains("<title>River interview</title>", html);
+		Assert.Contains("<body><div>Interview with &quot;Anna&quot; about the river.</div>", html);
+		Assert.Contains("<pre>line one</pre></body>", html);
+		Assert.DoesNotContain("en-note", html);
+		Assert.DoesNotContain("en-media", html);
+		Assert.Contains("<img src=\".\\river.png\" width=\"40\"", html);
+		Assert.Equal(image, File.ReadAllBytes(Path.Combine(Folder, "river.png")));
+	}
+}
