@@ -5,7 +5,9 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using ClosedXML.Excel;
-using Evernote.ZENTEREX.Type;
+using Note = Evernote.ZENTEREX.Type.Note;
+using Resource = Evernote.ZENTEREX.Type.Resource;
+using ResourceAttributes = Evernote.ZENTEREX.Type.ResourceAttributes;
 using EvernoteSDK;
 using RENVETIX.ElsaTia.BusinessFramework.Text.ReferenceManager;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
@@ -105,7 +107,7 @@ public class ImportsTests : IDisposable
 			"<en-media type=\"image/png\" hash=\"" + hex + "\" width=\"40\"/>" +
 			"<pre>line one</pre></en-note>";
 
-		var resource = new Resource { Mime = "image/png", Data = new Data { BodyHash = hash, Size = image.Length }, Attributes = new ResourceAttributes { FileName = "river.png" } };
+		var resource = new Resource { Mime = "image/png", Data = new Evernote.ZENTEREX.Type.Data { BodyHash = hash, Size = image.Length }, Attributes = new ResourceAttributes { FileName = "river.png" } };
 		var note = new Note { Guid = Guid.NewGuid().ToString(), Title = "River interview", Content = content, Resources = [resource] };
 
 		var body = new EmbeddedResource(note);
