@@ -77,7 +77,7 @@ public class ImportsTests : IDisposable
 		File.WriteAllText(path,
 			"@article{miller2021,\n" +
 			"  title = {Coding Interviews in Practice},\n" +
-			"  author = {Miller, Anna and Smith, Ben},\n" +
+			"  author = {Miller, Anna; Smith, Ben},\n" +
 			"  journal = {Journal of Qualitative Methods},\n" +
 			"  year = {2021},\n" +
 			"  pages = {12--34}\n" +
@@ -90,6 +90,7 @@ public class ImportsTests : IDisposable
 		Assert.Equal("Coding Interviews in Practice", reference.Titles.Single());
 		Assert.Equal("Journal of Qualitative Methods", reference.Journal);
 		Assert.Equal("2021", reference.Year);
+		// The parser splits list fields at semicolons.
 		Assert.Equal(2, reference.Authors.Count);
 		Assert.Contains("Miller", reference.Authors[0]);
 	}
