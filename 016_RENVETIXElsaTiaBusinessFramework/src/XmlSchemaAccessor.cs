@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Xml.Schema;
 using RENVETIX.ElsaTia.Common;
+using XmlSchemaValidator = RENVETIX.ElsaTia.Common.XmlSchemaValidator;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange;
 

@@ -8,7 +8,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Content;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using RENVETIX.ElsaTia.Model.BusinessModel.BusinessAction;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
 using RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Export;
@@ -17,7 +16,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Export;
 
 public class CreateQDAProjectExchangeBundleAction : ProjectBusinessAction<bool, NoExecuteParameters>
 {
-    private static readonly Logger Log = LogManager.GetCurrentClassLogger();
+    private static readonly NLog.Logger Log = LogManager.GetCurrentClassLogger();
 
     private string? _BundlePath;
 
@@ -294,7 +293,7 @@ public class CreateQDAProjectExchangeBundleAction : ProjectBusinessAction<bool, 
         {
         }
 
-        public override UiString DefaultErrorText => I18N.UiStrings.Global__Invalid_bundle_path.UiString();
+        public override UiString DefaultErrorText => RENVETIX.ElsaTia.I18N.UiStrings.Global__Invalid_bundle_path.UiString();
     }
 
     private class UnusableBundlePath : ValidationError
@@ -306,7 +305,7 @@ public class CreateQDAProjectExchangeBundleAction : ProjectBusinessAction<bool, 
             Path = path;
         }
 
-        public override UiString DefaultErrorText => I18N.UiStrings.Global__Unusable_bundle_path.UiString();
+        public override UiString DefaultErrorText => RENVETIX.ElsaTia.I18N.UiStrings.Global__Unusable_bundle_path.UiString();
     }
 
     private class DocumentsWithoutContent : ValidationError
@@ -318,7 +317,7 @@ public class CreateQDAProjectExchangeBundleAction : ProjectBusinessAction<bool, 
             Documents = documents;
         }
 
-        public override UiString DefaultErrorText => (UiString) string.Format(I18N.UiStrings.Global__Project_bundle_can_only_be_created_when_all_documents);
+        public override UiString DefaultErrorText => (UiString) string.Format(RENVETIX.ElsaTia.I18N.UiStrings.Global__Project_bundle_can_only_be_created_when_all_documents);
     }
 
     private class NotEnoughSpaceOnDrive : ValidationError
@@ -330,11 +329,11 @@ public class CreateQDAProjectExchangeBundleAction : ProjectBusinessAction<bool, 
             Drive = drive;
         }
 
-        public override UiString DefaultErrorText => (UiString) string.Format(I18N.UiStrings.Global__There_is_not_enough_space_on_the_drive_0, Drive);
+        public override UiString DefaultErrorText => (UiString) string.Format(RENVETIX.ElsaTia.I18N.UiStrings.Global__There_is_not_enough_space_on_the_drive_〳0〵, Drive);
     }
 
     private class ProjectBundleExportFailedError : ValidationError
     {
-        public override UiString DefaultErrorText => I18N.UiStrings.Global__Failed_to_write_the_project_bundle.UiString();
+        public override UiString DefaultErrorText => RENVETIX.ElsaTia.I18N.UiStrings.Global__Failed_to_write_the_project_bundle.UiString();
     }
 }

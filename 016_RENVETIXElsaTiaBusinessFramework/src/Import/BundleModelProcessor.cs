@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using RENVETIX.ElsaTia.BusinessFramework.PDF.TextBench.Core;
 using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Export;
 using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model;
 using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model.Graph;
@@ -17,7 +16,6 @@ using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.Unit;
 using RENVETIX.ElsaTia.ProjectImport;
 using RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
 using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
@@ -139,7 +137,7 @@ public class BundleModelProcessor
 		{
 			if (!userElement.Name.Equals("User".NlsNeutral()))
 			{
-				ModelWriter.Log.Warn(string.Format("unexpected node ({0}) in {1}", userElement.Name,
+				Log.Warn(string.Format("unexpected node ({0}) in {1}", userElement.Name,
 					sectionElement.Name));
 				return true;
 			}

@@ -16,7 +16,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.MediaContent;
 using RENVETIX.ElsaTia.Model.BusinessModel.Text;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Data;
-using RENVETIX.ElsaTia.Model.Entities.Bundle.Serializer;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Text;
 using RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
@@ -31,10 +30,10 @@ namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Import
     {
         public ProjectBuilder ProjectBuilder { get; }
 
-        public Model.Core.ProjectSession ProjectSession => ProjectBuilder.ProjectSession;
+        public RENVETIX.ElsaTia.Model.Core.ProjectSession ProjectSession => ProjectBuilder.ProjectSession;
 
         public ProjectBundle ProjectBundle => ProjectBuilder.ProjectBundle;
-        public Model.Core.WorkUnit CurrentWorkUnit => ProjectBuilder.CurrentWorkUnit;
+        public RENVETIX.ElsaTia.Model.Core.WorkUnit CurrentWorkUnit => ProjectBuilder.CurrentWorkUnit;
 
         public MediaContentConverter(ProjectBuilder projectBuilder)
         {
@@ -211,16 +210,16 @@ namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Import
             ContentIdentifier contentIdentifier = new ContentIdentifier(0, hash);
 
             FileSystemLibrary fileLibrary = new FileSystemLibrary();
-            ContentIdentifier ownerId = fileLibrary.GetMissingContentHandle(contentIdentifier);
+            MediaContentHandle ownerId = fileLibrary.GetMissingContentHandle(contentIdentifier);
             Medium medium = Medium.ForPrivateUseOn(ownerId, mediaContentType, ProjectSession.CurrentUser);
 
             MediaAccessor mediaAccessor = new MediaAccessor(fileLibrary, medium);
             // The extension comes from the raw path, for example ".mp3" for "media/interview.mp3",
             // or an empty string when the path has none.
             string extension = Path.GetExtension(source.RawContentPath);
-            mediaAccessor.UpdateMedium(source.Name, extension, mediaContentType);
+            mediaAccessor.UpdateMedium(source.Name, extension, mediaContentType, null);
 
-            Medium cm = new MigrateMediumAction(ProjectSession, mediaAccessor, Model.BusinessModel.Documents.LinkedMediaSupportRule.DefaultForLinked(), true).Execute(CurrentWorkUnit)?.Medium;
+            Medium cm = new MigrateMediumAction(ProjectSession, mediaAccessor, RENVETIX.ElsaTia.Model.BusinessModel.Documents.LinkedMediaSupportRule.DefaultForLinked(), true).Execute(CurrentWorkUnit)?.Medium;
             // A warning line is recorded only when migration produced a medium; if it did not,
             // nothing is reported here.
             if (cm != null)

@@ -19,7 +19,7 @@ public class AuxiliaryADoc
     /// A placeholder text source, once set, takes precedence over the transcript for all text
     /// lookups.
     /// </summary>
-    public QDPXGenericTextSource TextSource => PlaceholderTextSource ?? Transcript;
+    public QDPXGenericTextSource TextSource => (QDPXGenericTextSource)PlaceholderTextSource ?? Transcript;
     public Document TextDocument => TextSource?.Document;
     public bool SpecifiesFirstTranscriptOnMultimediaDocument { get; internal set; } = true;
     private TranscriptExtension TranscriptExtension { get; set; }

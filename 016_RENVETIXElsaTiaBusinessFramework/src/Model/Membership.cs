@@ -16,8 +16,8 @@ public class Membership : IEntityRelationship
     /// Document-quotation links are reversing and associating; group memberships are associating
     /// only.
     /// </summary>
-    private static readonly QDPXDirection DefaultDocumentQuotationDirection = QDPXEntity.GetDirectionFrom(isReversing: true, isAssociating: true);
-    private static readonly QDPXDirection DefaultGroupMembershipDirection = QDPXEntity.GetDirectionFrom(isReversing: false, isAssociating: true);
+    private static readonly QDPXDirection DefaultDocumentQuotationDirection = QDPXEntity.GetDirectionFrom(isSymmetric: true, isTransitive: true);
+    private static readonly QDPXDirection DefaultGroupMembershipDirection = QDPXEntity.GetDirectionFrom(isSymmetric: false, isTransitive: true);
 
     /// <summary>
     /// Null because a membership has no XML element of its own.

@@ -457,13 +457,13 @@ namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model
 			return relationType.Category
 				switch
 				{
-					RelationCategory.Object2Object => relationType.Name,
-					RelationCategory.ObjectRelationship => relationType.Name,
+					RelationCategory.CodeCodeRelation => relationType.Name,
+					RelationCategory.QuotationQuotationRelation => relationType.Name,
 					RelationCategory.Coding => CodeQuotationRelationName,
-					RelationCategory.Memo2Quotation => "Memo-Quotation Relation".NlsNeutral(),
-					RelationCategory.Memo2Tag => "Memo-Tag Relation".NlsNeutral(),
-					RelationCategory.Memo2Memo => "Memo-Memo Relation".NlsNeutral(),
-					RelationCategory.Tag2Document => "Tag-Document Relation".NlsNeutral(),
+					RelationCategory.MemoQuotationRelation => "Memo-Quotation Relation".NlsNeutral(),
+					RelationCategory.MemoCodeRelation => "Memo-Tag Relation".NlsNeutral(),
+					RelationCategory.MemoMemoRelation => "Memo-Memo Relation".NlsNeutral(),
+					RelationCategory.TagDocumentRelation => "Tag-Document Relation".NlsNeutral(),
 					_ => null
 				};
 		}
@@ -691,7 +691,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model
 			// instead of those copied by InitWith. Those copied values remain visible only through
 			// a QDPXEntity reference.
 			TextSource = new Source.QDPXTextSource(memo);
-			TextSource.RegisterContent(contentEntry);
+			TextSource.RegisterContent(contentEntry, null);
 		}
 
 		/// <summary>

@@ -10,11 +10,11 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Text;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
-using RENVETIX.ElsaTia.Model.QuotationSelection;
 
 using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Import.Converter; // Remapping
 
 using Range = RENVETIX.ElsaTia.Common.Range;
+using Document = RENVETIX.ElsaTia.Common.Text.Analytics.Document;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Export.Converter
 {   

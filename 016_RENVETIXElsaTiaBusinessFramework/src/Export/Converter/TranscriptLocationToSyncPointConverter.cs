@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model.Source;
 using RENVETIX.ElsaTia.Common;
 
 using RENVETIX.ElsaTia.Model.QuotationLocation;
-using RENVETIX.ElsaTia.Model.QuotationSelection;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Export.Converter
 {

@@ -495,11 +495,10 @@ public class QdpxTextLocationService
                                                               GetSystemControlCharacters();
 
         private static string GetSystemControlCharacters() =>
-            new string(from ch in 0.To(ushort.MaxValue)
+            new string((from ch in 0.To(ushort.MaxValue)
                        where char.GetUnicodeCategory((char)ch) is UnicodeCategory.Control or UnicodeCategory.Format
                        select (char)ch
-                      )
-                .ToArray();
+                      ).ToArray());
 
         #endregion
 

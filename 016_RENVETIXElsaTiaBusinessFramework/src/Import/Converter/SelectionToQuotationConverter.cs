@@ -51,11 +51,11 @@ namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Import.Converter
                     catch (Exception e)
                     {
                         var failedToConvertMsg = string.Format(
-                            I18N.UiStrings.SelectionToQuotationConverter__quotation_QuotOpen_0_QuotClose_Newline_on_document_QuotOpen_1_QuotClose,
+                            RENVETIX.ElsaTia.I18N.UiStrings.SelectionToQuotationConverter__quotation_〳QuotOpen〵〳0〵〳QuotClose〵〳Newline〵on_document_〳QuotOpen〵〳1〵〳QuotClose〵,
                             selection.Name,
                             selection.Source?.Name);
                         throw new LegacyProjectBuilderException(
-                            string.Format(I18N.UiStrings.SelectionToQuotationConverter__Failed_to_convert_text_location_for_Colon_Newline_0_Newline_Newline_1, failedToConvertMsg, e.Message));
+                            string.Format(RENVETIX.ElsaTia.I18N.UiStrings.SelectionToQuotationConverter__Failed_to_convert_text_location_for〳Colon〵〳Newline〵〳0〵〳Newline〵〳Newline〵〳1〵, failedToConvertMsg, e.Message));
                     }
                 }
             }

@@ -24,7 +24,7 @@ public class TranscriptSelectionToQuotationConverter : GenericTextSelectionToQuo
         var rangeStart = qdpxTranscriptSelection.StartPosition;
         var rangeEnd = qdpxTranscriptSelection.EndPosition;
 
-        var textLocation = GetTextLocation(rangeStart, rangeEnd, skipEmptySegments: false);
+        var textLocation = GetTextLocation(rangeStart, rangeEnd, allowToBeEmpty: false);
 
         if (textLocation != null)
         {

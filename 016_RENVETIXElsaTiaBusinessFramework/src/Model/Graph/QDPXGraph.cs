@@ -168,7 +168,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model.Graph
         var vertex = new QDPXVertex(entity, position);
         // The position advances after the vertex is built, so the first vertex sits exactly at
         // startPosition.
-        position += offset;
+        position = new Point(position.X + offset.Width, position.Y + offset.Height);
         AddVertex(vertex);
       }
     }

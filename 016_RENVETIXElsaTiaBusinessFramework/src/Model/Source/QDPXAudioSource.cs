@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model.Selection;
-using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Properties;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;

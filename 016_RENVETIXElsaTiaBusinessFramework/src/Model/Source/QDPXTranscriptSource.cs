@@ -113,6 +113,30 @@ public class QDPXTranscriptSource : QDPXGenericTextSource
       return _SyncPoints.FirstOrDefault(sp => sp.Guid == guid);
    }
 
+   /// <summary>
+   /// Returns the sync point that starts a selection at the position: the one with the greatest
+   /// position not after it, or null when every sync point lies after it.
+   /// </summary>
+   internal QDPXSyncPoint GetStartSyncPointWithPosition(int position)
+   {
+      return _SyncPoints
+         .Where(sp => sp.Position != int.MinValue && sp.Position <= position)
+         .OrderByDescending(sp => sp.Position)
+         .FirstOrDefault();
+   }
+
+   /// <summary>
+   /// Returns the sync point that ends a selection at the position: the one with the smallest
+   /// position not before it, or null when every sync point lies before it.
+   /// </summary>
+   internal QDPXSyncPoint GetEndSyncPointWithPosition(int position)
+   {
+      return _SyncPoints
+         .Where(sp => sp.Position != int.MinValue && sp.Position >= position)
+         .OrderBy(sp => sp.Position)
+         .FirstOrDefault();
+   }
+
    internal static QDPXTranscriptSource From(QDPXMultimediaSource multimediaSource, SSDXElement textSourceElement, ProjectBundle projectBundle)
    {
       var result = new QDPXTranscriptSource(multimediaSource);

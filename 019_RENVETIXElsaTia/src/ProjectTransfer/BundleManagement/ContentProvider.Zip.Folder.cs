@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using RENVETIX.ElsaTia.Model.MediaModel;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.BundleManagement
@@ -153,6 +154,18 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.BundleManagement
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// Returns the locations that neither the archive nor the external folder holds, at most
+        /// maxResults of them.
+        /// </summary>
+        public override IEnumerable<string> CheckAbsentDataSources(IEnumerable<string> locations, int maxResults)
+        {
+            var absentInArchive = ArchiveBasedProvider.CheckAbsentDataSources(locations, int.MaxValue);
+            return FolderBasedProvider == null
+                ? absentInArchive.Take(Math.Max(maxResults, 1))
+                : FolderBasedProvider.CheckAbsentDataSources(absentInArchive, maxResults);
         }
     }
 }

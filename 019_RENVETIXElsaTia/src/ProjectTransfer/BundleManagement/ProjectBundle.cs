@@ -579,7 +579,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.BundleManagement
             , MediaContentLocationType contentLocationType, string location, long contentSize)
         {
             var mediaContentHandle = new MediaContentHandle(contentLocationType
-                , new ContentIdentifier(contentSize, null));
+                , new ContentIdentifier(contentSize, (byte[])null));
             mediaContentHandle.ContentLocation = location;
             contentEntry.Handle = mediaContentHandle;
         }

@@ -308,7 +308,7 @@ public class QDCExchangeProjectBundleSpecification : ProjectBundleSpecification
         // other origin is kept verbatim as the creator.
         if (creatorOrigin.Contains ("ATLAS.ti"))
         {
-            creator = ProductInfo.TextualCreatorId (creatorOrigin.IndexOf ("macOS") >= 0 ? CreatorId.ElsaTiaMac : CreatorId.ElsaTiaWindows);
+            creator = ProductInfo.TextualCreatorId (creatorOrigin.IndexOf ("macOS") >= 0 ? CreatorId.Mac : CreatorId.Windows);
         }
         else
         {

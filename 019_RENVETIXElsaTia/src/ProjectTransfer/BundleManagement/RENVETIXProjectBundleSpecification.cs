@@ -177,7 +177,7 @@ public class RENVETIXProjectBundleSpecification : ProjectBundleSpecification
                 (
                     projectId.Value,
                     projectPasswordHash,
-                    projectBundleInfo.ProductInfo.IsElsaTiaForWindowsVersion7 ? Security.PasswordInfo.PasswordOrigin.HM7 : Security.PasswordInfo.PasswordOrigin.HermUnit
+                    projectBundleInfo.ProductInfo.IsElsaTiaForWindowsVersion7 ? PasswordInfo.PasswordOrigin.HM7 : PasswordInfo.PasswordOrigin.HermUnit
                 );
         }
 
