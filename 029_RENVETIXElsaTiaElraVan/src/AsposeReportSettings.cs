@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.EventArguments;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 

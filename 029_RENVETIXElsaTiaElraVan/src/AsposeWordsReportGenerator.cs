@@ -3,7 +3,6 @@ namespace RENVETIX.ElsaTia.ElraVan
 	#region Using Directives
 
 	using System;
-	using RENVETIX.ElsaTia.ElraVan.Context;
 	using RENVETIX.ElsaTia.Common;
 	using System.Linq;
 	using System.Collections.Generic;

@@ -13,7 +13,6 @@ using System.Xml.Linq;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Content;
 using RENVETIX.ElsaTia.Common.Diagnostics;
-using RENVETIX.ElsaTia.Common.Patterns;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.CoreModel;

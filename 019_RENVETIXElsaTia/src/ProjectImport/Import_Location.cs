@@ -98,6 +98,15 @@ namespace RENVETIX.ElsaTia.ProjectImport
             EndOffset = endOffset;
             MediaContentType = originalMediaContentType;
         }
+
+        /// <summary>
+        /// A location of one point (a synchro point): the end is filled from
+        /// SegmentIdWithOffset.DoNotCareValue and is not evaluated.
+        /// </summary>
+        public SegmentOffsetTextLocation(int startSegmentNumber, int startOffset)
+            : this(startSegmentNumber, startOffset, SegmentIdWithOffset.DoNotCareValue.Id, SegmentIdWithOffset.DoNotCareValue.Offset)
+        {
+        }
     }
 
     /// <summary>

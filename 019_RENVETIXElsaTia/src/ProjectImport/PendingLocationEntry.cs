@@ -30,7 +30,7 @@ public abstract class PendingTextLocationEntry : PendingLocationEntry
     protected static HtmlLocation CreateHtmlLocation(int id, int offset)
     {
         if (offset == -1)
-            return new HtmlLocation(id, ElementLocation.Begin);
+            return new HtmlLocation(id, ElementLocation.Start);
 
         if (offset == -2)
             return new HtmlLocation(id, ElementLocation.End);

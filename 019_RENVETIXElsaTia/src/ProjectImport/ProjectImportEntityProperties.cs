@@ -285,7 +285,7 @@ namespace RENVETIX.ElsaTia.ProjectImport
         /// <summary>
         /// New (Functional Enhancement) v11100.  Added for import/export of PowerPoint annotations.
         /// </summary>
-        public ProjectImportEntityProperties EnityPropertiesWithSameChangeLogAndExtraGuid(Guid? id)
+        public ProjectImportEntityProperties EnityPropertiesWithSameChangeLogAndExtraGuid(Guid? id = null)
         {
             // Only the creation and modification dates, the author key and the new Guid carry
             // over; owner, creator, modifier, identifiers and comment key are not copied.

@@ -6,9 +6,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
-using RENVETIX.ElsaTia.ExternalContracts;
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using RENVETIX.ElsaTia.Model.BusinessModel.Generators.Quickies;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Users;
 using RENVETIX.ElsaTia.Model.BusinessModel.MediaContent;
 using RENVETIX.ElsaTia.Model.BusinessModel.Projects;
@@ -209,8 +207,8 @@ namespace RENVETIX.ElsaTia.ProjectImport
 				medium,
 				metaData =>
 				{
-					metaData.SetValue(MediaMetaData.Id.GeoLatitude, latitude);
-					metaData.SetValue(MediaMetaData.Id.GeoLongitude, longitude);
+					metaData.SetValue(MediaMetaData.Id.Latitude, latitude);
+					metaData.SetValue(MediaMetaData.Id.Longitude, longitude);
 				});
 			// The update runs inside the ambient transaction, so it must be called within one.
 			uma.Execute(WorkUnit.FromAmbientTransaction());

@@ -13,7 +13,6 @@ using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.ProjectImport;
 using RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Import.ModelProcessing;
 using RENVETIX.ElsaTia.ProjectTransfer.TransferBundleArchive;
-using RENVETIX.ElsaTia.TransferBundle.Import.ModelProcessing;
 
 namespace RENVETIX.ElsaTia.TransferBundle
 {
@@ -94,7 +93,7 @@ namespace RENVETIX.ElsaTia.TransferBundle
             if (RegisterProject)
             {
                 var updateAction = new UpdateProjectInfoAction(Session, projectSession);
-                updateAction.Execute();
+                updateAction.Execute(WorkUnit.FromAmbientTransaction());
             }
 
             return projectSession;
@@ -154,7 +153,7 @@ namespace RENVETIX.ElsaTia.TransferBundle
 
         private class UnsolvedContentIssues : ValidationError
         {
-            public override UiString DefaultErrorText => UiStrings.Global__Not_all_contents_available_.UiString();
+            public override UiString DefaultErrorText => UiStrings.Global__Not_all_contents_available〳Period〵.UiString();
         }
 
         /// <summary>
@@ -162,7 +161,7 @@ namespace RENVETIX.ElsaTia.TransferBundle
         /// </summary>
         private class UnsolvedButAcceptedContentIssues : ValidationWarning
         {
-            public override UiString DefaultErrorText => UiStrings.Global__Not_all_contents_available_.UiString();
+            public override UiString DefaultErrorText => UiStrings.Global__Not_all_contents_available〳Period〵.UiString();
         }
 
         #endregion

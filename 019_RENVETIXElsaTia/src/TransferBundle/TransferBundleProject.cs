@@ -15,6 +15,7 @@ using RENVETIX.ElsaTia.Security;
 
 namespace RENVETIX.ElsaTia.TransferBundle
 {
+	using PartialMD5 = RENVETIX.ElsaTia.Common.PartialMD5;
 	/// <summary>
 	/// Bundles the model xml file with specified medium content resources
 	/// </summary>
@@ -346,7 +347,7 @@ namespace RENVETIX.ElsaTia.TransferBundle
 				// The size starts at -1 and is filled in by ComputeHashAndSize through the ref
 				// argument.
 				long computedSize = -1;
-				var computedHash = PartialMD5.ComputeHashAndSize(stream, ref computedSize);
+				var computedHash = PartialMD5.ComputeHashAndSize(stream, out computedSize);
 				return new ContentIdentifier(computedSize, computedHash);
 			}
 		}

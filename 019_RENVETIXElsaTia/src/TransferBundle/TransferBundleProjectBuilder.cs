@@ -1473,6 +1473,31 @@ namespace RENVETIX.ElsaTia.TransferBundle
         }
 
         /// <summary>
+        /// Copies the main content and the children of a text medium into the temporary library and
+        /// returns an accessor on the copy, so that the text is read from content that lies side by
+        /// side. Without a temporary library the source is returned as it is.
+        /// </summary>
+        private MediaAccessor CopyAHtmlTextMediumToTemporaryLibrary([NotNull] MediaAccessor sourceMediaAccessor)
+        {
+            if (TemporaryLibrary == null)
+                return sourceMediaAccessor;
+
+            var sourceMedium = sourceMediaAccessor.Medium;
+            var mainAccess = sourceMediaAccessor.GetMainAccess();
+            var mainComponent = new MediaImportComponent(
+                target => mainAccess.WithContentReadStreamDo(source => source.CopyTo(target)),
+                sourceMedium.FileExtension);
+
+            var copy = TemporaryLibrary.PrepareMedium(mainComponent, migration =>
+                sourceMediaAccessor.WithAccessToAllChildrenDo(childAccess =>
+                    migration.AddChildComponent(new MediaImportComponent(
+                        target => childAccess.WithContentReadStreamDo(source => source.CopyTo(target)),
+                        Path.GetExtension(childAccess.Handle.ContentLocation ?? string.Empty)))));
+            copy.UpdateMedium(sourceMedium.Name, sourceMedium.FileExtension, sourceMedium.MediaType, null);
+            return copy;
+        }
+
+        /// <summary>
         /// A medium with children is first copied to the temporary library and read from the copy.
         /// Document usage gets a fresh document guid. Whether a file path or a stream is used
         /// depends on the access object.

@@ -400,7 +400,7 @@ namespace RENVETIX.ElsaTia.ElraVan.DocumentGroupTransfer
             State = state;
         }
 
-        public override UiString DefaultErrorText => string.Format(UiStrings.ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError__Failed_to_read_table_〳ParenOpen〵〳0〵〳ParenClose〵〳Period〵, State.ToString());
+        public override UiString DefaultErrorText => (UiString)string.Format(UiStrings.ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError__Failed_to_read_table_〳ParenOpen〵〳0〵〳ParenClose〵〳Period〵, State.ToString());
     }
 
     public class
@@ -413,7 +413,7 @@ namespace RENVETIX.ElsaTia.ElraVan.DocumentGroupTransfer
             DuplicateDocumentName = duplicateDocumentName;
         }
 
-        public override UiString DefaultErrorText => string.Format(UiStrings.ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError_TableContainsDuplicateDocumentNamesValidationError__Table_contains_duplicate_document_names〳Period〵_First_duplicate〳Colon〵_〳0〵_〳Period〵, DuplicateDocumentName);
+        public override UiString DefaultErrorText => (UiString)string.Format(UiStrings.ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError_TableContainsDuplicateDocumentNamesValidationError__Table_contains_duplicate_document_names〳Period〵_First_duplicate〳Colon〵_〳0〵_〳Period〵, DuplicateDocumentName);
    }
 
     public class TableContainsDuplicateGroupNamesValidationError :
@@ -425,7 +425,7 @@ namespace RENVETIX.ElsaTia.ElraVan.DocumentGroupTransfer
         {
             DuplicateGroupName = guplicateGroupName;
         }
-        public override UiString DefaultErrorText => string.Format(UiStrings.ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError_TableContainsDuplicateDocumentNamesValidationError_TableContainsDuplicateGroupNamesValidationError__The_import_table_contains_two_or_more_document_groups, DuplicateGroupName);
+        public override UiString DefaultErrorText => (UiString)string.Format(UiStrings.ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError_TableContainsDuplicateDocumentNamesValidationError_TableContainsDuplicateGroupNamesValidationError__The_import_table_contains_two_or_more_document_groups, DuplicateGroupName);
     }
 
     public class
@@ -438,12 +438,12 @@ namespace RENVETIX.ElsaTia.ElraVan.DocumentGroupTransfer
             DuplicateDocumentName = duplicateDocumentName;
         }
 
-        public override UiString DefaultErrorText => string.Format(UiStrings.ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError_TableContainsDuplicateDocumentNamesValidationError_TableContainsDuplicateGroupNamesValidationError_AmbiguousDocumentsFoundInProjectValidationError__Document_name_〳0〵_is_used_multiple_times〳Period〵, DuplicateDocumentName);
+        public override UiString DefaultErrorText => (UiString)string.Format(UiStrings.ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError_TableContainsDuplicateDocumentNamesValidationError_TableContainsDuplicateGroupNamesValidationError_AmbiguousDocumentsFoundInProjectValidationError__Document_name_〳0〵_is_used_multiple_times〳Period〵, DuplicateDocumentName);
     }
 
     public class
         AmbiguousDocumentGroupsFoundInProjectValidationError : ValidationError // Project contains ambiguous document groups .
     {
-        public override UiString DefaultErrorText => string.Format(UiStrings.ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError_TableContainsDuplicateDocumentNamesValidationError_TableContainsDuplicateGroupNamesValidationError_AmbiguousDocumentsFoundInProjectValidationError_AmbiguousDocumentGroupsFoundInProjectValidationError__Project_contains_ambiguous_document_groups〳Period〵);
+        public override UiString DefaultErrorText => (UiString)string.Format(UiStrings.ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError_TableContainsDuplicateDocumentNamesValidationError_TableContainsDuplicateGroupNamesValidationError_AmbiguousDocumentsFoundInProjectValidationError_AmbiguousDocumentGroupsFoundInProjectValidationError__Project_contains_ambiguous_document_groups〳Period〵);
     }
 }

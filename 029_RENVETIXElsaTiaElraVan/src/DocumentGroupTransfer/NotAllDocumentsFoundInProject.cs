@@ -20,7 +20,7 @@ namespace RENVETIX.ElsaTia.ElraVan.DocumentGroupTransfer
 			{
 				// Count() enumerates the sequence each time the text is built, so a lazy sequence
 				// is evaluated again on every call.
-				return string.Format(UiStrings
+				return (UiString)string.Format(UiStrings
 					.ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError_TableContainsDuplicateDocumentNamesValidationError_TableContainsDuplicateGroupNamesValidationError_AmbiguousDocumentsFoundInProjectValidationError_AmbiguousDocumentGroupsFoundInProjectValidationError_AmbiguousDocumentGroupTypeValidationError_SpecifiedGroupExistsAsSmartGroupValidationError_NotAllDocumentsFoundInProject__〳0〵_documents_were_not_found_in_the_project〳Period〵,
 					MissingEntries.Count());
 			}

@@ -16,7 +16,7 @@ namespace RENVETIX.ElsaTia.ElraVan.DocumentGroupTransfer
 		{
 			get
 			{
-				return string.Format(UiStrings
+				return (UiString)string.Format(UiStrings
 					.ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError_TableContainsDuplicateDocumentNamesValidationError_TableContainsDuplicateGroupNamesValidationError_AmbiguousDocumentsFoundInProjectValidationError_AmbiguousDocumentGroupsFoundInProjectValidationError_AmbiguousDocumentGroupTypeValidationError_SpecifiedGroupExistsAsSmartGroupValidationError_NotAllDocumentsFoundInProject_NotAllProjectDocumentsAreSpecified__〳0〵_project_documents_have_not_been_specified〳Period〵,
 					MissingDocSpecsCount);
 			}

@@ -26,7 +26,7 @@ namespace RENVETIX.ElsaTia.ElraVan.DocumentGroupTransfer
 			get
 			{
 				// The message shows the project group's name, not the spelling used in the table.
-				return string.Format(UiStrings
+				return (UiString)string.Format(UiStrings
 					.ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError_TableContainsDuplicateDocumentNamesValidationError_TableContainsDuplicateGroupNamesValidationError_AmbiguousDocumentsFoundInProjectValidationError_AmbiguousDocumentGroupsFoundInProjectValidationError_AmbiguousDocumentGroupTypeValidationError_SpecifiedGroupExistsAsSmartGroupValidationError__Group_name_〳0〵_is_used_for_both_a_group,
 					DocumentGroup.Name);
 			}

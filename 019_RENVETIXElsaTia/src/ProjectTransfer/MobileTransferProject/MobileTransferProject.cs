@@ -5,8 +5,6 @@ using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Product;
-using RENVETIX.ElsaTia.Model.RevisionModel;
-using RENVETIX.ElsaTia.ProjectTransfer.MobileTransferProject.ModelImport;
 using RENVETIX.ElsaTia.ZipSupport;
 using System;
 using System.Collections.Generic;

@@ -9,12 +9,10 @@ using System.Text;
 
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Content;
-using RENVETIX.ElsaTia.Common.ObjectModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.MediaContent;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Model.MediaModel;
-using RENVETIX.ElsaTia.Model.Resources;
 using RENVETIX.ElsaTia.Model.Text;
 
 using Gs = RENVETIX.ElsaTia.Common.StringExtensions;

@@ -8,6 +8,7 @@ using System.Windows;
 using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Common;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.ProjectImport;
+using Point = System.Windows.Point;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.ProjectImport
 {

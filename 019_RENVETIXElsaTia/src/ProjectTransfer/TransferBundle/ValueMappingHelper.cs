@@ -18,7 +18,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle
             {
                 case RouteType.Straight:
                     return "straight";
-                case RouteType.OrthogonalRounded:
+                case RouteType.Orthogonal:
                     return "orthogonalRounded";
                 default:
                     return "straight";
@@ -32,7 +32,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle
         {
             if (!string.IsNullOrEmpty(routeType) && routeType == "orthogonalRounded")
             {
-                return RouteType.OrthogonalRounded;
+                return RouteType.Orthogonal;
             }
             else
             {

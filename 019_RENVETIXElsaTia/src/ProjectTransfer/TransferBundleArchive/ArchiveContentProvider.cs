@@ -12,7 +12,7 @@ using RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
 using RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Export;
 
 using RENVETIX.ElsaTia.TransferBundle;
-using RENVETIX.ElsaTia.TransferBundle.TransferBundleProject;
+using static RENVETIX.ElsaTia.TransferBundle.TransferBundleProject;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundleArchive;
 

@@ -3,7 +3,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo;
 
-using RENVETIX.ElsaTia.TransferBundle.TransferBundleProject;
+using static RENVETIX.ElsaTia.TransferBundle.TransferBundleProject;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundleArchive;
 
@@ -48,7 +48,7 @@ public abstract class ArchiveExportContentMapper : ArchiveContentMapper
 	private void RegisterContentEntry(SemanticArchiveContentEntry contentEntry, ContentIdentifier? contentIdentifier = null)
 	{
 		contentEntry.Handle = ArchiveContentProvider.CreateArchiveMediaContentHandle(contentEntry.ContentElement);
-		contentEntry.Handle.SetContentIdentifier(contentIdentifier ?? new ContentIdentifier(contentEntry.ContentElement.Length));
+		contentEntry.Handle.SetContentIdentifier(contentIdentifier ?? new ContentIdentifier(contentEntry.ContentElement.Length, (byte[])null));
 
 		AllContentEntries[contentEntry.ContentElement.RelativeArchivePath] = contentEntry;
 	}

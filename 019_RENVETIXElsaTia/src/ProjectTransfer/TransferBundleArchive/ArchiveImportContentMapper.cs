@@ -6,7 +6,7 @@ using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo;
 
 using RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Export;
-using RENVETIX.ElsaTia.TransferBundle.TransferBundleProject;
+using static RENVETIX.ElsaTia.TransferBundle.TransferBundleProject;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundleArchive
 {
@@ -111,7 +111,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundleArchive
 		private void RegisterContentEntry(SemanticArchiveContentEntry newContentEntry, ContentIdentifier? contentIdentifier = null)
 		{
 			newContentEntry.Handle = ArchiveContentProvider.CreateArchiveMediaContentHandle(newContentEntry.ContentElement);
-			newContentEntry.Handle.SetContentIdentifier(contentIdentifier ?? new ContentIdentifier(newContentEntry.ContentElement.Length));
+			newContentEntry.Handle.SetContentIdentifier(contentIdentifier ?? new ContentIdentifier(newContentEntry.ContentElement.Length, (byte[])null));
 
 			AllContentEntries[newContentEntry.ContentElement.RelativeArchivePath] = newContentEntry;
 		}

@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Internal;
 using RENVETIX.ElsaTia.Model.MediaModel;
-using RENVETIX.ElsaTia.Model.ModelExtensionMethods;
 using RENVETIX.ElsaTia.Native;
 using RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
 using RENVETIX.ElsaTia.TransferBundle;

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Util;
 using System.IO;
 using NLog;
 using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Common;

@@ -105,7 +105,7 @@ public class CreateTransferBundleProjectAction : CreateProjectArchiveAction
 
 		/// <inheritdoc/>
 		public override UiString DefaultErrorText =>
-			string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__There_is_not_enough_space_on_the_drive_〳0〵, Drive);
+			(UiString)string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__There_is_not_enough_space_on_the_drive_〳0〵, Drive);
 	}
 	#endregion
 

@@ -41,7 +41,7 @@ public abstract class CreateProjectArchiveAction : ProjectBusinessAction<bool, N
 
 		/// <inheritdoc/>
 		public override UiString DefaultErrorText =>
-			string.Format(UiStrings.Global__Project_bundle_can_only_be_created_when_all_documents);
+			(UiString)string.Format(UiStrings.Global__Project_bundle_can_only_be_created_when_all_documents);
 	}
 
 	private class ExcludedDocumentContents : ValidationWarning
@@ -55,7 +55,7 @@ public abstract class CreateProjectArchiveAction : ProjectBusinessAction<bool, N
 
 		/// <inheritdoc/>
 		public override UiString DefaultErrorText =>
-			string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.CreateTransferBundleProjectAction_InvalidBundlePath_UnusableBundlePath_DocumentsWithoutContent_ExcludedDocumentContents__The_content_of_some_documents_will_not_be_included〳Period〵);
+			(UiString)string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.CreateTransferBundleProjectAction_InvalidBundlePath_UnusableBundlePath_DocumentsWithoutContent_ExcludedDocumentContents__The_content_of_some_documents_will_not_be_included〳Period〵);
 	}
 
 	/// <inheritdoc/>

@@ -6,9 +6,8 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
-using RENVETIX.ElsaTia.Model.XmlModel;
 using RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
-using RENVETIX.ElsaTia.TransferBundle.TransferBundleProject;
+using static RENVETIX.ElsaTia.TransferBundle.TransferBundleProject;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Export
 {

@@ -20,7 +20,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Projects;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.CoreModel.NetworkEditor;
+using RENVETIX.ElsaTia.Common.NetworkEditor;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Product;
 using RENVETIX.ElsaTia.Model.Query;
@@ -33,6 +33,7 @@ using TextPosition = RENVETIX.ElsaTia.Common.Text.TextPosition;
 using RelativePosition = RENVETIX.ElsaTia.Common.Text.RelativePosition;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Export {
+    using PartialMD5 = RENVETIX.ElsaTia.Common.PartialMD5;
     internal class ModelWriter {
         private readonly TransferBundleProject TransferBundleArchive;
         private readonly ProjectSession ProjectSession;

@@ -69,7 +69,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Export
 			if (AsyncClient == null)
 				return;
 
-			AsyncClient.StatusText = statusText ?? string.Empty;
+			AsyncClient.StatusText = (UiString)(statusText ?? string.Empty);
 		}
 	}
 }

@@ -278,21 +278,21 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Import
         /// </summary>
         public class UnspecifiedBundle : ValidationError
         {
-            public override Common.UiString DefaultErrorText { get => I18N.UiStrings.MergeBundleToProjectAction_UnspecifiedBundle__Unspecified_Bundle.UiString(); }
+            public override Common.UiString DefaultErrorText { get => RENVETIX.ElsaTia.I18N.UiStrings.MergeBundleToProjectAction_UnspecifiedBundle__Unspecified_Bundle.UiString(); }
         }
 
         public class UnspecifiedMergeStrategy : ValidationError
         {
-            public override Common.UiString DefaultErrorText { get => I18N.UiStrings.MergeBundleToProjectAction_UnspecifiedBundle_UnspecifiedMergeStrategy__Unspecified_Merge_Strategy.UiString(); }
+            public override Common.UiString DefaultErrorText { get => RENVETIX.ElsaTia.I18N.UiStrings.MergeBundleToProjectAction_UnspecifiedBundle_UnspecifiedMergeStrategy__Unspecified_Merge_Strategy.UiString(); }
         }
 
         public class PasswordRequiredForBundle : ValidationError
         {
-            public override Common.UiString DefaultErrorText { get => I18N.UiStrings.MergeBundleToProjectAction_UnspecifiedBundle_UnspecifiedMergeStrategy_PasswordRequiredForBundle__Missing_Bundle_Password.UiString(); }
+            public override Common.UiString DefaultErrorText { get => RENVETIX.ElsaTia.I18N.UiStrings.MergeBundleToProjectAction_UnspecifiedBundle_UnspecifiedMergeStrategy_PasswordRequiredForBundle__Missing_Bundle_Password.UiString(); }
         }
         public class WrongPasswordForBundle : ValidationError
         {
-            public override Common.UiString DefaultErrorText { get => I18N.UiStrings.MergeBundleToProjectAction_UnspecifiedBundle_UnspecifiedMergeStrategy_PasswordRequiredForBundle_WrongPasswordForBundle__Incorrect_Bundle_Password.UiString(); }
+            public override Common.UiString DefaultErrorText { get => RENVETIX.ElsaTia.I18N.UiStrings.MergeBundleToProjectAction_UnspecifiedBundle_UnspecifiedMergeStrategy_PasswordRequiredForBundle_WrongPasswordForBundle__Incorrect_Bundle_Password.UiString(); }
         }
         #endregion
     }

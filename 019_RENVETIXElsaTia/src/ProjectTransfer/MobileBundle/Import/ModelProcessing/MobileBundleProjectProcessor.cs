@@ -17,6 +17,7 @@ using RENVETIX.ElsaTia.Security;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Import.ModelProcessing
 {
+    using PartialMD5 = RENVETIX.ElsaTia.Common.PartialMD5;
   public class MobileBundleProjectProcessor
   {
     private static readonly Logger Log = LogManager.GetCurrentClassLogger();
@@ -117,7 +118,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Import.ModelProcessing
       // still added with a null accessor.
       if ((mediaAccessor == null) && (FailureReason == MobileBundleFailureReason.DataSourceMissing))
       {
-        FailureDescription = UiStrings.MobileBundleProjectProcessor__The_project_being_imported_is_missing_a_comment
+        FailureDescription = UiStrings.MobileBundleProjectProcessor__The_project_being_imported_is_missing_a_comment〳Period〵
                                       .UiString();
         return; // if we didn't abort, there wasn't any comment to add on the legacy end
       }
@@ -544,7 +545,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Import.ModelProcessing
       Medium memoMedium = ValidateMedium(contentId, memoProperties, true);
       if (memoMedium == null && FailureReason == MobileBundleFailureReason.DataSourceMissing)
       {
-        FailureDescription = UiStrings.MobileBundleProjectProcessor__The_project_being_imported_is_missing_a_memo_content.UiString();
+        FailureDescription = UiStrings.MobileBundleProjectProcessor__The_project_being_imported_is_missing_a_memo_content〳Period〵.UiString();
         return null; // if we didn't abort, there wasn't any missing memo content media on the legacy end
       }
       return memoMedium;
@@ -591,7 +592,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Import.ModelProcessing
         if (!dataSourceEntry.HasCompleteDescription())
         {
           Abort(MobileBundleFailureReason.DataSourceMissing);
-          FailureDescription = UiStrings.MobileBundleProjectProcessor__The_project_being_imported_is_missing_a_document_content.UiString();
+          FailureDescription = UiStrings.MobileBundleProjectProcessor__The_project_being_imported_is_missing_a_document_content〳Period〵.UiString();
           return false;
         }
 

@@ -2,15 +2,12 @@ using NLog;
 using RENVETIX.ElsaTia.BusinessFramework.PDF;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
-using RENVETIX.ElsaTia.Core.Common.NetworkEditor;
-using RENVETIX.ElsaTia.Core.BusinessFramework;
-using RENVETIX.ElsaTia.CoreFramework.Model.Query;
+using RENVETIX.ElsaTia.Common.NetworkEditor;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.PDF;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.Core.Conversion;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
@@ -33,13 +30,13 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using WordListType = RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo.WordListType;
-using RENVETIX.ElsaTia.Core.Common.Text;
 
 // ReSharper disable LocalizableElement
 #pragma warning disable SA1600, IDE0048
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Import.ModelProcessing
 {
+    using PartialMD5 = RENVETIX.ElsaTia.Common.PartialMD5;
     /// <summary>
     /// Processes a given <see cref="TransferBundleProject"/>, which was initialized with a .zip archive.<br/>
     /// </summary>
@@ -122,7 +119,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Import.ModelProcessing
             {
                 var passwordHashText = mainElement.GetStringAttributeNamed("pass".NlsNeutral());
                 if (!string.IsNullOrEmpty(passwordHashText))
-                    passwordHash = PartialMD5.HexToBytes(passwordHashText, sizeOfStringInChars: 16);
+                    passwordHash = PartialMD5.HexToBytes(passwordHashText, amountOfBytes: 16);
             }
             else
             {
@@ -796,7 +793,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Import.ModelProcessing
 
                 var excluded = childElement.GetBoolAttributeNamed("excluded".NlsNeutral());
                 // Location may be null here; it is passed on unchecked.
-                var mainEntry = new MainContentEntry(location!, contentType, size.Value, PartialMD5.HexToBytes(md5String, sizeOfStringInChars: 16));
+                var mainEntry = new MainContentEntry(location!, contentType, size.Value, PartialMD5.HexToBytes(md5String, amountOfBytes: 16));
                 if (excluded.GetValueOrDefault())
                 {
                     mainEntry.ContentIsExcluded = true;
@@ -816,7 +813,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Import.ModelProcessing
                         if (size == null || string.IsNullOrEmpty(md5String))
                             throw new InvalidDataException();
 
-                        ContentEntry subContentEntry = new ContentEntry(location!, size.Value, PartialMD5.HexToBytes(md5String, sizeOfStringInChars: 16));
+                        ContentEntry subContentEntry = new ContentEntry(location!, size.Value, PartialMD5.HexToBytes(md5String, amountOfBytes: 16));
                         mainEntry.Children.Add(subContentEntry);
                     }
                     else if (subContentElement.Name.Equals("attachment".NlsNeutral()))
@@ -984,7 +981,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Import.ModelProcessing
             if (size == null || string.IsNullOrEmpty(md5String) || type == null)
                 throw new InvalidDataException();
 
-            var attachmentEntry = new AttachmentContentEntry(location!, size.Value, PartialMD5.HexToBytes(md5String, sizeOfStringInChars: 16), type);
+            var attachmentEntry = new AttachmentContentEntry(location!, size.Value, PartialMD5.HexToBytes(md5String, amountOfBytes: 16), type);
             return attachmentEntry;
         }
 
@@ -2211,7 +2208,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Import.ModelProcessing
         {
             sourceMediaAccessor.UpdateMediumOwner(owner); //No need to know the migration result
             // Memo content is always migrated as a safe copy, never linked.
-            var targetMediaAccessor = ProjectBuilder!.MigrateNonDocumentMediaContent(sourceMediaAccessor, ensureSafeCopy: true);
+            var targetMediaAccessor = ProjectBuilder!.MigrateNonDocumentMediaContent(sourceMediaAccessor, useLocalLibrary: true);
             assignAccessorAction(targetMediaAccessor);
             return targetMediaAccessor.Medium;
         }

@@ -111,8 +111,8 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Import.ModelProcessing
             switch (ExtractionPolicy)
             {
                 // Both policies build the same elements term; any other policy value is rejected.
-                case ExtractionPolicy.elements:
-                case ExtractionPolicy.members:
+                case ExtractionPolicy.Elements:
+                case ExtractionPolicy.Quotations:
                     return AtomicTerm<T>.NewElementsTerm(entity);
                 default:
                     throw new TransferBundleProjectProcessorException("Unknown extraction policy".NlsNeutral());
