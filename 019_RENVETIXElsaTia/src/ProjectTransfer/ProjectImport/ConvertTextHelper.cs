@@ -327,7 +327,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.ProjectImport
                     var targetFile = new FileInfo(TempLib.GetContentFilename(targetHandle));
                     tempMedium = Medium.ForPrivateUseOn(targetHandle
                                                                     , MediaContentType.AHtml
-                                                                    , desiredOwner: null);
+                                                                    , owner: null);
                     AddAdditionalFilesAsChildsToMedium(tempMedium
                                                        , targetFile
                                                        , new string[] { lookupFilename }

@@ -515,7 +515,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Builder
             Entity source;
             switch (relationCategory)
             {
-                case RelationCategory.CodeQuotation:
+                case RelationCategory.CodeQuotationRelation:
                     source = this.Tags[sourceId];
                     break;
 
@@ -544,7 +544,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Builder
         {
             switch (relationCategory)
             {
-                case RelationCategory.CodeQuotation:
+                case RelationCategory.CodeQuotationRelation:
                     return this.CurrentProject.CodeQuotationRelationType;
                 case RelationCategory.MemoQuotation:
                     return this.CurrentProject.MemoQuotationRelationType;
@@ -563,7 +563,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Builder
             Type targetType = null;
             switch (relationType.Category)
             {
-                case (RelationCategory.CodeQuotation):
+                case (RelationCategory.CodeQuotationRelation):
                     sourceType = typeof(Tag);
                     targetType = typeof(Quotation);
                     break;
@@ -772,7 +772,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Builder
                 // GUID above.
                 MigrateTextContentsParameters migraParameters = mayUseLocalLib ? MigrateTextContentsParameters.ForDocumentUsage() : MigrateTextContentsParameters.ForNonDocumentUsage();
 
-                Medium resultMedium = source.FromThreadSafeSource().Save(this.ProjectSession, WorkUnit.FromAmbientTransaction(), migraParameters);
+                Medium resultMedium = SourceBasedTextContents.FromThreadSafeSource(source).Save(this.ProjectSession, WorkUnit.FromAmbientTransaction(), migraParameters);
 
                 if (resultMedium is null)
                 {

@@ -243,7 +243,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Import.ModelProcessing
       {
         // Sanity checks are turned off for the bulk import work unit, because entities are added
         // while their cross-references are still incomplete.
-        wu.RequestedSanityCheck = WorkUnit.SanityCheck.none;
+        wu.RequestedSanityCheck = WorkUnit.SanityCheck.None;
 
         TransferBundleProject.WithXmlModelRootElementDo((rootElement) => // tests: TransferBundleProjectTee.TeeRootElementAsXml, RebuildTransferBundleProject.RebuildNodesTraversingModel
         {
@@ -701,12 +701,12 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Import.ModelProcessing
                                                            {
                                                              case "memoings":
                                                                {
-                                                                 ProcessWeakLinksToQuotations(linkElement, RelationCategory.SourceMemo);
+                                                                 ProcessWeakLinksToQuotations(linkElement, RelationCategory.MemoQuotationRelation);
                                                                  break;
                                                                }
                                                              case "codings":
                                                                {
-                                                                 ProcessWeakLinksToQuotations(linkElement, RelationCategory.SourceCode);
+                                                                 ProcessWeakLinksToQuotations(linkElement, RelationCategory.CodeQuotationRelation);
                                                                  break;
                                                                }
                                                            }
