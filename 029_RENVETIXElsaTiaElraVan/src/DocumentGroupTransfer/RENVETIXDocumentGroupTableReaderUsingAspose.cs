@@ -82,7 +82,7 @@ namespace RENVETIX.ElsaTia.ElraVan.DocumentGroupTransfer
             }
             catch (Exception exc)
             {
-                CallbackCatch(Exceptions.WorkbookNotRead, exc);
+                CallbackReceiver?.Exception(Exceptions.WorkbookNotRead, exc.Message);
                 this.State = State.Exception;
             }
             // No sheet was started at all.

@@ -183,25 +183,25 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Legacy.Internal
         {
             switch (resourceSP.LastValidationState)
             {
-                case RENVETIX.ElsaTia.Legacy.LegacyProjectResource.ValidationState.ExperimentalPath:
+                case RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import.LegacyProjectResource.ValidationState.ExperimentalPath:
                     // An experimental path shows the raw path as its description, with no
                     // localized text around it.
                     Description = String.Format("{0}".NlsNeutral(), resourceSP.SpecialPath);
                     ExtendedDescription = Description;
                     break;
-                case RENVETIX.ElsaTia.Legacy.LegacyProjectResource.ValidationState.Invalid:
+                case RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import.LegacyProjectResource.ValidationState.Invalid:
                     Description = UiStrings.LegacyProjectValidationResultViewModel__UpdateDynamicProperties__this_Description.UiString();
                     // An empty or null path would leave nothing useful to show in the formatted
                     // text, so the short description is reused instead.
                     ExtendedDescription = String.IsNullOrEmpty(resourceSP.SpecialPath) ? Description
                         : String.Format(UiStrings.LegacyProjectValidationResultViewModel__UpdateDynamicProperties__this_ExtendedDescription, resourceSP.SpecialPath);
                     break;
-                case RENVETIX.ElsaTia.Legacy.LegacyProjectResource.ValidationState.Missing:
+                case RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import.LegacyProjectResource.ValidationState.Missing:
                     Description = UiStrings.LegacyProjectValidationResultViewModel__UpdateDynamicProperties__this_Description2.UiString();
                     ExtendedDescription = String.IsNullOrEmpty(resourceSP.SpecialPath) ? Description
                         : String.Format(UiStrings.LegacyProjectValidationResultViewModel__UpdateDynamicProperties__this_ExtendedDescription2, resourceSP.SpecialPath);
                     break;
-                case RENVETIX.ElsaTia.Legacy.LegacyProjectResource.ValidationState.NotStandardButOK:
+                case RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import.LegacyProjectResource.ValidationState.NotStandardButOK:
                     Description = UiStrings.LegacyProjectValidationResultViewModel__UpdateDynamicProperties__this_Description3.UiString();
                     ExtendedDescription = String.IsNullOrEmpty(resourceSP.SpecialPath) ? Description
                         : String.Format(UiStrings.LegacyProjectValidationResultViewModel__UpdateDynamicProperties__this_ExtendedDescription3, resourceSP.SpecialPath);
@@ -288,16 +288,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Legacy.Internal
             string descr = null;
             switch (resourceSP.SpecialPathId)
             {
-                case RENVETIX.ElsaTia.Legacy.LegacyProjectSpecialPathResource.Id.ProjectDocumentsFolder:
+                case RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import.LegacyProjectSpecialPathResource.Id.ProjectDocumentsFolder:
                     descr = UiStrings.LegacyProjectValidationResultViewModel__SpecialPathDescriptionFor__descr.UiString();
                     break;
-                case RENVETIX.ElsaTia.Legacy.LegacyProjectSpecialPathResource.Id.HyperMediaDocumentsFolder:
+                case RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import.LegacyProjectSpecialPathResource.Id.HyperMediaDocumentsFolder:
                     descr = UiStrings.LegacyProjectValidationResultViewModel__SpecialPathDescriptionFor__descr2.UiString();
                     break;
-                case RENVETIX.ElsaTia.Legacy.LegacyProjectSpecialPathResource.Id.ConsolidatedDocumentsFolder:
+                case RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import.LegacyProjectSpecialPathResource.Id.ConsolidatedDocumentsFolder:
                     descr = UiStrings.LegacyProjectValidationResultViewModel__SpecialPathDescriptionFor__descr3.UiString();
                     break;
-                case RENVETIX.ElsaTia.Legacy.LegacyProjectSpecialPathResource.Id.ProjectManagedDocumentsFolder:
+                case RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import.LegacyProjectSpecialPathResource.Id.ProjectManagedDocumentsFolder:
                     // A resource with this id is expected to be the project-managed subtype; its
                     // Name is what tells several managed folders apart in the topic.
                     var resourceSPpm = resourceSP as LegacyProjectSpecialPathProjectManagedResource;
