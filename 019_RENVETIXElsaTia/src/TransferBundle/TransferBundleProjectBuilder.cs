@@ -1100,7 +1100,7 @@ namespace RENVETIX.ElsaTia.TransferBundle
         /// </summary>
         private bool IsLinkingSupported(RelationType relationType, Entity source, Entity target)
         {
-            if (relationType.Category != RelationCategory.CodeQuotation)
+            if (relationType.Category != RelationCategory.CodeQuotationRelation)
                 return true;
 
             return LinkAction.IsLinkingSupported(source, target);
@@ -1118,7 +1118,7 @@ namespace RENVETIX.ElsaTia.TransferBundle
 
             switch (relationCategory)
             {
-                case RelationCategory.CodeQuotation:
+                case RelationCategory.CodeQuotationRelation:
                     return CurrentProject.CodeQuotationRelationType;
                 case RelationCategory.MemoQuotation:
                     return CurrentProject.MemoQuotationRelationType;
@@ -1132,7 +1132,7 @@ namespace RENVETIX.ElsaTia.TransferBundle
                     return CurrentProject.MemoCodeRelationType;
                 case RelationCategory.MemoMemo:
                     return CurrentProject.MemoMemoRelationType;
-                case RelationCategory.CodeDocument:
+                case RelationCategory.TagDocumentRelation:
                     return CurrentProject.CodeDocumentRelationType;
             }
 
@@ -1153,16 +1153,16 @@ namespace RENVETIX.ElsaTia.TransferBundle
 
             switch (relationType.Category)
             {
-                case RelationCategory.Code:
+                case RelationCategory.CodeCodeRelation:
                     expectedSourceType = typeof(Tag);
                     expectedTargetType = typeof(Tag);
                     break;
-                case RelationCategory.Quotation:
+                case RelationCategory.QuotationQuotationRelation:
                     expectedSourceType = typeof(Quotation);
                     expectedTargetType = typeof(Quotation);
                     break;
 
-                case RelationCategory.CodeQuotation:
+                case RelationCategory.CodeQuotationRelation:
                     expectedSourceType = typeof(Tag);
                     expectedTargetType = typeof(Quotation);
                     break;
@@ -1192,7 +1192,7 @@ namespace RENVETIX.ElsaTia.TransferBundle
                     expectedSourceType = typeof(Memo);
                     expectedTargetType = typeof(Memo);
                     break;
-                case RelationCategory.CodeDocument:
+                case RelationCategory.TagDocumentRelation:
                     expectedSourceType = typeof(Tag);
                     expectedTargetType = typeof(Document);
                     break;

@@ -1341,11 +1341,11 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Export {
             // Only tag-tag and quotation-quotation relation types are written as relation
             // elements. They are registered here, before links are written, so that strong links
             // can reference them through "rel".
-            foreach(var relationType in Project.RelationTypes.Where(rt => rt.Category == RelationCategory.TagTagType)) {
+            foreach(var relationType in Project.RelationTypes.Where(rt => rt.Category == RelationCategory.CodeCodeRelation)) {
                 AddRelationTypeNode(StringExtensions.NlsNeutral("tagTagRel"), relationType, relationsNode);
             }
 
-            foreach(var relationType in Project.RelationTypes.Where(rt => rt.Category == RelationCategory.QuotQuotType)) {
+            foreach(var relationType in Project.RelationTypes.Where(rt => rt.Category == RelationCategory.QuotationQuotationRelation)) {
                 AddRelationTypeNode(StringExtensions.NlsNeutral("quotQuotRel"), relationType, relationsNode);
             }
 
@@ -1354,15 +1354,15 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Export {
             // Links are grouped by relation category. A link whose category is not one of these
             // nine keys makes the indexer in the loop below throw KeyNotFoundException.
             var linkLists = new Dictionary<RelationCategory, List<Link>>();
-            linkLists[RelationCategory.TagTagType] = new List<Link>();
-            linkLists[RelationCategory.QuotQuotType] = new List<Link>();
-            linkLists[RelationCategory.TagQuotType] = new List<Link>();
-            linkLists[RelationCategory.MemoQuotType] = new List<Link>();
-            linkLists[RelationCategory.MemoDocumentType] = new List<Link>();
-            linkLists[RelationCategory.MemoGroupType] = new List<Link>();
-            linkLists[RelationCategory.MemoNetworkViewType] = new List<Link>();
-            linkLists[RelationCategory.MemoTagType] = new List<Link>();
-            linkLists[RelationCategory.MemoMemoType] = new List<Link>();
+            linkLists[RelationCategory.CodeCodeRelation] = new List<Link>();
+            linkLists[RelationCategory.QuotationQuotationRelation] = new List<Link>();
+            linkLists[RelationCategory.CodeQuotationRelation] = new List<Link>();
+            linkLists[RelationCategory.MemoQuotationRelation] = new List<Link>();
+            linkLists[RelationCategory.MemoDocumentRelation] = new List<Link>();
+            linkLists[RelationCategory.MemoGroupRelation] = new List<Link>();
+            linkLists[RelationCategory.MemoNetworkRelation] = new List<Link>();
+            linkLists[RelationCategory.MemoCodeRelation] = new List<Link>();
+            linkLists[RelationCategory.MemoMemoRelation] = new List<Link>();
 
             // Links missing either end are dropped. This query is deferred, so it runs again for
             // Count and for the loop.
@@ -1391,15 +1391,15 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Export {
 
             // Links are written grouped by category in this fixed order, whatever their order in
             // the project.
-            AddStrongLinks("tagTagLink", linkLists[RelationCategory.TagTagType], linksRoot);
-            AddStrongLinks("quotQuotLink", linkLists[RelationCategory.QuotQuotType], linksRoot);
-            AddWeakLinks("tagQuotLink", linkLists[RelationCategory.TagQuotType], linksRoot);
-            AddWeakLinks("memoQuotLink", linkLists[RelationCategory.MemoQuotType], linksRoot);
-            AddWeakLinks("memoDocumentLink", linkLists[RelationCategory.MemoDocumentType], linksRoot);
-            AddWeakLinks("memoGroupLink", linkLists[RelationCategory.MemoGroupType], linksRoot);
-            AddWeakLinks("memoNetworkLink", linkLists[RelationCategory.MemoNetworkViewType], linksRoot);
-            AddWeakLinks("memoTagLink", linkLists[RelationCategory.MemoTagType], linksRoot);
-            AddWeakLinks("memoMemoLink", linkLists[RelationCategory.MemoMemoType], linksRoot);
+            AddStrongLinks("tagTagLink", linkLists[RelationCategory.CodeCodeRelation], linksRoot);
+            AddStrongLinks("quotQuotLink", linkLists[RelationCategory.QuotationQuotationRelation], linksRoot);
+            AddWeakLinks("tagQuotLink", linkLists[RelationCategory.CodeQuotationRelation], linksRoot);
+            AddWeakLinks("memoQuotLink", linkLists[RelationCategory.MemoQuotationRelation], linksRoot);
+            AddWeakLinks("memoDocumentLink", linkLists[RelationCategory.MemoDocumentRelation], linksRoot);
+            AddWeakLinks("memoGroupLink", linkLists[RelationCategory.MemoGroupRelation], linksRoot);
+            AddWeakLinks("memoNetworkLink", linkLists[RelationCategory.MemoNetworkRelation], linksRoot);
+            AddWeakLinks("memoTagLink", linkLists[RelationCategory.MemoCodeRelation], linksRoot);
+            AddWeakLinks("memoMemoLink", linkLists[RelationCategory.MemoMemoRelation], linksRoot);
 
             linksRoot.WriteTo(Writer);
         }
@@ -1472,7 +1472,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Export {
         /// categories, pass.
         /// </summary>
         private bool IsLinkValid(Link link) {
-            if(link.RelationType.Category == RelationCategory.TagQuotType) {
+            if(link.RelationType.Category == RelationCategory.CodeQuotationRelation) {
                 var tag = link.Source as Tag;
 
                 if(tag != null) {

@@ -1935,7 +1935,7 @@ public class LegacyProjectReader : IDataSourceDocumentMapper
     private void ProcessCodeRelationCard(WorkUnit wu)
     {
         ParameterNotUsed(wu);
-        ProcessExplicitRelationCard(RelationCategory.CodeRelation);
+        ProcessExplicitRelationCard(RelationCategory.CodeCodeRelation);
     }
 
     private void ProcessExplicitRelationCard(RelationCategory relCategory)
@@ -2435,7 +2435,7 @@ public class LegacyProjectReader : IDataSourceDocumentMapper
     private void ProcessHyperRelationCard(WorkUnit wu)
     {
         ParameterNotUsed(wu);
-        ProcessExplicitRelationCard(RelationCategory.HyperRelation);
+        ProcessExplicitRelationCard(RelationCategory.QuotationQuotationRelation);
     }
 
     private void ProcessHyperLinkCard(WorkUnit wu)

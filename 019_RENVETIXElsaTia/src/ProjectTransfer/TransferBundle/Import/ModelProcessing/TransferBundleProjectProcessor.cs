@@ -1364,28 +1364,28 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Import.ModelProcessing
                 switch (linkElement.Name)
                 {
                     case "memoMemoLink":
-                        category = RelationCategory.MemoMemoLink;
+                        category = RelationCategory.MemoMemoRelation;
                         break;
                     case "memoQuotLink":
-                        category = RelationCategory.MemoQuotationLink;
+                        category = RelationCategory.MemoQuotationRelation;
                         break;
                     case "memoDocumentLink":
-                        category = RelationCategory.MemoDocumentLink;
+                        category = RelationCategory.MemoDocumentRelation;
                         break;
                     case "memoGroupLink":
-                        category = RelationCategory.MemoGroupLink;
+                        category = RelationCategory.MemoGroupRelation;
                         break;
                     case "memoNetworkLink":
-                        category = RelationCategory.MemoNetworkLink;
+                        category = RelationCategory.MemoNetworkRelation;
                         break;
                     case "memoTagLink":
-                        category = RelationCategory.MemoTagLink;
+                        category = RelationCategory.MemoCodeRelation;
                         break;
                     case "quotQuotLink":
                         category = RelationCategory.QuotationQuotationRelation;
                         break;
                     case "tagDocumentLink":
-                        category = RelationCategory.TagDocumentLink;
+                        category = RelationCategory.TagDocumentRelation;
                         break;
                     case "tagTagLink":
                         category = RelationCategory.TagTagRelation;
@@ -1393,11 +1393,11 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Import.ModelProcessing
                     // Stored as a memo-tag link with source and target swapped, so both element
                     // names end up with the memo as source.
                     case "tagMemoLink":
-                        category = RelationCategory.MemoTagLink;
+                        category = RelationCategory.MemoCodeRelation;
                         switchSourceAndTarget = true;
                         break;
                     case "tagQuotLink":
-                        category = RelationCategory.TagQuotationLink;
+                        category = RelationCategory.CodeQuotationRelation;
                         break;
                     default:
                         throw new TransferBundleProjectProcessorException($"unknown link type: {linkElement.Name}");
