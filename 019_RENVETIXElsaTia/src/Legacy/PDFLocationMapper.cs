@@ -13,6 +13,8 @@ using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.PDF;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.ProjectImport;
+using PointConverter = RENVETIX.ElsaTia.Common.Geometry.PointConverter;
+using RectConverter = RENVETIX.ElsaTia.Common.Geometry.RectConverter;
 
 namespace RENVETIX.ElsaTia.Legacy
 {
