@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using WpfEvolved = RENVETIX.ElsaTia.UI.WpfEvolved;
 using Media = System.Windows.Media;
 using System.Windows;
+using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.UI.Preferences
 {
