@@ -17,6 +17,7 @@ using RENVETIX.ElsaTia.Security;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Import.ModelProcessing
 {
+    using PartialMD5 = RENVETIX.ElsaTia.Common.PartialMD5;
   public class MobileBundleProjectProcessor
   {
     private static readonly Logger Log = LogManager.GetCurrentClassLogger();
@@ -117,7 +118,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Import.ModelProcessing
       // still added with a null accessor.
       if ((mediaAccessor == null) && (FailureReason == MobileBundleFailureReason.DataSourceMissing))
       {
-        FailureDescription = UiStrings.MobileBundleProjectProcessor__The_project_being_imported_is_missing_a_comment
+        FailureDescription = UiStrings.MobileBundleProjectProcessor__The_project_being_imported_is_missing_a_comment〳Period〵
                                       .UiString();
         return; // if we didn't abort, there wasn't any comment to add on the legacy end
       }
@@ -242,7 +243,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Import.ModelProcessing
       {
         // Sanity checks are turned off for the bulk import work unit, because entities are added
         // while their cross-references are still incomplete.
-        wu.RequestedSanityCheck = WorkUnit.SanityCheck.none;
+        wu.RequestedSanityCheck = WorkUnit.SanityCheck.None;
 
         TransferBundleProject.WithXmlModelRootElementDo((rootElement) => // tests: TransferBundleProjectTee.TeeRootElementAsXml, RebuildTransferBundleProject.RebuildNodesTraversingModel
         {
@@ -544,7 +545,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Import.ModelProcessing
       Medium memoMedium = ValidateMedium(contentId, memoProperties, true);
       if (memoMedium == null && FailureReason == MobileBundleFailureReason.DataSourceMissing)
       {
-        FailureDescription = UiStrings.MobileBundleProjectProcessor__The_project_being_imported_is_missing_a_memo_content.UiString();
+        FailureDescription = UiStrings.MobileBundleProjectProcessor__The_project_being_imported_is_missing_a_memo_content〳Period〵.UiString();
         return null; // if we didn't abort, there wasn't any missing memo content media on the legacy end
       }
       return memoMedium;
@@ -591,7 +592,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Import.ModelProcessing
         if (!dataSourceEntry.HasCompleteDescription())
         {
           Abort(MobileBundleFailureReason.DataSourceMissing);
-          FailureDescription = UiStrings.MobileBundleProjectProcessor__The_project_being_imported_is_missing_a_document_content.UiString();
+          FailureDescription = UiStrings.MobileBundleProjectProcessor__The_project_being_imported_is_missing_a_document_content〳Period〵.UiString();
           return false;
         }
 
@@ -700,12 +701,12 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Import.ModelProcessing
                                                            {
                                                              case "memoings":
                                                                {
-                                                                 ProcessWeakLinksToQuotations(linkElement, RelationCategory.SourceMemo);
+                                                                 ProcessWeakLinksToQuotations(linkElement, RelationCategory.MemoQuotationRelation);
                                                                  break;
                                                                }
                                                              case "codings":
                                                                {
-                                                                 ProcessWeakLinksToQuotations(linkElement, RelationCategory.SourceCode);
+                                                                 ProcessWeakLinksToQuotations(linkElement, RelationCategory.CodeQuotationRelation);
                                                                  break;
                                                                }
                                                            }
