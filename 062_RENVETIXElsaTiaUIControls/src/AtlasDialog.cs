@@ -5,7 +5,6 @@ using System.Windows.Input;
 using System;
 using System.Windows.Media;
 using DevExpress.Xpf.Core;
-using RENVETIX.ElsaTia.Core.Common.Extensions;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI.Controls;

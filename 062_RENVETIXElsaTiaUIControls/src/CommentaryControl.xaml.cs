@@ -2,12 +2,9 @@ using System;
 using System.Windows;
 using System.Windows.Data;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.AppKernel;
-using RENVETIX.ElsaTia.Common.Notification;
 using RENVETIX.ElsaTia.Common.Telemetry;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
-using RENVETIX.ElsaTia.Model.Common;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Settings;
@@ -170,7 +167,7 @@ namespace RENVETIX.ElsaTia.UI.Controls
             return new Binding(nameof(TextEditorCommentContent.Entity))
             {
                 Source = content,
-                Converter = new Converters.FunctionValueConverter(value => string.Format(UiStrings.Global__Comment_of_〳0〵.UiString(), GetEditCaption(value as Entity)))
+                Converter = new UI.Converters.FunctionValueConverter(value => string.Format(UiStrings.Global__Comment_of_〳0〵.UiString(), GetEditCaption(value as Entity)), null)
             };
         }
 

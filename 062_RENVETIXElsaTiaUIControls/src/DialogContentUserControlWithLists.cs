@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using RENVETIX.ElsaTia.UI.ViewModels.Common;
 
 namespace RENVETIX.ElsaTia.UI.Controls
 {

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.UI.WindowsObjects;
 
 namespace RENVETIX.ElsaTia.UI.Controls
 {

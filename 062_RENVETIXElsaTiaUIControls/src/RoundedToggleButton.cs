@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.UI.WindowsObjects;
 
 namespace RENVETIX.ElsaTia.UI.Controls
 {

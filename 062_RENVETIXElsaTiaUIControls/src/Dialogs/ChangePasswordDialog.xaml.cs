@@ -122,7 +122,7 @@ public partial class ChangePasswordDialog
 		}
 		else
 		{
-			NewPasswordValidationErrorText.Text = $"{global::RENVETIX.ElsaTia.I18N.UiStrings.ChangePasswordDialog__The_passwords_you_entered_do_not_match〳Period〵}";
+			NewPasswordValidationErrorText.Text = $"{(global::RENVETIX.ElsaTia.I18N.UiStrings.ChangePasswordDialog__The_passwords_you_entered_do_not_match〳Period〵)}";
 			EnableDisableAcceptButton(false);
 		}
 	}

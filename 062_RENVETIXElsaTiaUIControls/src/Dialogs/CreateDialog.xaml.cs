@@ -4,7 +4,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.Dialogs;
 
 using I18N;
 using Model.Core;
-using Model.Core.WorkUnit;
+using static Model.Core.WorkUnit;
 using Common;
 using System.ComponentModel;
 using System.Windows;
@@ -97,13 +97,13 @@ public partial class CreateDialog : DialogContentUserControl, INotifyPropertyCha
 			IsModal            = true,
 			ButtonsType        = MessageButtons.OKCancel,
 			OKButtonContent    = client.ButtonText,
-			CancelButtonContent= $"{global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Cancel}"
+			CancelButtonContent= $"{(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Cancel)}"
 		});
 
 		var title = client.Title;
 		var subTitle = client.Subtitle;
 
-		var dialog = AtlasDialog.ModalDialog(contentControl, title, subTitle, buttons);
+		var dialog = Controls.AtlasDialog.ModalDialog(contentControl, title, subTitle, buttons);
 		return service.ShowDialog(dialog);
 	}
 

@@ -19,8 +19,8 @@ public abstract class CreateDialogClient : GenericDialogClient
 	/// </summary>
 	public CreateDialogClient()
 	{
-		ButtonText = $"{global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Create}";
-		Watermark = $"{global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Name}";
+		ButtonText = $"{(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Create)}";
+		Watermark = $"{(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Name)}";
 	}
 
 	#region Watermark

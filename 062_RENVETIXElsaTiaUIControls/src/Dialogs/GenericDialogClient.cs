@@ -5,7 +5,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using I18N;
 
 using Model.Core;
-using Model.Core.WorkUnit;
+using static Model.Core.WorkUnit;
 
 using Common;
 using System.ComponentModel;
@@ -30,7 +30,7 @@ public abstract class GenericDialogClient : INotifyPropertyChanged
 		ExecuteErrorMessage = UiString.Null;
 		ExecuteSavingChangesMessage = UiString.Null;
 		ExecuteUndoMessage = UiString.Null;
-		ExecuteWaitText = $"{global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Please_wait〳Ellipsis〵}";
+		ExecuteWaitText = $"{(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Please_wait〳Ellipsis〵)}";
 
 		WithTransaction = true;
 	}

@@ -6,7 +6,7 @@ using System.ComponentModel;
 
 using I18N;
 using Model.Core;
-using Model.Core.WorkUnit;
+using static Model.Core.WorkUnit;
 
 using Common;
 using System.Windows;
@@ -101,13 +101,13 @@ public partial class RenameDialog : DialogContentUserControl, INotifyPropertyCha
 			IsModal = true,
 			ButtonsType = MessageButtons.OKCancel,
 			OKButtonContent = client.ButtonText,
-			CancelButtonContent = $"{global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Cancel}"
+			CancelButtonContent = $"{(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Cancel)}"
 		});
 
 		var title = client.Title;
 		var subTitle = client.Subtitle;
 
-		var dialog = AtlasDialog.ModalDialog(contentControl, title, subTitle, buttons);
+		var dialog = Controls.AtlasDialog.ModalDialog(contentControl, title, subTitle, buttons);
 
 		var res = service.ShowDialog(dialog);
 

@@ -8,7 +8,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using RENVETIX.ElsaTia.Model.Internals;
-using RENVETIX.ElsaTia.UI.Controls.Lists.Sorting;
+using static RENVETIX.ElsaTia.UI.Sorting;
 
 /// <summary>
 /// Collection view that, in hierarchy mode, filters by each item's computed tree visibility and

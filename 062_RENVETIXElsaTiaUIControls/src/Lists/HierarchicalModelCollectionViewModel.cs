@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.UI.Controls.Lists.Sorting;
+using static RENVETIX.ElsaTia.UI.Sorting;
 using RENVETIX.ElsaTia.UI.ViewModels;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Lists;

@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using System.Windows.Controls;
 using System.Windows;
-using RENVETIX.ElsaTia.UI.Core;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Specific;
 

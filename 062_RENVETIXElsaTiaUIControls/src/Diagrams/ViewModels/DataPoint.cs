@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.UI.Controls.Text;
 using System;
 using System.Collections.Generic;
 using System.Windows.Media;
