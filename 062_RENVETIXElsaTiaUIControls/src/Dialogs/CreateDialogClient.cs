@@ -19,7 +19,7 @@ public abstract class CreateDialogClient : GenericDialogClient
 	/// </summary>
 	public CreateDialogClient()
 	{
-		ButtonText = $"{(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Create)}";
+		ButtonText = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Create.UiString();
 		Watermark = $"{(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Name)}";
 	}
 

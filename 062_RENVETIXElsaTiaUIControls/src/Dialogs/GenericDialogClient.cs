@@ -30,7 +30,7 @@ public abstract class GenericDialogClient : INotifyPropertyChanged
 		ExecuteErrorMessage = UiString.Null;
 		ExecuteSavingChangesMessage = UiString.Null;
 		ExecuteUndoMessage = UiString.Null;
-		ExecuteWaitText = $"{(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Please_wait〳Ellipsis〵)}";
+		ExecuteWaitText = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Please_wait〳Ellipsis〵.UiString();
 
 		WithTransaction = true;
 	}

@@ -39,5 +39,5 @@ public abstract class RenameDialogClient : GenericDialogClient
 	/// Sets the default accept button text for renaming. A subclass constructor runs afterwards and
 	/// can change it.
 	/// </summary>
-	public RenameDialogClient() => ButtonText = $"{(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Rename)}";
+	public RenameDialogClient() => ButtonText = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Rename.UiString();
 }

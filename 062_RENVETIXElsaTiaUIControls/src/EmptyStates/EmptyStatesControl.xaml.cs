@@ -378,7 +378,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.EmptyStates
 			this.DropExecuteEvent.Invoke();
 			{
 				// custom FileDropCommand should have priority
-				if (this.FileDropCommand is { } fileDropCommand && fileDropCommand.CanExecute(e.Data))
+				if (this.FileDropCommand is System.Windows.Input.ICommand fileDropCommand && fileDropCommand.CanExecute(e.Data))
 				{
 					fileDropCommand.Execute(e.Data);
 					return;
@@ -453,7 +453,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.EmptyStates
 			e.Handled = true;
 
 			// custom FileDropCommand should have priority
-			if (this.FileDropCommand is { } fileDropCommand && fileDropCommand.CanExecute(e.Data))
+			if (this.FileDropCommand is System.Windows.Input.ICommand fileDropCommand && fileDropCommand.CanExecute(e.Data))
 				return DragDropEffects.Move;
 
 			// With no entity type configured, only FileDropCommand can accept a drop.

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Input;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.I18N.Extensions;
 using RENVETIX.ElsaTia.Model.BusinessModel.Text;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
@@ -238,7 +237,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.EmptyStates {
         /// <summary>
         /// Assumes the main window hosts the UI service; the cast throws if it does not.
         /// </summary>
-        private void EditProjectComment_Executed() => CommentaryControl.EditComment<Project>(Session.Project, Session, ((IUiServiceHost)Session.MainWindow).UiService, true, null);
+        private void EditProjectComment_Executed() => CommentaryControl.EditComment(Session.Project, Session, ((IUiServiceHost)Session.MainWindow).UiService, true, null);
 
         public event PropertyChangedEventHandler PropertyChanged;
 

@@ -32,6 +32,9 @@ using RENVETIX.ElsaTia.UI.Text;
 using RENVETIX.ElsaTia.UI.Services;
 
 using Medium = RENVETIX.ElsaTia.Model.CoreModel.Medium;
+using Document = RENVETIX.ElsaTia.Common.Text.Analytics.Document;
+using FontFamily = System.Windows.Media.FontFamily;
+using TextRange = System.Windows.Documents.TextRange;
 
 namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
 {

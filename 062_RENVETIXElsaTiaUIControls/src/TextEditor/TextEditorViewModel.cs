@@ -191,7 +191,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
                 public FontInfo(FontFamily font)
                 {
                     this.FontFamily = font;
-                    this.Names = font.GetFontFamilyNames().ToArray();
+                    this.Names = WpfExtensions.GetFontFamilyNames(font).ToArray();
                 }
 
                 #endregion Public Constructors
@@ -275,7 +275,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
                     {
                         return null;
                     }
-                    var names = font.GetFontFamilyNames();
+                    var names = WpfExtensions.GetFontFamilyNames(font);
                     foreach (var name in names)
                     {
                         foreach (var avail in availableFontFamilies)

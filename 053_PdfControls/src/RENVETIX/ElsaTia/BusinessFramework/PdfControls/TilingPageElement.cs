@@ -17,6 +17,8 @@ using RENVETIX.ElsaTia.UI;
 
 using Point = RENVETIX.ElsaTia.Common.Geometry.Point;
 using Rect = RENVETIX.ElsaTia.Common.Geometry.Rect;
+using RectConverter = RENVETIX.ElsaTia.Common.Geometry.RectConverter;
+using PointConverter = RENVETIX.ElsaTia.Common.Geometry.PointConverter;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.PdfControls;
 

@@ -13,6 +13,12 @@ namespace RENVETIX.ElsaTia.UI.Resources
         S64x64,
         S128x128,
         S256x256,
+        /// <summary>
+        /// The same sizes under the names that most callers use.
+        /// </summary>
+        Size16 = S16x16,
+        Size32 = S32x32,
+        Size48 = S48x48,
     }
 
     internal interface IIconDefinition
