@@ -1,11 +1,15 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Input;
 using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.UI.Filters;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Lists;
 
@@ -16,7 +20,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.Lists;
 /// list's <see cref="DefaultItemActionAsync"/> runs. Subclasses name the type of their items
 /// (<see cref="ItemType"/>) and what a drop onto a row does.
 /// </summary>
-public class GenericListView : ListView
+public class GenericListView : ListView, IReportSource
 {
     public static readonly DependencyProperty ListModeProperty =
         DependencyProperty.Register(nameof(ListMode), typeof(ListMode), typeof(GenericListView), new PropertyMetadata(ListMode.Details));
@@ -86,14 +90,135 @@ public class GenericListView : ListView
     protected virtual bool IsOfItemType(object value) => value != null && ItemType.IsInstanceOfType(value);
 
     /// <summary>
-    /// The items of the list, in the order shown.
+    /// The items of the list, filtered out or not; with sorted, in the list's sort order, else in
+    /// the order of its source.
     /// </summary>
-    public virtual IEnumerable<object> GetAllItems() => Items.Cast<object>().ToList();
+    public IEnumerable<TItem> GetAllItems<TItem>(bool sorted = false) where TItem : class
+    {
+        var source = (ItemsSource ?? Items).Cast<object>().ToList();
+        if (!sorted || Items.SortDescriptions.Count == 0)
+        {
+            return source.OfType<TItem>().ToList();
+        }
+        var view = new ListCollectionView(source);
+        foreach (var sortDescription in Items.SortDescriptions)
+        {
+            view.SortDescriptions.Add(sortDescription);
+        }
+        return view.Cast<object>().OfType<TItem>().ToList();
+    }
 
     /// <summary>
-    /// The selected items, in the order shown.
+    /// The items that the list shows (that pass its filter); with sorted, in the order shown, else
+    /// in the order of its source.
     /// </summary>
-    public virtual IEnumerable<object> GetSelectedItems() => Items.Cast<object>().Where(item => SelectedItems.Contains(item)).ToList();
+    public IEnumerable<TItem> GetFilteredItems<TItem>(bool sorted = false) where TItem : class
+    {
+        var shown = Items.Cast<object>().ToList();
+        if (sorted)
+        {
+            return shown.OfType<TItem>().ToList();
+        }
+        var shownSet = new HashSet<object>(shown);
+        return (ItemsSource ?? Items).Cast<object>().Where(shownSet.Contains).OfType<TItem>().ToList();
+    }
+
+    /// <summary>
+    /// The selected items; with sorted, in the order shown, else in the order of selecting.
+    /// </summary>
+    public IEnumerable<TItem> GetSelectedItems<TItem>(bool sorted = false) where TItem : class
+    {
+        if (!sorted)
+        {
+            return SelectedItems.OfType<TItem>().ToList();
+        }
+        var selected = new HashSet<object>(SelectedItems.Cast<object>());
+        return Items.Cast<object>().Where(selected.Contains).OfType<TItem>().ToList();
+    }
+
+    /// <summary>
+    /// Holds back the refreshing of the shown items until the returned object is disposed.
+    /// </summary>
+    public IDisposable DeferRefresh() => Items.DeferRefresh();
+
+    /// <summary>
+    /// Sorts and filters the shown items anew, after their values changed.
+    /// </summary>
+    public void Resort() => Items.Refresh();
+
+    /// <summary>
+    /// The property that the list is sorted by first; null while it is not sorted.
+    /// </summary>
+    public string ActiveSortPropertyName => Items.SortDescriptions.Count > 0 ? Items.SortDescriptions[0].PropertyName : null;
+
+    /// <summary>
+    /// The column that the list is sorted by when it gets new items and is not sorted yet.
+    /// </summary>
+    public string DefaultSortColumn { get; set; }
+
+    public ListSortDirection DefaultSortDirection { get; set; } = ListSortDirection.Ascending;
+
+    private ListViewGrouping _ListGrouping;
+
+    /// <summary>
+    /// The grouping of the shown items (by the grouping's column); null for none.
+    /// </summary>
+    public ListViewGrouping ListGrouping
+    {
+        get => _ListGrouping;
+        set
+        {
+            _ListGrouping = value;
+            Items.GroupDescriptions.Clear();
+            if (value != null && !string.IsNullOrEmpty(value.ColumnName))
+            {
+                Items.GroupDescriptions.Add(new PropertyGroupDescription(value.ColumnName));
+            }
+        }
+    }
+
+    /// <summary>
+    /// Called back with entities to show (for instance the ones that a drop created); null when
+    /// nobody shows them.
+    /// </summary>
+    public Action<IReadOnlyList<Entity>, IReadOnlyList<Entity>> ShowEntities { get; set; }
+
+    private FilterViewModel _AdvancedFilter;
+
+    /// <summary>
+    /// The filter of the advanced search: the list shows the items of its type that the filter
+    /// lets through, anew whenever the filter asks for a refresh; null shows every item.
+    /// </summary>
+    public FilterViewModel AdvancedFilter
+    {
+        get => _AdvancedFilter;
+        set
+        {
+            if (_AdvancedFilter != null)
+            {
+                _AdvancedFilter.Refresh -= AdvancedFilter_Refresh;
+            }
+            _AdvancedFilter = value;
+            if (_AdvancedFilter != null)
+            {
+                _AdvancedFilter.Refresh += AdvancedFilter_Refresh;
+            }
+            ApplyAdvancedFilter();
+        }
+    }
+
+    private void AdvancedFilter_Refresh(object sender, FilterViewModel.RefreshEventArgs e) => ApplyAdvancedFilter();
+
+    private void ApplyAdvancedFilter() => Items.Filter = AdvancedFilter?.GetPredicateForType(ItemType);
+
+    protected override void OnItemsSourceChanged(IEnumerable oldValue, IEnumerable newValue)
+    {
+        base.OnItemsSourceChanged(oldValue, newValue);
+        if (!string.IsNullOrEmpty(DefaultSortColumn) && Items.SortDescriptions.Count == 0)
+        {
+            Items.SortDescriptions.Add(new SortDescription(DefaultSortColumn, DefaultSortDirection));
+        }
+    }
 
     /// <summary>
     /// What the list does with an activated item that no <see cref="ItemAction"/> handler took.
