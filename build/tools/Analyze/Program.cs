@@ -330,7 +330,7 @@ switch (mode)
         // files it leaves out for a compiler error): each round compiles S and C together and drops the
         // candidates with an error; an error in a file of S (a conflict: a duplicate member, an ambiguity)
         // drops the candidates that declare a type named in it, else that file.
-        var pagesOut = listed.Keys.Where(k => k.EndsWith(".xaml")).ToHashSet();
+        var pagesOut = listed.Where(kv => kv.Key.EndsWith(".xaml") && !kv.Value.StartsWith("MC3050: its code-behind")).Select(kv => kv.Key).ToHashSet();
         var good = all.Where(f => !listed.ContainsKey(f)).ToHashSet();
         var keep = all.Where(f => listed.TryGetValue(f, out var r) && IsCompilerReason(r) && !pagesOut.Contains(f + "")).ToHashSet();
         var gen = generated.Select(g => (g, PageOf(g))).Where(x => x.Item2 == null || !pagesOut.Contains(x.Item2)).ToList();
@@ -373,6 +373,15 @@ switch (mode)
             }
         }
         keep.UnionWith(good);
+        // A page whose markup names its own class (or, without x:Class, its file's) can't compile without its code-behind: it stays out with it.
+        foreach (var f in all.Where(f => f.EndsWith(".xaml.cs") && !keep.Contains(f) && File.Exists(Path.Combine(root, f[..^3]))))
+        {
+            var xaml = File.ReadAllText(Path.Combine(root, f[..^3]));
+            var cls = Regex.Match(xaml, "x:Class=\"(?:[^\".]*\\.)*([^\"]+)\"").Groups[1].Value;
+            if (cls.Length == 0) cls = Path.GetFileNameWithoutExtension(f[..^3]);
+            if (Regex.IsMatch(xaml, "\\w:" + cls + "\\b") && !listed.ContainsKey(f[..^3]) && !reasons.ContainsKey(f[..^3]))
+                reasons[f[..^3]] = "MC3050: its code-behind stays out";
+        }
         // Rewrite the list: the lines that give another reason stay; compiler lines are recomputed.
         var output = new List<string>();
         var allSet = all.ToHashSet();
@@ -381,7 +390,11 @@ switch (mode)
             var i = line.IndexOf('#');
             var path = (i < 0 ? line : line[..i]).Trim();
             if (path.Length == 0 || !listed.TryGetValue(path, out var r)) { output.Add(line); continue; }
-            if (path.EndsWith(".xaml")) { if (!reasons.ContainsKey(path)) output.Add(line); continue; }
+            if (path.EndsWith(".xaml"))
+            {
+                if (!reasons.ContainsKey(path) && !(r.StartsWith("MC3050: its code-behind") && keep.Contains(path + ".cs"))) output.Add(line);
+                continue;
+            }
             if (!IsCompilerReason(r) || !allSet.Contains(path)) output.Add(line);
         }
         foreach (var (f, r) in reasons.Where(kv => kv.Key.EndsWith(".xaml") || !keep.Contains(kv.Key)))
