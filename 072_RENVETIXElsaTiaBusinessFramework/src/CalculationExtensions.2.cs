@@ -16,19 +16,10 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 			return UAlphaNominal.FromData(new KrippendorffSegmentedSingleValueData(self), forDiagnostics);
 		}
 
-		private class ObserverWrapper : IObserver
-		{
-			public readonly int Index;
-			public readonly Observer Observer;
-
-			public ObserverWrapper(Observer observer, int index)
-			{
-				Contract.RequiresNotNull(observer, nameof(observer));
-				this.Observer = observer;
-				this.Index = index;
-			}
-		}
-
+		/// <summary>
+		/// Krippendorff's Alpha exception that is thrown if a segment whith
+		/// multiple codes is encountered.
+		/// </summary>
 		public class KrippendorffMultipleCodesException : ApplicationException
 		{
 			public KrippendorffMultipleCodesException() : this("The segment has been coded with multiple codes. The current Alpha function calculates single codings only.".NlsNeutral())
@@ -70,22 +61,24 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 					if (!AreCodedTheSameWay(observerIndex, i, i + 1))
 					{
 						Intersection intersection = intersections[i];
+						// Segment ends are exclusive (the next segment starts there); ranges end
+						// inclusively, hence the + 1.
 						// An irrelevant intersection yields an uncategorized segment and then
 						// falls through to yield a second segment for the same end.
 						if (intersection.IsIrrelevant)
 						{
-							yield return new KrippendorffSegment(intersection.UnitRange.End);
+							yield return new KrippendorffSegment(intersection.UnitRange.End + 1);
 						}
 						// Observer index is the position in IntersectedContinuum.Observers,
 						// assigned by the wrappers built in the constructor.
 						IntersectionObserverCodes observerCodes = intersection.GetObserverCodes(observerIndex);
 						if (observerCodes.HasCodes)
 						{
-							yield return new KrippendorffSegment(intersection.UnitRange.End, observerCodes.Codes);
+							yield return new KrippendorffSegment(intersection.UnitRange.End + 1, observerCodes.Codes);
 						}
 						else
 						{
-							yield return new KrippendorffSegment(intersection.UnitRange.End);
+							yield return new KrippendorffSegment(intersection.UnitRange.End + 1);
 						}
 					}
 				}

@@ -26,14 +26,6 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 		}
 
 		/// <summary>
-		/// Krippendorff's Alpha exception that is thrown if a segment whith
-		/// multiple codes is encountered.
-		/// </summary>
-		public class KrippendorffMultipleCodesException : Exception
-		{
-		}
-
-		/// <summary>
 		/// Calculate Krippendorff's Alpha for a binary coding. Segments may
 		/// not have multiple or an intermediate number of codings.
 		/// </summary>
@@ -91,7 +83,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 			return Krippendorff.Alpha.CalculateCsu(new KrippendorffSegmentedData(self, codeToSemanticDomain), semanticDomainCode);
 		}
 
-		private class ObserverWrapper : Holsti.IObserver, Krippendorff.IObserver
+		private class ObserverWrapper : Holsti.IObserver, Krippendorff.IObserver, NotUsed.IObserver
 		{
 			public readonly int Index;
 			public readonly Observer Observer;

@@ -21,16 +21,30 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 		public IEqualityComparer<TCategory> Comparer { get; }
 
 		public CategorySetMapping(IComparableData<TCategory> data, EmptySet emptySetMapping)
+			: this(data?.Comparer, emptySetMapping == EmptySet.AlwaysMap)
 		{
 			Contract.RequiresNotNull(data, nameof(data));
-			this.Comparer = data.Comparer;
+		}
+
+		/// <summary>
+		/// Creates the mapping for the data of Krippendorff's alpha.
+		/// </summary>
+		public CategorySetMapping(Krippendorff.IData<TCategory> data, Krippendorff.Internals.EmptySet emptySetMapping)
+			: this(data?.Comparer, emptySetMapping == Krippendorff.Internals.EmptySet.AlwaysMap)
+		{
+			Contract.RequiresNotNull(data, nameof(data));
+		}
+
+		private CategorySetMapping(IEqualityComparer<TCategory> comparer, bool mapEmptySet)
+		{
+			this.Comparer = comparer;
 			// Category equality follows the data's comparer, so two categories it treats as equal
 			// share one bit.
-			Dictionary<TCategory, int> categoryIndexMap = new Dictionary<TCategory, int>(data.Comparer);
+			Dictionary<TCategory, int> categoryIndexMap = new Dictionary<TCategory, int>(comparer);
 			//We always start with a simple implementation. If it becomes insufficient, we replace it with another one which
 			//can deal with larger sets.
 			this.Implementation = new IntCategorySetMappingImplementation<TCategory>(categoryIndexMap);
-			if (emptySetMapping == EmptySet.AlwaysMap)
+			if (mapEmptySet)
 			{
 				// With AlwaysMap the empty set is mapped first and so receives index 0.
 				this.MapCategorySet(Array.Empty<TCategory>());

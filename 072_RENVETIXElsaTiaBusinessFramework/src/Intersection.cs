@@ -2,6 +2,7 @@ using System.Linq;
 using RENVETIX.ElsaTia.Common;
 using System;
 using System.Collections.Generic;
+using Range = RENVETIX.ElsaTia.Common.Range;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 {

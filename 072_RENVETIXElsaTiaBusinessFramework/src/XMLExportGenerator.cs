@@ -7,6 +7,7 @@ using System;
 using System.Windows.Media;
 using RENVETIX.ElsaTia.Common.ExcelExport;
 using RENVETIX.ElsaTia.AsposeExporter;
+using RENVETIX.ElsaTia.BusinessFramework.I18N.I18N;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 {
