@@ -1,5 +1,3 @@
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Calculations.CaseSensitive;
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Calculations.NoCaseSensitive;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Visiting;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis;
 using RENVETIX.ElsaTia.Common;
@@ -173,7 +171,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Calculation
          if (work.IsCancelable)
             work.IsCancelEnabled = true;
 
-         work.SetProgress(0, Calculations.Count);
+         work.SetProgress(0, Calculations.Count, 0);
          work.IsProgressVisible = true;
 
          foreach (CoefficientCalculation calculation in Calculations)

@@ -1,6 +1,4 @@
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Support;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis;
-using RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr.Models;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;

@@ -8,6 +8,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel.Calculatio
 	public enum ShowMatrixValuesAs
 	{
 		AbsoluteValues,
+		RawCount = AbsoluteValues,
 		PercentOfTotal,
 		PercentOfRowColumn,
 	}
