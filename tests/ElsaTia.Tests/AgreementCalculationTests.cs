@@ -1,18 +1,22 @@
 using System.Collections.Generic;
 using System.Linq;
+using RENVETIX.ElsaTia.BusinessFramework.Analysis;
+using RENVETIX.ElsaTia.BusinessFramework.Analysis.CodeAnalysis;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis.Holsti;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis.Krippendorff;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis.NotUsed;
 using Xunit;
+using Code = RENVETIX.ElsaTia.BusinessFramework.Analysis.Code;
 using KObserver = RENVETIX.ElsaTia.BusinessFramework.Analysis.Krippendorff.IObserver;
 using NObserver = RENVETIX.ElsaTia.BusinessFramework.Analysis.NotUsed.IObserver;
 
 namespace RENVETIX.ElsaTia.Tests;
 
 /// <summary>
-/// Inter-coder agreement (part 072) on two coders' data as the module hands it to its calculators:
-/// Holsti's index and percent agreement over units, Krippendorff's alpha over segments of a
-/// continuum of 10 units. Expected values are worked out by hand in the comments.
+/// Inter-coder agreement (part 072) on two coders' data: through the module's continuum (codings
+/// collected by its analyzer, then intersected or segmented), and as the module hands the data to
+/// its calculators (Holsti's index and percent agreement over units, Krippendorff's alpha over
+/// segments). Expected values are worked out by hand in the comments.
 /// </summary>
 public class AgreementCalculationTests
 {
@@ -115,5 +119,76 @@ public class AgreementCalculationTests
 		var cu = UAlphaNominal.FromData<string>(data, true);
 		Assert.Equal(-2.0 / 11, cu.CalculateCUAlpha(), 10);
 		Assert.Contains("x1", cu.PrintStringObservedSubCoincidences);
+	}
+
+	private sealed class Coder : RENVETIX.ElsaTia.BusinessFramework.Analysis.Observer
+	{
+		public Coder(string name) => Name = name;
+		public string Name { get; }
+		protected override RENVETIX.ElsaTia.BusinessFramework.Analysis.Observer Clone() => new Coder(Name);
+		public override bool IsSame(RENVETIX.ElsaTia.BusinessFramework.Analysis.Observer other) => other is Coder coder && coder.Name == Name;
+	}
+
+	private sealed class Label : Code
+	{
+		public Label(string name) => Name = name;
+		public string Name { get; }
+		protected override Code Clone() => new Label(Name);
+		public override bool IsSame(Code other) => other is Label label && label.Name == Name;
+	}
+
+	private sealed class Text : Continuum
+	{
+		public Text(IReadOnlyCollection<RENVETIX.ElsaTia.BusinessFramework.Analysis.Observer> observers, IReadOnlyCollection<Code> codes, int unitCount) : base(observers, codes, unitCount) { }
+		protected override Continuum AggregateCodesOverride(IReadOnlyCollection<RENVETIX.ElsaTia.BusinessFramework.Analysis.Observer> observers, IReadOnlyCollection<Code> codes) => new Text(observers, codes, UnitCount);
+	}
+
+	/// <summary>Collects codings as the document analyzer does, from (coder, code, first, last unit).</summary>
+	private sealed class Analyzer : CodingsAnalyzer<string, string>
+	{
+		public Analyzer(int unitCount) : base(null, unitCount) { }
+
+		public Analyzer Code(string coder, string code, int first, int last)
+		{
+			if (!Observers.TryGetValue(coder, out var observer))
+				Observers.Add(coder, observer = new Coder(coder));
+			if (!Codes.TryGetValue(code, out var label))
+				Codes.Add(code, label = new Label(code));
+			AcceptCoding(observer, label, RENVETIX.ElsaTia.Common.Range.StartEnd(first, last));
+			return this;
+		}
+
+		public Continuum ToContinuum()
+		{
+			NormalizeCodingRanges();
+			return new Text(Observers.Values.ToArray(), Codes.Values.ToArray(), UnitCount);
+		}
+	}
+
+	[Fact]
+	public void AgreementThroughTheContinuum()
+	{
+		// 60 units. Anna codes 0..19 with Rain; Ben codes 10..29 with Rain and 40..49 with Sun.
+		var continuum = new Analyzer(60).Code("Anna", "Rain", 0, 19).Code("Ben", "Rain", 10, 29).Code("Ben", "Sun", 40, 49).ToContinuum();
+
+		// Intersections 0..9 (Anna), 10..19 (both, Rain), 20..29 (Ben), 40..49 (Ben); 30..39 and
+		// 50..59 were coded by neither and do not count. Holsti, weighted by length:
+		// 2 * 10 / (20 + 30) = 0.4; percent agreement: 10 / 40.
+		var intersected = continuum.Intersect();
+		Assert.Equal((6, 4), (intersected.IntersectionCount, intersected.RelevantIntersectionCount));
+		Assert.Equal(0.4, intersected.CalculateHolsti(), 10);
+		Assert.Equal(0.25, intersected.CalculatePercentAgreement(), 10);
+
+		// Segments: Anna 20 coded, 40 not; Ben 10 not, 20 Rain, 10 not, 10 Sun, 10 not.
+		// Binary: coincidences both ways uncoded/uncoded 40, uncoded/coded 30 + 30, coded/coded 20
+		// (n = 120, 70 uncoded, 50 coded); Σ l² = 400 + 1600 + 4 * 100 + 400 = 2800.
+		// Do = 60 / 120; De = 2 * 70 * 50 / (14400 - 2800); alpha = 1 - 29 / 35 = 6 / 35.
+		var segmented = continuum.Segment();
+		Assert.Equal(6.0 / 35, segmented.CalculateKrippendorffAlphaBinary(), 10);
+
+		// With the codes as categories: ø/ø 40, ø/Rain 20 + 20, Rain/Rain 20, ø/Sun 10 + 10;
+		// n(ø) = 70, n(Rain) = 40, n(Sun) = 10. Do = 60 / 120;
+		// De = 2 * (70 * 40 + 70 * 10 + 40 * 10) / 11600; alpha = 1 - 29 / 39 = 10 / 39.
+		Assert.Equal(10.0 / 39, segmented.CalculateKrippendorffAlphaSu(code => code), 10);
 	}
 }
