@@ -26,13 +26,13 @@ public static class Extensions
                 term = UiStrings.Global__Percent_Agreement.UiString();
                 break;
             case CalculationMethod.FleissK:
-                term = UiStrings.Global__Fleiss_K.UiString();
+                term = UiStrings.Global__Fleiss_SglQuotClose__K.UiString();
                 break;
             case CalculationMethod.KrippendorffCuAlpha:
-                term = UiStrings.Global__Krippendorff_s_Cu_Alpha_cu_Alpha.UiString();
+                term = UiStrings.Global__Krippendorff_SglQuotClose_s_Cu_Hyphen_Alpha_cu_Hyphen_Alpha.UiString();
                 break;
             case CalculationMethod.KrippendorffCAlphaBinary:
-                term = UiStrings.Global__Krippendorff_s_c_Alpha_binary.UiString();
+                term = UiStrings.Global__Krippendorff_SglQuotClose_s_c_Hyphen_Alpha_Hyphen_binary.UiString();
                 break;
         }
 

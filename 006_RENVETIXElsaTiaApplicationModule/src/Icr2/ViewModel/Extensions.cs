@@ -19,8 +19,8 @@ public static class Extensions
                    CalculationMethod.Unknown           => nullResult,
                    CalculationMethod.Holsti            => UiStrings.Global__Holsti_Index.UiString(),
                    CalculationMethod.PercentAgreement  => UiStrings.Global__Percent_Agreement.UiString(),
-                   CalculationMethod.FleissK           => UiStrings.Global__Fleiss_Quote_K.UiString(),
-                   CalculationMethod.KrippendorffAlpha => UiStrings.Global__Krippendorff_Quote_s_Alpha.UiString(),
+                   CalculationMethod.FleissK           => UiStrings.Global__Fleiss_SglQuotClose__K.UiString(),
+                   CalculationMethod.KrippendorffAlpha => UiStrings.Global__Krippendorff_SglQuotClose_s_Alpha.UiString(),
 
                    _ => nullResult,
                };
