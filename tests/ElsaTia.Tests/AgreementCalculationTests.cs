@@ -178,6 +178,10 @@ public class AgreementCalculationTests
 		Assert.Equal((6, 4), (intersected.IntersectionCount, intersected.RelevantIntersectionCount));
 		Assert.Equal(0.4, intersected.CalculateHolsti(), 10);
 		Assert.Equal(0.25, intersected.CalculatePercentAgreement(), 10);
+		// c-alpha binary over the intersections, each unit a value (uncoded matter of irrelevant
+		// intersections included): coincidences ø/ø 40, ø/coded 30 + 30, coded/coded 20;
+		// 1 - (120 - 1) * (70 - 40) / (70 * (120 - 70)) = -0.02.
+		Assert.Equal(-0.02, intersected.CalculateKrippendorffMultiValueCAlphaBinary(), 10);
 
 		// Segments: Anna 20 coded, 40 not; Ben 10 not, 20 Rain, 10 not, 10 Sun, 10 not.
 		// Binary: coincidences both ways uncoded/uncoded 40, uncoded/coded 30 + 30, coded/coded 20
