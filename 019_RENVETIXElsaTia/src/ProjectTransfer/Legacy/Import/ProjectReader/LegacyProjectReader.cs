@@ -10,7 +10,6 @@ using RENVETIX.ElsaTia.ProjectImport;
 using RENVETIX.ElsaTia.ProjectTransfer.CopyBundleArchive;
 using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Common;
 using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import.RevisionLog;
-using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import.WordToRtf;
 using RENVETIX.ElsaTia.ProjectTransfer.ProjectImport;
 using RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Import.ModelProcessing;
 using RENVETIX.ElsaTia.Legacy;
@@ -25,8 +24,6 @@ using RENVETIX.ElsaTia.Common.Content.FolderManager;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Query;
-using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import.ProjectReader.Engine;
-using RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Import.Locator;
 using System.Xml.Linq;
 using static RENVETIX.ElsaTia.Common.Contract;
 using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
@@ -1938,7 +1935,7 @@ public class LegacyProjectReader : IDataSourceDocumentMapper
     private void ProcessCodeRelationCard(WorkUnit wu)
     {
         ParameterNotUsed(wu);
-        ProcessExplicitRelationCard(RelationCategory.CodeRelation);
+        ProcessExplicitRelationCard(RelationCategory.CodeCodeRelation);
     }
 
     private void ProcessExplicitRelationCard(RelationCategory relCategory)
@@ -2438,7 +2435,7 @@ public class LegacyProjectReader : IDataSourceDocumentMapper
     private void ProcessHyperRelationCard(WorkUnit wu)
     {
         ParameterNotUsed(wu);
-        ProcessExplicitRelationCard(RelationCategory.HyperRelation);
+        ProcessExplicitRelationCard(RelationCategory.QuotationQuotationRelation);
     }
 
     private void ProcessHyperLinkCard(WorkUnit wu)
