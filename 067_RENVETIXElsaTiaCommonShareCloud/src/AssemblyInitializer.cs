@@ -19,7 +19,7 @@ namespace RENVETIX.ElsaTia.Common.ShareCloud
             ///     Initializes a new instance of <see cref="ProjectCloudStorageFolderConfigurationParameter" />
             /// </summary>
             public ProjectCloudStorageFolderConfigurationParameter()
-                : base("ProjectCloudStorageFolder", error: null)
+                : base("ProjectCloudStorageFolder", defaultValue: null)
             {
             }
         }

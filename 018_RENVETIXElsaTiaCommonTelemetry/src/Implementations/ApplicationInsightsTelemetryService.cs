@@ -128,7 +128,7 @@ public sealed class ApplicationInsightsTelemetryService : ITelemetryService
 
         eventSubscriber.Subscribe<TrackTrace>( trackTrace => myTelemetryClient.TrackTrace(
             trackTrace.Message,
-            trackTrace.SeverityLevel,
+            (Microsoft.ApplicationInsights.DataContracts.SeverityLevel) trackTrace.SeverityLevel,
             AttachLicenseInfos( trackTrace.Properties ) ) );
 
         // Dependencies get no license status, unlike the other message kinds.

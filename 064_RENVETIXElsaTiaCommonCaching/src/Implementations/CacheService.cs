@@ -10,7 +10,6 @@ using Microsoft.Extensions.DependencyInjection;
 using RENVETIX.ElsaTia.Common.Caching.Interfaces;
 using RENVETIX.ElsaTia.Common.Diagnostics.Maintenance;
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.Common.Extensions;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
