@@ -3,7 +3,6 @@ using System.Text;
 using System.Text.Json;
 using Google.Protobuf;
 using NLog;
-using RENVETIX.ElsaTia.Common.ProcessingCloud.Implementations.Caching;
 using System.IO.Compression;
 using RENVETIX.ElsaTia.Common.ProcessingCloud.Interfaces;
 using RENVETIX.ElsaTia.Common.ShareCloud.Internal;
@@ -43,7 +42,7 @@ public sealed class MessageWrapper
             var rType = prop.GetValue(Message);
             if (rType != null)
             {
-                var caseProp = rType.GetType().GetProperty(nameof(AnalysisRequest.RequestCase));
+                var caseProp = rType.GetType().GetProperty("RequestCase");
                 var request = caseProp?.GetValue(rType);
                 if (request != null)
                 {

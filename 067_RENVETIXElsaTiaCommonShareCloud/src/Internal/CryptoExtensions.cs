@@ -155,6 +155,28 @@ namespace RENVETIX.ElsaTia.Common.ShareCloud.Internal
             return !cancellationToken.IsCancellationRequested;
         }
 
+        /// <summary>
+        /// Encrypts bytes as <see cref="EncryptAsync(Stream, Stream, byte[], CancellationToken)"/>
+        /// does a stream; null when it fails or is cancelled.
+        /// </summary>
+        public static async Task<byte[]> EncryptAsync(this byte[] data, byte[] key, CancellationToken cancellationToken = default)
+        {
+            using var source = new MemoryStream(data, false);
+            using var target = new MemoryStream();
+            return await source.EncryptAsync(target, key, cancellationToken) ? target.ToArray() : null;
+        }
+
+        /// <summary>
+        /// Decrypts bytes as <see cref="DecryptAsync(Stream, Stream, byte[], CancellationToken)"/>
+        /// does a stream; null when it fails or is cancelled.
+        /// </summary>
+        public static async Task<byte[]> DecryptAsync(this byte[] data, byte[] key, CancellationToken cancellationToken = default)
+        {
+            using var source = new MemoryStream(data, false);
+            using var target = new MemoryStream();
+            return await source.DecryptAsync(target, key, cancellationToken) ? target.ToArray() : null;
+        }
+
         internal static T DeserializeObject<T>(this string jsonString)
         {
             var traceWriter = new MemoryTraceWriter();

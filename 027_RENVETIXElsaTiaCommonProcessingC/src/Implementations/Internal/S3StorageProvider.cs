@@ -263,7 +263,7 @@ public class S3StorageProvider : IStorageProvider, ISingletonService
   {
     var client = await GetS3ClientAsync(cancellationToken);
     // The whole message is serialized into memory before upload.
-    using var memoryStream = new MemoryStream(await messageWrapper.ToByteArrayAsync(cancellationToken));
+    using var memoryStream = new MemoryStream(await messageWrapper.PackAsync(cancellationToken) ?? throw new InvalidOperationException("Could not pack message"));
     var putObjectRequest = new PutObjectRequest
     {
       BucketName = BucketName,
@@ -294,9 +294,9 @@ public class S3StorageProvider : IStorageProvider, ISingletonService
     await using var memoryStream = new MemoryStream();
     await responseStream.CopyToAsync(memoryStream, cancellationToken);
     memoryStream.Position = 0;
-    var messageWrapper = await memoryStream.LoadMessageWrapperAsync(cancellationToken);
+    var messageWrapper = await MessageWrapper.UnpackAsync(memoryStream.ToArray(), parser, null, cancellationToken);
     // A wrapper with no content yields a null message, passed on despite the non-null type.
-    var downloadedMessage = messageWrapper.Content?.Unpack(parser);
+    var downloadedMessage = messageWrapper?.Message is TMessage message ? message : default;
     var result = new Tuple<TMessage, DataSource, Dictionary<string, string>?>(
       downloadedMessage!,
       DataSource.RemoteCache, metadata);
@@ -400,7 +400,7 @@ public class S3StorageProvider : IStorageProvider, ISingletonService
       // timestamp fields.
       return listObjectsV2Response?.S3Objects.Select(s3Object =>
         new StorageItemMetadata(new Uri("s3://" + BucketName + "/" + s3Object.Key),
-          s3Object.Size, s3Object.LastModified, s3Object.LastModified)) ?? Enumerable.Empty<StorageItemMetadata>();
+          s3Object.Size ?? 0, s3Object.LastModified ?? default, s3Object.LastModified ?? default)) ?? Enumerable.Empty<StorageItemMetadata>();
     }
     catch (Exception ex)
     {

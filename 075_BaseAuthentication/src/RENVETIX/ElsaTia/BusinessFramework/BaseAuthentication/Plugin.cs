@@ -10,7 +10,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.BaseAuthentication
             // IndexOf returns -1 when the name has no domain part, so backslashIndex + 1 is 0 and
             // the whole name is kept; "DOMAIN\jdoe" gives index 6, keeping "jdoe".
             int backslashIndex = currWindowsIdentity.Name.IndexOf('\\');
-            return new Model.Data.UserAuthentication(currWindowsIdentity.Name.Substring(backslashIndex + 1), currWindowsIdentity.User.Value, Model.AuthenticationProvider.WindowsAuthenticationUserAccount);
+            return new Model.Data.UserAuthentication(currWindowsIdentity.Name.Substring(backslashIndex + 1), currWindowsIdentity.User.Value, Model.AuthenticationProvider.Windows);
         }
     }
 }
