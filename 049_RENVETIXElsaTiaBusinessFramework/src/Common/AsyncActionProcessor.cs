@@ -54,7 +54,7 @@ public abstract class AsyncActionProcessor : IAsyncActionProcessor
         get
         {
             string name = GetType().Name;
-            RequiresTrue(condition: name.EndsWith(value: "ActionProcessor"), message: "Subclasses of AsyncActionProcessor should end with ActionProcessor");
+            RequiresTrue(condition: name.EndsWith(value: "ActionProcessor"), name: "Subclasses of AsyncActionProcessor should end with ActionProcessor");
 
             return name[..^"ActionProcessor".Length];
         }
@@ -80,7 +80,7 @@ public abstract class AsyncActionProcessor : IAsyncActionProcessor
     {
         object? categoryInstance = actionRequest.GetType().GetProperty(name: CategoryName!)?.GetValue(actionRequest);
         object? requestCase = categoryInstance?.GetType().GetProperty(name: "RequestCase")?.GetValue(categoryInstance);
-        RequiresNotNull(condition: requestCase, message: $"Could not get RequestCase from {categoryInstance}");
+        RequiresNotNull(value: requestCase, name: $"Could not get RequestCase from {categoryInstance}");
 
         string? methodName = requestCase?.ToString();
         if (methodName != null)
@@ -237,7 +237,7 @@ public abstract class AsyncActionProcessor : IAsyncActionProcessor
 
             actionContext.CurrentStatus = AsyncActionContext.Status.Finished;
 
-            actionContext.MoveToActionReply(actionRequest: actionRequest, reply: result);
+            actionContext.MoveToActionReply(actionRequest: actionRequest, actionReply: result);
         }
         catch (Exception exception)
         {
@@ -247,7 +247,7 @@ public abstract class AsyncActionProcessor : IAsyncActionProcessor
             Log.Fatal(exception, "Exception occurred while executing async action {ActionContext}", actionContext.Identifier);
             actionContext.Exception = exception;
             actionContext.CurrentStatus = AsyncActionContext.Status.Failed;
-            actionContext.MoveToActionReply(actionRequest: actionRequest, reply: result);
+            actionContext.MoveToActionReply(actionRequest: actionRequest, actionReply: result);
         }
         finally
         {

@@ -143,16 +143,16 @@ public static class ProtobufExtensions
         switch (actionRequest.ServiceCase)
         {
             case ActionRequest.ServiceOneofCase.Core:
-                actionReply.Core = new Core.CoreReply();
+                actionReply.Core = new CoreReply();
                 break;
             case ActionRequest.ServiceOneofCase.Aspose:
-                actionReply.Aspose = new Aspose.AsposeReply();
+                actionReply.Aspose = new Clients.Aspose.Model.AsposeReply();
                 break;
             case ActionRequest.ServiceOneofCase.Text:
-                actionReply.Text = new Text.TextReply();
+                actionReply.Text = new Clients.Text.Model.TextReply();
                 break;
             case ActionRequest.ServiceOneofCase.TextAnalysis:
-                actionReply.TextAnalysis = new TextAnalysis.TextAnalysisReply();
+                actionReply.TextAnalysis = new Clients.TextAnalysis.Model.TextAnalysisReply();
                 break;
             case ActionRequest.ServiceOneofCase.License:
                 actionReply.License = new LicenseReply();
@@ -369,8 +369,8 @@ public static class ProtobufExtensions
         // A missing context or any other region, including Worldwide, uses the nearest region.
         var region = actionRequest.CloudContext?.Region switch
         {
-            ActionRequest.Types.CloudContext.Types.Region.EuropeanUnion => ProcessingRegion.AzureEuropeanUnion,
-            ActionRequest.Types.CloudContext.Types.Region.UnitedStates => ProcessingRegion.AwsUnitedStates,
+            ActionRequest.Types.CloudContext.Types.Region.EuropeanUnion => ProcessingRegion.EuropeanUnion,
+            ActionRequest.Types.CloudContext.Types.Region.UnitedStates => ProcessingRegion.UnitedStates,
             _ => ProcessingRegionExtensions.DetermineNearestRegion()
         };
         IStorageProvider.Create(authorizedBackend, region);
