@@ -7,7 +7,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
 using System;
 using System.IO;
 using System.Threading.Tasks;
-using Cydavio.Api.Schema.Actions;
 using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Aspose {

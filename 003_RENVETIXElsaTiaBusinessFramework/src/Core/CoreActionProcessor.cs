@@ -16,7 +16,6 @@ using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
 using ILogger = NLog.ILogger;
 using LogManager = NLog.LogManager;
 using LogLevel = NLog.LogLevel;
-using Cydavio.Api.Schema.Actions;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Core;
 

@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.BusinessFramework.ImportExport;
 using NLog;
-using Cydavio.Api.Schema.Actions;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.ImportExport
 {

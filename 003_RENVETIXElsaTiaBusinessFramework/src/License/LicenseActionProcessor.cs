@@ -11,7 +11,6 @@ using System;
 using System.Globalization;
 using System.Threading.Tasks;
 using RENVETIX.ElsaTia.Common.Interfaces;
-using Cydavio.Api.Schema.Actions;
 
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.License

@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.NetworkEditor.Model;
 using static RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.NetworkEditor.Model.NetworkEditorReply.Types;
 using Point = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.NetworkEditor.Model.Point;
-using Cydavio.Api.Schema.Actions;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.NetworkEditor
 {

@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.ShareCloud;
 using RENVETIX.ElsaTia.Common.ShareCloud.Interfaces;
-using Cydavio.Api.Schema.Actions;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.ShareCloud
 {

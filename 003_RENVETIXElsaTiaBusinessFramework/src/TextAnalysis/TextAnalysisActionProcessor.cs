@@ -7,7 +7,6 @@ using RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices;
 using RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 using RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices;
 using RENVETIX.ElsaTia.Common.TextAnalysis.SentimentServices;
-using Cydavio.Api.Schema.Actions;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis;
 

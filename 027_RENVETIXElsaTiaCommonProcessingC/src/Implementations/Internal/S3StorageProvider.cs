@@ -250,9 +250,10 @@ public class S3StorageProvider : IStorageProvider, ISingletonService
 
     // TimeSpan.TryParse reads the "c" format (e.g. "02:00:00"), not a bare seconds count like
     // "7200".
-    if (metadata.TryGetValue(TimeToLiveKey,out var value) && TimeSpan.TryParse(value, out var timeSpan))
+    // The tag holds the time to live in seconds, as SetTimeToLive writes it.
+    if (metadata.TryGetValue(TimeToLiveKey,out var value) && double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out var seconds))
     {
-      return new Tuple<TimeSpan, Dictionary<string, string>?>(timeSpan, metadata );
+      return new Tuple<TimeSpan, Dictionary<string, string>?>(TimeSpan.FromSeconds(seconds), metadata );
     }
     return EmptyTimeToLive;
   }

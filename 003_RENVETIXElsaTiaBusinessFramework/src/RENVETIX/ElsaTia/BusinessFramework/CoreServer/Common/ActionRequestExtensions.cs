@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Cydavio.Api.Schema.Actions;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common
 {
