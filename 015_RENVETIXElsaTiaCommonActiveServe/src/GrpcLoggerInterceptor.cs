@@ -32,5 +32,23 @@ namespace RENVETIX.ElsaTia.Common.ActiveServerPages
                 throw;
             }
         }
+
+        public override async Task ServerStreamingServerHandler<TRequest, TResponse>(TRequest request,
+            IServerStreamWriter<TResponse> responseStream, ServerCallContext context,
+            ServerStreamingServerMethod<TRequest, TResponse> continuation)
+        {
+            _logger.LogDebug("Before gRPC call {Method}", context.Method);
+            try
+            {
+                await continuation(request, responseStream, context);
+                _logger.LogDebug("After gRPC call {Method}", context.Method);
+            }
+            catch (Exception ex)
+            {
+                _logger.LogError(ex, "Error thrown by {Method}", context.Method);
+
+                throw;
+            }
+        }
     }
 }

@@ -535,7 +535,7 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
                     // Removed members are listed from what RemoveData returned, not from the
                     // request. A null name becomes an empty title.
                     removedMembers = removed
-                        .Select(e => new EntityRefDto { Id = e.Id.ToString(), Title = e.Name ?? string.Empty })
+                        .Select(e => new EntityRefDto { Id = e.Id.ToString(), Name = e.Name ?? string.Empty })
                         .ToList();
                     return WorkUnit.WorkOutcome.Succeeded;
                 });
@@ -601,7 +601,7 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
                         .RemoveData(wu.GetProjectContext(project), resolvedItems);
                     removedCount = removed.Count();
                     removedMembers = removed
-                        .Select(e => new EntityRefDto { Id = e.Id.ToString(), Title = e.Name ?? string.Empty })
+                        .Select(e => new EntityRefDto { Id = e.Id.ToString(), Name = e.Name ?? string.Empty })
                         .ToList();
                     return WorkUnit.WorkOutcome.Succeeded;
                 });
@@ -668,7 +668,7 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
                         .RemoveData(wu.GetProjectContext(project), resolvedItems);
                     removedCount = removed.Count();
                     removedMembers = removed
-                        .Select(e => new EntityRefDto { Id = e.Id.ToString(), Title = e.Name ?? string.Empty })
+                        .Select(e => new EntityRefDto { Id = e.Id.ToString(), Name = e.Name ?? string.Empty })
                         .ToList();
                     return WorkUnit.WorkOutcome.Succeeded;
                 });
@@ -734,7 +734,7 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
                         .RemoveData(wu.GetProjectContext(project), resolvedItems);
                     removedCount = removed.Count();
                     removedMembers = removed
-                        .Select(e => new EntityRefDto { Id = e.Id.ToString(), Title = e.Name ?? string.Empty })
+                        .Select(e => new EntityRefDto { Id = e.Id.ToString(), Name = e.Name ?? string.Empty })
                         .ToList();
                     return WorkUnit.WorkOutcome.Succeeded;
                 });

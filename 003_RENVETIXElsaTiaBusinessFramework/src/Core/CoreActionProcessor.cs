@@ -7,7 +7,7 @@ using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Configuration;
-using RENVETIX.ElsaTia.Common.Contract;
+using static RENVETIX.ElsaTia.Common.Contract;
 using RENVETIX.ElsaTia.Common.Diagnostics;
 using RENVETIX.ElsaTia.Common.Diagnostics.Maintenance;
 using RENVETIX.ElsaTia.Common.Interfaces;
@@ -33,8 +33,8 @@ public sealed class CoreActionProcessor : AsyncActionProcessor
         // type is first initialised. Nothing adds them afterwards.
         if (maintenanceService != null)
         {
-            NodeGroup coreActionProcessorRoot = maintenanceService.GetOrAddNodeGroup("🏭Action Processors", null);
-            NodeGroup processor               = maintenanceService.GetOrAddNodeGroup(coreActionProcessorRoot, "Core Action Processor", null);
+            INodeGroup coreActionProcessorRoot = maintenanceService.GetOrAddNodeGroup("🏭Action Processors", null);
+            INodeGroup processor               = maintenanceService.GetOrAddNodeGroup(coreActionProcessorRoot, "Core Action Processor", null);
             // Echo Test accepts only non-empty input, so the null check guards just the direct
             // invocation path.
             processor.AddCommand("Echo Test",
