@@ -7,7 +7,6 @@ using RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices;
 using RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 using RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices;
 using RENVETIX.ElsaTia.Common.TextAnalysis.SentimentServices;
-using Cydavio.Api.Schema.Actions;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis;
 
@@ -18,14 +17,13 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Common;
-using Common.Licensing;
-using Common.TextAnalysis;
-using Common.TextAnalysis.LingualServices;
-using Common.TextAnalysis.RecognitionServices;
-using Common.TextAnalysis.SearchServices;
-using Common.TextAnalysis.SentimentServices;
+using RENVETIX.ElsaTia.Common.Licensing;
+using RENVETIX.ElsaTia.Common.TextAnalysis;
+using RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices;
+using RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
+using RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices;
+using RENVETIX.ElsaTia.Common.TextAnalysis.SentimentServices;
 using Internal;
-using Text.RichText.Internal;
 
 /// <summary>
 /// The action processor of text analysis methods.
@@ -207,7 +205,7 @@ public sealed class TextAnalysisActionProcessor : AsyncActionProcessor
 
                     await using var fileStream = File.OpenRead(document.DocumentPath);
 
-                    (markdown, var offsetMap) = AtextMarkdownSerializer.Serialize(Common.Text.Analytics.Document.FromStream(fileStream));
+                    (markdown, var offsetMap) = AtextMarkdownSerializer.Serialize(ElsaTia.Common.Text.Analytics.Document.FromStream(fileStream));
 
                     offsetMapsByGuid[document.DocumentGuid] = offsetMap;
                 }
@@ -461,7 +459,7 @@ public sealed class TextAnalysisActionProcessor : AsyncActionProcessor
     {
         Initialize();
 
-        var service = Services.ServiceRegistry.Global.GetService<MachineLearningService, MachineLearningService.MachineLearningServiceParameters>(null, out _) ?? throw new ApplicationException("Required MachineLearningService not found in ServiceRegistry.");
+        var service = ElsaTia.Common.Services.ServiceRegistry.Global.GetService<MachineLearningService, MachineLearningService.MachineLearningServiceParameters>(default, out _) ?? throw new ApplicationException("Required MachineLearningService not found in ServiceRegistry.");
 
         service.WarmUp();
     }
@@ -945,7 +943,7 @@ public sealed class TextAnalysisActionProcessor : AsyncActionProcessor
                 var opinionMiningResultProtobuf = new Model.OpinionMiningResult
                     {
                         Word = opinionMiningResult.Word,
-                        Sentiment = opinionMiningResult.Sentiment,
+                        Sentiment = (Model.Sentiment)opinionMiningResult.Sentiment,
                         Significance = opinionMiningResult.Significance,
                         IsNoun = opinionMiningResult.IsNoun,
                         IsVerb = opinionMiningResult.IsVerb
@@ -1000,7 +998,7 @@ public sealed class TextAnalysisActionProcessor : AsyncActionProcessor
                 Log.Debug("Request of type {ActionRequestTextAnalysisRequestCaseToString} received.", actionRequest.TextAnalysis.RequestCase.ToString());
             }
 
-            var service = Services.ServiceRegistry.Global.GetService<MachineLearningService, MachineLearningService.MachineLearningServiceParameters>(null, out _);
+            var service = ElsaTia.Common.Services.ServiceRegistry.Global.GetService<MachineLearningService, MachineLearningService.MachineLearningServiceParameters>(default, out _);
 
             while (service?.CurrentState == MachineLearningService.ServiceState.Initializing)
             {
@@ -1051,7 +1049,7 @@ public sealed class TextAnalysisActionProcessor : AsyncActionProcessor
     {
         InitializeForNaturalLanguageProcessing();
 
-        var service = Services.ServiceRegistry.Global.GetService<MachineLearningService, MachineLearningService.MachineLearningServiceParameters>(null, out _);
+        var service = ElsaTia.Common.Services.ServiceRegistry.Global.GetService<MachineLearningService, MachineLearningService.MachineLearningServiceParameters>(default, out _);
 
         service?.UpdateLogging();
     }

@@ -3,7 +3,7 @@ using System.Linq;
 using DevExpress.Blazor;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
-using RENVETIX.ElsaTia.Common.Diagnostics.LoggingHelper;
+using static RENVETIX.ElsaTia.Common.Diagnostics.LoggingHelper;
 using RENVETIX.ElsaTia.Common.EmbeddedWebServer.ViewModels;
 
 namespace RENVETIX.ElsaTia.Common.EmbeddedWebServer.Pages

@@ -347,6 +347,7 @@ switch (mode)
             Console.Error.WriteLine($"round {round}: {good.Count} + {keep.Count} files, {diags.Count} errors in {bad.Count} files");
             if (bad.Count == 0) break;
             var before = keep.ToHashSet();
+            var goodBefore = good.Count;
             foreach (var g in bad)
             {
                 var first = g.OrderBy(d => d.Location.SourceSpan.Start).First();
@@ -361,16 +362,18 @@ switch (mode)
                     if (keep.Remove(behind) | good.Remove(behind)) reasons[behind] = "CS0103: the page " + Path.GetFileName(page) + " stays out";
                 }
                 else if (keep.Remove(file)) reasons[file] = Describe(first);
-                else if (good.Contains(file))
+                else if (good.Contains(file) || gen.Any(x => x.g == file))
                 {
                     var culprits = g.SelectMany(d => Regex.Matches(d.GetMessage(), "'([^']+)'").Select(m => m.Groups[1].Value))
                         .SelectMany(n => Regex.Matches(n, @"[A-Za-z_][A-Za-z0-9_]*").Select(m => m.Value))
                         .SelectMany(n => declared.TryGetValue(n, out var fs) ? fs : [])
                         .Where(before.Contains).ToList();
                     foreach (var c in culprits.Where(keep.Contains)) { keep.Remove(c); reasons[c] = Describe(first) + " (conflict, in " + file + ")"; }
-                    if (culprits.Count == 0) { good.Remove(file); reasons[file] = Describe(first); }
+                    if (culprits.Count == 0 && good.Remove(file)) reasons[file] = Describe(first);
                 }
             }
+            // Errors that no candidate causes (in generated code, which can't stay out) end the rounds.
+            if (keep.SetEquals(before) && good.Count == goodBefore) { foreach (var d in diags.Take(20)) Console.Error.WriteLine("left: " + d); break; }
         }
         keep.UnionWith(good);
         // A page whose markup names its own class (or, without x:Class, its file's) can't compile without its code-behind: it stays out with it.

@@ -42,6 +42,79 @@ namespace DevExpress.Blazor
 			var items = (Data as IEnumerable)?.Cast<object>().ToList();
 			return items != null && visibleIndex >= 0 && visibleIndex < items.Count ? items[visibleIndex] : null;
 		}
+
+		/// <summary>
+		/// Renders a plain HTML table: a header cell per column (the <c>FieldName</c> of each
+		/// <see cref="DxGridDataColumn"/> in the <c>Columns</c> fragment), then a row per data item with
+		/// the value of each column's property; the <c>CustomizeElement</c> handler, when given, styles
+		/// each row. The child content follows the table.
+		/// </summary>
+		protected override void BuildRenderTree(RenderTreeBuilder builder)
+		{
+			var columns = ColumnFieldNames();
+			var items = (Data as IEnumerable)?.Cast<object>().ToList() ?? new List<object>();
+			var customize = Attributes != null && Attributes.TryGetValue("CustomizeElement", out var handler) ? handler as Action<GridCustomizeElementEventArgs> : null;
+
+			builder.OpenElement(0, "table");
+			builder.AddAttribute(1, "class", "dxbl-grid");
+			builder.OpenElement(2, "thead");
+			builder.OpenElement(3, "tr");
+			foreach (var column in columns)
+			{
+				builder.OpenElement(4, "th");
+				builder.AddContent(5, column);
+				builder.CloseElement();
+			}
+			builder.CloseElement();
+			builder.CloseElement();
+			builder.OpenElement(6, "tbody");
+			for (var index = 0; index < items.Count; index++)
+			{
+				builder.OpenElement(7, "tr");
+				if (customize != null)
+				{
+					var args = new GridCustomizeElementEventArgs(this, index);
+					customize(args);
+					if (args.Style.Length > 0)
+						builder.AddAttribute(8, "style", args.Style.Trim());
+				}
+				foreach (var column in columns)
+				{
+					builder.OpenElement(9, "td");
+					builder.AddContent(10, items[index]?.GetType().GetProperty(column)?.GetValue(items[index])?.ToString());
+					builder.CloseElement();
+				}
+				builder.CloseElement();
+			}
+			builder.CloseElement();
+			builder.CloseElement();
+			base.BuildRenderTree(builder);
+		}
+
+		/// <summary>The field names of the columns that the <c>Columns</c> fragment declares.</summary>
+		private List<string> ColumnFieldNames()
+		{
+			var names = new List<string>();
+			if (Attributes == null || !Attributes.TryGetValue("Columns", out var value) || value is not RenderFragment fragment)
+				return names;
+
+#pragma warning disable BL0006 // the frames are read only to find the columns' field names
+			var columnsBuilder = new RenderTreeBuilder();
+			fragment(columnsBuilder);
+			var frames = columnsBuilder.GetFrames();
+			var inColumn = false;
+			for (var i = 0; i < frames.Count; i++)
+			{
+				var frame = frames.Array[i];
+				if (frame.FrameType == Microsoft.AspNetCore.Components.RenderTree.RenderTreeFrameType.Component)
+					inColumn = frame.ComponentType == typeof(DxGridDataColumn);
+				else if (inColumn && frame.FrameType == Microsoft.AspNetCore.Components.RenderTree.RenderTreeFrameType.Attribute
+				         && frame.AttributeName == "FieldName" && frame.AttributeValue is string fieldName)
+					names.Add(fieldName);
+			}
+#pragma warning restore BL0006
+			return names;
+		}
 	}
 
 	/// <summary>A column of a grid.</summary>

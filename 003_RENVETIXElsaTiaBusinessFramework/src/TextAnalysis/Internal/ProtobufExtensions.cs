@@ -2,23 +2,23 @@ using RENVETIX.ElsaTia.Common.TextAnalysis;
 using RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 using RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices;
 using RENVETIX.ElsaTia.Common.TextAnalysis.SentimentServices;
-using System.Windows.Controls;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Internal;
 
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Common.MachineLearning;
-using Common.TextAnalysis;
-using Common.TextAnalysis.RecognitionServices;
-using Common.TextAnalysis.SearchServices;
-using Common.TextAnalysis.SentimentServices;
+using RENVETIX.ElsaTia.Common.MachineLearning;
+using RENVETIX.ElsaTia.Common.TextAnalysis;
+using RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
+using RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices;
+using RENVETIX.ElsaTia.Common.TextAnalysis.SentimentServices;
 using Model;
 using NLog;
-using Common.TextAnalysis.LingualServices.BoundaryService;
-using Lexeme = Common.MachineLearning.Lexeme;
-using PartOfSpeech = Common.MachineLearning.PartOfSpeech;
+using static RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices.BoundaryService;
+using Lexeme = RENVETIX.ElsaTia.Common.MachineLearning.Lexeme;
+using PartOfSpeech = RENVETIX.ElsaTia.Common.MachineLearning.PartOfSpeech;
+using EntityLabel = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model.EntityLabel;
 
 /// <summary>
 ///   Provides extension methods to provide backward-compatibility with TextAnalysisPortable library.
@@ -58,13 +58,13 @@ internal static class ProtobufExtensions
       switch (sentiment)
       {
         case Model.Sentiment.Positive:
-          sentiments.Add(Common.TextAnalysis.SentimentServices.Sentiment.Positive);
+          sentiments.Add(ElsaTia.Common.TextAnalysis.SentimentServices.Sentiment.Positive);
           break;
         case Model.Sentiment.Neutral:
-          sentiments.Add(Common.TextAnalysis.SentimentServices.Sentiment.Neutral);
+          sentiments.Add(ElsaTia.Common.TextAnalysis.SentimentServices.Sentiment.Neutral);
           break;
         case Model.Sentiment.Negative:
-          sentiments.Add(Common.TextAnalysis.SentimentServices.Sentiment.Negative);
+          sentiments.Add(ElsaTia.Common.TextAnalysis.SentimentServices.Sentiment.Negative);
           break;
         // Any sentiment outside the three known values rejects the whole request.
         default:
@@ -105,12 +105,12 @@ internal static class ProtobufExtensions
           labels.Add(Label.Person);
           break;
         case EntityLabel.Misc:
-          labels.Add(Label.Misc);
+          labels.Add(Label.Miscellaneous);
           break;
-        // Unknown wire labels become Label.None instead of throwing, unlike the sentiment and
+        // Unknown wire labels become Label.Unspecified instead of throwing, unlike the sentiment and
         // content-extent mappings, so a request with an unrecognised label still runs.
         default:
-          labels.Add(Label.None);
+          labels.Add(Label.Unspecified);
           break;
       }
     }
@@ -127,22 +127,22 @@ internal static class ProtobufExtensions
   /// Maps the wire content extent one to one; any unlisted value throws, which makes every request
   /// builder throw for it too.
   /// </summary>
-  public static Common.Text.ContentExtent ToContentExtent(this Clients.Text.Model.ContentExtent portableContentExtent)
+  public static ElsaTia.Common.Text.ContentExtent ToContentExtent(this Clients.Text.Model.ContentExtent portableContentExtent)
   {
     switch (portableContentExtent)
     {
       case Clients.Text.Model.ContentExtent.Memo:
-        return Common.Text.ContentExtent.Memo;
+        return ElsaTia.Common.Text.ContentExtent.Memo;
       case Clients.Text.Model.ContentExtent.AnnotationDone:
-        return Common.Text.ContentExtent.AnnotationDone;
+        return ElsaTia.Common.Text.ContentExtent.AnnotationDone;
       case Clients.Text.Model.ContentExtent.Annotation:
-        return Common.Text.ContentExtent.Annotation;
+        return ElsaTia.Common.Text.ContentExtent.Annotation;
       case Clients.Text.Model.ContentExtent.Quote:
-        return Common.Text.ContentExtent.Quote;
+        return ElsaTia.Common.Text.ContentExtent.Quote;
       case Clients.Text.Model.ContentExtent.Memos:
-        return Common.Text.ContentExtent.Memos;
+        return ElsaTia.Common.Text.ContentExtent.Memos;
       case Clients.Text.Model.ContentExtent.AnnotationsAndMemos:
-        return Common.Text.ContentExtent.AnnotationsAndMemos;
+        return ElsaTia.Common.Text.ContentExtent.AnnotationsAndMemos;
       default:
         throw new ArgumentOutOfRangeException();
     }
@@ -153,7 +153,7 @@ internal static class ProtobufExtensions
   /// built the same way, with useLexemes deciding how the term is matched, and conditional nodes
   /// recurse into their children.
   /// </summary>
-  public static ISearchTreeItem ToSearchTreeItem(this Model.SearchTreeItem portableSearchTreeItem, Common.Text.ContentExtent contentExtent, bool useLexemes)
+  public static ISearchTreeItem ToSearchTreeItem(this Model.SearchTreeItem portableSearchTreeItem, ElsaTia.Common.Text.ContentExtent contentExtent, bool useLexemes)
   {
     switch (portableSearchTreeItem.ItemCase)
     {
@@ -166,10 +166,10 @@ internal static class ProtobufExtensions
         switch (portableSearchTreeItem.Conditional.Condition)
         {
           case Model.SearchConditionType.Or:
-            conditionType = ConditionType.Or;
+            conditionType = ConditionType.LogicalOr;
             break;
           case Model.SearchConditionType.And:
-            conditionType = ConditionType.And;
+            conditionType = ConditionType.LogicalAnd;
             break;
           default:
             throw new ArgumentOutOfRangeException();
@@ -427,22 +427,22 @@ internal static class ProtobufExtensions
         return EntityLabel.Org;
       case Label.Person:
         return EntityLabel.Per;
-      // Label.Misc, Label.None and any other label all map to EntityLabel.Misc, so a None label
+      // Label.Miscellaneous, Label.Unspecified and any other label all map to EntityLabel.Misc, so an Unspecified label
       // sent in a request comes back as Misc.
       default:
         return EntityLabel.Misc;
     }
   }
 
-  private static Model.Sentiment ToPortableSentiment(this Common.TextAnalysis.SentimentServices.Sentiment sentiment)
+  private static Model.Sentiment ToPortableSentiment(this ElsaTia.Common.TextAnalysis.SentimentServices.Sentiment sentiment)
   {
     switch (sentiment)
     {
-      case Common.TextAnalysis.SentimentServices.Sentiment.Negative:
+      case ElsaTia.Common.TextAnalysis.SentimentServices.Sentiment.Negative:
         return Model.Sentiment.Negative;
-      case Common.TextAnalysis.SentimentServices.Sentiment.Neutral:
+      case ElsaTia.Common.TextAnalysis.SentimentServices.Sentiment.Neutral:
         return Model.Sentiment.Neutral;
-      case Common.TextAnalysis.SentimentServices.Sentiment.Positive:
+      case ElsaTia.Common.TextAnalysis.SentimentServices.Sentiment.Positive:
         return Model.Sentiment.Positive;
       // Unknown sentiments fall back to Neutral, so the outgoing mapping never throws even though
       // the incoming one does.
