@@ -30,6 +30,14 @@ namespace RENVETIX.ElsaTia.Common
             return done;
         }
 
+        /// <summary>
+        /// Opens the file or URL through the shell; elevate asks for administrator rights.
+        /// </summary>
+        public static bool OpenFileOrUrl(string filePath, bool elevate = false)
+        {
+            return OpenFileOrUrl(filePath, elevate ? "runas" : "");
+        }
+
         public static bool OpenApplication(string application)
         {
             bool done = true;
