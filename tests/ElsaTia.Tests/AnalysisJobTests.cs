@@ -25,7 +25,7 @@ public class AnalysisJobTests
 
 	public AnalysisJobTests(CoreStart start) => Start = start;
 
-	[Fact(Skip = CoreStart.NeedsWpf)]
+	[Fact(Skip = CoreStart.NeedsTempCheckAndNamedDefaults)]
 	public void CooccurrenceOfOverlappingCodings()
 	{
 		using var session = Start.Open(Start.CreateProject("Cooccurrence"));
@@ -56,7 +56,7 @@ public class AnalysisJobTests
 		Assert.Equal(0, calculator.GetCooccurrence(rain, rain).Count);
 	}
 
-	[Fact(Skip = CoreStart.NeedsWpf)]
+	[Fact(Skip = CoreStart.NeedsTextPlugin)]
 	public void AgreementOfTwoCoders()
 	{
 		using var session = Start.Open(Start.CreateProject("Agreement"));

@@ -27,11 +27,20 @@ namespace RENVETIX.ElsaTia.Tests;
 public sealed class CoreStart : IDisposable
 {
 	/// <summary>
-	/// Why the jobs over the model do not run on the plain runtime yet: loading the model's types
-	/// loads WPF, which does not load here.
+	/// Why the jobs over the model do not run on the plain runtime yet. The model's types load (the
+	/// Windows desktop framework's assemblies have a test-run stand-in, stubs/WindowsDesktopForTests),
+	/// but a new project stops on what this machine and repository lack.
 	/// </summary>
-	internal const string NeedsWpf = "The model loads WPF: Tag caches a System.Windows.Media.Color (PresentationCore, so Project's IQueryContext<Tag> too), "
-		+ "the model collections implement ICollectionViewFactory, the undo stack is a DispatcherObject and the weak event managers derive from WeakEventManager (WindowsBase).";
+	internal const string NeedsTempCheckAndNamedDefaults = "Creating a project checks the temporary folder with kernel32's CreateFile "
+		+ "(FolderManager.GetTempPathEnsureWorking), which does not load here. Past that, the project's default relation types and root folders "
+		+ "take their names from UiStrings entries that have no text in this repository (CreateProjectAction__is_associated_with and the other "
+		+ "relation names, Global__Codes, Global__Networks), so the program's sanity check, which throws under a test framework, refuses the "
+		+ "first work unit (two or more unnamed relation types of a category, folders without a name).";
+
+	/// <summary>Why a job over a text document's content does not run yet, beyond <see cref="NeedsTempCheckAndNamedDefaults"/>.</summary>
+	internal const string NeedsTextPlugin = NeedsTempCheckAndNamedDefaults + " This job also needs the text plugin (BusinessFramework.Text.Plugin, "
+		+ "left out until GenerateProjectMemosMigrationPlanService exists), which registers the text medium's content iterator (a quotation's "
+		+ "plain text) and its analysis provider (a document's continuum).";
 
 	/// <summary>The business plugins of StartupUiAction.GetBusinessPluginTypes that are built.</summary>
 	private static readonly Type[] BusinessPluginTypes =

@@ -58,23 +58,24 @@ public class ProjectJobTests
 	/// <summary>A model set as the sequence it is (its WPF view factory stays unnamed here).</summary>
 	internal static IEnumerable<T> Items<T>(object set) => (IEnumerable<T>)set;
 
-	[Fact(Skip = CoreStart.NeedsWpf)]
+	[Fact(Skip = CoreStart.NeedsTempCheckAndNamedDefaults)]
 	public void TextDocumentKeepsItsTextOverSaveAndReopen()
 	{
 		var libraryId = Start.CreateProject("Interviews");
 		var session = Start.Open(libraryId);
 		var document = AddTextDocument(Start, session, "Interview 1");
-		Assert.Equal(Text, session.GetTextDocument(document).Text);
+		// The analytical text closes its one paragraph with the paragraph separator.
+		Assert.Equal(Text + TextConstants.ParagraphSeparatorString, session.GetTextDocument(document).Text);
 		Start.SaveAndClose(session);
 
 		session = Start.Open(libraryId);
 		var reopened = Assert.Single(session.Project.Documents);
 		Assert.Equal((document.Id, "Interview 1"), (reopened.Id, reopened.Name));
-		Assert.Equal(Text, session.GetTextDocument(reopened).Text);
+		Assert.Equal(Text + TextConstants.ParagraphSeparatorString, session.GetTextDocument(reopened).Text);
 		session.Dispose();
 	}
 
-	[Fact(Skip = CoreStart.NeedsWpf)]
+	[Fact(Skip = CoreStart.NeedsTextPlugin)]
 	public void CodedQuotationMemoLinkAndGroupComeBackAfterReopen()
 	{
 		var libraryId = Start.CreateProject("Coding");
@@ -99,7 +100,7 @@ public class ProjectJobTests
 		var project = session.Project;
 		var q = Assert.Single(Items<Quotation>(project.Documents.Single(d => d.Id == document.Id).DefaultLayer().Quotations));
 		Assert.Equal(quotation.Id, q.Id);
-		Assert.Equal("It was about rain and sun.", q.Name);
+		Assert.Equal("It was about rain and sun.", q.PlainText);
 		Assert.Equal(new[] { "Weather" }, project.Tags.Where(t => t.OutgoingQuotations.Contains(q)).Select(t => t.Name));
 		var link = Assert.Single(q.IncomingLinks);
 		Assert.Equal((memo.Id, "On weather"), (link.Source.Id, link.Source.Name));

@@ -135,6 +135,7 @@ public class ProjectSession : Session, ISession
         CloudSyncInProgress = addCloudSyncProjectIgnoreSetting;
         IsTemporary = isTemporary;
         CutCopyPasteManager = new RENVETIX.ElsaTia.Common.CutCopyPasteCommandManager();
+        library.Project?.InitializeFilters();
     }
 
     public bool Close()

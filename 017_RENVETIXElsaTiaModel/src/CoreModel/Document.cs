@@ -249,6 +249,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 		/// delegate, so the set is rebuilt from the current layers rather than taken as a snapshot
 		/// here.
 		/// </summary>
+		[NotMapped]
 		public QueryCollection<Quotation> AllQueryElements
 		{
 			get

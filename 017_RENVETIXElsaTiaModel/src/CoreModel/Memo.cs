@@ -342,6 +342,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 		#region IQueryContext<Quotation> Members
 
 
+		[NotMapped]
 		public QueryCollection<Quotation> AllQueryElements
 		{
 			get

@@ -1149,6 +1149,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         /// document and memo into a HashSet, so a quotation reachable through several layers
         /// appears only once.
         /// </summary>
+        [NotMapped]
         public QueryCollection<Quotation> AllQueryElements
         {
             get

@@ -718,6 +718,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 
 		#region IQueryContext
 
+		[NotMapped]
 		public QueryCollection<Quotation> AllQueryElements
 		{
 			get

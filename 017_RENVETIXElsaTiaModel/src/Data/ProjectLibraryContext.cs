@@ -267,6 +267,9 @@ namespace RENVETIX.ElsaTia.Model.Data
             modelBuilder.Configurations.Add(new StopAndGoWordListMap());
             modelBuilder.Configurations.Add(new StopAndGoWordMap());
             modelBuilder.Configurations.Add(new FolderMap());
+            modelBuilder.Configurations.Add(new LocationTableMap());
+            modelBuilder.Configurations.Add(new LocationTableRowMap());
+            modelBuilder.Configurations.Add(new LocationTableDocumentMap());
         }
 
         /// <summary>

@@ -84,6 +84,22 @@ public class EntityDefinition : ProjectLibraryObjectDefinition
         : base(model, baseClass, type)
     {
         BaseClass = baseClass;
+
+        // The derived kinds share the entity links of their base kind, whose relations are set up first.
+        var baseRelationsInitializer = RelationsInitializer;
+        RelationsInitializer = () =>
+        {
+            baseRelationsInitializer();
+            var entity = (EntityDefinition)baseClass;
+            ChangeLogRelation = entity.ChangeLogRelation;
+            ColorDefinitionRelation = entity.ColorDefinitionRelation;
+            CommentRelation = entity.CommentRelation;
+            FolderRelation = entity.FolderRelation;
+            IncomingLinksRelation = entity.IncomingLinksRelation;
+            NetworkViewNodesRelation = entity.NetworkViewNodesRelation;
+            OutgoingLinksRelation = entity.OutgoingLinksRelation;
+            OwnerRelation = entity.OwnerRelation;
+        };
     }
 
     /// <summary>

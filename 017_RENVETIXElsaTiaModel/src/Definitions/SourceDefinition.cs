@@ -69,5 +69,14 @@ public class SourceDefinition : EntityDefinition
     : base(model, baseClass, type)
   {
     BaseClass = baseClass;
+
+    // The derived kinds share the source links of their base kind, whose relations are set up first.
+    var baseRelationsInitializer = RelationsInitializer;
+    RelationsInitializer = () =>
+    {
+      baseRelationsInitializer();
+      LayersRelation = ((SourceDefinition)baseClass).LayersRelation;
+      MediumRelation = ((SourceDefinition)baseClass).MediumRelation;
+    };
   }
 }

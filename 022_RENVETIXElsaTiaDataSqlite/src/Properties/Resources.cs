@@ -522,7 +522,8 @@ CREATE TABLE [NetworkViews] (
 CREATE TABLE [NetworkViewNodes] (
     [Id] uniqueidentifier NOT NULL PRIMARY KEY,
     [EntityId] uniqueidentifier NOT NULL DEFAULT X'00000000000000000000000000000000',
-    [Extent] int NOT NULL DEFAULT 0,
+    [Extent_Width] int NOT NULL DEFAULT 0,
+    [Extent_Height] int NOT NULL DEFAULT 0,
     [NetworkViewId] uniqueidentifier NOT NULL DEFAULT X'00000000000000000000000000000000',
     [Order] int NOT NULL DEFAULT 0,
     [Position_X] int NOT NULL DEFAULT 0,
@@ -563,12 +564,28 @@ CREATE TABLE [Words] (
     [Comment] nvarchar,
     [ListId] uniqueidentifier NOT NULL DEFAULT X'00000000000000000000000000000000'
 );
+CREATE TABLE [LocationTables] (
+    [Id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [ProjectId] uniqueidentifier NOT NULL DEFAULT X'00000000000000000000000000000000' REFERENCES [Projects]([Id])
+);
+CREATE TABLE [LocationTableRows] (
+    [Id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [TableId] uniqueidentifier NOT NULL DEFAULT X'00000000000000000000000000000000'
+);
+CREATE TABLE [LocationTableDocuments] (
+    [Id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [DocumentId] uniqueidentifier NOT NULL DEFAULT X'00000000000000000000000000000000',
+    [LocationTableId] uniqueidentifier NOT NULL DEFAULT X'00000000000000000000000000000000'
+);
 """;
 
     /// <summary>
     /// Drops the tables of a project database.
     /// </summary>
     internal const string DropProjectDatabaseTables = """
+DROP TABLE IF EXISTS [LocationTableDocuments];
+DROP TABLE IF EXISTS [LocationTableRows];
+DROP TABLE IF EXISTS [LocationTables];
 DROP TABLE IF EXISTS [Words];
 DROP TABLE IF EXISTS [WordLists];
 DROP TABLE IF EXISTS [PackedTerms];

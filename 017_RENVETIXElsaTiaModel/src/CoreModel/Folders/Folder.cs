@@ -96,6 +96,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Folders
        /// </summary>
        public int Grounding => ContentType == EntityType.NetworkView ? 0 : ((IQueryContext<Quotation>)this).AllQueryElements.Count;
 
+       [NotMapped]
        public QueryCollection<Quotation> AllQueryElements
        {
           get

@@ -175,6 +175,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
 		// IQueryContext<Document> Implementation
 		// =====================================================================
 
+		[NotMapped]
 		public QueryCollection<Document> AllQueryElements
 		{
 			get

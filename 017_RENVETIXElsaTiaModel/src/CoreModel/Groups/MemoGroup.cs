@@ -326,6 +326,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
             get { return AllEntries; }
         }
 
+        [NotMapped]
         public QueryCollection<Memo> AllQueryElements
         {
             get

@@ -179,6 +179,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
 		/// The result collection is created once and then reused. Invalidation refreshes it in
 		/// place, so callers that hold the collection keep seeing current results.
 		/// </summary>
+		[NotMapped]
 		public QueryCollection<NetworkView> AllQueryElements
 		{
 			get

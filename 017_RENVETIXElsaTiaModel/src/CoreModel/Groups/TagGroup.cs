@@ -144,6 +144,7 @@ public partial class TagGroup :
     }
 
     /// <inheritdoc />
+    [System.ComponentModel.DataAnnotations.Schema.NotMapped]
     public QueryCollection<Tag> AllQueryElements
     {
         get
