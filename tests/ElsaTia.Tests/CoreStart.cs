@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using RENVETIX.ElsaTia.Common.Content;
 using RENVETIX.ElsaTia.Data.Sqlite;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle;
@@ -31,14 +32,13 @@ public sealed class CoreStart : IDisposable
 	/// Windows desktop framework's assemblies have a test-run stand-in, stubs/WindowsDesktopForTests),
 	/// but a new project stops on what this machine and repository lack.
 	/// </summary>
-	internal const string NeedsTempCheckAndNamedDefaults = "Creating a project checks the temporary folder with kernel32's CreateFile "
-		+ "(FolderManager.GetTempPathEnsureWorking), which does not load here. Past that, the project's default relation types and root folders "
-		+ "take their names from UiStrings entries that have no text in this repository (CreateProjectAction__is_associated_with and the other "
-		+ "relation names, Global__Codes, Global__Networks), so the program's sanity check, which throws under a test framework, refuses the "
-		+ "first work unit (two or more unnamed relation types of a category, folders without a name).";
+	internal const string NeedsNamedDefaults = "A new project's default relation types and root folders take their names from UiStrings entries "
+		+ "whose properties have no generated comment, so their resources have no text (the relation names' descriptions, Global__Memos, "
+		+ "Global__Networks), and the program's sanity check, which throws under a test framework, refuses the first work unit (\"Name related\": "
+		+ "folders without a name).";
 
-	/// <summary>Why a job over a text document's content does not run yet, beyond <see cref="NeedsTempCheckAndNamedDefaults"/>.</summary>
-	internal const string NeedsTextPlugin = NeedsTempCheckAndNamedDefaults + " This job also needs the text plugin (BusinessFramework.Text.Plugin, "
+	/// <summary>Why a job over a text document's content does not run yet, beyond <see cref="NeedsNamedDefaults"/>.</summary>
+	internal const string NeedsTextPlugin = NeedsNamedDefaults + " This job also needs the text plugin (BusinessFramework.Text.Plugin, "
 		+ "left out until GenerateProjectMemosMigrationPlanService exists), which registers the text medium's content iterator (a quotation's "
 		+ "plain text) and its analysis provider (a document's continuum).";
 
@@ -83,6 +83,8 @@ public sealed class CoreStart : IDisposable
 
 	public CoreStart()
 	{
+		// The temporary folder's write check goes through kernel32, which doesn't load here: the folder is taken unchecked.
+		FolderManager.Current.SpecialFolderUserTemp(skipChecks: true);
 		// StartupAction.UdpadeLibraryProperties: the libraries folder exists before the library is made.
 		var basePath = Path.Combine(Folder, LocalLibraryNamingRule.DefaultBaseDirectory);
 		Directory.CreateDirectory(basePath);
