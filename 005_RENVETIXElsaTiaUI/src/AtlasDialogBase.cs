@@ -9,7 +9,6 @@ namespace RENVETIX.ElsaTia.UI
 	using Common;
 	using Model;
 	using Model.Settings;
-	using Extensions = Common.Extensions;
 
 	/// <summary>
 	/// Base window for the application's dialogs: scales size by the accessibility zoom factor,

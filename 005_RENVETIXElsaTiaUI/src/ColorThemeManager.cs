@@ -321,14 +321,14 @@ namespace RENVETIX.ElsaTia.UI
             {
                 if (Current.HighContrastMode == HighContrastOption.HCWhite)
                 {
-                    return IconLoader.GetImageSource(Size.Size16x16, imageName, this.GetThemeName());
+                    return IconLoader.GetImageSource(Size.S16x16, imageName, this.GetThemeName());
                 }
                 else
                 {
-                    return IconLoader.GetImageSource(Size.Size16x16, ImageHCName, this.GetThemeName());
+                    return IconLoader.GetImageSource(Size.S16x16, ImageHCName, this.GetThemeName());
                 }
             }
-            return IconLoader.GetImageSource(Size.Size16x16, imageName, this.GetThemeName());
+            return IconLoader.GetImageSource(Size.S16x16, imageName, this.GetThemeName());
         }
 
         /// <summary>

@@ -191,6 +191,14 @@ namespace RENVETIX.ElsaTia.UI
             MarkupExtensions.MenuItem.SetIconSource(self, icon);
         }
 
+        /// <summary>
+        /// A point is valid when neither coordinate is NaN or infinite.
+        /// </summary>
+        public static bool IsValid(this Point point)
+        {
+            return !double.IsNaN(point.X) && !double.IsNaN(point.Y) && !double.IsInfinity(point.X) && !double.IsInfinity(point.Y);
+        }
+
         public static Rect ToRect(this RECT rc)
         {
             return new Rect(rc.Left, rc.Top, rc.Width, rc.Height);

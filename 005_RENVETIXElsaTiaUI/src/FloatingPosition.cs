@@ -298,6 +298,15 @@ public readonly struct FloatingPosition : IEquatable<FloatingPosition>
     }
 
     /// <summary>
+    /// Places and sizes a dialog from a restored position. With <paramref name="fitToScreen"/> the
+    /// position is fitted into the virtual screen, otherwise it is taken as saved.
+    /// </summary>
+    public void SetDialogPosition(Window dialog, bool fitToScreen)
+    {
+        SetPosition(dialog, !fitToScreen);
+    }
+
+    /// <summary>
     /// Places and sizes <paramref name="window"/>. Unless <paramref name="manually"/> is set the
     /// position is first fitted into the virtual screen.
     /// </summary>

@@ -1,10 +1,11 @@
-using Controls = System.Windows.Controls;
-using Media = System.Windows.Media;
 using RENVETIX.ElsaTia.Common;
 using System.Windows;
 
 namespace RENVETIX.ElsaTia.UI.MarkupExtensions
 {
+    using Controls = System.Windows.Controls;
+    using Media = System.Windows.Media;
+
     /// <summary>
     /// Use IconSource only on System.Windows.Controls.MenuItem. Other targets fail the cast in the
     /// change handler.
