@@ -7,9 +7,6 @@ using System.Windows.Data;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.Core;
-using IndexRange = RENVETIX.ElsaTia.Model.Core.IndexRange;
-using Res = RENVETIX.ElsaTia.UI.Resources.Resources;
-using ResUtils = RENVETIX.ElsaTia.UI.Resources.ResourceUtils;
 using RENVETIX.ElsaTia.Model.Settings;
 
 namespace RENVETIX.ElsaTia.UI

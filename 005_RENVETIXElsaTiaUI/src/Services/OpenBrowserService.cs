@@ -5,6 +5,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Settings;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Browsers;
 
 namespace RENVETIX.ElsaTia.UI.Services;
 
@@ -145,7 +146,7 @@ public abstract class OpenBrowserService : ServiceBase<OpenBrowserService.Parame
                 break;
         }
 
-        var floatingPosition = parameters.FloatingPosition ?? Common.FloatingPosition.Default;
+        var floatingPosition = parameters.FloatingPosition ?? FloatingPosition.Default;
         // The browser content is created here, only after the docking decision; new panes go to
         // the upper left content area.
         var auxParams = new AddAuxiliaryItemParameters( caption, parameters.CreateBrowserFunction( Session ), ContentArea.Left, ContentLocation.Upper, isFloating, floatingPosition )

@@ -12,6 +12,13 @@ namespace RENVETIX.ElsaTia.UI.Services
     public partial class TranscriptNavigationService : ServiceBase<TranscriptNavigationService.Parameters, TranscriptNavigator>
     {
         /// <summary>
+        /// The service takes no parameters; callers pass the default value.
+        /// </summary>
+        public struct Parameters
+        {
+        }
+
+        /// <summary>
         /// A single navigator is created per service instance and returned on every execution, so
         /// all callers share its state.
         /// </summary>

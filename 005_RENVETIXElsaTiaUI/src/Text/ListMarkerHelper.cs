@@ -87,6 +87,21 @@ namespace RENVETIX.ElsaTia.UI.Text
             return new String(buffer);
         }
         /// <summary>
+        /// Roman marker from the thousands down to the units, followed by the suffix: 14 gives
+        /// "xiv." (or "XIV." in upper case).
+        /// </summary>
+        private static string ConvertNumberToRomanString(int number, bool upperCase)
+        {
+            var numerics = RomanNumerics[upperCase ? 1 : 0];
+            var builder = new StringBuilder();
+            AddRomanNumeric(builder, number / 1000 % 10, numerics[0]);
+            AddRomanNumeric(builder, number / 100 % 10, numerics[1]);
+            AddRomanNumeric(builder, number / 10 % 10, numerics[2]);
+            AddRomanNumeric(builder, number % 10, numerics[3]);
+            builder.Append(NumberSuffix);
+            return builder.ToString();
+        }
+        /// <summary>
         /// One row per case. Each string covers one decimal place, from thousands down to units.
         /// Within a string, [0] is the one symbol, [1] the five and [2] the ten.
         /// </summary>

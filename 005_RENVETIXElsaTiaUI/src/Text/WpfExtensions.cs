@@ -185,6 +185,22 @@ namespace RENVETIX.ElsaTia.UI.Text
 
         partial class ImageDataPackage : Package
         {
+            /// <summary>
+            /// A package over the data of an image run, typed by the run's image type. Returns null
+            /// when the run holds no data.
+            /// </summary>
+            public static ImageDataPackage FromImage(IImageRun image)
+            {
+                if (image?.ImageData == null)
+                {
+                    return null;
+                }
+
+                string mimeType = image.ImageType == global::RENVETIX.ElsaTia.Common.Text.DocumentModel.ImageType.Jpeg ? MimeTypeJpeg : MimeTypePng;
+                var imageData = image.ImageData;
+                return new ImageDataPackage(() => imageData.GetData(), mimeType);
+            }
+
             public static ImageDataPackage FromFile(string path)
             {
                 string mimeType = GetMimeType(Path.GetExtension(path));

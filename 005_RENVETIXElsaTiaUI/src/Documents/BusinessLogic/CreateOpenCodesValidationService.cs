@@ -14,6 +14,8 @@ using System.Linq;
 using System.Windows;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using System.Windows.Controls;
+using ValidationError = RENVETIX.ElsaTia.Model.BusinessModel.ValidationError;
+using ValidationResult = RENVETIX.ElsaTia.Model.BusinessModel.ValidationResult;
 
 namespace RENVETIX.ElsaTia.UI.Documents.BusinessLogic
 {

@@ -14,6 +14,8 @@ using System.Linq;
 using System.Windows;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using System.Windows.Controls;
+using ValidationError = RENVETIX.ElsaTia.Model.BusinessModel.ValidationError;
+using ValidationResult = RENVETIX.ElsaTia.Model.BusinessModel.ValidationResult;
 
 namespace RENVETIX.ElsaTia.UI.Documents.BusinessLogic
 {
@@ -95,7 +97,7 @@ namespace RENVETIX.ElsaTia.UI.Documents.BusinessLogic
 		{
 			get
 			{
-				return string.Format(I18N.UiStrings.Global__It_is_not_allowed_to_choose_a_name_〳0〵.UiString(), OriginalCodeName);
+				return string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__It_is_not_allowed_to_choose_a_name_〳0〵.UiString(), OriginalCodeName);
 			}
 		}
 	}

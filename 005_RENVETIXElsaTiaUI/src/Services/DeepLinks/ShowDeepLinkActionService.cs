@@ -15,6 +15,7 @@ using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.Model.BusinessModel.Text;
 using Range = RENVETIX.ElsaTia.Common.Range;
+using DeepReference = RENVETIX.ElsaTia.Model.DeepReference;
 
 namespace RENVETIX.ElsaTia.UI.Services.DeepLinks
 {
@@ -226,8 +227,8 @@ namespace RENVETIX.ElsaTia.UI.Services.DeepLinks
         private UiString OpenEntity(ProjectUiSession session, IUiService uiService,
             DeepLinkPhase phase, DeepReference reference)
         {
-            // An OpenProject link is done once the session is shown; no entity lookup is needed.
-            if (reference.EntityType == DeepLinkEntityType.OpenProject)
+            // A Project link is done once the session is shown; no entity lookup is needed.
+            if (reference.EntityType == DeepLinkEntityType.Project)
             {
                 DeepLinkResult = DeepLinkTelemetryResults.Success;
                 LinkPhase = phase;
@@ -270,9 +271,9 @@ namespace RENVETIX.ElsaTia.UI.Services.DeepLinks
                     return ((IQueryContext<Document>)session.Project).AllQueryElements.FirstOrDefault(e => e.Id == reference.EntityId);
                 case DeepLinkEntityType.Memo:
                     return ((IQueryContext<Memo>)session.Project).AllQueryElements.FirstOrDefault(e => e.Id == reference.EntityId);
-                case DeepLinkEntityType.Tag:
+                case DeepLinkEntityType.Code:
                     return ((IQueryContext<Tag>)session.Project).AllQueryElements.FirstOrDefault(e => e.Id == reference.EntityId);
-                case DeepLinkEntityType.NetworkView:
+                case DeepLinkEntityType.Network:
                     return ((IQueryContext<NetworkView>)session.Project).AllQueryElements.FirstOrDefault(e => e.Id == reference.EntityId);
                 case DeepLinkEntityType.Folder:
                     return FindFolder(session.Project, reference.EntityId);
@@ -280,9 +281,9 @@ namespace RENVETIX.ElsaTia.UI.Services.DeepLinks
                     return session.Project.DocumentGroups.FirstOrDefault(e => e.Id == reference.EntityId);
                 case DeepLinkEntityType.MemoGroup:
                     return session.Project.MemoGroups.FirstOrDefault(e => e.Id == reference.EntityId);
-                case DeepLinkEntityType.TagGroup:
+                case DeepLinkEntityType.CodeGroup:
                     return session.Project.TagGroups.FirstOrDefault(e => e.Id == reference.EntityId);
-                case DeepLinkEntityType.NetworkViewGroup:
+                case DeepLinkEntityType.NetworkGroup:
                     return session.Project.NetworkViewGroups.FirstOrDefault(e => e.Id == reference.EntityId);
             }
 
