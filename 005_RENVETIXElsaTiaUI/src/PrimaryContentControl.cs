@@ -8,10 +8,12 @@ using Fluent;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.QuickAccess;
 using RENVETIX.ElsaTia.UI.Ribbons;
+using Ribbon = Fluent.Ribbon;
 using RENVETIX.ElsaTia.UI.StatusBars;
 using RENVETIX.ElsaTia.UI.ToolBars;
 using RibbonContextualTabGroup = Fluent.RibbonContextualTabGroup;
 using StatusBar = Fluent.StatusBar;
+using MenuItem = System.Windows.Controls.MenuItem;
 
 namespace RENVETIX.ElsaTia.UI
 {

@@ -6,6 +6,7 @@ using System.Windows;
 using System.ComponentModel;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.Ribbons;
+using Ribbon = Fluent.Ribbon;
 using RENVETIX.ElsaTia.UI.StatusBars;
 
 namespace RENVETIX.ElsaTia.UI

@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.Documents;
+using RENVETIX.ElsaTia.UI.Documents.Viewer;
 
 namespace RENVETIX.ElsaTia.UI.Services
 {
@@ -31,6 +32,16 @@ namespace RENVETIX.ElsaTia.UI.Services
             // Null tells the caller that no viewer was opened.
             return null;
         }
+
+        /// <summary>
+        /// No viewer is built: <see cref="InternalExecute"/> reports the error instead.
+        /// </summary>
+        protected override IDocumentViewer CreateDocumentViewer(Parameters parameters) => null;
+
+        /// <summary>
+        /// No business logic is built: <see cref="InternalExecute"/> reports the error instead.
+        /// </summary>
+        protected override DocumentBusinessLogic CreateDocumentBusinessLogic(DocumentViewerHost host, Parameters parameters) => null;
 
         /// <summary>
         /// Capable with a warning, so a service able to actually open the document takes

@@ -15,6 +15,7 @@ using System.Windows.Threading;
 using Fluent;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Diagnostics;
+using Settings = RENVETIX.ElsaTia.UI.Properties.Settings;
 using Trace = System.Diagnostics.Trace;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.I18N;
