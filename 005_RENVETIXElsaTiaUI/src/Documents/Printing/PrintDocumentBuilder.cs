@@ -7,6 +7,7 @@ using RENVETIX.ElsaTia.UI.Documents.Printing.Annotations;
 using RENVETIX.ElsaTia.UI.Documents.Printing.Layout;
 using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
 using System.Windows.Media;
+using System.Windows.Documents;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing;
 /// <summary>

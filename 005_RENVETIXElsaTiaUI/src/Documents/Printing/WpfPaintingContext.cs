@@ -138,11 +138,11 @@ namespace RENVETIX.ElsaTia.UI.Documents.Printing
       // For vertical text, width and height are swapped, so the size describes the rotated box.
       if (orientationVertical)
       {
-        size = new SizeInDocumentUnits(width: sizeF.Height, height: sizeF.Width, Unit.Pixel);
+        size = new SizeInDocumentUnits(widthValue: sizeF.Height, heightValue: sizeF.Width, Unit.Pixel);
       }
       else
       {
-        size = new SizeInDocumentUnits(width: sizeF.Width, height: sizeF.Height, Unit.Pixel);
+        size = new SizeInDocumentUnits(widthValue: sizeF.Width, heightValue: sizeF.Height, Unit.Pixel);
       }
 
       textFragment.RegisterSize(size);
