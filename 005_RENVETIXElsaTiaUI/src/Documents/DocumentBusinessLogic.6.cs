@@ -226,6 +226,9 @@ namespace RENVETIX.ElsaTia.UI.Documents
             return args;
         }
 
+        /// <summary>
+        /// This setting defines if we automatically activate the <see cref="RibbonTab"/> when selecting an <see cref="Annotation"/> or <see cref="SubAnnotation"/>.
+        /// </summary>
         public static readonly ApplicationSetting<bool> ActivateContextualRibbonTabOnSelectionSetting = new ApplicationSetting<bool>(
             new BooleanSettingDefinition(new Guid("{E02C0745-DEDA-409F-A9BE-F637E9D6C1BC}"), true /* default value */));
 

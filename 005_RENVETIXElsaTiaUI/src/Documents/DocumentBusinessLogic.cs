@@ -32,11 +32,6 @@ namespace RENVETIX.ElsaTia.UI.Documents
     public abstract partial class DocumentBusinessLogic : IDocumentMarginBusinessLogic, IAnnotationManagerBusinessLogic, INotifyPropertyChanged, ICutCopyPasteProvider
     {
         /// <summary>
-        /// This setting defines if we automatically activate the <see cref="RibbonTab"/> when selecting an <see cref="Annotation"/> or <see cref="SubAnnotation"/>.
-        /// </summary>
-        public static readonly ApplicationSetting<bool> ActivateContextualRibbonTabOnSelectionSetting = new ApplicationSetting<bool>("ActivateContextualRibbonTabOnSelect");
-
-        /// <summary>
         /// This event is fired when a property value changes.
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged;

@@ -71,14 +71,14 @@ namespace RENVETIX.ElsaTia.UI.Services
 
             var mmParameters = new OpenDocumentService.Parameters
             {
-                Document = multimedia,
+                Source = multimedia,
                 UiService = parameters.UiService,
                 OpenMode = focusToTranscript ? OpenDocumentService.OpenMode.Secondary : OpenDocumentService.OpenMode.Primary,
             };
 
             var tParameters = new Services.OpenDocumentService.Parameters
             {
-                Document = transcript,
+                Source = transcript,
                 UiService = parameters.UiService,
                 OpenMode = focusToTranscript ? OpenDocumentService.OpenMode.Primary : OpenDocumentService.OpenMode.Secondary,
                 ProhibitDocumentViewerFromTakingFocus = !focusToTranscript,

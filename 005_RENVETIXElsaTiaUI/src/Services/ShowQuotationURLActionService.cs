@@ -201,7 +201,7 @@ internal class ShowQuotationURLActionService : DefaultQuotationURLActionService
             {
                 ShowLocationActionService.Execute(session, new ShowLocationActionService.Parameters
                 {
-                    Document = locationContext.Document,
+                    Source = locationContext.Document,
                     Location = locationContext.Location,
                     Activate = true,
                     WasMouseInitiated = true,
@@ -227,7 +227,7 @@ internal class ShowQuotationURLActionService : DefaultQuotationURLActionService
         // activation so that MakeActive cannot change it for later use.
         var result = OpenDocumentService.Execute(session, new OpenDocumentService.Parameters
         {
-            Document = document,
+            Source = document,
             UiService = uiService,
             OpenMode = OpenDocumentService.OpenMode.OpenNewOrReturnExisting,
             ProhibitDocumentViewerFromTakingFocus = true,
