@@ -39,6 +39,18 @@ namespace RENVETIX.ElsaTia.Common {
             return new RgbColorValue((Byte)(r & 0xFF), (Byte)(g & 0xFF), (Byte)(b & 0xFF));
         }
 
+        /// <summary>
+        /// Create a color from a hexadecimal "RRGGBB" string (a leading '#' is allowed).
+        /// </summary>
+        /// <exception cref="InvalidColorValueException">The text is no hexadecimal RGB value.</exception>
+        public static RgbColorValue FromRgbString(string rgbString) {
+            var hex = rgbString?.Trim().TrimStart('#');
+            if (string.IsNullOrEmpty(hex) || hex.Length > 6
+                || !int.TryParse(hex, System.Globalization.NumberStyles.AllowHexSpecifier, System.Globalization.CultureInfo.InvariantCulture, out var rgbValue))
+                throw new InvalidColorValueException(rgbString);
+            return FromRgb(rgbValue);
+        }
+
         public RgbColorValue(Byte r, Byte g, Byte b) {
             Color = (uint)r << ARGBRedShift | (uint)g << ARGBGreenShift | b;
         }

@@ -93,6 +93,19 @@ namespace RENVETIX.ElsaTia.Common
 			return XmlConvert.ToDouble(StringValue!);
 		}
 
+		/// <summary>
+		/// Reads a guid attribute; without a name the attribute "guid" is read. Missing or malformed
+		/// values give null.
+		/// </summary>
+		public Guid? GetGuidAttribute(string? attributeName = null)
+		{
+			var StringValue = GetStringAttributeNamed(attributeName ?? "guid".NlsNeutral());
+			if (string.IsNullOrEmpty(StringValue))
+				return null;
+
+			return Guid.TryParse(StringValue, out var GuidValue) ? GuidValue : null;
+		}
+
 		public bool? GetBoolAttributeNamed(string attributeName)
 		{
 			return GetStringAttributeNamed(attributeName).GetBoolAttributeValue();

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Schema;
 
@@ -29,6 +30,54 @@ namespace RENVETIX.ElsaTia.Common
 			SchemaSet.Add(xmlSchema);
 
 			return ValidateSchema(xElement, SchemaSet);
+		}
+
+		/// <summary>
+		/// Validates the element against the schemas in the set; all messages go to the results.
+		/// </summary>
+		private bool ValidateSchema(XElement xElement, XmlSchemaSet schemaSet)
+		{
+			new XDocument(xElement).Validate(schemaSet, ValidationEventHandler);
+			return IsValid;
+		}
+
+		/// <summary>
+		/// Validates the element against the schemas that it names itself (inline or by schema location).
+		/// </summary>
+		private bool ValidateSchema(XElement xElement)
+		{
+			using (var Reader = XmlReader.Create(xElement.CreateReader(), CreateReaderSettings(null)))
+				while (Reader.Read()) { }
+
+			return IsValid;
+		}
+
+		/// <summary>
+		/// Validates the file or the stream that the validator was made for, against XmlSchema, or when
+		/// there is none, against the schemas that the document names itself.
+		/// </summary>
+		private bool ValidateSchema()
+		{
+			var Settings = CreateReaderSettings(XmlSchema);
+
+			using (var Reader = XmlFilePath != null ? XmlReader.Create(XmlFilePath, Settings) : XmlReader.Create(XmlStream, Settings))
+				while (Reader.Read()) { }
+
+			return IsValid;
+		}
+
+		private XmlReaderSettings CreateReaderSettings(XmlSchema? xmlSchema)
+		{
+			var Settings = new XmlReaderSettings { ValidationType = ValidationType.Schema };
+			Settings.ValidationFlags |= XmlSchemaValidationFlags.ReportValidationWarnings;
+
+			if (xmlSchema != null)
+				Settings.Schemas.Add(xmlSchema);
+			else
+				Settings.ValidationFlags |= XmlSchemaValidationFlags.ProcessInlineSchema | XmlSchemaValidationFlags.ProcessSchemaLocation;
+
+			Settings.ValidationEventHandler += ValidationEventHandler;
+			return Settings;
 		}
 
 		/// <summary>

@@ -304,7 +304,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.SPSSExport
             try
             {
                 WorkBook = new WorkBook();
-                WorkSheet sheet = WorkBook.NewSheet(ValidWorkSheetName(Project.Name));
+                WorkSheet sheet = WorkBook.NewSheet(ExcelHelper.ValidWorkSheetName(Project.Name));
 
                 WriteHeader(sheet);
 
