@@ -35,7 +35,7 @@ public class AtlasDialogService
 
     void ExecuteWork(UiString caption, Func<AsyncWorkUnit, WorkUnit.WorkOutcome> action)
     {
-        AtlasProgressDialog progressDialog = new AtlasProgressDialog((string)caption, string.Empty, false);
+        AtlasProgressDialog progressDialog = new AtlasProgressDialog((string)caption, string.Empty, false, null);
         WorkUnit.ExecuteWorkTransactionless(new WorkUnit.AsyncExecuteParameters(null,  UiString.Null ,
                 progressDialog),
             action);

@@ -127,8 +127,8 @@ namespace RENVETIX.ElsaTia.UI.Framework.Windows
 				msgBox.Closed -= ProgressDialog_Closed;
 				// Only the callback matching the result runs; a null callback is skipped.
 				if (msgBox.Result == ProgressResult.Success && OnSuccessAction != null) OnSuccessAction(msgBox.Worker, msgBox.WorkUnit);
-				else if (msgBox.Result == ProgressResult.Cancel && OnCancelAction != null) OnCancelAction(msgBox.Worker);
-				else if (msgBox.Result == ProgressResult.Fail && OnFailAction != null) OnFailAction(msgBox.Worker, msgBox.ProcessError);
+				else if (msgBox.Result == ProgressResult.Canceled && OnCancelAction != null) OnCancelAction(msgBox.Worker);
+				else if (msgBox.Result == ProgressResult.Failed && OnFailAction != null) OnFailAction(msgBox.Worker, msgBox.ProcessError);
 
 				msgBox.ResetEventData();
 				if (CurrentProgressDialog == msgBox) CurrentProgressDialog = null;

@@ -2288,6 +2288,142 @@ namespace RENVETIX.ElsaTia.UI.Framework.Windows
         }
         #endregion
 
+        #region AskForOpenFileName(nnn)
+
+        /// <see cref="IBasicUiService.AskForOpenFileName(OpenFilennameParameters)"/>
+        public string AskForOpenFileName(OpenFilennameParameters parameters)
+        {
+            string result = string.Empty;
+
+            try
+            {
+                var openFileDialog = ConfigureOpenFileDialog(parameters);
+                openFileDialog.Multiselect = false;
+
+                // Only an explicit true counts as confirmation; the chosen file is checked for
+                // read access (length and system folders), a rejection has already shown an error.
+                if(ShowNativeDialog((owner) => { return openFileDialog.ShowDialog(owner); }) == true)
+                {
+                    result = ValidateChosenFileName(openFileDialog.FileName, parameters.BlockSystemFolders, parameters.MaxPathLength, false);
+                    parameters.FilterIndex = openFileDialog.FilterIndex;
+                }
+            }
+            catch(Exception ex)
+            {
+                var exceptionInfo = new ExceptionInformation();
+
+                exceptionInfo.DesiredFileOrDirectoryName = parameters.DesiredFileName;
+                exceptionInfo.IsForFile = true;
+                exceptionInfo.AccessType = AccessType.Read;
+
+                result = string.Empty;
+                if(!HandleIOExceptions(ex, exceptionInfo))
+                {
+                    throw;
+                }
+            }
+
+            return result;
+        }
+
+        /// <see cref="IBasicUiService.AskForOpenFileNames(OpenFilennameParameters)"/>
+        public string[] AskForOpenFileNames(OpenFilennameParameters parameters)
+        {
+            string[] result = Array.Empty<string>();
+
+            try
+            {
+                var openFileDialog = ConfigureOpenFileDialog(parameters);
+                openFileDialog.Multiselect = true;
+
+                // Names that are too long or in a blocked system folder are dropped from the result.
+                if(ShowNativeDialog((owner) => { return openFileDialog.ShowDialog(owner); }) == true)
+                {
+                    result = ValidateChosenFileNames(openFileDialog.FileNames, parameters.MaxPathLength, parameters.BlockSystemFolders).ToArray();
+                    parameters.FilterIndex = openFileDialog.FilterIndex;
+                }
+            }
+            catch(Exception ex)
+            {
+                var exceptionInfo = new ExceptionInformation();
+
+                exceptionInfo.DesiredFileOrDirectoryName = parameters.DesiredFileName;
+                exceptionInfo.IsForFile = true;
+                exceptionInfo.AccessType = AccessType.Read;
+
+                result = Array.Empty<string>();
+                if(!HandleIOExceptions(ex, exceptionInfo))
+                {
+                    throw;
+                }
+            }
+
+            return result;
+        }
+        #endregion
+
+        #region AskForDirectoryName(nnn)
+
+        /// <see cref="IBasicUiService.AskForDirectoryName(ChooseDirectoryParameter)"/>
+        public string AskForDirectoryName(ChooseDirectoryParameter parameters)
+        {
+            string result = string.Empty;
+            string directoryName = string.Empty;
+
+            try
+            {
+                directoryName = ValidateDirectoryForReadAccess(DetermineDirectory(parameters.DefaultDirectory, parameters.SubFolders));
+
+                var folderDialog = new Microsoft.Win32.OpenFolderDialog();
+                folderDialog.Title = string.IsNullOrEmpty(parameters.DialogTitle) ? (string)UiStrings.Global__Open : parameters.DialogTitle;
+                folderDialog.InitialDirectory = directoryName;
+
+                if(ShowNativeDialog((owner) => { return folderDialog.ShowDialog(owner); }) != true)
+                {
+                    return result;
+                }
+
+                string chosenDirectory = folderDialog.FolderName;
+
+                // A path over the error length is rejected, one over the warning length is only
+                // reported; each limit counts only when it is set.
+                if(parameters.PathTooLongeErrorLength > 0 && chosenDirectory.Length > parameters.PathTooLongeErrorLength)
+                {
+                    Error(parameters.PathTooLongErrorMessage, UiStringExtensions.UiString(UiStrings.Global__Path_Too_Long));
+                    return result;
+                }
+
+                if(parameters.PathTooLongWarnLength > 0 && chosenDirectory.Length > parameters.PathTooLongWarnLength)
+                {
+                    Warn(parameters.PathTooLongWarnMessage, UiStringExtensions.UiString(UiStrings.Global__Path_Too_Long));
+                }
+
+                if(!VaildateSystemFolders(chosenDirectory, false, parameters.BlockSystemFolders))
+                {
+                    return result;
+                }
+
+                result = chosenDirectory;
+            }
+            catch(Exception ex)
+            {
+                var exceptionInfo = new ExceptionInformation();
+
+                exceptionInfo.DesiredFileOrDirectoryName = string.IsNullOrEmpty(directoryName) ? parameters.DefaultDirectory : directoryName;
+                exceptionInfo.IsForFile = false;
+                exceptionInfo.AccessType = AccessType.Read;
+
+                result = string.Empty;
+                if(!HandleIOExceptions(ex, exceptionInfo))
+                {
+                    throw;
+                }
+            }
+
+            return result;
+        }
+        #endregion
+
         #region AskForSaveFileName(nnn)
 
         /// <see cref="IUiService.AskForSaveFileName(SaveFilenNameParameters)"/>
