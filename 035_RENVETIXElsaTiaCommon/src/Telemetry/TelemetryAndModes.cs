@@ -12,6 +12,7 @@ using Microsoft.ApplicationInsights.DataContracts;
 using Microsoft.ApplicationInsights.Extensibility;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
+using ITelemetry = Microsoft.ApplicationInsights.Channel.ITelemetry;
 
 namespace RENVETIX.ElsaTia.Common.Telemetry
 {
