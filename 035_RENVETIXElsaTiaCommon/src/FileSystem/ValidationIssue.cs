@@ -15,5 +15,9 @@ namespace RENVETIX.ElsaTia.Common.FileSystem
         ExpandFailed         = 4,
         Short                = 8,
         UnsupportedLongPath = 16,
+        /// <summary>
+        /// The path holds characters that no file or folder name may hold.
+        /// </summary>
+        NameIssues           = 32,
     }
 }

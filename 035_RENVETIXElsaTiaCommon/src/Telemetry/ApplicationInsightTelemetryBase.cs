@@ -2,6 +2,7 @@ using Microsoft.ApplicationInsights;
 using Microsoft.ApplicationInsights.Channel;
 using Microsoft.ApplicationInsights.DataContracts;
 using Microsoft.ApplicationInsights.Extensibility;
+using Microsoft.ApplicationInsights.Extensibility.Implementation;
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;
@@ -47,7 +48,7 @@ public partial class ApplicationInsightTelemetryBase
     /// The result is base64-encoded to ensure privacy and uniqueness.
     /// </summary>
     /// <returns>Base64 string representing the hashed user ID.</returns>
-    private static string GetUserId()
+    internal static string GetUserId()
     {
         // An unset user name hashes the empty byte array, so every such user shares one
         // identifier.
@@ -58,6 +59,24 @@ public partial class ApplicationInsightTelemetryBase
             // characters plus two padding characters.
             return Convert.ToBase64String(md5.ComputeHash(userNameBytes));
         }
+    }
+
+    /// <summary>
+    /// Creates the client with the application's telemetry initializer (user, session, device and
+    /// version on every item) and silences the library's own debug tracing.
+    /// </summary>
+    private TelemetryClient InitializeTelemetryClient()
+    {
+        var telemetryClient = new TelemetryClient(new TelemetryConfiguration
+        {
+            TelemetryInitializers =
+            {
+                new ApplicationInsightTelemetryInitializer()
+            }
+        });
+
+        TelemetryDebugWriter.IsTracingDisabled = true;
+        return telemetryClient;
     }
 
     /// <summary>

@@ -12,24 +12,9 @@ namespace RENVETIX.ElsaTia.Common.Telemetry
 		private const int SystemMetricTabletPc = 86;
 
 		/// <summary>
-		/// An anonymous id that stays the same for one user on one machine: a hash of the user name,
-		/// the machine name and the serial number of the system drive, so that no name leaves the machine.
+		/// The same anonymous user id as the telemetry client's (a hash of the user name).
 		/// </summary>
-		private static string GetUserId()
-		{
-			int SerialNumber;
-			try
-			{
-				SerialNumber = GetSystemDriveSerialNumber();
-			}
-			catch (Exception)
-			{
-				SerialNumber = 0;
-			}
-
-			var Source = Environment.UserName + "@" + Environment.MachineName + "#" + SerialNumber;
-			return Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(Source)));
-		}
+		private static string GetUserId() => ApplicationInsightTelemetryBase.GetUserId();
 
 		private static string GetDeviceType()
 		{
