@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Media;
 
@@ -46,5 +48,30 @@ namespace RENVETIX.ElsaTia.Common
             // positive double.
             return rect.Width < Double.Epsilon || rect.Height < Double.Epsilon;
         }        
+
+        /// <summary>
+        /// Runs the action on the object and returns the object, so that it can go on in an expression.
+        /// </summary>
+        public static T With<T>(this T self, Action<T> action)
+        {
+            action(self);
+            return self;
+        }
+
+        /// <summary>
+        /// Hands the object to the function and returns its result.
+        /// </summary>
+        public static TResult With<T, TResult>(this T self, Func<T, TResult> func)
+        {
+            return func(self);
+        }
+
+        /// <summary>
+        /// The sequence, or an empty sequence for null.
+        /// </summary>
+        public static IEnumerable<T> EmptyIfNull<T>(this IEnumerable<T> self)
+        {
+            return self ?? Enumerable.Empty<T>();
+        }
     }
 }
