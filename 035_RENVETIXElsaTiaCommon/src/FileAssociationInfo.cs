@@ -151,5 +151,43 @@ namespace RENVETIX.ElsaTia.Common
 
             return string.Empty;
         }
+
+        /// <summary>
+        /// The MIME type that the extension key names ("Content Type"), or an empty string.
+        /// </summary>
+        protected string GetContentType(FileAssociationInfo file)
+        {
+            Contract.RequiresNotNull(file, "file");
+
+            if (file.Exists)
+            {
+                var key = Wrapper.Read(file.Extension, "Content Type");
+                if (key == null)
+                    return string.Empty;
+                return key.ToString();
+            }
+
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// The applications registered under the extension's OpenWithList key.
+        /// </summary>
+        protected string[] GetOpenWithList(FileAssociationInfo file)
+        {
+            Contract.RequiresNotNull(file, "file");
+
+            return file.Exists ? Wrapper.ReadSubKeyNames(file.Extension, "OpenWithList") : Array.Empty<string>();
+        }
+
+        /// <summary>
+        /// The ProgIDs registered as values of the extension's OpenWithProgids key.
+        /// </summary>
+        protected string[] GetOpenWithProgIdList(FileAssociationInfo file)
+        {
+            Contract.RequiresNotNull(file, "file");
+
+            return file.Exists ? Wrapper.ReadValueNames(file.Extension, "OpenWithProgids") : Array.Empty<string>();
+        }
     }
 }

@@ -1,5 +1,6 @@
 using Microsoft.Win32;
 using System;
+using System.Collections.Generic;
 
 namespace RENVETIX.ElsaTia.Common
 {
@@ -87,6 +88,47 @@ namespace RENVETIX.ElsaTia.Common
             }
 
             return string.Empty;
+        }
+
+        /// <summary>
+        /// True when the ProgID key holds the value AlwaysShowExt (its data does not count).
+        /// </summary>
+        protected bool GetAlwaysShowExt()
+        {
+            if (!Exists)
+                return false;
+
+            return Wrapper.Read(_ProgId, "AlwaysShowExt") != null;
+        }
+
+        /// <summary>
+        /// The verbs below the ProgID's shell key, each with the command line of its command key.
+        /// </summary>
+        protected ProgramVerb[] GetVerbs()
+        {
+            if (!Exists)
+                return Array.Empty<ProgramVerb>();
+
+            var verbs = new List<ProgramVerb>();
+            foreach (var verbName in Wrapper.ReadSubKeyNames(_ProgId, "shell"))
+            {
+                var command = Wrapper.Read(_ProgId + @"\shell\" + verbName + @"\command", string.Empty);
+                verbs.Add(new ProgramVerb(verbName, command?.ToString() ?? string.Empty));
+            }
+
+            return verbs.ToArray();
+        }
+
+        /// <summary>
+        /// The command line of the "open" verb, or an empty string when the program has none.
+        /// </summary>
+        public string GetOpenCommand()
+        {
+            if (!Exists)
+                return string.Empty;
+
+            var command = Wrapper.Read(_ProgId + @"\shell\open\command", string.Empty);
+            return command?.ToString() ?? string.Empty;
         }
     }
 }
