@@ -46,6 +46,9 @@ using AngleSharp.Html.Parser;
 using Polly;
 using System.Net.Sockets;
 using AngleSharp.Dom;
+using Logger = NLog.Logger;
+using AssemblyInitializer = RENVETIX.ElsaTia.AsposeExtensions.AssemblyInitializer;
+using DocumentBuilder = RENVETIX.ElsaTia.Common.Text.DocumentBuilder;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text
 {

@@ -12,16 +12,17 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Destination
     using System.Collections.Generic;
     using System.Linq;
     using Common;
-    using Common.Text;
-    using Common.Text.DocumentModel;
-    using Common.Text.Generation;
-    using Common.Text.Shared;
+    using ElsaTia.Common.Text;
+    using ElsaTia.Common.Text.DocumentModel;
+    using ElsaTia.Common.Text.Generation;
+    using ElsaTia.Common.Text.Shared;
     using Google.Protobuf.Collections;
     using Internal;
     using Model;
     using NLog;
     using Sources.Internal;
     using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal;
+    using ParagraphStyle = RENVETIX.ElsaTia.Common.Text.DocumentModel.ParagraphStyle;
 
     /// <summary>Converts a DocumentModel IDocument object to an AttributedString object.</summary>
     public class AttributedStringDestination : IDestination
@@ -739,7 +740,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Destination
             var borders = new List<Model.Border>();
             var leftRightCellBorderTotalWidth = 0.0F;
 
-            var borderMap = new Dictionary<Side, Common.Text.DocumentModel.Border>()
+            var borderMap = new Dictionary<Side, ElsaTia.Common.Text.DocumentModel.Border>()
             {
                 [Side.Left] = tableCellStyle.ExplicitLeftBorder,
                 [Side.Right] = tableCellStyle.ExplicitRightBorder,

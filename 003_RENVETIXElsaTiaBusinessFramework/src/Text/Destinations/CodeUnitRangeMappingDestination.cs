@@ -9,6 +9,8 @@ using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources.Internal;
 using Range=RENVETIX.ElsaTia.Common.Range;
 using System.Collections.Generic;
+using ParagraphStyle = RENVETIX.ElsaTia.Common.Text.DocumentModel.ParagraphStyle;
+using TextPosition = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.TextPosition;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Destinations;
 

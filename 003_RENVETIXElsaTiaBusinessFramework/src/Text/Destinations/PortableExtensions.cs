@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
 using Attribute = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.Attribute;
-using DocumentModel_Font = RENVETIX.ElsaTia.Common.Text.DocumentModel.Font;
 using DocumentModel_Color = RENVETIX.ElsaTia.Common.Text.DocumentModel.Color;
 using Font = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.Font;
 using ModelParagraphAlignment = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.TextAlignment;
@@ -8,6 +7,7 @@ using DocumentModelAlignment = RENVETIX.ElsaTia.Common.Text.DocumentModel.Paragr
 using DocumentModel_GenericFont = RENVETIX.ElsaTia.Common.Text.DocumentModel.GenericFont;
 using DocumentModel_FontTrait = RENVETIX.ElsaTia.Common.Text.DocumentModel.FontStyle; // ? So far, we only consider traits for font style.
 using ModelFontTrait = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.FontTrait;
+using ParagraphStyle = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.ParagraphStyle;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using System;
 using System.Linq;
@@ -89,7 +89,7 @@ internal static class PortableExtensions
     /// </summary>
     public static ParagraphStyle PortableParagraphStyle(
         this RENVETIX.ElsaTia.Common.Text.Generation.IParagraph paragraph,
-        Common.Text.DocumentModel.Direction? direction,
+        ElsaTia.Common.Text.DocumentModel.Direction? direction,
         TextList? textList = null)
     {
         var style = paragraph.ParagraphStyle;
@@ -98,11 +98,11 @@ internal static class PortableExtensions
 
         if (direction != null)
         {
-            if (direction == Common.Text.DocumentModel.Direction.Rtl)
+            if (direction == ElsaTia.Common.Text.DocumentModel.Direction.Rtl)
             {
                 writingDirection = WritingDirection.WritingDirectionRightToLeft;
             }
-        } else if (style.Direction == Common.Text.DocumentModel.Direction.Rtl)
+        } else if (style.Direction == ElsaTia.Common.Text.DocumentModel.Direction.Rtl)
         {
             writingDirection = WritingDirection.WritingDirectionRightToLeft;
         }

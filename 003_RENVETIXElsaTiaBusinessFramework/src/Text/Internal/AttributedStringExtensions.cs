@@ -22,6 +22,7 @@ using Range = RENVETIX.ElsaTia.Common.Range;
 using TextPosition = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.TextPosition;
 using TextRange = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.TextRange;
 using System.Windows.Controls;
+using Image = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.Image;
 
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal

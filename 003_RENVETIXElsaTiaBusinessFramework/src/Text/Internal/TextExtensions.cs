@@ -18,9 +18,9 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal
                 ToHtmlLocation(positionRange.End));
         }
 
-        public static Common.Text.TextRange ToTextRange(this TextRange positionRange)
+        public static ElsaTia.Common.Text.TextRange ToTextRange(this TextRange positionRange)
         {
-            return new Common.Text.TextRange(ToTextPosition(positionRange.Start),
+            return new ElsaTia.Common.Text.TextRange(ToTextPosition(positionRange.Start),
                 ToTextPosition(positionRange.End));
         }
 
@@ -39,16 +39,16 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal
         /// Only the Tail and Head markers are accepted for a negative offset; any other negative
         /// value throws ArgumentOutOfRangeException.
         /// </summary>
-        public static Common.Text.TextPosition ToTextPosition(this TextPosition position)
+        public static ElsaTia.Common.Text.TextPosition ToTextPosition(this TextPosition position)
         {
             return position.OffsetValue < 0
-                ? new Common.Text.TextPosition(position.RunId, (ElementLocation)position.OffsetValue switch
+                ? new ElsaTia.Common.Text.TextPosition(position.RunId, (ElementLocation)position.OffsetValue switch
                     {
                         ElementLocation.Tail => RelativePosition.Tail,
                         ElementLocation.Head => RelativePosition.Head,
                         _ => throw new ArgumentOutOfRangeException()
                     })
-                : new Common.Text.TextPosition(position.RunId, position.OffsetValue);
+                : new ElsaTia.Common.Text.TextPosition(position.RunId, position.OffsetValue);
         }
     }
 }

@@ -10,6 +10,7 @@ using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using Attribute = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.Attribute;
 using Border = RENVETIX.ElsaTia.Common.Text.DocumentModel.Border;
+using ParagraphStyle = RENVETIX.ElsaTia.Common.Text.DocumentModel.ParagraphStyle;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources
 {

@@ -5,7 +5,7 @@ using NLog;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources.Internal;
-using RENVETIX.ElsaTia.CrossPlatform.Common.MachineLearning.CoreML;
+using System.Linq;
 using Attribute=RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.Attribute;
 using Image=RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.Image;
 using System.Collections.Generic;

@@ -4,6 +4,7 @@ using NLog;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
 using RENVETIX.ElsaTia.Common.Text.Generation;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
+using ParagraphStyle = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.ParagraphStyle;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Destinations.Internal
 {

@@ -13,7 +13,6 @@ using RENVETIX.ElsaTia.Common.Text.Generation;
 using Attribute = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.Attribute;
 using ParagraphStyle = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.ParagraphStyle;
 using DocumentModel = RENVETIX.ElsaTia.Common.Text.DocumentModel;
-using RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources.Internal
 {
