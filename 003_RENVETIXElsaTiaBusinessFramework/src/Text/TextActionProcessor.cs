@@ -1645,7 +1645,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text
             // far is left in place while the reply carries the error.
             if(sourceDocument is RichTextDocumentSource { ExceptionOccurred: true })
             {
-                var exceptionString = (string)Core.I18N.UiStrings.Global__Document_import_could_not_be_completed.UiString();
+                var exceptionString = (string)ElsaTia.Core.I18N.UiStrings.Global__Document_import_could_not_be_completed.UiString();
 
                 actionContext.CoreEvent.ActionReply.ExceptionInfo =
                     new ExceptionInfo

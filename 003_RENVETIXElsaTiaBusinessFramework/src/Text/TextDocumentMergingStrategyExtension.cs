@@ -10,6 +10,8 @@ using RENVETIX.ElsaTia.Common.Text.Versioning.Merging;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text
 {
+    using PartialMD5 = RENVETIX.ElsaTia.Common.PartialMD5;
+
     internal static class TextDocumentMergingStrategyExtension
     {
         public static AhtmlDocumentSourceParameters CreateAhtmlDocumentSourceParameters(this string ahtml2FilePath)

@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources;
 using RENVETIX.ElsaTia.BusinessFramework.Text;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.PlatformGuards;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.Destinations;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;

@@ -27,7 +27,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal
         var builder = new AttributedStringBuilder();
         using (var docStream = File.OpenRead(documentPath))
         {
-            var source = new RichTextDocumentSource(docStream, null, progressCallback);
+            ISource source = new RichTextDocumentSource(docStream, null, progressCallback);
             // "Untitled" is the document name handed to the builder; the result is collected
             // through the shared builder, not through documentBuilder.
             var documentBuilder = new DocumentBuilder(new AttributedStringDestination(builder, assetProvider, null), "Untitled");
