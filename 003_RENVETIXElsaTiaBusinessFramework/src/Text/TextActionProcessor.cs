@@ -476,7 +476,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text
                 if(Log.IsTraceEnabled){ Log.Trace("Document path: {DocumentPath}", filePath); }
                 var extension = Path.GetExtension(filePath);
 
-                CodeUnitAndTextRanges? rangesResult = null;
+                Model.CodeUnitAndTextRanges? rangesResult = null;
 
                 TextReply.Types.LoadDocument result;
                 // The extension match is case sensitive.
@@ -488,7 +488,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text
                         // otherwise the reply carries no ranges.
                         if (request.IncludeRanges)
                         {
-                            rangesResult = new CodeUnitAndTextRanges();
+                            rangesResult = new Model.CodeUnitAndTextRanges();
                         }
                         filePath.LoadATextFile(AssetProvider, attributedStringBuilder, new ProgressSync<int>(percentage => { }), rangesResult);
                         result = new TextReply.Types.LoadDocument
@@ -618,7 +618,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text
 
                 var documentPath = request.DocumentPath;
                 var attributedString = request.AttributedString;
-                CodeUnitAndTextRanges? rangesResult = null;
+                Model.CodeUnitAndTextRanges? rangesResult = null;
                 var extension = Path.GetExtension(documentPath);
                 // The AText3 writer fills this list with image paths; it stays empty for JSON and
                 // XML.
@@ -629,7 +629,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text
                     case ".atext3":
                         if (request.IncludeRanges)
                         {
-                            rangesResult = new CodeUnitAndTextRanges();
+                            rangesResult = new Model.CodeUnitAndTextRanges();
                         }
                         success = await Task.Run(() => attributedString.WriteATextFile(documentPath, images, rangesResult));
                         break;
@@ -867,7 +867,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text
                 string hashPrefix = string.Join(string.Empty, partialFileHash.Select(x => x.ToString("X2")).ToArray());
                 var mediaFileNameInBucket = hashPrefix + "_" + Path.GetFileName(request.MediaFilePath);
 
-                var subReply = await actionRequest.ExecuteSubRequestAsync(
+                var subReply = await ProtobufExtensions.ExecuteSubRequestAsync(
                     new ActionRequest
                     {
                         RequestId = actionRequest.RequestId + "_InternalGeneratePresignedUrlForUpload",
@@ -1027,7 +1027,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text
                 if (Log.IsDebugEnabled) { Log.Debug("Request received."); }
 
                 ActionReply subReply =
-                    await actionRequest.ExecuteSubRequestAsync(
+                    await ProtobufExtensions.ExecuteSubRequestAsync(
                         new ActionRequest
                         {
                             RequestId = actionRequest.RequestId + "_InternalTranscribeMediaFile",
@@ -1108,9 +1108,9 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text
                     actionContext.CoreEvent.ActionReply.StatusMessage = subReply.Text.InternalTranscribeMediaFile.Result switch
                     {
                         TextReply.Types.TranscriptionResult.Success => $"Written VTT data to {vttFilePath}",
-                        TextReply.Types.TranscriptionResult.Error => "Transcription failed.",
+                        TextReply.Types.TranscriptionResult.TranscriptionFailed => "Transcription failed.",
                         TextReply.Types.TranscriptionResult.InsufficientFunds => "Required transcription seconds exceed available funds.",
-                        TextReply.Types.TranscriptionResult.NoSpeech => "No words were detected in the uploaded audio file.",
+                        TextReply.Types.TranscriptionResult.TranscriptEmpty => "No words were detected in the uploaded audio file.",
                         _ => throw new ArgumentOutOfRangeException()
                     };
 

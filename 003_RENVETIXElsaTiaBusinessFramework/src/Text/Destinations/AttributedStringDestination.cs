@@ -336,7 +336,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Destination
             // left.
             var alignment = table.TableStyle.Alignment switch
             {
-                HorizontalAlignment.Centered => TextAlignment.Centered,
+                HorizontalAlignment.Centered => TextAlignment.Center,
                 HorizontalAlignment.Right => TextAlignment.Right,
                 _ => TextAlignment.Left
             };
@@ -742,10 +742,10 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Destination
 
             var borderMap = new Dictionary<Side, ElsaTia.Common.Text.DocumentModel.Border>()
             {
-                [Side.Left] = tableCellStyle.ExplicitLeftBorder,
-                [Side.Right] = tableCellStyle.ExplicitRightBorder,
-                [Side.Top] = tableCellStyle.ExplicitTopBorder,
-                [Side.Bottom] = tableCellStyle.ExplicitBottomBorder,
+                [Side.LeftSide] = tableCellStyle.ExplicitLeftBorder,
+                [Side.RightSide] = tableCellStyle.ExplicitRightBorder,
+                [Side.TopSide] = tableCellStyle.ExplicitTopBorder,
+                [Side.BottomSide] = tableCellStyle.ExplicitBottomBorder,
             };
             foreach (var sideBorder in borderMap)
             {
@@ -767,7 +767,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Destination
 
                     // Only the left and right borders reduce the horizontal space, so top and
                     // bottom borders are not added to the width sum.
-                    if (side == Side.Left || side == Side.Right)
+                    if (side == Side.LeftSide || side == Side.RightSide)
                     {
                         leftRightCellBorderTotalWidth += width;
                     }

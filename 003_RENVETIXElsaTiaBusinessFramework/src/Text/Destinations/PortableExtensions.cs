@@ -33,16 +33,16 @@ internal static class PortableExtensions
         switch (characterStyle.FontStyle)
         {
             case DocumentModel_FontTrait.Normal:
-                font.Trait = ModelFontTrait.FontTraitNormal;
+                font.Trait = ModelFontTrait.Normal;
                 break;
             case DocumentModel_FontTrait.Italic:
-                font.Trait = ModelFontTrait.FontTraitItalic;
+                font.Trait = ModelFontTrait.Italic;
                 break;
             case DocumentModel_FontTrait.Bold:
-                font.Trait = ModelFontTrait.FontTraitBold;
+                font.Trait = ModelFontTrait.Bold;
                 break;
             case DocumentModel_FontTrait.BoldItalic:
-                font.Trait = ModelFontTrait.FontTraitBoldItalic;
+                font.Trait = ModelFontTrait.BoldItalic;
                 break;
             default:
                 throw new ArgumentOutOfRangeException();
@@ -68,7 +68,7 @@ internal static class PortableExtensions
                 font.GenericFamily = GenericFontFamily.SansSerif;
                 break;
             case DocumentModel_GenericFont.Monospace:
-                font.GenericFamily = GenericFontFamily.Monospace;
+                font.GenericFamily = GenericFontFamily.MonoSpace;
                 break;
             case DocumentModel_GenericFont.FantasyCursive:
                 font.GenericFamily = GenericFontFamily.FantasyCursive;
@@ -94,23 +94,23 @@ internal static class PortableExtensions
     {
         var style = paragraph.ParagraphStyle;
 
-        var writingDirection = WritingDirection.WritingDirectionNatural;
+        var writingDirection = WritingDirection.Natural;
 
         if (direction != null)
         {
             if (direction == ElsaTia.Common.Text.DocumentModel.Direction.Rtl)
             {
-                writingDirection = WritingDirection.WritingDirectionRightToLeft;
+                writingDirection = WritingDirection.RightToLeft;
             }
         } else if (style.Direction == ElsaTia.Common.Text.DocumentModel.Direction.Rtl)
         {
-            writingDirection = WritingDirection.WritingDirectionRightToLeft;
+            writingDirection = WritingDirection.RightToLeft;
         }
 
-        var isRtl = writingDirection == WritingDirection.WritingDirectionRightToLeft;
+        var isRtl = writingDirection == WritingDirection.RightToLeft;
         // The portable indents are head and tail relative, so in right-to-left text the right
         // indent becomes the head indent and the left indent becomes the tail indent.
-        var indentLeft = writingDirection == WritingDirection.WritingDirectionRightToLeft
+        var indentLeft = writingDirection == WritingDirection.RightToLeft
             ? style.RightIndent
             : style.LeftIndent;
         var indentRight = isRtl ? style.LeftIndent : style.RightIndent;
@@ -130,16 +130,16 @@ internal static class PortableExtensions
         switch (style.Alignment)
         {
             case DocumentModelAlignment.Left:
-                portableStyle.Alignment = TextAlignment.TextAlignmentLeft;
+                portableStyle.Alignment = TextAlignment.Left;
                 break;
                 case DocumentModelAlignment.Right:
-                portableStyle.Alignment = TextAlignment.TextAlignmentRight;
+                portableStyle.Alignment = TextAlignment.Right;
                 break;
                 case DocumentModelAlignment.Center:
-                portableStyle.Alignment = TextAlignment.TextAlignmentCenter;
+                portableStyle.Alignment = TextAlignment.Center;
                 break;
                 case DocumentModelAlignment.Justify:
-                portableStyle.Alignment = TextAlignment.TextAlignmentJustified;
+                portableStyle.Alignment = TextAlignment.Justified;
                 break;
             default:
                 throw new ArgumentOutOfRangeException();
@@ -153,7 +153,7 @@ internal static class PortableExtensions
                 .Select((tabStop)
                             => new TextTab()
                                     { 
-                                        Alignment = TextAlignment.TextAlignmentLeft,
+                                        Alignment = TextAlignment.Left,
                                         Location = (float)tabStop.ToPoints(),
                                     }).ToArray());
         }
@@ -203,7 +203,7 @@ internal static class PortableExtensions
             if (characterStyle.Underline == RENVETIX.ElsaTia.Common.Text.DocumentModel.Underline.Single) {
                 attributes.Add(
                     new Attribute() {
-                        UnderlineStyle = LineStyle.LineStyleSingle
+                        UnderlineStyle = LineStyle.Single
                     }
                 );
             }
@@ -211,7 +211,7 @@ internal static class PortableExtensions
             if (characterStyle.Effects.StrikeTrough == RENVETIX.ElsaTia.Common.Text.DocumentModel.StrikeTrough.Single) {
                 attributes.Add(
                     new Attribute() {
-                        StrikeThroughStyle = LineStyle.LineStyleSingle
+                        StrikeThroughStyle = LineStyle.Single
                     }
                 );
             }

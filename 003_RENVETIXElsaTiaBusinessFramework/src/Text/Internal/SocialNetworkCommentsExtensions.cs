@@ -29,7 +29,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal
                     SocialNetworkExportFormatIntermediate.Facebook => SocialNetwork.Facebook,
                     SocialNetworkExportFormatIntermediate.Twitter => SocialNetwork.Twitter,
                     SocialNetworkExportFormatIntermediate.Instagram => SocialNetwork.Instagram,
-                    SocialNetworkExportFormatIntermediate.YouTube => SocialNetwork.YouTube,
+                    SocialNetworkExportFormatIntermediate.YouTube => SocialNetwork.Youtube,
                     SocialNetworkExportFormatIntermediate.Whatsapp => SocialNetwork.Whatsapp,
                     SocialNetworkExportFormatIntermediate.Discord => SocialNetwork.Discord,
                     SocialNetworkExportFormatIntermediate.MicrosoftTeams => SocialNetwork.MsTeams,

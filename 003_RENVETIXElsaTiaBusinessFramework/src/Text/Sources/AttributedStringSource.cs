@@ -132,7 +132,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources
          * and ignore any other substring attributes with Language name.
          */
         var language = substring.Attributes
-          .Where(attribute => attribute.PropertyCase == Attribute.PropertyOneofCase.SemanticLinkAttribute)
+          .Where(attribute => attribute.PropertyCase == Attribute.PropertyOneofCase.Language)
           .Select(attribute => attribute.Language)
           .FirstOrDefault();
 
@@ -489,10 +489,10 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources
 
         switch (sourceBorder.Side)
         {
-          case Side.Left: leftBorder = destinationBorder; break;
-          case Side.Right: rightBorder = destinationBorder; break;
-          case Side.Top: topBorder = destinationBorder; break;
-          case Side.Bottom: bottomBorder = destinationBorder; break;
+          case Side.LeftSide: leftBorder = destinationBorder; break;
+          case Side.RightSide: rightBorder = destinationBorder; break;
+          case Side.TopSide: topBorder = destinationBorder; break;
+          case Side.BottomSide: bottomBorder = destinationBorder; break;
           // A border side outside the four known values raises an exception instead of being
           // ignored.
           default: throw new ArgumentOutOfRangeException();
@@ -691,7 +691,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources
         foreach (var border in textTableBlock.Borders)
         {
           // Top and bottom borders do not affect column width.
-          if (border.Side is Side.Left or Side.Right)
+          if (border.Side is Side.LeftSide or Side.RightSide)
           {
             totalOuterBorderWidth += border.Width;
           }

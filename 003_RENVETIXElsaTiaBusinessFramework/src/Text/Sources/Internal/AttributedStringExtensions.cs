@@ -64,7 +64,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources.Int
                     genericFont = GenericFont.SansSerif;
                     break;
 
-                case GenericFontFamily.Monospace:
+                case GenericFontFamily.MonoSpace:
                     genericFont = GenericFont.Monospace;
                     break;
 
