@@ -1,4 +1,4 @@
-using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.Interchange.Types;
+using static RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.Interchange.Types;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
 using System.Collections.Generic;
 using Code = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.Interchange.Types.Code;

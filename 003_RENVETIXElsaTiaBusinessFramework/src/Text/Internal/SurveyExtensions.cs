@@ -37,13 +37,13 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal
             // has unique keys.
             foreach (var (portableLabel, portableType) in portableImportOptions.ColumnTypesByLabel)
             {
-                columnTypesByLabel[portableLabel] = portableType;
+                columnTypesByLabel[portableLabel] = (BusinessFramework.Text.Surveys.SurveyColumnType)portableType;
             }
 
             return new BusinessFramework.Text.Surveys.SurveyImportOptions(
                 columnTypesByLabel,
                 portableImportOptions.HasSecondaryHeaderRow,
-                portableImportOptions.AnswersSeparator);
+                (BusinessFramework.Text.Surveys.SurveyColumnMultipleAnswersSeparator)portableImportOptions.AnswersSeparator);
         }
 
         public static Options ToPortable(
@@ -53,11 +53,11 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal
 
             foreach (var (label, type) in nativeImportOptions.ColumnTypesByLabel)
             {
-                portableOptions.ColumnTypesByLabel.Add(label, type);
+                portableOptions.ColumnTypesByLabel.Add(label, (SurveyImport.Types.Column.Types.Type)type);
             }
 
             portableOptions.HasSecondaryHeaderRow = nativeImportOptions.HasSecondaryHeaderRow;
-            portableOptions.AnswersSeparator = nativeImportOptions.AnswersSeparator;
+            portableOptions.AnswersSeparator = (SurveyImport.Types.Column.Types.MultipleAnswersSeparator)nativeImportOptions.AnswersSeparator;
 
             return portableOptions;
         }
@@ -67,7 +67,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal
         {
             return new SurveyImportColumnTypeUpdate(
                 portableCommand.Label,
-                portableCommand.Type);
+                (BusinessFramework.Text.Surveys.SurveyColumnType)portableCommand.Type);
         }
 
         public static SurveyImportHeaderRowCountUpdate ToNative(
@@ -81,7 +81,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal
             this AnswersSeparator portableCommand)
         {
             return new SurveyImportAnswersSeparatorUpdate(
-                portableCommand.Separator);
+                (BusinessFramework.Text.Surveys.SurveyColumnMultipleAnswersSeparator)portableCommand.Separator);
         }
 
         private static SurveyCase ToPortable(

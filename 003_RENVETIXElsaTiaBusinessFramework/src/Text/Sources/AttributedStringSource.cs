@@ -246,7 +246,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources
       // Every table id that has column definitions must have been started exactly once while
       // walking the substrings. A table that was never opened, or was opened twice, fails this
       // check before the document is ended.
-      Contract.RequiresEqual<int>(TableColumnDefinitions.Count, NumberOfStartedTables);
+      Contract.RequiresEqual(TableColumnDefinitions.Count, NumberOfStartedTables);
 
       if (Log.IsTraceEnabled) { Log.Trace("EndDocument"); }
 
@@ -787,7 +787,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources
       public void Execute()
       {
         DocumentBuilder.StartListParagraph(PreviousParagraphCharacterStyle, ParagraphStyle, ListItem, 
-          characterStyle: CharacterStyle, language: Language);
+          listItemStyle: CharacterStyle, lang: Language);
       }
     }
     

@@ -42,7 +42,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources.Int
                     return FontStyle.Italic;
                 case FontTrait.Bold:
                     return FontStyle.Bold;
-                case FontTrait.Both:
+                case FontTrait.BoldItalic:
                     return FontStyle.BoldItalic;
                 default:
                     return FontStyle.Plain;
