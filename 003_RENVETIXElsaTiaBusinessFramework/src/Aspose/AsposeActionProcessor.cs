@@ -8,6 +8,8 @@ using System;
 using System.IO;
 using System.Threading.Tasks;
 using System.Collections.Generic;
+using Logger = NLog.Logger;
+using Status = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Aspose.Model.Status;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Aspose {
     /// <summary>

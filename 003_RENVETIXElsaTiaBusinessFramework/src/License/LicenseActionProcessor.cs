@@ -11,6 +11,10 @@ using System;
 using System.Globalization;
 using System.Threading.Tasks;
 using RENVETIX.ElsaTia.Common.Interfaces;
+using Lease = RENVETIX.ElsaTia.Common.Licensing.Model.Lease;
+using LeaseRequirements = RENVETIX.ElsaTia.Common.Licensing.Model.LeaseRequirements;
+using LeaseResponseCode = RENVETIX.ElsaTia.Common.Licensing.Model.LeaseResponseCode;
+using LeaseUserNotification = RENVETIX.ElsaTia.Common.Licensing.Model.LeaseUserNotification;
 
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.License

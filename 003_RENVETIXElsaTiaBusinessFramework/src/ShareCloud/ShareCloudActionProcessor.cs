@@ -9,6 +9,7 @@ using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.ShareCloud;
 using RENVETIX.ElsaTia.Common.ShareCloud.Interfaces;
+using AssemblyInitializer = RENVETIX.ElsaTia.Common.ShareCloud.AssemblyInitializer;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.ShareCloud
 {

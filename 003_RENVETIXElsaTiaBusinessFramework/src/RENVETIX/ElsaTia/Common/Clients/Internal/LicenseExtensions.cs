@@ -1,13 +1,14 @@
 using System;
 using System.Linq;
 using RENVETIX.ElsaTia.Common.Licensing.Model;
-using License = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.License;
 using LicenseClass = RENVETIX.ElsaTia.Common.Licensing.Model.LicenseClass;
 using LicensePool = RENVETIX.ElsaTia.Common.Licensing.Model.LicensePool;
 using LicenseType = RENVETIX.ElsaTia.Common.Licensing.Model.LicenseType;
 
 namespace RENVETIX.ElsaTia.Common.Clients.Internal
 {
+    using License = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.License;
+
     /// <summary>
     /// Maps licensing model objects to the portable message types. Each converter catches its own
     /// failures and returns null, so one bad field drops only that object.
