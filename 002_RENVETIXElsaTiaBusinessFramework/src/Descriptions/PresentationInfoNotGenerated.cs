@@ -50,7 +50,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.Descriptions
             }
         }
 
-        public override UiString DefaultErrorText => UiStringExtensions.UiString($"{global::RENVETIX.ElsaTia.I18N.UiStrings.PresentationInfoNotGenerated__ElsaTia_failed_to_generate_the_presentation_info〳Period〵.UiString()} {this.FileName} {"Ext: ".NlsNeutral()}{this.FileExtension}");
+        public override UiString DefaultErrorText => UiStringExtensions.UiString($"{(global::RENVETIX.ElsaTia.I18N.UiStrings.PresentationInfoNotGenerated__ElsaTia_failed_to_generate_the_presentation_info〳Period〵.UiString())} {this.FileName} {"Ext: ".NlsNeutral()}{this.FileExtension}");
 
         public MediaAccessor MediaAccessor { get; }
 
