@@ -16,6 +16,7 @@ using RENVETIX.ElsaTia.Common.Text.Sources;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using DocumentBuilder = RENVETIX.ElsaTia.Common.Text.DocumentBuilder;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Text.AddDocuments
 {
@@ -132,7 +133,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.AddDocuments
 					using (Stream fileStream2 = new FileStream(generatedFileName, FileMode.Create, FileAccess.ReadWrite))
 					{
 						var destination = new BinaryDocumentDestination(fileStream2, true, destinationParameters);
-						source.Emit(new DocumentBuilder(destination));
+						((ISource)source).Emit(new DocumentBuilder(destination));
 					}
 
 					groupItem.ContentsFilePath = generatedFileName;
