@@ -12,16 +12,17 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Destination
     using System.Collections.Generic;
     using System.Linq;
     using Common;
-    using Common.Text;
-    using Common.Text.DocumentModel;
-    using Common.Text.Generation;
-    using Common.Text.Shared;
+    using ElsaTia.Common.Text;
+    using ElsaTia.Common.Text.DocumentModel;
+    using ElsaTia.Common.Text.Generation;
+    using ElsaTia.Common.Text.Shared;
     using Google.Protobuf.Collections;
     using Internal;
     using Model;
     using NLog;
     using Sources.Internal;
     using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal;
+    using ParagraphStyle = RENVETIX.ElsaTia.Common.Text.DocumentModel.ParagraphStyle;
 
     /// <summary>Converts a DocumentModel IDocument object to an AttributedString object.</summary>
     public class AttributedStringDestination : IDestination
@@ -335,7 +336,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Destination
             // left.
             var alignment = table.TableStyle.Alignment switch
             {
-                HorizontalAlignment.Centered => TextAlignment.Centered,
+                HorizontalAlignment.Centered => TextAlignment.Center,
                 HorizontalAlignment.Right => TextAlignment.Right,
                 _ => TextAlignment.Left
             };
@@ -739,12 +740,12 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Destination
             var borders = new List<Model.Border>();
             var leftRightCellBorderTotalWidth = 0.0F;
 
-            var borderMap = new Dictionary<Side, Common.Text.DocumentModel.Border>()
+            var borderMap = new Dictionary<Side, ElsaTia.Common.Text.DocumentModel.Border>()
             {
-                [Side.Left] = tableCellStyle.ExplicitLeftBorder,
-                [Side.Right] = tableCellStyle.ExplicitRightBorder,
-                [Side.Top] = tableCellStyle.ExplicitTopBorder,
-                [Side.Bottom] = tableCellStyle.ExplicitBottomBorder,
+                [Side.LeftSide] = tableCellStyle.ExplicitLeftBorder,
+                [Side.RightSide] = tableCellStyle.ExplicitRightBorder,
+                [Side.TopSide] = tableCellStyle.ExplicitTopBorder,
+                [Side.BottomSide] = tableCellStyle.ExplicitBottomBorder,
             };
             foreach (var sideBorder in borderMap)
             {
@@ -766,7 +767,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Destination
 
                     // Only the left and right borders reduce the horizontal space, so top and
                     // bottom borders are not added to the width sum.
-                    if (side == Side.Left || side == Side.Right)
+                    if (side == Side.LeftSide || side == Side.RightSide)
                     {
                         leftRightCellBorderTotalWidth += width;
                     }

@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources;
 using RENVETIX.ElsaTia.BusinessFramework.Text;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.PlatformGuards;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.Destinations;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
@@ -22,6 +21,7 @@ using Range = RENVETIX.ElsaTia.Common.Range;
 using TextPosition = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.TextPosition;
 using TextRange = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.TextRange;
 using System.Windows.Controls;
+using Image = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.Image;
 
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal

@@ -10,6 +10,7 @@ using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using Attribute = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.Attribute;
 using Border = RENVETIX.ElsaTia.Common.Text.DocumentModel.Border;
+using ParagraphStyle = RENVETIX.ElsaTia.Common.Text.DocumentModel.ParagraphStyle;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources
 {
@@ -131,7 +132,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources
          * and ignore any other substring attributes with Language name.
          */
         var language = substring.Attributes
-          .Where(attribute => attribute.PropertyCase == Attribute.PropertyOneofCase.SemanticLinkAttribute)
+          .Where(attribute => attribute.PropertyCase == Attribute.PropertyOneofCase.Language)
           .Select(attribute => attribute.Language)
           .FirstOrDefault();
 
@@ -245,7 +246,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources
       // Every table id that has column definitions must have been started exactly once while
       // walking the substrings. A table that was never opened, or was opened twice, fails this
       // check before the document is ended.
-      Contract.RequiresEqual<int>(TableColumnDefinitions.Count, NumberOfStartedTables);
+      Contract.RequiresEqual(TableColumnDefinitions.Count, NumberOfStartedTables);
 
       if (Log.IsTraceEnabled) { Log.Trace("EndDocument"); }
 
@@ -488,10 +489,10 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources
 
         switch (sourceBorder.Side)
         {
-          case Side.Left: leftBorder = destinationBorder; break;
-          case Side.Right: rightBorder = destinationBorder; break;
-          case Side.Top: topBorder = destinationBorder; break;
-          case Side.Bottom: bottomBorder = destinationBorder; break;
+          case Side.LeftSide: leftBorder = destinationBorder; break;
+          case Side.RightSide: rightBorder = destinationBorder; break;
+          case Side.TopSide: topBorder = destinationBorder; break;
+          case Side.BottomSide: bottomBorder = destinationBorder; break;
           // A border side outside the four known values raises an exception instead of being
           // ignored.
           default: throw new ArgumentOutOfRangeException();
@@ -690,7 +691,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources
         foreach (var border in textTableBlock.Borders)
         {
           // Top and bottom borders do not affect column width.
-          if (border.Side is Side.Left or Side.Right)
+          if (border.Side is Side.LeftSide or Side.RightSide)
           {
             totalOuterBorderWidth += border.Width;
           }
@@ -786,7 +787,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources
       public void Execute()
       {
         DocumentBuilder.StartListParagraph(PreviousParagraphCharacterStyle, ParagraphStyle, ListItem, 
-          characterStyle: CharacterStyle, language: Language);
+          listItemStyle: CharacterStyle, lang: Language);
       }
     }
     

@@ -13,7 +13,6 @@ using RENVETIX.ElsaTia.Common.Text.Generation;
 using Attribute = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.Attribute;
 using ParagraphStyle = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.ParagraphStyle;
 using DocumentModel = RENVETIX.ElsaTia.Common.Text.DocumentModel;
-using RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources.Internal
 {
@@ -43,7 +42,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources.Int
                     return FontStyle.Italic;
                 case FontTrait.Bold:
                     return FontStyle.Bold;
-                case FontTrait.Both:
+                case FontTrait.BoldItalic:
                     return FontStyle.BoldItalic;
                 default:
                     return FontStyle.Plain;
@@ -65,7 +64,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources.Int
                     genericFont = GenericFont.SansSerif;
                     break;
 
-                case GenericFontFamily.Monospace:
+                case GenericFontFamily.MonoSpace:
                     genericFont = GenericFont.Monospace;
                     break;
 
