@@ -1,4 +1,6 @@
 using System;
+using System.Security.Cryptography;
+using System.Text;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Core;
 
@@ -31,6 +33,37 @@ namespace RENVETIX.ElsaTia.Model.Settings
 			// Registration comes last so the definition is already assigned; a second setting with
 			// the same definition Id throws here.
 			SettingManager.Current.Register(this);
+		}
+
+		/// <summary>
+		/// A setting keyed by name: the definition Id is derived from the name (MD5 of its UTF-8
+		/// bytes), so the same name always finds the same stored value.
+		/// </summary>
+		public ApplicationSetting(string name)
+			:	this(CreateDefinition(name))
+		{
+		}
+
+		private static IApplicationSettingDefinition<TValue>	CreateDefinition(string name)
+		{
+			Contract.RequiresNotNull(name, nameof(name));
+
+			Guid	id = new Guid(MD5.HashData(Encoding.UTF8.GetBytes(name)));
+			object	definition;
+			if (typeof(TValue) == typeof(bool))
+				definition = new BooleanSettingDefinition(id);
+			else if (typeof(TValue) == typeof(int))
+				definition = new IntegerSettingDefinition(id);
+			else if (typeof(TValue) == typeof(double))
+				definition = new DoubleSettingDefinition(id);
+			else if (typeof(TValue) == typeof(string))
+				definition = new StringSettingDefinition(id);
+			else if (typeof(TValue) == typeof(DateTime))
+				definition = new DateTimeSettingDefinition(id);
+			else
+				throw new NotSupportedException($"No setting definition for values of type {typeof(TValue)}.".NlsNeutral());
+
+			return (IApplicationSettingDefinition<TValue>)definition;
 		}
 
 		/// <summary>
