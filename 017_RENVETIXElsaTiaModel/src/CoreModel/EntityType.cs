@@ -46,5 +46,20 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         /// Named by the merge conflicts of transcript synchro points; it has its own number.
         /// </summary>
         New = 22,
+
+        /// <summary>
+        /// Kinds that the comment editor and the diagrams name beside the types above, in the same
+        /// switches, so each has its own number.
+        /// </summary>
+        Family = 23,
+        Object = 24,
+        CoOccurrence = 25,
+        Atom = 26,
+        Note = 27,
+
+        /// <summary>
+        /// The documents' name in the open-entity service and in folders' content types.
+        /// </summary>
+        Source = Document,
     }
 }
