@@ -30,5 +30,11 @@ namespace RENVETIX.ElsaTia.Model.MediaModel
         /// Name callers use for the lookup table that stores a document's model (the PDF model).
         /// </summary>
         Fundamental = LookupTable,
+
+        /// <summary>
+        /// Name callers use for information read from a medium that describes how it is presented
+        /// (the presentation info): stored as metadata.
+        /// </summary>
+        Contextual = MetaData,
     }
 }
