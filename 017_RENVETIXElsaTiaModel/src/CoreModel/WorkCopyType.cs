@@ -8,5 +8,15 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         Default,
         Recover,
         OldVersion,
+
+        /// <summary>
+        /// A working copy made from a restored backup; its integrity is checked again on load.
+        /// </summary>
+        Restore,
+
+        /// <summary>
+        /// Name callers use for <see cref="Recover"/>.
+        /// </summary>
+        Recovery = Recover,
     }
 }
