@@ -226,7 +226,7 @@ namespace RENVETIX.ElsaTia.Model.MediaModel
 			return (BitmapOrientation)ttt;
 		}
 
-		BitmapOrientation IMediaBitmapMetaData.GetOrientationOrDefault()
+		public BitmapOrientation GetOrientationOrDefault()
 		{
 			var orientation = ((IMediaBitmapMetaData)this).GetOrientation();
 			return orientation != BitmapOrientation.Unknown ? orientation : BitmapOrientation.Normal;
