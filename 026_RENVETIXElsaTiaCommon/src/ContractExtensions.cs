@@ -12,9 +12,16 @@ namespace RENVETIX.ElsaTia.Common
     /// </summary>
     public static class ContractExtensions
     {
+        /// <summary>
+        /// Checks the value like <see cref="Contract.RequiresNotNull{TValue}"/> and hands it back,
+        /// so that it can be assigned in one step, e.g. <c>Session = session.RequiresNotNull();</c>.
+        /// </summary>
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        public static void RequiresNotNull<TValue>([ValidatedNotNull] this TValue value, [CallerArgumentExpression(nameof(value))] string name = null)
-            => Contract.RequiresNotNull(value, name);
+        public static TValue RequiresNotNull<TValue>([ValidatedNotNull] this TValue value, [CallerArgumentExpression(nameof(value))] string name = null)
+        {
+            Contract.RequiresNotNull(value, name);
+            return value;
+        }
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public static void RequiresNotEmpty<TValue>([ValidatedNotNull] this TValue[] value, [CallerArgumentExpression(nameof(value))] string name = null)

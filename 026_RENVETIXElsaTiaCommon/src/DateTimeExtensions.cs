@@ -59,6 +59,26 @@ namespace RENVETIX.ElsaTia.Common
         }
 
         /// <summary>
+        /// True for a date that was never set: its date part is that of <see cref="DateTime.MinValue"/>,
+        /// also after a time-zone conversion has moved it by some hours.
+        /// </summary>
+        public static bool IsDefaultDateTime(this DateTime dateTime)
+        {
+            return dateTime.Date == DateTime.MinValue.Date;
+        }
+
+        /// <summary>
+        /// The first day (at midnight) of the week that holds <paramref name="dateTime"/>, with the
+        /// week start of the current culture.
+        /// </summary>
+        public static DateTime FirstDayOfWeek(this DateTime dateTime)
+        {
+            DayOfWeek firstDay = CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek;
+            int daysSinceFirstDay = (7 + (dateTime.DayOfWeek - firstDay)) % 7;
+            return dateTime.Date.AddDays(-daysSinceFirstDay);
+        }
+
+        /// <summary>
         /// The date in local time, written in the round-trip format ("o"), for log lines.
         /// </summary>
         public static string ToLocalTimeRoundTrip(this DateTime dateTime)

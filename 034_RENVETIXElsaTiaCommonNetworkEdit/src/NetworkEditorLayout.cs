@@ -27,7 +27,9 @@ namespace RENVETIX.ElsaTia.Common.NetworkEditor
     {
         Default = Straight,
         Straight = 0,
-        Orthogonal
+        Orthogonal,
+        Linear = Straight,
+        Manhattan = Orthogonal,
     }
 
     public enum RenderPlatform

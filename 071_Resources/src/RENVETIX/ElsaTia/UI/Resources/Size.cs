@@ -19,6 +19,13 @@ namespace RENVETIX.ElsaTia.UI.Resources
         Size16 = S16x16,
         Size32 = S32x32,
         Size48 = S48x48,
+        /// <summary>
+        /// Small and large as in toolbar icons (16x16 and 32x32); the default is the standard
+        /// 16x16 icon size that most callers ask for.
+        /// </summary>
+        Small = S16x16,
+        Large = S32x32,
+        Default = S16x16,
     }
 
     internal interface IIconDefinition
