@@ -28,7 +28,12 @@ namespace RENVETIX.ElsaTia.Common.NetworkEditor
         Default = Straight,
         Straight = 0,
         Orthogonal,
+        /// <summary>
+        /// Other names for the two kinds of routing (the transfer format knows only these two):
+        /// linear and spline edges are not routed around nodes, Manhattan edges are orthogonal.
+        /// </summary>
         Linear = Straight,
+        Spline = Straight,
         Manhattan = Orthogonal,
     }
 

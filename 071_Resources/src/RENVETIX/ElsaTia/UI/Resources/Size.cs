@@ -26,6 +26,19 @@ namespace RENVETIX.ElsaTia.UI.Resources
         Small = S16x16,
         Large = S32x32,
         Default = S16x16,
+        /// <summary>
+        /// Further names for the same sizes: medium lies between small and large, extra large is
+        /// the next size after large.
+        /// </summary>
+        Icon16 = S16x16,
+        Normal16 = S16x16,
+        Px16 = S16x16,
+        _16 = S16x16,
+        _16x16 = S16x16,
+        Medium = S24x24,
+        _32 = S32x32,
+        Size48X48 = S48x48,
+        XLarge = S48x48,
     }
 
     internal interface IIconDefinition
