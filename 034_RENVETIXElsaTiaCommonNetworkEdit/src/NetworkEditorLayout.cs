@@ -27,7 +27,14 @@ namespace RENVETIX.ElsaTia.Common.NetworkEditor
     {
         Default = Straight,
         Straight = 0,
-        Orthogonal
+        Orthogonal,
+        /// <summary>
+        /// Other names for the two kinds of routing (the transfer format knows only these two):
+        /// linear and spline edges are not routed around nodes, Manhattan edges are orthogonal.
+        /// </summary>
+        Linear = Straight,
+        Spline = Straight,
+        Manhattan = Orthogonal,
     }
 
     public enum RenderPlatform
