@@ -63,11 +63,15 @@ namespace RENVETIX.ElsaTia.UI
     {
         Regular, Dark, OS, HighContrast,
         Light = Regular,
-        System = OS
+        System = OS,
+        ElsaTiaLight = Regular,
+        ElsaTiaDark = Dark
     }
 
     public enum HighContrastOption
     {
-        None, HC1, HC2, HCBlack, HCWhite
+        None, HC1, HC2, HCBlack, HCWhite,
+        HC3 = HCBlack,
+        HC4 = HCWhite
     }
 }
