@@ -6,9 +6,38 @@ namespace RENVETIX.ElsaTia.UI;
 
 /// <summary>
 /// Command that forwards to the bindable Command. It cannot execute while Command is null.
+/// Built with an execute delegate it runs that delegate instead, and can execute while the
+/// optional canExecute delegate returns true.
 /// </summary>
 public class RelayCommand: DependencyObject, ICommand
 {
+    private readonly Action execute;
+    private readonly Func<bool> canExecute;
+
+    /// <summary>
+    /// Forwards to the bindable Command.
+    /// </summary>
+    public RelayCommand()
+    {
+    }
+
+    /// <summary>
+    /// Runs execute; it can always execute.
+    /// </summary>
+    public RelayCommand( Action execute )
+        : this( execute, null )
+    {
+    }
+
+    /// <summary>
+    /// Runs execute while canExecute (when given) returns true.
+    /// </summary>
+    public RelayCommand( Action execute, Func<bool> canExecute )
+    {
+        this.execute = execute ?? throw new ArgumentNullException( nameof(execute) );
+        this.canExecute = canExecute;
+    }
+
     public static readonly DependencyProperty CommandProperty = DependencyProperty.Register( nameof(Command), typeof(ICommand), typeof(RelayCommand),
                                                                                              new PropertyMetadata( null, CommandChanged ) );
 
@@ -29,13 +58,32 @@ public class RelayCommand: DependencyObject, ICommand
 
     public event EventHandler CanExecuteChanged;
 
+    /// <summary>
+    /// Tells listeners to ask CanExecute again.
+    /// </summary>
+    public void RaiseCanExecuteChanged()
+    {
+        CanExecuteChanged?.Invoke( this, EventArgs.Empty );
+    }
+
     public bool CanExecute(object parameter)
     {
+        if (this.execute != null)
+        {
+            return this.canExecute?.Invoke() ?? true;
+        }
+
         return this.Command?.CanExecute(parameter) ?? false;
     }
 
     public void Execute(object parameter)
     {
+        if (this.execute != null)
+        {
+            this.execute();
+            return;
+        }
+
         this.Command?.Execute(parameter);
     }
 }
