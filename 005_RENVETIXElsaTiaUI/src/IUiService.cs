@@ -37,6 +37,11 @@ namespace RENVETIX.ElsaTia.UI {
 		/// </summary>
 		bool? ShowDialog(AtlasDialogBase dialog, Point mousePosition);
 		void ShowProgress(IWorkDialog dialog);
+		/// <summary>
+		/// Creates a work dialog with the given caption and image for work that the caller starts
+		/// with IWorkDialog.ExecuteAsynchronously.
+		/// </summary>
+		IWorkDialog CreateWorkDialog(UiString caption, System.Windows.Media.ImageSource image);
 		void ShowDialog(Documents.Printing.View.PrintPreviewDialog dialog);
 
 		void BringToTop();
