@@ -196,7 +196,7 @@ namespace RENVETIX.ElsaTia.UI
         /// </summary>
         public static bool IsValid(this Point point)
         {
-            return !double.IsNaN(point.X) && !double.IsNaN(point.Y) && !double.IsInfinity(point.X) && !double.IsInfinity(point.Y);
+            return double.IsFinite(point.X) && double.IsFinite(point.Y);
         }
 
         public static Rect ToRect(this RECT rc)

@@ -62,9 +62,6 @@ namespace RENVETIX.ElsaTia.Model.Services.Documents
       if (!medium.HasContent)
         return null;
 
-      if (medium.CacheGetItem(CachedMediaMetaData.Key) is CachedMediaMetaData cached && cached.IsUpToDate(medium))
-        return cached.MediaMetaData;
-
       return GetMediaMetaData(new MediaAccessor(projectSession, medium), projectSession);
     }
 
