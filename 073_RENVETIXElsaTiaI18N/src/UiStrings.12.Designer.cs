@@ -215,6 +215,9 @@ namespace RENVETIX.ElsaTia.I18N {
                 return ResourceManager.GetString("Global__Memo__Colon___0", resourceCulture);
             }
         }
+        /// <summary>
+        ///   Looks up a localized string similar to Memos.
+        /// </summary>
         public static string Global__Memos {
             get {
                 return ResourceManager.GetString("Global__Memos", resourceCulture);
@@ -485,6 +488,9 @@ namespace RENVETIX.ElsaTia.I18N {
                 return ResourceManager.GetString("Global__Network__Colon___0", resourceCulture);
             }
         }
+        /// <summary>
+        ///   Looks up a localized string similar to Networks.
+        /// </summary>
         public static string Global__Networks {
             get {
                 return ResourceManager.GetString("Global__Networks", resourceCulture);

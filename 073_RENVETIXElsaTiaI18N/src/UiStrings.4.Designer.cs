@@ -399,6 +399,9 @@ namespace RENVETIX.ElsaTia.I18N {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to continued by.
+        /// </summary>
         public static string CreateProjectAction__continued_by {
             get {
                 return ResourceManager.GetString("CreateProjectAction__continued_by", resourceCulture);
@@ -411,6 +414,9 @@ namespace RENVETIX.ElsaTia.I18N {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to criticizes.
+        /// </summary>
         public static string CreateProjectAction__criticizes {
             get {
                 return ResourceManager.GetString("CreateProjectAction__criticizes", resourceCulture);
@@ -435,6 +441,9 @@ namespace RENVETIX.ElsaTia.I18N {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to discusses.
+        /// </summary>
         public static string CreateProjectAction__discusses {
             get {
                 return ResourceManager.GetString("CreateProjectAction__discusses", resourceCulture);
@@ -453,6 +462,9 @@ namespace RENVETIX.ElsaTia.I18N {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to expands.
+        /// </summary>
         public static string CreateProjectAction__expands {
             get {
                 return ResourceManager.GetString("CreateProjectAction__expands", resourceCulture);
@@ -465,6 +477,9 @@ namespace RENVETIX.ElsaTia.I18N {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to explains.
+        /// </summary>
         public static string CreateProjectAction__explains {
             get {
                 return ResourceManager.GetString("CreateProjectAction__explains", resourceCulture);
@@ -483,30 +498,45 @@ namespace RENVETIX.ElsaTia.I18N {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to is a.
+        /// </summary>
         public static string CreateProjectAction__is_a {
             get {
                 return ResourceManager.GetString("CreateProjectAction__is_a", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to is a property of.
+        /// </summary>
         public static string CreateProjectAction__is_a_property_of {
             get {
                 return ResourceManager.GetString("CreateProjectAction__is_a_property_of", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to is associated with.
+        /// </summary>
         public static string CreateProjectAction__is_associated_with {
             get {
                 return ResourceManager.GetString("CreateProjectAction__is_associated_with", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to is cause of.
+        /// </summary>
         public static string CreateProjectAction__is_cause_of {
             get {
                 return ResourceManager.GetString("CreateProjectAction__is_cause_of", resourceCulture);
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to is part of.
+        /// </summary>
         public static string CreateProjectAction__is_part_of {
             get {
                 return ResourceManager.GetString("CreateProjectAction__is_part_of", resourceCulture);
@@ -519,6 +549,9 @@ namespace RENVETIX.ElsaTia.I18N {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to justifies.
+        /// </summary>
         public static string CreateProjectAction__justifies {
             get {
                 return ResourceManager.GetString("CreateProjectAction__justifies", resourceCulture);
@@ -537,6 +570,9 @@ namespace RENVETIX.ElsaTia.I18N {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to noname.
+        /// </summary>
         public static string CreateProjectAction__noname {
             get {
                 return ResourceManager.GetString("CreateProjectAction__noname", resourceCulture);
@@ -591,6 +627,9 @@ namespace RENVETIX.ElsaTia.I18N {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to supports.
+        /// </summary>
         public static string CreateProjectAction__supports {
             get {
                 return ResourceManager.GetString("CreateProjectAction__supports", resourceCulture);

@@ -25,7 +25,7 @@ public class AnalysisJobTests
 
 	public AnalysisJobTests(CoreStart start) => Start = start;
 
-	[Fact(Skip = CoreStart.NeedsNamedDefaults)]
+	[Fact]
 	public void CooccurrenceOfOverlappingCodings()
 	{
 		using var session = Start.Open(Start.CreateProject("Cooccurrence"));

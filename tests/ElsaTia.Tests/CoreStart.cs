@@ -27,18 +27,8 @@ namespace RENVETIX.ElsaTia.Tests;
 /// </summary>
 public sealed class CoreStart : IDisposable
 {
-	/// <summary>
-	/// Why the jobs over the model do not run on the plain runtime yet. The model's types load (the
-	/// Windows desktop framework's assemblies have a test-run stand-in, stubs/WindowsDesktopForTests),
-	/// but a new project stops on what this machine and repository lack.
-	/// </summary>
-	internal const string NeedsNamedDefaults = "A new project's default relation types and root folders take their names from UiStrings entries "
-		+ "whose properties have no generated comment, so their resources have no text (the relation names' descriptions, Global__Memos, "
-		+ "Global__Networks), and the program's sanity check, which throws under a test framework, refuses the first work unit (\"Name related\": "
-		+ "folders without a name).";
-
-	/// <summary>Why a job over a text document's content does not run yet, beyond <see cref="NeedsNamedDefaults"/>.</summary>
-	internal const string NeedsTextPlugin = NeedsNamedDefaults + " This job also needs the text plugin (BusinessFramework.Text.Plugin, "
+	/// <summary>Why a job over a text document's content does not run yet.</summary>
+	internal const string NeedsTextPlugin = "This job needs the text plugin (BusinessFramework.Text.Plugin, "
 		+ "left out until GenerateProjectMemosMigrationPlanService exists), which registers the text medium's content iterator (a quotation's "
 		+ "plain text) and its analysis provider (a document's continuum).";
 

@@ -28,7 +28,7 @@ public class EditJobTests : System.IDisposable
 
 	public void Dispose() => Session.Dispose();
 
-	[Fact(Skip = CoreStart.NeedsNamedDefaults)]
+	[Fact]
 	public void RenameAndDeleteAreUndoneAndRedone()
 	{
 		var code = Codes(Start, Session, "Weather")[0];
@@ -49,7 +49,7 @@ public class EditJobTests : System.IDisposable
 		Assert.DoesNotContain(code, Session.Project.Tags);
 	}
 
-	[Fact(Skip = CoreStart.NeedsNamedDefaults)]
+	[Fact]
 	public void NamesThatBreakTheRuleAreRefused()
 	{
 		Codes(Start, Session, "Weather");
@@ -58,7 +58,7 @@ public class EditJobTests : System.IDisposable
 		Assert.Single(Session.Project.Tags);
 	}
 
-	[Fact(Skip = CoreStart.NeedsNamedDefaults)]
+	[Fact]
 	public void LinkThatNoRuleAllowsIsRefused()
 	{
 		var first = AddTextDocument(Start, Session, "One");

@@ -58,7 +58,7 @@ public class ProjectJobTests
 	/// <summary>A model set as the sequence it is (its WPF view factory stays unnamed here).</summary>
 	internal static IEnumerable<T> Items<T>(object set) => (IEnumerable<T>)set;
 
-	[Fact(Skip = CoreStart.NeedsNamedDefaults)]
+	[Fact]
 	public void TextDocumentKeepsItsTextOverSaveAndReopen()
 	{
 		var libraryId = Start.CreateProject("Interviews");

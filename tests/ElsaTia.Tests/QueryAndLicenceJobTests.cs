@@ -26,7 +26,7 @@ public class QueryJobTests
 
 	public QueryJobTests(CoreStart start) => Start = start;
 
-	[Fact(Skip = CoreStart.NeedsNamedDefaults)]
+	[Fact]
 	public void OperatorsOverCodesReturnTheirQuotations()
 	{
 		using var session = Start.Open(Start.CreateProject("Query"));

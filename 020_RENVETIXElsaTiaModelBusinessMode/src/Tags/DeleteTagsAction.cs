@@ -99,6 +99,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
                     helper.RemoveFromNetworkView(member, executeParameters.WorkUnit);
                     helper.RemoveGlobalFilters(member, executeParameters.WorkUnit);
                     deleted.Add(member);
+                    // As the other entities' deletions do, no folder keeps pointing at a deleted code.
+                    member.Folder = null;
                 }
                 tag.Delete();
             }
