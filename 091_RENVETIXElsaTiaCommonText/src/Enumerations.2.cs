@@ -44,7 +44,27 @@ namespace RENVETIX.ElsaTia.Common.Text
         /// <summary>
         /// Quotation
         /// </summary>
-        Quotation
+        Quotation,
+        /// <summary>
+        /// Same as <see cref="Document"/>.
+        /// </summary>
+        Documents = Document,
+        /// <summary>
+        /// Same as <see cref="Document"/>.
+        /// </summary>
+        AllDocuments = Document,
+        /// <summary>
+        /// Same as <see cref="DocumentGroup"/>.
+        /// </summary>
+        DocumentGroups = DocumentGroup,
+        /// <summary>
+        /// Same as <see cref="Tag"/>.
+        /// </summary>
+        Codes = Tag,
+        /// <summary>
+        /// Same as <see cref="Quotation"/>.
+        /// </summary>
+        Quotations = Quotation,
     }
 
     /// <summary>
@@ -82,5 +102,13 @@ namespace RENVETIX.ElsaTia.Common.Text.Analytics
         /// Same as <see cref="After"/>: the end of the unit.
         /// </summary>
         End = After,
+        /// <summary>
+        /// Same as <see cref="Before"/>.
+        /// </summary>
+        RunStart = Before,
+        /// <summary>
+        /// Same as <see cref="After"/>.
+        /// </summary>
+        RunEnd = After,
     }
 }

@@ -61,6 +61,46 @@ namespace RENVETIX.ElsaTia.Common.Text
         /// The extent of a search result itself.
         /// </summary>
         Result,
+
+        /// <summary>
+        /// A memo.
+        /// </summary>
+        Memo,
+
+        /// <summary>
+        /// A finished annotation.
+        /// </summary>
+        AnnotationDone,
+
+        /// <summary>
+        /// An annotation.
+        /// </summary>
+        Annotation,
+
+        /// <summary>
+        /// A quotation.
+        /// </summary>
+        Quote,
+
+        /// <summary>
+        /// Several memos together.
+        /// </summary>
+        Memos,
+
+        /// <summary>
+        /// Annotations and memos together.
+        /// </summary>
+        AnnotationsAndMemos,
+
+        /// <summary>
+        /// The text content.
+        /// </summary>
+        Text,
+
+        /// <summary>
+        /// The text content together with a survey's numeric answers.
+        /// </summary>
+        TextAndSurveyNumerics,
     }
 
     /// <summary>
@@ -93,6 +133,38 @@ namespace RENVETIX.ElsaTia.Common.Text
         /// Outside the run, after it: the position is stored as <see cref="AtEnd"/>.
         /// </summary>
         OutOfRangeToTheRight = AtEnd,
+        /// <summary>
+        /// Not known yet; neither the start nor the end.
+        /// </summary>
+        Unknown = 0,
+        /// <summary>
+        /// Same as <see cref="AtStart"/>.
+        /// </summary>
+        Head = AtStart,
+        /// <summary>
+        /// Same as <see cref="AtEnd"/>.
+        /// </summary>
+        Tail = AtEnd,
+        /// <summary>
+        /// Same as <see cref="AtStart"/>.
+        /// </summary>
+        Before = AtStart,
+        /// <summary>
+        /// Same as <see cref="AtEnd"/>.
+        /// </summary>
+        After = AtEnd,
+        /// <summary>
+        /// Same as <see cref="AtStart"/>.
+        /// </summary>
+        Begin = AtStart,
+        /// <summary>
+        /// Same as <see cref="AtStart"/>.
+        /// </summary>
+        RunStart = AtStart,
+        /// <summary>
+        /// Same as <see cref="AtEnd"/>.
+        /// </summary>
+        RunEndBeforeTerminals = AtEnd,
     }
 
     /// <summary>
@@ -118,5 +190,21 @@ namespace RENVETIX.ElsaTia.Common.Text
         /// Same as <see cref="AtEnd"/>.
         /// </summary>
         After = AtEnd,
+        /// <summary>
+        /// Same as <see cref="AtStart"/>.
+        /// </summary>
+        Head = AtStart,
+        /// <summary>
+        /// Same as <see cref="AtEnd"/>.
+        /// </summary>
+        Tail = AtEnd,
+        /// <summary>
+        /// Same as <see cref="AtStart"/>.
+        /// </summary>
+        AfterElementStart = AtStart,
+        /// <summary>
+        /// Same as <see cref="AtEnd"/>.
+        /// </summary>
+        AfterElementEnd = AtEnd,
     }
 }

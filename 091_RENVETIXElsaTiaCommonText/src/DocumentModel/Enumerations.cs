@@ -104,6 +104,46 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         /// Same as <see cref="Quote"/>.
         /// </summary>
         BlockQuote = Quote,
+        /// <summary>
+        /// Same as <see cref="Unknown"/>.
+        /// </summary>
+        None = Unknown,
+        /// <summary>
+        /// Same as <see cref="Emphasis"/>.
+        /// </summary>
+        Emphasized = Emphasis,
+        /// <summary>
+        /// Same as <see cref="Subtitle"/>.
+        /// </summary>
+        Title2 = Subtitle,
+        /// <summary>
+        /// Same as <see cref="TableOfContents"/>.
+        /// </summary>
+        LinkGroup = TableOfContents,
+        /// <summary>
+        /// Same as <see cref="Heading1"/>.
+        /// </summary>
+        Header1 = Heading1,
+        /// <summary>
+        /// Same as <see cref="Heading2"/>.
+        /// </summary>
+        Header2 = Heading2,
+        /// <summary>
+        /// Same as <see cref="Heading3"/>.
+        /// </summary>
+        Header3 = Heading3,
+        /// <summary>
+        /// Same as <see cref="Heading4"/>.
+        /// </summary>
+        Header4 = Heading4,
+        /// <summary>
+        /// Same as <see cref="Heading5"/>.
+        /// </summary>
+        Header5 = Heading5,
+        /// <summary>
+        /// Same as <see cref="Heading6"/>.
+        /// </summary>
+        Header6 = Heading6,
     }
 
     /// <summary>
@@ -127,6 +167,14 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         /// Same as <see cref="Justify"/>.
         /// </summary>
         Justified = Justify,
+        /// <summary>
+        /// Same as <see cref="Left"/>.
+        /// </summary>
+        Default_Left = Left,
+        /// <summary>
+        /// Same as <see cref="Justify"/>.
+        /// </summary>
+        Fit = Justify,
     }
 
     /// <summary>
@@ -140,6 +188,22 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         /// No direction is given; the element takes its parent's.
         /// </summary>
         Unspecified,
+        /// <summary>
+        /// Same as <see cref="LeftToRight"/>.
+        /// </summary>
+        Default_LeftToRight = LeftToRight,
+        /// <summary>
+        /// Same as <see cref="RightToLeft"/>.
+        /// </summary>
+        Default_RightToLeft = RightToLeft,
+        /// <summary>
+        /// Same as <see cref="LeftToRight"/>.
+        /// </summary>
+        Ltr = LeftToRight,
+        /// <summary>
+        /// Same as <see cref="RightToLeft"/>.
+        /// </summary>
+        Rtl = RightToLeft,
     }
 
     /// <summary>
@@ -180,6 +244,34 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         /// Same as <see cref="Monospace"/>.
         /// </summary>
         Mono = Monospace,
+        /// <summary>
+        /// Same as <see cref="UserInterface"/>.
+        /// </summary>
+        None = UserInterface,
+        /// <summary>
+        /// Same as <see cref="UserInterface"/>.
+        /// </summary>
+        Unspecified = UserInterface,
+        /// <summary>
+        /// Same as <see cref="BiDirectional"/>.
+        /// </summary>
+        BidirectionalSerif = BiDirectional,
+        /// <summary>
+        /// A cursive or fantasy (decorative) font.
+        /// </summary>
+        FantasyCursive = 5,
+        /// <summary>
+        /// Same as <see cref="FantasyCursive"/>.
+        /// </summary>
+        Cursive = FantasyCursive,
+        /// <summary>
+        /// Same as <see cref="FantasyCursive"/>.
+        /// </summary>
+        Fantasy = FantasyCursive,
+        /// <summary>
+        /// A symbol font.
+        /// </summary>
+        Symbol = 6,
     }
 
     /// <summary>
@@ -196,6 +288,14 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         /// Same as <see cref="Normal"/>.
         /// </summary>
         Regular = Normal,
+        /// <summary>
+        /// Same as <see cref="Normal"/>.
+        /// </summary>
+        None = Normal,
+        /// <summary>
+        /// Same as <see cref="Normal"/>.
+        /// </summary>
+        Plain = Normal,
     }
 
     /// <summary>
@@ -218,6 +318,14 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         /// Same as <see cref="Subscript"/>.
         /// </summary>
         Sub = Subscript,
+        /// <summary>
+        /// Same as <see cref="Normal"/>.
+        /// </summary>
+        Default = Normal,
+        /// <summary>
+        /// Same as <see cref="Normal"/>.
+        /// </summary>
+        None = Normal,
     }
 
     public enum Underline
@@ -261,6 +369,22 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         Left,
         Center,
         Right,
+        /// <summary>
+        /// Same as <see cref="Left"/>.
+        /// </summary>
+        LeftAligned = Left,
+        /// <summary>
+        /// Same as <see cref="Center"/>.
+        /// </summary>
+        Centered = Center,
+        /// <summary>
+        /// Same as <see cref="Right"/>.
+        /// </summary>
+        RightAligned = Right,
+        /// <summary>
+        /// No alignment is given.
+        /// </summary>
+        Unspecified = 3,
     }
 
     /// <summary>
@@ -296,6 +420,10 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         /// Same as <see cref="Solid"/>.
         /// </summary>
         Single = Solid,
+        /// <summary>
+        /// Same as <see cref="Solid"/>.
+        /// </summary>
+        Brackets = Solid,
     }
 
     /// <summary>
@@ -309,6 +437,10 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         /// A drawing shape, emitted as its rendered PNG bitmap; same as <see cref="Png"/>.
         /// </summary>
         Shape = Png,
+        /// <summary>
+        /// Same as <see cref="Jpeg"/>.
+        /// </summary>
+        Jpg = Jpeg,
     }
 
     /// <summary>
@@ -333,7 +465,7 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         /// <summary>
         /// No list style is set yet.
         /// </summary>
-        None,
+        None = 6,
         /// <summary>Same as <see cref="UpperRoman"/>.</summary>
         RomanLargeCase = UpperRoman,
         /// <summary>Same as <see cref="LowerRoman"/>.</summary>
@@ -344,5 +476,37 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         LettersSmallCase = LowerAlpha,
         /// <summary>Same as <see cref="Number"/>.</summary>
         Numbers = Number,
+        /// <summary>
+        /// Same as <see cref="None"/>.
+        /// </summary>
+        Plain = None,
+        /// <summary>
+        /// Same as <see cref="NumberWithLeadingZero"/>.
+        /// </summary>
+        NumberLeadingZero = NumberWithLeadingZero,
+        /// <summary>
+        /// Same as <see cref="NumberWithLeadingZero"/>.
+        /// </summary>
+        DecimalWithLeadingZeroes = NumberWithLeadingZero,
+        /// <summary>
+        /// Same as <see cref="LowerAlpha"/>.
+        /// </summary>
+        LowerLatin = LowerAlpha,
+        /// <summary>
+        /// Same as <see cref="UpperAlpha"/>.
+        /// </summary>
+        UpperLatin = UpperAlpha,
+        /// <summary>
+        /// Same as <see cref="LowerAlpha"/>.
+        /// </summary>
+        LowercaseLatin = LowerAlpha,
+        /// <summary>
+        /// Same as <see cref="LowerAlpha"/>.
+        /// </summary>
+        LowerLetter = LowerAlpha,
+        /// <summary>
+        /// Same as <see cref="UpperAlpha"/>.
+        /// </summary>
+        UpperLetter = UpperAlpha,
     }
 }
