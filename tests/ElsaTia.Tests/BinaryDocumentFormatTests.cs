@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Xml;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Common.Text;
+using RENVETIX.ElsaTia.Common.Text.Destinations;
+using RENVETIX.ElsaTia.Common.Text.DocumentModel;
+using RENVETIX.ElsaTia.Common.Text.Sources;
+using Xunit;
+
+namespace RENVETIX.ElsaTia.Tests;
+
+/// <summary>
+/// The binary document format (the program's text documents): a document that the builder writes
+/// through the binary writer is read back by the binary reader with the same text, paragraphs and
+/// formatting. The content is compared as the program's XML destination writes it, styles included.
+/// </summary>
+public class BinaryDocumentFormatTests
+{
+	private static readonly Guid VersionId = Guid.NewGuid();
+
+	private static void WriteDocument(DocumentBuilder builder)
+	{
+		var bold = CharacterStyle.Default.Derive(FontStyle.Bold);
+		var redUnderlined = CharacterStyle.Default.Derive(Color.FromRgb(200, 0, 0), Color.Default).Derive(Underline.Single).Derive(FontSize.FromPoints(14));
+
+		builder.StartDocument(VersionId, new KeyValuePair<string, string>("Author", "Ann"));
+		builder.StartParagraph(ParagraphStyle.Default.DeriveWithAlignment(ParagraphAlignment.Center));
+		builder.EmitTextRun(CharacterStyle.Default, "The first ");
+		builder.EmitTextRun(bold, "bold");
+		builder.EmitTextRun(CharacterStyle.Default, " paragraph.");
+		builder.StartParagraph(ParagraphStyle.Default.DeriveWithSpacing(Twip.FromPoints(12), Twip.Zero));
+		builder.EmitTextRun(redUnderlined, "Second one, red and underlined.");
+		builder.EndDocument();
+	}
+
+	private static string AsXml(Action<DocumentBuilder> emit)
+	{
+		var xml = new StringBuilder();
+		using (var writer = XmlWriter.Create(xml, new XmlWriterSettings { Indent = true }))
+			emit(new DocumentBuilder(new XmlDocumentDestination(writer)));
+		return xml.ToString();
+	}
+
+	private static MemoryStream WriteBinary()
+	{
+		var stream = new MemoryStream();
+		WriteDocument(new DocumentBuilder(new BinaryDocumentDestination(stream, true)));
+		stream.Position = 0;
+		return stream;
+	}
+
+	[Fact]
+	public void DocumentReadBackFromTheBinaryFormatHasItsTextParagraphsAndFormatting()
+	{
+		var expected = AsXml(WriteDocument);
+
+		using var stream = WriteBinary();
+		var source = BinaryDocumentSource.FromStream(stream, NullImageLoader.NoImages);
+
+		Assert.NotNull(source);
+		var separator = TextConstants.ParagraphSeparatorString;
+		Assert.Equal("The first bold paragraph." + separator + "Second one, red and underlined." + separator, source.Document.Text);
+		Assert.Equal(VersionId, source.Document.VersionId);
+		var actual = AsXml(source.Emit);
+		Assert.Equal(expected, actual);
+		Assert.Contains("\"bold\"", actual);
+		Assert.Contains("\"single\"", actual);
+		Assert.Contains(">Ann<", actual);
+	}
+
+	/// <summary>A stream of another format is not taken for a document (the source is null).</summary>
+	[Fact]
+	public void ForeignOrBrokenStreamIsRefused()
+	{
+		using var foreign = new MemoryStream(Encoding.UTF8.GetBytes("{\\rtf1 This is no binary document, it is a rich text.}"));
+		Assert.Null(BinaryDocumentSource.FromStream(foreign, NullImageLoader.NoImages));
+
+		// A document cut short: the reader fails with an I/O error (past the end, or a section that no
+		// longer fits) instead of handing on part of a document.
+		using var written = WriteBinary();
+		using var truncated = new MemoryStream(written.ToArray(), 0, (int)written.Length / 2);
+		Assert.ThrowsAny<IOException>(() => BinaryDocumentSource.FromStream(truncated, NullImageLoader.NoImages));
+	}
+}
