@@ -204,6 +204,14 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel
         /// Same as <see cref="RightToLeft"/>.
         /// </summary>
         Rtl = RightToLeft,
+        /// <summary>
+        /// Same as <see cref="LeftToRight"/>: a run in the source (reading) direction.
+        /// </summary>
+        Source = LeftToRight,
+        /// <summary>
+        /// Same as <see cref="RightToLeft"/>: a run in the reverse (right-to-left) direction.
+        /// </summary>
+        Target = RightToLeft,
     }
 
     /// <summary>
