@@ -42,6 +42,14 @@ namespace RENVETIX.ElsaTia.Common.Text.Destinations
 		internal readonly TextContentWriter TextContentWriter;
 		private readonly Byte[] Buffer = new Byte[1000];
 
+		/// <summary>
+		/// A destination that does not require a version id.
+		/// </summary>
+		public BinaryDocumentDestination(Stream stream, BinaryDocumentDestinationParameters parameters=default(BinaryDocumentDestinationParameters))
+			: this(stream, false, parameters)
+		{
+		}
+
 		public BinaryDocumentDestination(Stream stream, Boolean requiresVersionId, BinaryDocumentDestinationParameters parameters=default(BinaryDocumentDestinationParameters))
 		{
 			Contract.RequiresNotNull(stream, nameof(stream));
