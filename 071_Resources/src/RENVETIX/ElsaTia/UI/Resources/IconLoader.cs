@@ -164,6 +164,8 @@ namespace RENVETIX.ElsaTia.UI.Resources
                     return (128, 128);
                 case Size.S256x256:
                     return (256, 256);
+                case Size.S20x20:
+                    return (20, 20);
                 default:
                     // Custom, and any other value, maps to (0, 0), which the finders treat as no
                     // fixed size.

@@ -14,6 +14,11 @@ namespace RENVETIX.ElsaTia.UI.Resources
         S128x128,
         S256x256,
         /// <summary>
+        /// 20x20, the size of the wide welcome-page and dialog title icons; added after the other
+        /// sizes so that their values stay as they are.
+        /// </summary>
+        S20x20,
+        /// <summary>
         /// The same sizes under the names that most callers use.
         /// </summary>
         Size16 = S16x16,
@@ -39,6 +44,12 @@ namespace RENVETIX.ElsaTia.UI.Resources
         _32 = S32x32,
         Size48X48 = S48x48,
         XLarge = S48x48,
+        /// <summary>
+        /// The standard menu icon size, and the names that callers give the 20x20 size.
+        /// </summary>
+        Standard = S16x16,
+        size_20 = S20x20,
+        ExtraSmall20X20 = S20x20,
     }
 
     internal interface IIconDefinition
