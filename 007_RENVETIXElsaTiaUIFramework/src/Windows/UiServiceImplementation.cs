@@ -415,6 +415,20 @@ namespace RENVETIX.ElsaTia.UI.Framework.Windows
 
         #endregion
 
+        #region CreateWorkDialog(UiString caption, ImageSource image)
+
+        /// <see cref="IUiService.CreateWorkDialog(UiString, System.Windows.Media.ImageSource)"/>
+        public IWorkDialog CreateWorkDialog(UiString caption, System.Windows.Media.ImageSource image)
+        {
+            // Like Progress: the dialog is the work's client and is not shown here. Whether this
+            // window's session is closed is handed to it as the owner-closed check.
+            AtlasProgressDialog progressDialog = new AtlasProgressDialog((string)caption, string.Empty, false, IsSessionClosed);
+            progressDialog.Icon = image;
+            return progressDialog;
+        }
+
+        #endregion
+
         #region ShowDialog(PrintPreviewDialog dialog)
 
         /// <see cref="IUiService.ShowDialog(PrintPreviewDialog)"/>
@@ -2610,7 +2624,7 @@ namespace RENVETIX.ElsaTia.UI.Framework.Windows
 
                 text = string.Format(text, info.DesiredFileOrDirectoryName);
 
-                Error(text, UiStringExtensions.UiString(UiStrings.UiServiceImplementation_Win32WindowWrapper__Access_Rights_Error));
+                Error(text.UiString(), UiStringExtensions.UiString(UiStrings.UiServiceImplementation_Win32WindowWrapper__Access_Rights_Error));
                 return true;
             }
 
@@ -2654,7 +2668,7 @@ namespace RENVETIX.ElsaTia.UI.Framework.Windows
 
                 text = string.Format(text, info.DesiredFileOrDirectoryName);
 
-                Error(text, dialogTitle);
+                Error(text.UiString(), dialogTitle.UiString());
                 return true;
             }
 
@@ -2673,7 +2687,7 @@ namespace RENVETIX.ElsaTia.UI.Framework.Windows
 
                 text = string.Format(text, info.DesiredFileOrDirectoryName);
 
-                Error(text, dialogTitle);
+                Error(text.UiString(), dialogTitle.UiString());
                 return true;
             }
 
@@ -2704,7 +2718,7 @@ namespace RENVETIX.ElsaTia.UI.Framework.Windows
                 }
 
                 text = string.Format(text, info.DesiredFileOrDirectoryName);
-                Error(text, dialogTitle);
+                Error(text.UiString(), dialogTitle.UiString());
                 return true;
             }
 
@@ -3176,7 +3190,7 @@ namespace RENVETIX.ElsaTia.UI.Framework.Windows
                     message = UiStrings.UiServiceImplementation_Win32WindowWrapper__The_chosen_file_is_located_in_the_Windows_directory〳Period〵;
                 }
 
-                Error(message, UiStringExtensions.UiString(UiStrings.UiServiceImplementation_Win32WindowWrapper__Path_in_Windows_Directory));
+                Error(message.UiString(), UiStringExtensions.UiString(UiStrings.UiServiceImplementation_Win32WindowWrapper__Path_in_Windows_Directory));
 
                 return false;
             }
@@ -3193,7 +3207,7 @@ namespace RENVETIX.ElsaTia.UI.Framework.Windows
                         message = UiStrings.UiServiceImplementation_Win32WindowWrapper__The_chosen_file_is_located_in_a_system_directory〳Period〵;
                     }
 
-                    Error(message, UiStringExtensions.UiString(UiStrings.UiServiceImplementation_Win32WindowWrapper__Path_in_System_Directory));
+                    Error(message.UiString(), UiStringExtensions.UiString(UiStrings.UiServiceImplementation_Win32WindowWrapper__Path_in_System_Directory));
 
                     return false;
                 }
@@ -3226,7 +3240,7 @@ namespace RENVETIX.ElsaTia.UI.Framework.Windows
                     string message = UiStrings.Global__The_folder_〳QuotOpen〵〳0〵〳QuotClose〵_is_write〳Hyphen〵protected_by_Controlled_Folder_Access〳Period〵;
                     message = string.Format(message, directoryName);
 
-                    Error(message, UiStringExtensions.UiString(UiStrings.Global__Folder_Protected));
+                    Error(message.UiString(), UiStringExtensions.UiString(UiStrings.Global__Folder_Protected));
 
                     return chosenFilenameValidated;
                 }
@@ -3239,7 +3253,7 @@ namespace RENVETIX.ElsaTia.UI.Framework.Windows
                 string message = UiStrings.UiServiceImplementation_Win32WindowWrapper__The_chosen_file_path_is_too_long〳Period〵_Please_choose;
                 message = string.Format(message, maxPathLength);
 
-                Error(message, UiStringExtensions.UiString(UiStrings.Global__Path_Too_Long));
+                Error(message.UiString(), UiStringExtensions.UiString(UiStrings.Global__Path_Too_Long));
 
                 return chosenFilenameValidated;
             }
@@ -3401,11 +3415,11 @@ namespace RENVETIX.ElsaTia.UI.Framework.Windows
                 // This relies on the State enum order: every state at or after Bootstrapping
                 // counts as closed. The project session decides before the application session,
                 // and with neither the session counts as open.
-                return ProjectSession.State >= Model.Core.State.Bootstrapping;
+                return ProjectSession.State >= SessionState.Bootstrapping;
             }
             if(ApplicationSession != null)
             {
-                return ApplicationSession.State >= Model.Core.State.Bootstrapping;
+                return ApplicationSession.State >= SessionState.Bootstrapping;
             }
 
             return false;           
