@@ -320,7 +320,7 @@ namespace RENVETIX.ElsaTia.UI.Framework
         internal void UpdateIsVisible()
         {
             AuxiliaryContentArea area = Area == ContentArea.Left ? OwnerImplementation.LeftArea : OwnerImplementation.RightArea;
-            AuxiliaryContentLocation location = Location == ContentLocation.Upper ? area.UpperLocation : area.LowerLocation;
+            AuxiliaryContentAreaLocation location = Location == ContentLocation.Upper ? area.UpperLocation : area.LowerLocation;
             bool visible = this.IsFloating || location.SelectedItem == this;
             bool changed = (this._IsVisible != visible);
             this._IsVisible = visible;
@@ -502,7 +502,7 @@ namespace RENVETIX.ElsaTia.UI.Framework
             }
 
             AuxiliaryContentArea area = Area == ContentArea.Left ? OwnerImplementation.LeftArea : OwnerImplementation.RightArea;
-            AuxiliaryContentLocation location = Location == ContentLocation.Upper ? area.UpperLocation : area.LowerLocation;
+            AuxiliaryContentAreaLocation location = Location == ContentLocation.Upper ? area.UpperLocation : area.LowerLocation;
 
             if (location.DockedItems.Contains(this))
             {
@@ -566,8 +566,8 @@ namespace RENVETIX.ElsaTia.UI.Framework
             public CommandsImplementation(AuxiliaryAreaItemImplementation owner)
             {
                 Owner = owner;
-                Dock = new UiCommand(new GenericCommand(Dock_CanExecute, Doc_Execute), UiStrings.AuxiliaryAreaItemImplementation_CommandsImplementation__Dock, "UI.Framework/Auxiliary/Dock1");
-                Float = new UiCommand(new GenericCommand(Float_CanExecute, Float_Executed), UiStrings.Global__Float, "UI.Framework/Auxiliary/Float").WithBind(UiCommand.IsVisibleProperty, "CanExecute");
+                Dock = new UiCommand(new GenericCommand(Dock_CanExecute, Doc_Execute), UiStrings.AuxiliaryAreaItemImplementation_CommandsImplementation__Dock.UiString(), "UI.Framework/Auxiliary/Dock1");
+                Float = new UiCommand(new GenericCommand(Float_CanExecute, Float_Executed), UiStrings.Global__Float.UiString(), "UI.Framework/Auxiliary/Float").WithBind(UiCommand.IsVisibleProperty, "CanExecute");
                     // The heading and the tooltip title are bound to the item's title through a
                     // format string, so the menu text follows changes to the title.
                     Close = new UiCommand(new GenericCommand(Close_CanExecute, Close_Execute), UiString.Null, "UI.Framework/Auxiliary/Close", UiString.Empty, UiString.Empty).With(cmd => {
@@ -588,12 +588,12 @@ namespace RENVETIX.ElsaTia.UI.Framework
                         BindingOperations.SetBinding(cmd, UiCommand.HeadingProperty, binding1);
                     }).WithBind(UiCommand.IsVisibleProperty, "CanExecute");
 
-                    MoveLeftArea = new UiCommand(new GenericCommand(MoveLeftArea_CanExecute, MoveLeftArea_Executed), UiStrings.AuxiliaryAreaItemImplementation_CommandsImplementation__Move_Left, "UI.Framework/Auxiliary/MoveLeft").WithBind(UiCommand.IsVisibleProperty, "CanExecute");
-                MoveRightArea = new UiCommand(new GenericCommand(MoveRightArea_CanExecute, MoveRightArea_Executed), UiStrings.AuxiliaryAreaItemImplementation_CommandsImplementation__Move_Right, "UI.Framework/Auxiliary/MoveRight").WithBind(UiCommand.IsVisibleProperty, "CanExecute");
-                MoveUpperLocation = new UiCommand(new GenericCommand(MoveUpperLocation_CanExecute, MoveUpperLocation_Executed), UiStrings.AuxiliaryAreaItemImplementation_CommandsImplementation__Move_Up, "UI.Framework/Auxiliary/MoveUpper").WithBind(UiCommand.IsVisibleProperty, "CanExecute");
-                MoveLowerLocation = new UiCommand(new GenericCommand(MoveLowerLocation_CanExecute, MoveLowerLocation_Executed), UiStrings.AuxiliaryAreaItemImplementation_CommandsImplementation__Move_Down, "UI.Framework/Auxiliary/MoveLower").WithBind(UiCommand.IsVisibleProperty, "CanExecute");
-                Split = new UiCommand(new GenericCommand(Split_CanExecute, Split_Executed), UiStrings.Global__Split, "UI.Framework/Auxiliary/Split").WithBind(UiCommand.IsVisibleProperty, "CanExecute");
-                Merge = new UiCommand(new GenericCommand(Merge_CanExecute, Merge_Executed), UiStrings.Global__Merge, "UI.Framework/Auxiliary/Merge").WithBind(UiCommand.IsVisibleProperty, "CanExecute");
+                    MoveLeftArea = new UiCommand(new GenericCommand(MoveLeftArea_CanExecute, MoveLeftArea_Executed), UiStrings.AuxiliaryAreaItemImplementation_CommandsImplementation__Move_Left.UiString(), "UI.Framework/Auxiliary/MoveLeft").WithBind(UiCommand.IsVisibleProperty, "CanExecute");
+                MoveRightArea = new UiCommand(new GenericCommand(MoveRightArea_CanExecute, MoveRightArea_Executed), UiStrings.AuxiliaryAreaItemImplementation_CommandsImplementation__Move_Right.UiString(), "UI.Framework/Auxiliary/MoveRight").WithBind(UiCommand.IsVisibleProperty, "CanExecute");
+                MoveUpperLocation = new UiCommand(new GenericCommand(MoveUpperLocation_CanExecute, MoveUpperLocation_Executed), UiStrings.AuxiliaryAreaItemImplementation_CommandsImplementation__Move_Up.UiString(), "UI.Framework/Auxiliary/MoveUpper").WithBind(UiCommand.IsVisibleProperty, "CanExecute");
+                MoveLowerLocation = new UiCommand(new GenericCommand(MoveLowerLocation_CanExecute, MoveLowerLocation_Executed), UiStrings.AuxiliaryAreaItemImplementation_CommandsImplementation__Move_Down.UiString(), "UI.Framework/Auxiliary/MoveLower").WithBind(UiCommand.IsVisibleProperty, "CanExecute");
+                Split = new UiCommand(new GenericCommand(Split_CanExecute, Split_Executed), UiStrings.Global__Split.UiString(), "UI.Framework/Auxiliary/Split").WithBind(UiCommand.IsVisibleProperty, "CanExecute");
+                Merge = new UiCommand(new GenericCommand(Merge_CanExecute, Merge_Executed), UiStrings.Global__Merge.UiString(), "UI.Framework/Auxiliary/Merge").WithBind(UiCommand.IsVisibleProperty, "CanExecute");
             }
 
             /// <summary>
