@@ -374,7 +374,7 @@ namespace RENVETIX.ElsaTia.UI.Framework
 			// updated.
 			if (TempColumn != 0 || TempRow != 0)
 			{
-				Telemetry.TelemetryHelper.SendPrimaryItemDockedSideBySide(item.Content.GetType().Name);
+				TelemetryHelper.SendPrimaryItemDockedSideBySide(item.Content.GetType().Name);
 			}
 
 			if (PropertyChanged != null)
