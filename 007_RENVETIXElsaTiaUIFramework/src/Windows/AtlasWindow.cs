@@ -9,7 +9,7 @@ namespace RENVETIX.ElsaTia.UI.Framework.Windows;
 /// The program's ribbon window (main window and dialog windows): it holds the application and
 /// project session it shows and the UI service that belongs to it, and tells when it is closed.
 /// </summary>
-public class AtlasWindow : RibbonWindow, IUiServiceHost, ICloseAwareWindow, INotifyPropertyChanged
+public class AtlasWindow : RibbonWindow, IUiServiceProvider, ICloseAwareWindow, INotifyPropertyChanged
 {
     public static readonly DependencyProperty ShowWhiteTitleProperty =
         DependencyProperty.Register(nameof(ShowWhiteTitle), typeof(bool), typeof(AtlasWindow), new PropertyMetadata(false));
@@ -55,6 +55,34 @@ public class AtlasWindow : RibbonWindow, IUiServiceHost, ICloseAwareWindow, INot
 
         ApplicationUiSession = applicationSession;
         ProjectUiSession = projectSession;
+    }
+
+    /// <summary>
+    /// A new UI service that shows its dialogs from this window, for the given sessions.
+    /// </summary>
+    public IUiService CreateUiService(ApplicationUiSession applicationSession, ProjectUiSession projectSession)
+    {
+        return new UiServiceImplementation(this, projectSession) { ApplicationSession = applicationSession };
+    }
+
+    /// <summary>
+    /// A new UI service of this window for the window's own sessions.
+    /// </summary>
+    public IUiService CreateUiService()
+    {
+        return CreateUiService(ApplicationUiSession, ProjectUiSession);
+    }
+
+    /// <summary>
+    /// Moves a UI service made by another window to this one, so that its dialogs are owned by
+    /// this window (a primary item's service when the item starts floating).
+    /// </summary>
+    public void UpdateUiService(IUiService uiService)
+    {
+        if (uiService is UiServiceImplementation implementation)
+        {
+            implementation.Window = this;
+        }
     }
 
     public bool IsClosed { get; private set; }
