@@ -1142,7 +1142,7 @@ namespace RENVETIX.ElsaTia.UI.Framework.Documents
 			// A mouse-down reaching the margin itself clears both selections.
 			this.AnnotationManager.SelectedAnnotationGroups.Clear();
 			this.AnnotationManager.SelectedSubAnnotations.Clear();
-			this.SetFocus();
+			this.Focus();
 		}
 
 		protected override void OnMouseLeftButtonDown(MouseButtonEventArgs e)
@@ -1202,7 +1202,7 @@ namespace RENVETIX.ElsaTia.UI.Framework.Documents
 				&& this.DocumentViewerHost.AnnotationManager.AnnotationManagerHost?.Document is Document document )
 			{
 				// The survey flag is set before the base call, so the menu is built with it.
-				provider.IsSurveyDocument = document.Medium?.MediaType == MediaModel.MediaContentType.SurveyItemDefinition;
+				provider.IsSurveyDocument = document.Medium?.MediaType == Model.MediaModel.MediaContentType.SurveyItemDefinition;
 			}
 
 			base.OnContextMenuOpening(e);
