@@ -803,7 +803,7 @@ internal class DocumentSubAnnotationItem : ContentControl, IDropClient, IDragCli
         if (subAnnotation.ContainerAnnotation.Category.AnnotationManager.AnnotationManagerHost?.Session is not ProjectUiSession session)
             return mainText;
 
-        if (session.Project.ProjectFlags.HasFlag(ProjectFlags.ICA) && !string.IsNullOrEmpty(mainText))
+        if (session.Project.ProjectFlags.HasFlag(Project.ProjectFlagsEnum.IntercoderReliability) && !string.IsNullOrEmpty(mainText))
             if (subAnnotation is LinkSubAnnotation linkSubAnnotation)
                 if (!string.IsNullOrEmpty(linkSubAnnotation.IconUser?.Name))
                     return mainText + " (" + linkSubAnnotation.IconUser?.Name + ")";
