@@ -21,6 +21,12 @@ public class AuxiliaryADoc
     /// </summary>
     public QDPXGenericTextSource TextSource => (QDPXGenericTextSource)PlaceholderTextSource ?? Transcript;
     public Document TextDocument => TextSource?.Document;
+    public Document MultimediaDocument => MultimediaSource?.Document;
+    /// <summary>
+    /// The project's location table that pairs the text document with the multimedia document, or
+    /// null when there is none.
+    /// </summary>
+    public LocationTable LocationTable => TextDocument?.Project?.LocationTables.FirstOrDefault(t => t.Transcript == TextDocument && t.Multimedia == MultimediaDocument);
     public bool SpecifiesFirstTranscriptOnMultimediaDocument { get; internal set; } = true;
     private TranscriptExtension TranscriptExtension { get; set; }
 

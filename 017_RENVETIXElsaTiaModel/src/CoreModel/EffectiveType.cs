@@ -36,7 +36,8 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         /// <summary>
         /// A value of a Variable, named within its parent.
         /// </summary>
-        CategoryVariable = VariableValue,
+        CategoryVariable = VariableValue, TagValue = VariableValue,
+        TagVariable = Variable,
 
         /// <summary>
         /// Named by the folder repair rule only; no tag is made with these types.

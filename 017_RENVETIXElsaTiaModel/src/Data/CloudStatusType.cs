@@ -14,6 +14,7 @@ namespace RENVETIX.ElsaTia.Model.Data
         LocalAndCloudWithSameSaveID = 4,
         Uploading = 5,
         Downloading = 6,
-        Offline = 9
+        Offline = 9,
+        Error = 11
     }
 }

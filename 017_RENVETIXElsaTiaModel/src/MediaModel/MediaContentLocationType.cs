@@ -31,5 +31,6 @@ namespace RENVETIX.ElsaTia.Model.MediaModel
         /// </summary>
         ManagedDocument = 6,
         LoadFromMasterDataHandle = 7,
+        Folder = 8, ZipArchive = 9,
     }
 }

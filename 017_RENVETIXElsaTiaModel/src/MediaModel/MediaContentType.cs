@@ -83,5 +83,12 @@ namespace RENVETIX.ElsaTia.Model.MediaModel
         Md = 102,
         Multimedia = 103,
         Supplementary = 104,
+        ImageCollection = 105,
+
+        /// <summary>
+        /// Names the legacy project import gives the text types of its mime mapping.
+        /// </summary>
+        TextDocumentAhtml = AHtml1, TextDocumentPlainText = UnicodeText,
+        FormattedTextDocumentRtf = RichTextFormat, FormattedTextDocumentPortableDocuemntFormat = PDF,
     }
 }
