@@ -546,7 +546,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects
             // The cloud-sync ignore setting is decided when the session is created, before any
             // project content exists.
             ProjectSession projectSession = appSession.CreateProjectSession(library, cloudSyncProjectIgnoreSetting: addCloudSyncProjectIgnoreSetting);
-            User user = GetUserForLicense(appSession, library.RootUser);
+            User user = GetUserForLicense(appSession, library.RootUser) ?? library.RootUser;
             projectSession.CurrentUser = user;
 
             User owner = user;

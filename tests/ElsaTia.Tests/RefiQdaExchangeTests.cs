@@ -1,0 +1,104 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Xml.Linq;
+using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Export;
+using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Import;
+using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Tags;
+using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
+using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
+using RENVETIX.ElsaTia.Model.BusinessModel.Text;
+using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Model.CoreModel.Groups;
+using RENVETIX.ElsaTia.Model.QuotationLocation;
+using Xunit;
+
+namespace RENVETIX.ElsaTia.Tests;
+
+/// <summary>
+/// The REFI-QDA project exchange (.qdpx): a project written by the export action and read into a
+/// new project by the import action.
+/// </summary>
+[Collection(CoreCollection.Name)]
+public class RefiQdaExchangeTests
+{
+	private readonly CoreStart Start;
+
+	public RefiQdaExchangeTests(CoreStart start) => Start = start;
+
+	private string TemporaryFolder()
+	{
+		var folder = Path.Combine(Start.Folder, "qdpx-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(folder);
+		return folder;
+	}
+
+	/// <summary>A project with two documents, two codes, a coded quotation, a memo and a code group, exported.</summary>
+	private string ExportSampleProject(string name)
+	{
+		var session = Start.Open(Start.CreateProject(name));
+		var document = ProjectJobTests.AddTextDocument(Start, session, "Interview 1");
+		ProjectJobTests.AddTextDocument(Start, session, "Interview 2", "Another one.");
+		var codes = ProjectJobTests.Codes(Start, session, "Weather", "Mood");
+		var location = session.GetTextDocument(document).TextLocationForNaturalRange(RENVETIX.ElsaTia.Common.Range.StartEnd(21, 47));
+		var quotation = Start.Work(wu => new CreateQuotationAction(session, document.DefaultLayer(), location).Execute(wu));
+		ProjectJobTests.Code(Start, session, quotation, codes[0]);
+		Start.Work(wu => new CreateMemoAction("On weather", session, session.Project.DefaultMemoType, new PlainTextContents("Rain matters.")).Execute(wu));
+		Start.Work(wu =>
+		{
+			var group = new CreateNormalTagGroupAction(session) { Name = "Climate" }.Execute(wu);
+			new AddTagsToTagGroupAction(session, group) { Items = codes.ToList() }.Execute(wu);
+			return group;
+		});
+
+		var path = Path.Combine(TemporaryFolder(), name + ".qdpx");
+		var export = new CreateQDAProjectExchangeBundleAction(session, path);
+		Assert.True(WorkUnit.ExecuteWork(new WorkUnit.ExecuteParameters(Start.App), wu => export.Execute(wu)));
+		Start.SaveAndClose(session);
+		Assert.True(File.Exists(path));
+		return path;
+	}
+
+	[Fact]
+	public void ExportedProjectComesBackByImport()
+	{
+		var path = ExportSampleProject("Exchange");
+
+		var import = new MigrateQDAProjectExchangeBundleAction(Start.App, path) { DesiredProjectName = "Exchange imported" };
+		var session = WorkUnit.ExecuteWork(new WorkUnit.ExecuteParameters(Start.App), wu => import.Execute(wu));
+		var project = session.Project;
+
+		Assert.Equal(new[] { "Interview 1", "Interview 2" }, project.Documents.Select(d => d.Name).OrderBy(n => n));
+		Assert.Equal(new[] { "Mood", "Weather" }, project.Tags.Select(t => t.Name).OrderBy(n => n));
+		var quotation = Assert.Single(ProjectJobTests.Items<Quotation>(project.Documents.Single(d => d.Name == "Interview 1").DefaultLayer().Quotations));
+		Assert.Equal(new[] { "Weather" }, project.Tags.Where(t => t.OutgoingQuotations.Contains(quotation)).Select(t => t.Name));
+		Assert.Equal("On weather", Assert.Single(project.Memos).Name);
+		var group = Assert.Single(ProjectJobTests.Items<TagGroup>(project.TagGroups));
+		Assert.Equal("Climate", group.Name);
+		Assert.Equal(new[] { "Mood", "Weather" }, group.AllEntries.Select(t => t.Name).OrderBy(n => n));
+		session.Dispose();
+	}
+
+	[Fact]
+	public void BundleWhoseModelBreaksTheSchemaIsRefused()
+	{
+		var path = ExportSampleProject("Broken");
+		using (var archive = ZipFile.Open(path, ZipArchiveMode.Update))
+		{
+			var entry = archive.Entries.Single(e => e.FullName.EndsWith(".qde", StringComparison.OrdinalIgnoreCase));
+			XDocument model;
+			using (var stream = entry.Open())
+				model = XDocument.Load(stream);
+			model.Root.AddFirst(new XElement(model.Root.Name.Namespace + "NoSuchElement"));
+			entry.Delete();
+			using var writer = archive.CreateEntry(entry.FullName).Open();
+			model.Save(writer);
+		}
+
+		var import = new MigrateQDAProjectExchangeBundleAction(Start.App, path) { DesiredProjectName = "Broken imported" };
+		Assert.False(import.IsValid());
+		Assert.Contains(import.GetValidationErrors(), e => e is SchemaValidationFailed);
+	}
+}
