@@ -360,7 +360,7 @@ namespace RENVETIX.ElsaTia.Model.Data
 
 		public User GetUser(Guid uuid)
 		{
-            return this.Repository.GetCache<User>().GetItem(uuid);
+            return this.Repository.GetCache<User>().GetItem(uuid, false);
         }
 
 
