@@ -71,10 +71,13 @@ public class RefiQdaExchangeTests
 		var project = session.Project;
 
 		Assert.Equal(new[] { "Interview 1", "Interview 2" }, project.Documents.Select(d => d.Name).OrderBy(n => n));
+		Assert.StartsWith("Another one.", session.GetTextDocument(project.Documents.Single(d => d.Name == "Interview 2")).Text);
 		Assert.Equal(new[] { "Mood", "Weather" }, project.Tags.Select(t => t.Name).OrderBy(n => n));
 		var quotation = Assert.Single(ProjectJobTests.Items<Quotation>(project.Documents.Single(d => d.Name == "Interview 1").DefaultLayer().Quotations));
 		Assert.Equal(new[] { "Weather" }, project.Tags.Where(t => t.OutgoingQuotations.Contains(quotation)).Select(t => t.Name));
-		Assert.Equal("On weather", Assert.Single(project.Memos).Name);
+		var memo = Assert.Single(project.Memos);
+		Assert.Equal("On weather", memo.Name);
+		Assert.StartsWith("Rain matters.", session.GetTextDocument((Source)memo).Text);
 		var group = Assert.Single(ProjectJobTests.Items<TagGroup>(project.TagGroups));
 		Assert.Equal("Climate", group.Name);
 		Assert.Equal(new[] { "Mood", "Weather" }, group.AllEntries.Select(t => t.Name).OrderBy(n => n));
