@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.PipelineSteps;
 using System;
 using System.IO;
 using System.Threading.Tasks;
-using RENVETIX.ElsaTia.Model.BusinessModel.Codes;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Common;

@@ -17,6 +17,7 @@ using System.IO;
 using System.Linq;
 using System.Windows;
 using Rect = System.Windows.Rect;
+using RectConverter = RENVETIX.ElsaTia.Common.Geometry.RectConverter;
 using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.PDF.AddDocuments
@@ -229,7 +230,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.PDF.AddDocuments
             rule.Name = (string)UiStrings.ExtractAnnotationStep__PDF_Annotation.UiString();
             if (rule.FirstExistingEntityIfAny() is not Tag tag)
             {
-                GetOrCreateTagAction createTagAction = new(Session, code, null, TagType.Invalid, TagTypes.Normal, EffectiveType.Continuous, EffectiveTypes.Hyperlink);
+                GetOrCreateTagAction createTagAction = new(Session, code, null, TagType.Code, TagTypes.Codes, EffectiveType.Independent, EffectiveTypes.Independents);
                 createTagAction.Author = Session.CurrentUser;
                 tag = createTagAction.Execute(wu);
             }

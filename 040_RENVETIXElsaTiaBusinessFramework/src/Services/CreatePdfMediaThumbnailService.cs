@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Services.Documents;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
 using System.Windows.Interop;
+using System.Windows.Media.Imaging;
 using static RENVETIX.ElsaTia.Model.Services.Documents.CreateMediaThumbnailService;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.PDF.Services
@@ -40,14 +41,14 @@ namespace RENVETIX.ElsaTia.BusinessFramework.PDF.Services
         {
             var bounds = GetPreviewBounds( parameters.ThumbnailSize );
             // Page 1 with an empty region means the thumbnail shows the whole first page.
-            ILocation graphicLocation = new PDFGraphicLocation(page: 1, region: Rect.Empty);
+            ILocation graphicLocation = new PDFGraphicLocation(pageNumber: 1, rectangle: Rect.Empty);
 
             // MatchingSize asks the extraction to fit the page into the preview bounds; the
             // thumbnail is produced through the regular bitmap extraction path.
             MediaContentExtractionImageFormat format = new (parameters.Medium, graphicLocation,
                 MediaContentExtractionScope.MatchingSize, bounds.Width, bounds.Height);
 
-            ExtractionResult result = PDFMediaContentExtractionService.ExtractBitmap( session, format );
+            BitmapSource result = PDFMediaContentExtractionService.ExtractBitmap( session, format );
                
             // The result is returned with false as the second argument.
             return new ThumbnailServiceResult( result, false );

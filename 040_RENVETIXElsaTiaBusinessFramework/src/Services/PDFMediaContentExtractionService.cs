@@ -173,7 +173,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.PDF.Services
 		private static BitmapSource ExtractBitmap(
 			IPdfNativePage page, IPDFGraphicLocation location, double width, double height, double dpiX = 96.0, double dpiY = 96.0 )
 		{
-			var locationRect = location.ToRect().Convert();
+			var locationRect = Common.Geometry.RectConverter.Convert( location.ToRect() );
 			// Degenerate sizes would divide by near zero; a 1x1 bitmap is returned so callers
 			// always get an image.
 			if ( width < 0.001 || height < 0.001 || locationRect.Width < 0.001 || locationRect.Height < 0.001 )

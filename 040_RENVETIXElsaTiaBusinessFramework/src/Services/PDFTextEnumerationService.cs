@@ -44,6 +44,22 @@ namespace RENVETIX.ElsaTia.BusinessFramework.PDF.Services
 				_Text = pageText.Substring( codeUnitRange.Start, codeUnitRange.Length );
 			}
 
+			/// <summary>
+			/// Maps a range in this segment's text to a one-based location on its page.
+			/// </summary>
+			public override ILocation GetLocationFromRange( Common.Range codeUnitRange )
+			{
+				if ( codeUnitRange.Length < 0 )
+					return null;
+
+				int start = CodeUnitRange.Start + codeUnitRange.Start;
+				// An empty range becomes a location of a single character.
+				if ( codeUnitRange.Length == 0 )
+					return PdfDocumentModel.CreateSingleCharacterTextLocation( PageIndex, start + 1 );
+
+				return PdfDocumentModel.CreateTextLocation( PageIndex, start + 1, PageIndex, CodeUnitRange.Start + codeUnitRange.End + 1, true );
+			}
+
 			public override string NormalizeString( string value )
 			{
 				return value;
@@ -159,13 +175,13 @@ namespace RENVETIX.ElsaTia.BusinessFramework.PDF.Services
 			var loadModel = new LoadPDFDocumentModelAction(accessor, Session );
 			var model = loadModel.Execute(Model.Core.WorkUnit.FromAmbientTransaction()) as CompactPdfDocumentWithLocations;
 			// Document enumeration is handled here because GetTextRangeInPage throws for it.
-			if ( parameters.EnumerationType == Common.Text.TextEnumerationType.Document )
+			if ( parameters.EnumerationType == TextEnumerationType.Document )
 			{
 				return new [] { new DocumentTextSegment( model) };
 			}
 
 			// Paragraph enumeration gives one segment per whole page.
-			if ( parameters.EnumerationType == Common.Text.TextEnumerationType.Paragraph )
+			if ( parameters.EnumerationType == TextEnumerationType.Paragraph )
 			{
 				var list = new List<TextSegment>();
 				foreach ( var page in model.Pages )
@@ -182,20 +198,20 @@ namespace RENVETIX.ElsaTia.BusinessFramework.PDF.Services
 		}
 		
 		internal static IEnumerable<Common.Range> GetTextRangeInPage( 
-			string text, Common.Text.TextEnumerationType enumerationType, bool trim )
+			string text, TextEnumerationType enumerationType, bool trim )
 		{
 			switch ( enumerationType )
 			{
-				case Common.Text.TextEnumerationType.RealWord:
-					return GetTextRangesUsingICU( text, trim, Common.Text.TextEnumerationType.RealWord );
-				case Common.Text.TextEnumerationType.Word:
-					return GetTextRangesUsingICU( text, trim, Common.Text.TextEnumerationType.Word );
-				case Common.Text.TextEnumerationType.Sentence:
+				case TextEnumerationType.RealWord:
+					return GetTextRangesUsingICU( text, trim, TextEnumerationType.RealWord );
+				case TextEnumerationType.Word:
+					return GetTextRangesUsingICU( text, trim, TextEnumerationType.Word );
+				case TextEnumerationType.Sentence:
 					// Sentence enumeration uses the paragraph splitter.
 					return Common.Text.TextSplitter.GetParagraphs( text, trim );
-				case Common.Text.TextEnumerationType.Chapter:
+				case TextEnumerationType.Chapter:
 					return Common.Text.TextSplitter.GetChapters( text, trim );
-				case Common.Text.TextEnumerationType.Document:
+				case TextEnumerationType.Document:
 					throw new InvalidOperationException( "Not implemented - responsibility of caller".NlsNeutral() );
 				default:
 					return new [] { Common.Range.StartLength( 0, text.Length ) };

@@ -4,7 +4,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.TextualContentIteration;
 using RENVETIX.ElsaTia.Common.Pdf.Model;
-using RENVETIX.ElsaTia.Common.Pdf.Model.DocumentBuilder;
+using static RENVETIX.ElsaTia.Common.Pdf.Model.DocumentBuilder;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.PDF;
 using RENVETIX.ElsaTia.Model.QuotationLocation;

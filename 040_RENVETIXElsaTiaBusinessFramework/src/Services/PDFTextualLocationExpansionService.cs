@@ -7,6 +7,7 @@ using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Services.Text;
 using RENVETIX.ElsaTia.Model.PDF;
 using System;
+using TextEnumerationType = RENVETIX.ElsaTia.Model.Services.Text.TextEnumerationType;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.PDF.Services
 {
@@ -76,7 +77,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.PDF.Services
           break;
 
         case Model.Services.Text.ExpansionType.ToDocument:
-          enumerationType = Common.Text.TextEnumerationType.Document;
+          enumerationType = TextEnumerationType.Document;
           break;
       }
       var action = new LoadPDFDocumentModelAction(new Model.MediaModel.MediaAccessor(Session, parameters.Medium), Session);

@@ -12,6 +12,16 @@ namespace RENVETIX.ElsaTia.Model.Services.Documents
         
         PlainText,
         Image,
-        ImageSequence
+        ImageSequence,
+
+        /// <summary>
+        /// The medium's bytes as they are.
+        /// </summary>
+        Binary,
+
+        /// <summary>
+        /// Same as <see cref="PlainText"/>.
+        /// </summary>
+        Text = PlainText,
     }
 }

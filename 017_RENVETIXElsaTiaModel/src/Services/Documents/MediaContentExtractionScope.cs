@@ -12,6 +12,20 @@ namespace RENVETIX.ElsaTia.Model.Services.Documents
 
         Location, 
         
-        SinglePage        
+        SinglePage,
+
+        /// <summary>
+        /// A part inside the limiting location.
+        /// </summary>
+        SubLocation = 3,
+
+        /// <summary>
+        /// Names callers use: the limiting location as given, and the whole page that it names
+        /// (fitted into the requested size).
+        /// </summary>
+        EntryLocation = Location,
+        Page = SinglePage,
+        CompleteDocument = SinglePage,
+        MatchingSize = SinglePage,
     }
 }

@@ -18,5 +18,18 @@ namespace RENVETIX.ElsaTia.Model.Services.Text
         /// The location is kept as it is.
         /// </summary>
         NoLocation = Exact,
+
+        /// <summary>
+        /// To the enclosing line, and to the surrounding context.
+        /// </summary>
+        ToLine = 6,
+        ToContext = 7,
+
+        /// <summary>
+        /// Names callers use for the expansions above.
+        /// </summary>
+        ToSentence = Sentence,
+        ToParagraph = Paragraph,
+        ToDocument = Document,
     }
 }

@@ -24,5 +24,13 @@ namespace RENVETIX.ElsaTia.Model.Services.Text
 		/// </summary>
 		Words = Word,
 		Paragraphs = Paragraph,
+
+		/// <summary>
+		/// Words without the punctuation and spaces between them, a page's lines, and a context
+		/// around a position.
+		/// </summary>
+		RealWord = 6,
+		Line = 7,
+		Context = 8,
 	}
 }

@@ -22,6 +22,21 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
         Failed,
 
         /// <summary>
+        /// The file's medium is not supported or could not be converted; counts as failed.
+        /// </summary>
+        MediaInvalid = 3,
+
+        /// <summary>
+        /// Cancelled before it was processed.
+        /// </summary>
+        Cancelled = 4,
+
+        /// <summary>
+        /// Left out because the project holds it already.
+        /// </summary>
+        Skipped = 5,
+
+        /// <summary>
         /// Same as <see cref="Unprocessed"/>: not yet handled by any step.
         /// </summary>
         New = Unprocessed,
