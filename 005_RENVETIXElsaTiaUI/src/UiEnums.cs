@@ -6,7 +6,13 @@ namespace RENVETIX.ElsaTia.UI
     public enum AccessType
     {
         Read,
-        Write
+        Write,
+
+        /// <summary>
+        /// Reading a file to import it, or its data: same as <see cref="Read"/>.
+        /// </summary>
+        Import = Read,
+        ReadData = Read,
     }
 
 

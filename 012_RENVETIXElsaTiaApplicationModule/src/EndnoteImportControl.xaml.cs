@@ -311,7 +311,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.EndnoteImport
             }
             //if authorForDoc and/or yearForDoc are true we will have a string here
             if (string.IsNullOrEmpty(docFormatString)) docFormatString = endnote;
-            this.DocumentNameFormat = docFormatString;
+            this.DocumentNameFormat = (UiString)docFormatString;
         }
 
 

@@ -74,7 +74,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.EndnoteImport
                 CancelButtonContent = UiStrings.Global__Cancel.UiString()
             });
             var control = new EndnoteImportControl(Session, UiService);
-            var dialog = AtlasDialog.ModalDialog(control, UiStrings.MainRibbon__Reference_Manager_Import.UiString(), buttonsViewModel: bvm);
+            var dialog = AtlasDialog.ModalDialog(control, UiStrings.MainRibbon__Reference_Manager_Import.UiString(), bvm);
             if (!UiService.ShowDialog(dialog).HasValue)
             {
                 return;

@@ -57,6 +57,11 @@ namespace RENVETIX.ElsaTia.UI.Services
 			OpenNewOrReturnExisting,
 			ReturnExistingAndActivate,
 			ReturnExisting,
+
+			/// <summary>
+			/// Same as <see cref="AlwaysOpenNew"/>: a new tab each time.
+			/// </summary>
+			AlwaysOpenNewTab = AlwaysOpenNew,
 		}
 
 		public struct Parameters
