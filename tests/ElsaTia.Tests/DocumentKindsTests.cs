@@ -1,0 +1,197 @@
+using System;
+using System.IO;
+using System.Linq;
+using RENVETIX.ElsaTia.BusinessFramework.PDF.Services;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Common.Async;
+using RENVETIX.ElsaTia.Common.Pdf;
+using RENVETIX.ElsaTia.Common.Pdf.Provider;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
+using RENVETIX.ElsaTia.Model.BusinessModel.MediaContent;
+using RENVETIX.ElsaTia.Model.BusinessModel.SPSSExport;
+using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Model.Data;
+using RENVETIX.ElsaTia.Model.MediaModel;
+using RENVETIX.ElsaTia.Model.Services.Documents;
+using RENVETIX.ElsaTia.Model.Services.Text;
+using UglyToad.PdfPig.Core;
+using UglyToad.PdfPig.Fonts.Standard14Fonts;
+using UglyToad.PdfPig.Writer;
+using Xunit;
+
+namespace RENVETIX.ElsaTia.Tests;
+
+/// <summary>
+/// Documents of other kinds than text, and the statistics export, through the program's own code.
+/// </summary>
+[Collection(CoreCollection.Name)]
+public class DocumentKindsTests
+{
+	private readonly CoreStart Start;
+
+	public DocumentKindsTests(CoreStart start) => Start = start;
+
+	/// <summary>
+	/// A file added as the add-documents pipeline adds it once its kind is known: the conversion step's
+	/// source medium over the requested file (ConvertFilesStep.CreateSourceMediaAccessor, which
+	/// ConvertPDFFilesStep calls), then CreateModelStep's migration into the project's library, the
+	/// media source and the document.
+	/// </summary>
+	private Document AddFileDocument(ProjectSession session, string path, MediaContentType type, string name) =>
+		Start.Work(wu =>
+		{
+			var file = new FileInfo(path);
+			var contentIdentifier = new ContentIdentifier(file);
+			IContentReadAccess access = FileSystemLibrary.ReadContentAccess(file, contentIdentifier);
+			var medium = Medium.ForPrivateUseOn(access.Handle, type, session.ActingUser);
+			medium.FileExtension = file.Extension.FileExtensionWithoutDot();
+			var source = new MediaAccessor((IReadContentProvider)access.ContentProvider, medium);
+			source.Medium.Name = name;
+			var target = MigrateMediumAction.ForNonLinkedMediumOnPipeline(session, source).Execute(wu);
+			session.CurrentLibrary.AddMediaSource(new MediaSource(target.Medium, contentIdentifier, name));
+			return new CreateDocumentAction(name, target.Medium, session).Execute(wu);
+		});
+
+	/// <summary>
+	/// What the PDF plugin (BusinessFramework.PDF.Plugin, left out until the EndNote and Evernote import
+	/// services and the file signature table exist) installs: the PDFium provider for the application
+	/// session, and for the project session the services that build a PDF's page model when its medium
+	/// is added and read its text.
+	/// </summary>
+	private static void RegisterPdfServices(ProjectSession session)
+	{
+		PdfFactory.Current = new PdfFactory<PdfiumProvider>();
+		session.RegisterService(typeof(TextEnumerationService), new PDFTextEnumerationService(session));
+		session.RegisterService(typeof(TextualContentIteratorService), new PDFTextualContentIteratorService(session));
+		session.RegisterService(typeof(CreateAssociatedInformationService), new CreatePdfAssociatedInformationService(session));
+	}
+
+	/// <summary>Page 1: "Hello PDF" and "Second line"; page 2: "Page two".</summary>
+	private static string WriteTwoPagePdf()
+	{
+		var builder = new PdfDocumentBuilder();
+		var font = builder.AddStandard14Font(Standard14Font.Helvetica);
+		var first = builder.AddPage(595, 842);
+		first.AddText("Hello PDF", 12, new PdfPoint(72, 700), font);
+		first.AddText("Second line", 12, new PdfPoint(72, 680), font);
+		builder.AddPage(300, 400).AddText("Page two", 20, new PdfPoint(50, 300), font);
+		var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
+		File.WriteAllBytes(path, builder.Build());
+		return path;
+	}
+
+	[Fact]
+	public void PdfDocumentPagesTextIsReadableAfterReopen()
+	{
+		var path = WriteTwoPagePdf();
+		try
+		{
+			var libraryId = Start.CreateProject("Papers");
+			var session = Start.Open(libraryId);
+			RegisterPdfServices(session);
+			var document = AddFileDocument(session, path, MediaContentType.PDF, "Paper 1");
+			Assert.Equal(MediaContentType.PDF, document.Medium.MediaType);
+			Start.SaveAndClose(session);
+
+			session = Start.Open(libraryId);
+			RegisterPdfServices(session);
+			var reopened = Assert.Single(session.Project.Documents);
+			Assert.Equal((document.Id, "Paper 1"), (reopened.Id, reopened.Name));
+			var text = TextualContentIteratorService.Execute(session, new TextualContentIteratorService.Parameters(reopened.Medium, null)).Result.UpToEnd();
+			Assert.Contains("Hello PDF", text);
+			Assert.Contains("Page two", text);
+			// One segment a page when the text is enumerated by paragraphs.
+			var pages = TextEnumerationService.Execute(session, new TextEnumerationService.Parameters(reopened) { EnumerationType = TextEnumerationType.Paragraph }).Result
+				.Select(segment => segment.Text).ToArray();
+			Assert.Equal(2, pages.Length);
+			Assert.Contains("Second line", pages[0]);
+			Assert.DoesNotContain("Hello", pages[1]);
+			Assert.Contains("Page two", pages[1]);
+			session.Dispose();
+		}
+		finally
+		{
+			File.Delete(path);
+		}
+	}
+
+	/// <summary>A 1 x 1 PNG.</summary>
+	private static readonly byte[] Png = Convert.FromBase64String(
+		"iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg==");
+
+	/// <summary>
+	/// An image added as ConvertGraphicFilesStep adds it (the requested file is the content, the medium
+	/// a graphic); the graphics plugin's services that read the picture decode it with WPF imaging, which
+	/// does not run here, so only the document and its content are checked.
+	/// </summary>
+	[Fact]
+	public void ImageDocumentKeepsItsPictureAfterReopen()
+	{
+		var path = Path.Combine(Start.Folder, "photo.png");
+		File.WriteAllBytes(path, Png);
+		var libraryId = Start.CreateProject("Photos");
+		var session = Start.Open(libraryId);
+		var document = AddFileDocument(session, path, MediaContentType.GraphicsFile, "Photo 1");
+		Start.SaveAndClose(session);
+
+		session = Start.Open(libraryId);
+		var reopened = Assert.Single(session.Project.Documents);
+		Assert.Equal((document.Id, "Photo 1", MediaContentType.Graphic), (reopened.Id, reopened.Name, reopened.Medium.MediaType));
+		byte[] content = null;
+		session.GetContentReadAccess(reopened.Medium).WithContentReadStreamDo(stream =>
+		{
+			using var copy = new MemoryStream();
+			stream.CopyTo(copy);
+			content = copy.ToArray();
+		});
+		Assert.Equal(Png, content);
+		session.Dispose();
+	}
+
+	/// <summary>The progress that the export reports goes nowhere here.</summary>
+	private sealed class SilentClient : IWorkClient
+	{
+		public UiString StatusText { get; set; }
+		public bool WorkSilently => true;
+		public bool IsCancelable => false;
+		public bool IsCancelEnabled { get; set; }
+		public bool IsCanceled => false;
+		public bool IsProgressVisible { get; set; }
+		public double ProgressMinimum { get; private set; }
+		public double ProgressMaximum { get; private set; }
+		public double ProgressValue { get; private set; }
+		public bool SetProgress(double value) { ProgressValue = value; return true; }
+		public bool SetProgress(double minimumValue, double maximumValue, double currentValue)
+		{
+			(ProgressMinimum, ProgressMaximum, ProgressValue) = (minimumValue, maximumValue, currentValue);
+			return true;
+		}
+	}
+
+	[Fact]
+	public void SpssJobFileHoldsTheCodesAsVariables()
+	{
+		var libraryId = Start.CreateProject("Statistics");
+		var session = Start.Open(libraryId);
+		ProjectJobTests.AddTextDocument(Start, session, "Interview 1");
+		ProjectJobTests.Codes(Start, session, "Weather", "Mood", "Age%old", "Age%young");
+		var path = Path.Combine(Start.Folder, "Statistics.sps");
+		// As the SPSS export dialog's settings hand it on with the mode "File" (MainRibbon.ExportSPSS).
+		var settings = new SPSSExportSettings { Mode = ExportModes.File, ExportFilename = path };
+		var generator = new SPSSExportGenerator(session, settings, "9.0", new SilentClient());
+		generator.CreateDataList();
+		generator.CreateSPSsJob();
+
+		var job = File.ReadAllLines(path);
+		// A yes/no variable a code, one variable for the values of a valued code ("Age%old", "Age%young").
+		Assert.Contains("VARIABLE LABELS C1 'Age'.", job);
+		Assert.Contains("VARIABLE LABELS C2 'Mood'.", job);
+		Assert.Contains("VARIABLE LABELS C3 'Weather'.", job);
+		Assert.Contains("VALUE LABELS C1 0 'NO' 1 'old' 2 'young'.", job);
+		Assert.Contains("VALUE LABELS C2 to C3 0 'NO' 1 'YES'.", job);
+		Assert.Contains("DATA LIST RECORDS=2", job);
+		Assert.Contains(job, line => line.Trim() == "/2 C1 to C3 1-3");
+		session.Dispose();
+	}
+}
