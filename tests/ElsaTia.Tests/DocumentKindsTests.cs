@@ -1,18 +1,23 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using RENVETIX.ElsaTia.BusinessFramework.PDF.Services;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Common.Pdf;
 using RENVETIX.ElsaTia.Common.Pdf.Provider;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents.PDF;
 using RENVETIX.ElsaTia.Model.BusinessModel.MediaContent;
 using RENVETIX.ElsaTia.Model.BusinessModel.SPSSExport;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Model.MediaModel;
+using RENVETIX.ElsaTia.Model.PDF;
+using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 using RENVETIX.ElsaTia.Model.Services.Documents;
 using RENVETIX.ElsaTia.Model.Services.Text;
 using UglyToad.PdfPig.Core;
@@ -147,6 +152,52 @@ public class DocumentKindsTests
 		});
 		Assert.Equal(Png, content);
 		session.Dispose();
+	}
+
+	/// <summary>
+	/// The statistics export's data table (StatisticalExportGenerator, as the export ribbon runs it up to
+	/// the spreadsheet conversion) over a PDF quotation coded with a yes/no code and a valued code: a
+	/// column a code, the valued code's column named by the part before '%' and holding the value.
+	/// The conversion itself asks for the legacy .xls format, which no served package writes, so the
+	/// test reads the table that the generator hands to the converter.
+	/// </summary>
+	[Fact]
+	public void StatisticsExportTableHoldsTheCodesAsColumns()
+	{
+		var path = WriteTwoPagePdf();
+		try
+		{
+			var libraryId = Start.CreateProject("Survey of papers");
+			var session = Start.Open(libraryId);
+			RegisterPdfServices(session);
+			var document = AddFileDocument(session, path, MediaContentType.PDF, "Paper 1");
+			var codes = ProjectJobTests.Codes(Start, session, "Weather", "Age%old");
+			var quotation = Start.Work(wu =>
+			{
+				var model = (CompactPdfDocumentWithLocations)new LoadPDFDocumentModelAction(new MediaAccessor(session, document.Medium), session).Execute(wu);
+				var location = model.CreateTextLocation(1, 1, 1, 9, true);
+				var iterator = TextualContentIteratorService.Execute(session, new TextualContentIteratorService.Parameters(document.Medium, location)).Result;
+				return new CreateQuotationAction(session, document.DefaultLayer(), location, iterator).Execute(wu);
+			});
+			ProjectJobTests.Code(Start, session, quotation, codes.ToArray());
+
+			var generator = new StatisticalExportGenerator(session.Project, Path.Combine(Start.Folder, "Survey.xlsx"));
+			generator.CreateDataTable();
+			var xml = generator.ExportToXML();
+			var rows = XDocument.Load(xml).Descendants("col").GroupBy(cell => cell.Parent)
+				.Select(row => row.Select(cell => cell.Value).ToList()).ToList();
+			File.Delete(xml);
+			var header = rows.Single(row => row.Contains("CASENO"));
+			var record = Assert.Single(rows.Skip(rows.IndexOf(header) + 1));
+			Assert.Equal("1", record[header.IndexOf("Weather")]);
+			Assert.Equal("old", record[header.IndexOf("Age")]);
+			Assert.Contains("Paper 1", record[header.IndexOf("Source Name")]);
+			session.Dispose();
+		}
+		finally
+		{
+			File.Delete(path);
+		}
 	}
 
 	/// <summary>The progress that the export reports goes nowhere here.</summary>

@@ -25,5 +25,17 @@ namespace System.Windows
 
 		/// <summary>Height.</summary>
 		public double Height { get; set; }
+
+		/// <summary>Left edge (X).</summary>
+		public double Left => X;
+
+		/// <summary>Top edge (Y).</summary>
+		public double Top => Y;
+
+		/// <summary>Right edge (X + Width).</summary>
+		public double Right => X + Width;
+
+		/// <summary>Bottom edge (Y + Height).</summary>
+		public double Bottom => Y + Height;
 	}
 }
