@@ -91,9 +91,9 @@ namespace RENVETIX.ElsaTia.Model.Services.Text
             {
                 languageCode = new CultureInfo ("en");
             }
-            // Any type other than Word, including Paragraph and Chapter, is split as sentences.
+            // Any type other than Word (or RealWord), including Paragraph and Chapter, is split as sentences.
             var ICUMode = ContentExtent.Sentence;
-            if (enumerationType == TextEnumerationType.Word)
+            if (enumerationType == TextEnumerationType.Word || enumerationType == TextEnumerationType.RealWord)
             {
                 ICUMode = ContentExtent.Word;
             }
