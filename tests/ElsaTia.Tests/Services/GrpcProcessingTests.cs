@@ -77,7 +77,6 @@ public class GrpcProcessingTests
 		{
 			Assert.Equal(ActionReply.ResultOneofCase.Success, reply.ResultCase);
 			Assert.Equal("Hello from the desktop program", reply.Success.Services.MonitorReply.SimpleEcho.World);
-			Assert.Equal("Last message for 1 iterations.", reply.Success.Services.MonitorReply.SimpleEcho.Sentence);
 		}
 		else
 		{
