@@ -206,7 +206,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                 var scope = GetScopeTerm();
                 // Placeholder 0 takes the search term and placeholder 1 the scope. For an
                 // author-only search the term is empty in the message.
-                message = string.Format(message, TextSearchConfiguration.SearchTerm, scope);
+                message = string.Format(message, TextSearchConfiguration.SearchTerm, scope).UiString();
                 InteractionService.UiService.Inform(message, UiStrings.Global__No_Hits_for_Query.UiString());
             }
             else
@@ -462,11 +462,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                     {
                         // A single entity is captioned by its own name. Several entities are
                         // captioned by a joined list of names, built with 120 passed as the limit.
-                        caption = string.Format(UiStrings.Global__Document〳Colon〵_〳0〵, firstEntity.Name);
+                        caption = string.Format(UiStrings.Global__Document〳Colon〵_〳0〵, firstEntity.Name).UiString();
                     }
                     else
                     {
-                        caption = string.Format(UiStrings.Global__Documents〳Colon〵_〳0〵, ManagerHelper.ConcatenateEntityNames(entities.ToArray(), 120));
+                        caption = string.Format(UiStrings.Global__Documents〳Colon〵_〳0〵, ManagerHelper.ConcatenateEntityNames(entities.ToArray(), 120)).UiString();
                     }
                     break;
                 case EntityType.Tag:
@@ -476,11 +476,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                     }
                     else if (entities.Count() == 1)
                     {
-                        caption = string.Format(UiStrings.Global__Code〳Colon〵_〳0〵, firstEntity.Name);
+                        caption = string.Format(UiStrings.Global__Code〳Colon〵_〳0〵, firstEntity.Name).UiString();
                     }
                     else
                     {
-                        caption = string.Format(UiStrings.Global__Codes〳Colon〵_〳0〵, ManagerHelper.ConcatenateEntityNames(entities.ToArray(), 120));
+                        caption = string.Format(UiStrings.Global__Codes〳Colon〵_〳0〵, ManagerHelper.ConcatenateEntityNames(entities.ToArray(), 120)).UiString();
                     }
                     break;
                 case EntityType.Quotation:
@@ -490,11 +490,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                     }
                     else if (entities.Count() == 1)
                     {
-                        caption = string.Format(UiStrings.Global__Quotation〳Colon〵_〳0〵, firstEntity.Name);
+                        caption = string.Format(UiStrings.Global__Quotation〳Colon〵_〳0〵, firstEntity.Name).UiString();
                     }
                     else
                     {
-                        caption = string.Format(UiStrings.Global__Quotations〳Colon〵_〳0〵, ManagerHelper.ConcatenateEntityNames(entities.ToArray(), 120));
+                        caption = string.Format(UiStrings.Global__Quotations〳Colon〵_〳0〵, ManagerHelper.ConcatenateEntityNames(entities.ToArray(), 120)).UiString();
                     }
                     break;
             }

@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.I18N;
 using System.Windows.Media.Imaging;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.UI.Common;
 using RENVETIX.ElsaTia.UI.Resources;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers

@@ -404,7 +404,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                 UiString fmt = UiStrings.Global__The_query_for_〳0〵_did_not_result_in_any.UiString();
                 var scope = GetScopeTerm();
                 // Placeholder 0 is the search term and 1 is the scope name picked by GetScopeTerm.
-                fmt = string.Format(fmt, TextSearchConfiguration.SearchTerm, scope);
+                fmt = string.Format(fmt, TextSearchConfiguration.SearchTerm, scope).UiString();
 
                 InteractionService.UiService.Inform(fmt, UiStrings.Global__No_Hits_for_Query.UiString());
             }
@@ -643,7 +643,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                 case EntityType.Document:
                     if (entities.Count() == 1)
                     {
-                        title = string.Format(UiStrings.Global__Document〳Colon〵_〳0〵, firstEntity.Name);
+                        title = string.Format(UiStrings.Global__Document〳Colon〵_〳0〵, firstEntity.Name).UiString();
                     }
                     else
                     {
@@ -656,7 +656,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                 case EntityType.Tag:
                     if (entities.Count() == 1)
                     {
-                        title = string.Format(UiStrings.Global__Code〳Colon〵_〳0〵, firstEntity.Name);
+                        title = string.Format(UiStrings.Global__Code〳Colon〵_〳0〵, firstEntity.Name).UiString();
                     }
                     else
                     {
@@ -667,7 +667,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                 case EntityType.Quotation:
                     if (entities.Count() == 1)
                     {
-                        title = string.Format(UiStrings.Global__Quotation〳Colon〵_〳0〵, firstEntity.Name);
+                        title = string.Format(UiStrings.Global__Quotation〳Colon〵_〳0〵, firstEntity.Name).UiString();
                     }
                     else
                     {

@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.ApplicationModules.Managers.DocumentGroups;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Groups;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Common;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers
 {

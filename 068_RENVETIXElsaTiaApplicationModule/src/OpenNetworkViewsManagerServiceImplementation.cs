@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Common;
 using RENVETIX.ElsaTia.UI.Services;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,7 +7,6 @@ using RENVETIX.ElsaTia.UI.Services;
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.RelationTypes;
-using RENVETIX.ElsaTia.UI.Common;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers
 {

@@ -8,7 +8,6 @@ using System.Linq;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Users;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Common;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Users;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers

@@ -22,7 +22,9 @@ using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Filters;
-using RENVETIX.ElsaTia.UI.Services.OpenManagerService;
+using RENVETIX.ElsaTia.UI.Resources;
+using IconSize = RENVETIX.ElsaTia.UI.Resources.Size;
+using static RENVETIX.ElsaTia.UI.Services.OpenManagerService;
 using EntityType = RENVETIX.ElsaTia.Model.CoreModel.EntityType;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
@@ -71,6 +73,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 
       protected bool IsLeaf { get; set; }
 
+      /// <summary>
+      /// Whether the children have been built; the same flag as IsLoaded.
+      /// </summary>
+      protected bool Loaded
+      {
+         get => IsLoaded;
+         set => IsLoaded = value;
+      }
+
       public Dispatcher DispatcherObject { get; protected set; }
 
       #endregion
@@ -99,6 +110,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
          _parent = parent;
          _Name = name;
          IsLeaf = false;
+      }
+
+      /// <summary>
+      /// A node for the entity whose children are built when it is first expanded.
+      /// </summary>
+      public ObjectExplorerTreeViewModel (ObjectExplorerTreeViewModel parent, Entity entity) : this(parent, entity, false)
+      {
       }
 
       public ObjectExplorerTreeViewModel (ObjectExplorerTreeViewModel parent, Entity entity, bool loadChildren) : this()
@@ -396,7 +414,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
       }
 
       public bool IsGroup => Entity != null && Entity.EntityType == EntityType.EntityGroup;
-      public EntityType EntityType => Entity?.EntityType ?? EntityType.NotSet;
+      public EntityType EntityType => Entity?.EntityType ?? EntityType.Unknown;
 
       /// <summary>
       /// Once loaded, the count is the filtered Children. Before that it comes from
@@ -424,6 +442,90 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
       #region Context Menu
 
       internal virtual ContextMenu CreateContextMenu() => null;
+
+      internal virtual ContextMenu CreateMultiSelectionContextMenu() => null;
+
+      /// <summary>
+      /// Adds one entry per header; the first expands this node one level, the second two levels
+      /// and the third three levels.
+      /// </summary>
+      protected void AddExpandMenu(ContextMenu menu, params string[] headers)
+      {
+         RoutedEventHandler[] expanders = { ExpandOneLevel, ExpandTwoLevels, ExpandThreeLevels };
+         for (var i = 0; i < headers.Length && i < expanders.Length; i++)
+         {
+            var item = new MenuItem { Header = headers[i] };
+            item.Click += expanders[i];
+            menu.Items.Add(item);
+         }
+      }
+
+      protected void AddCopyToClipboradCommand(ContextMenu menu)
+      {
+         menu.Items.Add(new MenuItem
+         {
+            Header = UiStrings.Global__Copy.UiString(),
+            Command = Commands.CoypToClipboardCommand,
+            Icon = IconLoader.GetImage(IconSize._16x16, "UI/Commands/Copy".NlsNeutral())
+         });
+      }
+
+      protected void AddEditCommentCommand(ContextMenu menu, string header)
+      {
+         var item = new MenuItem { Header = header, Icon = IconLoader.GetImage(IconSize._16x16, "UI/Commands/EditComment".NlsNeutral()) };
+         item.Click += (sender, e) => CommonCommands.EditComment(GetSession(), Commands.UiService, Entity);
+         menu.Items.Add(item);
+      }
+
+      protected void AddRenameEntityCommand(ContextMenu menu, string header)
+      {
+         menu.Items.Add(new MenuItem
+         {
+            Header = header,
+            Command = Commands.RenameEntityCommand,
+            Icon = IconLoader.GetImage(IconSize._16x16, "UI/Commands/Rename".NlsNeutral())
+         });
+      }
+
+      protected void AddDeleteEntityCommand(ContextMenu menu, string header)
+      {
+         menu.Items.Add(new MenuItem
+         {
+            Header = header,
+            Command = Commands.DeleteEntitiesCommand,
+            Icon = IconLoader.GetImage(IconSize._16x16, "UI/Commands/Delete".NlsNeutral())
+         });
+      }
+
+      /// <summary>
+      /// Removes the link between this node's entity and its parent's entity.
+      /// </summary>
+      protected void AddCutLinkCommand(ContextMenu menu, string header)
+      {
+         menu.Items.Add(new MenuItem
+         {
+            Header = header,
+            Command = Commands.UnlinkCommand,
+            Icon = IconLoader.GetImage(IconSize._16x16, "UI/Commands/Links/Unlink".NlsNeutral())
+         });
+      }
+
+      protected void AddShowInManagerCommand(ContextMenu menu, string header, string commandKey)
+      {
+         var item = new MenuItem { Header = header, Icon = IconLoader.GetImage(IconSize._16x16, commandKey) };
+         item.Click += (sender, e) => OpenInManager();
+         menu.Items.Add(item);
+      }
+
+      protected void AddOpenInNetworkViewCommand(ContextMenu menu, string header)
+      {
+         menu.Items.Add(new MenuItem
+         {
+            Header = header,
+            Command = Commands.OpenInNetworkViewCommand,
+            Icon = IconLoader.GetImage(IconSize._16x16, "UI/Entities/Network".NlsNeutral())
+         });
+      }
 
       public virtual bool HasTextualContent() => false;
 

@@ -5,10 +5,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Controls.ExplorerBar.Services;
-using RENVETIX.ElsaTia.UI.Controls.MenuControls;
-using RENVETIX.ElsaTia.UI.Dialogs;
-using RENVETIX.ElsaTia.UI.Dialogs.ProgressTool;
 using RENVETIX.ElsaTia.UI.Filters;
 using System;
 using System.Collections.Generic;
@@ -40,6 +36,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
         internal ObservableCollection<ObjectExplorerTreeViewModel> _RootObjects = new ObservableCollection<ObjectExplorerTreeViewModel>();
         internal string FilterTerm;
         private bool IsInSetup;
+
+        /// <summary>
+        /// Whether a global filter currently narrows each kind of entity, as the last filter update
+        /// of that kind found it. The project node hands these on to the nodes below.
+        /// </summary>
+        internal bool DocumentFilterEnabled { get; set; }
+        internal bool QuotationFilterEnabled { get; set; }
+        internal bool TagFilterEnabled { get; set; }
+        internal bool MemoFilterEnabled { get; set; }
+        internal bool NetworkFilterEnabled { get; set; }
         #endregion
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -236,30 +242,35 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
         {
             // The global state is recomputed from all criteria, so documents stay globally
             // filtered while any enabled global criterion still affects them.
-            List<Document> filtered = GetFilteredDocuments(GlobalFilterEnabled(typeof(Document)), FilterTerm);
+            DocumentFilterEnabled = GlobalFilterEnabled(typeof(Document));
+            List<Document> filtered = GetFilteredDocuments(DocumentFilterEnabled, FilterTerm);
             RootModel.RefreshDocumentFilter(filtered);
         }
 
         protected virtual void UpdateQuotationFilter(bool isEnabled)
         {
+            QuotationFilterEnabled = isEnabled;
             List<Quotation> filtered = GetFilteredQuotations(isEnabled, FilterTerm);
             RootModel.RefreshQuotationFilter(filtered);
         }
 
         protected virtual void UpdateTagFilter(bool isEnabled)
         {
-            List<Tag> filtered = GetFilteredTags(GlobalFilterEnabled(typeof(Tag)), FilterTerm);
+            TagFilterEnabled = GlobalFilterEnabled(typeof(Tag));
+            List<Tag> filtered = GetFilteredTags(TagFilterEnabled, FilterTerm);
             RootModel.RefreshTagFilter(filtered);
         }
 
         protected virtual void UpdateMemoFilter(bool isEnabled)
         {
+            MemoFilterEnabled = isEnabled;
             List<Memo> filtered = GetFilteredMemos(isEnabled, FilterTerm);
             RootModel.RefreshMemoFilter(filtered);
         }
 
         protected void UpdateNetworkFilter(bool isEnabled)
         {
+            NetworkFilterEnabled = isEnabled;
             List<NetworkView> filtered = Session.Project.NetworkViews.ToList();
 
             if (isEnabled)

@@ -582,7 +582,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
 
                         // The reader opens floating and reuses this window's UI service, so its
                         // dialogs belong to this manager.
-                        var parameters = new OpenQuotationReaderService.Parameters(locationContexts) { Caption = caption, Floating = true, UiService = UiService };
+                        var parameters = new OpenQuotationReaderService.Parameters(locationContexts) { Caption = caption.UiString(), Floating = true, UiService = UiService };
 
                         OpenQuotationReaderService.Execute(Session, parameters);
                     }

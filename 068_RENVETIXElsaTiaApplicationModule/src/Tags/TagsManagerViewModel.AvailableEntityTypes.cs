@@ -259,7 +259,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
                             }
                             catch (Exception exception)
                             {
-                                UiString title = UiStrings.CodebookHelper__Codebook_Import_Failed;
+                                UiString title = UiStrings.CodebookHelper__Codebook_Import_Failed.UiString();
                                 if (!uiService.HandleIOExceptions(exception, new ExceptionInformation
                                     {
                                         DesiredFileOrDirectoryName = CodeImportFileNme,
@@ -298,16 +298,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
 
         private void ImportCode_Error(IWorker worker, Exception? exception)
         {
-            UiString title = UiStrings.Global__Codebook_Import_failed;
+            UiString title = UiStrings.Global__Codebook_Import_failed.UiString();
             // Returns true when the exception was an I/O case already shown to the user. Only
             // otherwise is the generic message below shown.
             if (!InteractionService.UiService.HandleIOExceptions(exception, new ExceptionInformation
                     { DesiredFileOrDirectoryName = CodeImportFileNme, IsForFile = true, DialogTitle = title, AccessType = AccessType.Reading }))
             {
                 UiString errorMessage =
-                    UiStrings.TagsManagerViewModel__The_file_〳0〵_cannot_be_imported〳Period〵〳Newline〵Please_contact_support_if;
+                    UiStrings.TagsManagerViewModel__The_file_〳0〵_cannot_be_imported〳Period〵〳Newline〵Please_contact_support_if.UiString();
 
-                errorMessage = string.Format(errorMessage, CodeImportFileNme);
+                errorMessage = string.Format(errorMessage, CodeImportFileNme).UiString();
                 InteractionService.UiService.Error(errorMessage,
                     title);
             }

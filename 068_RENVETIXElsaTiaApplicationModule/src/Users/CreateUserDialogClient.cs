@@ -20,8 +20,8 @@ public class CreateUserDialogClient : CreateDialogClient
 
     public CreateUserDialogClient(ProjectSession session)
     {
-        Title = UiStrings.Global__Create_User;
-        ExecuteUndoMessage = UiStrings.Global__Create_User;
+        Title = UiStrings.Global__Create_User.UiString();
+        ExecuteUndoMessage = UiStrings.Global__Create_User.UiString();
         // The action starts out with a localized default name until Validate supplies the typed
         // one.
         CreateAction = new CreateUserAction(UiStrings.CreateUserDialogClient__New_Name, session);
@@ -51,9 +51,9 @@ public class CreateUserDialogClient : CreateDialogClient
         if(firstError is Model.BusinessModel.InvalidNameError) //Invalid Name Error
         {
          if(string.IsNullOrWhiteSpace(newName))
-            return UiStrings.CreateUserDialogClient__User_must_have_a_name〳Period〵;
+            return UiStrings.CreateUserDialogClient__User_must_have_a_name〳Period〵.UiString();
 
-         return UiStrings.Global__The_entered_name_cannot_be_used〳Period〵;
+         return UiStrings.Global__The_entered_name_cannot_be_used〳Period〵.UiString();
         }
 
         return firstError.DefaultErrorText;

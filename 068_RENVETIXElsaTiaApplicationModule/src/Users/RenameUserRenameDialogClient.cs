@@ -14,10 +14,10 @@ internal class RenameUserRenameDialogClient : RenameEntityDialogClient<User>
 {
     public RenameUserRenameDialogClient(ProjectSession session, User user) : base(new RenameUserAction(session, user))
     {
-        Title = UiStrings.Global__Rename_User;
-        ExecuteTitle = UiStrings.RenameUserRenameDialogClient__Renaming_User;
+        Title = UiStrings.Global__Rename_User.UiString();
+        ExecuteTitle = UiStrings.RenameUserRenameDialogClient__Renaming_User.UiString();
         ExecuteSuccessMessage = (UiString)string.Format(UiStrings.RenameUserRenameDialogClient__User_renamed_to_〳0〵, user.Name);
-        ExecuteUndoMessage = UiStrings.Global__Rename_User;
+        ExecuteUndoMessage = UiStrings.Global__Rename_User.UiString();
     }
 
     /// <summary>
@@ -25,8 +25,8 @@ internal class RenameUserRenameDialogClient : RenameEntityDialogClient<User>
     /// invalid name.
     /// </summary>
     protected override UiString EntityMustHaveNameErrorMessage
-        => UiStrings.RenameUserRenameDialogClient__The_user_must_have_a_name〳Period〵;
+        => UiStrings.RenameUserRenameDialogClient__The_user_must_have_a_name〳Period〵.UiString();
 
     protected override UiString EntityNameIsInvalidErrorMessage 
-        => UiStrings.Global__The_entered_name_cannot_be_used〳Period〵;
+        => UiStrings.Global__The_entered_name_cannot_be_used〳Period〵.UiString();
 }

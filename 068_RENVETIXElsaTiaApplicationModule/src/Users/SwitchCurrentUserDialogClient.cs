@@ -148,12 +148,12 @@ public class SwitchCurrentUserDialogClient : INotifyPropertyChanged
 
         if(error is RootUserMismatchError)
         {
-            ErrorText = UiStrings.SwitchCurrentUserDialogClient__The_root_user_is_a_special_system_user〳Period〵_It;
+            ErrorText = UiStrings.SwitchCurrentUserDialogClient__The_root_user_is_a_special_system_user〳Period〵_It.UiString();
         }
 
         if(error is MissingUserError)
         {
-            ErrorText = UiStrings.SwitchCurrentUserDialogClient__No_user_selected〳Period〵_Please_select_a_user〳Period〵;
+            ErrorText = UiStrings.SwitchCurrentUserDialogClient__No_user_selected〳Period〵_Please_select_a_user〳Period〵.UiString();
         }
     }
 }

@@ -1,0 +1,202 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Input;
+using RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.I18N;
+using RENVETIX.ElsaTia.Model.BusinessModel.Links;
+using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Model.CoreModel.Groups;
+using RENVETIX.ElsaTia.UI;
+using RENVETIX.ElsaTia.UI.Services;
+
+namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
+{
+    /// <summary>
+    /// The commands of one explorer tree. They act on the tree's current selection, read from the
+    /// owning control each time they run, in the session and UI service last handed in.
+    /// </summary>
+    public class ObjectExplorerCommands
+    {
+        private readonly MultiSelectProjectExplorerControl Owner;
+
+        public ObjectExplorerCommands(MultiSelectProjectExplorerControl owner, ProjectUiSession session, IUiService service)
+        {
+            Owner = owner;
+            Session = session;
+            UiService = service;
+
+            DeleteEntitiesCommand = new RelayCommand(DeleteSelectedEntities, () => SelectedEntities.Any());
+            DeleteMixedEntitiesCommand = new RelayCommand(DeleteSelectedEntities, () => SelectedEntities.Any());
+            DeleteTranscriptCommand = new RelayCommand(DeleteSelectedEntities, () => SelectedEntities.Any());
+            ReturnKeyToDoubleClickCommand = new RelayCommand(() => SelectedNodes.FirstOrDefault()?.PerformDoubleClickAction(), () => SelectedNodes.Count() == 1);
+            RenameEntityCommand = new RelayCommand(() => CommonCommands.RenameEntity(Session, UiService, SelectedEntities.Single()), () => SelectedEntities.Count == 1);
+            CoypToClipboardCommand = new RelayCommand(CopyToClipboard, () => SelectedNodes.Any());
+            CodingCommand = new RelayCommand(OpenCodingTool, () => SelectedQuotations.Any());
+            QuickCodingCommand = new RelayCommand(() => CommonCommands.QuickCoding(Session, UiService, SelectedQuotations), () => SelectedQuotations.Any());
+            CodeInVivoCommand = new RelayCommand(() => CommonCommands.CodeInVivo(Session, UiService, SelectedQuotations), () => SelectedQuotations.Any());
+            OpenInNetworkViewCommand = new RelayCommand(() => CommonCommands.OpenInNetworkView(Session, UiService, SelectedEntities), () => SelectedEntities.Any());
+            OpenTranscriptCommand = new RelayCommand(OpenTranscripts, () => SelectedEntities.OfType<Document>().Any());
+            UnlinkCommand = new RelayCommand(UnlinkSelected, () => SelectedLinks.Any());
+        }
+
+        #region Context
+
+        public ProjectUiSession Session { get; private set; }
+
+        public IUiService UiService { get; private set; }
+
+        /// <summary>
+        /// The commands are created before the tree has its session, so the browser hands them in
+        /// once it has them.
+        /// </summary>
+        public void SetSession(ProjectUiSession session, IUiService service)
+        {
+            Session = session;
+            UiService = service;
+        }
+
+        public IEnumerable<ObjectExplorerTreeViewModel> SelectedNodes => Owner.SelectedNodes;
+
+        /// <summary>
+        /// The entities of the selected nodes; nodes without an entity are left out.
+        /// </summary>
+        public List<Entity> SelectedEntities => Owner.SelectedEntities;
+
+        private List<Quotation> SelectedQuotations => SelectedEntities.OfType<Quotation>().ToList();
+
+        /// <summary>
+        /// The links between each selected node's entity and its parent node's entity, in either
+        /// direction.
+        /// </summary>
+        private List<Link> SelectedLinks =>
+            SelectedNodes
+                .Where(node => node.Entity != null && node.Parent?.Entity != null)
+                .SelectMany(node => node.Entity.IncomingLinks.Where(link => link.Source == node.Parent.Entity)
+                    .Concat(node.Entity.OutgoingLinks.Where(link => link.Target == node.Parent.Entity)))
+                .Distinct()
+                .ToList();
+
+        /// <summary>
+        /// Why the last command offered in a menu was not available; cleared when the menu closes.
+        /// </summary>
+        public string DisableReason { get; set; }
+
+        public void ResetDisableReason()
+        {
+            DisableReason = null;
+        }
+
+        #endregion
+
+        #region Commands
+
+        public ICommand DeleteEntitiesCommand { get; }
+
+        public ICommand DeleteMixedEntitiesCommand { get; }
+
+        public ICommand DeleteTranscriptCommand { get; }
+
+        public ICommand ReturnKeyToDoubleClickCommand { get; }
+
+        public ICommand RenameEntityCommand { get; }
+
+        public ICommand CoypToClipboardCommand { get; }
+
+        public ICommand CodingCommand { get; }
+
+        public ICommand QuickCodingCommand { get; }
+
+        public ICommand CodeInVivoCommand { get; }
+
+        public ICommand OpenInNetworkViewCommand { get; }
+
+        public ICommand OpenTranscriptCommand { get; }
+
+        public ICommand UnlinkCommand { get; }
+
+        #endregion
+
+        #region Actions
+
+        private void DeleteSelectedEntities()
+        {
+            CommonCommands.DeleteEntities(Session, UiService, SelectedEntities);
+        }
+
+        private void CopyToClipboard()
+        {
+            var dataObject = Owner.GetDragDataObject(SelectedNodes, new List<ObjectExplorerTreeViewModel>(), true);
+            if (dataObject != null)
+                Clipboard.SetDataObject(dataObject, true);
+        }
+
+        private void OpenCodingTool()
+        {
+            CodingToolService.Execute(Session, new CodingToolService.Parameters(SelectedQuotations) { UiService = UiService });
+        }
+
+        /// <summary>
+        /// Opens each selected document together with its transcripts.
+        /// </summary>
+        private void OpenTranscripts()
+        {
+            foreach (var document in SelectedEntities.OfType<Document>())
+                OpenAssociatedDocuments(document, null);
+        }
+
+        /// <summary>
+        /// Opens a multimedia document with a transcript; a null transcript opens the document with
+        /// the transcripts the project associates with it.
+        /// </summary>
+        public void OpenAssociatedDocuments(Document multimedia, Document transcript)
+        {
+            DefaultOpenTranscriptService.Execute(Session, new DefaultOpenTranscriptService.Parameters(multimedia, transcript));
+        }
+
+        private void UnlinkSelected()
+        {
+            var links = SelectedLinks;
+            UiService.ExecuteWork(false, UiStrings.Global__Unlink.UiString(), workUnit =>
+            {
+                var action = new DeleteLinksAction(Session, links);
+                if (action.IsValid(workUnit))
+                    action.Execute(workUnit);
+                return WorkUnit.WorkOutcome.Completed;
+            });
+        }
+
+        /// <summary>
+        /// Brings entities that a context menu command created or changed into view in the tree,
+        /// each under its own category.
+        /// </summary>
+        public void ShowEntities(IReadOnlyList<Entity> entities, IReadOnlyList<Entity> selected)
+        {
+            if (entities == null)
+                return;
+
+            foreach (var entity in entities)
+            {
+                Classification? classification = entity switch
+                {
+                    Document => Classification.Documents,
+                    Tag => Classification.Tags,
+                    Memo => Classification.Memos,
+                    NetworkView => Classification.NetworkViews,
+                    DocumentGroup => Classification.DocumentGroups,
+                    TagGroup => Classification.TagGroups,
+                    MemoGroup => Classification.MemoGroups,
+                    NetworkViewGroup => Classification.NetworkViewGroups,
+                    _ => null
+                };
+
+                if (classification.HasValue)
+                    Owner.ScrollIntoView(classification.Value, entity);
+            }
+        }
+
+        #endregion
+    }
+}
