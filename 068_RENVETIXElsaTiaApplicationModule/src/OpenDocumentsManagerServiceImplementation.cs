@@ -9,7 +9,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
     using Common;
     using Common.Diagnostics;
     using Documents;
-    using I18N;
+    using RENVETIX.ElsaTia.I18N;
     using Model.CoreModel;
     using Tags;
     using UI;
@@ -44,7 +44,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
         /// <summary>
         /// Always answers with High merit, whatever the parameters.
         /// </summary>
-        protected override Common.Services.ServiceMerit InternalQueryMerit(OpenManagerService.Parameters parameters) => new(Common.Services.ServiceMerit.MeritEnum.High);
+        protected override RENVETIX.ElsaTia.Common.Services.ServiceMerit InternalQueryMerit(OpenManagerService.Parameters parameters) => new(RENVETIX.ElsaTia.Common.Services.ServiceMerit.MeritEnum.High);
 
         protected override void ShowEntities(PrimaryItem primaryItem, IEnumerable<Entity> entities)
         {

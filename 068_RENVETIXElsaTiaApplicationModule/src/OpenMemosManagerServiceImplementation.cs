@@ -8,7 +8,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
     using System.Linq;
     using Common;
     using Common.Diagnostics;
-    using I18N;
+    using RENVETIX.ElsaTia.I18N;
     using Memos;
     using Model.CoreModel;
     using UI;
@@ -39,7 +39,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
 
         protected override WindowOpenOption GetWindowOpenOption() => (WindowOpenOption)this.Session.ApplicationSession.GetSetting(MemosManager.OpenOptionSetting);
 
-        protected override Common.Services.ServiceMerit InternalQueryMerit(OpenManagerService.Parameters parameters) => new(Common.Services.ServiceMerit.MeritEnum.High);
+        protected override RENVETIX.ElsaTia.Common.Services.ServiceMerit InternalQueryMerit(OpenManagerService.Parameters parameters) => new(RENVETIX.ElsaTia.Common.Services.ServiceMerit.MeritEnum.High);
 
         /// <summary>
         /// Any other view model kind silently ignores the request.

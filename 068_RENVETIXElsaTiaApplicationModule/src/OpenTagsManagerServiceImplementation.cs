@@ -9,7 +9,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
     using Common;
     using Common.Diagnostics;
     using Common.Services;
-    using I18N;
+    using RENVETIX.ElsaTia.I18N;
     using Model.CoreModel;
     using Tags;
     using UI;

@@ -3,6 +3,7 @@ using System;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Settings;
+using RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers;
 

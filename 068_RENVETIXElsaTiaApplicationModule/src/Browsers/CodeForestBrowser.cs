@@ -4,6 +4,7 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.ApplicationModules.I18N;
 using RENVETIX.ElsaTia.Common;
 using System;
+using RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
 {

@@ -6,6 +6,7 @@ using RENVETIX.ElsaTia.ApplicationModules.I18N;
 using RENVETIX.ElsaTia.Common;
 using System;
 using System.Collections.Generic;
+using RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
 {

@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
+using RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
 {

@@ -18,7 +18,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Documents
     using ApplicationModules.Common.Services;
     using ApplicationModules.Managers.Common;
     using Common;
-    using I18N;
+    using RENVETIX.ElsaTia.I18N;
     using Model.AlternateDocument;
     using Model.ApplicationSessionModel;
     using Model.BusinessModel.Documents;

@@ -81,7 +81,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 
         public override void OpenInManager()
         {
-            OpenManager(OpenDocumentsManagerService.Execute);
+            OpenManager((session, parameters) => OpenDocumentsManagerService.Execute(session, parameters));
         }
 
         public override string SortParameter => nameof(DocumentNumber);

@@ -644,6 +644,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
       public virtual bool IsSmartGroup => false;
       public virtual bool IsQueryModel => false;
       public virtual bool LinksToQuotations => false;
+      /// <summary>
+      /// Shows or hides a cached child model by whether its entity is among the visible ones; as
+      /// for IsVisibleItem, an empty set means that no filter is active.
+      /// </summary>
+      protected void ApplyFilter(ObjectExplorerTreeViewModel model, HashSet<Entity> visibleEntities)
+      {
+         model.IsVisible = !visibleEntities.Any() || visibleEntities.Contains(model.Entity);
+      }
+
       protected bool IsVisibleItem(Tag tag)
       {
          if (tag is null)

@@ -12,6 +12,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.UI.Services;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.TagGroups.Converters;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
 

@@ -27,7 +27,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
         private bool _HasFilteredChildren;
 
         public TagViewModel(ObjectExplorerTreeViewModel parent, Entity entity)
-            : base(parent, entity, false)
+            : this(parent, entity, false)
+        {
+        }
+
+        public TagViewModel(ObjectExplorerTreeViewModel parent, Entity entity, bool loadChildren)
+            : base(parent, entity, loadChildren)
         {
             _HasFilteredChildren = false;
         }
@@ -160,6 +165,20 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
         public override bool IsSmartCode => (this != null) && (Entity as Tag)?.IsSmart == true;
 
         public double Order => Tag.Order;
+
+        /// <summary>
+        /// The order of the code's topmost parent code, so sub-codes sort with their root code.
+        /// </summary>
+        public double RootOrder
+        {
+            get
+            {
+                var root = Tag;
+                while (root?.Parent != null)
+                    root = root.Parent;
+                return root?.Order ?? 0;
+            }
+        }
 
         public override string Name
         {

@@ -81,8 +81,8 @@ public class CodingToolServiceImplementation
 	/// <summary>
 	/// Always Exceptional, so this implementation is picked over any other with lower merit.
 	/// </summary>
-	protected override Common.Services.ServiceMerit InternalQueryMerit (Parameters parameters)
+	protected override RENVETIX.ElsaTia.Common.Services.ServiceMerit InternalQueryMerit (Parameters parameters)
 	{
-		return new Common.Services.ServiceMerit (Common.Services.ServiceMerit.MeritEnum.Exceptional);
+		return new RENVETIX.ElsaTia.Common.Services.ServiceMerit (RENVETIX.ElsaTia.Common.Services.ServiceMerit.MeritEnum.Exceptional);
 	}
 }

@@ -16,13 +16,13 @@ public class CreateFreeCodesInQuotationManagerService
 	/// Only a quotations manager target gets Exceptional merit; a null target or any other manager
 	/// gets Void, so this service is picked only for the quotation list.
 	/// </summary>
-	protected override Common.Services.ServiceMerit InternalQueryMerit (Parameters parameters)
+	protected override RENVETIX.ElsaTia.Common.Services.ServiceMerit InternalQueryMerit (Parameters parameters)
 	{
 		return (parameters.Target == null)
-			? new Common.Services.ServiceMerit (Common.Services.ServiceMerit.MeritEnum.Void)
+			? new RENVETIX.ElsaTia.Common.Services.ServiceMerit (RENVETIX.ElsaTia.Common.Services.ServiceMerit.MeritEnum.Void)
 			: (parameters.Target is QuotationsManager)
-				? new Common.Services.ServiceMerit (Common.Services.ServiceMerit.MeritEnum.Exceptional)
-				: new Common.Services.ServiceMerit (Common.Services.ServiceMerit.MeritEnum.Void);
+				? new RENVETIX.ElsaTia.Common.Services.ServiceMerit (RENVETIX.ElsaTia.Common.Services.ServiceMerit.MeritEnum.Exceptional)
+				: new RENVETIX.ElsaTia.Common.Services.ServiceMerit (RENVETIX.ElsaTia.Common.Services.ServiceMerit.MeritEnum.Void);
 	}
 
 	/// <summary>

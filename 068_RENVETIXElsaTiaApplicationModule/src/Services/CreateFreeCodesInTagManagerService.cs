@@ -16,13 +16,13 @@ public class CreateFreeCodesInTagManagerService
 	/// Exceptional merit only for a tags manager target; a null target or any other manager is
 	/// Void, so the quotation variant and this one never compete.
 	/// </summary>
-	protected override Common.Services.ServiceMerit InternalQueryMerit (Parameters parameters)
+	protected override RENVETIX.ElsaTia.Common.Services.ServiceMerit InternalQueryMerit (Parameters parameters)
 	{
 		return (parameters.Target == null)
-			? new Common.Services.ServiceMerit (Common.Services.ServiceMerit.MeritEnum.Void)
+			? new RENVETIX.ElsaTia.Common.Services.ServiceMerit (RENVETIX.ElsaTia.Common.Services.ServiceMerit.MeritEnum.Void)
 			: (parameters.Target is TagsManager)
-				? new Common.Services.ServiceMerit (Common.Services.ServiceMerit.MeritEnum.Exceptional)
-				: new Common.Services.ServiceMerit (Common.Services.ServiceMerit.MeritEnum.Void);
+				? new RENVETIX.ElsaTia.Common.Services.ServiceMerit (RENVETIX.ElsaTia.Common.Services.ServiceMerit.MeritEnum.Exceptional)
+				: new RENVETIX.ElsaTia.Common.Services.ServiceMerit (RENVETIX.ElsaTia.Common.Services.ServiceMerit.MeritEnum.Void);
 	}
 
 	/// <summary>

@@ -25,9 +25,9 @@ public class CreateSmartGroupSnapshotServiceImplementation
 	/// Always Exceptional, whatever the group type; unsupported groups are turned away in execution
 	/// by returning false, not here.
 	/// </summary>
-	protected override Common.Services.ServiceMerit InternalQueryMerit (Parameters parameters)
+	protected override RENVETIX.ElsaTia.Common.Services.ServiceMerit InternalQueryMerit (Parameters parameters)
 	{
-		return new Common.Services.ServiceMerit (Common.Services.ServiceMerit.MeritEnum.Exceptional);
+		return new RENVETIX.ElsaTia.Common.Services.ServiceMerit (RENVETIX.ElsaTia.Common.Services.ServiceMerit.MeritEnum.Exceptional);
 	}
 
 	protected override bool InternalExecute (Parameters parameters)

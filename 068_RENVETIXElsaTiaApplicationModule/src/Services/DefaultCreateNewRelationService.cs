@@ -14,9 +14,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Services;
 public class DefaultCreateNewRelationService
 	: CreateNewRelationService
 {
-	protected override Common.Services.ServiceMerit InternalQueryMerit (Parameters parameters)
+	protected override RENVETIX.ElsaTia.Common.Services.ServiceMerit InternalQueryMerit (Parameters parameters)
 	{
-		return Common.Services.ServiceMerit.Normal;
+		return RENVETIX.ElsaTia.Common.Services.ServiceMerit.Normal;
 	}
 
 	/// <summary>

@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
+using RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer;
 
 
 

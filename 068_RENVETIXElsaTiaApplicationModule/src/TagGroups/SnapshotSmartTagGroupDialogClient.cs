@@ -1,6 +1,6 @@
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.TagGroups {
     using System.Collections.Generic;
-    using I18N;
+    using RENVETIX.ElsaTia.I18N;
     using Model.BusinessModel.Groups.Tags;
     using Model.CoreModel;
     using Model.CoreModel.Groups;

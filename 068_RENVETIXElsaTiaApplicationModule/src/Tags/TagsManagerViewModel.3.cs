@@ -8,7 +8,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags;
 using RENVETIX.ElsaTia.UI;
 using ApplicationModules.Common.Dialogs;
 using ApplicationModules.Common.TextQuery;
-using I18N;
+using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.ApplicationModules.Common;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
 using RENVETIX.ElsaTia.Common;

@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Windows.Data;
 
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Reporting;
 using RENVETIX.ElsaTia.UI.Resources;
 
 
@@ -53,7 +52,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.DocumentGroups.Converters
       bool selectionMode = (bool)values[0];
       bool containsComment = (bool)values[1];
 
-      // In selection mode the smart group icons are used, each with a commented variant.
+      return GetImageName(selectionMode, containsComment);
+    }
+
+    /// <summary>
+    /// The icon of a document group: the smart group icons in selection mode, each with a
+    /// commented variant.
+    /// </summary>
+    public static string GetImageName(bool selectionMode, bool containsComment)
+    {
       if (selectionMode)
       {
         return containsComment ? "UI/Entities/SmartDocumentGroup_Commented".NlsNeutral() : "UI/Entities/SmartDocumentGroup".NlsNeutral();

@@ -19,7 +19,7 @@ public class NetworksInFolderSortConverter : IValueConverter
         { 
             return new List<ObjectExplorerTreeViewModel>(); 
         }
-        return Sort_Converter.MemosInFolderSortConverter.Sort(value as IEnumerable<ObjectExplorerTreeViewModel>);
+        return MemosInFolderSortConverter.Sort(value as IEnumerable<ObjectExplorerTreeViewModel>);
     }
 
     public object? ConvertBack(object? value, Type? targetType, object? parameter, CultureInfo? culture)
