@@ -1,6 +1,6 @@
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Preferences;
-using RENVETIX.ElsaTia.UI.Preferences.DropDownPreference;
+using static RENVETIX.ElsaTia.UI.Preferences.DropDownPreference;
 using System.Windows;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.NetworkViews;
