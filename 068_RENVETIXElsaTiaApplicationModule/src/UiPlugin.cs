@@ -1,8 +1,6 @@
 using RENVETIX.ElsaTia.ApplicationModules.Common.Services;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.Preferences;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Services;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Preferences;
 using RENVETIX.ElsaTia.UI.Services;

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
-using RENVETIX.ElsaTia.UI.Services.Events;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
 {

@@ -1,9 +1,7 @@
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.Model.CoreModel.NetworkViews;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
-using RENVETIX.ElsaTia.UI.Controls.Menu.Managers;
 using RENVETIX.ElsaTia.UI.ViewModels;
 using System;
 using UiStrings = RENVETIX.ElsaTia.I18N.UiStrings;

@@ -1,22 +1,13 @@
 using System.Diagnostics.CodeAnalysis;
-using RENVETIX.ElsaTia.ApplicationModules.Common.PdfExport;
-using RENVETIX.ElsaTia.ApplicationModules.Common.PptExport;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Services;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.Model.ActionTraffic;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.DesktopIntegration.FileTypes;
-using RENVETIX.ElsaTia.UI.Documents.DocumentPreview;
 using RENVETIX.ElsaTia.UI.Resources;
-using RENVETIX.ElsaTia.UI.Shell;
-using RENVETIX.ElsaTia.UI.UserFeedback;
-using RENVETIX.ElsaTia.UI.UserFeedback.Dialogs;
 using RENVETIX.ElsaTia.UI.ViewModels;
-using RENVETIX.ElsaTia.UI.ViewModels.EntityResources;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.DocumentGroups
 {

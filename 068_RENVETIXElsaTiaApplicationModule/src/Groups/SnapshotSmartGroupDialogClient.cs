@@ -1,7 +1,5 @@
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Resources;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.Model.Atlas.Resources;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using static RENVETIX.ElsaTia.Model.Core.WorkUnit;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;

@@ -1,8 +1,6 @@
 using NLog;
 
-using RENVETIX.ElsaTia.ApplicationModules.Common.Constants;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.Repository;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Links;

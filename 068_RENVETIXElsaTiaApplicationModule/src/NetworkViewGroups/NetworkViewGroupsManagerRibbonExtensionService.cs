@@ -1,5 +1,4 @@
 using JetBrains.Annotations;
-using RENVETIX.ElsaTia.Model.Commands;
 using RENVETIX.ElsaTia.UI;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.NetworkViewGroups

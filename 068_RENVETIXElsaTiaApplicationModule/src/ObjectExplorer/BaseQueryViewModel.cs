@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.ApplicationModules.Common;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Ui;
 using RENVETIX.ElsaTia.ApplicationModules.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;

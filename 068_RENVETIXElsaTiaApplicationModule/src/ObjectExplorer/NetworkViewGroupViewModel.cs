@@ -10,8 +10,6 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Query;
-using RENVETIX.ElsaTia.UI.Commands;
-using RENVETIX.ElsaTia.UI.Framework.Command;
 using RENVETIX.ElsaTia.UI.Services;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer

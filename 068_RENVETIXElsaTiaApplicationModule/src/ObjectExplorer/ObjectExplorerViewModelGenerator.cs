@@ -5,7 +5,6 @@ using System.Linq;
 using RENVETIX.ElsaTia.ApplicationModules.I18N;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Expressions;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer;

@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.ApplicationModules.I18N;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.UI.Controls.Controls.ObjectExplorer;
 using Action = System.Action;
 using RENVETIX.ElsaTia.Model.Query;
 

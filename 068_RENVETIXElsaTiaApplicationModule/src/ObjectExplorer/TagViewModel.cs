@@ -12,7 +12,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.UI.Framework.Mvvm;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer;
 

@@ -1,12 +1,10 @@
 using System;
 using System.Linq;
-using RENVETIX.ElsaTia.ApplicationModules.ApplicationBase;
 using RENVETIX.ElsaTia.ApplicationModules.I18N;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Internal;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.CrossPlatform.Common.Text.Text;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;

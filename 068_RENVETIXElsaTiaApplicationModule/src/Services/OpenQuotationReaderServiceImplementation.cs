@@ -1,13 +1,11 @@
 using System.ComponentModel;
 using System.Linq;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.Properties;
 using System.Windows;
 using System.Windows.Threading;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.Properties;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModels;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.Views;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Extensions;
-using RENVETIX.ElsaTia.I18N.NL;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;

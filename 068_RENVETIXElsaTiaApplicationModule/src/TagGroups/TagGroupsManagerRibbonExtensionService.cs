@@ -1,16 +1,12 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Tags;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.TextCommands.TagGroups;
 using RENVETIX.ElsaTia.Core.Common;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.Model.BusinessModel.RibbonBarCommands;
-using RENVETIX.ElsaTia.Model.BusinessModel.RibbonBarCommands.CommandProviders;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Groups;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.GroupsNotepanel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.TagGroups;
 

@@ -6,7 +6,6 @@ using System.Linq.Expressions;
 using System.Windows;
 using System.Windows.Controls;
 using RENVETIX.ElsaTia.ApplicationModules.Common.ViewModels;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.Commands;
 using RENVETIX.ElsaTia.AsposeExporter;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework;
@@ -19,8 +18,6 @@ using RENVETIX.ElsaTia.Model.Filters;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Services.Documents;
 using RENVETIX.ElsaTia.Model.TextualContentIteration;
-using RENVETIX.ElsaTia.Model.UndoRedo.UndoableActions;
-using RENVETIX.ElsaTia.Resources;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
 
