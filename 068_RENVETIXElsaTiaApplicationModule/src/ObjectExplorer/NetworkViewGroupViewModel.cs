@@ -11,6 +11,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.UI.Services;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.NetworkViewGroups.Converters;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 {
