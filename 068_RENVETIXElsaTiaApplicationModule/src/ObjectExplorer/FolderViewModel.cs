@@ -121,7 +121,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 
         public Folder Folder => Entity as Folder;
 
-        public override string Name => Folder != null ? Folder.Name : UiStrings.Global__Loading___.UiString();
+        public override string Name => Folder != null ? Folder.Name : UiStrings.Global__Loading〳Ellipsis〵.UiString();
 
         public bool HasFilteredChildren
         {
