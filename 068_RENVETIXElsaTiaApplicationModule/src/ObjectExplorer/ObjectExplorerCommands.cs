@@ -128,7 +128,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 
         private void CopyToClipboard()
         {
-            var dataObject = Owner.GetDragDataObject(SelectedNodes, new List<ObjectExplorerTreeViewModel>(), true);
+            var dataObject = Owner.GetDragDataObject(SelectedNodes, new List<ObjectExplorerTreeViewModel>());
             if (dataObject != null)
                 Clipboard.SetDataObject(dataObject, true);
         }
