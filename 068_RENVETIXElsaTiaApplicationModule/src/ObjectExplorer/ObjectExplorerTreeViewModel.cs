@@ -1051,6 +1051,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
          return string.Format("{0}: {1}".NlsNeutral(), GetType().Name, Name);
       }
       #endregion
-      public virtual ICooccurrenceAnalysis CooccurrenceAnalyser => Parent?.CooccurrenceAnalyser;
+      public virtual ICooccurrenceAnalysis CooccurrenceAnalyer => Parent?.CooccurrenceAnalyer;
    }
 }
