@@ -40,6 +40,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
             OpenInNetworkViewCommand = new RelayCommand(() => CommonCommands.OpenInNetworkView(Session, UiService, SelectedEntities), () => SelectedEntities.Any());
             OpenTranscriptCommand = new RelayCommand(OpenTranscripts, () => SelectedEntities.OfType<Document>().Any());
             UnlinkCommand = new RelayCommand(UnlinkSelected, () => SelectedLinks.Any());
+            ExpandOneLevelCommand = new RelayCommand(() => SelectedNodes.ToList().ForEach(node => node.Expand(1)), () => SelectedNodes.Any());
+            CollapseTreeCommand = new RelayCommand(() => SelectedNodes.ToList().ForEach(node => node.Collapse()), () => SelectedNodes.Any());
+            OpenAssociationCommand = new RelayCommand(OpenAssociations, () => SelectedAssociations.Any());
         }
 
         #region Context
@@ -66,6 +69,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
         public List<Entity> SelectedEntities => Owner.SelectedEntities;
 
         private List<Quotation> SelectedQuotations => SelectedEntities.OfType<Quotation>().ToList();
+
+        /// <summary>
+        /// The selected transcripts shown under their multimedia document, with that document.
+        /// </summary>
+        private List<(Document Multimedia, Document Transcript)> SelectedAssociations =>
+            SelectedNodes
+                .Where(node => node.Entity is Document && node.Parent is TranscriptViewModel)
+                .Select(node => (((TranscriptViewModel)node.Parent).Document, (Document)node.Entity))
+                .ToList();
 
         /// <summary>
         /// The links between each selected node's entity and its parent node's entity, in either
@@ -117,6 +129,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 
         public ICommand UnlinkCommand { get; }
 
+        public ICommand ExpandOneLevelCommand { get; }
+
+        public ICommand CollapseTreeCommand { get; }
+
+        public ICommand OpenAssociationCommand { get; }
+
         #endregion
 
         #region Actions
@@ -154,6 +172,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
         public void OpenAssociatedDocuments(Document multimedia, Document transcript)
         {
             DefaultOpenTranscriptService.Execute(Session, new DefaultOpenTranscriptService.Parameters(multimedia, transcript));
+        }
+
+        private void OpenAssociations()
+        {
+            foreach (var (multimedia, transcript) in SelectedAssociations)
+                OpenAssociatedDocuments(multimedia, transcript);
         }
 
         private void UnlinkSelected()
