@@ -90,7 +90,7 @@ namespace RENVETIX.ElsaTia.UI.Documents
             var extractionFormats = queryBitmapFormatsResultPromise.Result;
             if (extractionFormats != null)
             {
-                var bitmapExtractionFormat = extractionFormats.Where(m => m.BaseType == MediaContentExtractionFormatType.Bitmap)
+                var bitmapExtractionFormat = extractionFormats.Where(m => m.BaseType == MediaContentExtractionFormatType.Image)
                                                               .FirstOrDefault();
                 if (bitmapExtractionFormat != null)
                 {

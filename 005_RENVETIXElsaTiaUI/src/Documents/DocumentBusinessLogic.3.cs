@@ -277,13 +277,13 @@ namespace RENVETIX.ElsaTia.UI.Documents
 			var relationCategory = sourceLink.RelationType.Category;
 			switch (relationCategory)
 			{
-				case RelationCategory.HYPERLINK:
+				case RelationCategory.Hyperlink:
 					return PerformHyperlinkQuotationDrop(sourceLink, sourceEntity, quotation, keyStates);
 
-				// Built-in relations are handled like code relations, meaning a move or copy of
-				// the coding onto the quotation.
-				case RelationCategory.BUILT_IN:
-				case RelationCategory.CODE:
+				// Memo links (built-in relations) are handled like codings, meaning a move or copy
+				// of the link onto the quotation.
+				case RelationCategory.MemoQuotation:
+				case RelationCategory.Coding:
 					return PerformCodingLinkQuotationDrop(sourceLink, quotation, keyStates);
 
 				default:
@@ -432,10 +432,10 @@ namespace RENVETIX.ElsaTia.UI.Documents
 			List<IBusinessAction> actions = [];
 
 			UiString undoTitle;
-			bool targetHyperlink = targetLink.RelationType.Category == RelationCategory.HYPERLINK;
+			bool targetHyperlink = targetLink.RelationType.Category == RelationCategory.Hyperlink;
 
 			// SOURCE is hyperlink
-			if (sourceLink.RelationType.Category == RelationCategory.HYPERLINK)
+			if (sourceLink.RelationType.Category == RelationCategory.Hyperlink)
 			{
 				// The cast assumes the margin's local entity is a quotation, and any other entity
 				// type makes the cast throw here.

@@ -293,9 +293,9 @@ namespace RENVETIX.ElsaTia.UI.Documents {
         protected virtual bool DocumentContainsText() {
             var source = DocumentViewerHost.Source;
             if (source == null) return false;
-            // Web media counts as text even without textual content, so in-vivo coding is offered
+            // Web (HTML) media counts as text even without textual content, so in-vivo coding is offered
             // for it.
-            return source.HasTextualContent || (source.Medium?.MediaType == MediaContentType.Web);
+            return source.HasTextualContent || (source.Medium?.MediaType == MediaContentType.Html);
         }
 
         #endregion Command In Vivo Coding

@@ -34,14 +34,15 @@ partial class DocumentBusinessLogic
     }
 
     /// <summary>
-    /// Lists only relation types in the Code category, sorted by name. The list is rebuilt from the
+    /// Lists only relation types of the hyperlink category (the links that SetRelationTypeCommand
+    /// changes), sorted by name. The list is rebuilt from the
     /// project each time this is called.
     /// </summary>
     void InitializeAvailableRelationMenuItems()
     {
         var menuItems = new List<object>();
         MenuItem mi = null;
-        foreach (var relationType in DocumentViewerHost.Session.Project.RelationTypes.Where(r => r.Category == RelationCategory.Code).OrderBy(r => r.Name))
+        foreach (var relationType in DocumentViewerHost.Session.Project.RelationTypes.Where(r => r.Category == RelationCategory.Hyperlink).OrderBy(r => r.Name))
         {
             mi = new MenuItem();
             mi.Header = relationType.Name;

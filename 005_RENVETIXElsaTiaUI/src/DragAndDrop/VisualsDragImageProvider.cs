@@ -141,8 +141,8 @@ public class VisualsDragImageProvider : DragImageProvider
             };
             // Brushes are swapped on purpose: background as text and foreground as fill give an
             // inverted badge.
-            dragIndicator.SetResourceReference(TextBlock.ForegroundProperty, nameof(App.DefaultBackgroundBrush).NlsNeutral());
-            dragIndicator.SetResourceReference(TextBlock.BackgroundProperty, nameof(App.DefaultForegroundBrush).NlsNeutral());
+            dragIndicator.SetResourceReference(TextBlock.ForegroundProperty, "DefaultBackgroundBrush".NlsNeutral());
+            dragIndicator.SetResourceReference(TextBlock.BackgroundProperty, "DefaultForegroundBrush".NlsNeutral());
             dragIndicator.Margin = new Thickness(0, 10, 15, 0);
             grid.Children.Add(dragIndicator);
         }

@@ -229,13 +229,13 @@ namespace RENVETIX.ElsaTia.UI.Documents.BusinessLogic
         #endregion
 
         /// <summary>
-        /// Offers only relation types of the normal category.
+        /// Offers only relation types of the hyperlink category, the links whose type this ribbon changes.
         /// </summary>
         public IEnumerable<RelationType> AvailableRelationTypes
         {
             get
             {
-                return this.DocumentViewerHost.Session.Project.RelationTypes.Where(r => r.Category == RelationCategory.Normal);
+                return this.DocumentViewerHost.Session.Project.RelationTypes.Where(r => r.Category == RelationCategory.Hyperlink);
             }
         }
     }

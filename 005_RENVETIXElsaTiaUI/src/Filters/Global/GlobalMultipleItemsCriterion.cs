@@ -30,7 +30,7 @@ namespace RENVETIX.ElsaTia.UI.Filters.Global
             CanEnableOrDisable = true;
 
             // Items are shown by their Name property.
-            DisplayMember = $"{nameof(ProjectLibraryObject.Name)}";
+            DisplayMember = $"{nameof(Entity.Name)}";
 
             FilterSetOperation = criterion.FilterSetOperation;
 
@@ -49,7 +49,7 @@ namespace RENVETIX.ElsaTia.UI.Filters.Global
 
             CanEnableOrDisable = true;
 
-            DisplayMember = $"{nameof(ProjectLibraryObject.Name)}";
+            DisplayMember = $"{nameof(Entity.Name)}";
 
             FilterSetOperation = criterion.FilterSetOperation;
 

@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Filters;
 using RENVETIX.ElsaTia.Model.Query;
 
@@ -23,7 +24,7 @@ namespace RENVETIX.ElsaTia.UI.Filters.Global
 
             CanEnableOrDisable = true;
 
-            DisplayMember = $"{nameof(ProjectLibraryObject.Name)}";
+            DisplayMember = $"{nameof(Entity.Name)}";
 
             Elements = elements;
             Criterion = criterion;
@@ -43,7 +44,7 @@ namespace RENVETIX.ElsaTia.UI.Filters.Global
 
             CanEnableOrDisable = true;
 
-            DisplayMember = $"{nameof(ProjectLibraryObject.Name)}";
+            DisplayMember = $"{nameof(Entity.Name)}";
 
             Criterion = criterion;
 

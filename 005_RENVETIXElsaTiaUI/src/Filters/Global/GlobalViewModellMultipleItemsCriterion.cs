@@ -24,7 +24,7 @@ namespace RENVETIX.ElsaTia.UI.Filters.Global
 
             FilterSetOperation = criterion.FilterSetOperation;
 
-            DisplayMember = $"{nameof(ProjectLibraryObject.Name)}";
+            DisplayMember = $"{nameof(Entity.Name)}";
 
             // A heading set on the criterion wins; the passed heading applies only where the
             // criterion's is UiString.Null.

@@ -191,7 +191,6 @@ namespace RENVETIX.ElsaTia.UI.Services.TextEditing
                 case EntityType.CoOccurrence:
                 case EntityType.Atom:
                 case EntityType.Note:
-                case EntityType.CodeFolder:
                     // These types rely on the Comment property handler alone to detect deletion.
                     break;
                 default:
