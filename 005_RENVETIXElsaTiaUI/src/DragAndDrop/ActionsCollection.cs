@@ -112,8 +112,8 @@ namespace RENVETIX.ElsaTia.UI.DragAndDrop
 
             var values = new object[Actions.Count];
             var result = uiService.ExecuteWork(
-                write: false,
-                txTitle: title,
+                isCancelable: false,
+                undoTitle: title,
                 wu =>
                 {
                     var internalAggressive = ExecuteActions(wu, okActions, values);

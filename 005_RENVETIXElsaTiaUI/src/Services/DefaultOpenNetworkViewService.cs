@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
+using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.NetworkViews;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
@@ -39,7 +40,7 @@ public abstract class DefaultOpenNetworkViewService : ServiceBase<DefaultOpenNet
     protected void InitializePrimaryItem(PrimaryItem primaryItem, Parameters parameters)
     {
         primaryItem.IconPath = string.IsNullOrEmpty(parameters.IconPath)
-                                   ? UiStringExtensions.NlsNeutral("UI/Entities/Network")
+                                   ? "UI/Entities/Network".NlsNeutral()
                                    : parameters.IconPath;
     }
 

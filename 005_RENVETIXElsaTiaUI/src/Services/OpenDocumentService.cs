@@ -57,6 +57,16 @@ namespace RENVETIX.ElsaTia.UI.Services
 			OpenNewOrReturnExisting,
 			ReturnExistingAndActivate,
 			ReturnExisting,
+
+			/// <summary>
+			/// The document that gets the focus when two open together (a transcript and its recording).
+			/// </summary>
+			Primary = OpenNewOrReturnExistingAndActivate,
+
+			/// <summary>
+			/// The document that opens beside the primary one without taking the focus.
+			/// </summary>
+			Secondary = OpenNewOrReturnExisting,
 		}
 
 		public struct Parameters
