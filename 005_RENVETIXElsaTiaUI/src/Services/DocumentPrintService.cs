@@ -371,11 +371,11 @@ namespace RENVETIX.ElsaTia.UI.Services
             {
                 if (e.InnerException != null)
                 {
-                    ret = (UiString)string.Format(UiStrings.Global__An_error_occurred_while_printing_the_document__0, e.InnerException.Message);
+                    ret = (UiString)string.Format(UiStrings.Global__An_error_occurred_while_printing_the_document〳Colon〵_〳0〵, e.InnerException.Message);
                 }
                 else
                 {
-                    ret = UiStrings.DocumentPrintService_Parameters__An_unknown_error_occurred_while_printing_the_document_.UiString();
+                    ret = UiStrings.DocumentPrintService_Parameters__An_unknown_error_occurred_while_printing_the_document〳Period〵.UiString();
                 }
                 hadError = true;
             }
@@ -386,7 +386,7 @@ namespace RENVETIX.ElsaTia.UI.Services
                 {
                     message = e.InnerException.Message; 
                 }
-                ret = (UiString)string.Format(UiStrings.Global__An_error_occurred_while_printing_the_document__0,message);
+                ret = (UiString)string.Format(UiStrings.Global__An_error_occurred_while_printing_the_document〳Colon〵_〳0〵,message);
                 hadError = true;
             }
             return (hadError,ret);
@@ -415,7 +415,7 @@ namespace RENVETIX.ElsaTia.UI.Services
         /// </summary>
         private void DocumentWriter_WritingProgressChanged(object sender, WritingProgressChangedEventArgs e)
         {
-            if (WorkClient != null && (e.WritingLevel == WritingProgressChangeLevel.PageWritten))
+            if (WorkClient != null && (e.WritingLevel == WritingProgressChangeLevel.FixedPageWritingProgress))
             {
                 WorkClient.StatusText = (UiString)$"Page: {e.Number}";
             }

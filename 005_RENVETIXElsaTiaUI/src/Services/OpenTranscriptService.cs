@@ -158,7 +158,7 @@ namespace RENVETIX.ElsaTia.UI.Services
 
                         if (sessionExists == null)
                         {
-                            var session = navigator.CreateNavigationSession(multimedia, transcript);
+                            var session = navigator.CreateNavigationSession(transcript);
                             session.IsSynchronized = true;
                         }
                     }

@@ -97,7 +97,7 @@ namespace RENVETIX.ElsaTia.UI.Documents.BusinessLogic
 		{
 			get
 			{
-				return string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__It_is_not_allowed_to_choose_a_name_〳0〵.UiString(), OriginalCodeName);
+				return string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__It_is_not_allowed_to_choose_a_name__0_, OriginalCodeName).UiString();
 			}
 		}
 	}
