@@ -36,7 +36,7 @@ namespace RENVETIX.ElsaTia.UI
 		/// Returns null for a null format, a plain string when there are no texts, and otherwise a
 		/// TextBlock with each inserted text styled.
 		/// </summary>
-		public static object GenerateMenuItemHeader(string formatString, params (ItemStyle texts, string)[] texts)
+		public static object GenerateMenuItemHeader(this string formatString, params (ItemStyle texts, string)[] texts)
 		{
 			if (formatString == null)
 			{

@@ -226,7 +226,7 @@ namespace RENVETIX.ElsaTia.UI.DragAndDrop
             // removed per pass and the next pass sees the reduced set. For example, a drop with
             // Merge and Reparent flags where both fail needs two passes before reaching the
             // empty-type check.
-            if (action.MergeCodesAction is not null && action.ActionType.HasFlag(DragDropActionType.MergeCodes))
+            if (action.MergeCodesAction is not null && action.ActionType.HasFlag(DragDropActionType.MergeTags))
             {
                 if (!action.MergeCodesAction.IsValid())
                 {
@@ -235,7 +235,7 @@ namespace RENVETIX.ElsaTia.UI.DragAndDrop
                     action.Diagnostics.WriteValidationWarnings(action.MergeCodesAction.GetValidationWarnings());
                     
                     // this action-type is invalid. Lets remove and validate the rest.
-                    action.ActionType &= ~DragDropActionType.MergeCodes;
+                    action.ActionType &= ~DragDropActionType.MergeTags;
                     return true;
                 }
             }
@@ -253,7 +253,7 @@ namespace RENVETIX.ElsaTia.UI.DragAndDrop
                 }
             }
 
-            if (action.ReparentAction is not null && action.ActionType.HasFlag(DragDropActionType.ReparentEntities))
+            if (action.ReparentAction is not null && action.ActionType.HasFlag(DragDropActionType.ReparentTags))
             {
                 if (!action.ReparentAction.IsValid())
                 {
@@ -261,12 +261,12 @@ namespace RENVETIX.ElsaTia.UI.DragAndDrop
                     action.Diagnostics.WriteValidationErrors(action.ReparentAction.GetValidationErrors());
                     action.Diagnostics.WriteValidationWarnings(action.ReparentAction.GetValidationWarnings());
 
-                    action.ActionType &= ~DragDropActionType.ReparentEntities;
+                    action.ActionType &= ~DragDropActionType.ReparentTags;
                     return true;
                 }
             }
 
-            if (action.MoveToFolderAction is not null && action.ActionType.HasFlag(DragDropActionType.MoveCodesToFolder))
+            if (action.MoveToFolderAction is not null && action.ActionType.HasFlag(DragDropActionType.MoveEntitiesToFolder))
             {
                 if (!action.MoveToFolderAction.IsValid())
                 {
@@ -274,7 +274,7 @@ namespace RENVETIX.ElsaTia.UI.DragAndDrop
                     action.Diagnostics.WriteValidationErrors(action.MoveToFolderAction.GetValidationErrors());
                     action.Diagnostics.WriteValidationWarnings(action.MoveToFolderAction.GetValidationWarnings());
 
-                    action.ActionType &= ~DragDropActionType.MoveCodesToFolder;
+                    action.ActionType &= ~DragDropActionType.MoveEntitiesToFolder;
                     return true;
                 }
             }
@@ -722,7 +722,7 @@ namespace RENVETIX.ElsaTia.UI.DragAndDrop
                 // One link command instance is shared by all entries. What each entry does depends
                 // only on the action preprocessor in its parameter.
                 var linkCommand = LinkCommands.CreateLinkCommand();
-                if (action.ActionType.HasFlag(DragDropActionType.ReparentEntities))
+                if (action.ActionType.HasFlag(DragDropActionType.ReparentTags))
                 {
 
                     items.Add(new MenuItem
@@ -755,14 +755,14 @@ namespace RENVETIX.ElsaTia.UI.DragAndDrop
                     {
                         Actions = ActionsCollection,
                         UiService = uiService,
-                        ActionPreProcessor = SetDragDropActionTypeActionPreProcessor(action, DragDropActionType.ReparentEntities)
+                        ActionPreProcessor = SetDragDropActionTypeActionPreProcessor(action, DragDropActionType.ReparentTags)
                     };
                     moveCommand.Command = linkCommand;
                     
                     items.Add(moveCommand);
                 }
 
-                if (action.ActionType.HasFlag(DragDropActionType.MergeCodes))
+                if (action.ActionType.HasFlag(DragDropActionType.MergeTags))
                 {
                     if (items.Count > 0)
                     {
@@ -796,7 +796,7 @@ namespace RENVETIX.ElsaTia.UI.DragAndDrop
                     {
                         Actions = ActionsCollection,
                         UiService = uiService,
-                        ActionPreProcessor = SetDragDropActionTypeActionPreProcessor(action, DragDropActionType.MergeCodes)
+                        ActionPreProcessor = SetDragDropActionTypeActionPreProcessor(action, DragDropActionType.MergeTags)
                     };
                     mergeCommand.Command = linkCommand;
                     items.Add(mergeCommand);
@@ -874,7 +874,7 @@ namespace RENVETIX.ElsaTia.UI.DragAndDrop
                             Actions = ActionsCollection,
                             UiService = uiService,
                             ActionPreProcessor = SetRelationMergeModePreProcessor(action,
-                                LocationMergeMode.MergeSourceIntoTargetQuotation)
+                                LocationMergeMode.Target)
                         };
                         mergeCommand.Command = linkCommand;
                         items.Add(mergeCommand);
@@ -892,7 +892,7 @@ namespace RENVETIX.ElsaTia.UI.DragAndDrop
                             Actions = ActionsCollection,
                             UiService = uiService,
                             ActionPreProcessor = SetRelationMergeModePreProcessor(action,
-                                LocationMergeMode.ExpandBoundariesFromSourceIntoTargetQuotation)
+                                LocationMergeMode.Boundary)
                         };
                         mergeCommand.Command = linkCommand;
                         items.Add(mergeCommand);
@@ -957,7 +957,7 @@ namespace RENVETIX.ElsaTia.UI.DragAndDrop
                     if (action == dragDropAction)
                     {
                         dragDropAction.ActionType = actionType;
-                        if (actionType == DragDropActionType.MergeCodes)
+                        if (actionType == DragDropActionType.MergeTags)
                         {
                             dragDropAction.MergeNeedsUiConfirmation = false;
                         }
@@ -1102,6 +1102,28 @@ namespace RENVETIX.ElsaTia.UI.DragAndDrop
                 }
 
                 return null;
+            }
+
+            /// <summary>
+            /// A single drag-drop action that still offers a choice of action type shows the
+            /// action-type menu first; the chosen type runs through the link command. With no type
+            /// left to choose, only the variable values are asked.
+            /// </summary>
+            private Action<ProjectUiSession, IUiService> GetDragDropActionTypeAndVariableValueUserInputAction()
+            {
+                var dragDropActions = NeNeedsDragDropActionTypeItems.GroupBy(tuple => tuple.Item1);
+                if (dragDropActions.Count() != 1)
+                {
+                    return null;
+                }
+
+                var dragAction = dragDropActions.Single().Key;
+                if (dragAction.ActionType == default(DragDropActionType))
+                {
+                    return GetVariableValueUserInputAction();
+                }
+
+                return GetDragDropActionTypeUserInputAction();
             }
 
             private Action<ProjectUiSession, IUiService> GetDragDropActionTypeAndCategoryValueUserInputAction()
