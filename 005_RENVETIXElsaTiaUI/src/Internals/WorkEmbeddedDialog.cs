@@ -51,6 +51,7 @@ namespace RENVETIX.ElsaTia.UI.Internals
 			ProgressValue        = 0.0;
 			ProgressValueChanged = 1;
 			_StatusText        = text;
+			_WorkSilently = string.IsNullOrEmpty(caption);
 			StatusTextChanged = 1;
 
 			// InitializeComponent must run before Caption, ButtonContainer and UpdateProperties
@@ -168,11 +169,18 @@ namespace RENVETIX.ElsaTia.UI.Internals
 		}
 
 		#region IWorkDialog Interface Members
+		/// <summary>
+		/// A dialog without a caption works silently (as the progress dialog does).
+		/// </summary>
+		bool IWorkClient.WorkSilently => _WorkSilently;
+
+		private readonly bool _WorkSilently;
+
 		UiString IWorkClient.StatusText
 		{
 			get
 			{
-				return Volatile.Read(ref _StatusText);
+				return (UiString)Volatile.Read(ref _StatusText);
 			}
 			set
 			{

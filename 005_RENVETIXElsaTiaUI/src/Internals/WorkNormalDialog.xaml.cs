@@ -95,6 +95,7 @@ namespace RENVETIX.ElsaTia.UI.Internals
             ProgressValueChanged = 1;
 
             _StatusText = text;
+            _WorkSilently = string.IsNullOrEmpty(caption);
             StatusTextChanged = 1;
 
             InitializeComponent();
@@ -226,11 +227,18 @@ namespace RENVETIX.ElsaTia.UI.Internals
 
         //*********************************************************************
         #region IWorkDialog Implementation
+        /// <summary>
+        /// A dialog without a caption works silently (as the progress dialog does).
+        /// </summary>
+        bool IWorkClient.WorkSilently => _WorkSilently;
+
+        private readonly bool _WorkSilently;
+
         UiString IWorkClient.StatusText
         {
             get
             {
-                return Volatile.Read(ref _StatusText);
+                return (UiString)Volatile.Read(ref _StatusText);
             }
             set
             {
@@ -581,7 +589,7 @@ namespace RENVETIX.ElsaTia.UI.Internals
             // The work is handed off before the dialog is shown. Its callbacks set DialogResult on
             // this dialog.
             WorkUnit.ExecuteWorkTransactionless(
-                  new WorkUnit.AsyncExecuteParameters(null, UiString.Null, telemetryKey, dialog)
+                  new WorkUnit.AsyncExecuteParameters(null, UiString.Null, telemetryKey?.Name, dialog)
                 , action);
 
             // Checked after the work has been started, so if this throws, the work is already
