@@ -68,7 +68,7 @@ namespace RENVETIX.ElsaTia.UI
       public override object ProvideValue(IServiceProvider serviceProvider)
       {
          Contract.RequiresNotNull(serviceProvider, nameof(serviceProvider));
-         var localAssembly = serviceProvider.GetLocalAssembly();
+         var localAssembly = UiStringExtension.GetLocalAssembly(serviceProvider);
          var localizedString = UiInlines.GetLocalizedResource(localAssembly, Key);
          return localizedString;
       }

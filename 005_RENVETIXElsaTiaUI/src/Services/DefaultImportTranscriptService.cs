@@ -17,8 +17,11 @@ public abstract class DefaultImportTranscriptService : ServiceBase<DefaultImport
 
     public static ServiceMerit QueryMerit(
         ProjectUiSession session,
-        Parameters parameters) =>
-        session.GetService<DefaultImportTranscriptService>(parameters);
+        Parameters parameters)
+    {
+        session.GetService<DefaultImportTranscriptService, Parameters>(parameters, out var merit);
+        return merit;
+    }
 
     public static ServiceResult<DefaultImportTranscriptService> Execute(
         ProjectUiSession session,

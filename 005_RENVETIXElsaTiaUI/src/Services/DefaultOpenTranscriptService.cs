@@ -7,7 +7,7 @@ using RENVETIX.ElsaTia.UI.Documents;
 using static RENVETIX.ElsaTia.Common.Contract;
 using static RENVETIX.ElsaTia.Common.DebuggingHelper;
 using static RENVETIX.ElsaTia.Common.StringExtensions;
-using static RENVETIX.ElsaTia.UI.I18N.I18N;
+using RENVETIX.ElsaTia.UI.I18N.I18N;
 
 namespace RENVETIX.ElsaTia.UI.Services
 {

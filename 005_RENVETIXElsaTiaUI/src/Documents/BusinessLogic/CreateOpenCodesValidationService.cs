@@ -67,7 +67,7 @@ namespace RENVETIX.ElsaTia.UI.Documents.BusinessLogic
 				// super codes are not allowed
 				if (SuperTagNames.Contains(name.ToLower()))
 				{
-					errors.Add(new InvalidCodeNameError(name, InvalidCodeNameReason.ExistingAsSuperTag));
+					errors.Add(new InvalidCodeNameError(name, InvalidCodeNameReason.SuperCode));
 				}
 			}
 

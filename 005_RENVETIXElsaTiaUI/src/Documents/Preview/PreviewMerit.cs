@@ -6,6 +6,11 @@ namespace RENVETIX.ElsaTia.UI.Documents.Preview {
 		Uncapable,
 		Fallback,
 		Normal,
-		Priority
+		Priority,
+
+		/// <summary>
+		/// The provider cannot preview the item.
+		/// </summary>
+		None = Uncapable
 	}
 }

@@ -278,7 +278,7 @@ namespace RENVETIX.ElsaTia.UI.Documents.Preview
                 ShowLoadingPreviewMessage = true;
                 Session.ApplicationUiSession.EnqueueBackgroundTask(
                     new GenericBackgroundTask(LoadPreview, this, nameof(LoadPreview)),
-                    allowReplaceEqualTask: true, priority: System.Windows.Threading.DispatcherPriority.Background);
+                    cancelExisting: true, priority: System.Windows.Threading.DispatcherPriority.Background);
             }
             else
             {
@@ -314,7 +314,7 @@ namespace RENVETIX.ElsaTia.UI.Documents.Preview
                 ShowLoadingPreviewMessage = true;
                 Session.ApplicationUiSession.EnqueueBackgroundTask(
                     new GenericBackgroundTask(LoadPreview, this, nameof(LoadPreview)),
-                    allowReplaceEqualTask: true, priority: System.Windows.Threading.DispatcherPriority.Background);
+                    cancelExisting: true, priority: System.Windows.Threading.DispatcherPriority.Background);
             }
             else
             {
