@@ -26,6 +26,16 @@ namespace RENVETIX.ElsaTia.Mcp
 	public sealed partial class AtlasMCPContext : IAtlasMCPContext
 	{
 		/// <summary>
+		/// The stages of an import that ImportProjectAsync started: it runs, then completes or fails.
+		/// </summary>
+		private enum ImportStatus
+		{
+			Importing,
+			Completed,
+			Failed
+		}
+
+		/// <summary>
 		/// Per-import mutable state. Status moves along as the import runs. Cts allows the import
 		/// to be cancelled, and CompletedDetail is filled in once the import succeeds.
 		/// </summary>

@@ -99,7 +99,7 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
             {
                 IsReady = _session.State == SessionState.Ready,
                 OpenProjectNames = names,
-                AtlastiVersion = version,
+                ElsatiaVersion = version,
                 Platform = "Windows",
                 DateAndTime = System.DateTime.Now.ToString("o"),
                 IsLicensed = IsLicensed,

@@ -107,7 +107,8 @@ public static class McpHostBuilder
 			PropertyNamingPolicy = JsonNamingPolicy.SnakeCaseLower
 		};
 
-		// MCP server — streamable HTTP transport, auto-registers tools from this assembly
+		// MCP server — streamable HTTP transport, registers the MCP part's tool type (the only
+		// [McpServerToolType] of the part; the part is compiled into the program's assembly)
 		builder.Services
 			.AddMcpServer()
 			.WithHttpTransport(options =>
@@ -117,7 +118,7 @@ public static class McpHostBuilder
 				// per-session in-memory state that can leak.
 				options.Stateless = true;
 			})
-			.WithToolsFromAssembly(typeof(McpHostBuilder).Assembly, mcpJsonOptions);
+			.WithTools<AtlasMcpTools>(mcpJsonOptions);
 
 		// Created once for the host lifetime and shared by the license gate and
 		// the telemetry filter.

@@ -68,8 +68,8 @@ public sealed class ResourceDto
 /// </summary>
 public class MemoDto : EntityDto
 {
-    public string FolderPath { get; init; } = string.Empty;
-    public int QuotationCount { get; init; }
+    public string FolderPath { get; set; } = string.Empty;
+    public int QuotationCount { get; set; }
 }
 
 /// <summary>

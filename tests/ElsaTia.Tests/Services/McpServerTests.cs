@@ -28,7 +28,7 @@ public class McpServerTests
 			=> targetMethod.Name == "get_IsLicensed" ? false : throw new NotSupportedException("No project session in this test.");
 	}
 
-	[Fact(Skip = "The host registers its tools by scanning the whole program assembly (WithToolsFromAssembly), whose Windows Forms types and XAML helpers don't load here")]
+	[Fact]
 	public async Task ListsItsToolsToAClientWithTheTokenAndRefusesOneWithout()
 	{
 		var port = LocalProcesses.FreePort();
