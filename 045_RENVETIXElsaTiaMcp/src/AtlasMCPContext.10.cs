@@ -173,5 +173,32 @@ namespace RENVETIX.ElsaTia.Mcp
 
       return Paginate(dtos, query.Offset, query.Limit);
     }
+
+    /// <summary>
+    /// Adds a list entry for <paramref name="folder"/> (unless it is a root, which no client
+    /// addresses as a folder) and then for each of its subfolders, depth first in entry order.
+    /// </summary>
+    private static void BuildFolderTreeRecursive(Folder folder, string folderEntityType, int depth, ref List<FolderDto> all)
+    {
+      if (!IsRootSentinel(folder))
+      {
+        FolderDto dto = new FolderDto
+        {
+          Id = folder.Id.ToString(),
+          Name = folder.Name ?? string.Empty,
+          FolderPath = folder.GetFullName(false),
+          EntityType = folderEntityType,
+          ParentPath = folder.Folder?.GetFullName(false) ?? string.Empty,
+          HasComment = folder.Comment != null,
+          ChildFolderCount = folder.Entries.OfType<Folder>().Count(),
+          EntityCount = ((IEnumerable<Entity>)folder.Entries).Count(e => !(e is Folder)),
+        };
+        SetCreationAndModification(folder, dto);
+        all.Add(dto);
+      }
+
+      foreach (Folder child in folder.Entries.OfType<Folder>())
+        BuildFolderTreeRecursive(child, folderEntityType, depth + 1, ref all);
+    }
   }
 }

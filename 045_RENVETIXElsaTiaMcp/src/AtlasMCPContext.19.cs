@@ -7,6 +7,8 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.BusinessFramework.Text;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
+using Quotation = RENVETIX.ElsaTia.Model.CoreModel.Quotation;
+using DocumentGroup = RENVETIX.ElsaTia.Model.CoreModel.Groups.DocumentGroup;
 using RENVETIX.ElsaTia.Native;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;

@@ -4,31 +4,21 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using RENVETIX.ElsaTia.Model.BusinessModel.Codes;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
 using RENVETIX.ElsaTia.BusinessFramework.Multimedia;
 using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
-using RENVETIX.ElsaTia.Model.BusinessModel.Search;
-using RENVETIX.ElsaTia.Model.BusinessModel.Labels.LinkSets;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
-using RENVETIX.ElsaTia.Model.CoreModel.Labels.LinkSets;
 using RENVETIX.ElsaTia.Model;
-using RENVETIX.ElsaTia.ProjectTransfer.Import;
 using RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
-using RENVETIX.ElsaTia.Native.RichText;
-using RENVETIX.ElsaTia.Native.TextEditor;
-using RENVETIX.ElsaTia.Native.TextEditor.SpeakerAttribution;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Controller;
 using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
 using Memo = RENVETIX.ElsaTia.Model.CoreModel.Memo;
 using Tag = RENVETIX.ElsaTia.Model.CoreModel.Tag;
 using Entity = RENVETIX.ElsaTia.Model.CoreModel.Entity;
 using Link = RENVETIX.ElsaTia.Model.CoreModel.Link;
-using RENVETIX.ElsaTia.UI.Controller.RelationshipControls;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -209,37 +199,15 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
 
     public Task<OpenEntityResponse> OpenEntityAsync(string url, CancellationToken cancellationToken)
     {
-        return RunOnUiThread(
-            () =>
-            {
-                // The url argument is looked up as a project library GUID.
-                ProjectUiSession? session = FindOpenProjectSessionByLibraryGuid(url);
-                // An unknown project still reports success, with no instance id or entity ids.
-                if (session?.Project == null)
-                    return new OpenEntityResponse("success");
-
-                return new OpenEntityResponse
-                {
-                    Status = "success",
-                    ProjectInstanceId = url,
-                    EntityIds = Enumerable.Empty<string>().ToArray()
-                };
-            },
-            cancellationToken);
+        // The url is a deep link; OpenEntity resolves its project and entity and opens it.
+        return RunOnUiThread(() => OpenEntity(url), cancellationToken);
     }
 
     public Task<PaginatedResult<DocumentDto>> ListDocumentsAsync(string ProjectId, ListParams query, CancellationToken cancellationToken)
     {
         return RunOnUiThread(delegate
         {
-            PaginatedResult<DocumentDto> result = QueryEntities(
-                ProjectId,
-                query,
-                EntityCategory.Doc,
-                models => models.OfType<Document>(),
-                document => ToDocumentDto(document, ProjectId),
-                document => document.EffectiveName,
-                (folder, doc) => ((Folder)folder).ContainsDescendant(doc));
+            PaginatedResult<DocumentDto> result = GetDocuments(ProjectId, query);
             return result;
         }, cancellationToken);
     }
@@ -248,7 +216,7 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
     {
         return RunOnUiThread(delegate
         {
-            return BuildFoldersPage(projectId, entityType, query);
+            return GetFolders(projectId, entityType, query);
         }, cancellationToken);
     }
 
@@ -256,7 +224,7 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
     {
         return RunOnUiThread(delegate
         {
-            return BuildFolderDetail(projectId, folderId, entityType, folderPath);
+            return GetFolderDetails(projectId, folderId, entityType, folderPath);
         }, cancellationToken);
     }
 

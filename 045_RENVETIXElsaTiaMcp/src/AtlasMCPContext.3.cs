@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
+using Quotation = RENVETIX.ElsaTia.Model.CoreModel.Quotation;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;

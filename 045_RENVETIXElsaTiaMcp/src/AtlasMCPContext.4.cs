@@ -1,38 +1,34 @@
 using Microsoft.ApplicationInsights.DataContracts;
-using RENVETIX.ElsaTia.Document;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using RENVETIX.ElsaTia.Model.BusinessModel.Codes;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
 using RENVETIX.ElsaTia.Model.BusinessModel.NetworkViews;
 using RENVETIX.ElsaTia.Model.BusinessModel.Projects;
-using RENVETIX.ElsaTia.Model.BusinessModel.Queries;
 using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 using RENVETIX.ElsaTia.Model.BusinessModel.Text;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.Constants;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.CoreModel.NetworkViews;
 using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.Text;
 using System.Security.Cryptography;
-using RENVETIX.ElsaTia.Model.Helpers;
-using RENVETIX.ElsaTia.References;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.UI.Projects.Dialogs;
-using RENVETIX.ElsaTia.UI.Projects.Dialogs.NewProject;
-using RENVETIX.ElsaTia.UI.UserControls;
 using System.Windows;
 using System;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using RENVETIX.ElsaTia.Model.BusinessModel.Folders;
+using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents;
+using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Memos;
+using RENVETIX.ElsaTia.Model.BusinessModel.Groups.NetworkViews;
+using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Tags;
+using RENVETIX.ElsaTia.Model.BusinessModel.Links;
+using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 
 namespace RENVETIX.ElsaTia.Mcp
 {
@@ -214,7 +210,7 @@ namespace RENVETIX.ElsaTia.Mcp
                             deletedName = doc.Name ?? string.Empty;
                             ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
-                                var action = new DeleteDocumentAction(session, doc);
+                                var action = new DeleteDocumentsAction(session, [doc]);
                                 return DeleteEntityResult(action, wu, ref deleted);
                             });
                             break;
@@ -230,7 +226,7 @@ namespace RENVETIX.ElsaTia.Mcp
 
                             ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
-                                var action = new DeleteTagAction(session, [tag]);
+                                var action = new DeleteTagsAction(session, [tag]);
                                 return DeleteEntityResult(action, wu, ref deleted);
                             });
                             break;
@@ -246,7 +242,7 @@ namespace RENVETIX.ElsaTia.Mcp
 
                             ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
-                                var action = new DeleteMemoAction(session, [memo]);
+                                var action = new DeleteMemosAction(session, [memo]);
                                 return DeleteEntityResult(action, wu, ref deleted);
                             });
                             break;
@@ -266,7 +262,7 @@ namespace RENVETIX.ElsaTia.Mcp
 
                             ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
-                                var action = new DeleteQuotationAction(session, [quotation]);
+                                var action = new DeleteQuotationsAction(session, [quotation]);
                                 return DeleteEntityResult(action, wu, ref deleted);
                             });
                             break;
@@ -283,7 +279,7 @@ namespace RENVETIX.ElsaTia.Mcp
 
                             ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
-                                var action = new DeleteNetworkViewAction(session, [nv]);
+                                var action = new DeleteNetworkViewsAction(session, [nv]);
                                 return DeleteEntityResult(action, wu, ref deleted);
                             });
                             break;
@@ -299,7 +295,7 @@ namespace RENVETIX.ElsaTia.Mcp
 
                             ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
-                                var action = new DeleteFolderAction(session, folder);
+                                var action = new DeleteFoldersAction(session, [folder]);
                                 return DeleteEntityResult(action, wu, ref deleted);
                             });
                             break;
@@ -316,7 +312,7 @@ namespace RENVETIX.ElsaTia.Mcp
 
                             ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
-                                var action = new DeleteDocumentGroupAction(session, [group]);
+                                var action = new DeleteDocumentGroupsAction(session, [group]);
                                 return DeleteEntityResult(action, wu, ref deleted);
                             });
                             break;
@@ -333,7 +329,7 @@ namespace RENVETIX.ElsaTia.Mcp
 
                             ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
-                                var action = new DeleteTagGroupAction(session, [group]);
+                                var action = new DeleteTagGroupsAction(session, [group]);
                                 return DeleteEntityResult(action, wu, ref deleted);
                             });
                             break;
@@ -350,7 +346,7 @@ namespace RENVETIX.ElsaTia.Mcp
 
                             ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
-                                var action = new DeleteMemoGroupAction(session, [group]);
+                                var action = new DeleteMemoGroupsAction(session, [group]);
                                 return DeleteEntityResult(action, wu, ref deleted);
                             });
                             break;
@@ -366,7 +362,7 @@ namespace RENVETIX.ElsaTia.Mcp
 
                             ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
-                                var action = new DeleteNetworkViewGroupAction(session, [group]);
+                                var action = new DeleteNetworkViewGroupsAction(session, [group]);
                                 return DeleteEntityResult(action, wu, ref deleted);
                             });
                             break;
@@ -383,7 +379,7 @@ namespace RENVETIX.ElsaTia.Mcp
 
                             ExecuteMcpWrite(session, "delete_entity", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Delete_Entity〳Ellipsis〵.UiString(), wu =>
                             {
-                                var action = new DeleteLinkAction(session, [link]);
+                                var action = new DeleteLinksAction(session, [link]);
                                 return DeleteEntityResult(action, wu, ref deleted);
                             });
                             break;
@@ -415,6 +411,20 @@ namespace RENVETIX.ElsaTia.Mcp
                     Name = deletedName
                 };
             }, cancellationToken);
+        }
+
+        /// <summary>
+        /// Runs a delete action inside an MCP write: an action that is not valid rolls the unit
+        /// back; otherwise <paramref name="deleted"/> takes the action's result, and the unit
+        /// commits only when something was deleted.
+        /// </summary>
+        private static WorkUnit.WorkOutcome DeleteEntityResult(ProjectBusinessAction<bool, NoExecuteParameters> action, AsyncWorkUnit wu, ref bool deleted)
+        {
+            if (!action.IsValid(wu))
+                return WorkUnit.WorkOutcome.Rollback;
+
+            deleted = action.Execute(wu);
+            return deleted ? WorkUnit.WorkOutcome.Commit : WorkUnit.WorkOutcome.Rollback;
         }
         #endregion
         #region Set Comment

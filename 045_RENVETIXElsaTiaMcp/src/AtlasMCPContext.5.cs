@@ -10,7 +10,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Helpers;
 using Application = System.Windows.Application;
 
 namespace RENVETIX.ElsaTia.Mcp

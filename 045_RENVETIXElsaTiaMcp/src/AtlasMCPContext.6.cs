@@ -9,26 +9,14 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.CoreModel.Quotations;
-using RENVETIX.ElsaTia.Model.CoreModel.Relationships;
-using RENVETIX.ElsaTia.Model.CoreModel.Reporting;
 using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Model.Query;
-using RENVETIX.ElsaTia.Model.Query.Conditions;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.CoreFramework.Model;
 using ModelRuntimePaths = RENVETIX.ElsaTia.Model.Paths;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.Model.BusinessModel.Analysis;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Users;
-using RENVETIX.ElsaTia.Model.CoreModel.References;
-using RENVETIX.ElsaTia.Model.CoreModel.Report;
-using RENVETIX.ElsaTia.Model.Network.Analysis;
-using RENVETIX.ElsaTia.Model.Query.Sort;
-using RENVETIX.ElsaTia.Core.Common.Data;
-using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.ProfileOperations;
-using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Support;
 using ProjectTransferModelConverter = RENVETIX.ElsaTia.Model.BusinessModel.ProjectTransfer.ModelConverter;
 
 namespace RENVETIX.ElsaTia.Mcp {

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Descriptions;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
+using Quotation = RENVETIX.ElsaTia.Model.CoreModel.Quotation;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI;

@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Import;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Interchange;
+using Quotation = RENVETIX.ElsaTia.Model.CoreModel.Quotation;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Content;
 using RENVETIX.ElsaTia.Common.Text;
