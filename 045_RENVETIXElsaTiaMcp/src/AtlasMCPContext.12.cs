@@ -66,7 +66,7 @@ namespace RENVETIX.ElsaTia.Mcp
 			// original order even though files are processed folder by folder.
 			var resultByIndex = new Dictionary<int, SingleDocumentWorkItem>();
 
-			ExecuteMcpWrite(session, "import_documents", UiStringExtensions.UiString(Global__Importing_Documents〳Ellipsis〵), wu =>
+			ExecuteMcpWrite(session, "import_documents", UiStringExtensions.UiString(Global__Importing_Documents_Ellipsis_), wu =>
 			{
 				var indexedFiles = files.Select((f, i) => (File: f, Index: i)).ToList();
 

@@ -69,7 +69,7 @@ namespace RENVETIX.ElsaTia.Mcp
 
 			ExecuteMcpWrite(session, "import_transcript", global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Importing_Transcript_Ellipsis_.UiString(), wu =>
 			{
-				var location = DetermineFolder(folderPath, session, wu, targetType: EntityType.Document);
+				var location = DetermineFolder(folderPath, session, wu, entityType: EntityType.Document);
 				var linkedMediaRule = linked
 					? LinkedMediaSupportRule.DefaultForLinked()
 					: LinkedMediaSupportRule.DefaultForNotLinked();

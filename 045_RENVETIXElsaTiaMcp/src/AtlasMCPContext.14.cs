@@ -60,7 +60,7 @@ namespace RENVETIX.ElsaTia.Mcp
 			}
 			Document transcriptDoc = null;
 			List<EntityRefDto> speakerCodes = new();
-			this.ExecuteMcpWrite(session, "convert_to_transcript", UiStrings.Global__Converting_to_Transcript.UiString(), wu =>
+			this.ExecuteMcpWrite(session, "convert_to_transcript", UiStrings.Global__Converting_to_Transcript〳Ellipsis〵.UiString(), wu =>
 			{
 				Medium medium = doc.Medium;
 				int durationMilliseconds = 0;
@@ -149,7 +149,7 @@ namespace RENVETIX.ElsaTia.Mcp
 			// Create the memo
 			Memo createdMemo = null;
 			List<EntityRefDto> addedGroups = new();
-			this.ExecuteMcpWrite(session, "create_memo", UiStrings.Global__Creating_Memo.UiString(), wu =>
+			this.ExecuteMcpWrite(session, "create_memo", UiStrings.Global__Creating_Memo〳Ellipsis〵.UiString(), wu =>
 			{
 				// A folder that cannot be determined fails the whole write before any memo is
 				// created.

@@ -16,7 +16,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using ModelCodingAnalysisScope = RENVETIX.ElsaTia.Model.CoreModel.CodingAnalysisScope;
 using RENVETIX.ElsaTia.UI;
 
 namespace RENVETIX.ElsaTia.Mcp;
@@ -143,7 +142,7 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
                 // addedCount is assigned inside the write delegate and read by the response
                 // builder after this call. If action.IsValid returns false, no add is made,
                 // addedCount stays 0, and the outcome is still reported as Succeeded.
-                ExecuteMcpWrite(session, "add_to_group", "Adding to Group…", wu =>
+                ExecuteMcpWrite(session, "add_to_group", UiStrings.Global__Adding_to_Group〳Ellipsis〵.UiString(), wu =>
                 {
                     // The cast matches the collection the group came from, because grp was taken
                     // from project.DocumentGroups in this case.
@@ -209,7 +208,7 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
                     resolvedItems.Add(memo);
                 }
 
-                ExecuteMcpWrite(session, "add_to_group", "Adding to Group…", wu =>
+                ExecuteMcpWrite(session, "add_to_group", UiStrings.Global__Adding_to_Group〳Ellipsis〵.UiString(), wu =>
                 {
                     // The cast matches the collection the group came from, because grp was taken
                     // from project.MemoGroups.
@@ -281,7 +280,7 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
                     resolvedItems.Add(tag);
                 }
 
-                ExecuteMcpWrite(session, "add_to_group", "Adding to Group…", wu =>
+                ExecuteMcpWrite(session, "add_to_group", UiStrings.Global__Adding_to_Group〳Ellipsis〵.UiString(), wu =>
                 {
                     // The cast matches the collection the group came from, because grp was taken
                     // from project.TagGroups.
@@ -348,7 +347,7 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
                     resolvedItems.Add(nv);
                 }
 
-                ExecuteMcpWrite(session, "add_to_group", "Adding to Group…", wu =>
+                ExecuteMcpWrite(session, "add_to_group", UiStrings.Global__Adding_to_Group〳Ellipsis〵.UiString(), wu =>
                 {
                     // The cast matches the collection the group came from, because grp was taken
                     // from project.NetworkViewGroups.

@@ -72,7 +72,7 @@ namespace RENVETIX.ElsaTia.Mcp
             // returns. That only works if the callback has run by the time the call returns.
             List<EntityRefDto> removedMembers = null;
 
-            ExecuteMcpWrite(session, "remove_documents_from_document_group", UiStrings.Global__Removing_Document〳Infinitives〵.UiString(),
+            ExecuteMcpWrite(session, "remove_documents_from_document_group", UiStrings.Global__Removing_Documents_from_Document_Group.UiString(),
                 wu =>
                 {
                     var act = new RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents.RemoveDocumentsFromDocumentGroupAction(session, grp)
@@ -124,7 +124,7 @@ namespace RENVETIX.ElsaTia.Mcp
 
             int removedCount = 0;
             List<EntityRefDto> removedMembers = null;
-            ExecuteMcpWrite(session, "remove_memos_from_memo_group", UiStrings.Global__Removing_Memo〳Infinitives〵.UiString(),
+            ExecuteMcpWrite(session, "remove_memos_from_memo_group", UiStrings.Global__Removing_Memos_from_Memo_Group.UiString(),
                 wu =>
                 {
                     var act = new RENVETIX.ElsaTia.Model.BusinessModel.Groups.Memos.RemoveMemosFromMemoGroupAction(session, grp) { Items = resolvedItems };
@@ -165,7 +165,7 @@ namespace RENVETIX.ElsaTia.Mcp
 
             int removedCount = 0;
             List<EntityRefDto> removedMembers = null;
-            ExecuteMcpWrite(session, "remove_tags_from_tag_group", UiStrings.Global__Removing_Code〳Infinitives〵.UiString(),
+            ExecuteMcpWrite(session, "remove_tags_from_tag_group", UiStrings.Global__Removing_Codes_from_Code_Group.UiString(),
                 wu =>
                 {
                     var act = new RENVETIX.ElsaTia.Model.BusinessModel.Groups.Tags.RemoveTagsFromTagGroupAction(session, grp) { Items = resolvedItems };
@@ -204,7 +204,7 @@ namespace RENVETIX.ElsaTia.Mcp
 
             int removedCount = 0;
             List<EntityRefDto> removedMembers = null;
-            ExecuteMcpWrite(session, "remove_networkviews_from_networkview_group", UiStrings.Global__Removing_Network〳Infinitives〵.UiString(),
+            ExecuteMcpWrite(session, "remove_networkviews_from_networkview_group", UiStrings.Global__Removing_Networks_from_Network_Group.UiString(),
                 wu =>
                 {
                     var act = new RENVETIX.ElsaTia.Model.BusinessModel.Groups.NetworkViews.RemoveNetworkViewsFromNetworkViewGroupAction(session, grp) { Items = resolvedItems };

@@ -14,10 +14,8 @@ using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.CoreFramework.Model;
-using ModelRuntimePaths = RENVETIX.ElsaTia.Model.Paths;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Users;
-using ProjectTransferModelConverter = RENVETIX.ElsaTia.Model.BusinessModel.ProjectTransfer.ModelConverter;
 
 namespace RENVETIX.ElsaTia.Mcp {
     public sealed partial class AtlasMCPContext : IAtlasMCPContext {
@@ -43,8 +41,8 @@ namespace RENVETIX.ElsaTia.Mcp {
 
             SortList(allGroups, query.SortBy, query.SortOrder,
                 defaultKey: g => g.Name,
-                tieBreaker: g => g.Id,
-                fieldMap: new Dictionary<string, Func<GroupDto, string>> {
+                tiebreaker: g => g.Id,
+                selectors: new Dictionary<string, Func<GroupDto, string>> {
                     ["name"]         = g => g.Name,
                     ["created_at"]   = g => g.CreatedAt,
                     ["member_count"] = g => g.MemberCount.ToString("D10")
@@ -141,7 +139,7 @@ namespace RENVETIX.ElsaTia.Mcp {
             // The write is logged before the work is queued, so it appears in the log even when
             // the work later fails or is cancelled.
             LogMcpWrite(toolName, session);
-            return session.UiService.ExecuteWork(manipulatesNavigation: false, undoTitle,
+            return session.UiService.ExecuteWork(false, undoTitle,
                 wu => {
                     // Changes made inside this scope are attributed to the MCP system principal,
                     // not the interactive user; the scope ends when work returns or throws.

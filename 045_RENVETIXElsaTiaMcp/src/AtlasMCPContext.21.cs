@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.I18N;
+using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Model.CoreModel.Groups;
+using RENVETIX.ElsaTia.UI;
+using Quotation = RENVETIX.ElsaTia.Model.CoreModel.Quotation;
+
+#nullable enable
+namespace RENVETIX.ElsaTia.Mcp
+{
+    /// <summary>
+    /// The context's list, lookup and create calls whose work the other parts of the class do: each
+    /// runs that work on the UI thread.
+    /// </summary>
+    public sealed partial class AtlasMCPContext : IAtlasMCPContext
+    {
+        public Task<PaginatedResult<QuotationDto>> ListQuotationsAsync(string projectId, QuotationListParams query, CancellationToken cancellationToken)
+        {
+            return RunOnUiThread(() => BuildQuotationsPage(projectId, query), cancellationToken);
+        }
+
+        public Task<PaginatedResult<NetworkDto>> ListNetworksAsync(string projectId, ListParams query, CancellationToken cancellationToken)
+        {
+            return RunOnUiThread(() => GetNetworkViews(projectId, query), cancellationToken);
+        }
+
+        public Task<PaginatedResult<GroupDto>> ListGroupsAsync(string projectId, string entityType, ListParams query, CancellationToken cancellationToken)
+        {
+            return RunOnUiThread(() => BuildGroupsPage(projectId, entityType, query), cancellationToken);
+        }
+
+        public Task<EntityLookupResult<QuotationDetailDto>> GetQuotationAsync(string projectId, EntityLookup lookup, CancellationToken cancellationToken)
+        {
+            return RunOnUiThread(() =>
+            {
+                ProjectUiSession? session = FindOpenProjectSessionByLibraryGuid(projectId);
+                if (session?.Project is null)
+                    return new EntityLookupResult<QuotationDetailDto>();
+
+                string pid = projectId;
+                return ResolveEntity<Quotation, QuotationDetailDto>(
+                    GetAllProjectQuotations(session.Project),
+                    lookup,
+                    q => q.Id,
+                    q => q.Name ?? string.Empty,
+                    q => ToQuotationDetailDto(q, pid, session, _log));
+            }, cancellationToken);
+        }
+
+        public Task<EntityLookupResult<NetworkDetailDto>> GetNetworkAsync(string projectId, EntityLookup lookup, CancellationToken cancellationToken)
+        {
+            return RunOnUiThread(() =>
+            {
+                ProjectUiSession? session = FindOpenProjectSessionByLibraryGuid(projectId);
+                if (session?.Project is null)
+                    return new EntityLookupResult<NetworkDetailDto>();
+
+                string pid = projectId;
+                return ResolveEntity<NetworkView, NetworkDetailDto>(
+                    session.Project.NetworkViews,
+                    lookup,
+                    n => n.Id,
+                    n => n.Name ?? string.Empty,
+                    n => ToNetworkDetailDto(n, pid, session.Project, session, _log));
+            }, cancellationToken);
+        }
+
+        public Task<EntityLookupResult<GroupDetailDto>> GetDocumentGroupAsync(string projectId, EntityLookup lookup, CancellationToken cancellationToken)
+        {
+            return GetGroupAsync(projectId, lookup, project => project.DocumentGroups, EntityType.Document, cancellationToken);
+        }
+
+        public Task<EntityLookupResult<GroupDetailDto>> GetCodeGroupAsync(string projectId, EntityLookup lookup, CancellationToken cancellationToken)
+        {
+            return GetGroupAsync(projectId, lookup, project => project.TagGroups, EntityType.Tag, cancellationToken);
+        }
+
+        public Task<EntityLookupResult<GroupDetailDto>> GetMemoGroupAsync(string projectId, EntityLookup lookup, CancellationToken cancellationToken)
+        {
+            return GetGroupAsync(projectId, lookup, project => project.MemoGroups, EntityType.Memo, cancellationToken);
+        }
+
+        public Task<EntityLookupResult<GroupDetailDto>> GetNetworkGroupAsync(string projectId, EntityLookup lookup, CancellationToken cancellationToken)
+        {
+            return GetGroupAsync(projectId, lookup, project => project.NetworkViewGroups, EntityType.NetworkView, cancellationToken);
+        }
+
+        /// <summary>
+        /// Looks a group up among the project's groups of one kind; <paramref name="memberType"/>
+        /// is the type of the group's members.
+        /// </summary>
+        private Task<EntityLookupResult<GroupDetailDto>> GetGroupAsync<TGroup>(
+            string projectId, EntityLookup lookup, Func<Project, IEnumerable<TGroup>> groupsOf, EntityType memberType, CancellationToken cancellationToken)
+            where TGroup : Group
+        {
+            return RunOnUiThread(() =>
+            {
+                ProjectUiSession? session = FindOpenProjectSessionByLibraryGuid(projectId);
+                if (session?.Project is null)
+                    return new EntityLookupResult<GroupDetailDto>();
+
+                string pid = projectId;
+                return ResolveEntity<TGroup, GroupDetailDto>(
+                    groupsOf(session.Project),
+                    lookup,
+                    g => g.Id,
+                    g => g.Name ?? string.Empty,
+                    g => ToGroupDetailDto(g, pid, memberType, session, _log));
+            }, cancellationToken);
+        }
+
+        public Task<CreateTextDocumentResponse> CreateTextDocumentAsync(string projectId, string documentName, string content, string comment, string folderPath, string[] groupIds, QuotationRangeDto[] quotations, CancellationToken cancellationToken)
+        {
+            return RunOnUiThread(() => CreateTextDocumentFromMcp(projectId, documentName, content, folderPath, comment, groupIds, quotations), cancellationToken);
+        }
+
+        public Task<CreateQuotationResponse> CreateQuotationAsync(string projectId, string sourceId, QuotationRangeDto location, string[] codes, string comment, CancellationToken cancellationToken)
+        {
+            return RunOnUiThread(() => CreateQuotation(projectId, sourceId, location, codes, comment), cancellationToken);
+        }
+
+        public Task<NewMemoResponse> CreateMemoAsync(string projectId, string memoName, string folderPath, string content, string comment, string[] groupIds, QuotationRangeDto[] quotations, CancellationToken cancellationToken)
+        {
+            return RunOnUiThread(() => CreateMemo(projectId, folderPath, memoName, content, quotations, groupIds, comment), cancellationToken);
+        }
+
+        public Task<ImportDocumentsResponse> ImportDocumentsAsync(string projectId, ImportFileSpec[] files, bool linked, string folderPath, string[] groupIds, CancellationToken cancellationToken)
+        {
+            return RunOnUiThread(() => ImportDocuments(projectId, files, linked, folderPath, groupIds), cancellationToken);
+        }
+
+        public Task<CreateTranscriptResponse> ImportTranscriptAsync(string projectId, string mediaFilePath, string transcriptFilePath, string documentName, string folderPath, string[] groupIds, bool codeSpeakers, bool linked, CancellationToken cancellationToken)
+        {
+            return RunOnUiThread(() => CreateTranscript(projectId, mediaFilePath, transcriptFilePath, folderPath, linked, documentName, codeSpeakers, groupIds), cancellationToken);
+        }
+
+        public Task<CreateTranscriptResponse> ConvertToTranscriptAsync(string projectId, string documentId, string transcriptFilePath, string documentName, string folderPath, string[] groupIds, bool codeSpeakers, CancellationToken cancellationToken)
+        {
+            return RunOnUiThread(() => CreateTranscript(projectId, documentId, transcriptFilePath, documentName, codeSpeakers, folderPath, groupIds), cancellationToken);
+        }
+
+        public Task<AddCodesToQuotationResponse> AddCodesToQuotationAsync(string projectId, string quotationId, string[] codes, CancellationToken cancellationToken)
+        {
+            return RunOnUiThread(() =>
+            {
+                ProjectUiSession? session = FindOpenProjectSessionByLibraryGuid(projectId);
+                if (session?.Project is null)
+                    return CreateFailingCodingQuotationResponse("coding_failed", "The specified project is not known.");
+
+                Quotation? quotation = Guid.TryParse(quotationId, out Guid quotationGuid)
+                    ? GetAllProjectQuotations(session.Project).FirstOrDefault(q => q.Id == quotationGuid)
+                    : null;
+                if (quotation is null)
+                    return CreateFailingCodingQuotationResponse("quotation_not_found", "The specified quotation could not be found.");
+
+                string[] ignored = Array.Empty<string>();
+                ExecuteMcpWrite(session, "add_codes_to_quotation", UiStrings.Global__Adding_Codes_to_Quotation〳Ellipsis〵.UiString(), wu =>
+                {
+                    // Codes that cannot be applied are reported back as IgnoredCodes.
+                    ignored = ApplyCodesToQuotation(session, wu, quotation, codes).ToArray();
+                    return WorkUnit.WorkOutcome.Success;
+                });
+
+                // The codes are read back from the quotation, so the list holds the codes it
+                // actually carries after the call.
+                var codeRefs = quotation.IncomingCodes
+                    .Select(t => new EntityRefDto { Id = t.Id.ToString(), Name = t.Name ?? string.Empty })
+                    .ToList();
+
+                return new AddCodesToQuotationResponse
+                {
+                    Status = "success",
+                    ProjectInstanceId = projectId,
+                    QuotationId = quotation.Id.ToString(),
+                    Location = BuildQuotationRange(quotation, session),
+                    Content = quotation.PlainText ?? string.Empty,
+                    Codes = codeRefs,
+                    IgnoredCodes = ignored
+                };
+            }, cancellationToken);
+        }
+    }
+}
