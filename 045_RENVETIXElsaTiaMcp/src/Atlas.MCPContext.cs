@@ -273,7 +273,7 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
             {
                 // A null candidate hash is skipped rather than treated as a match, so unreadable
                 // files in the folder never satisfy the lookup.
-                var candidateHash = PartialMD5.ComputeHash(candidate);
+                var candidateHash = Common.Content.PartialMD5.ComputeHash(candidate);
                 if (candidateHash != null && candidateHash.SequenceEqual(sourceHash))
                     return candidate;
             }
@@ -287,7 +287,7 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
         if (File.Exists(targetPath))
         {
             // Same name but different content: pick a unique name.
-            var existingHash = PartialMD5.ComputeHash(targetPath);
+            var existingHash = Common.Content.PartialMD5.ComputeHash(targetPath);
             if (sourceHash != null && existingHash != null && existingHash.SequenceEqual(sourceHash))
                 return targetPath;
 

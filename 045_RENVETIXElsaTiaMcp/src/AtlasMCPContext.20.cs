@@ -1,4 +1,4 @@
-using IAtlasMCPContext = RENVETIX.ElsaTia.Mcp.Interfaces.IAtlasMCPContext;
+using IAtlasMCPContext = RENVETIX.ElsaTia.Mcp.IAtlasMCPContext;
 using System.Text.Json;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.I18N;
