@@ -5,6 +5,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
+using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
@@ -179,8 +180,72 @@ namespace RENVETIX.ElsaTia.Mcp
                     ProjectInstanceId = projectId,
                     QuotationId = quotation.Id.ToString(),
                     Location = BuildQuotationRange(quotation, session),
-                    Content = quotation.PlainText ?? string.Empty,
+                    Content = GetQuotationContent(quotation, GetQuotationType(quotation), session),
                     Codes = codeRefs,
+                    IgnoredCodes = ignored
+                };
+            }, cancellationToken);
+        }
+
+        public Task<RemoveCodesFromQuotationResponse> RemoveCodesFromQuotationAsync(string projectId, string quotationId, string[] codes, CancellationToken cancellationToken)
+        {
+            return RunOnUiThread(() =>
+            {
+                ProjectUiSession? session = FindOpenProjectSessionByLibraryGuid(projectId);
+                if (session?.Project is null)
+                    return CreateFailingRemovingCodesFromQuotationResponse("removing_codes_failed", "The specified project is not known.");
+
+                Quotation? quotation = Guid.TryParse(quotationId, out Guid quotationGuid)
+                    ? GetAllProjectQuotations(session.Project).FirstOrDefault(q => q.Id == quotationGuid)
+                    : null;
+                if (quotation is null)
+                    return CreateFailingRemovingCodesFromQuotationResponse("quotation_not_found", "The specified quotation could not be found.");
+
+                // A code that does not exist or does not code the quotation is ignored, not an
+                // error.
+                var toRemove = new List<Tag>();
+                var ignored = new List<string>();
+                foreach (string codeId in codes ?? Array.Empty<string>())
+                {
+                    Tag? tag = Guid.TryParse(codeId, out Guid codeGuid)
+                        ? quotation.IncomingCodes.FirstOrDefault(t => t.Id == codeGuid)
+                        : null;
+                    if (tag is null || toRemove.Contains(tag))
+                        ignored.Add(codeId);
+                    else
+                        toRemove.Add(tag);
+                }
+
+                bool removed = false;
+                if (toRemove.Count > 0)
+                {
+                    ExecuteMcpWrite(session, "remove_codes_from_quotation", UiStrings.Global__Removing_Codes_from_Quotation〳Ellipsis〵.UiString(), wu =>
+                    {
+                        // The quotation stays, even when it has no code left.
+                        foreach (Tag tag in toRemove)
+                        {
+                            var action = new RemoveCodingAction(session, tag, quotation, false);
+                            if (!action.IsValid(wu))
+                                return WorkUnit.WorkOutcome.Rollback;
+                            action.Execute(wu);
+                        }
+                        removed = true;
+                        return WorkUnit.WorkOutcome.Commit;
+                    });
+
+                    if (!removed)
+                        return CreateFailingRemovingCodesFromQuotationResponse("removing_codes_failed", "The codes could not be removed from the quotation.");
+                }
+
+                return new RemoveCodesFromQuotationResponse
+                {
+                    Status = "success",
+                    ProjectInstanceId = projectId,
+                    QuotationId = quotation.Id.ToString(),
+                    location = BuildQuotationRange(quotation, session),
+                    Content = GetQuotationContent(quotation, GetQuotationType(quotation), session),
+                    RemovedCodes = toRemove.Select(t => new EntityRefDto { Id = t.Id.ToString(), Name = t.Name ?? string.Empty }).ToList(),
+                    RemainingCodes = quotation.IncomingCodes.Select(t => new EntityRefDto { Id = t.Id.ToString(), Name = t.Name ?? string.Empty }).ToList(),
                     IgnoredCodes = ignored
                 };
             }, cancellationToken);
