@@ -5,6 +5,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
+using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
@@ -114,6 +115,62 @@ namespace RENVETIX.ElsaTia.Mcp
                     g => g.Name ?? string.Empty,
                     g => ToGroupDetailDto(g, pid, memberType, session, _log));
             }, cancellationToken);
+        }
+
+        public Task<ResourceDto?> GetResourceContentAsync(string url, SurveyContentWindow? window, CancellationToken cancellationToken)
+        {
+            return RunOnUiThread<ResourceDto?>(() =>
+            {
+                // The url is the deep link of a document or memo; one that names no open project
+                // or no existing entity gives the empty resource.
+                if (!DeepReference.TryCreate(url, out DeepReference reference) || reference == DeepReference.Empty)
+                    return CreateEmptyResourceDto(url);
+
+                ProjectUiSession? session = FindOpenProjectSessionByLibraryGuid(reference.LibraryId.ToString());
+                if (session?.Project is null)
+                    return CreateEmptyResourceDto(url);
+
+                switch (FindEntityByDeepReference(session.Project, reference))
+                {
+                    case Memo memo:
+                        return BuildMemoResourceDto(url, memo, session);
+
+                    case Document document:
+                        switch (GetMediaTypeLabel(document))
+                        {
+                            case "survey":
+                                return BuildSurveyResourceDto(url, document, session, window!);
+                            case "pdf":
+                                return BuildDocumentResourceDto(url, document, session, ExtractPdfTextContent(session, document, message => _log?.Invoke(message)));
+                            case "text":
+                                return BuildDocumentResourceDto(url, document, session, GetTextDocument(session, document.Medium)?.Text ?? string.Empty);
+                            default:
+                                // Image, audio, video and geo documents have no text: the client
+                                // reads the file at the resource path.
+                                return BuildDocumentResourceDto(url, document, session, string.Empty);
+                        }
+
+                    default:
+                        return CreateEmptyResourceDto(url);
+                }
+            }, cancellationToken);
+        }
+
+        /// <summary>
+        /// A document's resource: its text (empty for media without text), the path of its source
+        /// file, and the ranges of its quotations.
+        /// </summary>
+        private ResourceDto BuildDocumentResourceDto(string url, Document document, ProjectUiSession session, string content)
+        {
+            return new ResourceDto
+            {
+                URL = url,
+                ResourceType = "Document",
+                MimeType = GetMimeType(document),
+                Content = content,
+                ResourcePath = GetOrCreateResourceLink(document, session, _log),
+                QuotationRanges = BuildQuotationRanges(document, session)
+            };
         }
 
         public Task<CreateTextDocumentResponse> CreateTextDocumentAsync(string projectId, string documentName, string content, string comment, string folderPath, string[] groupIds, QuotationRangeDto[] quotations, CancellationToken cancellationToken)
