@@ -7,6 +7,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
+using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
@@ -240,6 +241,71 @@ namespace RENVETIX.ElsaTia.Mcp
                     Content = GetQuotationContent(quotation, GetQuotationType(quotation), session),
                     Codes = codeRefs,
                     IgnoredCodes = ignored
+                };
+            }, cancellationToken);
+        }
+
+        public Task<SetCodeColorResponse> SetCodeColorAsync(string projectId, string codeId, string? colorHex, CancellationToken cancellationToken)
+        {
+            return RunOnUiThread(() =>
+            {
+                ProjectUiSession? session = FindOpenProjectSessionByLibraryGuid(projectId);
+                if (session?.Project is null)
+                    return CreateFailingSetCodeColorResponse(projectId, codeId, "not_found", "The specified project is not known.");
+
+                Tag? tag = Guid.TryParse(codeId, out Guid codeGuid)
+                    ? session.Project.Tags.FirstOrDefault(t => t.Id == codeGuid)
+                    : null;
+                if (tag is null)
+                    return CreateFailingSetCodeColorResponse(projectId, codeId, "not_found", "The specified code could not be found.");
+
+                // A null hex clears the color; any other value must be an RGB hex value.
+                RgbColorValue? color = null;
+                if (colorHex != null)
+                {
+                    try
+                    {
+                        color = RgbColorValue.FromRgbString(colorHex);
+                    }
+                    catch (InvalidColorValueException)
+                    {
+                        return CreateFailingSetCodeColorResponse(projectId, codeId, "invalid_hex", "The color is not a #RRGGBB value.");
+                    }
+                }
+
+                bool changed = false;
+                ExecuteMcpWrite(session, "set_code_color", UiStrings.Global__Code_Color_Change.UiString(), wu =>
+                {
+                    // As when a code is split, the code gets a color definition of its own, which
+                    // is registered with the project before it is assigned.
+                    ColorDefinition? definition = null;
+                    if (color.HasValue)
+                    {
+                        string? name = AtlasMcpTools.ResolveColorName(colorHex);
+                        definition = new ColorDefinition(string.IsNullOrEmpty(name) ? colorHex! : name, color.Value, session.CurrentUser, session.CurrentUser);
+                        session.Project.AddColorDefinition(definition);
+                    }
+
+                    var action = new ChangeTagsColorAction(session, definition, new[] { tag });
+                    if (!action.IsValid(wu))
+                        return WorkUnit.WorkOutcome.Rollback;
+
+                    changed = action.Execute(wu);
+                    return changed ? WorkUnit.WorkOutcome.Commit : WorkUnit.WorkOutcome.Rollback;
+                });
+
+                if (!changed)
+                    return CreateFailingSetCodeColorResponse(projectId, codeId, "set_code_color_failed", "The color of the code could not be changed.");
+
+                string hex = FormatColor(tag) ?? string.Empty;
+                return new SetCodeColorResponse
+                {
+                    Status = "success",
+                    ProjectInstanceId = projectId,
+                    CodeId = tag.Id.ToString(),
+                    CodeName = tag.Name ?? string.Empty,
+                    ColorHex = hex,
+                    ColorName = AtlasMcpTools.ResolveColorName(hex) ?? string.Empty
                 };
             }, cancellationToken);
         }
