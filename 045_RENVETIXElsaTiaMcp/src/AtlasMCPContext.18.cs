@@ -508,13 +508,13 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
 
                 ExecuteMcpWrite(session, "remove_from_group", UiStrings.Global__Removing_from_Group〳Ellipsis〵.UiString(), wu =>
                 {
-                    // RemoveData receives all resolved items. Only the items it returns are
+                    // The remove action receives all resolved items. Only the items it returns are
                     // counted and listed as removed, so non-members drop out here rather than in
                     // validation.
-                    var removed = ((DataTabFolder<Document, DocumentGroup>)grp)
-                        .RemoveData(wu.GetProjectContext(project), resolvedItems);
+                    var removed = new RemoveDocumentsFromDocumentGroupAction(session, (DocumentGroup)grp) { Items = resolvedItems }
+                        .Execute(wu);
                     removedCount = removed.Count();
-                    // Removed members are listed from what RemoveData returned, not from the
+                    // Removed members are listed from what the action returned, not from the
                     // request. A null name becomes an empty title.
                     removedMembers = removed
                         .Select(e => new EntityRefDto { Id = e.Id.ToString(), Name = e.Name ?? string.Empty })
@@ -579,8 +579,8 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
                 {
                     // The cast matches the collection the group came from, because grp was taken
                     // from project.MemoGroups.
-                    var removed = ((DataTabFolder<Memo, MemoGroup>)grp)
-                        .RemoveData(wu.GetProjectContext(project), resolvedItems);
+                    var removed = new RemoveMemosFromMemoGroupAction(session, (MemoGroup)grp) { Items = resolvedItems }
+                        .Execute(wu);
                     removedCount = removed.Count();
                     removedMembers = removed
                         .Select(e => new EntityRefDto { Id = e.Id.ToString(), Name = e.Name ?? string.Empty })
@@ -646,8 +646,8 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
                 {
                     // The cast matches the collection the group came from, because grp was taken
                     // from project.TagGroups.
-                    var removed = ((DataTabFolder<Tag, TagGroup>)grp)
-                        .RemoveData(wu.GetProjectContext(project), resolvedItems);
+                    var removed = new RemoveTagsFromTagGroupAction(session, (TagGroup)grp) { Items = resolvedItems }
+                        .Execute(wu);
                     removedCount = removed.Count();
                     removedMembers = removed
                         .Select(e => new EntityRefDto { Id = e.Id.ToString(), Name = e.Name ?? string.Empty })
@@ -712,8 +712,8 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
                 {
                     // The cast matches the collection the group came from, because grp was taken
                     // from project.NetworkViewGroups.
-                    var removed = ((DataTabFolder<NetworkView, NetworkViewGroup>)grp)
-                        .RemoveData(wu.GetProjectContext(project), resolvedItems);
+                    var removed = new RemoveNetworkViewsFromNetworkViewGroupAction(session, (NetworkViewGroup)grp) { Items = resolvedItems }
+                        .Execute(wu);
                     removedCount = removed.Count();
                     removedMembers = removed
                         .Select(e => new EntityRefDto { Id = e.Id.ToString(), Name = e.Name ?? string.Empty })
