@@ -7,20 +7,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using RENVETIX.ElsaTia.Model.BusinessModel.Actions.Codes;
-using RENVETIX.ElsaTia.Model.BusinessModel.Codings;
-using RENVETIX.ElsaTia.Model.BusinessModel.Actions.CodingWindow;
-using RENVETIX.ElsaTia.Model.BusinessModel.Actions.Documents;
-using RENVETIX.ElsaTia.Model.BusinessModel.Actions.General.AllObjects;
-using RENVETIX.ElsaTia.Model.BusinessModel.Actions.General.NetworkView;
-using RENVETIX.ElsaTia.Model.BusinessModel.Actions.General.Objects;
-using RENVETIX.ElsaTia.Model.BusinessModel.Actions.General.RichText.Insert;
-using RENVETIX.ElsaTia.Model.BusinessModel.Actions.MainWindow.LibraryWindow;
-using RENVETIX.ElsaTia.Model.BusinessModel.Actions.MainWindow.LibraryWindow.Export;
-using RENVETIX.ElsaTia.Model.BusinessModel.Actions.Memos;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups;
-using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Categories;
-using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Codes;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Memos;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.NetworkViews;
@@ -29,12 +16,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.General.DataExchange.ExportImport;
-using ModelCodingAnalysisScope = RENVETIX.ElsaTia.Model.CoreModel.CodingAnalysisScope;
-using RENVETIX.ElsaTia.Mcp.Splash;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Controls.Controls.DocumentEditing;
-using RENVETIX.ElsaTia.UI.GlobalMcpProjectAccess;
 
 namespace RENVETIX.ElsaTia.Mcp;
 
@@ -160,7 +142,7 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
                 // addedCount is assigned inside the write delegate and read by the response
                 // builder after this call. If action.IsValid returns false, no add is made,
                 // addedCount stays 0, and the outcome is still reported as Succeeded.
-                ExecuteMcpWrite(session, "add_to_group", "Adding to Group…", wu =>
+                ExecuteMcpWrite(session, "add_to_group", UiStrings.Global__Adding_to_Group〳Ellipsis〵.UiString(), wu =>
                 {
                     // The cast matches the collection the group came from, because grp was taken
                     // from project.DocumentGroups in this case.
@@ -226,7 +208,7 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
                     resolvedItems.Add(memo);
                 }
 
-                ExecuteMcpWrite(session, "add_to_group", "Adding to Group…", wu =>
+                ExecuteMcpWrite(session, "add_to_group", UiStrings.Global__Adding_to_Group〳Ellipsis〵.UiString(), wu =>
                 {
                     // The cast matches the collection the group came from, because grp was taken
                     // from project.MemoGroups.
@@ -298,7 +280,7 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
                     resolvedItems.Add(tag);
                 }
 
-                ExecuteMcpWrite(session, "add_to_group", "Adding to Group…", wu =>
+                ExecuteMcpWrite(session, "add_to_group", UiStrings.Global__Adding_to_Group〳Ellipsis〵.UiString(), wu =>
                 {
                     // The cast matches the collection the group came from, because grp was taken
                     // from project.TagGroups.
@@ -365,7 +347,7 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
                     resolvedItems.Add(nv);
                 }
 
-                ExecuteMcpWrite(session, "add_to_group", "Adding to Group…", wu =>
+                ExecuteMcpWrite(session, "add_to_group", UiStrings.Global__Adding_to_Group〳Ellipsis〵.UiString(), wu =>
                 {
                     // The cast matches the collection the group came from, because grp was taken
                     // from project.NetworkViewGroups.
@@ -526,13 +508,13 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
 
                 ExecuteMcpWrite(session, "remove_from_group", UiStrings.Global__Removing_from_Group〳Ellipsis〵.UiString(), wu =>
                 {
-                    // RemoveData receives all resolved items. Only the items it returns are
+                    // The remove action receives all resolved items. Only the items it returns are
                     // counted and listed as removed, so non-members drop out here rather than in
                     // validation.
-                    var removed = ((DataTabFolder<Document, DocumentGroup>)grp)
-                        .RemoveData(wu.GetProjectContext(project), resolvedItems);
+                    var removed = new RemoveDocumentsFromDocumentGroupAction(session, (DocumentGroup)grp) { Items = resolvedItems }
+                        .Execute(wu);
                     removedCount = removed.Count();
-                    // Removed members are listed from what RemoveData returned, not from the
+                    // Removed members are listed from what the action returned, not from the
                     // request. A null name becomes an empty title.
                     removedMembers = removed
                         .Select(e => new EntityRefDto { Id = e.Id.ToString(), Name = e.Name ?? string.Empty })
@@ -597,8 +579,8 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
                 {
                     // The cast matches the collection the group came from, because grp was taken
                     // from project.MemoGroups.
-                    var removed = ((DataTabFolder<Memo, MemoGroup>)grp)
-                        .RemoveData(wu.GetProjectContext(project), resolvedItems);
+                    var removed = new RemoveMemosFromMemoGroupAction(session, (MemoGroup)grp) { Items = resolvedItems }
+                        .Execute(wu);
                     removedCount = removed.Count();
                     removedMembers = removed
                         .Select(e => new EntityRefDto { Id = e.Id.ToString(), Name = e.Name ?? string.Empty })
@@ -664,8 +646,8 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
                 {
                     // The cast matches the collection the group came from, because grp was taken
                     // from project.TagGroups.
-                    var removed = ((DataTabFolder<Tag, TagGroup>)grp)
-                        .RemoveData(wu.GetProjectContext(project), resolvedItems);
+                    var removed = new RemoveTagsFromTagGroupAction(session, (TagGroup)grp) { Items = resolvedItems }
+                        .Execute(wu);
                     removedCount = removed.Count();
                     removedMembers = removed
                         .Select(e => new EntityRefDto { Id = e.Id.ToString(), Name = e.Name ?? string.Empty })
@@ -730,8 +712,8 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
                 {
                     // The cast matches the collection the group came from, because grp was taken
                     // from project.NetworkViewGroups.
-                    var removed = ((DataTabFolder<NetworkView, NetworkViewGroup>)grp)
-                        .RemoveData(wu.GetProjectContext(project), resolvedItems);
+                    var removed = new RemoveNetworkViewsFromNetworkViewGroupAction(session, (NetworkViewGroup)grp) { Items = resolvedItems }
+                        .Execute(wu);
                     removedCount = removed.Count();
                     removedMembers = removed
                         .Select(e => new EntityRefDto { Id = e.Id.ToString(), Name = e.Name ?? string.Empty })

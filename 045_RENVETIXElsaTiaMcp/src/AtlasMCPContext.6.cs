@@ -9,27 +9,13 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.CoreModel.Quotations;
-using RENVETIX.ElsaTia.Model.CoreModel.Relationships;
-using RENVETIX.ElsaTia.Model.CoreModel.Reporting;
 using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Model.Query;
-using RENVETIX.ElsaTia.Model.Query.Conditions;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.CoreFramework.Model;
-using ModelRuntimePaths = RENVETIX.ElsaTia.Model.Paths;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.Model.BusinessModel.Analysis;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Users;
-using RENVETIX.ElsaTia.Model.CoreModel.References;
-using RENVETIX.ElsaTia.Model.CoreModel.Report;
-using RENVETIX.ElsaTia.Model.Network.Analysis;
-using RENVETIX.ElsaTia.Model.Query.Sort;
-using RENVETIX.ElsaTia.Core.Common.Data;
-using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.ProfileOperations;
-using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Support;
-using ProjectTransferModelConverter = RENVETIX.ElsaTia.Model.BusinessModel.ProjectTransfer.ModelConverter;
 
 namespace RENVETIX.ElsaTia.Mcp {
     public sealed partial class AtlasMCPContext : IAtlasMCPContext {
@@ -55,8 +41,8 @@ namespace RENVETIX.ElsaTia.Mcp {
 
             SortList(allGroups, query.SortBy, query.SortOrder,
                 defaultKey: g => g.Name,
-                tieBreaker: g => g.Id,
-                fieldMap: new Dictionary<string, Func<GroupDto, string>> {
+                tiebreaker: g => g.Id,
+                selectors: new Dictionary<string, Func<GroupDto, string>> {
                     ["name"]         = g => g.Name,
                     ["created_at"]   = g => g.CreatedAt,
                     ["member_count"] = g => g.MemberCount.ToString("D10")
@@ -153,7 +139,7 @@ namespace RENVETIX.ElsaTia.Mcp {
             // The write is logged before the work is queued, so it appears in the log even when
             // the work later fails or is cancelled.
             LogMcpWrite(toolName, session);
-            return session.UiService.ExecuteWork(manipulatesNavigation: false, undoTitle,
+            return session.UiService.ExecuteWork(false, undoTitle,
                 wu => {
                     // Changes made inside this scope are attributed to the MCP system principal,
                     // not the interactive user; the scope ends when work returns or throws.
