@@ -35,5 +35,10 @@ namespace RENVETIX.ElsaTia.Model.Core
         PsiClosed = Closed,
         PsiDisposed = Disposed,
         Damaged = Disposed,
+        /// <summary>
+        /// The first state that counts as closed for progress dialogs: from Closing on the session
+        /// is past its save requests (PrepareClosing may still fall back to Active).
+        /// </summary>
+        Bootstrapping = Closing,
     }
 }

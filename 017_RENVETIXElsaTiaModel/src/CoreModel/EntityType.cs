@@ -40,7 +40,8 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         Codes = Tag, CodeFolder = Tag, TagFolder = Tag,
         Network = NetworkView, GraphicalView = NetworkView,
         ColorDefinition = Color,
-        EntityGroup = Group, TagGroup = Group,
+        EntityGroup = Group, TagGroup = Group, Category = Group,
+        DocumentBase = Document,
 
         /// <summary>
         /// Named by the merge conflicts of transcript synchro points; it has its own number.

@@ -61,7 +61,7 @@ namespace RENVETIX.ElsaTia.Model.MediaModel
         Text = AText30, Textual = AText30, ATEXT30 = AText30, aTextReloaded = AText30, Document = AText30,
         PlainText = AText30, Txt = AText30,
         EXCEL = Survey, SurveyData = Survey, SurveyTable = Survey,
-        Surveys = Survey, TextSurvey = Survey, SurveyAnswerFileContent = Survey,
+        Surveys = Survey, TextSurvey = Survey, SurveyAnswerFileContent = Survey, SurveyItemDefinition = Survey,
         AText3 = AText30, ATextDocument = AText30, TextDocument = AText30, TEXT = AText30, text = AText30,
         RichText = RichTextFormat, Rich = RichTextFormat, RTF = RichTextFormat,
         PdfDocument = PDF, Document_PDF = PDF, PortableDocumentFormat = PDF,

@@ -20,9 +20,22 @@ namespace RENVETIX.ElsaTia.Model.Services.Text
 		Document,
 
 		/// <summary>
+		/// Search levels of text queries and auto-coding, numbered after the units above (saved
+		/// queries store the number). Character searches the whole text; a mutable word is a word
+		/// pattern with wildcards; a real word is an ICU word; an occurrence is the match itself.
+		/// </summary>
+		Character,
+		Occurrence,
+		MutableWord,
+		RealWord,
+		EnumerateAllSegments,
+
+		/// <summary>
 		/// Names callers use for the units above.
 		/// </summary>
 		Words = Word,
 		Paragraphs = Paragraph,
+		AllMatches = Character,
+		Normal = Character,
 	}
 }
