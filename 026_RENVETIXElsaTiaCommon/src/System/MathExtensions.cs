@@ -84,6 +84,11 @@ namespace System
 
         public static bool IsNaN(this double value) => double.IsNaN(value);
 
+        /// <summary>
+        /// The value, or the fallback when the value is NaN.
+        /// </summary>
+        public static double IfNaN(this double value, double fallback) => double.IsNaN(value) ? fallback : value;
+
         public static bool IsInfinityOrNan(this double value) => double.IsInfinity(value) || double.IsNaN(value);
 
         #endregion

@@ -22,6 +22,18 @@ namespace System
         public static bool IsNotZero(this double value)
             => value.NotTheLeastEqual(0d);
         
+        /// <summary>
+        /// True when a is below b by more than the tolerance.
+        /// </summary>
+        public static bool IsLowerThan(this double a, double b)
+            => a < b && a.NotTheLeastEqual(b);
+
+        /// <summary>
+        /// True when a is above b by more than the tolerance.
+        /// </summary>
+        public static bool IsGreaterThan(this double a, double b)
+            => a > b && a.NotTheLeastEqual(b);
+
         public static bool IsZero(this float value)
             => ((double) value).IsZero();
 
