@@ -12,5 +12,11 @@ namespace RENVETIX.ElsaTia.Model
         Project,
 
         Folder,
+
+        /// <summary>
+        /// Names the MCP server uses for the kinds above.
+        /// </summary>
+        Node = Network, NodeGroup = NetworkGroup,
+        GroupDocument = DocumentGroup, GroupMemo = MemoGroup, GroupCode = CodeGroup, GroupNetwork = NetworkGroup,
     }
 }

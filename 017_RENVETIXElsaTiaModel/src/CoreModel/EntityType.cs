@@ -62,5 +62,31 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         /// The documents' name in the open-entity service and in folders' content types.
         /// </summary>
         Source = Document,
+
+        /// <summary>
+        /// More names callers use for the types above: codes, relations, groups (an "everything"
+        /// query term is a group term), documents, folders' content types, a network as a
+        /// deep-link node, links between codes and quotations, and "not set".
+        /// </summary>
+        Code = Tag, TAG_FOLDER = Tag,
+        Relation = RelationType,
+        CodeGroup = Group, DocumentGroup = Group, Groups = Group, Everything = Group,
+        PrimaryDocument = Document, DocumentFolder = Document,
+        MemoFolder = Memo,
+        Node = NetworkView, NetworkFolder = NetworkView, NetworkViewFolder = NetworkView,
+        TagQuotationLink = Link,
+        None = Unknown, NotSet = Unknown, Undefined = Unknown,
+
+        /// <summary>
+        /// Kinds that callers test beside the types above (the report counts text documents apart
+        /// from documents), so each has its own number.
+        /// </summary>
+        TextDocument = 28,
+        Hyperlink = 29,
+        ProjectUrl = 30,
+        MediaSource = 31,
+        File = 32,
+        TextLocation = 33,
+        AtlasTiSession = 34,
     }
 }
