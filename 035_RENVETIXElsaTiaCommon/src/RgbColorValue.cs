@@ -109,6 +109,12 @@ namespace RENVETIX.ElsaTia.Common {
                     s = (max - min) / (2 - max - min);
             return s;
         }
+        /// <summary>
+        /// The key by which colour lists are ordered: the hue, so colours run round the colour
+        /// wheel (greys count as hue 0).
+        /// </summary>
+        public float ColorSortNumber => GetHue();
+
         public float GetHue() {
             // Greys return early so delta is never zero in the divisions below.
             if (Red == Green && Green == Blue)

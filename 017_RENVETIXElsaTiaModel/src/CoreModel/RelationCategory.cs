@@ -39,7 +39,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         /// </summary>
         Concept = CodeCodeRelation, Semantic = CodeCodeRelation,
         Hyperlink = QuotationQuotationRelation, ContentRelation = QuotationQuotationRelation,
-        ConceptToDocument = CodeQuotationRelation, Coding = CodeQuotationRelation, CodesQuotation = CodeQuotationRelation,
+        ConceptToDocument = CodeQuotationRelation, Coding = CodeQuotationRelation, CodesQuotation = CodeQuotationRelation, CodingRelation = CodeQuotationRelation,
         /// <summary>
         /// Codings that each coder of an intercoder reliability project keeps apart.
         /// </summary>

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Model.DocumentModel.TextUnits;
 using System;
 
 namespace RENVETIX.ElsaTia.UI.Controls.TextEditor.ParagraphNumbering;
