@@ -83,5 +83,46 @@ namespace RENVETIX.ElsaTia.Model.MediaModel
         Md = 102,
         Multimedia = 103,
         Supplementary = 104,
+
+        /// <summary>
+        /// More names callers use for the types above: the legacy and transfer formats (AHtml 2
+        /// is the legacy AHtml 2.1), the MIME-type table of the project import, text files added
+        /// as text documents, legacy plain and RTF texts, and transcripts (supplementary media).
+        /// </summary>
+        AHtml1Text = AHtml1, TextDocumentAhtml = AHtml1,
+        AHtml2 = LegacyAHtml21, AHtml2Text = LegacyAHtml21,
+        Default = Unknown,
+        TextFile = AText30,
+        TextDocumentPlainText = UnicodeText, LinkedText = UnicodeText,
+        FormattedTextDocumentRtf = RichTextFormat, RtfPlainText = RichTextFormat,
+        FormattedTextDocumentPortableDocuemntFormat = PDF,
+        Transcript = Supplementary, TranscriptFile = Supplementary,
+
+        /// <summary>
+        /// Types that callers name beside the types above (in the same switches, or without saying
+        /// which they are); each has its own number.
+        /// </summary>
+        Code = 105,
+        Driver = 106,
+        EntireDocument = 107,
+        ExternalAudio = 108,
+        ExternalVideo = 109,
+        GeoJson = 110,
+        ImageCollection = 111,
+        Memo = 112,
+        OfficeWord = 113,
+        Page = 114,
+        RtfXntoml = 115,
+        SpreadSheet = 116,
+        SubContent = 117,
+        TableContent = 118,
+        TextMarkup = 119,
+        UnknownTextType = 120,
+        UnknownTimeBasedType = 121,
+        VoiceMemo = 122,
+        Web = 123,
+        WebPage = 124,
+        Xml = 125,
+        stamp = 126,
     }
 }

@@ -89,6 +89,11 @@ namespace System
         /// </summary>
         public static double IfNaN(this double value, double fallback) => double.IsNaN(value) ? fallback : value;
 
+        /// <summary>
+        /// The value, or the fallback when the value is infinite or NaN.
+        /// </summary>
+        public static double IfInfinityOrNan(this double value, double fallback) => value.IsInfinityOrNan() ? fallback : value;
+
         public static bool IsInfinityOrNan(this double value) => double.IsInfinity(value) || double.IsNaN(value);
 
         #endregion
