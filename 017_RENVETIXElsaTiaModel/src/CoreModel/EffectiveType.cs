@@ -10,7 +10,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         /// <summary>
         /// Names callers use for a plain code without parent (an Independent).
         /// </summary>
-        Code = Independent, IndependentCode = Independent, Concept = Independent,
+        Code = Independent, IndependentCode = Independent, Concept = Independent, Tag = Independent,
         /// <summary>
         /// Callers read a missing type as these two and create plain codes with them.
         /// </summary>
@@ -42,5 +42,13 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         /// Named by the folder repair rule only; no tag is made with these types.
         /// </summary>
         Network = 6, NetworkFamily = 7,
+
+        /// <summary>
+        /// Kinds of code that callers test beside the types above (smart codes, auto-coding codes,
+        /// speaker codes); each has its own number.
+        /// </summary>
+        SmartCode = 8, Smart = SmartCode,
+        AutoCoding = 9,
+        SpeakerCode = 10,
     }
 }

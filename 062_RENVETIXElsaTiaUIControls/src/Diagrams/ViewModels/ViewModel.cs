@@ -47,9 +47,6 @@ public abstract class ViewModel : INotifyPropertyChanged
                 var tag = entity as Tag;
                 switch (tag.EffectiveType)
                 {
-                    case EffectiveType.Code:
-                        break;
-
                     case EffectiveType.SmartCode:
                         break;
 
