@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Data;
 
 namespace RENVETIX.ElsaTia.Common
 {
@@ -28,6 +30,19 @@ namespace RENVETIX.ElsaTia.Common
             }
 
             return false;
+        }
+
+        /// <summary>
+        /// Replaces the binding of the target's property by one to the path on the source (through
+        /// the converter when one is given). A null source only clears the binding.
+        /// </summary>
+        public static void Rebind(object source, string path, IValueConverter converter, DependencyObject target, DependencyProperty property, BindingMode mode)
+        {
+            BindingOperations.ClearBinding(target, property);
+            if (source == null)
+                return;
+
+            BindingOperations.SetBinding(target, property, new Binding(path) { Source = source, Converter = converter, Mode = mode });
         }
     }
 }
