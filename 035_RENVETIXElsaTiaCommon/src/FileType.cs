@@ -118,7 +118,27 @@ namespace RENVETIX.ElsaTia.Common
         /// Unknown is the last member, so its numeric value shifts whenever a member is added
         /// before it.
         /// </summary>
-        Unknown
+        Unknown,
+
+        /// <summary>
+        /// An Excel workbook in a compound document (BIFF records); follows Unknown so that no
+        /// member before it is renumbered.
+        /// </summary>
+        MsBiff,
+
+        /// <summary>
+        /// Names callers use for the types above; the XHTML variants are HTML files.
+        /// </summary>
+        BMP = WindowsBitmap,
+        GIF = GIFGraphic89A,
+        JPEG = JPGGraphic,
+        PDF = AdobePDF,
+        Zip = PKZIPCompressed,
+        HtmlFile = HyperTextMarkupLanguage1,
+        StrictXhtml = HyperTextMarkupLanguage1,
+        TransitionalXhtml = HyperTextMarkupLanguage1,
+        FrameXhtml = HyperTextMarkupLanguage1,
+        MsBiff_Legacy = MicrosoftExcelV4,
     }
 #pragma warning restore 1591
 }

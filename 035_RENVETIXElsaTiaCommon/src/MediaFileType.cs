@@ -15,5 +15,10 @@ namespace RENVETIX.ElsaTia.Common
         Video,
         WorkSheet,
         Database,
+
+        /// <summary>
+        /// The callers' name for graphics.
+        /// </summary>
+        Image = Graphic,
     }
 }
