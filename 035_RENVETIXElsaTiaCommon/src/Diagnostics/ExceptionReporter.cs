@@ -12,6 +12,13 @@ namespace RENVETIX.ElsaTia.Common.Diagnostics;
 
 public static class ExceptionReporter
 {
+    /// <summary>
+    /// A service that exceptions can be reported to.
+    /// </summary>
+    public interface IExceptionReportProvider
+    {
+        void ReportException(Exception exception);
+    }
 
     public static void ReportException(Exception exception)
     {
