@@ -103,5 +103,26 @@ namespace RENVETIX.ElsaTia.Model.Query
         /// </summary>
         IntervalIntersectionOperator = 25,
         SequenceOperator = 26,
+
+        /// <summary>
+        /// More names callers use for the kinds above: the removed hierarchy operators, atomic
+        /// expressions, a nested group term, and the empty term of a group that takes everything.
+        /// </summary>
+        Down = DownOperator, Below = DownOperator,
+        Up = UpOperator, Above = UpOperator,
+        Sibling = SiblingOperator, Siblings = SiblingOperator,
+        Expression = AtomicTerm,
+        GroupAsAnInputArgument = Term,
+        All = EmptyTerm, QTAny = EmptyTerm,
+
+        /// <summary>
+        /// Kinds that callers name beside the ones above, in the same switches; each has its own
+        /// number.
+        /// </summary>
+        Constraint = 27,
+        NotEncloses = 28,
+        Selection = 29,
+        Subquery = 30,
+        Quotation = 31,
     }
 }
