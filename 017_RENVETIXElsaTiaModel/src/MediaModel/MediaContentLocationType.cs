@@ -31,5 +31,29 @@ namespace RENVETIX.ElsaTia.Model.MediaModel
         /// </summary>
         ManagedDocument = 6,
         LoadFromMasterDataHandle = 7,
+
+        /// <summary>
+        /// More names callers use for linked content (a file or address outside the project that
+        /// the document points to).
+        /// </summary>
+        Link = Linked, LinkedContent = Linked, ExternalLinked = Linked, ConnectedFile = Linked,
+        Path = Linked, URI = Linked,
+
+        /// <summary>
+        /// Locations of the legacy, mobile and transfer-bundle formats that the importers and
+        /// exporters name; each has its own number.
+        /// </summary>
+        Folder = 8,
+        ZipArchive = 9,
+        ArchiveFile = 10,
+        Documents = 11,
+        Data = 12,
+        FileSystem = 13,
+        FileSystemOutside = 14,
+        Outside = 15,
+        Embedded = 16,
+        EmbeddedGuid = 17,
+        MSStorage = 18,
+        SimpleFile = 19,
     }
 }
