@@ -64,5 +64,23 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         Antisymmetric = 13,
         Regular = 14,
         Asymmetric = 15,
+
+        /// <summary>
+        /// More names callers use for the categories above: hyperlinks between quotations,
+        /// relations from codes, codings, memo links and the network editor's virtual relations.
+        /// </summary>
+        HYPERLINK = QuotationQuotationRelation, Hyper = QuotationQuotationRelation, HyperLink = QuotationQuotationRelation,
+        HyperlinkRelation = QuotationQuotationRelation, QuotationQuotation = QuotationQuotationRelation,
+        CodeCode = CodeCodeRelation, TagTag = CodeCodeRelation, TagRelation = CodeCodeRelation,
+        CODE = CodeQuotationRelation, CODING = CodeQuotationRelation,
+        CodeMemo = MemoCodeRelation,
+        MemoLink = MemoQuotationRelation,
+        Virtual = VirtualRelation,
+
+        /// <summary>
+        /// The built-in relations that a quotation drop handles like codings; it has its own
+        /// number.
+        /// </summary>
+        BUILT_IN = 16,
     }
 }
