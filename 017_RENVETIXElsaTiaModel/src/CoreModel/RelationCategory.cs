@@ -39,7 +39,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         /// </summary>
         Concept = CodeCodeRelation, Semantic = CodeCodeRelation,
         Hyperlink = QuotationQuotationRelation, ContentRelation = QuotationQuotationRelation,
-        ConceptToDocument = CodeQuotationRelation, Coding = CodeQuotationRelation, CodesQuotation = CodeQuotationRelation,
+        ConceptToDocument = CodeQuotationRelation, Coding = CodeQuotationRelation, CodesQuotation = CodeQuotationRelation, CodingRelation = CodeQuotationRelation,
         /// <summary>
         /// Codings that each coder of an intercoder reliability project keeps apart.
         /// </summary>
@@ -64,5 +64,23 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         Antisymmetric = 13,
         Regular = 14,
         Asymmetric = 15,
+
+        /// <summary>
+        /// More names callers use for the categories above: hyperlinks between quotations,
+        /// relations from codes, codings, memo links and the network editor's virtual relations.
+        /// </summary>
+        HYPERLINK = QuotationQuotationRelation, Hyper = QuotationQuotationRelation, HyperLink = QuotationQuotationRelation,
+        HyperlinkRelation = QuotationQuotationRelation, QuotationQuotation = QuotationQuotationRelation,
+        CodeCode = CodeCodeRelation, TagTag = CodeCodeRelation, TagRelation = CodeCodeRelation,
+        CODE = CodeQuotationRelation, CODING = CodeQuotationRelation,
+        CodeMemo = MemoCodeRelation,
+        MemoLink = MemoQuotationRelation,
+        Virtual = VirtualRelation,
+
+        /// <summary>
+        /// The built-in relations that a quotation drop handles like codings; it has its own
+        /// number.
+        /// </summary>
+        BUILT_IN = 16,
     }
 }

@@ -20,17 +20,28 @@ namespace RENVETIX.ElsaTia.Model.Services.Text
 		Document,
 
 		/// <summary>
+		/// Search levels of text queries and auto-coding, numbered after the units above (saved
+		/// queries store the number). Character searches the whole text; a mutable word is a word
+		/// pattern with wildcards; a real word is an ICU word; an occurrence is the match itself.
+		/// </summary>
+		Character,
+		Occurrence,
+		MutableWord,
+		RealWord,
+		EnumerateAllSegments,
+
+		/// <summary>
+		/// A page's lines, and a context around a position.
+		/// </summary>
+		Line,
+		Context,
+
+		/// <summary>
 		/// Names callers use for the units above.
 		/// </summary>
 		Words = Word,
 		Paragraphs = Paragraph,
-
-		/// <summary>
-		/// Words without the punctuation and spaces between them, a page's lines, and a context
-		/// around a position.
-		/// </summary>
-		RealWord = 6,
-		Line = 7,
-		Context = 8,
+		AllMatches = Character,
+		Normal = Character,
 	}
 }
