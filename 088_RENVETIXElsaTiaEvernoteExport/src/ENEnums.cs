@@ -73,5 +73,8 @@ namespace RENVETIX.ElsaTia.EvernoteExport
     Production,
     ProductionChina,
     Sandbox,
+
+    /// <summary>The importer's name for the production service.</summary>
+    Evernote = Production,
   }
 }
