@@ -241,8 +241,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.EvernoteImporter
                 else if (authResult == AuthResult.AuthError)
                 {
                     uiService.Warn(
-                        UiStrings.ImportEvernoteDialog__If_you_tried_to_log_in_using_a_Google,
-                        UiStrings.ImportEvernoteDialog__Evernote_Login_Failed);
+                        UiStrings.ImportEvernoteDialog__If_you_tried_to_log_in_using_a_Google.UiString(),
+                        UiStrings.ImportEvernoteDialog__Evernote_Login_Failed.UiString());
                 }
                 return null;
             }
@@ -250,7 +250,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.EvernoteImporter
             // Overwritten by the work unit with the result of the load.
             bool success = true;
 
-            uiService.ExecuteWorkTransactionless(false, UiStrings.ImportEvernoteDialog__Load_Evernote_Notebooks, (workUnit) =>
+            uiService.ExecuteWorkTransactionless(false, UiStrings.ImportEvernoteDialog__Load_Evernote_Notebooks.UiString(), (workUnit) =>
             {
                 success = action.Execute(workUnit);
                 return WorkUnit.WorkOutcome.Committed;

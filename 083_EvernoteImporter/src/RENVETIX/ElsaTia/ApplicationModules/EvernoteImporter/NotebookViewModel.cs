@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.EvernoteExport;
 using RENVETIX.ElsaTia.EvernoteExport.EvernoteModel;
@@ -27,7 +28,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.EvernoteImporter
         /// </summary>
         public override void LoadChildren()
         {
-            ViewModel.Service.ExecuteWorkTransactionless(false, UiStrings.NotebookViewModel__Load_Evernote_Notes, (workUnit) =>
+            ViewModel.Service.ExecuteWorkTransactionless(false, UiStrings.NotebookViewModel__Load_Evernote_Notes.UiString(), (workUnit) =>
          {
              var client = workUnit.AsyncClient;
              ReadNotes(client);
