@@ -23,6 +23,8 @@ using RENVETIX.ElsaTia.Model.Text;
 using Tweetinvi.Models;
 using Tweetinvi.Models.Entities;
 using Range = RENVETIX.ElsaTia.Common.Range;
+using Document = RENVETIX.ElsaTia.Common.Text.Analytics.Document;
+using Underline = RENVETIX.ElsaTia.Common.Text.DocumentModel.Underline;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.TwitterImporter
 {
@@ -485,9 +487,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TwitterImporter
 
 		private static readonly CharacterStyle TweetSublineCharacterStyle = ATextTwitterConverter.DefaultCharacterStyle.Derive(FontSize.FromPixels(14.0)).Derive(Color.FromRgb(160, 160, 160), Color.Default);
 
-		private static readonly CharacterStyle HyperlinkCharacterStyle = ATextTwitterConverter.DefaultCharacterStyle.Derive(Underline.Underlined).Derive(Color.FromRgb(6, 69, 183), Color.Default);
+		private static readonly CharacterStyle HyperlinkCharacterStyle = ATextTwitterConverter.DefaultCharacterStyle.Derive(Underline.Single).Derive(Color.FromRgb(6, 69, 183), Color.Default);
 
-		private static readonly CharacterStyle TweetHyperlinkCharacterStyle = ATextTwitterConverter.SubtitleCharacterStyle.Derive(Underline.Underlined).Derive(Color.FromRgb(160, 160, 160), Color.Default);
+		private static readonly CharacterStyle TweetHyperlinkCharacterStyle = ATextTwitterConverter.SubtitleCharacterStyle.Derive(Underline.Single).Derive(Color.FromRgb(160, 160, 160), Color.Default);
 
 		private static readonly CharacterStyle HashTagCharacterStyle = ATextTwitterConverter.DefaultCharacterStyle.Derive(Color.FromRgb(6, 69, 183), Color.Default);
 
