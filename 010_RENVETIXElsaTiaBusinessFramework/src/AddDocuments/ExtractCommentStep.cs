@@ -9,13 +9,10 @@ using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.Model.BusinessModel.Analysis;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.PipelineSteps;
-using RENVETIX.ElsaTia.Model.BusinessModel.Documents.TextTranscripts;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using RENVETIX.ElsaTia.Model.BusinessModel.Text;
-using RENVETIX.ElsaTia.Model.Cameo.Logical;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
@@ -129,7 +126,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.AddDocuments
                 return tag;
             }
 
-            var action = new GetOrCreateTagAction(Session, commentCode, null, TagType.Code, TagTypes.InVivo, EffectiveType.Single, EffectiveTypes.Normal, true, true);
+            var action = new GetOrCreateTagAction(Session, commentCode, null, TagType.Code, TagTypes.Codes, EffectiveType.Independent, EffectiveTypes.Independents, true, true);
             action.Author = Session.CurrentUser;
             tag = action.Execute(wu);
             return tag;

@@ -57,7 +57,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.AsposeHtmlConverter
             TextConverter.ParseText(infile, outfile);
             outdir = outdir ?? Path.GetDirectoryName(outfile);
             TextConverter.ProcessResult(outfile, outdir);
-            return File.Exists(outfile) ? ConversionResult.NewSuccess() : ConversionResult.NewError(I18N.ConversionService__ConvertText.UiString());
+            return File.Exists(outfile) ? ConversionResult.NewSuccess() : ConversionResult.NewError(I18N.UiStrings.ConversionService__ConvertText.UiString());
         }
 
         public ConversionResult Convert(string infile, string outfile, string outdir)
@@ -77,7 +77,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.AsposeHtmlConverter
             var tempRoot = FolderManager.Current.SpecialFolderUserTemp(false);
             if (!Directory.Exists(tempRoot))
             {
-                result = ConversionResult.NewError(I18N.ConversionService__Convert__result.UiString());
+                result = ConversionResult.NewError(I18N.UiStrings.ConversionService__Convert__result.UiString());
             }
 
             if (!result.IsSuccessful) return result;
@@ -95,15 +95,15 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.AsposeHtmlConverter
                 }
                 catch (UnauthorizedAccessException)
                 {
-                    result = ConversionResult.NewError(I18N.ConversionService__Convert__result2.UiString());
+                    result = ConversionResult.NewError(I18N.UiStrings.ConversionService__Convert__result2.UiString());
                 }
                 catch (PathTooLongException)
                 {
-                    result = ConversionResult.NewError(I18N.ConversionService__Convert__result3.UiString());
+                    result = ConversionResult.NewError(I18N.UiStrings.ConversionService__Convert__result3.UiString());
                 }
                 catch (IOException)
                 {
-                    result = ConversionResult.NewError(I18N.ConversionService__Convert__result4.UiString());
+                    result = ConversionResult.NewError(I18N.UiStrings.ConversionService__Convert__result4.UiString());
                 }
                 // tempDI is only set when CreateDirectory returns, so success here replaces any
                 // error left by an earlier failed attempt.
@@ -119,7 +119,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.AsposeHtmlConverter
             // that names the temp root.
             if (tempDI == null)
             {
-                result = ConversionResult.NewError(string.Format(I18N.ConversionService__Convert__result5, tempRoot).UiString());
+                result = ConversionResult.NewError(string.Format(I18N.UiStrings.ConversionService__Convert__result5, tempRoot).UiString());
             }
             else
             {
@@ -131,7 +131,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.AsposeHtmlConverter
                     if (HtmlConverter.Convert(infile, outfile, tempDI.FullName, outdir))
                         HtmlConverter.ProcessResult(outfile, outdir);
                     else
-                        result = ConversionResult.NewError(I18N.ConversionService__Convert__result6.UiString());
+                        result = ConversionResult.NewError(I18N.UiStrings.ConversionService__Convert__result6.UiString());
 #pragma warning restore CS0618
                 }
                 finally
@@ -160,19 +160,19 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.AsposeHtmlConverter
         {
              switch (e.EventType)
             {
-                case AsposeExtensions.EventType.Exception:
+                case EventType.Exception:
                     break;
-                case AsposeExtensions.EventType.Warning:
+                case EventType.Warning:
                     break;
-                case AsposeExtensions.EventType.Done:
+                case EventType.Done:
                     break;
-                case AsposeExtensions.EventType.Max:
+                case EventType.Max:
                     break;
-                case AsposeExtensions.EventType.Url:
+                case EventType.Url:
                     break;
-                case AsposeExtensions.EventType.Status:
+                case EventType.Status:
                     break;
-                case AsposeExtensions.EventType.Image:
+                case EventType.Image:
                     break;
             }
         }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.Model.BusinessModel.Analysis.Services;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Services.Documents;

@@ -8,6 +8,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services
     using RENVETIX.ElsaTia.Common.Text.Analytics;
     using RENVETIX.ElsaTia.Model.BusinessModel.Text;
     using RENVETIX.ElsaTia.Model.MediaModel;
+    using RENVETIX.ElsaTia.Model.QuotationLocation;
     using RENVETIX.ElsaTia.Model.Services.Text;
     using System.Collections.Generic;
     using System.Linq;
@@ -51,8 +52,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services
         {
             Document textDocument = Session.GetTextDocument(parameters.Medium);
 
-            return textDocument
-                .GetTextRanges(parameters.EnumerationType, parameters.Trim)
+            return TextDocumentLocationExpansionService
+                .GetTextRanges(textDocument, parameters.EnumerationType, parameters.Trim)
                 .Select(range => new TextSegment(textDocument, range));
         }
 
@@ -81,6 +82,16 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services
                 // The range is in code units, so the substring matches the document's storage
                 // rather than any natural or paragraph numbering.
                 _Text = document.SubstringForCodeUnitRange(codeUnitRange);
+            }
+
+            /// <summary>
+            /// The range is relative to the segment's text, so it is moved by the segment's start
+            /// before it is mapped to a location in the document.
+            /// </summary>
+            public override ILocation GetLocationFromRange(Range codeUnitRange)
+            {
+                Range documentRange = Range.StartLength(CodeUnitRange.Start + codeUnitRange.Start, codeUnitRange.Length);
+                return Document.TextLocationForTextRange(Document.TextRangeForCodeUnitRange(documentRange));
             }
 
             /// <summary>

@@ -7,10 +7,8 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
 using RENVETIX.ElsaTia.Common.Text.Destinations;
-using RENVETIX.ElsaTia.Common.Text.Destinations.Specialized;
 using RENVETIX.ElsaTia.Common.Text.Generation;
 using RENVETIX.ElsaTia.Common.Text.Sources;
-using RENVETIX.ElsaTia.CoreFramework.DocumentsModel;
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
@@ -94,7 +92,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.TranscriptImport
 				destinationFileName = mainFileNameDelegate(RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral(".atext3"));
 				using (Stream destinationStream = new FileStream(destinationFileName, FileMode.Create, FileAccess.ReadWrite))
 				{
-					var destination = new BinaryDocumentDestination(destinationStream, leaveStreamOpen: true);
+					var destination = new BinaryDocumentDestination(destinationStream, true);
 
 					processedSource = ProcessTranscript(source);
 					processedSource.Emit(new DocumentBuilder(destination));
@@ -132,7 +130,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.TranscriptImport
 					destinationFileName = mainFileNameDelegate(RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral(".atext3"));
 					using (Stream destinationStream = new FileStream(destinationFileName, FileMode.Create, FileAccess.ReadWrite))
 					{
-						var destination = new BinaryDocumentDestination(destinationStream, leaveStreamOpen: true, parameters: parameters);
+						var destination = new BinaryDocumentDestination(destinationStream, true, parameters: parameters);
 
 						processedSource = ProcessTranscript(richtextSource);
 						processedSource.Emit(new DocumentBuilder(destination));

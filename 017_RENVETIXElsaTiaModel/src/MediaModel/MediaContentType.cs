@@ -59,7 +59,7 @@ namespace RENVETIX.ElsaTia.Model.MediaModel
         /// The text document (saved in the binary text format, read as a text document source).
         /// </summary>
         Text = AText30, Textual = AText30, ATEXT30 = AText30, aTextReloaded = AText30, Document = AText30,
-        PlainText = AText30, Txt = AText30,
+        PlainText = AText30, Txt = AText30, TextFile = AText30,
         EXCEL = Survey, SurveyData = Survey, SurveyTable = Survey,
         Surveys = Survey, TextSurvey = Survey, SurveyAnswerFileContent = Survey,
         AText3 = AText30, ATextDocument = AText30, TextDocument = AText30, TEXT = AText30, text = AText30,

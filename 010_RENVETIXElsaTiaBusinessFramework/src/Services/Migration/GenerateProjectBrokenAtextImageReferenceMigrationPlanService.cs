@@ -3,7 +3,6 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services.Migration
     using RENVETIX.ElsaTia.Common;
     using RENVETIX.ElsaTia.Common.Text;
     using RENVETIX.ElsaTia.Common.Text.Analytics;
-    using RENVETIX.ElsaTia.Common.Text.Attributes;
     using RENVETIX.ElsaTia.Common.Text.Sources;
     using RENVETIX.ElsaTia.I18N;
     using RENVETIX.ElsaTia.Model.Core;
@@ -81,8 +80,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services.Migration
                 return Array.Empty<string>();
             }
 
-            // Damaged documents are refused here, while the default source is accepted.
-            ISource source = session.GetTextDocumentSource(medium, acceptDefaultSource : true, acceptDamagedDocument : false);
+            ISource source = session.GetTextDocumentSource(medium, false, false);
 
             if (source == null)
             {

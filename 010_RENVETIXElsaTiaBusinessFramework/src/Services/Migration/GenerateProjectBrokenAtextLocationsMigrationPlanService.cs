@@ -3,7 +3,6 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services.Migration
     using RENVETIX.ElsaTia.Common;
     using RENVETIX.ElsaTia.Common.Text;
     using RENVETIX.ElsaTia.Common.Text.Analytics;
-    using RENVETIX.ElsaTia.Common.Text.Attributes;
     using RENVETIX.ElsaTia.I18N;
     using RENVETIX.ElsaTia.Model.BusinessModel.Text;
     using RENVETIX.ElsaTia.Model.CoreModel;

@@ -5,7 +5,6 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services.Migration
     using RENVETIX.ElsaTia.Common.Text;
     using RENVETIX.ElsaTia.Common.Text.Analytics;
     using RENVETIX.ElsaTia.CoreFramework.Transactions;
-    using RENVETIX.ElsaTia.Common.Text.Attributes;
     using RENVETIX.ElsaTia.Common.Text.Sources;
     using RENVETIX.ElsaTia.Common.Text.Versioning;
     using RENVETIX.ElsaTia.I18N;
@@ -15,6 +14,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services.Migration
     using RENVETIX.ElsaTia.Model.MediaModel;
     using RENVETIX.ElsaTia.Model.Migration;
     using RENVETIX.ElsaTia.Model.QuotationLocation;
+    using RENVETIX.ElsaTia.Model.Text;
     using System;
     using System.Linq;
     using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
@@ -75,9 +75,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services.Migration
             WorkUnit workUnit)
         {
             Medium? oldMedium = document.Medium;
-            // Damaged documents are accepted so that as much content as possible survives the
-            // conversion.
-            ISource? source = session.GetTextDocumentSource(oldMedium!, acceptDefaultSource : false, acceptDamagedDocument : true);
+            // The legacy content is read as it is stored, without a new document version id.
+            ISource? source = session.GetTextDocumentSource(oldMedium!, false, false);
             if (source == null)
             {
                 return;
@@ -95,7 +94,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services.Migration
             document.Medium = convertedMedium;
 
             // The cast assumes a saved converted medium yields a binary document source.
-            var convertedDocument = (BinaryDocumentSource)session.GetTextDocumentSource(convertedMedium, acceptDefaultSource : true, acceptDamagedDocument : false)!;
+            var convertedDocument = (BinaryDocumentSource)session.GetTextDocumentSource(convertedMedium, false, false)!;
 
             foreach (Layer layer in document.Layers!)
             {
@@ -210,7 +209,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services.Migration
             WorkUnit workUnit)
         {
             Medium? oldMedium = document.Medium;
-            ISource? source = session.GetTextDocumentSource(oldMedium!, acceptDefaultSource : false, acceptDamagedDocument : true);
+            ISource? source = session.GetTextDocumentSource(oldMedium!, false, false);
             if (source == null)
             {
                 return;

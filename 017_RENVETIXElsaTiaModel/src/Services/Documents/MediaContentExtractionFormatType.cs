@@ -12,6 +12,8 @@ namespace RENVETIX.ElsaTia.Model.Services.Documents
         
         PlainText,
         Image,
-        ImageSequence
+        ImageSequence,
+
+        Text = PlainText, Plain = PlainText,
     }
 }

@@ -30,5 +30,20 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
         /// Same as <see cref="Failed"/>.
         /// </summary>
         Error = Failed,
+
+        /// <summary>
+        /// Same as <see cref="Unprocessed"/>: no step has recorded a warning or an error.
+        /// </summary>
+        None = Unprocessed,
+
+        /// <summary>
+        /// Same as <see cref="Failed"/>: a step set aside the item with a message.
+        /// </summary>
+        Warning = Failed,
+
+        /// <summary>
+        /// Same as <see cref="Failed"/>: a step turned the item down.
+        /// </summary>
+        Rejected = Failed,
     }
 }
