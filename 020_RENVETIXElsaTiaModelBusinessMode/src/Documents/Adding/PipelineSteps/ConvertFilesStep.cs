@@ -65,7 +65,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.PipelineSteps
             IContentReadAccess ca = FileSystemLibrary.ReadContentAccess(first.RequestedFile, first.RequestedFileContentIdentifier);
             Medium medium = Medium.ForPrivateUseOn(ca.Handle, first.MediaContentType, pipelineInstance.Parameters.Session.ActingUser);
             UpdateFileExtension(groupItem, medium);
-            groupItem.SourceMediaAccessor = new MediaAccessor(ca.ContentProvider, medium);
+            groupItem.SourceMediaAccessor = new MediaAccessor((IReadContentProvider)ca.ContentProvider, medium);
         }
 
         /// <summary>
