@@ -310,8 +310,9 @@ public class ApplicationSession : Session
     }
 
     /// <summary>
-    /// Runs the load-time steps of a project session in the order of the startup progress: the
-    /// integrity check, the migration, then the business plugins.
+    /// Runs the load-time steps of a project session: the business plugins are told about the
+    /// session first, so that the services they register (the migration planners among them) take
+    /// part in the integrity check and the migration that follow.
     /// </summary>
     protected internal void InitializeProjectSession(ProjectSession session, ProjectSessionStartupParameters startupParameters)
     {
@@ -319,13 +320,13 @@ public class ApplicationSession : Session
 
         startupParameters.StartupTimer?.Enter(nameof(ApplicationSession), nameof(InitializeProjectSession));
 
+        InitializeBusinessPlugins(session, startupParameters);
+
         session.CheckIntegrityOnLoad(startupParameters);
         startupParameters.StartupTimer?.Completed(nameof(ApplicationSession), nameof(InitializeProjectSession), nameof(ProjectSession.CheckIntegrityOnLoad));
 
         session.MigrateProjectLibrary(startupParameters);
         startupParameters.StartupTimer?.Completed(nameof(ApplicationSession), nameof(InitializeProjectSession), nameof(ProjectSession.MigrateProjectLibrary));
-
-        InitializeBusinessPlugins(session, startupParameters);
     }
 
     private void InitializeBusinessPlugins(ProjectSession session, ProjectSessionStartupParameters startupParameters)
