@@ -14,6 +14,19 @@ namespace RENVETIX.ElsaTia.Model.Services.Documents
         Image,
         ImageSequence,
 
-        Text = PlainText, Plain = PlainText,
+        /// <summary>
+        /// The medium's bytes as they are.
+        /// </summary>
+        Binary,
+
+        /// <summary>
+        /// Same as <see cref="PlainText"/>.
+        /// </summary>
+        Text = PlainText,
+
+        /// <summary>
+        /// Same as <see cref="PlainText"/>.
+        /// </summary>
+        Plain = PlainText,
     }
 }
