@@ -92,7 +92,6 @@ namespace RENVETIX.ElsaTia.Model.MediaModel
         AHtml1Text = AHtml1, TextDocumentAhtml = AHtml1,
         AHtml2 = LegacyAHtml21, AHtml2Text = LegacyAHtml21,
         Default = Unknown,
-        TextFile = AText30,
         TextDocumentPlainText = UnicodeText, LinkedText = UnicodeText,
         FormattedTextDocumentRtf = RichTextFormat, RtfPlainText = RichTextFormat,
         FormattedTextDocumentPortableDocuemntFormat = PDF,
