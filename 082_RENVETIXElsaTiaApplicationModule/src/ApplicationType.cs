@@ -10,6 +10,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
         Analysis,
         ICA,
         Quotations,
-        WordCruncher
+        WordCruncher,
+        CodeDocumentTable,
+        ElsaTiaApp,
+        ICR = ICA
     }
 }

@@ -57,6 +57,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
             }
         }
 
+        /// <summary>
+        /// The same icon as <see cref="GetImageName(object[])"/> for the given values; a media type
+        /// of null gives the generic icon.
+        /// </summary>
+        public static string GetImageName(MediaContentType? mediaType, bool hasComments, bool isTranscript)
+        {
+            return GetImageName(new object[] { mediaType, hasComments, isTranscript });
+        }
+
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
         {
             throw new NotImplementedException();

@@ -22,6 +22,17 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery
         HyperLink,
         Project,
         User,
-        Folder
+        Folder,
+        CodingsOnly,
+        Motives,
+
+        /// <summary>Same as <see cref="Document"/>.</summary>
+        Sources = Document,
+
+        /// <summary>Same as <see cref="Memo"/>.</summary>
+        Memos = Memo,
+
+        /// <summary>Same as <see cref="Tag"/>.</summary>
+        Codes = Tag
     }
 }

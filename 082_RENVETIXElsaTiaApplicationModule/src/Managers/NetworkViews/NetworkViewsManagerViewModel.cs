@@ -137,7 +137,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.NetworkViews
             return item == null ? null : new RenameNetworkViewRenameDialogClient(Session, item);
         }
 
-        protected override ManagerViewModel.ExecuteWorkInfo GetDeleteItemsExecuteWorkInfo()
+        protected override ExecuteWorkInfo GetDeleteItemsExecuteWorkInfo()
         {
             // With nothing of type NetworkView selected, null is returned and no delete work is
             // offered.
@@ -150,7 +150,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.NetworkViews
             var undoText = items.Length == 1 ? UiStrings.NetworkViewsManagerViewModel__GetDeleteItemsExecuteWorkInfo__undoText.UiString() : UiStrings.NetworkViewsManagerViewModel__GetDeleteItemsExecuteWorkInfo__undoText2.UiString();
             var caption = items.Length == 1 ? UiStrings.NetworkViewsManagerViewModel__GetDeleteItemsExecuteWorkInfo__caption.UiString() : UiStrings.NetworkViewsManagerViewModel__GetDeleteItemsExecuteWorkInfo__caption2.UiString();
             var successMessage = items.Length == 1 ? UiStrings.NetworkViewsManagerViewModel__GetDeleteItemsExecuteWorkInfo__success.UiString() : UiStrings.NetworkViewsManagerViewModel__GetDeleteItemsExecuteWorkInfo__success2.UiString();
-            return ManagerViewModel.ExecuteWorkInfo.Create(action, undoText, caption, successMessage);
+            return ExecuteWorkInfo.Create(action, undoText, caption, successMessage);
         }
 
         private void CreateCommands()
@@ -298,7 +298,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.NetworkViews
             return item == null ? null : new RenameNetworkViewGroupDialogClient(Session, item);
         }
 
-        protected override ManagerViewModel.ExecuteWorkInfo GetDeleteGroupItemsExecuteWorkInfo()
+        protected override ExecuteWorkInfo GetDeleteGroupItemsExecuteWorkInfo()
         {
             // Unlike removal from groups, deleting groups includes smart groups. Anything that is
             // a NetworkViewGroup is deleted.
@@ -310,10 +310,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.NetworkViews
             var caption = UiStrings.NetworkViewsManagerViewModel__GetDeleteGroupItemsExecuteWorkInfo__caption.UiString();
             var successMessage = UiStrings.NetworkViewsManagerViewModel__GetDeleteGroupItemsExecuteWorkInfo__success.UiString();
 
-            return ManagerViewModel.ExecuteWorkInfo.Create(action, undoText, caption, successMessage);
+            return ExecuteWorkInfo.Create(action, undoText, caption, successMessage);
         }
 
-        protected override ManagerViewModel.ExecuteWorkInfo GetRemoveItemsFromGroupExecuteWorkInfo()
+        protected override ExecuteWorkInfo GetRemoveItemsFromGroupExecuteWorkInfo()
         {
             // Removing items this way needs SelectedGroup to be a NetworkViewGroup and at least
             // one view selected. Otherwise null is returned.
@@ -328,7 +328,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.NetworkViews
             var caption = action.Items.Count == 1 ? UiStrings.NetworkViewsManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__caption.UiString() : UiStrings.NetworkViewsManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__caption2.UiString();
             var successMessage = action.Items.Count == 1 ? UiStrings.NetworkViewsManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__success.UiString() : UiStrings.NetworkViewsManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__success2.UiString();
 
-            return ManagerViewModel.ExecuteWorkInfo.Create<IEnumerable<NetworkView>>(action, undoText, caption, successMessage);
+            return ExecuteWorkInfo.Create<IEnumerable<NetworkView>>(action, undoText, caption, successMessage);
         }
 
         #endregion
