@@ -222,7 +222,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
 
 		}
 
-        public static void AddDocuments(Core.ProjectSession session, IUiService uiService, IReadOnlyCollection<Memo> memosToBeAdded)
+        public static void AddDocuments(Model.Core.ProjectSession session, IUiService uiService, IReadOnlyCollection<Memo> memosToBeAdded)
         {
             if (!memosToBeAdded.Any())
             {
@@ -308,7 +308,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
         /// or when the work never ran, and returns the aborted instance when the user cancelled.
         /// </summary>
         internal static PipelineInstance<AddDocumentsParameters, LocationWorkItem, SingleDocumentWorkItem> AddDocuments(
-    Core.ProjectSession session, IUiService uiService, IReadOnlyList<LocationWorkItem> addItems,
+    Model.Core.ProjectSession session, IUiService uiService, IReadOnlyList<LocationWorkItem> addItems,
     LinkedMediaSupportRule linkingRule = null, bool reportResult = true, bool importMultimediaForTranscript = false, Folder targetFolder = null)
         {
             if (addItems == null || addItems.Count == 0)
@@ -1306,7 +1306,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
             return null;
         }
 
-        internal static Tag CreateOrGetCodeFromSpeakerName(string name, Model.Core.WorkUnit workUnit, Core.ProjectSession session)
+        internal static Tag CreateOrGetCodeFromSpeakerName(string name, Model.Core.WorkUnit workUnit, Model.Core.ProjectSession session)
         {
             // Speaker tags go into a single "Transcript speakers" tag folder. It is matched by
             // name ignoring case and is created under the project tag folder on first use.
@@ -1316,7 +1316,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
             return tagAction.Execute(workUnit);
         }
 
-        private static Folder GetOrCreateSpeakerFolder(Core.ProjectSession session)
+        private static Folder GetOrCreateSpeakerFolder(Model.Core.ProjectSession session)
         {
             var folderName = UiStrings.Helper__Transcript_speakers.UiString();
             var projectFolder = session.Project.TagFolder;
