@@ -20,7 +20,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 		public IEnumerable<Quotation> OrphanedQuotations { get; private set; }
 		private List<Tag> AllResolvedTagsForDeletion;
 		private IBasicUiService UiService;
-		private ATLASti.UI.ProjectUiSession Session;
+		private RENVETIX.ElsaTia.UI.ProjectUiSession Session;
 
 		public DeleteTagHelper(IEnumerable<Tag> tags, ProjectUiSession session, IBasicUiService service)
 		{

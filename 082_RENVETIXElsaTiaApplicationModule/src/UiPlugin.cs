@@ -74,7 +74,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
             {
                 // Telemetry is best effort; any failure is swallowed so it can never stop the
                 // session from starting.
-                ATLASti.Common.Telemetry.Interfaces.ITelemetry.TrackEvent("Terminal Server", 
+                RENVETIX.ElsaTia.Common.Telemetry.Interfaces.ITelemetry.TrackEvent("Terminal Server", 
 	                ("Type".NlsNeutral(), TerminalServerSupport.GetTelemetryInfo()));
             }
 			catch (Exception)

@@ -512,7 +512,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
             {
                 string text = UiStrings.Global__Please_import_transcript_files_〳ParenOpen〵〳Period〵vtt_or_〳Period〵srt〳ParenClose〵_one_by.UiString();
                 var title = UiStrings.Helper__Transcript_Import_Skipped.UiString();
-                AtlasDialog dialog = AtlasDialog.ModalDialog(null, title, text, ATLASti.UI.MessageButtons.OK, ATLASti.UI.MessageResult.OK);
+                AtlasDialog dialog = AtlasDialog.ModalDialog(null, title, text, RENVETIX.ElsaTia.UI.MessageButtons.OK, RENVETIX.ElsaTia.UI.MessageResult.OK);
                 uiService.ShowDialog(dialog);
 
                 return;
@@ -582,7 +582,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
                         ButtonsConfiguration buttonsConfig = new ButtonsConfiguration
                         {
                             IsModal = true,
-                            ButtonsType = ATLASti.UI.MessageButtons.OKCancel,
+                            ButtonsType = RENVETIX.ElsaTia.UI.MessageButtons.OKCancel,
                             OKButtonContent = UiStrings.Helper__Finish_Import.UiString(),
                             CancelButtonContent = UiStrings.Global__Cancel.UiString()
                         };
@@ -636,7 +636,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
             ButtonsConfiguration buttonsConfig = new ButtonsConfiguration
             {
                 IsModal = true,
-                ButtonsType = ATLASti.UI.MessageButtons.OKCancel,
+                ButtonsType = RENVETIX.ElsaTia.UI.MessageButtons.OKCancel,
                 OKButtonContent = UiStrings.Helper__Finish_Import.UiString(),
                 CancelButtonContent = UiStrings.Global__Cancel.UiString()
             };
@@ -673,11 +673,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
                     var exitensionTranscript = Path.GetExtension(transcriptFileName.ToLower());
                     if (UploadTranscriptForMultimediaDocument(transcriptFileName, null, false, session, uiService))
                     {
-                        ReportTelemetryData(ATLASti.UI.MessageResult.OK, "Import as individual text document", false, exitensionTranscript);
+                        ReportTelemetryData(RENVETIX.ElsaTia.UI.MessageResult.OK, "Import as individual text document", false, exitensionTranscript);
                     }
                     else
                     {
-                        ReportTelemetryData(ATLASti.UI.MessageResult.Cancel, "Import as individual text document", false, exitensionTranscript);
+                        ReportTelemetryData(RENVETIX.ElsaTia.UI.MessageResult.Cancel, "Import as individual text document", false, exitensionTranscript);
                     }
                     
                 }
@@ -704,7 +704,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
                         ButtonsConfiguration buttonsConfig = new ButtonsConfiguration
                         {
                             IsModal = true,
-                            ButtonsType = ATLASti.UI.MessageButtons.OKCancel,
+                            ButtonsType = RENVETIX.ElsaTia.UI.MessageButtons.OKCancel,
                             OKButtonContent = UiStrings.Helper__Finish_Import.UiString(),
                             CancelButtonContent = UiStrings.Global__Cancel.UiString()
                         };
@@ -722,7 +722,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
                     {
                         string message = UiStrings.Helper__Please_select_only_one_media_file〳Period〵.UiString();
                         var messageTitle = UiStrings.Helper__Too_many_files_selected.UiString();
-                        AtlasDialog messageDialog = AtlasDialog.ModalDialog(null, messageTitle, message, ATLASti.UI.MessageButtons.OK, ATLASti.UI.MessageResult.OK);
+                        AtlasDialog messageDialog = AtlasDialog.ModalDialog(null, messageTitle, message, RENVETIX.ElsaTia.UI.MessageButtons.OK, RENVETIX.ElsaTia.UI.MessageResult.OK);
                         uiService.ShowDialog(messageDialog);
                     }
 
@@ -742,7 +742,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
             ButtonsConfiguration buttonsConfig = new ButtonsConfiguration
             {
                 IsModal = true,
-                ButtonsType = ATLASti.UI.MessageButtons.OKCancel,
+                ButtonsType = RENVETIX.ElsaTia.UI.MessageButtons.OKCancel,
                 OKButtonContent = UiStrings.Helper__Finish_Import.UiString(),
                 CancelButtonContent = UiStrings.Global__Cancel.UiString()
             };
@@ -777,7 +777,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
                 ButtonsConfiguration buttonsConfig = new ButtonsConfiguration
                 {
                     IsModal = true,
-                    ButtonsType = ATLASti.UI.MessageButtons.OKCancel,
+                    ButtonsType = RENVETIX.ElsaTia.UI.MessageButtons.OKCancel,
                     OKButtonContent = UiStrings.Helper__Finish_Import.UiString(),
                     CancelButtonContent = UiStrings.Global__Cancel.UiString()
                 };
@@ -800,11 +800,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
 
             if (res == true)
             {
-                ReportTelemetryData(ATLASti.UI.MessageResult.OK, "Add transcript to a multimedia file", true, extension);
+                ReportTelemetryData(RENVETIX.ElsaTia.UI.MessageResult.OK, "Add transcript to a multimedia file", true, extension);
             }
             else
             {
-                ReportTelemetryData(ATLASti.UI.MessageResult.Cancel, "Add transcript to a multimedia file", true, extension);
+                ReportTelemetryData(RENVETIX.ElsaTia.UI.MessageResult.Cancel, "Add transcript to a multimedia file", true, extension);
             }
         }
 
@@ -843,11 +843,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
 
             if (res == true)
             {
-                ReportTelemetryData(ATLASti.UI.MessageResult.OK, "Add auto transcript for a media document to the project", true, extension);
+                ReportTelemetryData(RENVETIX.ElsaTia.UI.MessageResult.OK, "Add auto transcript for a media document to the project", true, extension);
             }
             else
             {
-                ReportTelemetryData(ATLASti.UI.MessageResult.Cancel, "Add auto transcript for a media document to the project", true, extension);
+                ReportTelemetryData(RENVETIX.ElsaTia.UI.MessageResult.Cancel, "Add auto transcript for a media document to the project", true, extension);
             }
         }
 
@@ -926,7 +926,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
 
                 if (pipelineResult == null)
                 {
-                    ReportTelemetryData(ATLASti.UI.MessageResult.Cancel, "Add Multimedia File to Project");
+                    ReportTelemetryData(RENVETIX.ElsaTia.UI.MessageResult.Cancel, "Add Multimedia File to Project");
                     return;
                 }
 
@@ -934,13 +934,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
                 // attached to a partially added medium.
                 if (pipelineResult.OutputItems.Any(di => di.Status == Status.Failed || di.HasWarnings))
                 {
-                    ReportTelemetryData(ATLASti.UI.MessageResult.Cancel, "Add Multimedia File to Project");
+                    ReportTelemetryData(RENVETIX.ElsaTia.UI.MessageResult.Cancel, "Add Multimedia File to Project");
                     ReportResults(session, pipelineResult, uiService);
                     return;
                 }
                 else if (pipelineResult.IsAborted)
                 {
-                    ReportTelemetryData(ATLASti.UI.MessageResult.Cancel, "Add Multimedia File to Project");
+                    ReportTelemetryData(RENVETIX.ElsaTia.UI.MessageResult.Cancel, "Add Multimedia File to Project");
                     return;
                 }
 
@@ -960,16 +960,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
 
                     if (UploadTranscriptForMultimediaDocument(configuration.TranscriptFileName, multimediaMedium, configuration.CodeSpeakersChecked, session, uiService, true, actingPrincipal))
                     {
-                        ReportTelemetryData(ATLASti.UI.MessageResult.OK, eventPhase, isExistingMultimediaDocument, extension);
+                        ReportTelemetryData(RENVETIX.ElsaTia.UI.MessageResult.OK, eventPhase, isExistingMultimediaDocument, extension);
                     }
                     else
                     {
-                        ReportTelemetryData(ATLASti.UI.MessageResult.Cancel, eventPhase, isExistingMultimediaDocument, extension);
+                        ReportTelemetryData(RENVETIX.ElsaTia.UI.MessageResult.Cancel, eventPhase, isExistingMultimediaDocument, extension);
                     }
                 }
                 else
                 {
-                    ReportTelemetryData(ATLASti.UI.MessageResult.Cancel, eventPhase, isExistingMultimediaDocument, extension);
+                    ReportTelemetryData(RENVETIX.ElsaTia.UI.MessageResult.Cancel, eventPhase, isExistingMultimediaDocument, extension);
                 }
 
 
@@ -979,11 +979,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
                 isExistingMultimediaDocument = true;
                 if (UploadTranscriptForMultimediaDocument(configuration.TranscriptFileName, multimediaDocument?.Medium, configuration.CodeSpeakersChecked, session, uiService, true, actingPrincipal))
                 {
-                    ReportTelemetryData(ATLASti.UI.MessageResult.OK, "Add Transcript for existing Multimedia document to Project", isExistingMultimediaDocument, extension);
+                    ReportTelemetryData(RENVETIX.ElsaTia.UI.MessageResult.OK, "Add Transcript for existing Multimedia document to Project", isExistingMultimediaDocument, extension);
                 }
                 else
                 {
-                    ReportTelemetryData(ATLASti.UI.MessageResult.Cancel, "Add Transcript for existing Multimedia document to Project", isExistingMultimediaDocument, extension);
+                    ReportTelemetryData(RENVETIX.ElsaTia.UI.MessageResult.Cancel, "Add Transcript for existing Multimedia document to Project", isExistingMultimediaDocument, extension);
                 }
             }
 
@@ -1161,7 +1161,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
             // Anchors are sorted by time before the relations are built, so the transcript
             // receives its text-to-media links in chronological order whatever order the parser
             // produced them in.
-            foreach (ATLASti.Common.Text.Sources.TranscriptSource.TimestampAnchor item1 in ancors.OrderBy(a => a.Milliseconds))
+            foreach (RENVETIX.ElsaTia.Common.Text.Sources.TranscriptSource.TimestampAnchor item1 in ancors.OrderBy(a => a.Milliseconds))
             {
                 // Each anchor becomes a zero-length text range paired with a zero-length media
                 // point. For example, an anchor at text position 120 and 5000 ms links offset 120
@@ -1195,7 +1195,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
 
         }
 
-        internal static void CreateSpeakerTagsAndQuotations(SingleDocumentWorkItem item, IReadOnlyCollection<ATLASti.Common.Text.Sources.TranscriptSource.SpeakerRange> speakerRanges, WorkUnit wu, ProjectUiSession session)
+        internal static void CreateSpeakerTagsAndQuotations(SingleDocumentWorkItem item, IReadOnlyCollection<RENVETIX.ElsaTia.Common.Text.Sources.TranscriptSource.SpeakerRange> speakerRanges, WorkUnit wu, ProjectUiSession session)
         {
             if (item.Status == RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.Status.Failed)
             {
@@ -1336,7 +1336,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
         {
             var text = UiStrings.Helper__This_type_of_video_or_audio_file_is_not.UiString();
             var title = UiStrings.Helper__Media_Import_Skipped.UiString();
-            AtlasDialog dialog = AtlasDialog.ModalDialog(null, title, text, ATLASti.UI.MessageButtons.OK, ATLASti.UI.MessageResult.OK);
+            AtlasDialog dialog = AtlasDialog.ModalDialog(null, title, text, RENVETIX.ElsaTia.UI.MessageButtons.OK, RENVETIX.ElsaTia.UI.MessageResult.OK);
             uiService.ShowDialog(dialog);
         }
 
@@ -1366,7 +1366,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
             ButtonsConfiguration buttonsConfig = new ButtonsConfiguration
             {
                 IsModal = true,
-                ButtonsType = ATLASti.UI.MessageButtons.OKCancel,
+                ButtonsType = RENVETIX.ElsaTia.UI.MessageButtons.OKCancel,
                 OKButtonContent = UiStrings.TranscribeAI__Transcribe.UiString(),
                 CancelButtonContent = UiStrings.Global__Cancel.UiString()
             };
@@ -1493,7 +1493,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
             if (!string.IsNullOrEmpty(errorDescription))
             {
                 var errorTitle = UiStrings.TEMP__Auto_Transcription_failed.UiString();
-                AtlasDialog Errordialog = AtlasDialog.ModalDialog(null, errorTitle, errorDescription, ATLASti.UI.MessageButtons.OK, ATLASti.UI.MessageResult.OK);
+                AtlasDialog Errordialog = AtlasDialog.ModalDialog(null, errorTitle, errorDescription, RENVETIX.ElsaTia.UI.MessageButtons.OK, RENVETIX.ElsaTia.UI.MessageResult.OK);
                 uiService.ShowDialog(Errordialog);
             }
             return isAborted;
@@ -1818,24 +1818,24 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
             return null;
         }
 
-        private static void ReportTelemetryData(ATLASti.UI.MessageResult result, string eventPhase)
+        private static void ReportTelemetryData(RENVETIX.ElsaTia.UI.MessageResult result, string eventPhase)
         {
             ITelemetry.TrackEvent(
                 "Feature.Import.Transcript",
                 new (string, string)[]
                 {
-                    ("Result", result == ATLASti.UI.MessageResult.OK ? "success" : "cancelled"),
+                    ("Result", result == RENVETIX.ElsaTia.UI.MessageResult.OK ? "success" : "cancelled"),
                     ("EventPhase", eventPhase)
                 });
         }
 
-        private static void ReportTelemetryData(ATLASti.UI.MessageResult result, string eventPhase, bool multimediaExits, string fileExtension)
+        private static void ReportTelemetryData(RENVETIX.ElsaTia.UI.MessageResult result, string eventPhase, bool multimediaExits, string fileExtension)
         {
             ITelemetry.TrackEvent(
                 "Feature.Import.Transcript",
                 new (string, string)[]
                 {
-                    ("Result", result == ATLASti.UI.MessageResult.OK ? "success" : "cancelled"),
+                    ("Result", result == RENVETIX.ElsaTia.UI.MessageResult.OK ? "success" : "cancelled"),
                     ("EventPhase", eventPhase),
                     ("Filetype", fileExtension),
                     ("WasExistingMultimediaDocumentUsed", Convert.ToString(multimediaExits))

@@ -6,7 +6,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 {
     using System.Collections.Generic;
     using System.Linq;
-    using ATLASti.Common;
+    using RENVETIX.ElsaTia.Common;
     using Browsers;
     using Common;
     using Common.I18N;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common.MachineLearning;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model;
+using PartOfSpeech = RENVETIX.ElsaTia.Common.MachineLearning.PartOfSpeech;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 {

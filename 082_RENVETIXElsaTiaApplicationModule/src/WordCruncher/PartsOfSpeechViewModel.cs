@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.MachineLearning;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model;
+using PartOfSpeech = RENVETIX.ElsaTia.Common.MachineLearning.PartOfSpeech;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 {

@@ -31,6 +31,7 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
 using WordCountSettings = RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount.WordCountSettings;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model;
+using PartOfSpeech = RENVETIX.ElsaTia.Common.MachineLearning.PartOfSpeech;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 {

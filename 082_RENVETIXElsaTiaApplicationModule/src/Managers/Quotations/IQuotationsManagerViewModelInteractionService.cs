@@ -17,7 +17,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Quotations
         /// </summary>
         List<Tag> PromptPickCodes(List<Tag> availableTags);
 
-        string[] PromptEnterCodes(ATLASti.UI.Documents.BusinessLogic.CreateOpenCodesValidationService validationService);
+        string[] PromptEnterCodes(RENVETIX.ElsaTia.UI.Documents.BusinessLogic.CreateOpenCodesValidationService validationService);
 
         /// <summary>
         /// Asks how the selected quotations should be merged; the returned parameters go to

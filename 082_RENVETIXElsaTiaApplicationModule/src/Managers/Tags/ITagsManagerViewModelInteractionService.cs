@@ -14,7 +14,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
     /// </summary>
     public interface ITagsManagerViewModelInteractionService : IManagerViewModelInteractionService
     {
-        string[] PromptEnterCodes(ATLASti.UI.Documents.BusinessLogic.CreateFreeCodesValidationService validationService);
+        string[] PromptEnterCodes(RENVETIX.ElsaTia.UI.Documents.BusinessLogic.CreateFreeCodesValidationService validationService);
 
         /// <summary>
         /// Asks which of the given codes the others are merged into.
