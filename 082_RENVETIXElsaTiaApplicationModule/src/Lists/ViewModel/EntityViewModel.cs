@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows;
 
 using RENVETIX.ElsaTia.Model.CoreModel;
@@ -39,6 +40,17 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel
         {
             get { return (bool)GetValue(IsEnabledProperty); }
             set { SetValue(IsEnabledProperty, value); }
+        }
+
+        /// <summary>
+        /// Raised for every change of a dependency property of the view model.
+        /// </summary>
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
+        {
+            base.OnPropertyChanged(e);
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(e.Property.Name));
         }
 
         public static readonly DependencyProperty IsCheckedProperty =
