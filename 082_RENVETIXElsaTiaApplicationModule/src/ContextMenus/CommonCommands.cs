@@ -554,7 +554,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
                     formatString = UiStrings.EntityContextMenu__Network_Group_〳0〵_cannot_be_deleted_as_it_is.UiString();
                 }
                 var message = string.Format(formatString, notDeleted.First().Name);
-                service.Inform(message, UiStrings.GroupManager__Group_not_deleted.UiString());
+                service.Inform(message.UiString(), UiStrings.GroupManager__Group_not_deleted.UiString());
             }
             else
             {
@@ -588,7 +588,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
                     displayNames = outputWriter.ToString();
                 }
                 var message = string.Format(formatString, displayNames);
-                service.Inform(message, UiStrings.GroupManager__Groups_not_deleted.UiString());
+                service.Inform(message.UiString(), UiStrings.GroupManager__Groups_not_deleted.UiString());
             }
         }
 
