@@ -7,6 +7,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using JetBrains.Annotations;
+using NotNullAttribute = JetBrains.Annotations.NotNullAttribute;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Browsers;
 using RENVETIX.ElsaTia.ApplicationModules.Common.DragAndDrop;
 using RENVETIX.ElsaTia.ApplicationModules.Common.I18N;

@@ -4,6 +4,7 @@ using RENVETIX.ElsaTia.UI.Controls.WordCloud.Control;
 using RENVETIX.ElsaTia.Common.Cloud;
 using System.Linq;
 using RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo;
+using Word = RENVETIX.ElsaTia.Model.BusinessModel.Documents.Word;
 using System.Windows.Controls;
 using System.Windows;
 using RENVETIX.ElsaTia.Common;

@@ -17,6 +17,7 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Internal;
 using RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo;
+using Word = RENVETIX.ElsaTia.Model.BusinessModel.Documents.Word;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 {

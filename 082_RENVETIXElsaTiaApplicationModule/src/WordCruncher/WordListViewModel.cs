@@ -16,6 +16,7 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo;
+using Word = RENVETIX.ElsaTia.Model.BusinessModel.Documents.Word;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.WordCloud.Control;
