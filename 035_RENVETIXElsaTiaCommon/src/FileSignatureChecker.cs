@@ -95,6 +95,15 @@ namespace RENVETIX.ElsaTia.Common
         }
 
         // Use this when we know the file extension
+        public bool IsTextFile(string file)
+        {
+            var signature = GetFileSignature(file);
+            if (signature == null)
+                return false;
+            return (signature.MediaType is MediaFileType.Text);
+        }
+
+        // Use this when we know the file extension
         public bool IsLinkFile(string file)
         {
             var signature = GetFileSignature(file);
@@ -128,6 +137,25 @@ namespace RENVETIX.ElsaTia.Common
         private string BytesToString(byte[] bytes)
         {
             return Encoding.UTF8.GetString(bytes, 0, bytes.Length);
+        }
+
+        /// <summary>
+        /// Upper-case hex digits without spaces, as in <see cref="FileSignature.MagicNumbers"/>.
+        /// </summary>
+        private string BytesToHex(byte[] bytes)
+        {
+            var sb = new StringBuilder(bytes.Length * 2);
+            foreach (byte b in bytes)
+                sb.Append(b.ToString("X2"));
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// Upper-case hex digits, one block of two a byte, the blocks parted by spaces.
+        /// </summary>
+        private string BytesToHexBlocks(byte[] bytes)
+        {
+            return string.Join(" ", bytes.Select(b => b.ToString("X2")));
         }
 
         /// <summary>

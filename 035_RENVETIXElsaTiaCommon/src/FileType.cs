@@ -115,10 +115,29 @@ namespace RENVETIX.ElsaTia.Common
         ElsaTiaProjectBundle,
 
         /// <summary>
-        /// Unknown is the last member, so its numeric value shifts whenever a member is added
-        /// before it.
+        /// Members added later stand after Unknown, so its numeric value stays.
         /// </summary>
-        Unknown
+        Unknown,
+
+        HtmlFile,
+        StrictXhtml,
+        TransitionalXhtml,
+        FrameXhtml,
+        /// <summary>
+        /// An Excel worksheet of BIFF5 or later, in a compound document.
+        /// </summary>
+        MsBiff,
+        /// <summary>
+        /// An Excel worksheet of BIFF2 to BIFF4.
+        /// </summary>
+        MsBiff_Legacy,
+
+        // Other names of the members above
+        BMP = WindowsBitmap,
+        GIF = GIFGraphic89A,
+        JPEG = JPGGraphic,
+        PDF = AdobePDF,
+        Zip = ZipCompressed,
     }
 #pragma warning restore 1591
 }

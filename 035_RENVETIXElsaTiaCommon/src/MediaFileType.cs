@@ -15,5 +15,9 @@ namespace RENVETIX.ElsaTia.Common
         Video,
         WorkSheet,
         Database,
+        /// <summary>
+        /// Another name of <see cref="Graphic"/>.
+        /// </summary>
+        Image = Graphic,
     }
 }
