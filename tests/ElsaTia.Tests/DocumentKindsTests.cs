@@ -3,12 +3,18 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
+using RENVETIX.ElsaTia.BusinessFramework.Graphics.AddDocuments;
+using RENVETIX.ElsaTia.BusinessFramework.PDF.AddDocuments;
 using RENVETIX.ElsaTia.BusinessFramework.PDF.Services;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Common.Pdf;
 using RENVETIX.ElsaTia.Common.Pdf.Provider;
+using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
+using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.Services;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.PDF;
 using RENVETIX.ElsaTia.Model.BusinessModel.MediaContent;
 using RENVETIX.ElsaTia.Model.BusinessModel.SPSSExport;
@@ -60,7 +66,7 @@ public class DocumentKindsTests
 
 	/// <summary>
 	/// What the PDF plugin (BusinessFramework.PDF.Plugin, left out until the EndNote and Evernote import
-	/// services and the file signature table exist) installs: the PDFium provider for the application
+	/// services compile: UI.Controls.Web.HttpHelper and the Evernote model are missing) installs: the PDFium provider for the application
 	/// session, and for the project session the services that build a PDF's page model when its medium
 	/// is added and read its text.
 	/// </summary>
@@ -121,6 +127,64 @@ public class DocumentKindsTests
 		}
 	}
 
+	/// <summary>
+	/// The quality step of type <typeparamref name="TStep"/> that the plugin's pipeline-steps service (an
+	/// internal class of the program, registered as the plugin registers it) adds to the add-documents
+	/// pipeline.
+	/// </summary>
+	private static TStep QualityStep<TStep>(ProjectSession session, string serviceTypeName) where TStep : PipelineStep
+	{
+		session.RegisterService(typeof(GetPipelineStepsService), (GetPipelineStepsService)Activator.CreateInstance(typeof(TStep).Assembly.GetType(serviceTypeName)));
+		return Assert.Single(GetPipelineStepsService.Execute(session).OfType<TStep>());
+	}
+
+	/// <summary>A file's group item, proposed as the given kind, after the pipeline of the one step.</summary>
+	private IdentifierGroupWorkItem Checked(ProjectSession session, PipelineStep step, string path, MediaContentType proposed) => Assert.Single(Start.Work(wu =>
+	{
+		var item = new SingleDocumentWorkItem { RequestedFilePath = path, ProposedMediaContentTypes = new[] { proposed } };
+		var group = new IdentifierGroupWorkItem(new ContentIdentifier(new FileInfo(path)), new List<SingleDocumentWorkItem> { item });
+		return PipelineDefinition<AddDocumentsParameters, IdentifierGroupWorkItem, IdentifierGroupWorkItem>.CreateDefinition(step)
+			.Execute(new AddDocumentsParameters(session, wu), new[] { group }).OutputItems;
+	}));
+
+	/// <summary>The step's error texts; a work item drops a blank text, as some entries' English texts still are.</summary>
+	private static void AssertRefusedWith(IdentifierGroupWorkItem refused, UiString error)
+	{
+		Assert.Equal((Status.Failed, true), (refused.Status, refused.HasErrors));
+		Assert.Equal(new[] { (string)error }.Where(text => !string.IsNullOrWhiteSpace(text)), (refused.ErrorsAndWarnings ?? new List<UiString>()).Select(text => (string)text));
+	}
+
+	/// <summary>
+	/// The PDF check of the add-documents pipeline (CheckPDFFileQualitystep, the step that the PDF
+	/// plugin's GetPDFPipelineStepsService adds) over files proposed as PDF: a ".pdf" file that holds
+	/// only text is refused with the step's error and its kind stays unknown; a real PDF passes.
+	/// </summary>
+	[Fact]
+	public void PdfQualityStepRefusesAFileThatIsNoPdf()
+	{
+		var session = Start.Open(Start.CreateProject("PDF check"));
+		RegisterPdfServices(session);
+		var check = QualityStep<CheckPDFFileQualitystep>(session, "RENVETIX.ElsaTia.BusinessFramework.PDF.AddDocuments.GetPDFPipelineStepsService");
+
+		var notPdf = Path.Combine(Start.Folder, "paper.pdf");
+		File.WriteAllText(notPdf, "Only text, no PDF.");
+		var refused = Checked(session, check, notPdf, MediaContentType.PDF);
+		Assert.Equal(MediaContentType.Unknown, refused.MediaContentType);
+		AssertRefusedWith(refused, UiStrings.CheckPDFFileQualitystep__This_is_not_a_PDF_file〳Period〵.UiString());
+
+		var pdf = WriteTwoPagePdf();
+		try
+		{
+			var accepted = Checked(session, check, pdf, MediaContentType.PDF);
+			Assert.Equal((MediaContentType.PDF, false), (accepted.MediaContentType, accepted.HasErrors));
+		}
+		finally
+		{
+			File.Delete(pdf);
+		}
+		session.Dispose();
+	}
+
 	/// <summary>A 1 x 1 PNG.</summary>
 	private static readonly byte[] Png = Convert.FromBase64String(
 		"iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg==");
@@ -151,6 +215,30 @@ public class DocumentKindsTests
 			content = copy.ToArray();
 		});
 		Assert.Equal(Png, content);
+		session.Dispose();
+	}
+
+	/// <summary>
+	/// The graphics check of the add-documents pipeline (CheckGrahicsFileQualityStep, which the graphics
+	/// plugin's GetGraphicsPipelineStepsService adds) reads the file's signature: a ".png" file that holds
+	/// text is refused with the step's error, a real PNG passes.
+	/// </summary>
+	[Fact]
+	public void GraphicsQualityStepGoesByTheFileSignature()
+	{
+		var session = Start.Open(Start.CreateProject("Graphics check"));
+		var check = QualityStep<CheckGrahicsFileQualityStep>(session, "RENVETIX.ElsaTia.BusinessFramework.Graphics.AddDocuments.GetGraphicsPipelineStepsService");
+
+		var notPng = Path.Combine(Start.Folder, "text.png");
+		File.WriteAllText(notPng, "Only text, no picture.");
+		var refused = Checked(session, check, notPng, MediaContentType.GraphicsFile);
+		Assert.Equal(MediaContentType.None, refused.MediaContentType);
+		AssertRefusedWith(refused, UiStrings.CheckGrahicsFileQualityStep__This_file_does_not_contain_graphic_elements〳Period〵.UiString());
+
+		var png = Path.Combine(Start.Folder, "dot.png");
+		File.WriteAllBytes(png, Png);
+		var accepted = Checked(session, check, png, MediaContentType.GraphicsFile);
+		Assert.Equal((MediaContentType.GraphicsFile, false), (accepted.MediaContentType, accepted.HasErrors));
 		session.Dispose();
 	}
 
