@@ -6,119 +6,141 @@ using System.Text;
 namespace RENVETIX.ElsaTia.Common
 {
     /// <summary>
-    /// A known file format: the bytes a file of that format starts with (as upper-case hex), the
-    /// extensions it goes by, and its kind of media.
+    /// A known file kind: the magic number that its files start with, its media type and the file
+    /// extensions that it goes with.
     /// </summary>
     public class FileSignature
     {
-        public FileSignature(FileType fileType, MediaFileType mediaType, string magicNumbers, params string[] fileExtensions)
+        private static readonly List<FileSignature> KnownSignatures = CreateSignatures();
+
+        /// <summary>
+        /// Creates a signature; the magic number is given as upper-case hex digits without spaces.
+        /// </summary>
+        public FileSignature(string magicNumbers, FileType fileType, MediaFileType mediaType, params string[] fileExtensions)
         {
+            MagicNumbers = magicNumbers;
             FileType = fileType;
             MediaType = mediaType;
-            MagicNumbers = magicNumbers.ToUpperInvariant();
             FileExtensions = fileExtensions;
         }
 
-        public FileType FileType { get; }
-
-        public MediaFileType MediaType { get; }
-
         /// <summary>
-        /// The leading bytes of the format as upper-case hex, two digits a byte.
+        /// The first bytes of the file as upper-case hex digits without spaces, e.g. "25504446" for "%PDF".
         /// </summary>
         public string MagicNumbers { get; }
 
         /// <summary>
-        /// The extensions without dot, the usual one first.
+        /// The kind of file.
+        /// </summary>
+        public FileType FileType { get; }
+
+        /// <summary>
+        /// The broader kind of content.
+        /// </summary>
+        public MediaFileType MediaType { get; }
+
+        /// <summary>
+        /// The extensions (without dot, lower case) of files of this kind; the usual one comes first.
         /// </summary>
         public IReadOnlyList<string> FileExtensions { get; }
 
         /// <summary>
-        /// Compares without case; a leading dot is ignored.
+        /// True when the extension (with or without dot, any case) belongs to this kind of file.
         /// </summary>
         public bool ContainsFileExtension(string extension)
         {
             if (string.IsNullOrEmpty(extension))
                 return false;
-            var trimmed = extension.Trim('.');
-            return FileExtensions.Any(each => string.Equals(each, trimmed, StringComparison.OrdinalIgnoreCase));
+            var ext = extension.Trim('.');
+            return FileExtensions.Any(e => string.Equals(e, ext, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>
-        /// The known signatures, shortest magic number first (the checker stops at the first one
-        /// longer than the bytes it read); signatures of equal length keep the table's order.
+        /// The known signatures, shortest magic number first: FileSignatureChecker stops at the first
+        /// signature that is longer than the bytes read, so every one after it must be longer too.
         /// </summary>
         public static List<FileSignature> Signatures()
         {
-            return Known.OrderBy(each => each.MagicNumbers.Length).ToList();
+            return new List<FileSignature>(KnownSignatures);
         }
 
         /// <summary>
-        /// The number of bytes that the longest magic number covers.
+        /// The number of bytes to read from a file to compare it with the longest magic number, also
+        /// after the UTF-8 byte order mark that FileSignatureChecker skips on its second try.
         /// </summary>
         public static int MaxBytesToRead()
         {
-            return Known.Max(each => each.MagicNumbers.Length) / 2;
+            return KnownSignatures.Max(s => s.MagicNumbers.Length) / 2 + Encoding.UTF8.GetPreamble().Length;
         }
 
-        private static string Ascii(string text)
+        private static string Hex(string ascii)
         {
-            return Convert.ToHexString(Encoding.ASCII.GetBytes(text));
+            return string.Concat(Encoding.ASCII.GetBytes(ascii).Select(b => b.ToString("X2")));
         }
 
-        private static readonly FileSignature[] Known =
+        private static List<FileSignature> CreateSignatures()
         {
-            new FileSignature(FileType.Executable, MediaFileType.Binary, "4D5A", "exe", "dll", "com", "sys"),
-            new FileSignature(FileType.WindowsBitmap, MediaFileType.Graphic, "424D", "bmp", "dib"),
-            new FileSignature(FileType.MPEG3Audio, MediaFileType.Audio, "FFFB", "mp3"),
-            new FileSignature(FileType.JPGGraphic, MediaFileType.Graphic, "FFD8FF", "jpg", "jpeg", "jpe", "jfif"),
-            new FileSignature(FileType.GzipArchive, MediaFileType.Archive, "1F8B08", "gz", "tgz"),
-            new FileSignature(FileType.BzipArchive, MediaFileType.Archive, "425A68", "bz2", "tbz2"),
-            new FileSignature(FileType.AdobeFlash, MediaFileType.Video, "465753", "swf"),
-            new FileSignature(FileType.AdobeFlash, MediaFileType.Video, "435753", "swf"),
-            new FileSignature(FileType.MPEG3Audio, MediaFileType.Audio, "494433", "mp3"),
-            new FileSignature(FileType.AdobePDF, MediaFileType.PDF, "25504446", "pdf"),
-            new FileSignature(FileType.AdobeEPS, MediaFileType.Graphic, "C5D0D3C6", "eps"),
-            new FileSignature(FileType.AdobeEPS, MediaFileType.Graphic, "25215053", "eps", "ps"),
-            new FileSignature(FileType.AdobePhotoshop, MediaFileType.Graphic, "38425053", "psd"),
-            new FileSignature(FileType.PKZIPCompressed, MediaFileType.Archive, "504B0304", "zip", "docx", "xlsx", "pptx", "odt", "ods", "odp", "jar"),
-            new FileSignature(FileType.ElsaTiaProjectBundle, MediaFileType.Archive, "504B0304", "atlproj", "atlproj9", "atlproj22", "atlproj23"),
-            new FileSignature(FileType.MicrosoftCABFormat, MediaFileType.Archive, "4D534346", "cab"),
-            new FileSignature(FileType.TIFF_Intel, MediaFileType.Graphic, "49492A00", "tif", "tiff"),
-            new FileSignature(FileType.TIFF_Motorola, MediaFileType.Graphic, "4D4D002A", "tif", "tiff"),
-            new FileSignature(FileType.Icon, MediaFileType.Graphic, "00000100", "ico"),
-            new FileSignature(FileType.WindowsMeta, MediaFileType.Graphic, "D7CDC69A", "wmf"),
-            new FileSignature(FileType.WindowsEnhancedMeta, MediaFileType.Graphic, "01000000", "emf"),
-            new FileSignature(FileType.AudioVideoInterleave, MediaFileType.Video, "52494646", "avi"),
-            new FileSignature(FileType.Waves, MediaFileType.Audio, "52494646", "wav"),
-            new FileSignature(FileType.MatroskaVideo, MediaFileType.Video, "1A45DFA3", "mkv", "webm"),
-            new FileSignature(FileType.MPEGMovie, MediaFileType.Video, "000001BA", "mpg", "mpeg", "vob"),
-            new FileSignature(FileType.MPEGMovie, MediaFileType.Video, "000001B3", "mpg", "mpeg"),
-            new FileSignature(FileType.OggVorbis, MediaFileType.Audio, "4F676753", "ogg", "oga", "ogv"),
-            new FileSignature(FileType.FreeLosslessAudioCodec, MediaFileType.Audio, "664C6143", "flac"),
-            new FileSignature(FileType.MidiAudio, MediaFileType.Audio, "4D546864", "mid", "midi"),
-            new FileSignature(FileType.RealMediaStreamingMedia, MediaFileType.Video, "2E524D46", "rm", "rmvb"),
-            new FileSignature(FileType.RealMediaStreamingAudio, MediaFileType.Audio, "2E7261FD", "ra"),
-            new FileSignature(FileType.RichTextFormat, MediaFileType.Text, Ascii("{\\rtf"), "rtf"),
-            new FileSignature(FileType.XMLDocument, MediaFileType.Text, Ascii("<?xml"), "xml", "xsl", "xslt", "xsd", "svg", "xhtml", "html", "htm"),
-            new FileSignature(FileType.HyperTextMarkupLanguage2, MediaFileType.Text, Ascii("<html"), "html", "htm", "xhtml"),
-            new FileSignature(FileType.HyperTextMarkupLanguage3, MediaFileType.Text, Ascii("<HTML"), "html", "htm", "xhtml"),
-            new FileSignature(FileType.RARArchive, MediaFileType.Archive, "526172211A07", "rar"),
-            new FileSignature(FileType.GIFGraphic87A, MediaFileType.Graphic, "474946383761", "gif"),
-            new FileSignature(FileType.GIFGraphic89A, MediaFileType.Graphic, "474946383961", "gif"),
-            new FileSignature(FileType.MPEG4Video, MediaFileType.Video, "00000014667479", "mp4", "m4v", "m4a", "mov", "3gp"),
-            new FileSignature(FileType.MPEG4Video, MediaFileType.Video, "00000018667479", "mp4", "m4v", "m4a", "mov", "3gp"),
-            new FileSignature(FileType.MPEG4Video, MediaFileType.Video, "0000001C667479", "mp4", "m4v", "m4a", "mov", "3gp"),
-            new FileSignature(FileType.MPEG4Video, MediaFileType.Video, "00000020667479", "mp4", "m4v", "m4a", "mov", "3gp"),
-            new FileSignature(FileType.PNGImage, MediaFileType.Graphic, "89504E470D0A1A0A", "png"),
-            new FileSignature(FileType.MicrosoftWord, MediaFileType.Text, "D0CF11E0A1B11AE1", "doc", "dot"),
-            new FileSignature(FileType.MsBiff, MediaFileType.WorkSheet, "D0CF11E0A1B11AE1", "xls", "xlt"),
-            new FileSignature(FileType.MicrosoftCompoundDocument, MediaFileType.Binary, "D0CF11E0A1B11AE1", "ppt", "pps", "msg", "vsd", "msi"),
-            new FileSignature(FileType.MicrosoftWindowsMedia, MediaFileType.Video, "3026B2758E66CF11", "wmv", "wma", "asf"),
-            new FileSignature(FileType.HyperTextMarkupLanguage1, MediaFileType.Text, Ascii("<!DOCTYPE"), "html", "htm", "xhtml"),
-            new FileSignature(FileType.HyperTextMarkupLanguage4, MediaFileType.Text, Ascii("<!doctype"), "html", "htm", "xhtml"),
-            new FileSignature(FileType.SQLite, MediaFileType.Database, Ascii("SQLite format 3\0"), "sqlite", "sqlite3", "db", "elsatia"),
-            new FileSignature(FileType.WindowsShortcut, MediaFileType.Other, "4C0000000114020000000000C000000000000046", "lnk"),
-        };
+            var signatures = new List<FileSignature>
+            {
+                // Legacy Excel worksheets (BIFF2 to BIFF4 start with their BOF record)
+                new FileSignature("0900", FileType.MsBiff_Legacy, MediaFileType.WorkSheet, "xls"),
+                new FileSignature("0902", FileType.MsBiff_Legacy, MediaFileType.WorkSheet, "xls"),
+                new FileSignature("0904", FileType.MsBiff_Legacy, MediaFileType.WorkSheet, "xls"),
+                new FileSignature("424D", FileType.WindowsBitmap, MediaFileType.Graphic, "bmp", "dib"),
+                new FileSignature("FFD8FF", FileType.JPGGraphic, MediaFileType.Graphic, "jpg", "jpeg", "jpe", "jfif"),
+                new FileSignature("494433", FileType.MPEG3Audio, MediaFileType.Audio, "mp3"),
+                new FileSignature("FFFB", FileType.MPEG3Audio, MediaFileType.Audio, "mp3"),
+                new FileSignature("FFF3", FileType.MPEG3Audio, MediaFileType.Audio, "mp3"),
+                new FileSignature("FFF2", FileType.MPEG3Audio, MediaFileType.Audio, "mp3"),
+                // AAC in ADTS frames (MPEG-4 and MPEG-2)
+                new FileSignature("FFF1", FileType.MPEG4Video, MediaFileType.Audio, "aac"),
+                new FileSignature("FFF9", FileType.MPEG4Video, MediaFileType.Audio, "aac"),
+                new FileSignature("49492A00", FileType.TIFF_Intel, MediaFileType.Graphic, "tif", "tiff"),
+                new FileSignature("4D4D002A", FileType.TIFF_Motorola, MediaFileType.Graphic, "tif", "tiff"),
+                new FileSignature("25504446", FileType.AdobePDF, MediaFileType.PDF, "pdf"),
+                new FileSignature("664C6143", FileType.FreeLosslessAudioCodec, MediaFileType.Audio, "flac"),
+                new FileSignature("4F676753", FileType.OggVorbis, MediaFileType.Audio, "ogg", "oga"),
+                new FileSignature("1A45DFA3", FileType.MatroskaVideo, MediaFileType.Video, "mkv", "webm"),
+                new FileSignature("000001BA", FileType.MPEGMovie, MediaFileType.Video, "mpg", "mpeg"),
+                new FileSignature("000001B3", FileType.MPEGMovie, MediaFileType.Video, "mpg", "mpeg"),
+                new FileSignature("4D546864", FileType.Midi, MediaFileType.Audio, "mid", "midi"),
+                new FileSignature("52494646", FileType.Waves, MediaFileType.Audio, "wav"),
+                new FileSignature("52494646", FileType.AudioVideoInterleave, MediaFileType.Video, "avi"),
+                // A zip file without extension is taken for a plain zip archive
+                new FileSignature("504B0304", FileType.ZipCompressed, MediaFileType.Archive, "zip", "qdpx"),
+                new FileSignature("504B0304", FileType.MicrosoftOffice2010, MediaFileType.Text, "docx", "odt"),
+                new FileSignature("504B0304", FileType.Zip, MediaFileType.WorkSheet, "xlsx", "ods"),
+                // The transfer bundles' extensions (RENVETIXProjectBundleSpecification, the MCP import, the temporary export)
+                new FileSignature("504B0304", FileType.ElsaTiaProjectBundle, MediaFileType.Archive, "elsatia", "atlproj", "atlpac", "atlproj9", "atlproj22", "atlproj23", "atlasti"),
+                new FileSignature("504B0304", FileType.MicrosoftOffice2010, MediaFileType.Binary, "pptx"),
+                new FileSignature("474946383761", FileType.GIFGraphic87A, MediaFileType.Graphic, "gif"),
+                new FileSignature("474946383961", FileType.GIFGraphic89A, MediaFileType.Graphic, "gif"),
+                new FileSignature(Hex("{\\rtf"), FileType.RichTextFormat, MediaFileType.Text, "rtf"),
+                new FileSignature("3026B2758E66CF11", FileType.MicrosoftWindowsMedia, MediaFileType.Video, "wmv", "asf"),
+                new FileSignature("3026B2758E66CF11", FileType.MicrosoftWindowsMedia, MediaFileType.Audio, "wma"),
+                new FileSignature("89504E470D0A1A0A", FileType.PNGImage, MediaFileType.Graphic, "png"),
+                new FileSignature("D0CF11E0A1B11AE1", FileType.MicrosoftWord, MediaFileType.Text, "doc"),
+                new FileSignature("D0CF11E0A1B11AE1", FileType.MsBiff, MediaFileType.WorkSheet, "xls"),
+                new FileSignature("4C0000000114020000000000C000000000000046", FileType.WindowsShortcut, MediaFileType.Binary, "lnk"),
+                new FileSignature(Hex("SQLite format 3\0"), FileType.SQLite, MediaFileType.Database, "db", "sqlite", "sqlite3", "elsatia"),
+                // The brand of an ISO media file stands after the box size: "ftyp"
+                new FileSignature("00000014" + Hex("ftyp"), FileType.MPEG4Video, MediaFileType.Video, "mp4", "m4v", "mp4v", "mov", "3gp", "3gpp", "3g2", "3gp2"),
+                new FileSignature("00000018" + Hex("ftyp"), FileType.MPEG4Video, MediaFileType.Video, "mp4", "m4v", "mp4v", "mov", "3gp", "3gpp", "3g2", "3gp2"),
+                new FileSignature("00000020" + Hex("ftyp"), FileType.MPEG4Video, MediaFileType.Video, "mp4", "m4v", "mp4v", "mov", "3gp", "3gpp", "3g2", "3gp2"),
+                new FileSignature("0000001C" + Hex("ftyp"), FileType.MPEG4Video, MediaFileType.Video, "mp4", "m4v", "mp4v", "mov", "3gp", "3gpp", "3g2", "3gp2"),
+                new FileSignature("00000020" + Hex("ftypM4A"), FileType.MPEG4Video, MediaFileType.Audio, "m4a"),
+                new FileSignature("0000001C" + Hex("ftypM4A"), FileType.MPEG4Video, MediaFileType.Audio, "m4a"),
+                new FileSignature(Hex("<html"), FileType.HtmlFile, MediaFileType.Text, "html", "htm"),
+                new FileSignature(Hex("<HTML"), FileType.HtmlFile, MediaFileType.Text, "html", "htm"),
+                new FileSignature(Hex("<!DOCTYPE html>"), FileType.HtmlFile, MediaFileType.Text, "html", "htm"),
+                new FileSignature(Hex("<!doctype html>"), FileType.HtmlFile, MediaFileType.Text, "html", "htm"),
+                new FileSignature(Hex("<!DOCTYPE HTML"), FileType.HtmlFile, MediaFileType.Text, "html", "htm"),
+                new FileSignature(Hex("<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Strict//EN\""), FileType.StrictXhtml, MediaFileType.Text, "xhtml", "html", "htm"),
+                new FileSignature(Hex("<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\""), FileType.TransitionalXhtml, MediaFileType.Text, "xhtml", "html", "htm"),
+                new FileSignature(Hex("<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Frameset//EN\""), FileType.FrameXhtml, MediaFileType.Text, "xhtml", "html", "htm"),
+            };
+            // Stable sort: among magic numbers of one length the order above stays
+            return signatures.OrderBy(s => s.MagicNumbers.Length).ToList();
+        }
     }
 }

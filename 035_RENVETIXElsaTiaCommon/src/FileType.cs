@@ -115,30 +115,29 @@ namespace RENVETIX.ElsaTia.Common
         ElsaTiaProjectBundle,
 
         /// <summary>
-        /// Unknown is the last member, so its numeric value shifts whenever a member is added
-        /// before it.
+        /// Members added later stand after Unknown, so its numeric value stays.
         /// </summary>
         Unknown,
 
+        HtmlFile,
+        StrictXhtml,
+        TransitionalXhtml,
+        FrameXhtml,
         /// <summary>
-        /// An Excel workbook in a compound document (BIFF records); follows Unknown so that no
-        /// member before it is renumbered.
+        /// An Excel worksheet of BIFF5 or later, in a compound document.
         /// </summary>
         MsBiff,
-
         /// <summary>
-        /// Names callers use for the types above; the XHTML variants are HTML files.
+        /// An Excel worksheet of BIFF2 to BIFF4.
         /// </summary>
+        MsBiff_Legacy,
+
+        // Other names of the members above
         BMP = WindowsBitmap,
         GIF = GIFGraphic89A,
         JPEG = JPGGraphic,
         PDF = AdobePDF,
-        Zip = PKZIPCompressed,
-        HtmlFile = HyperTextMarkupLanguage1,
-        StrictXhtml = HyperTextMarkupLanguage1,
-        TransitionalXhtml = HyperTextMarkupLanguage1,
-        FrameXhtml = HyperTextMarkupLanguage1,
-        MsBiff_Legacy = MicrosoftExcelV4,
+        Zip = ZipCompressed,
     }
 #pragma warning restore 1591
 }

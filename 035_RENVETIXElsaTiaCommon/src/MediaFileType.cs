@@ -15,9 +15,8 @@ namespace RENVETIX.ElsaTia.Common
         Video,
         WorkSheet,
         Database,
-
         /// <summary>
-        /// The callers' name for graphics.
+        /// Another name of <see cref="Graphic"/>.
         /// </summary>
         Image = Graphic,
     }
