@@ -21,5 +21,20 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
         /// Indicates that the second quotation is the sole source quotation
         /// </summary>
         SecondQuotation,
+
+        /// <summary>
+        /// Same as <see cref="FirstQuotation"/>: the floating coding tool codes the quotation it was opened for.
+        /// </summary>
+        Floating = FirstQuotation,
+
+        /// <summary>
+        /// Same as <see cref="FirstQuotation"/>: the quotation the tool was opened for is coded.
+        /// </summary>
+        ReadWrite = FirstQuotation,
+
+        /// <summary>
+        /// Same as <see cref="FirstQuotation"/>: codings are added to the former (first) quotation.
+        /// </summary>
+        AddCodingInFormer = FirstQuotation,
     }
 }

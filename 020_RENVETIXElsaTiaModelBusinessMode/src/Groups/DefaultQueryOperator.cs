@@ -11,5 +11,17 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups
 
         /// <summary>Represents the symmetric difference operator.</summary>
         SymmetricDifference,
+
+        /// <summary>Same as <see cref="Union"/>.</summary>
+        Link = Union,
+
+        /// <summary>Same as <see cref="Intersection"/>.</summary>
+        And = Intersection,
+
+        /// <summary>Same as <see cref="SymmetricDifference"/>.</summary>
+        ExclusiveOr = SymmetricDifference,
+
+        /// <summary>Same as <see cref="SymmetricDifference"/>.</summary>
+        Not = SymmetricDifference,
     }
 }

@@ -60,5 +60,10 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
         /// Same as <see cref="Failed"/>: a step turned the item down.
         /// </summary>
         Rejected = Failed,
+
+        /// <summary>
+        /// Same as <see cref="Processed"/>.
+        /// </summary>
+        Succeeded = Processed,
     }
 }

@@ -8,4 +8,13 @@ public enum SystemPrincipalKind
     Ai,
 
     AiViaMcp,
+
+    /// <summary>Same as <see cref="AiViaMcp"/>.</summary>
+    Mcp = AiViaMcp,
+
+    /// <summary>Same as <see cref="AiViaMcp"/>.</summary>
+    MCPAssistant = AiViaMcp,
+
+    /// <summary>Same as <see cref="AiViaMcp"/>: the system principal the MCP server acts as.</summary>
+    System = AiViaMcp,
 }
