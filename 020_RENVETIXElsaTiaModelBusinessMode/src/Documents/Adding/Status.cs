@@ -65,5 +65,10 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
         /// Same as <see cref="Processed"/>.
         /// </summary>
         Succeeded = Processed,
+
+        /// <summary>
+        /// Same as <see cref="Processed"/>.
+        /// </summary>
+        OK = Processed,
     }
 }
