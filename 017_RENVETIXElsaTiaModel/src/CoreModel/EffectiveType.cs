@@ -40,6 +40,15 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         TagVariable = Variable,
 
         /// <summary>
+        /// Names the transfer bundle's writer and reader give: plain codes, categories, codes
+        /// within a category, values of a variable.
+        /// </summary>
+        Default = Independent,
+        TagType = Category,
+        CategoryTag = CategoryValue,
+        TagVariableValue = VariableValue,
+
+        /// <summary>
         /// Named by the folder repair rule only; no tag is made with these types.
         /// </summary>
         Network = 6, NetworkFamily = 7,

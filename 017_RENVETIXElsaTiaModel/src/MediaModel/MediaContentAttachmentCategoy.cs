@@ -36,5 +36,15 @@ namespace RENVETIX.ElsaTia.Model.MediaModel
         /// (the presentation info): stored as metadata.
         /// </summary>
         Contextual = MetaData,
+
+        /// <summary>
+        /// Names the project transfer gives: an attachment of unknown type; the PDF model that a
+        /// transfer bundle carries with a PDF (written as "pdfLookup", read back as the PDF
+        /// model's lookup table); the RTF paragraph lookup table, stored as metadata as the legacy
+        /// text conversion stores it.
+        /// </summary>
+        Unknown = Undefined,
+        DisplayableDocument = LookupTable,
+        RtfLut = MetaData,
     }
 }

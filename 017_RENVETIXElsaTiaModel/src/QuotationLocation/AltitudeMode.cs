@@ -13,5 +13,16 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
         , ClampToSeaFloor
         , RelativeToGround
         , RelativeToSeaFloor
+
+        /// <summary>
+        /// Names the project import gives: a location on the ground, whose altitude is ignored.
+        /// </summary>
+        , GroundLevel = ClampToGround
+        , IgnoreAltitude = ClampToGround
+
+        /// <summary>
+        /// A transfer bundle's location that keeps its altitude without saying relative to what.
+        /// </summary>
+        , Unspecified = 5
     }
 }
