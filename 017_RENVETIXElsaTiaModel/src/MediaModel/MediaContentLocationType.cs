@@ -32,24 +32,5 @@ namespace RENVETIX.ElsaTia.Model.MediaModel
         ManagedDocument = 6,
         LoadFromMasterDataHandle = 7,
         Folder = 8, ZipArchive = 9,
-
-        /// <summary>
-        /// Locations of the project transfer: an entry of a transfer bundle archive, and an entry
-        /// relative to a mobile project's documents.
-        /// </summary>
-        ArchiveFile = 10,
-        Documents = 11, DocumentsEntryRelativePath = Documents,
-
-        /// <summary>
-        /// Locations of the legacy project import: content held in the handle (embedded in the
-        /// legacy project), a stream of the legacy compound file, a managed library's compound
-        /// file or plain file, and content outside the legacy archive.
-        /// </summary>
-        Data = 12, Embedded = Data, EmbeddedGuid = Data,
-        FileSystem = 13,
-        MSStorage = 14,
-        SimpleFile = 15,
-        Outside = 16,
-        FileSystemOutside = 17,
     }
 }
