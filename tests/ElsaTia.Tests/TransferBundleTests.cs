@@ -1,0 +1,99 @@
+using System;
+using System.IO;
+using System.Linq;
+using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
+using RENVETIX.ElsaTia.Model.BusinessModel.Projects;
+using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
+using RENVETIX.ElsaTia.Model.BusinessModel.Text;
+using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Model.QuotationLocation;
+using RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Export;
+using RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Import;
+using RENVETIX.ElsaTia.TransferBundle;
+using Xunit;
+
+namespace RENVETIX.ElsaTia.Tests;
+
+/// <summary>
+/// The project transfer bundle (.atlproj): a project written by the create action, opened as a new
+/// project by the migrate action, and merged into another project by the merge action.
+/// </summary>
+[Collection(CoreCollection.Name)]
+public class TransferBundleTests
+{
+	private readonly CoreStart Start;
+
+	public TransferBundleTests(CoreStart start) => Start = start;
+
+	/// <summary>Why writing a bundle does not run yet.</summary>
+	internal const string NeedsBundleSchemaAndTempFile = "Writing the bundle's model needs the model schemas that "
+		+ "ProjectBundleModelValidation reads from the program's resources (atlasti_hu_*.xsd, which no file of the repository holds), "
+		+ "and its temporary file comes from FolderManager.GetTempFileName, which claims the file through kernel32 (not loaded here).";
+
+	/// <summary>A project with two documents, two codes, a coded quotation and a memo, written as a bundle.</summary>
+	private string CreateSampleBundle(string name)
+	{
+		var session = Start.Open(Start.CreateProject(name));
+		var document = ProjectJobTests.AddTextDocument(Start, session, "Interview 1");
+		ProjectJobTests.AddTextDocument(Start, session, "Interview 2", "Another one.");
+		var codes = ProjectJobTests.Codes(Start, session, "Weather", "Mood");
+		var location = session.GetTextDocument(document).TextLocationForNaturalRange(RENVETIX.ElsaTia.Common.Range.StartEnd(21, 47));
+		var quotation = Start.Work(wu => new CreateQuotationAction(session, document.DefaultLayer(), location).Execute(wu));
+		ProjectJobTests.Code(Start, session, quotation, codes[0]);
+		Start.Work(wu => new CreateMemoAction("On weather", session, session.Project.DefaultMemoType, new PlainTextContents("Rain matters.")).Execute(wu));
+
+		var folder = Path.Combine(Start.Folder, "bundle-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(folder);
+		var path = Path.Combine(folder, name + ".atlproj");
+		var create = new CreateTransferBundleProjectAction(session, path);
+		var created = WorkUnit.ExecuteWork(new WorkUnit.ExecuteParameters(Start.App), wu => create.Execute(wu));
+		Assert.True(created, string.Join("; ", create.GetValidationErrors().Select(e => e.GetType().Name + ": " + e.DefaultErrorText)));
+		Start.SaveAndClose(session);
+		Assert.True(File.Exists(path));
+		return path;
+	}
+
+	[Fact(Skip = NeedsBundleSchemaAndTempFile)]
+	public void BundleOpensAsANewProjectWithTheSameEntities()
+	{
+		var path = CreateSampleBundle("Bundle source");
+
+		var migrate = new MigrateTransferBundleProjectAction(Start.App, new TransferBundleProject(path), RENVETIX.ElsaTia.Model.BusinessModel.Documents.LinkedMediaSupportRule.DefaultForNotLinked())
+		{
+			DesiredProjectName = "Bundle opened",
+		};
+		var session = WorkUnit.ExecuteWork(new WorkUnit.ExecuteParameters(Start.App), wu => migrate.Execute(wu));
+		var project = session.Project;
+
+		Assert.Equal(new[] { "Interview 1", "Interview 2" }, project.Documents.Select(d => d.Name).OrderBy(n => n));
+		Assert.StartsWith("Another one.", session.GetTextDocument(project.Documents.Single(d => d.Name == "Interview 2")).Text);
+		Assert.Equal(new[] { "Mood", "Weather" }, project.Tags.Select(t => t.Name).OrderBy(n => n));
+		var quotation = Assert.Single(ProjectJobTests.Items<Quotation>(project.Documents.Single(d => d.Name == "Interview 1").DefaultLayer().Quotations));
+		Assert.Equal(new[] { "Weather" }, project.Tags.Where(t => t.OutgoingQuotations.Contains(quotation)).Select(t => t.Name));
+		Assert.Equal("On weather", Assert.Single(project.Memos).Name);
+		session.Dispose();
+	}
+
+	[Fact(Skip = NeedsBundleSchemaAndTempFile)]
+	public void MergedBundleAddsItsEntitiesToTheOpenProject()
+	{
+		var path = CreateSampleBundle("Merge source");
+		var master = Start.Open(Start.CreateProject("Merge target"));
+		ProjectJobTests.AddTextDocument(Start, master, "Field notes", "Notes of the day.");
+		ProjectJobTests.Codes(Start, master, "Place");
+
+		// Entities are matched by id: the bundle's entities are new to the master, so they are added beside its own.
+		using var merge = new MergeBundleToProjectAction(Start.App, master, path) { MergeStrategy = ResolveType.Keep };
+		Assert.True(merge.IsValid());
+		Assert.NotNull(WorkUnit.ExecuteWork(new WorkUnit.ExecuteParameters(Start.App), wu => merge.Execute(wu)));
+
+		var project = master.Project;
+		Assert.Equal(new[] { "Field notes", "Interview 1", "Interview 2" }, project.Documents.Select(d => d.Name).OrderBy(n => n));
+		Assert.Equal(new[] { "Mood", "Place", "Weather" }, project.Tags.Select(t => t.Name).OrderBy(n => n));
+		var quotation = Assert.Single(ProjectJobTests.Items<Quotation>(project.Documents.Single(d => d.Name == "Interview 1").DefaultLayer().Quotations));
+		Assert.Equal(new[] { "Weather" }, project.Tags.Where(t => t.OutgoingQuotations.Contains(quotation)).Select(t => t.Name));
+		Assert.Equal("On weather", Assert.Single(project.Memos).Name);
+		master.Dispose();
+	}
+}
