@@ -84,6 +84,16 @@ namespace System
 
         public static bool IsNaN(this double value) => double.IsNaN(value);
 
+        /// <summary>
+        /// The value, or the fallback when the value is NaN.
+        /// </summary>
+        public static double IfNaN(this double value, double fallback) => double.IsNaN(value) ? fallback : value;
+
+        /// <summary>
+        /// The value, or the fallback when the value is infinite or NaN.
+        /// </summary>
+        public static double IfInfinityOrNan(this double value, double fallback) => value.IsInfinityOrNan() ? fallback : value;
+
         public static bool IsInfinityOrNan(this double value) => double.IsInfinity(value) || double.IsNaN(value);
 
         #endregion

@@ -23,5 +23,10 @@ namespace RENVETIX.ElsaTia.Model.Services.Documents
         /// Same as <see cref="PlainText"/>.
         /// </summary>
         Text = PlainText,
+
+        /// <summary>
+        /// Same as <see cref="PlainText"/>.
+        /// </summary>
+        Plain = PlainText,
     }
 }
