@@ -71,6 +71,15 @@ public class BinaryDocumentFormatTests
 		Assert.Contains(">Ann<", actual);
 	}
 
+	/// <summary>A plain text loads as a source: one paragraph a line.</summary>
+	[Fact]
+	public void PlainTextSourceLoads()
+	{
+		var plain = AsXml(new PlainTextSource("First line\nSecond line").Emit);
+		Assert.Contains(">First line<", plain);
+		Assert.Contains(">Second line<", plain);
+	}
+
 	/// <summary>A stream of another format is not taken for a document (the source is null).</summary>
 	[Fact]
 	public void ForeignOrBrokenStreamIsRefused()
