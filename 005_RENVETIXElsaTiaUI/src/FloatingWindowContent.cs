@@ -14,8 +14,8 @@ namespace RENVETIX.ElsaTia.UI
 		public static readonly DependencyProperty TitleProperty = DependencyProperty.Register(nameof(Title), typeof(string), typeof(FloatingWindowContent), new PropertyMetadata(string.Empty));
 		public static readonly DependencyProperty IconProperty = DependencyProperty.Register(nameof(Icon), typeof(BitmapSource), typeof(FloatingWindowContent), new PropertyMetadata(null));
 		public static readonly DependencyProperty StartupLocationProperty = DependencyProperty.Register(nameof(StartupLocation), typeof(WindowStartupLocation), typeof(FloatingWindowContent), new PropertyMetadata(WindowStartupLocation.Manual));
-		public static readonly DependencyProperty DefaultWidthProperty = DependencyProperty.Register(nameof(DefaultWidth), typeof(double), typeof(FloatingWindowContent), new PropertyMetadata(null));
-		public static readonly DependencyProperty DefaultHeightProperty = DependencyProperty.Register(nameof(DefaultHeight), typeof(double), typeof(FloatingWindowContent), new PropertyMetadata(null));
+		public static readonly DependencyProperty DefaultWidthProperty = DependencyProperty.Register(nameof(DefaultWidth), typeof(double), typeof(FloatingWindowContent), new PropertyMetadata(0.0));
+		public static readonly DependencyProperty DefaultHeightProperty = DependencyProperty.Register(nameof(DefaultHeight), typeof(double), typeof(FloatingWindowContent), new PropertyMetadata(0.0));
 		public static readonly DependencyProperty RequiresUndoProperty = DependencyProperty.Register(nameof(RequiresUndo), typeof(bool), typeof(FloatingWindowContent), new PropertyMetadata(true));
 
 		/// <summary>

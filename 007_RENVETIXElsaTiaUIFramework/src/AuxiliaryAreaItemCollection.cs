@@ -190,8 +190,8 @@ namespace RENVETIX.ElsaTia.UI.Framework
       // Prepare-closing therefore still runs when saving cancelled. Past that check, closing,
       // removal and closed always run.
       bool isCancelled = false;
-      item.OnRequestSaveInternal(RequestSaveReason.ItemClosing, isCancellable: true, ref isCancelled);
-      item.OnPrepareClosingInternal(FloatableItem.CloseReason.User, isCancellable: true, ref isCancelled);
+      item.OnRequestSaveInternal(RequestSaveReason.ItemClosing, canCancel: true, ref isCancelled);
+      item.OnPrepareClosingInternal(FloatableItem.CloseReason.User, canCancel: true, ref isCancelled);
       if (isCancelled)
         return false;
 
@@ -223,9 +223,9 @@ namespace RENVETIX.ElsaTia.UI.Framework
 
       bool isCancelled = false;
       foreach (var i in items)
-        i.OnRequestSaveInternal(RequestSaveReason.ItemClosing, isCancellable: false, isCancelled: ref isCancelled);
+        i.OnRequestSaveInternal(RequestSaveReason.ItemClosing, canCancel: false, cancel: ref isCancelled);
       foreach (var i in items)
-        i.OnPrepareClosingInternal(FloatableItem.CloseReason.User, isCancellable: false, isCancelled: ref isCancelled);
+        i.OnPrepareClosingInternal(FloatableItem.CloseReason.User, canCancel: false, cancel: ref isCancelled);
 
       foreach (var i in items)
         i.OnClosingInternal(FloatableItem.CloseReason.User);
@@ -263,9 +263,9 @@ namespace RENVETIX.ElsaTia.UI.Framework
 
       bool isCancelled = false;
       foreach (var i in items)
-        i.OnRequestSaveInternal(RequestSaveReason.ItemClosing, isCancellable: false, isCancelled: ref isCancelled);
+        i.OnRequestSaveInternal(RequestSaveReason.ItemClosing, canCancel: false, cancel: ref isCancelled);
       foreach (var i in items)
-        i.OnPrepareClosingInternal(FloatableItem.CloseReason.User, isCancellable: false, isCancelled: ref isCancelled);
+        i.OnPrepareClosingInternal(FloatableItem.CloseReason.User, canCancel: false, cancel: ref isCancelled);
 
       foreach (var i in items)
         i.OnClosingInternal(FloatableItem.CloseReason.User);
@@ -319,9 +319,9 @@ namespace RENVETIX.ElsaTia.UI.Framework
 
       bool isCancelled = false;
       foreach (var i in items)
-        i.OnRequestSaveInternal(RequestSaveReason.ItemClosing, isCancellable: false, isCancelled: ref isCancelled);
+        i.OnRequestSaveInternal(RequestSaveReason.ItemClosing, canCancel: false, cancel: ref isCancelled);
       foreach (var i in items)
-        i.OnPrepareClosingInternal(FloatableItem.CloseReason.User, isCancellable: false, isCancelled: ref isCancelled);
+        i.OnPrepareClosingInternal(FloatableItem.CloseReason.User, canCancel: false, cancel: ref isCancelled);
 
       foreach (var i in items)
         i.OnClosingInternal(FloatableItem.CloseReason.User);
@@ -355,7 +355,7 @@ namespace RENVETIX.ElsaTia.UI.Framework
     {
       Contract.RequiresNotNull(item, "item");
 
-      item.SetProperties(item.Area, item.Location, isFloating: true);
+      item.SetProperties(item.Area, item.Location, floating: true);
 
       UpdateItemInCollections(item);
 
@@ -436,7 +436,7 @@ namespace RENVETIX.ElsaTia.UI.Framework
     {
       Contract.RequiresNotNull(item, "item");
 
-      item.SetProperties(area, location, isFloating: false);
+      item.SetProperties(area, location, floating: false);
 
       if (Contains(item))
       {
@@ -538,7 +538,7 @@ namespace RENVETIX.ElsaTia.UI.Framework
       {
         if (!item.IsFloating && item.Area == area && item.Location != ContentLocation.Top)
         {
-          item.SetProperties(area, ContentLocation.Top, isFloating: false);
+          item.SetProperties(area, ContentLocation.Top, floating: false);
           UpdateItemInCollections(item);
         }
       }
@@ -609,7 +609,7 @@ namespace RENVETIX.ElsaTia.UI.Framework
       {
         if (!item.IsFloating && item.Area == area && item.Location != ContentLocation.Top)
         {
-          item.SetProperties(area, ContentLocation.Top, isFloating: false);
+          item.SetProperties(area, ContentLocation.Top, floating: false);
           UpdateItemInCollections(item);
         }
       }

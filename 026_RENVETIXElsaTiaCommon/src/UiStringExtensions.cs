@@ -12,5 +12,13 @@ namespace RENVETIX.ElsaTia.Common
         {
             return new UiString(self);
         }
+
+        /// <summary>
+        /// Formats the string with the arguments, then wraps the result as a UiString.
+        /// </summary>
+        public static UiString UiString(this string format, params object[] args)
+        {
+            return new UiString(string.Format(format, args));
+        }
     }
 }

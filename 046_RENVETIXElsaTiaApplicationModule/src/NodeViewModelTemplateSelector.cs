@@ -53,9 +53,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor
             // property left unset, yields null.
             switch (nodeViewModel.Entity.EntityType)
             {
-                // EntityType.Tag maps to GroupTemplate, not TagTemplate. TagTemplate is used only
-                // through the Code case below.
-                case EntityType.Tag:
+                // Groups get GroupTemplate; codes get TagTemplate through the Code case below.
+                case EntityType.Group:
                     dataTemplate = GroupTemplate;
                     break;
                 case EntityType.Document:

@@ -27,6 +27,13 @@ namespace RENVETIX.ElsaTia.UI.ViewModels
         {
             ViewModelCheckedChanged = action;
         }
+
+        /// <summary>
+        /// Wraps the entity without a handler for check changes.
+        /// </summary>
+        public EntityViewModel(TEntity entity) : this(entity, null)
+        {
+        }
         protected override void OnModelPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             //we need to use the dispatcher since the model might change in non-UI thread, 

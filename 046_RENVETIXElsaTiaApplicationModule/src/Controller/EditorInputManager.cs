@@ -403,7 +403,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
                 // them. A WPF element can have only one logical parent, so adding an item that
                 // still belongs to the other menu would throw.
                 var contextMenuItems = new List<object>();
-                contextMenuItems.AddRange(contextMenu.Items);
+                RENVETIX.ElsaTia.Common.CollectionExtensions.AddRange(contextMenuItems, contextMenu.Items);
                 contextMenu.Items.Clear();
                 menu.Items.AddRange(contextMenuItems);
             }            
@@ -441,7 +441,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
             if (contextMenu is not null)
             {
                 var contextMenuItems = new List<object>();
-                contextMenuItems.AddRange(contextMenu.Items);
+                RENVETIX.ElsaTia.Common.CollectionExtensions.AddRange(contextMenuItems, contextMenu.Items);
                 contextMenu.Items.Clear();
                 menu.Items.AddRange(contextMenuItems);
             }
@@ -480,7 +480,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
             if (contextMenu is not null)
             {
                 var contextMenuItems = new List<object>();
-                contextMenuItems.AddRange(contextMenu.Items);
+                RENVETIX.ElsaTia.Common.CollectionExtensions.AddRange(contextMenuItems, contextMenu.Items);
                 contextMenu.Items.Clear();
                 menu.Items.AddRange(contextMenuItems);
             }
@@ -520,7 +520,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
             if (contextMenu is not null)
             {
                 var contextMenuItems = new List<object>();
-                contextMenuItems.AddRange(contextMenu.Items);
+                RENVETIX.ElsaTia.Common.CollectionExtensions.AddRange(contextMenuItems, contextMenu.Items);
                 contextMenu.Items.Clear();
                 menu.Items.AddRange(contextMenuItems);
             }
@@ -556,7 +556,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
             if (contextMenu is not null)
             {
                 var contextMenuItems = new List<object>();
-                contextMenuItems.AddRange(contextMenu.Items);
+                RENVETIX.ElsaTia.Common.CollectionExtensions.AddRange(contextMenuItems, contextMenu.Items);
                 contextMenu.Items.Clear();
                 menu.Items.AddRange(contextMenuItems);
             }
@@ -593,7 +593,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
             if (contextMenu is not null)
             {
                 var contextMenuItems = new List<object>();
-                contextMenuItems.AddRange(contextMenu.Items);
+                RENVETIX.ElsaTia.Common.CollectionExtensions.AddRange(contextMenuItems, contextMenu.Items);
                 contextMenu.Items.Clear();
                 menu.Items.AddRange(contextMenuItems);
             }
@@ -629,7 +629,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
             if (contextMenu is not null)
             {
                 var contextMenuItems = new List<object>();
-                contextMenuItems.AddRange(contextMenu.Items);
+                RENVETIX.ElsaTia.Common.CollectionExtensions.AddRange(contextMenuItems, contextMenu.Items);
                 contextMenu.Items.Clear();
                 menu.Items.AddRange(contextMenuItems);
             }
@@ -665,7 +665,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
             if (contextMenu is not null)
             {
                 var contextMenuItems = new List<object>();
-                contextMenuItems.AddRange(contextMenu.Items);
+                RENVETIX.ElsaTia.Common.CollectionExtensions.AddRange(contextMenuItems, contextMenu.Items);
                 contextMenu.Items.Clear();
                 menu.Items.AddRange(contextMenuItems);
             }
@@ -701,7 +701,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
             if (contextMenu is not null)
             {
                 var contextMenuItems = new List<object>();
-                contextMenuItems.AddRange(contextMenu.Items);
+                RENVETIX.ElsaTia.Common.CollectionExtensions.AddRange(contextMenuItems, contextMenu.Items);
                 contextMenu.Items.Clear();
                 menu.Items.AddRange(contextMenuItems);
             }
@@ -738,7 +738,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
             if (contextMenu is not null)
             {
                 var contextMenuItems = new List<object>();
-                contextMenuItems.AddRange(contextMenu.Items);
+                RENVETIX.ElsaTia.Common.CollectionExtensions.AddRange(contextMenuItems, contextMenu.Items);
                 contextMenu.Items.Clear();
                 menu.Items.AddRange(contextMenuItems);
             }
