@@ -7,9 +7,16 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI;
+using RENVETIX.ElsaTia.Model.BusinessModel;
+using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents;
+using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Memos;
+using RENVETIX.ElsaTia.Model.BusinessModel.Groups.NetworkViews;
+using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Tags;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace RENVETIX.ElsaTia.Mcp;
 
@@ -21,12 +28,20 @@ namespace RENVETIX.ElsaTia.Mcp;
 public sealed partial class AtlasMCPContext : IAtlasMCPContext
 {
     /// <summary>
+    /// Creates a group for the <c>create_group</c> MCP tool on the UI thread; see <see cref="CreateGroup"/>.
+    /// </summary>
+    public Task<CreateGroupResponse> CreateGroupAsync(string projectId, string groupName, string entityType, string comment, bool isSmart, IEnumerable<string> entityIds, CancellationToken cancellationToken)
+    {
+        return RunOnUiThread(() => CreateGroup(projectId, groupName, entityType, comment, entityIds, isSmart), cancellationToken);
+    }
+
+    /// <summary>
     /// Core of the <c>create_group</c> MCP tool. Resolves the scoped project by library guid,
     /// validates <paramref name="entityType"/> against the supported categories, resolves each id
     /// in <paramref name="entityIds"/> against the matching project pool, and creates the
     /// new group inside one mutation workunit.
     /// </summary>
-    public CreateGroupResponse CreateGroup(string projectId, string entityType, IEnumerable<string> entityIds, bool isSmart)
+    public CreateGroupResponse CreateGroup(string projectId, string groupName, string entityType, string comment, IEnumerable<string> entityIds, bool isSmart)
     {
         // Resolve the canonical project by its Library guid (surfaced to MCP clients
         // as 'project_instance_id').
@@ -148,116 +163,49 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
             UiStrings.Global__Creating_Group〳Ellipsis〵.UiString(),
             workGroup =>
             {
-                using ProjectCapabilityUnitOfWork unitOfWork = targetProject.CreateCapabilityUnitOfWork(
-                    ProjectOperationContext.SystemInitiated(nameof(AtlasMCPContext), nameof(CreateGroup)),
-                    RENVETIX.ElsaTia.Model.Core.ProjectUnitOfWorkMode.TrackedMutation);
-                // Enabled before any business logic is built on this unit of work, so both group
-                // calls run with sparse compatibility active.
-                unitOfWork.GetCapability<ICodesCompatibilityCapability>().ActivateSparseCompatibility();
-
-                var commonBL = new RENVETIX.ElsaTia.Model.BusinessLogic.Groups.CommonGroupBusinessLogic(targetProject, unitOfWork.UnitOfWorkHandle);
-                var smartBL = new RENVETIX.ElsaTia.Model.BusinessLogic.Groups.SmartGroup.SmartGroupBusinessLogic(targetProject, unitOfWork.UnitOfWorkHandle);
-
-                GroupResult result;
-                if (isSmart)
+                // Runs through the business actions of the group model: a non-smart group with the
+                // same name and type is reused as is; otherwise the create action of the requested
+                // kind builds the group with the resolved items (entities, or base groups for a
+                // smart group) as its default items.
+                switch (type)
                 {
-                    SmartGroup ignoredUnsolicited;
-                    result = smartBL.UpdateGroup(targetProject, type, docGroups, docs, codeGroups: tagGroups, tags,
-                        memoGroups, memos, netGroups, nets, out ignoredUnsolicited);
-                }
-                else
-                {
-                    result = commonBL.UpdateGroup(type, docs, tags, memos, nets);
+                    case "document":
+                        createdGroup = isSmart
+                            ? ExecuteCreateGroupAction(new CreateSmartDocumentGroupAction(session) { Name = groupName, DefaultItems = docGroups }, workGroup)
+                            : ExistingNormalGroup(targetProject.DocumentGroups, groupName, ref wasExisting)
+                              ?? ExecuteCreateGroupAction(new CreateNormalDocumentGroupAction(session) { Name = groupName, DefaultItems = docs }, workGroup);
+                        break;
+                    case "code":
+                        createdGroup = isSmart
+                            ? ExecuteCreateGroupAction(new CreateSmartTagGroupAction(session) { Name = groupName, DefaultItems = tagGroups }, workGroup)
+                            : ExistingNormalGroup(targetProject.TagGroups, groupName, ref wasExisting)
+                              ?? ExecuteCreateGroupAction(new CreateNormalTagGroupAction(session) { Name = groupName, DefaultItems = tags }, workGroup);
+                        break;
+                    case "memo":
+                        createdGroup = isSmart
+                            ? ExecuteCreateGroupAction(new CreateSmartMemoGroupAction(session) { Name = groupName, DefaultItems = memoGroups }, workGroup)
+                            : ExistingNormalGroup(targetProject.MemoGroups, groupName, ref wasExisting)
+                              ?? ExecuteCreateGroupAction(new CreateNormalMemoGroupAction(session) { Name = groupName, DefaultItems = memos }, workGroup);
+                        break;
+                    case "network":
+                        createdGroup = isSmart
+                            ? ExecuteCreateGroupAction(new CreateSmartNetworkViewGroupAction(session) { Name = groupName, DefaultItems = netGroups }, workGroup)
+                            : ExistingNormalGroup(targetProject.NetworkViewGroups, groupName, ref wasExisting)
+                              ?? ExecuteCreateGroupAction(new CreateNormalNetworkViewGroupAction(session) { Name = groupName, DefaultItems = nets }, workGroup);
+                        break;
                 }
 
-                createdGroup = result.Group;
-                wasExisting = result.IsExistingGroup;
-
+                // A null result rolls the unit back, so nothing of a failed create is kept.
                 if (createdGroup == null)
                 {
-                    // Throwing inside the work unit keeps a null result from being treated as a
-                    // successful write.
-                    throw new InvalidOperationException("CreateGroupBusinessLogic returned no group");
+                    return WorkUnit.WorkOutcome.Rollback;
                 }
 
-                // Falls back to a fresh change info when the work group has no owner.
-                Model.Core.ProjectChangeInfo changeInfo =
-                    workGroup.WorkUnitOwner?.DefaultProjectChangeInfo
-                    ?? new Model.Core.ProjectChangeInfo();
-
-                if (createdGroup is SmartGroup)
+                // The comment goes only to a new group; a reused group is returned unchanged.
+                if (!wasExisting)
                 {
-                    // Base save is skipped here; the work group saves the unit inside its own
-                    // transaction using the outcome the unit of work already recorded.
-                    unitOfWork.PrepareSteps(performBaseSave: false);
-                    workGroup.SaveUnitContainingTransaction(changeInfo,
-                        knownDbEntityStateCommitResult: unitOfWork.DbPersistenceOutcome);
-
-                    // The smart group is saved once before this check, so its dynamic references
-                    // exist; when membership is inactive but dynamic members exist, they are
-                    // copied into the static member list of the group's own member type so the
-                    // response reflects them.
-                    if (createdGroup is SmartGroup sg
-                        && !sg.IsMembershipActive
-                        && (sg.DynamicDocuments.Count > 0 || sg.DynamicCodes.Count > 0
-                            || sg.DynamicMemos.Count > 0 || sg.DynamicNetworkViews.Count > 0))
-                    {
-                        string desiredType = (sg.MemberType ?? string.Empty).ToLowerInvariant();
-                        List<Document> desiredDocs = desiredType == GroupableEntityTypes.Document
-                            ? sg.DynamicDocuments.Select(r => r.TargetDocument).Filter(d => d != null).ToList()
-                            : new List<Document>();
-                        // The code branch is taken when the member type is code, or when a Set
-                        // seeded with the code type and the memo and network-view types (those two
-                        // skipped when the member type is document) evaluates as non-empty while
-                        // the smart group has dynamic codes; only then are the targets of the
-                        // dynamic codes collected.
-                        List<Tag> desiredTags = desiredType == GroupableEntityTypes.Code
-                            || new Set<string>(GroupableEntityTypes.Code).AddExcept(
-                                    desiredType == GroupableEntityTypes.Document,
-                                    GroupableEntityTypes.Memo, GroupableEntityTypes.NetworkView)
-                                .Evaluate((typ, _) => sg.DynamicCodes.Count > 0).Filter()
-                            ? sg.DynamicCodes.Select(r => r.TargetCode).Filter(t => t != null).ToList()
-                            : new List<Tag>();
-                        List<Memo> desiredMemos = desiredType == GroupableEntityTypes.Memo
-                            ? sg.DynamicMemos.Select(r => r.TargetMemo).Filter(m => m != null).ToList()
-                            : new List<Memo>();
-                        List<NetworkView> desiredNets = desiredType == GroupableEntityTypes.NetworkView
-                            ? sg.DynamicNetworkViews.Select(r => r.TargetNetworkView).Filter(n => n != null).ToList()
-                            : new List<NetworkView>();
-
-                        // Set only by the add callbacks below, so a second save runs only when
-                        // some member list was actually refilled.
-                        bool needsCommonSave = false;
-                        if (desiredType == GroupableEntityTypes.Document)
-                        {
-                            // The current list is cleared before the desired members are added, so
-                            // reruns replace members rather than append duplicates.
-                            sg.Documents.Process(desiredDocs, cur => cur.Clear(), (cur, additions) => { cur.AddRange(additions); needsCommonSave = true; });
-                        }
-                        else if (desiredType == GroupableEntityTypes.Code)
-                        {
-                            sg.Codes.Process(desiredTags, cur => cur.Clear(), (cur, additions) => { cur.AddRange(additions); needsCommonSave = true; });
-                        }
-                        else if (desiredType == GroupableEntityTypes.Memo)
-                        {
-                            sg.Memos.Process(desiredMemos, cur => cur.Clear(), (cur, additions) => { cur.AddRange(additions); needsCommonSave = true; });
-                        }
-                        else if (desiredType == GroupableEntityTypes.NetworkView)
-                        {
-                            sg.NetworkViews.Process(desiredNets, cur => cur.Clear(), (cur, additions) => { cur.AddRange(additions); needsCommonSave = true; });
-                        }
-
-                        if (needsCommonSave)
-                        {
-                            // The second save repeats the first one's steps so the refilled
-                            // members land in the same transaction container.
-                            unitOfWork.PrepareSteps(performBaseSave: false);
-                            workGroup.SaveUnitContainingTransaction(changeInfo,
-                                knownDbEntityStateCommitResult: unitOfWork.DbPersistenceOutcome);
-                        }
-                    }
+                    AddCommentToEntity(createdGroup, comment, session, workGroup);
                 }
-
                 return WorkUnit.WorkOutcome.Success;
             });
 
@@ -285,5 +233,26 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
             MemberCount = createdGroup.AllEntities.Count(),
             Members = members
         };
+    }
+
+    /// <summary>
+    /// Returns the non-smart group of <paramref name="groups"/> named <paramref name="groupName"/>,
+    /// or null; <paramref name="wasExisting"/> tells whether one was found.
+    /// </summary>
+    private static TGroup ExistingNormalGroup<TGroup>(IEnumerable<TGroup> groups, string groupName, ref bool wasExisting) where TGroup : Group
+    {
+        TGroup existing = new UniqueNamingRule(() => groups.Where(g => !g.IsSmart)) { Name = groupName }.FirstExistingEntityIfAny() as TGroup;
+        wasExisting = existing != null;
+        return existing;
+    }
+
+    /// <summary>
+    /// Makes the name of a create-group action unique and executes it in <paramref name="workUnit"/>;
+    /// returns null when the action is not valid.
+    /// </summary>
+    private static TGroup ExecuteCreateGroupAction<TGroup>(BusinessAction<TGroup, NoExecuteParameters> action, WorkUnit workUnit) where TGroup : class
+    {
+        (action as IUniqueNameAction)?.UnifyName();
+        return action.IsValid(workUnit) ? action.Execute(workUnit) : null;
     }
 }

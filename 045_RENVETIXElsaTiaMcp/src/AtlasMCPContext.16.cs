@@ -87,7 +87,7 @@ namespace RENVETIX.ElsaTia.Mcp
                             wasExisting = nr.FirstExistingEntityIfAny() is DocumentGroup;
                             var docGroup = RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents.CreateNormalDocumentGroupAction.GetNewOrExistingUniqueDocumentGroup(
                                 parameters.groupName, wu, session,
-                                comment: parameters.comment, takeEntireGroup: false);
+                                comment: parameters.comment);
                             createdGroup = docGroup;
                             // Documents are added only to a freshly created group; a reused group
                             // keeps its members and the requested ids are ignored.
@@ -123,7 +123,7 @@ namespace RENVETIX.ElsaTia.Mcp
                             nr.Name     = parameters.groupName;
                             wasExisting = nr.FirstExistingEntityIfAny() is TagGroup;
                             var tagGroup = RENVETIX.ElsaTia.Model.BusinessModel.Groups.Tags.CreateNormalTagGroupAction.GetNewOrExistingUniqueTagGroup(
-                                parameters.groupName, wu, session, takeEntireGroup: false);
+                                parameters.groupName, wu, session);
                             createdGroup = tagGroup;
 
                             // Codes and the comment both go only to a new group, so a reused code
