@@ -423,5 +423,32 @@ namespace RENVETIX.ElsaTia.Mcp
             string updatedName = doc.Name ?? string.Empty;
             return new RenameTypedDocumentResponse { Status = "success", ProjectInstanceId = resolvedProjectId, EntityId = entityId, EntityType = entityType, EntityName = updatedName, URL = CreateUrl(doc, session) };
         }
+
+        /// <summary>
+        /// Resolves each reference in <paramref name="items"/> against <paramref name="pool"/>;
+        /// every reference that is not a GUID or matches nothing adds one entry to
+        /// <paramref name="violations"/>.
+        /// </summary>
+        private static List<T> ResolveEntityRefs<T>(string ProjectId, IReadOnlyList<EntityRefDto> items, UiString typeName, IEnumerable<T> pool, List<ConstraintViolation> violations, Func<T, (EntityRefDto item, Guid guid), bool> matches) where T : class
+        {
+            var resolved = new List<T>();
+            foreach (EntityRefDto item in items ?? Array.Empty<EntityRefDto>())
+            {
+                T match = Guid.TryParse(item?.Id, out Guid guid) ? pool.FirstOrDefault(e => matches(e, (item, guid))) : null;
+                if (match == null)
+                    violations.Add(new ConstraintViolation { Param = item?.Id ?? string.Empty, Message = $"{typeName} '{item?.Id}' not found in project '{ProjectId}'." });
+                else
+                    resolved.Add(match);
+            }
+            return resolved;
+        }
+
+        /// <summary>
+        /// Returns the object of <paramref name="pool"/> with the id <paramref name="guid"/>, or null.
+        /// </summary>
+        private static T FindLibraryObjectByGuid<T>(IEnumerable<T> pool, Guid guid) where T : Entity
+        {
+            return pool.FirstOrDefault(e => e.Id == guid);
+        }
     }
 }

@@ -284,7 +284,7 @@ namespace RENVETIX.ElsaTia.Mcp
 
             // When the cloud copy is newer, the open is refused and the user is sent to the
             // desktop app, so no local copy is overwritten from here.
-            if (cloudStatus == CloudStatusType.CloudNewer)
+            if (cloudStatus == CloudStatusType.LocalAndCloudWithDiffSaveIDLatestCloud)
                 return new OpenDecision
                 {
                     ImmediateResult = new OpenProjectResponse
@@ -316,9 +316,9 @@ namespace RENVETIX.ElsaTia.Mcp
             switch (status)
             {
                 case CloudStatusType.CloudOnly: return "cloud_only";
-                case CloudStatusType.CloudNewer: return "local_and_cloud_cloud_newer";
-                case CloudStatusType.LocalNewer: return "local_and_cloud_local_newer";
-                case CloudStatusType.Synced: return "synced";
+                case CloudStatusType.LocalAndCloudWithDiffSaveIDLatestCloud: return "local_and_cloud_cloud_newer";
+                case CloudStatusType.LocalAndCloudWithDiffSaveIDLatestLocal: return "local_and_cloud_local_newer";
+                case CloudStatusType.LocalAndCloudWithSameSaveID: return "synced";
                 case CloudStatusType.Downloading: return "downloading";
                 case CloudStatusType.Uploading: return "uploading";
                 // Any status not listed here, including local-only projects, maps to "local_only".
@@ -332,9 +332,9 @@ namespace RENVETIX.ElsaTia.Mcp
                 return "Project was cloud-only; downloaded and opened.";
             // This branch cannot be reached from OpenProjectCore, because DecideOpen refuses
             // CloudNewer projects before any download.
-            if (downloaded && status == CloudStatusType.CloudNewer)
+            if (downloaded && status == CloudStatusType.LocalAndCloudWithDiffSaveIDLatestCloud)
                 return "Cloud copy was newer; downloaded and opened the cloud version (local copy overwritten).";
-            if (status == CloudStatusType.LocalNewer)
+            if (status == CloudStatusType.LocalAndCloudWithDiffSaveIDLatestLocal)
                 return "Opened local copy; the cloud copy is older.";
             // A null SyncNote means there is nothing about syncing worth reporting.
             return null;
@@ -368,9 +368,9 @@ namespace RENVETIX.ElsaTia.Mcp
             // We return once the chain is starting and let callers observe progress via get_status.
             try
             {
-                // The task is discarded, so a failure later in the open chain is not caught here.
+                // Nothing is awaited, so a failure later in the open chain is not caught here.
                 // Only exceptions thrown synchronously reach the catch below.
-                _ = _session.OpenProjectAsync(projectInfo, uiService, true);
+                _session.OpenProjectAsync(projectInfo, uiService, true);
                 return new OpenProjectResponse
                 {
                     Status = "success",

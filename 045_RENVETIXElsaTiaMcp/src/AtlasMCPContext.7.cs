@@ -589,7 +589,7 @@ namespace RENVETIX.ElsaTia.Mcp
                     {
                         return null;
                     }
-                    return pdfDoc.CreateTextLocation(startPage, startOffset, endPage, endOffset, allowStartPageLessThanEndPage: true);
+                    return pdfDoc.CreateTextLocation(startPage, startOffset, endPage, endOffset, validate: true);
                 }
                 case MediaContentType.Audio:
                     startMs = location.StartMs!.Value;

@@ -438,7 +438,7 @@ namespace RENVETIX.ElsaTia.Mcp
         {
             EffectiveType.Independent => "independent",
             EffectiveType.Category => "category",
-            EffectiveType.ValueOfCategory => "category_value",
+            EffectiveType.CategoryValue => "category_value",
             _ => "independent",
         };
         private static CodeListItemDto ToCodeListItemDto(Tag tag, string ProjectId, ProjectSession session, Action<string> log)
@@ -470,7 +470,7 @@ namespace RENVETIX.ElsaTia.Mcp
             SetCreationAndModification(tag, result);
 
             // Only category values carry a parent reference; other codes leave ParentCode unset.
-            if (tag.EffectiveType == EffectiveType.ValueOfCategory)
+            if (tag.EffectiveType == EffectiveType.CategoryValue)
             {
                 Tag? parent = tag.Parent;
                 if (parent is not null)

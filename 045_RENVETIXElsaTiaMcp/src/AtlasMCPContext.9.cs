@@ -167,7 +167,7 @@ namespace RENVETIX.ElsaTia.Mcp
 
 			// Children is set only for parent codes. For every other type it keeps the DTO
 			// default.
-			if (tag.EffectiveType == EffectiveType.ParentCode)
+			if (tag.EffectiveType == EffectiveType.Category)
 			{
 				var children = new List<EntityRefDto>();
 				foreach (Tag child in tag.Children)

@@ -278,15 +278,15 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
     {
         switch (status)
         {
-            case CloudStatusType.LocalNotSent:
+            case CloudStatusType.LocalOnly:
                 return "Local only";
-            case CloudStatusType.Cloud:
+            case CloudStatusType.CloudOnly:
                 return "Cloud only";
-            case CloudStatusType.LocalAndCloud:
+            case CloudStatusType.LocalAndCloudWithSameSaveID:
                 return "Local and cloud";
-            case CloudStatusType.LocalAndCloudLocalNewer:
+            case CloudStatusType.LocalAndCloudWithDiffSaveIDLatestLocal:
                 return "Local and cloud - local newer";
-            case CloudStatusType.LocalAndCloudCloudNewer:
+            case CloudStatusType.LocalAndCloudWithDiffSaveIDLatestCloud:
                 return "Local and cloud - cloud newer";
             case CloudStatusType.Uploading:
                 return "Uploading";
@@ -375,7 +375,7 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
 
             // The new project's library is only known after the work unit runs; the password entry
             // below is keyed by that project id.
-            var projectInLibrary = _session.ExecuteWorkSynchronously(wu => action.Execute(wu));
+            var projectInLibrary = _session.ExecuteWorkSynchronously(UiString.Null, wu => action.Execute(wu));
             // Stores a hash derived from the project id and an empty string, so the project is
             // created without a user-chosen password.
             var protectionSecret = PasswordHelper.GetProjectPasswordHash(projectInLibrary.Id, string.Empty);
@@ -644,7 +644,7 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
                     // System principals must exist before the session can act as the MCP
                     // assistant.
                     SystemPrincipals.EnsureSystemPrincipals(projectSession.Project);
-                    _session.ExecuteWorkSynchronously(wu =>
+                    _session.ExecuteWorkSynchronously(UiString.Null, wu =>
                     {
                         using (projectSession.ActingAs(SystemPrincipalKind.MCPAssistant))
                         {

@@ -186,6 +186,39 @@ public sealed class AddToGroupResponse : WriteOperationResponse
     public IReadOnlyList<EntityRefDto> AddedMembers { get; init; } = new List<EntityRefDto>();
 }
 
+/// <summary>One request reference that could not be resolved.</summary>
+public sealed class ConstraintViolation
+{
+    /// <summary>The reference id as sent.</summary>
+    public string Param { get; init; } = string.Empty;
+    /// <summary>Why the reference was rejected.</summary>
+    public string Message { get; init; } = string.Empty;
+}
+
+/// <summary>Response for removing items from a typed group (document, memo, code or network group).</summary>
+public sealed class RemoveItemsFromGroupResponse : WriteOperationResponse
+{
+    public string ProjectInstanceId { get; init; } = string.Empty;
+    public string? ErrorCode { get; init; }
+    public string? ErrorMessage { get; init; }
+    public ConstraintViolation[] ConstraintViolations { get; init; } = System.Array.Empty<ConstraintViolation>();
+    public int RequestedCount { get; init; }
+    public int RemovedCount { get; init; }
+    public EntityRefDto[] RemovedItems { get; init; } = System.Array.Empty<EntityRefDto>();
+}
+
+/// <summary>Response for renaming a photo, audio or video document.</summary>
+public sealed class RenameTypedDocumentResponse : WriteOperationResponse
+{
+    public string ProjectInstanceId { get; init; } = string.Empty;
+    public string? ErrorCode { get; init; }
+    public string? ErrorMessage { get; init; }
+    public string EntityId { get; init; } = string.Empty;
+    public string EntityType { get; init; } = string.Empty;
+    public string EntityName { get; init; } = string.Empty;
+    public string URL { get; init; } = string.Empty;
+}
+
 /// <summary>Response for atlas_remove_from_group.</summary>
 public sealed class RemoveFromGroupResponse : WriteOperationResponse
 {
