@@ -154,7 +154,7 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
                 "No groups defined for creating a smart group");
         }
 
-        // Execute the BL call inside one mutation workunit.
+        // Execute the create action inside one mutation workunit.
         Group createdGroup = null;
         bool wasExisting = false;
         ExecuteMcpWrite(
@@ -206,6 +206,7 @@ public sealed partial class AtlasMCPContext : IAtlasMCPContext
                 {
                     AddCommentToEntity(createdGroup, comment, session, workGroup);
                 }
+
                 return WorkUnit.WorkOutcome.Success;
             });
 
