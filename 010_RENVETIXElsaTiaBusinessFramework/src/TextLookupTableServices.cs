@@ -19,7 +19,9 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text
         /// <summary>
         /// Load and both Generate contracts are bound here. The same Generate method group serves
         /// both delegate types, so callers of either contract get the AngleSharp implementation.
+        /// Runs when the module is loaded, before any caller asks <see cref="ApplicationServices"/> for them.
         /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void Initialize()
         {
             //CrossPlatform
