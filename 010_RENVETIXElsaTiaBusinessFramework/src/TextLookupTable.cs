@@ -47,7 +47,7 @@ using Range = RENVETIX.ElsaTia.Common.Range;
 /// which it takes a copy. As the client calls the text table's Save method, that copy is
 /// used to store a snapshot of the text in version 1 or 2 format.
 /// </summary>
-internal sealed class TextLookupTable : TextLookupTableBase
+internal sealed class TextLookupTable : TextLookupTableBase, RENVETIX.ElsaTia.Model.Text.ITextLookupTable
 {
   private static readonly Guid STORE_VERSION_1 = new Guid("{4B82A5F4-A954-4314-9420-130F8675F36E}".NlsNeutral());
   private static readonly Guid STORE_VERSION_2 = new Guid("{7DA19C7E-0138-467C-915D-6703FB0DD696}".NlsNeutral());
