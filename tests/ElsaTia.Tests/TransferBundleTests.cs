@@ -28,7 +28,7 @@ public class TransferBundleTests
 
 	/// <summary>Why writing a bundle does not run yet.</summary>
 	internal const string NeedsBundleSchemaAndTempFile = "Writing the bundle's model needs the model schemas that "
-		+ "ProjectBundleModelValidation reads from the program's resources (atlasti_hu_*.xsd, which no file of the repository holds), "
+		+ "ProjectBundleModelValidation reads from the program's resources (bundle model schemas that no file of the repository holds), "
 		+ "and its temporary file comes from FolderManager.GetTempFileName, which claims the file through kernel32 (not loaded here).";
 
 	/// <summary>A project with two documents, two codes, a coded quotation and a memo, written as a bundle.</summary>
