@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
 using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
 using RENVETIX.ElsaTia.Model.BusinessModel.Projects;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
@@ -58,6 +59,14 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel
         public string ValidateMemoName(string name)
         {
             return Unique(new MemoNamingRule(() => Project.Memos), name, Strings.EntityNameValidator__ValidateMemoName);
+        }
+
+        /// <summary>
+        /// A name unique among the documents of the project.
+        /// </summary>
+        public string ValidateDocumentName(string name)
+        {
+            return Unique(new DocumentNamingRule(() => Project.Documents), name, Strings.EntityNameValidator__ValidateDocumentName);
         }
 
         /// <summary>
