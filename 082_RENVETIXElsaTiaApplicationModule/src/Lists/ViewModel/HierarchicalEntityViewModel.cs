@@ -26,6 +26,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel
     {
     }
 
+    protected HierarchicalEntityViewModel(TEntity entity)
+      : this(entity, null)
+    {
+    }
+
     // Derived classes can override this to provide a concrete name
     // used in ToString().
     protected abstract string EntityDisplayName { get; }
