@@ -7,10 +7,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services.Migration
     using RENVETIX.ElsaTia.Model.CoreModel;
     using RENVETIX.ElsaTia.Model.Migration;
     using RENVETIX.ElsaTia.Model.QuotationLocation;
-    using System.Collections.Generic;
     using System.Linq;
     using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
-    using TextDocument = RENVETIX.ElsaTia.Common.Text.Analytics.Document;
 
     /// <summary>
     /// Plans the update of the text locations of transcript synchro points that are still stored
@@ -40,24 +38,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services.Migration
 
                 UiString info = string.Format(UiStrings.GenerateProjectTextLocationsMigrationPlanService__Updating_Text_Locations〳Colon〵_〳0〵, document!.Name).UiString();
                 // The order key 1200 places this after the quotation locations (1100).
-                parameters.RegisterItem(1200, info, _ => UpdateSynchroPoints(parameters.Session, document, textLocations));
-            }
-        }
-
-        private static void UpdateSynchroPoints(
-            ProjectSession session,
-            Document document,
-            IReadOnlyList<TextLocation> textLocations)
-        {
-            TextDocument? textDocument = session.GetTextDocument(document);
-            if (textDocument == null)
-            {
-                return;
-            }
-
-            foreach (TextLocation textLocation in textLocations)
-            {
-                GenerateProjectTextLocationsMigrationPlanService.ConvertLocation(textDocument, textLocation);
+                parameters.RegisterItem(1200, info, _ => GenerateProjectTextLocationsMigrationPlanService.UpdateTextLocations(parameters.Session, document, textLocations));
             }
         }
     }

@@ -74,7 +74,11 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Services.Migration
             return textMedium.HasContent && textMedium.MediaType == MediaContentType.ATextDocument;
         }
 
-        private static void UpdateTextLocations(
+        /// <summary>
+        /// Converts the given locations on the document's text; nothing happens when the document
+        /// has no text.
+        /// </summary>
+        internal static void UpdateTextLocations(
             ProjectSession session,
             Document document,
             IReadOnlyList<TextLocation> textLocations)
