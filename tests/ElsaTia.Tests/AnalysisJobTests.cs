@@ -56,7 +56,7 @@ public class AnalysisJobTests
 		Assert.Equal(0, calculator.GetCooccurrence(rain, rain).Count);
 	}
 
-	[Fact(Skip = CoreStart.NeedsTextPlugin)]
+	[Fact]
 	public void AgreementOfTwoCoders()
 	{
 		using var session = Start.Open(Start.CreateProject("Agreement"));
@@ -65,7 +65,8 @@ public class AnalysisJobTests
 		User anna = Start.Work(wu => new CreateUserAction("Anna", session).Execute(wu));
 		User ben = Start.Work(wu => new CreateUserAction("Ben", session).Execute(wu));
 
-		// Anna codes 0..19 with Rain; Ben codes 10..29 with Rain and 40..49 with Sun.
+		// Anna codes 0..19 with Rain; Ben codes 10..29 with Rain and 40..49 with Sun. The quotation
+		// on 40..49 is trimmed at the space it starts with (CreateQuotationAction): it covers 41..49.
 		Start.Work(wu => new SwitchCurrentUserAction(session) { NewCurrentUser = anna }.Execute(wu));
 		Code(Start, session, Quote(Start, session, document, 0, 19), codes[0]);
 		Start.Work(wu => new SwitchCurrentUserAction(session) { NewCurrentUser = ben }.Execute(wu));
@@ -73,22 +74,23 @@ public class AnalysisJobTests
 		Code(Start, session, Quote(Start, session, document, 40, 49), codes[1]);
 
 		var continuum = Continuum.FromDocument(document, session);
-		Assert.Equal(Text.Length, continuum.UnitCount);
+		// The units are the analytical text's natural units: the text and the separator that closes its paragraph.
+		Assert.Equal(Text.Length + 1, continuum.UnitCount);
 		Assert.Equal(new[] { "Anna", "Ben" }, continuum.Observers.OfType<UserObserver>().Select(o => o.User.Name).OrderBy(n => n));
 
-		// Intersections 0..9 (Anna), 10..19 (both, Rain), 20..29 (Ben), 40..49 (Ben); 30..39 and
-		// 50..59 were coded by neither and do not count. Holsti, weighted by length:
-		// 2 * 10 / (20 + 30) = 0.4; percent agreement: 10 / 40.
+		// Intersections 0..9 (Anna), 10..19 (both, Rain), 20..29 (Ben), 41..49 (Ben); 30..40 and
+		// 50..60 were coded by neither and do not count. Holsti, weighted by length:
+		// 2 * 10 / (20 + 29) = 20 / 49; percent agreement: 10 / 39.
 		var intersected = continuum.Intersect();
 		Assert.Equal(4, intersected.RelevantIntersectionCount);
-		Assert.Equal(0.4, intersected.CalculateHolsti(), 10);
-		Assert.Equal(0.25, intersected.CalculatePercentAgreement(), 10);
+		Assert.Equal(20.0 / 49, intersected.CalculateHolsti(), 10);
+		Assert.Equal(10.0 / 39, intersected.CalculatePercentAgreement(), 10);
 
-		// Binary alpha over the segments: Anna 20 coded, 40 not; Ben 10 not, 20, 10 not, 10, 10 not.
-		// Coincidences both ways: uncoded/uncoded 40, uncoded/coded 30 + 30, coded/coded 20
-		// (n = 120, 70 uncoded, 50 coded); Σ l² = 400 + 1600 + 4 * 100 + 400 = 2800.
-		// Do = 60 / 120; De = 2 * 70 * 50 / (14400 - 2800); alpha = 1 - 29 / 35 = 6 / 35.
+		// Binary alpha over the segments: Anna 20 coded, 41 not; Ben 10 not, 20, 11 not, 9, 11 not.
+		// Coincidences both ways: uncoded/uncoded 44, uncoded/coded 29 + 29, coded/coded 20
+		// (n = 122, 73 uncoded, 49 coded); Σ l² = 400 + 1681 + 100 + 400 + 121 + 81 + 121 = 2904.
+		// Do = 58 / 122; De = 2 * 73 * 49 / (14884 - 2904); alpha = 1 - 694840 / 872788.
 		var alpha = continuum.Segment().CalculateKrippendorffAlphaBinary();
-		Assert.Equal(6.0 / 35, alpha, 10);
+		Assert.Equal(1 - 694840.0 / 872788, alpha, 10);
 	}
 }

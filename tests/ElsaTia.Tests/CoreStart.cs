@@ -27,14 +27,10 @@ namespace RENVETIX.ElsaTia.Tests;
 /// </summary>
 public sealed class CoreStart : IDisposable
 {
-	/// <summary>Why a job over a text document's content does not run yet.</summary>
-	internal const string NeedsTextPlugin = "This job needs the text plugin (BusinessFramework.Text.Plugin, "
-		+ "left out until GenerateProjectMemosMigrationPlanService exists), which registers the text medium's content iterator (a quotation's "
-		+ "plain text) and its analysis provider (a document's continuum).";
-
 	/// <summary>The business plugins of StartupUiAction.GetBusinessPluginTypes that are built.</summary>
 	private static readonly Type[] BusinessPluginTypes =
 	{
+		typeof(BusinessFramework.Text.Plugin),
 		typeof(BusinessFramework.Analysis.Plugin),
 		typeof(Model.BusinessModel.Plugin),
 	};

@@ -75,7 +75,7 @@ public class ProjectJobTests
 		session.Dispose();
 	}
 
-	[Fact(Skip = CoreStart.NeedsTextPlugin)]
+	[Fact]
 	public void CodedQuotationMemoLinkAndGroupComeBackAfterReopen()
 	{
 		var libraryId = Start.CreateProject("Coding");
@@ -102,7 +102,8 @@ public class ProjectJobTests
 		Assert.Equal(quotation.Id, q.Id);
 		Assert.Equal("It was about rain and sun.", q.PlainText);
 		Assert.Equal(new[] { "Weather" }, project.Tags.Where(t => t.OutgoingQuotations.Contains(q)).Select(t => t.Name));
-		var link = Assert.Single(q.IncomingLinks);
+		// The coding is a link from the code too; the memo's link is the one from a memo.
+		var link = Assert.Single(q.IncomingLinks.Where(l => l.Source is Memo));
 		Assert.Equal((memo.Id, "On weather"), (link.Source.Id, link.Source.Name));
 		Assert.Equal(new[] { "Mood", "Weather" }, project.Tags.Select(t => t.Name).OrderBy(n => n));
 		var reopenedGroup = Assert.Single(Items<DocumentGroup>(project.DocumentGroups));
