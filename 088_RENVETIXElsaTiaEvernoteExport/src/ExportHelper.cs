@@ -38,11 +38,11 @@ namespace RENVETIX.ElsaTia.EvernoteExport {
             }
 
         /// <summary>
-        /// The path of the resource's file where an earlier export left it in the folder, else an empty string.
+        /// The path of the resource's file where an earlier export left it in the folder, else null.
         /// </summary>
         public static string GetCachedResource(Resource resource, string exportDirectory) {
             var path = CreateBaseFileName(resource, exportDirectory);
-            return File.Exists(path) ? path : string.Empty;
+            return File.Exists(path) ? path : null;
             }
         }
     }

@@ -27,9 +27,11 @@ namespace RENVETIX.ElsaTia.Tests;
 /// </summary>
 public sealed class CoreStart : IDisposable
 {
-	/// <summary>The business plugins of StartupUiAction.GetBusinessPluginTypes that are built.</summary>
+	/// <summary>The business plugins of StartupUiAction.GetBusinessPluginTypes that are built and run here (the Graphics
+	/// plugin's image metadata goes through WPF imaging, which the test run's desktop stand-in doesn't hold).</summary>
 	private static readonly Type[] BusinessPluginTypes =
 	{
+		typeof(BusinessFramework.PDF.Plugin),
 		typeof(BusinessFramework.Text.Plugin),
 		typeof(BusinessFramework.Analysis.Plugin),
 		typeof(Model.BusinessModel.Plugin),
@@ -74,6 +76,11 @@ public sealed class CoreStart : IDisposable
 		// StartupAction.UdpadeLibraryProperties: the libraries folder exists before the library is made.
 		var basePath = Path.Combine(Folder, LocalLibraryNamingRule.DefaultBaseDirectory);
 		Directory.CreateDirectory(basePath);
+		// StartupAction's static constructor registers the model's services for both sessions; the application
+		// session's part maps the licensed user, which needs the licence: only the project sessions' part is added.
+		var registerServices = typeof(StartupAction).Assembly.GetType("RENVETIX.ElsaTia.Model.BusinessModel.Services.ServiceRegistrations")
+			.GetMethod("RegisterServices", BindingFlags.Static | BindingFlags.NonPublic, new[] { typeof(ProjectSession) });
+		ProjectSession.AddServiceRegistrationAction(registerServices.CreateDelegate<Action<ProjectSession>>());
 		var plugins = BusinessPluginTypes.Select(t => (IBusinessPlugin)Activator.CreateInstance(t)).ToArray();
 		App = new ApplicationSession(basePath, null, null, plugins);
 		// CreateLocalLibraryAction and ApplicationSession.SetProperties are internal to the program.

@@ -64,20 +64,6 @@ public class DocumentKindsTests
 			return new CreateDocumentAction(name, target.Medium, session).Execute(wu);
 		});
 
-	/// <summary>
-	/// What the PDF plugin (BusinessFramework.PDF.Plugin, left out until the EndNote and Evernote import
-	/// services compile: UI.Controls.Web.HttpHelper and the Evernote model are missing) installs: the PDFium provider for the application
-	/// session, and for the project session the services that build a PDF's page model when its medium
-	/// is added and read its text.
-	/// </summary>
-	private static void RegisterPdfServices(ProjectSession session)
-	{
-		PdfFactory.Current = new PdfFactory<PdfiumProvider>();
-		session.RegisterService(typeof(TextEnumerationService), new PDFTextEnumerationService(session));
-		session.RegisterService(typeof(TextualContentIteratorService), new PDFTextualContentIteratorService(session));
-		session.RegisterService(typeof(CreateAssociatedInformationService), new CreatePdfAssociatedInformationService(session));
-	}
-
 	/// <summary>Page 1: "Hello PDF" and "Second line"; page 2: "Page two".</summary>
 	private static string WriteTwoPagePdf()
 	{
@@ -100,13 +86,11 @@ public class DocumentKindsTests
 		{
 			var libraryId = Start.CreateProject("Papers");
 			var session = Start.Open(libraryId);
-			RegisterPdfServices(session);
 			var document = AddFileDocument(session, path, MediaContentType.PDF, "Paper 1");
 			Assert.Equal(MediaContentType.PDF, document.Medium.MediaType);
 			Start.SaveAndClose(session);
 
 			session = Start.Open(libraryId);
-			RegisterPdfServices(session);
 			var reopened = Assert.Single(session.Project.Documents);
 			Assert.Equal((document.Id, "Paper 1"), (reopened.Id, reopened.Name));
 			var text = TextualContentIteratorService.Execute(session, new TextualContentIteratorService.Parameters(reopened.Medium, null)).Result.UpToEnd();
@@ -163,8 +147,7 @@ public class DocumentKindsTests
 	public void PdfQualityStepRefusesAFileThatIsNoPdf()
 	{
 		var session = Start.Open(Start.CreateProject("PDF check"));
-		RegisterPdfServices(session);
-		var check = QualityStep<CheckPDFFileQualitystep>(session, "RENVETIX.ElsaTia.BusinessFramework.PDF.AddDocuments.GetPDFPipelineStepsService");
+		var check = Assert.Single(GetPipelineStepsService.Execute(session).OfType<CheckPDFFileQualitystep>());
 
 		var notPdf = Path.Combine(Start.Folder, "paper.pdf");
 		File.WriteAllText(notPdf, "Only text, no PDF.");
@@ -257,7 +240,6 @@ public class DocumentKindsTests
 		{
 			var libraryId = Start.CreateProject("Survey of papers");
 			var session = Start.Open(libraryId);
-			RegisterPdfServices(session);
 			var document = AddFileDocument(session, path, MediaContentType.PDF, "Paper 1");
 			var codes = ProjectJobTests.Codes(Start, session, "Weather", "Age%old");
 			var quotation = Start.Work(wu =>

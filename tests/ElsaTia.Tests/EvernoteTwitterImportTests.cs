@@ -62,12 +62,7 @@ public class EvernoteTwitterImportTests
 		Assert.DoesNotContain("en-note", html);
 	}
 
-	/// <summary>Why the Evernote import into a project does not run yet.</summary>
-	private const string NeedsImportPipeline = "The Evernote import pipeline gets its steps from the session's services: "
-		+ "the model's ServiceRegistrations (020, left out until GetEndnoteImportPipelineStepsService exists) registers "
-		+ "GetEvernoteImportPipelineStepsService, and the text plugin (010) turns the exported HTML into a text document.";
-
-	[Fact(Skip = NeedsImportPipeline)]
+	[Fact]
 	public void EvernoteNotesImportedIntoAProjectBecomeDocumentsWithTheirText()
 	{
 		var session = Start.Open(Start.CreateProject("Evernote import"));
