@@ -22,7 +22,7 @@ namespace RENVETIX.ElsaTia.Backup
 		/// </summary>
 		public App()
 		{
-			AssemblyInitializer.Load();
+			Common.Telemetry.AssemblyInitializer.Load();
 			ITelemetry.TrackEvent("Backup Start", ("LicenseStatus", "unknown"));
 		}
 

@@ -2,9 +2,11 @@
 #pragma warning disable RCS1057
 #pragma warning disable RCS1044
 using System;
+using System.IO;
 using System.Net.Http;
 using System.Reflection;
 using System.Threading.Tasks;
+using RENVETIX.ElsaTia.Common.Configuration;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.I18N;
 
@@ -12,7 +14,7 @@ namespace RENVETIX.ElsaTia.Common.Updating
 {
 	public partial class UpdateChecker
 	{
-		public static readonly string ReleaseNotesUrl = UiStrings.UpdateChecker__https_atlasti_com_updates.UiString();
+		public static readonly string ReleaseNotesUrl = UiStrings.UpdateChecker__https〳Colon〵_elsatia〳Period〵com_updates.UiString();
 
 		private readonly Action<UpdateInfo>? OnUpToDate;
 		private readonly Action<UpdateInfo>? OnUpdateAvailable;
@@ -40,6 +42,15 @@ namespace RENVETIX.ElsaTia.Common.Updating
 
 		private UpdateChecker()
 		{
+		}
+
+		/// <summary>
+		/// Checks on a worker thread and calls exactly one of the callbacks there.
+		/// </summary>
+		public static void CheckForUpdatesAsync(Action<UpdateInfo>? onUpToDate, Action<UpdateInfo>? onUpdateAvailable, Action<Exception?>? onUnableToCheck)
+		{
+			var Checker = new UpdateChecker(onUpToDate, onUpdateAvailable, onUnableToCheck);
+			Task.Run(() => Checker.CheckForUpdatesAsync());
 		}
 
 		private UpdateChecker(Action<UpdateInfo>? onUpToDate, Action<UpdateInfo>? onUpdateAvailable, Action<Exception?>? onUnableToCheck)
@@ -73,6 +84,16 @@ namespace RENVETIX.ElsaTia.Common.Updating
 			{
 				OnUnableToCheck?.Invoke(e);
 			}
+		}
+
+		/// <summary>
+		/// Reads the description of the latest version from the address that the application
+		/// configuration names (key "Update.URL"); without one there is no result.
+		/// </summary>
+		private UpdateInfo? GetUpdateInfo()
+		{
+			var Url = ApplicationConfiguration.GetKey("Update.URL".NlsNeutral());
+			return Task.Run(() => GetUpdateInfo(Url)).GetAwaiter().GetResult();
 		}
 
 		/// <summary>
@@ -115,6 +136,32 @@ namespace RENVETIX.ElsaTia.Common.Updating
 		{
 		}
 
+		/// <summary>
+		/// Reads the description of the latest version: a root element with one child element
+		/// "Bundle" and one "Installer", each with the attributes "latestVersion",
+		/// "minimumRequiredVersion" (optional) and "downloadUrl". The current version of both is the
+		/// version of the running program. Returns null when a component is missing.
+		/// </summary>
+		internal static UpdateInfo? FromLatestVersionXml(Stream xmlStream)
+		{
+			using (var Reader = new RENVETIXXmlReader(xmlStream))
+			{
+				var Root = Reader.RootElement;
+				var BundleElement = Root.GetChildNamed("Bundle".NlsNeutral());
+				var InstallerElement = Root.GetChildNamed("Installer".NlsNeutral());
+				if (BundleElement == null || InstallerElement == null)
+					return null;
+
+				var AssemblyVersion = Assembly.GetEntryAssembly()?.GetName().Version;
+				return new UpdateInfo
+				{
+					AssemblyVersion = AssemblyVersion,
+					Bundle = ComponentInfo.FromXml(Component.Bundle, BundleElement, AssemblyVersion),
+					Installer = ComponentInfo.FromXml(Component.Installer, InstallerElement, AssemblyVersion),
+				};
+			}
+		}
+
 		public UpToDateStatus IsUpToDate()
 		{
 			// The bundle is checked first, so an outdated bundle reports UpdateAll even when the
@@ -128,7 +175,7 @@ namespace RENVETIX.ElsaTia.Common.Updating
 			return UpToDateStatus.UpToDate;
 		}
 		
-		public enum UpToDateStatus { UpToDate, UpdateInstaller, UpdateAll }
+		public enum UpToDateStatus { UpToDate, UpdateInstaller, UpdateAll, UserLicenseOutdated }
 
 		internal enum Component { Bundle, Installer }
 
@@ -145,8 +192,27 @@ namespace RENVETIX.ElsaTia.Common.Updating
 				Component = component;
 			}
 
+			/// <summary>
+			/// Reads the component's element of the latest version description; a version or an
+			/// address that does not parse stays null.
+			/// </summary>
+			internal static ComponentInfo FromXml(Component component, SSDXElement element, Version? currentVersion)
+			{
+				Version.TryParse(element.GetStringAttributeNamed("latestVersion".NlsNeutral()), out var LatestVersion);
+				Version.TryParse(element.GetStringAttributeNamed("minimumRequiredVersion".NlsNeutral()), out var MinimumRequiredVersion);
+				Uri.TryCreate(element.GetStringAttributeNamed("downloadUrl".NlsNeutral()), UriKind.Absolute, out var DownloadUrl);
+
+				return new ComponentInfo(component)
+				{
+					CurrentVersion = currentVersion,
+					LatestVersion = LatestVersion,
+					MinimumRequiredVersion = MinimumRequiredVersion,
+					DownloadUrl = DownloadUrl,
+				};
+			}
+
 			public override string ToString() =>
-				string.Format(UiStrings.UpdateInfo_ComponentInfo__Current__0___Latest__1___Minimum__2___Download__3_, CurrentVersion, LatestVersion, MinimumRequiredVersion, DownloadUrl);
+				string.Format(UiStrings.UpdateInfo_ComponentInfo__Current〳Colon〵_〳0〵〳Comma〵_Latest〳Colon〵_〳1〵〳Comma〵_Minimum〳Colon〵_〳2〵〳Comma〵_Download〳Colon〵_〳3〵, CurrentVersion, LatestVersion, MinimumRequiredVersion, DownloadUrl);
 
 			internal bool IsUpToDate()
 			{

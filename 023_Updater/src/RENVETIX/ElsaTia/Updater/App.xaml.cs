@@ -15,7 +15,7 @@ namespace RENVETIX.ElsaTia.Updater
     {
         public App()
         {
-            AssemblyInitializer.Load();
+            Common.Telemetry.AssemblyInitializer.Load();
             ITelemetry.TrackEvent("Updater.Start", ("LicenseStatus", "unknown"));
         }
         [STAThread]

@@ -380,18 +380,18 @@ namespace RENVETIX.ElsaTia.Updater
 
                 var bytesPerSecond = Convert.ToDouble(bytesReceivedSinceLastChange) / Math.Abs(spanSinceLastChange.TotalMilliseconds / 1000);
                 var currentSpeed = String.Format("{0:0.00}".NlsNeutral(), bytesPerSecond / 1000 / 1000);
-                CurrentSpeedMessage = String.Format(UiStrings.UpdaterViewModel_Command__Current_speed___0__Mbps.UiString(), currentSpeed);
+                CurrentSpeedMessage = String.Format(UiStrings.UpdaterViewModel_Command__Current_speed〳Colon〵_〳0〵_Mbps.UiString(), currentSpeed);
 
                 var estimatedTimeRemaining = bytesLeftToReceive / bytesPerSecond;
                 var estimatedTimeMessage = String.Format("{0:0.00}".NlsNeutral(), estimatedTimeRemaining);
-                EstimatedRestTimeMessage = String.Format(UiStrings.UpdaterViewModel_Command__Expected_time_left___0__seconds.UiString(), estimatedTimeMessage);
+                EstimatedRestTimeMessage = String.Format(UiStrings.UpdaterViewModel_Command__Expected_time_left〳Colon〵_〳0〵_seconds.UiString(), estimatedTimeMessage);
             }
 
             var totalSizeMessage = String.Format("{0:0.00}".NlsNeutral(), Convert.ToDouble(totalBytesToReceive) / 1000 / 1000);
-            TotalBytedReceivedMessage = String.Format(UiStrings.UpdaterViewModel_Command__Total_size___0__MB.UiString(), totalSizeMessage);
+            TotalBytedReceivedMessage = String.Format(UiStrings.UpdaterViewModel_Command__Total_size〳Colon〵_〳0〵_MB.UiString(), totalSizeMessage);
 
             var bytesReceivedMessage = String.Format("{0:0.00}".NlsNeutral(), Convert.ToDouble(bytesReceived) / 1000 / 1000);
-            BytesReceivedMessage = String.Format(UiStrings.UpdaterViewModel_Command__Received___0__MB.UiString(), bytesReceivedMessage);
+            BytesReceivedMessage = String.Format(UiStrings.UpdaterViewModel_Command__Received〳Colon〵_〳0〵_MB.UiString(), bytesReceivedMessage);
         }
         #endregion
 
