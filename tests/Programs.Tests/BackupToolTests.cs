@@ -71,6 +71,42 @@ namespace Programs.Tests
         }
 
         [Fact]
+        public void RestoreInfoInTheArchiveRestoresTheNamedProjectInPlace()
+        {
+            Directory.CreateDirectory(Path.Combine(Root, "config"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "config"));
+            var dataFolder = BackupOperation.GetLibrariesBaseFolder(mustExist: false);
+            Assert.StartsWith(Root, dataFolder);
+
+            const string id = "4ad25a514e874661b183dbc1fec28c60";
+            var project = Path.Combine(dataFolder, BackupRestoreOperation.DefaultLibrariesBaseFolderName, id);
+            var database = Path.Combine(project, id + ".sqlite");
+            var document = Path.Combine(project, "contents", "document.txt");
+            Directory.CreateDirectory(Path.GetDirectoryName(document));
+            File.WriteAllText(database, "backed up");
+            File.WriteAllText(document, "document");
+
+            var archive = Path.Combine(Root, "library.atlbak26");
+            Assert.Equal(BackupRestoreOperationStatus.Succeeded, Run(new BackupOperation(archive, includeRecoveryFiles: true)).Status);
+            // The archive names the project that is to be restored.
+            using (var zip = ZipFile.Open(archive, ZipArchiveMode.Update))
+            using (var writer = new StreamWriter(zip.CreateEntry("$restore.xml").Open()))
+                writer.Write($"<RestoreInfos><RestoreInfo name=\"Interviews\" id=\"{id}\" /></RestoreInfos>");
+
+            File.WriteAllText(database, "changed since");
+            File.Delete(document);
+
+            var result = RestoreOperation.RestoreLibraryBackupTo(archive, dataFolder);
+
+            Assert.Equal(BackupRestoreOperationStatus.Succeeded, result.Status);
+            Assert.Equal("backed up", File.ReadAllText(database));
+            Assert.Equal("document", File.ReadAllText(document));
+            // The database that the restore replaced stays beside it.
+            var replaced = Assert.Single(Directory.GetFiles(project, id + "_B_*.sqlite"));
+            Assert.Equal("changed since", File.ReadAllText(replaced));
+        }
+
+        [Fact]
         public void ArchiveThatIsNotABackupIsRefused()
         {
             Directory.CreateDirectory(Root);
