@@ -31,7 +31,8 @@ namespace RENVETIX.ElsaTia.Common
         public event ProgressChangedHandler ProgressChanged;
 
         /// <summary>
-        /// Raised once when the download has ended, with the error or the cancellation if there was one.
+        /// Raised once when the download has ended, with the error or the cancellation if there was one;
+        /// its user state is the destination file path.
         /// </summary>
         public event AsyncCompletedEventHandler DownloadFileCompleted;
 
@@ -67,7 +68,7 @@ namespace RENVETIX.ElsaTia.Common
                 error = ex;
             }
 
-            DownloadFileCompleted?.Invoke(this, new AsyncCompletedEventArgs(error, cancelled, null));
+            DownloadFileCompleted?.Invoke(this, new AsyncCompletedEventArgs(error, cancelled, DestinationFilePath));
         }
 
         /// <summary>
