@@ -617,7 +617,7 @@ namespace RENVETIX.ElsaTia.UI.Framework
 			bool usesApplicationSetting = (remembersInApplication != null);
 			// OpenOption sets the default floating state; a saved IsFloating replaces it only when
 			// OpenOption is UseSetting.
-			if (parameters.OpenOption == WindowOpenOption.AlwaysUseFloating)
+			if (parameters.OpenOption == WindowOpenOption.AlwaysFloating)
 			{
 				_IsFloating = true;
 			}
@@ -651,7 +651,7 @@ namespace RENVETIX.ElsaTia.UI.Framework
 			// relative to windows that are already floating.
 			_FloatingPosition = FloatingPosition.FromSavedPosition(savedPosition, true, FloatingPosition, GetExistingFloatingWindowsPositions());
 
-			if (parameters.OpenOption == WindowOpenOption.UseSetting)
+			if (parameters.OpenOption == WindowOpenOption.RemeberLastState)
 			{
 				_IsFloating = savedPosition.GetBoolean("IsFloating".NlsNeutral(), IsFloating);
 			}

@@ -54,18 +54,18 @@ namespace RENVETIX.ElsaTia.UI.Framework
 			{
 				// The result is lazy. It filters PrimaryContent.Regions again on each enumeration,
 				// so it always reflects the current region list.
-				case Located.TopLeft: return PrimaryContent.Regions.Where(reg => reg.Column > Column && reg.Row < Row);
-				case Located.TopMiddle: return PrimaryContent.Regions.Where(reg => reg.Column > Column && reg.Row == Row);
-				case Located.TopRight: return PrimaryContent.Regions.Where(reg => reg.Column > Column);
-				case Located.BottomLeft: return PrimaryContent.Regions.Where(reg => reg.Column > Column && reg.Row > Row);
-				case Located.BottomMiddle: return PrimaryContent.Regions.Where(reg => reg.Column == Column && reg.Row > Row);
-				case Located.BottomRight: return PrimaryContent.Regions.Where(reg => reg.Row > Row);
-				case Located.LeftTop: return PrimaryContent.Regions.Where(reg => reg.Column < Column && reg.Row > Row);
-				case Located.LeftMiddle: return PrimaryContent.Regions.Where(reg => reg.Column < Column && reg.Row == Row);
-				case Located.LeftBottom: return PrimaryContent.Regions.Where(reg => reg.Column < Column);
-				case Located.RightTop: return PrimaryContent.Regions.Where(reg => reg.Column < Column && reg.Row < Row);
-				case Located.RightMiddle: return PrimaryContent.Regions.Where(reg => reg.Column == Column && reg.Row < Row);
-				case Located.RightBottom: return PrimaryContent.Regions.Where(reg => reg.Row < Row);
+				case Located.RightAndAbove: return PrimaryContent.Regions.Where(reg => reg.Column > Column && reg.Row < Row);
+				case Located.ExactlyRight: return PrimaryContent.Regions.Where(reg => reg.Column > Column && reg.Row == Row);
+				case Located.AnywhereRight: return PrimaryContent.Regions.Where(reg => reg.Column > Column);
+				case Located.RightAndBelow: return PrimaryContent.Regions.Where(reg => reg.Column > Column && reg.Row > Row);
+				case Located.ExactlyBelow: return PrimaryContent.Regions.Where(reg => reg.Column == Column && reg.Row > Row);
+				case Located.AnywhereBelow: return PrimaryContent.Regions.Where(reg => reg.Row > Row);
+				case Located.LeftAndBelow: return PrimaryContent.Regions.Where(reg => reg.Column < Column && reg.Row > Row);
+				case Located.ExactlyLeft: return PrimaryContent.Regions.Where(reg => reg.Column < Column && reg.Row == Row);
+				case Located.AnywhereLeft: return PrimaryContent.Regions.Where(reg => reg.Column < Column);
+				case Located.LeftAndAbove: return PrimaryContent.Regions.Where(reg => reg.Column < Column && reg.Row < Row);
+				case Located.ExactlyAbove: return PrimaryContent.Regions.Where(reg => reg.Column == Column && reg.Row < Row);
+				case Located.AnywhereAbove: return PrimaryContent.Regions.Where(reg => reg.Row < Row);
 				default: throw new ArgumentOutOfRangeException(nameof(relativeLocation));
 			}
 		}

@@ -540,35 +540,35 @@ namespace RENVETIX.ElsaTia.UI.Framework
 			Contract.RequiresNotNull(region, nameof(region));
 			switch (relativeTo)
 			{
-				case RelativeLocation.TopLeftOuter: column = region.Column + 0.5f; row = region.Row - 0.5f; break;
-				case RelativeLocation.TopLeftInner: column = region.Column + 0.5f; row = region.Row; break;
-				case RelativeLocation.BottomLeftInner: column = region.Column + 0.5f; row = region.Row + 0.5f; break;
-				case RelativeLocation.BottomLeftOuter: column = region.Column; row = region.Row + 0.5f; break;
-				case RelativeLocation.BottomRightInner: column = region.Column - 0.5f; row = region.Row + 0.5f; break;
-				case RelativeLocation.BottomRightOuter: column = region.Column - 0.5f; row = region.Row; break;
-				case RelativeLocation.TopRightInner: column = region.Column - 0.5f; row = region.Row - 0.5f; break;
-				case RelativeLocation.TopRightOuter: column = region.Column; row = region.Row - 0.5f; break;
+				case RelativeLocation.RightOfAndAbove: column = region.Column + 0.5f; row = region.Row - 0.5f; break;
+				case RelativeLocation.ExactlyRightOf: column = region.Column + 0.5f; row = region.Row; break;
+				case RelativeLocation.RightOfAndBelow: column = region.Column + 0.5f; row = region.Row + 0.5f; break;
+				case RelativeLocation.ExactlyBelow: column = region.Column; row = region.Row + 0.5f; break;
+				case RelativeLocation.LeftOfAndBelow: column = region.Column - 0.5f; row = region.Row + 0.5f; break;
+				case RelativeLocation.ExactlyLeftOf: column = region.Column - 0.5f; row = region.Row; break;
+				case RelativeLocation.LeftOfAndAbove: column = region.Column - 0.5f; row = region.Row - 0.5f; break;
+				case RelativeLocation.ExactlyAbove: column = region.Column; row = region.Row - 0.5f; break;
 				default: column = region.Column + 0.5f; row = region.Row; break;
 			}
 
 			// Valid entries
 			if (row < region.Row)
 			{
-				if (region.HasRegion(Located.Right))
+				if (region.HasRegion(Located.ExactlyRight))
 				{
 					return false;
 				}
 
-				row = region.GetRegions(Located.Left).Aggregate(region.Row - 1, (rw, reg) => Math.Max(rw, reg.Row));
+				row = region.GetRegions(Located.ExactlyLeft).Aggregate(region.Row - 1, (rw, reg) => Math.Max(rw, reg.Row));
 			}
 			else if (row > region.Row)
 			{
-				if (region.HasRegion(Located.Left))
+				if (region.HasRegion(Located.ExactlyLeft))
 				{
 					return false;
 				}
 
-				row = region.GetRegions(Located.Right).Aggregate(region.Row + 1, (rw, reg) => Math.Min(rw, reg.Row));
+				row = region.GetRegions(Located.ExactlyRight).Aggregate(region.Row + 1, (rw, reg) => Math.Min(rw, reg.Row));
 			}
 
 			// Copies are needed because out parameters cannot be captured by the lambda. An exact

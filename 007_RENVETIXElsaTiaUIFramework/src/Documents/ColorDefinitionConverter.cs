@@ -52,12 +52,22 @@ namespace RENVETIX.ElsaTia.UI.Framework.Documents
           };
           break;
       }
-      var brush = new SolidColorBrush(Color.FromRgb(rgbColorValue.Red, rgbColorValue.Green, rgbColorValue.Blue));
+      var brush = new SolidColorBrush(AdjustColor(Color.FromRgb(rgbColorValue.Red, rgbColorValue.Green, rgbColorValue.Blue), Coefficient));
       // Freezing makes the brush read-only, so it can be shared across threads.
       brush.Freeze();
       return brush;
     }
 
     public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) => throw new NotImplementedException();
+
+    /// <summary>
+    /// Strength of the adjustment that <see cref="AdjustColor"/> applies; null leaves the colour as it is.
+    /// </summary>
+    public float? Coefficient { get; set; }
+
+    /// <summary>
+    /// Adjusts the picked colour before the brush is made; the base returns it unchanged.
+    /// </summary>
+    protected virtual Color AdjustColor(Color color, float? coefficient) => color;
   }
 }

@@ -315,7 +315,7 @@ namespace RENVETIX.ElsaTia.UI.Framework.Documents
 
 				foreach ( AnnotationBoundsRequest annotationRequest in annotationRequests )
 				{
-					if ( annotationRequest.Bounds.Kind != AnnotationBounds.AnnotationBoundsKind.Unset )
+					if ( annotationRequest.Bounds.Kind != AnnotationBounds.AnnotationBoundsKind.Invalid )
 					{
 						if ( annotationRequest.AnnotationGroup.PartialBounds != annotationRequest.Bounds )
 						{

@@ -17,13 +17,13 @@ internal sealed class DefaultShowVariableValueDialogService : ShowVariableValueD
     protected override IEnumerable<EntryHolder> InternalExecute(Parameters parameters)
     {
         // Single-variable requests throw NotSupportedException.
-        if (parameters.Type == Parameters.TypeEnum.Single)
+        if (parameters.Type == Parameters.TypeEnum.MultipleTargets)
         {
             throw new NotSupportedException();
         }
 
         VariableValueDialog theDialog = new VariableValueMultipleVariablesDialog { DefaultValues = parameters.DefaultValues, Targets = parameters.Targets, Variables = parameters.Variables };
-        var theBox = AtlasDialog.ModalDialog(theDialog, theDialog.Heading.UiString(), MessageButtons.OkCancel, MessageResult.OK);
+        var theBox = AtlasDialog.ModalDialog(theDialog, theDialog.Heading.UiString(), MessageButtons.OKCancel, MessageResult.OK);
         bool? result = parameters.UiService.ShowDialog(theBox);
 
         // Any value from ShowDialog, true or false, returns the entry holders; only a null result

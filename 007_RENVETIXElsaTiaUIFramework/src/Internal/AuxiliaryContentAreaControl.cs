@@ -134,7 +134,7 @@ internal class AuxiliaryContentAreaControl : System.Windows.Controls.Control
     {
         if (FlowDirection == FlowDirection.RightToLeft)
             horizontalChange = -horizontalChange;
-        if (DataContext is AuxiliaryContentArea dataContext && dataContext.ContentArea == ContentArea.AuxiliaryDockRightEdge)
+        if (DataContext is AuxiliaryContentArea dataContext && dataContext.ContentArea == ContentArea.Right)
             horizontalChange = -horizontalChange;
         return horizontalChange;
     }

@@ -455,7 +455,7 @@ internal class PrimaryAreaPanel : Control
         // When the region just emptied, focus moves to the nearest neighbour, trying directions in
         // this order: left, above, right, and then the diagonal and lower positions. A region that
         // still has items stays active.
-        var newRg = GetRegion(region, Located.Left, Located.Above, Located.Right, Located.AboveLeft, Located.Below, Located.LeftBelow, Located.RightBelow);
+        var newRg = GetRegion(region, Located.ExactlyLeft, Located.ExactlyAbove, Located.ExactlyRight, Located.LeftAndAbove, Located.ExactlyBelow, Located.LeftAndBelow, Located.RightAndBelow);
 
         if(newRg != null)
             region.PrimaryContent.ActiveRegion = newRg;
@@ -580,44 +580,44 @@ internal class PrimaryAreaPanel : Control
     
     private void PrimMoveLeft_CanExecute(object sender, CanExecuteRoutedEventArgs e)
     {
-        PrimMove_CanExecute(e, Located.Left);
+        PrimMove_CanExecute(e, Located.ExactlyLeft);
     }
 
     private void PrimMoveLeft_Executed(object sender, ExecutedRoutedEventArgs e)
     {
-        PrimMove_Execute(e, Located.Left);
+        PrimMove_Execute(e, Located.ExactlyLeft);
     }
 
     private void PrimMoveRight_CanExecute(object sender, CanExecuteRoutedEventArgs e)
     {
-        PrimMove_CanExecute(e, Located.Right);
+        PrimMove_CanExecute(e, Located.ExactlyRight);
     }
 
     private void PrimMoveRight_Executed(object sender, ExecutedRoutedEventArgs e)
     {
-        PrimMove_Execute(e, Located.Right);
+        PrimMove_Execute(e, Located.ExactlyRight);
     }
 
     private void PrimMoveAbove_CanExecute (object sender, CanExecuteRoutedEventArgs e)
     {
         // Above falls back to above-right when nothing lies directly above.
-        PrimMove_CanExecute(e, Located.Above, Located.AboveRight);
+        PrimMove_CanExecute(e, Located.ExactlyAbove, Located.RightAndAbove);
     }
 
     private void PrimMoveAbove_Executed(object sender, ExecutedRoutedEventArgs e)
     {
-        PrimMove_Execute(e, Located.Above, Located.AboveRight);
+        PrimMove_Execute(e, Located.ExactlyAbove, Located.RightAndAbove);
     }
 
     private void PrimMoveBelow_CanExecute(object sender, CanExecuteRoutedEventArgs e)
     {
         // Below falls back to below-left when nothing lies directly below.
-        PrimMove_CanExecute(e, Located.Below, Located.BelowLeft);
+        PrimMove_CanExecute(e, Located.ExactlyBelow, Located.LeftAndBelow);
     }
 
     private void PrimMoveBelow_Executed(object sender, ExecutedRoutedEventArgs e)
     {
-        PrimMove_Execute(e, Located.Below, Located.BelowLeft);
+        PrimMove_Execute(e, Located.ExactlyBelow, Located.LeftAndBelow);
     }
 
     private void PrimMoveAnywhere_CanExecute(object sender, CanExecuteRoutedEventArgs e)
@@ -694,42 +694,42 @@ internal class PrimaryAreaPanel : Control
 
     private void PrimMoveAllLeft_CanExecute(object sender, CanExecuteRoutedEventArgs e)
     {
-        PrimMoveAll_CanExecute(e, Located.Left);
+        PrimMoveAll_CanExecute(e, Located.ExactlyLeft);
     }
 
     private void PrimMoveAllLeft_Executed(object sender, ExecutedRoutedEventArgs e)
     {
-        PrimMoveAll_Execute(e, Located.Left);
+        PrimMoveAll_Execute(e, Located.ExactlyLeft);
     }
 
     private void PrimMoveAllRight_CanExecute(object sender, CanExecuteRoutedEventArgs e)
     {
-        PrimMoveAll_CanExecute(e, Located.Right);
+        PrimMoveAll_CanExecute(e, Located.ExactlyRight);
     }
 
     private void PrimMoveAllRight_Executed(object sender, ExecutedRoutedEventArgs e)
     {
-        PrimMoveAll_Execute(e, Located.Right);
+        PrimMoveAll_Execute(e, Located.ExactlyRight);
     }
 
     private void PrimMoveAllAbove_CanExecute(object sender, CanExecuteRoutedEventArgs e)
     {
-        PrimMoveAll_CanExecute(e, Located.Above, Located.AboveRight);
+        PrimMoveAll_CanExecute(e, Located.ExactlyAbove, Located.RightAndAbove);
     }
 
     private void PrimMoveAllAbove_Executed(object sender, ExecutedRoutedEventArgs e)
     {
-        PrimMoveAll_Execute(e, Located.Above, Located.AboveRight);
+        PrimMoveAll_Execute(e, Located.ExactlyAbove, Located.RightAndAbove);
     }
 
     private void PrimMoveAllBelow_CanExecute(object sender, CanExecuteRoutedEventArgs e)
     {
-        PrimMoveAll_CanExecute(e, Located.Below, Located.BelowLeft);
+        PrimMoveAll_CanExecute(e, Located.ExactlyBelow, Located.LeftAndBelow);
     }
 
     private void PrimMoveAllBelow_Executed(object sender, ExecutedRoutedEventArgs e)
     {
-        PrimMoveAll_Execute(e, Located.Below, Located.BelowLeft);
+        PrimMoveAll_Execute(e, Located.ExactlyBelow, Located.LeftAndBelow);
     }
 
     private void PrimMoveAllAnywhere_CanExecute(object sender, CanExecuteRoutedEventArgs e)
