@@ -408,16 +408,20 @@ namespace RENVETIX.ElsaTia.Mcp
             // other value yields null and is reported as entity_not_found.
             Document doc = entityType switch
             {
-                "photo" => session.Project.Photos.FirstOrDefault(d => d.Id == eid),
-                "audio" => session.Project.AudioDocuments.FirstOrDefault(d => d.Id == eid),
-                "video" => session.Project.VideoDocuments.FirstOrDefault(d => d.Id == eid),
+                "photo" => session.Project.Documents.FirstOrDefault(d => d.Id == eid && d.Medium?.MediaType == MediaContentType.Image),
+                "audio" => session.Project.Documents.FirstOrDefault(d => d.Id == eid && d.Medium?.MediaType == MediaContentType.Audio),
+                "video" => session.Project.Documents.FirstOrDefault(d => d.Id == eid && d.Medium?.MediaType == MediaContentType.Video),
                 _ => null
             };
             if (doc == null)
                 return new RenameTypedDocumentResponse { Status = "not_found", ProjectInstanceId = resolvedProjectId, ErrorCode = "entity_not_found", ErrorMessage = $"No {entityType} document found with id '{entityId}'." };
             ExecuteMcpWrite(session, "rename_document",
                 $"Renaming {entityType}...".UiString(),
-                wu => doc.ChangeName(newName, wu, session) ? WorkOutcome.Success : WorkOutcome.Failure);
+                wu =>
+                {
+                    var rename = new RENVETIX.ElsaTia.Model.BusinessModel.Documents.RenameDocumentAction(session, doc) { Name = newName };
+                    return rename.IsValid(wu) && rename.Execute(wu) ? WorkOutcome.Success : WorkOutcome.Failure;
+                });
             // The name is read back from the document after the write, so the response shows
             // whatever name the document now holds.
             string updatedName = doc.Name ?? string.Empty;

@@ -130,6 +130,27 @@ namespace RENVETIX.ElsaTia.Mcp {
             return result;
         }
 
+        /// <summary>
+        /// Runs the work on the UI thread and waits for its result: in place when called there
+        /// (as the interface's calls do, through <see cref="RunOnUiThread{T}(Func{T}, CancellationToken)"/>),
+        /// else queued and waited for at most <see cref="UiWorkTimeout"/>, after which a
+        /// <see cref="TimeoutException"/> is thrown (the queued work still runs).
+        /// </summary>
+        private T WaitOrTimeout<T>(Func<T> work) {
+            if (_dispatcher.CheckAccess())
+                return work();
+            var task = RunOnUiThread(work);
+            if (!task.Wait(UiWorkTimeout))
+                throw new TimeoutException($"[MCP] The UI thread did not finish the work within {UiWorkTimeout.TotalSeconds:F0} s.");
+            return task.GetAwaiter().GetResult();
+        }
+
+        /// <summary>
+        /// How long <see cref="WaitOrTimeout{T}"/> waits for the UI thread: the time an MCP client
+        /// waits for a tool call's answer by default (60 s), after which nobody reads the result.
+        /// </summary>
+        private static readonly TimeSpan UiWorkTimeout = TimeSpan.FromSeconds(60);
+
         private AsyncWorkUnit ExecuteMcpWrite(
             ProjectUiSession session,
             string toolName,
