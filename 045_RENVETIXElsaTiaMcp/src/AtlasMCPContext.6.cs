@@ -140,7 +140,8 @@ namespace RENVETIX.ElsaTia.Mcp {
             if (_dispatcher.CheckAccess())
                 return work();
             var task = RunOnUiThread(work);
-            if (!task.Wait(UiWorkTimeout))
+            // WaitAny, unlike Wait, does not throw for a failed work: its own exception is rethrown below.
+            if (Task.WaitAny(new Task[] { task }, UiWorkTimeout) < 0)
                 throw new TimeoutException($"[MCP] The UI thread did not finish the work within {UiWorkTimeout.TotalSeconds:F0} s.");
             return task.GetAwaiter().GetResult();
         }
