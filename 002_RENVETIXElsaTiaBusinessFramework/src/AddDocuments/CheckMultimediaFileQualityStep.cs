@@ -15,7 +15,7 @@ using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Descriptions;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.AddDocuments
 {
-	using I18N;
+	using RENVETIX.ElsaTia.I18N;
 
 	/// <summary>
 	/// Add-documents step that confirms a proposed audio or video file can actually be decoded. It

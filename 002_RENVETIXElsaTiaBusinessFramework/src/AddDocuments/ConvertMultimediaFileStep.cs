@@ -1,8 +1,6 @@
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding;
-using RENVETIX.ElsaTia.Model.BusinessModel.Media;
 using RENVETIX.ElsaTia.Model.MediaModel;
-using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Card;
 using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Construction;
 using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Descriptions;
 
