@@ -37,7 +37,7 @@ namespace RENVETIX.ElsaTia.Tests;
 /// Documents of other kinds than text, and the statistics export, through the program's own code.
 /// </summary>
 [Collection(CoreCollection.Name)]
-public class DocumentKindsTests
+public partial class DocumentKindsTests
 {
 	private readonly CoreStart Start;
 
