@@ -10,6 +10,28 @@ namespace MediaFoundation
     /// </summary>
     public class ConstPropVariant : IDisposable
     {
+        /// <summary>
+        /// The PROPVARIANT value types (VARTYPE), as the property system reports a property's type.
+        /// </summary>
+        public enum VariantType : short
+        {
+            None = 0,
+            Short = 2,
+            Int32 = 3,
+            Float = 4,
+            Double = 5,
+            IUnknown = 13,
+            UByte = 17,
+            UShort = 18,
+            UInt32 = 19,
+            Int64 = 20,
+            UInt64 = 21,
+            String = 31,
+            Guid = 72,
+            Blob = 0x1000 + 17,
+            StringArray = 0x1000 + 31,
+        }
+
         /// <summary>The value; null when empty.</summary>
         protected internal object Value;
 

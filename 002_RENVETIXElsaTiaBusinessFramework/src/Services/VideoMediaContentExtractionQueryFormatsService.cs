@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.Model.Communication;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
