@@ -150,6 +150,42 @@ namespace MediaFoundation
         private readonly PresentationDescriptorObject Descriptor;
         private bool IsShutdown;
 
+        /// <summary>The file read.</summary>
+        internal string Path { get; private set; }
+
+        /// <summary>Where the samples of a RIFF WAVE file are (their "data" chunk); 0 for other files.</summary>
+        internal long DataOffset { get; private set; }
+
+        /// <summary>The length of the samples of a RIFF WAVE file.</summary>
+        internal long DataLength { get; private set; }
+
+        /// <summary>
+        /// Finds the "data" chunk of a RIFF WAVE file, whose uncompressed samples the stand-in's
+        /// source reader delivers.
+        /// </summary>
+        private void FindWaveData()
+        {
+            using var stream = File.OpenRead(Path);
+            using var reader = new BinaryReader(stream);
+            if (stream.Length < 12 || new string(reader.ReadChars(4)) != "RIFF")
+                return;
+            reader.ReadInt32();
+            if (new string(reader.ReadChars(4)) != "WAVE")
+                return;
+            while (stream.Position + 8 <= stream.Length)
+            {
+                string id = new string(reader.ReadChars(4));
+                long length = reader.ReadUInt32();
+                if (id == "data")
+                {
+                    DataOffset = stream.Position;
+                    DataLength = Math.Min(length, stream.Length - stream.Position);
+                    return;
+                }
+                stream.Position += length + (length & 1);
+            }
+        }
+
         private MediaSourceObject(PresentationDescriptorObject descriptor)
         {
             Descriptor = descriptor;
@@ -177,7 +213,8 @@ namespace MediaFoundation
                     TagLib.Properties properties = file.Properties;
                     if (properties == null || properties.Codecs == null)
                         return MFError.MF_E_UNSUPPORTED_BYTESTREAM_TYPE;
-                    source = new MediaSourceObject(Describe(path, contentType, properties));
+                    source = new MediaSourceObject(Describe(path, contentType, properties)) { Path = path };
+                    source.FindWaveData();
                     return 0;
                 }
             }

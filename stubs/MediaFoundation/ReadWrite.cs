@@ -2,8 +2,9 @@
 // (MediaFoundation.ReadWrite), media buffers and samples (MediaFoundation.MediaBuffer, Sample), only
 // what part 002 calls. The stand-in has no decoders or encoders: a source reader delivers a stream
 // only in an uncompressed format the file already has (PCM audio, RGB video), and asking a stream
-// for another format fails as a missing codec does; a sink writer fails the same way when it is
-// given an input format for a compressed stream.
+// for another format fails as a missing codec does; it reads the samples of RIFF WAVE files (other
+// containers' samples fail the same way). A sink writer fails the same way when it is given an
+// input format for a compressed stream.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -126,6 +127,32 @@ namespace MediaFoundation
         /// <summary>Adds a buffer to the sample.</summary>
         public void AddBuffer(MediaBuffer buffer) => Object.Buffers.Add((MediaBufferObject)buffer.AccessInterface());
 
+        /// <summary>The sample's data in one buffer.</summary>
+        public MediaBuffer ConvertToContiguousBuffer()
+        {
+            var buffers = Object.Buffers;
+            MediaBufferObject result;
+            if (buffers.Count == 1)
+                result = buffers[0];
+            else
+            {
+                int length = 0;
+                foreach (var buffer in buffers)
+                    length += buffer.CurrentLength;
+                result = new MediaBufferObject { Memory = Marshal.AllocHGlobal(Math.Max(1, length)), MaxLength = length, CurrentLength = length };
+                int at = 0;
+                foreach (var buffer in buffers)
+                {
+                    var bytes = new byte[buffer.CurrentLength];
+                    Marshal.Copy(buffer.Memory, bytes, 0, bytes.Length);
+                    Marshal.Copy(bytes, 0, result.Memory + at, bytes.Length);
+                    at += bytes.Length;
+                }
+            }
+            nint unknown = Native.Add(result);
+            return MediaBuffer.FromUnknown(ref unknown);
+        }
+
         /// <summary>The presentation time of the sample.</summary>
         public Time SampleTime
         {
@@ -158,6 +185,20 @@ namespace MediaFoundation.ReadWrite
     {
         public MediaSourceObject Source;
         public readonly HashSet<int> Selected = new();
+        public long Position;
+    }
+
+    /// <summary>MF_SOURCE_READER_FLAG: what ReadSample tells about the stream.</summary>
+    [Flags]
+    public enum MFSourceReaderFlag
+    {
+        None = 0,
+        Error = 0x1,
+        EndOfStream = 0x2,
+        NewStream = 0x4,
+        NativeMediaTypeChanged = 0x10,
+        CurrentMediaTypeChanged = 0x20,
+        StreamTick = 0x100,
     }
 
     internal sealed class SinkWriterObject : IMFSinkWriter
@@ -246,6 +287,66 @@ namespace MediaFoundation.ReadWrite
                 Reader.Selected.Add(index);
             else
                 Reader.Selected.Remove(index);
+        }
+
+        /// <summary>The format in which the stream is delivered (the stand-in delivers it as it is).</summary>
+        public MediaType GetCurrentMediaType(int streamIndex)
+        {
+            int index = StreamIndex(streamIndex);
+            if (index < 0)
+                COM.ThrowIfNotOK(MFError.MF_E_INVALIDSTREAMNUMBER);
+            nint unknown = Native.Add(Reader.Source.PresentationDescriptor.Streams[index].Stream.MediaTypes[0]);
+            return MediaType.FromUnknown(ref unknown);
+        }
+
+        /// <summary>Moves the reading position (100-nanosecond units).</summary>
+        public void SetCurrentPosition(Time position)
+        {
+            Reader.Position = Math.Max(0, position.Value);
+        }
+
+        /// <summary>
+        /// Reads the next sample of the stream (a tenth of a second); null, with the end-of-stream
+        /// flag, after the last one. The stand-in reads the uncompressed samples of a RIFF WAVE
+        /// file; it decodes nothing else, which fails as a missing codec does.
+        /// </summary>
+        public Sample ReadSample(int streamIndex, out int actualStreamIndex, out MFSourceReaderFlag flags, out Time timestamp)
+        {
+            int index = StreamIndex(streamIndex);
+            actualStreamIndex = index;
+            flags = MFSourceReaderFlag.None;
+            timestamp = Time.Zero;
+            if (index < 0 || !Reader.Selected.Contains(index))
+                COM.ThrowIfNotOK(MFError.MF_E_INVALIDSTREAMNUMBER);
+            MediaSourceObject source = Reader.Source;
+            MediaTypeObject type = source.PresentationDescriptor.Streams[index].Stream.MediaTypes[0];
+            if (source.DataOffset == 0 || !(type.Peek(MFAttribute.MediaTypes.Audio.MF_MT_AUDIO_AVG_BYTES_PER_SECOND) is int bytesPerSecond) || bytesPerSecond <= 0)
+                throw new COMException(MFError.GetErrorText(MFError.MF_E_TOPO_CODEC_NOT_FOUND), MFError.MF_E_TOPO_CODEC_NOT_FOUND);
+            int channels = type.Peek(MFAttribute.MediaTypes.Audio.MF_MT_AUDIO_NUM_CHANNELS) as int? ?? 1;
+            int bits = type.Peek(MFAttribute.MediaTypes.Audio.MF_MT_AUDIO_BITS_PER_SAMPLE) as int? ?? 16;
+            int blockAlign = Math.Max(1, channels * ((bits + 7) / 8));
+            long offset = Reader.Position * bytesPerSecond / 10_000_000L / blockAlign * blockAlign;
+            if (offset >= source.DataLength)
+            {
+                flags = MFSourceReaderFlag.EndOfStream;
+                return null;
+            }
+            int length = (int)Math.Min(Math.Max(blockAlign, bytesPerSecond / 10 / blockAlign * blockAlign), source.DataLength - offset);
+            var buffer = new MediaBufferObject { Memory = Marshal.AllocHGlobal(length), MaxLength = length, CurrentLength = length };
+            var bytes = new byte[length];
+            using (var stream = System.IO.File.OpenRead(source.Path))
+            {
+                stream.Position = source.DataOffset + offset;
+                length = stream.Read(bytes, 0, length);
+            }
+            Marshal.Copy(bytes, 0, buffer.Memory, length);
+            buffer.CurrentLength = length;
+            var sample = new SampleObject { Time = offset * 10_000_000L / bytesPerSecond, Duration = length * 10_000_000L / bytesPerSecond };
+            sample.Buffers.Add(buffer);
+            timestamp = new Time(sample.Time);
+            Reader.Position = (offset + length) * 10_000_000L / bytesPerSecond;
+            nint unknown = Native.Add(sample);
+            return Sample.FromUnknown(ref unknown);
         }
 
         /// <summary>

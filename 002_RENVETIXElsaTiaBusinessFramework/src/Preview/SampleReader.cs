@@ -25,16 +25,22 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.Preview
 		/// </summary>
 		protected SourceReader Reader { get; private set; }
 
+		/// <summary>
+		/// The source reader's number of the stream that is read.
+		/// </summary>
+		protected int StreamIndex { get; }
+
 		#endregion
 
 		#region Construction
 
-		protected SampleReader(MediaSource source, SourceReader reader)
+		protected SampleReader(MediaSource source, SourceReader reader, int streamIndex)
 		{
 			Contract.RequiresNotNull(source, nameof(source));
 			Contract.RequiresNotNull(reader, nameof(reader));
 			Source = source;
 			Reader = reader;
+			StreamIndex = streamIndex;
 		}
 
 		/// <summary>
@@ -46,7 +52,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.Preview
 			Construction.SourceResolver sourceResolver,
 			int streamIndex,
 			Action<MediaType> configureOutputType,
-			Func<MediaSource, SourceReader, TReader> createReader)
+			Func<MediaSource, SourceReader, int, TReader> createReader)
 			where TReader : SampleReader
 		{
 			Contract.RequiresNotNull(sourceResolver, nameof(sourceResolver));
@@ -65,7 +71,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.Preview
 					configureOutputType(outputType);
 					reader.SetCurrentMediaType(streamIndex, outputType);
 				}
-				return createReader(source, reader);
+				return createReader(source, reader, streamIndex);
 			}
 			catch (COMException ex)
 			{
@@ -78,6 +84,52 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.Preview
 				reader?.Dispose();
 				source?.Dispose();
 				throw;
+			}
+		}
+
+		#endregion
+
+		#region Reading
+
+		/// <summary>
+		/// The format in which the stream is delivered.
+		/// </summary>
+		protected MediaType GetCurrentMediaType()
+		{
+			return Reader.GetCurrentMediaType(StreamIndex);
+		}
+
+		/// <summary>
+		/// Moves the reading position; the next sample read is the one at the position.
+		/// </summary>
+		public void SetPosition(Time position)
+		{
+			Reader.SetCurrentPosition(position);
+		}
+
+		/// <summary>
+		/// The data of the stream's next sample and its time, or null after the last sample.
+		/// </summary>
+		public byte[] ReadSample(out Time timestamp)
+		{
+			using (Sample sample = Reader.ReadSample(StreamIndex, out _, out MFSourceReaderFlag flags, out timestamp))
+			{
+				if (sample == null || (flags & MFSourceReaderFlag.EndOfStream) != 0)
+					return null;
+				using (MediaBuffer buffer = sample.ConvertToContiguousBuffer())
+				{
+					IntPtr data = buffer.Lock();
+					try
+					{
+						var bytes = new byte[buffer.CurrentLength];
+						Marshal.Copy(data, bytes, 0, bytes.Length);
+						return bytes;
+					}
+					finally
+					{
+						buffer.Unlock();
+					}
+				}
 			}
 		}
 

@@ -8,10 +8,10 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Services.Documents;
-using RENVETIX.ElsaTia.Model.Workers;
 using RENVETIX.ElsaTia.UI.Resources;
 
 using static RENVETIX.ElsaTia.Model.Services.Documents.CreateMediaThumbnailService;
+using Size = System.Windows.Size;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.Services
 {

@@ -8,9 +8,24 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.Preview.Audio
 	/// </summary>
 	public class AudioReader : SampleReader
 	{
-		private AudioReader(MediaSource source, SourceReader reader)
-			: base(source, reader)
+		/// <summary>The number of channels of the PCM samples.</summary>
+		public int Channels { get; }
+
+		/// <summary>The number of samples a second and channel.</summary>
+		public int SamplesPerSecond { get; }
+
+		/// <summary>The number of bits of a sample of a channel.</summary>
+		public int BitsPerSample { get; }
+
+		private AudioReader(MediaSource source, SourceReader reader, int streamIndex)
+			: base(source, reader, streamIndex)
 		{
+			using (MediaType type = GetCurrentMediaType())
+			{
+				Channels = type.GetInt32OrNull(MFAttribute.MediaTypes.Audio.MF_MT_AUDIO_NUM_CHANNELS) ?? 1;
+				SamplesPerSecond = type.GetInt32OrNull(MFAttribute.MediaTypes.Audio.MF_MT_AUDIO_SAMPLES_PER_SECOND) ?? 0;
+				BitsPerSample = type.GetInt32OrNull(MFAttribute.MediaTypes.Audio.MF_MT_AUDIO_BITS_PER_SAMPLE) ?? 16;
+			}
 		}
 
 		/// <summary>
@@ -27,7 +42,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.Preview.Audio
 					type.MajorType = MFMediaType.MajorType.Audio;
 					type.Subtype = MFMediaType.SubType.Audio.PCM;
 				},
-				(source, reader) => new AudioReader(source, reader));
+				(source, reader, streamIndex) => new AudioReader(source, reader, streamIndex));
 		}
 	}
 }

@@ -478,6 +478,11 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.Preview.Audio
             private long StartPosition { get; }
             private long EndPosition { get; }
 
+            public StandardRenderClient(Size renderSize)
+                : this(renderSize, null)
+            {
+            }
+
             public StandardRenderClient(Size renderSize, AudioPreviewAccessor? previewAccessor)
             {
                 PreviewAccessor = previewAccessor;

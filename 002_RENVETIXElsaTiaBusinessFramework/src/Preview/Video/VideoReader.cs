@@ -8,9 +8,21 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.Preview.Video
 	/// </summary>
 	public class VideoReader : SampleReader
 	{
-		private VideoReader(MediaSource source, SourceReader reader)
-			: base(source, reader)
+		/// <summary>The width of a frame in pixels; -1 when the stream doesn't tell.</summary>
+		public int Width { get; }
+
+		/// <summary>The height of a frame in pixels; -1 when the stream doesn't tell.</summary>
+		public int Height { get; }
+
+		private VideoReader(MediaSource source, SourceReader reader, int streamIndex)
+			: base(source, reader, streamIndex)
 		{
+			using (MediaType type = GetCurrentMediaType())
+			{
+				Int32Int32? frameSize = type.GetUpperLowerInt32OrNull(MFAttribute.MediaTypes.Video.MF_MT_FRAME_SIZE);
+				Width = frameSize?.Upper ?? -1;
+				Height = frameSize?.Lower ?? -1;
+			}
 		}
 
 		/// <summary>
@@ -27,7 +39,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.Preview.Video
 					type.MajorType = MFMediaType.MajorType.Video;
 					type.Subtype = MFMediaType.SubType.Video.RGB32;
 				},
-				(source, reader) => new VideoReader(source, reader));
+				(source, reader, streamIndex) => new VideoReader(source, reader, streamIndex));
 		}
 	}
 }
