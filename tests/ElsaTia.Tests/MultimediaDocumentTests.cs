@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using MediaFoundation;
 using System.Text;
 using RENVETIX.ElsaTia.BusinessFramework.Multimedia.AddDocuments;
 using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Descriptions;
+using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Preview.Audio;
 using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Services;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
@@ -18,10 +21,14 @@ namespace RENVETIX.ElsaTia.Tests;
 /// </summary>
 public partial class DocumentKindsTests
 {
-	/// <summary>A silent WAV file: 8 kHz, mono, 16-bit PCM, of the given length.</summary>
+	/// <summary>
+	/// A WAV file of the given length: 8 kHz, mono, 16-bit PCM; a square wave at half the full
+	/// level in the first second, silence after it.
+	/// </summary>
 	private static void WriteWav(string path, double seconds)
 	{
-		int dataLength = (int)(8000 * seconds) * 2;
+		int samples = (int)(8000 * seconds);
+		int dataLength = samples * 2;
 		using var writer = new BinaryWriter(File.Create(path));
 		writer.Write(Encoding.ASCII.GetBytes("RIFF"));
 		writer.Write(36 + dataLength);
@@ -35,7 +42,8 @@ public partial class DocumentKindsTests
 		writer.Write((short)16);
 		writer.Write(Encoding.ASCII.GetBytes("data"));
 		writer.Write(dataLength);
-		writer.Write(new byte[dataLength]);
+		for (int i = 0; i < samples; i++)
+			writer.Write((short)(i >= 8000 ? 0 : i % 2 == 0 ? 16384 : -16384));
 	}
 
 	/// <summary>
@@ -75,6 +83,17 @@ public partial class DocumentKindsTests
 		Assert.True(stream.IsSelected);
 		var format = Assert.IsType<AudioMediaTypeInfo>(Assert.Single(stream.MediaTypes));
 		Assert.Equal((1, 8000, 16, 16000, false), (format.AudioChannels, format.SamplesPerSecond, format.BitsPerSample, format.AverageBytesPerSecond, format.IsCompressedFormat));
+
+		// The waveform preview (as the audio thumbnail makes it): half the full level, then silence.
+		var preview = AudioPreviewProvider.Factory.GetPreviewProvider(reopened, session);
+		Assert.True(preview.GeneratePreviewBlocking(10000, true));
+		using (var accessor = preview.GetPreviewAccessor())
+		{
+			var levels = new List<double>();
+			Assert.True(accessor.Access(Time.Zero, accessor.Length, 3, 1, true, (index, level) => { levels.Add(level); return true; }));
+			Assert.Equal((15_000_000L, 1), (accessor.Length.Value, (int)accessor.ResampleHeader.Channels));
+			Assert.Equal(new[] { 50d, 50d, 0d }, levels);
+		}
 		session.Dispose();
 	}
 }
