@@ -230,6 +230,14 @@ namespace MediaFoundation
             {
                 return MFError.FILE_NOT_FOUND;
             }
+            catch (IOException ex)
+            {
+                return ex.HResult;
+            }
+            catch (UnauthorizedAccessException ex)
+            {
+                return ex.HResult;
+            }
         }
 
         private static PresentationDescriptorObject Describe(string path, string contentType, TagLib.Properties properties)
