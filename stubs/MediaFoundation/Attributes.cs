@@ -55,27 +55,15 @@ namespace MediaFoundation
         /// <summary>A UINT64 attribute read as two packed 32-bit values, or null.</summary>
         public Int32Int32? GetUpperLowerInt32OrNull(Guid key) => GetOrNull(key) is long value ? Int32Int32.Unpack(value) : null;
 
-        /// <summary>A GUID attribute; throws when the object doesn't have it.</summary>
-        public Guid GetGuid(Guid key)
-        {
-            using var value = new PropVariant();
-            COM.ThrowIfNotOK(Interface.GetItem(key, value));
-            return value.GetValue() is Guid guid ? guid : throw new InvalidCastException();
-        }
-
         public void SetInt32(Guid key, int value) => Set(key, value);
 
         public void SetInt32<TEnum>(Guid key, TEnum value) where TEnum : struct, Enum => Set(key, Convert.ToInt32(value));
-
-        public void SetInt64(Guid key, long value) => Set(key, value);
 
         public void SetBoolean(Guid key, bool value) => Set(key, value ? 1 : 0);
 
         public void SetString(Guid key, string value) => Set(key, value);
 
         public void SetGuid(Guid key, Guid value) => Set(key, value);
-
-        public void SetTime(Guid key, Time value) => Set(key, value.Value);
 
         public void SetUpperLowerInt32(Guid key, Int32Int32 value) => Set(key, value.Packed);
     }
@@ -131,20 +119,6 @@ namespace MediaFoundation
         {
             lock (Items)
                 Items[guidKey] = value?.GetValue();
-            return 0;
-        }
-
-        public int DeleteItem(Guid guidKey)
-        {
-            lock (Items)
-                Items.Remove(guidKey);
-            return 0;
-        }
-
-        public int GetCount(out int count)
-        {
-            lock (Items)
-                count = Items.Count;
             return 0;
         }
 

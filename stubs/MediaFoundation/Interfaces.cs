@@ -10,14 +10,11 @@ namespace MediaFoundation.Core.Interfaces
     {
         int GetItem(Guid guidKey, PropVariant value);
         int SetItem(Guid guidKey, ConstPropVariant value);
-        int DeleteItem(Guid guidKey);
-        int GetCount(out int count);
     }
 
     /// <summary>IMFAsyncResult.</summary>
     public interface IMFAsyncResult
     {
-        int GetState(out object state);
     }
 
     /// <summary>IMFMediaEventGenerator.</summary>
@@ -99,13 +96,11 @@ namespace MediaFoundation.Core.Interfaces
     /// <summary>IMFByteStream.</summary>
     public interface IMFByteStream
     {
-        int GetLength(out long length);
     }
 
     /// <summary>IPropertyStore.</summary>
     public interface IPropertyStore
     {
-        int GetCount(out int count);
     }
 
     /// <summary>IMFSourceResolver.</summary>

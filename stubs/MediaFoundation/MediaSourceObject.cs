@@ -63,11 +63,6 @@ namespace MediaFoundation
 
     internal sealed class PropertyStoreObject : IPropertyStore
     {
-        public int GetCount(out int count)
-        {
-            count = 0;
-            return 0;
-        }
     }
 
     /// <summary>The stand-in's byte stream over a file; its attributes carry the content type.</summary>
@@ -78,12 +73,6 @@ namespace MediaFoundation
         public ByteStreamObject(string path)
         {
             Path = path;
-        }
-
-        public int GetLength(out long length)
-        {
-            length = new FileInfo(Path).Length;
-            return 0;
         }
     }
 

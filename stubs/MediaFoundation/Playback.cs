@@ -104,9 +104,6 @@ namespace MediaFoundation
             var topology = (TopologyObject)AccessInterface();
             topology.Nodes.Add((TopologyNodeObject)node.AccessInterface());
         }
-
-        /// <summary>The number of nodes.</summary>
-        public int NodeCount => ((TopologyObject)AccessInterface()).Nodes.Count;
     }
 
     /// <summary>
