@@ -150,12 +150,12 @@ internal class LicenseInformationViewModel : DependencyObject, INotifyPropertyCh
 	}
 
 	/// <summary>
-	/// The Government class check comes before the type checks, so a Government-class license
+	/// The Trial class check comes before the type checks, so a Trial-class license
 	/// always shows as a trial whatever its type is. Any unknown type shows as "no license".
 	/// </summary>
 	public UiString LicenseDisplayName =>
 		Lease?.License == null                                        ? UiStrings.Global__No_License.UiString() :
-		Lease.License.LicenseClass == LicenseClass.Government         ? UiStrings.Global__Trial_License.UiString() :
+		Lease.License.LicenseClass == LicenseClass.Trial              ? UiStrings.Global__Trial_License.UiString() :
 		Lease.License.LicenseType  == LicenseType.Commercial          ? UiStrings.LicenseInformationViewModel__Commercial_License.UiString() :
 		Lease.License.LicenseType  == LicenseType.Educational         ? UiStrings.LicenseInformationViewModel__Educational_License.UiString() :
 		Lease.License.LicenseType  == LicenseType.Student             ? UiStrings.LicenseInformationViewModel__Student_License.UiString() :
@@ -197,7 +197,7 @@ internal class LicenseInformationViewModel : DependencyObject, INotifyPropertyCh
 		((LicenseInformationViewModel) d).OnPropertyChanged(nameof(LicenseExpirationText));
 	}
 
-	public static readonly DependencyProperty LicenseClassProperty = DependencyProperty.Register(nameof(LicenseClass), typeof(LicenseClass), typeof(LicenseInformationViewModel), new PropertyMetadata(LicenseClass.Commercial, LicenseClassChanged));
+	public static readonly DependencyProperty LicenseClassProperty = DependencyProperty.Register(nameof(LicenseClass), typeof(LicenseClass), typeof(LicenseInformationViewModel), new PropertyMetadata(LicenseClass.Unknown, LicenseClassChanged));
 	public LicenseClass LicenseClass
 	{
 		get => (LicenseClass) GetValue(LicenseClassProperty);
@@ -263,9 +263,9 @@ internal class LicenseInformationViewModel : DependencyObject, INotifyPropertyCh
 				 /* not HasExpired && not LicenseExpirationDate.IsNever() */
 				                                                      string.Format(UiStrings.LicenseInformationViewModel__License_expires_on_〳0〵〳Period〵, LicenseExpirationDate.ToLocalTime().ToLongDateString()).UiString();
 
-			// RemainingTrialDays defaults to 0, so a Government-class license with no value bound
+			// RemainingTrialDays defaults to 0, so a Trial-class license with no value bound
 			// still appends "0" remaining days. Negative values suppress the line.
-			if (LicenseClass == LicenseClass.Government && RemainingTrialDays >= 0)
+			if (LicenseClass == LicenseClass.Trial && RemainingTrialDays >= 0)
 			{
 				text = ((string) text + "\n".NlsNeutral() + string.Format(UiStrings.LicenseInformationViewModel__Remaining_trial_days〳Colon〵_〳0〵〳Period〵, RemainingTrialDays)).UiString();
 			}

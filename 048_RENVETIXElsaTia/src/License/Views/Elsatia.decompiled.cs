@@ -569,7 +569,7 @@ namespace RENVETIX.ElsaTia.License.ViewModels
 			}
 			catch (Exception)
 			{
-				string messageBoxText = UiStringExtensions.UiString(UiStrings.InformOfflineViewModel__Failed_to_open_connection_settings_);
+				string messageBoxText = UiStringExtensions.UiString(UiStrings.InformOfflineViewModel__Failed_to_open_connection_settings〳Period〵);
 				string caption = UiStringExtensions.UiString(UiStrings.Global__Change_Connection_Settings);
 				MessageBox.Show(messageBoxText, caption, MessageBoxButton.OK, MessageBoxImage.Information);
 			}
