@@ -8,11 +8,9 @@ using RENVETIX.ElsaTia.Mcp;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Preferences;
-using RENVETIX.ElsaTia.UI.Preferences.Factory;
 using NLog;
 using System.Windows.Threading;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.UI.PreferenceFactory;
 
 namespace RENVETIX.ElsaTia
 {
@@ -177,14 +175,14 @@ namespace RENVETIX.ElsaTia
         {
             AvailableSpacingOptions = new DropDownPreference.Option<LineSpacingOption>[]
             {
-                new DropDownPreference.Option<LineSpacingOption>( LineSpacingOption.UltraWide, UiStrings.Global__Default.UiString() ),
+                new DropDownPreference.Option<LineSpacingOption>( LineSpacingOption.Default, UiStrings.Global__Default.UiString() ),
                 new DropDownPreference.Option<LineSpacingOption>( LineSpacingOption.Compact, UiStrings.ApplicationPreferences__Compact.UiString() )
             };
 
             int lineSpacingOption = RegistryHelper.LineSpacingOption;
 
             // The stored integer is used directly as an index. The order of
-            // AvailableSpacingOptions is therefore what gets persisted: 0 is UltraWide and 1 is
+            // AvailableSpacingOptions is therefore what gets persisted: 0 is Default and 1 is
             // Compact.
             CurrentSpacingOption = AvailableSpacingOptions[lineSpacingOption];
 
@@ -216,7 +214,7 @@ namespace RENVETIX.ElsaTia
             // AvailableSpacingOptions.
             RegistryHelper.LineSpacingOption = (int)CurrentSpacingOption.Value;
 
-            if (CurrentSpacingOption.Value == LineSpacingOption.UltraWide)
+            if (CurrentSpacingOption.Value == LineSpacingOption.Default)
             {
                 // Each row is 26 units high with 2 units of padding above and below. Compact rows
                 // are 22 high with no padding.

@@ -31,6 +31,7 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.UI.Internals;
+using AtlasDialog = RENVETIX.ElsaTia.UI.Controls.AtlasDialog;
 using ButtonsConfiguration = RENVETIX.ElsaTia.UI.Controls.ButtonsConfiguration;
 using ButtonsViewModel = RENVETIX.ElsaTia.UI.Controls.ButtonsViewModel;
 
@@ -214,7 +215,9 @@ namespace RENVETIX.ElsaTia.Internals
 
                 var sw = Stopwatch.StartNew();
 
-                ProjectSessionStartupParameters startupParameters = new ProjectSessionStartupParameters(ensureVisible, startupTimer);
+                ProjectSessionStartupParameters startupParameters = new ProjectSessionStartupParameters(startupTimer);
+                ProjectLibrary loadedLibrary = null;
+                dlg.Succeeded += (sender, e) => projectControl = InternalOpenProject(loadedLibrary, dialog => uiService.ShowDialog(dialog), startupTimer, startupParameters);
 
                 dlg.ExecuteAsynchronously((worker, args) =>
                 {
@@ -232,7 +235,7 @@ namespace RENVETIX.ElsaTia.Internals
                         project.IsArvived = isArchived;
                         project.ArchiveTimeStamp = archived;
                         
-                        return library;
+                        return loadedLibrary = library;
                     }
                     catch (LoadAbortException)
                     {
@@ -269,7 +272,7 @@ namespace RENVETIX.ElsaTia.Internals
             Contract.RequiresNotNull(library, "library");
             Contract.RequiresNotNull(showDialog, "showDialog");// can't be null (cannot show dialog async)
 
-            ISessionStartupTimer startupTimer = startupTimerParam ?? NullSessionStartupTimer.Default;
+            ISessionStartupTimer startupTimer = (ISessionStartupTimer)startupTimerParam ?? NullSessionStartupTimer.Default;
             startupTimer.Enter(nameof(ApplicationUiSessionImplementation), nameof(InternalOpenProject));
 
             // Already canceled before library was loaded?
@@ -341,8 +344,8 @@ namespace RENVETIX.ElsaTia.Internals
 
             var projectControl = ProjectControl.CreateProjectControl(
                     appSession: this,
-                    library: library,
-                    workCopyType: null,
+                    projectLibrary: library,
+                    user: null,
                     startupParameters: startupParameters);
 
             startupTimer.Completed(nameof(ApplicationUiSessionImplementation), nameof(InternalOpenProject), nameof(ProjectControl.CreateProjectControl));
