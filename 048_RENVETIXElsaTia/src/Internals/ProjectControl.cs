@@ -27,6 +27,8 @@ using RENVETIX.ElsaTia.UI.Services.DragDrop;
 using RENVETIX.ElsaTia.UI.StatusBars;
 using Fluent;
 using MediaFoundation;
+using Ribbon = RENVETIX.ElsaTia.UI.Ribbons.Ribbon;
+using StatusBar = RENVETIX.ElsaTia.UI.StatusBars.StatusBar;
 
 namespace RENVETIX.ElsaTia.Internals
 {
@@ -111,7 +113,7 @@ namespace RENVETIX.ElsaTia.Internals
 				startupParameters.StartupTimer.Completed(nameof(ProjectControl), nameof(ProjectControl), "CreateProjectUiSession");
 				Session = SessionImplementation;
 
-				AuxiliaryContent = new Framework.AuxiliaryContent(Session);
+				AuxiliaryContent = new UI.Framework.AuxiliaryContent(Session);
 				PrimaryContent = new PrimaryContentImplementation(Session);
 			}
 
