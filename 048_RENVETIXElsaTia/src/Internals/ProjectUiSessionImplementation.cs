@@ -6,7 +6,7 @@ using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Internals.ProjectIntegrity;
 using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle;
-using RENVETIX.ElsaTia.Model.BusinessModel.Projects.Project;
+using RENVETIX.ElsaTia.Model.BusinessModel.Projects;
 using RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Core;
@@ -15,19 +15,12 @@ using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Model.Migration;
 using RENVETIX.ElsaTia.ApplicationModules.Common;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Backstage;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Backstage.Projects;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Backstage.Projects.NewProject;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Backstage.Saving;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Backstage.Support;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Framework;
-using RENVETIX.ElsaTia.UI.Themes;
 using Windows = System.Windows;
-using RENVETIX.ElsaTia.UI.Shell.Dialogs;
-using RENVETIX.ElsaTia.Model.IntegrityCheck.Issues.Deferred;
 using System.Windows.Threading;
-using RENVETIX.ElsaTia.UI.Data;
 
 namespace RENVETIX.ElsaTia.Internals
 {
@@ -36,19 +29,19 @@ namespace RENVETIX.ElsaTia.Internals
         #region protected override IntegrityCheckOutcome CheckIntegrityOnLoad(... )
 
         /// <inheritdoc />
-        protected override IntegrityCheckOutcomeEnum CheckIntegrityOnLoad(Version lastRunOnVersion, IntegrityCheckOutcomeEnum lastOutcome, ProjectSessionStartupParameters startupParameters)
+        protected internal override IntegrityCheckOutcomeEnum CheckIntegrityOnLoad(Version lastRunOnVersion, IntegrityCheckOutcomeEnum lastOutcome, ProjectSessionStartupParameters startupParameters)
         {
             // The check is skipped only when it already ran on this exact application version and
-            // was canceled or passed; a failed or never-run check, or a newer version, runs it
+            // crashed or succeeded; a failed or never-run check, or a newer version, runs it
             // again.
             if (lastRunOnVersion == ApplicationInformation.Version &&
-                (lastOutcome == IntegrityCheckOutcomeEnum.Canceled || lastOutcome == IntegrityCheckOutcomeEnum.Passed))
+                (lastOutcome == IntegrityCheckOutcomeEnum.Crashed || lastOutcome == IntegrityCheckOutcomeEnum.Succeded))
             {
-                // The check already ran on this version previously and was either canceled or passed.
-                return IntegrityCheckOutcomeEnum.NotApplicable;
+                // The check already ran on this version previously and either crashed or succeeded.
+                return IntegrityCheckOutcomeEnum.NeverRun;
             }
 
-            IntegrityCheckOutcomeEnum outcome = IntegrityCheckOutcomeEnum.NotApplicable;
+            IntegrityCheckOutcomeEnum outcome = IntegrityCheckOutcomeEnum.NeverRun;
 
             if (startupParameters.InAsyncContext)
             {
@@ -74,7 +67,7 @@ namespace RENVETIX.ElsaTia.Internals
                 };
 
                 // The worker writes outcome through the closure; the onSuccess result argument is
-                // not used. On cancel or error, outcome keeps NotApplicable unless the worker
+                // not used. On cancel or error, outcome keeps NeverRun unless the worker
                 // already assigned it.
                 AsyncWorker.ExecuteAsynchronously<IntegrityCheckOutcomeEnum>(null, (d, __) => outcome = this.CheckIntegrityOnLoadWorker(startupParameters), onSuccess, onCancel, onError);
                 Dispatcher.PushFrame(frame);
@@ -100,8 +93,8 @@ namespace RENVETIX.ElsaTia.Internals
 
         private IntegrityCheckOutcomeEnum AutoFixProjectIntegrity(IntegrityCheckOutcomeEnum outcome, ProjectSessionStartupParameters startupParameters)
         {
-            // Only a failed check with results is a candidate for repair; Passed, Canceled and
-            // NotApplicable pass through unchanged.
+            // Only a failed check with results is a candidate for repair; Succeded, Crashed and
+            // NeverRun pass through unchanged.
             if (outcome != IntegrityCheckOutcomeEnum.Failed || IntegrityCheckResults == null)
             {
                 return outcome;
@@ -145,9 +138,9 @@ namespace RENVETIX.ElsaTia.Internals
             {
                 ITelemetry.TrackTrace("IntegrityAutoFix-Crashed", SeverityLevel.Error, ("Exception", e.Message));
 
-                // A crashed repair reports Canceled rather than Failed; on the next load for this
+                // A crashed repair reports Crashed rather than Failed; on the next load for this
                 // version the check is then skipped.
-                return IntegrityCheckOutcomeEnum.Canceled;
+                return IntegrityCheckOutcomeEnum.Crashed;
             }
 
             // Restores the unmodified state only when the library had no changes before the
@@ -162,10 +155,10 @@ namespace RENVETIX.ElsaTia.Internals
             {
                 ITelemetry.TrackEvent("IntegrityAutoFix-OK");
 
-                // Clearing the results marks the issues as resolved along with the Passed outcome.
+                // Clearing the results marks the issues as resolved along with the Succeded outcome.
                 IntegrityCheckResults = null;
 
-                return IntegrityCheckOutcomeEnum.Passed;
+                return IntegrityCheckOutcomeEnum.Succeded;
             }
             else
             {
@@ -252,7 +245,7 @@ namespace RENVETIX.ElsaTia.Internals
             }
         }
 
-        protected override void MigrateProjectLibrary(ProjectSessionStartupParameters startupParameters)
+        protected internal override void MigrateProjectLibrary(ProjectSessionStartupParameters startupParameters)
         {
             var client = new AsyncClient(startupParameters.GetWorkClientForMigrateProjectLibrary());
             var execParams = new WorkUnit.AsyncExecuteParameters(ApplicationSession, client)
@@ -263,23 +256,23 @@ namespace RENVETIX.ElsaTia.Internals
             };
 
             
-            var migrationResult = ProjectMigrationPlan.ExecuteResult.None;
+            var migrationResult = ProjectMigrationPlan.ExecuteResult.NothingToMigrate;
 
             // Runs asynchronously; migrationResult is only reliable after the frame below returns.
             WorkUnit.ExecuteWork(execParams, (wu) =>
             {
                 migrationResult = MigrateProjectLibraryWorker(wu);
 
-                // Any migration result other than Success is reported to the work unit as
+                // Any migration result other than ProjectMigrated is reported to the work unit as
                 // Canceled.
-                return migrationResult == ProjectMigrationPlan.ExecuteResult.Success ? WorkUnit.WorkOutcome.Success : WorkUnit.WorkOutcome.Canceled;
+                return migrationResult == ProjectMigrationPlan.ExecuteResult.ProjectMigrated ? WorkUnit.WorkOutcome.Success : WorkUnit.WorkOutcome.Canceled;
             });
 
             
             // Blocks with a nested message loop until the client's callbacks end the frame.
             Dispatcher.PushFrame(client.DispatcherFrame);
 
-            if (migrationResult == ProjectMigrationPlan.ExecuteResult.Success &&
+            if (migrationResult == ProjectMigrationPlan.ExecuteResult.ProjectMigrated &&
                 SaveHelper.CanSave(this))
             {
                 // Migration changed the library in memory, so it is saved straight away when

@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.Core.Projects.Integrity;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
@@ -48,7 +47,7 @@ namespace RENVETIX.ElsaTia.Internals.ProjectIntegrity {
       // The low byte is masked off, so every code sharing the upper bits of ModelIntegrity
       // matches. For example, ModelIntegrity plus 0x05 still matches, but a code in the next 0x100
       // block does not.
-      return ((int)failure.Failure & ~0xFF) == (int)IntegrityCheckFailureEnum.ModelIntegrity;
+      return ((int)failure.Failure & ~0xFF) == (int)IntegrityCheckFailureReason.MODEL;
     }
 
     /// <summary>
@@ -57,12 +56,12 @@ namespace RENVETIX.ElsaTia.Internals.ProjectIntegrity {
     /// <param name="self">The project repair result to evaluate.</param>
     /// <returns><c>true</c> in case the result is a success; otherwise <c>false</c>.</returns>
     internal static bool IsSuccess(this ProjectRepairResult self) {
-      // A null result is treated as Failed, so a missing result never counts as success.
-      switch (self?.Status ?? ProjectRepairStatus.Failed) {
-        case ProjectRepairStatus.NotRequired:
-        case ProjectRepairStatus.Repaired:
-        case ProjectRepairStatus.IsNullOrEmpty:
-        case ProjectRepairStatus.NothingToDo:
+      // A null result is treated as DataRepairFailed, so a missing result never counts as success.
+      switch (self?.Status ?? ProjectRepairStatus.DataRepairFailed) {
+        case ProjectRepairStatus.Valid:
+        case ProjectRepairStatus.DataRepairSucceeded:
+        case ProjectRepairStatus.ModelRepairSucceeded:
+        case ProjectRepairStatus.DataAndModelRepairSucceeded:
           return true;
         default:
           return false;
@@ -81,21 +80,21 @@ namespace RENVETIX.ElsaTia.Internals.ProjectIntegrity {
       // Every outcome returns true, so loading always continues. Only unrepairable problems on a
       // project that was not recovered lead to the support dialog.
       switch (self.IntegrityCheckOutcome) {
-        case ProjectSession.IntegrityCheckOutcomeEnum.OpenProjectNoProblems:
+        case ProjectSession.IntegrityCheckOutcomeEnum.Succeded:
           return true;
 
-        case ProjectSession.IntegrityCheckOutcomeEnum.OpenProjectRepairableProblems:
+        case ProjectSession.IntegrityCheckOutcomeEnum.NeverRun:
           // Expected.
           return true;
 
-        case ProjectSession.IntegrityCheckOutcomeEnum.ProjectCheckoutCanceled:
+        case ProjectSession.IntegrityCheckOutcomeEnum.Crashed:
           // May not be able to inform user, because the user just decided to cancel the checkout.
           return true;
 
         default:
           return true;
 
-        case ProjectSession.IntegrityCheckOutcomeEnum.OpenProjectUnrepairableProblems:
+        case ProjectSession.IntegrityCheckOutcomeEnum.Failed:
           // Inform the user. In case they call us, they waited an hour to get their data ...
           if (!wasRecovered) {
             // The dialog is skipped when no failed object still carries a failure, even if the
