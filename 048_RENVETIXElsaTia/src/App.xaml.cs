@@ -14,7 +14,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
-using RENVETIX.ElsaTia.UI.Controls.Colors;
 using RENVETIX.ElsaTia.UI.Framework.Windows;
 using RENVETIX.ElsaTia.UI.Services.DeepLinks;
 using Sentry;

@@ -15,8 +15,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Native;
 using RENVETIX.ElsaTia.SingleAppInstance;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Framework.Resources;
-using Keyboard = RENVETIX.ElsaTia.UI.Framework.Resources.Keyboard;
 
 namespace RENVETIX.ElsaTia;
 

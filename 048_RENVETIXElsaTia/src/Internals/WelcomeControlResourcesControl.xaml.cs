@@ -28,27 +28,27 @@ namespace RENVETIX.ElsaTia.Internals
 
     private void OpenUserManual_Click(object sender, RoutedEventArgs e)
     {
-      OpenTopicWebsite(LanguageUriMappingService.Topic.UserGuide);
+      OpenTopicWebsite(LanguageUriMappingService.Topic.Manual);
     }
 
     private void OpenSample_Click(object sender, RoutedEventArgs e)
     {
-      OpenTopicWebsite(LanguageUriMappingService.Topic.Sample);
+      OpenTopicWebsite(LanguageUriMappingService.Topic.Samples);
     }
 
     private void OpenVideoTutorials_Click(object sender, RoutedEventArgs e)
     {
-      OpenTopicWebsite(LanguageUriMappingService.Topic.VideoTutorials);
+      OpenTopicWebsite(LanguageUriMappingService.Topic.Tutorials);
     }
 
     private void OpenAcademy_Click(object sender, RoutedEventArgs e)
     {
-      OpenTopicWebsite(LanguageUriMappingService.Topic.ElsatiaAcademy);
+      OpenTopicWebsite(LanguageUriMappingService.Topic.Trainings);
     }
 
     private void OpenElsatiaWebsite_Click(object sender, RoutedEventArgs e)
     {
-      OpenTopicWebsite(LanguageUriMappingService.Topic.ElsatiaWebsite);
+      OpenTopicWebsite(LanguageUriMappingService.Topic.Website);
     }
 
     private void OpenMcp_Click(object sender, RoutedEventArgs e)
