@@ -718,7 +718,7 @@ namespace RENVETIX.ElsaTia
             {
                 // Bring elsaTia window to the front
                 window.Activate();
-                window.BringToFront();
+                FloatingWindowExtensions.BringToFront(window);
                 window.Focus();
             }
         }
@@ -760,7 +760,7 @@ namespace RENVETIX.ElsaTia
                         window.WindowState = WindowState.Normal;
                     }
                     window.Activate();
-                    window.BringToFront();
+                    FloatingWindowExtensions.BringToFront(window);
                     window.Focus();
                 }
             }

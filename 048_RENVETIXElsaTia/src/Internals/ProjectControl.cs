@@ -27,7 +27,7 @@ using RENVETIX.ElsaTia.UI.Services.DragDrop;
 using RENVETIX.ElsaTia.UI.StatusBars;
 using Fluent;
 using MediaFoundation;
-using Ribbon = RENVETIX.ElsaTia.UI.Ribbons.Ribbon;
+using Ribbon = Fluent.Ribbon;
 using StatusBar = RENVETIX.ElsaTia.UI.StatusBars.StatusBar;
 
 namespace RENVETIX.ElsaTia.Internals
@@ -306,7 +306,7 @@ namespace RENVETIX.ElsaTia.Internals
 			}
 
 			MainWindow.Activate();
-			MainWindow.BringToFront();
+			UI.Framework.Windows.FloatingWindowExtensions.BringToFront(MainWindow);
 			MainWindow.TryToSetFocus();
 		}
 
