@@ -26,6 +26,8 @@ using RENVETIX.ElsaTia.UI.Controls.NewsFeedPopup;
 using RENVETIX.ElsaTia.UI.Framework.Windows;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Services.DeepLinks;
+using ValidationError = RENVETIX.ElsaTia.Model.BusinessModel.ValidationError;
+using ValidationResult = RENVETIX.ElsaTia.Model.BusinessModel.ValidationResult;
 
 namespace RENVETIX.ElsaTia.Internals;
 
@@ -84,6 +86,14 @@ internal partial class WelcomeControl : System.Windows.Controls.UserControl, IWe
     private void CreateCommands()
     {
         HelpLinkExecuteCommand = new GenericCommand<object[]>(EmptyStatesHelp_Execute);
+    }
+
+    /// <summary>
+    /// Opens the help topic that an empty-state link names (main topic, then sub topic).
+    /// </summary>
+    private void EmptyStatesHelp_Execute(object[] parameters)
+    {
+        HelpIdHelper.PerformRequestHelpWith(parameters, (mainTopic, subTopic) => Session?.RequestHelp(mainTopic, subTopic));
     }
 
     // in case of a deep link or invitation link, execute the deeplink action
@@ -630,7 +640,7 @@ internal partial class WelcomeControl : System.Windows.Controls.UserControl, IWe
         var uiService = UiService;
 
         // The default 3 is stored on first use, so a later run reads the same value back. If the
-        // value is not a defined WelcomeControlSortType, Date is used instead.
+        // value is not a defined WelcomeControlSortType, LastUsed is used instead.
         var sortType = 3;
         if (Session != null)
         {
@@ -649,7 +659,7 @@ internal partial class WelcomeControl : System.Windows.Controls.UserControl, IWe
         UpdateProjectListLayout();
         SetMargins();
 
-        var welcomeControlSortType = WelcomeControlSortType.Date;
+        var welcomeControlSortType = WelcomeControlSortType.LastUsed;
         if (System.Enum.IsDefined(typeof(WelcomeControlSortType), sortType))
         {
             welcomeControlSortType = (WelcomeControlSortType)sortType;
