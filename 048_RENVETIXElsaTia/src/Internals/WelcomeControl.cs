@@ -16,7 +16,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle;
 using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Licensing;
 using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Locking;
-using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.LibraryUpgrade;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.LibraryLocation;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Settings;
