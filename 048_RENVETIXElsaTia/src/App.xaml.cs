@@ -14,7 +14,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
-using RENVETIX.ElsaTia.UI.Controls.Colors;
 using RENVETIX.ElsaTia.UI.Framework.Windows;
 using RENVETIX.ElsaTia.UI.Services.DeepLinks;
 using Sentry;
@@ -719,7 +718,7 @@ namespace RENVETIX.ElsaTia
             {
                 // Bring elsaTia window to the front
                 window.Activate();
-                window.BringToFront();
+                FloatingWindowExtensions.BringToFront(window);
                 window.Focus();
             }
         }
@@ -761,7 +760,7 @@ namespace RENVETIX.ElsaTia
                         window.WindowState = WindowState.Normal;
                     }
                     window.Activate();
-                    window.BringToFront();
+                    FloatingWindowExtensions.BringToFront(window);
                     window.Focus();
                 }
             }

@@ -27,6 +27,8 @@ using RENVETIX.ElsaTia.UI.Services.DragDrop;
 using RENVETIX.ElsaTia.UI.StatusBars;
 using Fluent;
 using MediaFoundation;
+using Ribbon = Fluent.Ribbon;
+using StatusBar = RENVETIX.ElsaTia.UI.StatusBars.StatusBar;
 
 namespace RENVETIX.ElsaTia.Internals
 {
@@ -111,7 +113,7 @@ namespace RENVETIX.ElsaTia.Internals
 				startupParameters.StartupTimer.Completed(nameof(ProjectControl), nameof(ProjectControl), "CreateProjectUiSession");
 				Session = SessionImplementation;
 
-				AuxiliaryContent = new Framework.AuxiliaryContent(Session);
+				AuxiliaryContent = new UI.Framework.AuxiliaryContent(Session);
 				PrimaryContent = new PrimaryContentImplementation(Session);
 			}
 
@@ -304,7 +306,7 @@ namespace RENVETIX.ElsaTia.Internals
 			}
 
 			MainWindow.Activate();
-			MainWindow.BringToFront();
+			UI.Framework.Windows.FloatingWindowExtensions.BringToFront(MainWindow);
 			MainWindow.TryToSetFocus();
 		}
 
