@@ -20,6 +20,11 @@ public interface IManagerViewModelInteractionService
 {
     void Execute(ExecuteWorkInfo info);
 
+    /// <summary>
+    /// Shows the rename dialog of the client; a null client shows nothing.
+    /// </summary>
+    void Rename(UI.Controls.Dialogs.RenameDialogClient client);
+
     void OpenNetworkView(IEnumerable<Entity> entities);
 
     void EditComment(Entity entity);

@@ -82,8 +82,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
         }
         #endregion
         #region BaseClass overrides
-        protected abstract Expression<Func<LegacyManagerViewModel, IEnumerable<Entity>>> AllItemsPathExpression { get; }
-        protected abstract Expression<Func<LegacyManagerViewModel, IEnumerable<Entity>>> AllGroupsPathExpression { get; }
+        protected abstract override Expression<Func<ManagerViewModelBase<Entity, Entity>, IEnumerable<Entity>>> AllItemsPathExpression { get; }
+        protected abstract override Expression<Func<ManagerViewModelBase<Entity, Entity>, IEnumerable<Entity>>> AllGroupsPathExpression { get; }
 
         protected override CollectionViewModelBase<Entity> CreateItemsCollectionViewModel()
         {

@@ -486,6 +486,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
         {
             info?.Execute(UiService);
         }
+        void IManagerViewModelInteractionService.Rename(UI.Controls.Dialogs.RenameDialogClient client)
+        {
+            if (client == null)
+                return;
+            var dialog = new UI.Controls.Dialogs.RenameDialog(UiService, client);
+            UiService.ShowDialog(dialog);
+        }
         void IManagerViewModelInteractionService.OpenNetworkView(IEnumerable<Entity> entities)
         {
             DefaultOpenNetworkViewService.OpenAdHocNetwork(Session, entities, UiService);

@@ -7,6 +7,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers
     {
         Text,
         BlockText,
+        /// <summary>
+        /// Multi-line text wrapped in its cell; the same format as BlockText.
+        /// </summary>
+        WrappedText = BlockText,
         Integer,
         Percent,
         DateTime

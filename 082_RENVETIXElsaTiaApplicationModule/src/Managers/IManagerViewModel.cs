@@ -4,6 +4,7 @@ using System.ComponentModel;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Filters;
 using RENVETIX.ElsaTia.UI;
+using RENVETIX.ElsaTia.ApplicationModules.Managers;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers

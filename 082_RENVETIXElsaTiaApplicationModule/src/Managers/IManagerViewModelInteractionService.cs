@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.ElraVan;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Groups;
+using RENVETIX.ElsaTia.ApplicationModules.Managers;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers
 {
@@ -15,7 +16,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers
     /// Dialogs and UI actions shared by all manager view models, so they can run without a live
     /// window.
     /// </summary>
-    public interface IManagerViewModelInteractionService
+    public interface IManagerViewModelInteractionService : RENVETIX.ElsaTia.ApplicationModules.Managers.IManagerViewModelInteractionService
     {
         void Execute(ExecuteWorkInfo info);
 

@@ -26,6 +26,7 @@ using RENVETIX.ElsaTia.UI.PropertiesWindow;
 using RENVETIX.ElsaTia.UI.Ribbons;
 using RENVETIX.ElsaTia.UI.Settings;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Groups;
+using RENVETIX.ElsaTia.ApplicationModules.Managers;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers {
     public abstract class Manager : PrimaryContentControl, IReportableEntityCollection, IManagerViewModelInteractionService {
@@ -683,7 +684,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers {
         protected override void OnRibbonCreated(Ribbon ribbon) {
             base.OnRibbonCreated(ribbon);
 
-            var viewModel = ViewModel as ManagerViewModel;
+            var viewModel = ViewModel as LegacyManagerViewModel;
 
             if (viewModel != null) {
                 ribbon.InputBindings.Add(new System.Windows.Input.KeyBinding(viewModel.DeleteItemsCommand, System.Windows.Input.Key.Delete, System.Windows.Input.ModifierKeys.None));

@@ -22,6 +22,7 @@ using RENVETIX.ElsaTia.ApplicationModules.Managers.DocumentGroups;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Groups;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
+using RENVETIX.ElsaTia.ApplicationModules.Managers;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.DocumentGroups
 {

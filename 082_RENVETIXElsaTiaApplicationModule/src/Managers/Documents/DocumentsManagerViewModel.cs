@@ -55,10 +55,11 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.Internal;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Documents;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Text;
 using RENVETIX.ElsaTia.UI.Resources;
+using RENVETIX.ElsaTia.ApplicationModules.Managers;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Documents
 {
-	public class DocumentsManagerViewModel : ManagerViewModel
+	public class DocumentsManagerViewModel : LegacyManagerViewModel
 	{
 
         #region properties

@@ -33,10 +33,11 @@ using RENVETIX.ElsaTia.UI.Filters.Standard;
 using Group = RENVETIX.ElsaTia.Model.CoreModel.Groups.Group;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Memos;
 using RENVETIX.ElsaTia.BusinessFramework.Text;
+using RENVETIX.ElsaTia.ApplicationModules.Managers;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos
 {
-	public class MemosManagerViewModel : ManagerViewModel
+	public class MemosManagerViewModel : LegacyManagerViewModel
 	{
 		private ObserverCommand _SetGlobalMemoFilterCommand;
 		private GenericCommand _ClearGlobalMemoFilterCommand;

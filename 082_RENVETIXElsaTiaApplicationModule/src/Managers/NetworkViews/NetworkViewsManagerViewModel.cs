@@ -39,7 +39,7 @@ using RENVETIX.ElsaTia.ApplicationModules.Managers.NetworkViews;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.NetworkViews
 {
-    public class NetworkViewsManagerViewModel : ManagerViewModel
+    public class NetworkViewsManagerViewModel : LegacyManagerViewModel
     {
         #region Fields & properties
 

@@ -21,6 +21,7 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Groups;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.TagGroups;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
+using RENVETIX.ElsaTia.ApplicationModules.Managers;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.TagGroups
 {

@@ -38,10 +38,11 @@ using ExecuteEventArgs = RENVETIX.ElsaTia.UI.ObserverCommand.ExecuteEventArgs;
 using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 using System.Windows.Threading;
+using RENVETIX.ElsaTia.ApplicationModules.Managers;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
 {
-    public class TagsManagerViewModel : ManagerViewModel
+    public class TagsManagerViewModel : LegacyManagerViewModel
     {
         private static readonly UserProjectSetting<string[]> CachedDefaults =
             new UserProjectSetting<string[]>(new StringArraySettingDefinition(new Guid("{28D83102-D870-4FA8-AE29-56A5BF33317C}".NlsNeutral())));
