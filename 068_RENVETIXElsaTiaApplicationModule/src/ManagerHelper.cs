@@ -12,7 +12,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
       /// Concatenates the <paramref name="entities"/>s names comma separated.
       /// If the <paramref name="maxLength"/> is exceeded append "...".
       /// </summary>
-      public static string ConcatenateEntityNames(IReadOnlyList<Entity> entities, int maxLength)
+      public static string ConcatenateEntityNames(this IReadOnlyList<Entity> entities, int maxLength)
 		{
          string displayName = string.Empty;
 			int displayNameLength = 0;

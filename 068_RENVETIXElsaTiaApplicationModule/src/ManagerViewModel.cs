@@ -498,7 +498,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
 
             // Entities that have no view model are left out, so the selection can be smaller than
             // the request.
-            SelectedItems = viewModels.ToArray();
+            SelectedItems = viewModels.OfType<TItemViewModel>().ToArray();
+            SelectedFolders = viewModels.OfType<ApplicationModules.Common.Lists.ViewModel.FolderViewModel>().ToArray();
 
             // Brings the first requested entity into view even if it had no view model. Clearing
             // SelectWhenLoaded afterwards ensures the request is acted on only once.
@@ -582,7 +583,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                 {
                     explicitEntryCollection.CollectionChanged -= EntitieesInGroup_CollectionChanged;
                 }
-                oldEntityGroup.PropertyChanged -= SmartGroupQuery_PropertyChanged;
+                ((INotifyPropertyChanged)oldEntityGroup).PropertyChanged -= SmartGroupQuery_PropertyChanged;
             }
             foreach (Entity newGroup in newValue)
             {
@@ -593,7 +594,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                 }
                 // Covers smart groups, whose members come from their query and not from explicit
                 // entries.
-                newEntityGroup.PropertyChanged += SmartGroupQuery_PropertyChanged;
+                ((INotifyPropertyChanged)newEntityGroup).PropertyChanged += SmartGroupQuery_PropertyChanged;
             }
         }
 

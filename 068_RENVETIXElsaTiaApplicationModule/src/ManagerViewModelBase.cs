@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Runtime.CompilerServices;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows;
@@ -985,7 +986,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
         /// <summary>
         /// Name column; the header is the given kind of entity.
         /// </summary>
-        protected ExcelExportColumnDefinition GetNameDefinition(UiString header)
+        protected ExcelExportColumnDefinition GetNameDefinition(string header)
         {
             return new ExcelExportColumnDefinition("Name".NlsNeutral(), header, entity => entity.Name, DataFormat.Text, 40, HorizontalOrientation.Left);
         }
@@ -1027,7 +1028,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
         /// Asks for the columns and the scope, then writes the chosen items to an Excel file. The
         /// defaults preselect columns by name; the result carries the columns chosen.
         /// </summary>
-        protected ExcelExportResult ExportExcel(string[] defaults, UiString reportTitle, UiString fileName)
+        protected ExcelExportResult ExportExcel(string[] defaults, string reportTitle, string fileName)
         {
             var definitions = GetExcelExportDefinitions();
             var all = GetAllItems();
@@ -1035,7 +1036,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
             var selected = GetSelectedItems();
             bool hasGlobalFilter = ItemsAdvancedFilter.Criteria.Any(criterion => criterion.IsGlobal);
 
-            var answer = InteractionService.AskExportColumns(definitions, reportTitle, all.Count, filtered.Count, selected.Count, hasGlobalFilter,
+            var answer = InteractionService.AskExportColumns(definitions, (UiString)reportTitle, all.Count, filtered.Count, selected.Count, hasGlobalFilter,
                 new HashSet<string>(defaults ?? Array.Empty<string>()), UiString.Null, false);
             if (answer == null || !answer.Success)
             {
@@ -1057,9 +1058,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                 return new ExcelExportResult(false, answer.Columns, answer.Grouping);
             }
 
-            var report = GetReportGenerator(entities, GetExcelExportMetaData(), columns, reportTitle, excelFileName);
+            var report = GetReportGenerator(entities, GetExcelExportMetaData(), columns, (UiString)reportTitle, excelFileName);
             ManagerExportResult exportResult = null;
-            UiService.ExecuteWork(true, CommonUiStrings.ManagerViewModelBase__ExportExcel__Execute_undoTitle.UiString(), reportTitle,
+            UiService.ExecuteWork(true, CommonUiStrings.ManagerViewModelBase__ExportExcel__Execute_undoTitle.UiString(), (UiString)reportTitle,
                 CommonUiStrings.ManagerViewModelBase__ExportExcel__Execute_savingChangesText.UiString(), workUnit =>
                 {
                     exportResult = report.Export(Session, UiService, workUnit);
@@ -1081,7 +1082,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        protected void OnPropertyChanged(string propertyName)
+        protected void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }

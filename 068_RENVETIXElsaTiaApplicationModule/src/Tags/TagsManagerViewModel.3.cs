@@ -476,7 +476,7 @@ public partial class TagsManagerViewModel : ManagerViewModel<Tag, TagGroup, Tags
         }
     }
 
-    protected override void OnSelectedItemsChanged(IReadOnlyList<object> oldValue, IReadOnlyList<object> newValue)
+    protected override void OnSelectedItemsChanged(IReadOnlyList<TagsManagerTagViewModel> oldValue, IReadOnlyList<TagsManagerTagViewModel> newValue)
     {
         base.OnSelectedItemsChanged(oldValue, newValue);
 
