@@ -90,7 +90,7 @@ public class UiPlugin : UiPluginBase
 
       session.RegisterService(typeof(MergeCodesService), new Common.Services.MergeCodesServiceImplementation(session));
 
-      session.RegisterService(typeof(CreateNewRelationService), new RENVETIX.ElsaTia.ApplicationModules.Managers.Services.DefaultCreateNewRelationService());
+      session.RegisterService(typeof(RENVETIX.ElsaTia.UI.Services.CreateNewRelationService), new RENVETIX.ElsaTia.ApplicationModules.Managers.Services.DefaultCreateNewRelationService());
 
       session.RegisterService(typeof(CreateNewCategoryValueAndCodeService), new RENVETIX.ElsaTia.ApplicationModules.Managers.Services.DefaultCreateNewCategoryValueAndCodeService());
 

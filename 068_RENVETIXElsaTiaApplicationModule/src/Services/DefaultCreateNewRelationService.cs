@@ -12,7 +12,7 @@ using RENVETIX.ElsaTia.UI.Services;
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Services;
 
 public class DefaultCreateNewRelationService
-	: CreateNewRelationService
+	: RENVETIX.ElsaTia.UI.Services.CreateNewRelationService
 {
 	protected override RENVETIX.ElsaTia.Common.Services.ServiceMerit InternalQueryMerit (Parameters parameters)
 	{
