@@ -126,14 +126,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs
 
             var descriptionText = new TextBlock
             {
-                Text = string.IsNullOrEmpty(description) ? UiStrings.CreateFreeCodesDialog__NormalDialog__Grid__DockPanel__Description : (string)description,
+                Text = string.IsNullOrEmpty(description) ? UiStrings.CreateFreeCodesDialog__Enter_your_code_names〳Period〵_Press_the_down_arrow_〳ParenOpen〵 : (string)description,
                 TextWrapping = TextWrapping.Wrap,
                 Margin = new Thickness(0, 0, 0, 10),
             };
             _HintText = new TextBlock { TextWrapping = TextWrapping.Wrap, Margin = new Thickness(0, 10, 0, 0) };
             _CreateButton = new Button
             {
-                Content = string.IsNullOrEmpty(buttonTitle) ? UiStrings.CreateFreeCodesDialog__NormalDialog__Grid__DockPanel__CreateButton : (string)buttonTitle,
+                Content = string.IsNullOrEmpty(buttonTitle) ? UiStrings.Global__Create : (string)buttonTitle,
                 IsDefault = true,
                 HorizontalAlignment = HorizontalAlignment.Right,
                 Margin = new Thickness(0, 10, 0, 0),
@@ -322,13 +322,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs
         }
 
         /// <summary>
-        /// Shows the validation message of the row, or the general hint when it has none.
+        /// Shows the validation message of the row; empty when it has none.
         /// </summary>
         protected void SetHintText(CreateFreeCodesDialogEntryRow row)
         {
             int index = EntryRows.IndexOf(row);
             var message = index >= 0 && index < _RowResults.Length ? (string)_RowResults[index] : null;
-            _HintText.Text = string.IsNullOrEmpty(message) ? UiStrings.CreateFreeCodesDialog__HintText : message;
+            _HintText.Text = message ?? string.Empty;
         }
 
         #endregion
@@ -375,7 +375,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs
             var names = EntryRows.Select(row => row.EnteredName).Where(name => name.Length > 0).ToArray();
             if (names.Length == 0)
             {
-                _HintText.Text = UiStrings.CreateFreeCodesDialog__HintText;
                 return;
             }
 

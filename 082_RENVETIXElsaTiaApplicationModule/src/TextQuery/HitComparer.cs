@@ -24,7 +24,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery
 			result = x.HitType.CompareTo(y.HitType);
 			if (result != 0) return result;
 
-			return (x.Interval?.Start ?? 0).CompareTo(y.Interval?.Start ?? 0);
+			return (x.Interval?.FirstIndex ?? 0).CompareTo(y.Interval?.FirstIndex ?? 0);
 		}
 	}
 }
