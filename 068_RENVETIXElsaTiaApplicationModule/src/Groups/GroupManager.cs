@@ -122,6 +122,26 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Groups
             return list.SelectedItems.OfType<Entity>().ToList();
         }
 
+        /// <summary>
+        /// Selects the given groups in the group list; entities that are not groups of this
+        /// manager are ignored.
+        /// </summary>
+        public void ShowEntities(IEnumerable<Entity> entities)
+        {
+            var groups = entities?.Where(IsGroup).ToList();
+            if (groups == null || groups.Count == 0)
+            {
+                return;
+            }
+
+            GroupItems.SelectedItems.Clear();
+            foreach (var group in groups)
+            {
+                GroupItems.SelectedItems.Add(group);
+            }
+            GroupItems.ScrollIntoView(groups[0]);
+        }
+
         public override void OnApplyTemplate()
         {
             base.OnApplyTemplate();

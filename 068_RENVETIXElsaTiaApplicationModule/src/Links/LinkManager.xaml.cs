@@ -235,7 +235,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Links
 
             // The entry is always added but turned off when the view model does not allow a change
             // of relation, so the menu keeps the same layout.
-            var changeRelationType = new MenuItem { Header = UiStrings.Global__Change_Relation.UiString(), IsEnabled = viewModel.AllowChangeRelation };
+            var changeRelationType = new System.Windows.Controls.MenuItem { Header = UiStrings.Global__Change_Relation.UiString(), IsEnabled = viewModel.AllowChangeRelation };
             changeRelationType.Items.AddRange(viewModel.CreateRelationTypeSubMenu());
             // The entry is added on every opening of the menu; the shown code does not remove an
             // entry added on an earlier opening.

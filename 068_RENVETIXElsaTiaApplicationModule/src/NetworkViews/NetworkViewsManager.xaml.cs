@@ -12,6 +12,7 @@ using UiStrings = RENVETIX.ElsaTia.I18N.UiStrings;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.NetworkViews;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.NetworkViews;
 

@@ -28,6 +28,7 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Resources;
 using RENVETIX.ElsaTia.UI.Services;
+using DataFormat = RENVETIX.ElsaTia.ApplicationModules.Common.Managers.DataFormat;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.TagGroups
 {
