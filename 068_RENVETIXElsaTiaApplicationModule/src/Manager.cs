@@ -490,8 +490,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
         {
             if (client == null)
                 return;
-            var dialog = new UI.Controls.Dialogs.RenameDialog(UiService, client);
-            UiService.ShowDialog(dialog);
+            UI.Controls.Dialogs.RenameDialog.Rename(UiService, client);
         }
         void IManagerViewModelInteractionService.OpenNetworkView(IEnumerable<Entity> entities)
         {
@@ -733,7 +732,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                 primaryItem.Closed += (_, __) =>
                                       {
                                           Duration.Stop();
-                                          ITelemetry.TrackMetric(DurationTelemetryKey, Duration.ElapsedMilliseconds / 60000.0, null);
+                                          ITelemetry.TrackMetric(DurationTelemetryKey, Duration.ElapsedMilliseconds / 60000.0);
                                       };
             }
         }

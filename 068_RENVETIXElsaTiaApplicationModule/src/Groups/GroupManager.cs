@@ -241,7 +241,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Groups
             var client = GetSnapshotSmartGroupDialogClient();
             if (client != null)
             {
-                UiService.ShowDialog(new UI.Controls.Dialogs.CreateDialog(UiService, client));
+                UI.Controls.Dialogs.CreateDialog.Create(UiService, client);
             }
         }
 
@@ -323,7 +323,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Groups
                 primaryItem.Closed += (_, __) =>
                 {
                     Duration.Stop();
-                    ITelemetry.TrackMetric(DurationTelemetryKey, Duration.ElapsedMilliseconds / 60000.0, null);
+                    ITelemetry.TrackMetric(DurationTelemetryKey, Duration.ElapsedMilliseconds / 60000.0);
                 };
             }
         }
