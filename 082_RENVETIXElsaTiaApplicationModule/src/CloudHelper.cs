@@ -1,5 +1,4 @@
 using System;
-using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common.ActionRequest.Types.CloudContext.Types;
 using RENVETIX.ElsaTia.Common;
 using Cydavio.Api.Schema.Client;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments.Transcripts;
-using RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments.Transcripts.DSL;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;

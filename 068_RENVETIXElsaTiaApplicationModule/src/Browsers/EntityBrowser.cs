@@ -14,7 +14,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using static RENVETIX.ElsaTia.UI.WindowsManager;
 using Binding = System.Windows.Data.Binding;
 using Box = RENVETIX.ElsaTia.UI.Reporting.Box;
 using Debug = System.Diagnostics.Debug;

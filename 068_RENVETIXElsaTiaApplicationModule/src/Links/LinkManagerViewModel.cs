@@ -4,8 +4,6 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.Managers;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.RelationTypes;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.DragAndDrop;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Extensions.ExtensionClasses;
-using RENVETIX.ElsaTia.Common.System;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
@@ -23,9 +21,7 @@ using RENVETIX.ElsaTia.UI.Filters;
 using RENVETIX.ElsaTia.UI.Filters.Global;
 using RENVETIX.ElsaTia.UI.Filters.Standard;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.UI.ViewInjection;
 using RENVETIX.ElsaTia.UI.ViewModels;
-using RENVETIX.ElsaTia.UI.ViewServices;
 
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Controls;
 using RENVETIX.ElsaTia.ApplicationModules.I18N;
-using RENVETIX.ElsaTia.Model.CoreModel.Extensions;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.UI.TranscriptNavigation;
 using RENVETIX.ElsaTia.Model.CoreModel;

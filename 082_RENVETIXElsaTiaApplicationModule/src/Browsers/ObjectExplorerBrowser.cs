@@ -3,7 +3,6 @@
 using RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.ProWPF.Utils.WindowPlacement;
 using static RENVETIX.ElsaTia.Common.StringExtensions;
 
 #endregion

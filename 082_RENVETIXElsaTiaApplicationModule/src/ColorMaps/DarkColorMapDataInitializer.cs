@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using RENVETIX.ElsaTia.Core.Common.Text;
 using System.Windows.Media;
 using RENVETIX.ElsaTia.Common;
 

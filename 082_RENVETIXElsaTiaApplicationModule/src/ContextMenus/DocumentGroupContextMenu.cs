@@ -1,17 +1,14 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
-using RENVETIX.ElsaTia.Model.BusinessModel.NetworkViewQueried;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.BusinessModel.Filter;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.CoreModel.Tags;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using RENVETIX.ElsaTia.Common.Utils;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.Internals;
 using RENVETIX.ElsaTia.UI;

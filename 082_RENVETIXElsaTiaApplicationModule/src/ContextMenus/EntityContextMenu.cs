@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAutoCodi
 using RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAutoCoding.ViewModels;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAutoCoding.Views;
 using RENVETIX.ElsaTia.ApplicationModules.Common.DragAndDrop;
-using RENVETIX.ElsaTia.ApplicationModules.Common.FocusGroupCoding;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Folders;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Services;
@@ -16,7 +15,6 @@ using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Services.Documents;
-using RENVETIX.ElsaTia.Model.Validators;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;

@@ -10,7 +10,6 @@ using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
-using RENVETIX.ElsaTia.UI.Dialogs.Models;
 using RENVETIX.ElsaTia.UI.Services;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,5 @@
 using System.Linq;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Annotations;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Projects;

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.BusinessLogic.Documents;
 using RENVETIX.ElsaTia.UI.Ribbons;
 using RENVETIX.ElsaTia.UI.Services;
 

@@ -1,8 +1,6 @@
-using RENVETIX.ElsaTia.ApplicationModules.Common.CreateGroupFromItems;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Services.DragDrop.Managers;
 
 using System.Windows;
 using DragDropEffects = System.Windows.DragDropEffects;

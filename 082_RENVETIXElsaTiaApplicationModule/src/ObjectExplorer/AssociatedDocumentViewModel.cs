@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.ApplicationModules.Common.I18N;
-using RENVETIX.ElsaTia.UI.Extensions;
 using RENVETIX.ElsaTia.UI.Utilities;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;

@@ -12,7 +12,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
-using RENVETIX.ElsaTia.UI.Extensions;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Utilities;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;

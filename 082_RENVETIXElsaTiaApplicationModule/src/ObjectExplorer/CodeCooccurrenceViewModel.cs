@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.Helper;
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;

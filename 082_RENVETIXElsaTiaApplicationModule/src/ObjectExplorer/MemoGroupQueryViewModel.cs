@@ -4,7 +4,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.Common;
 
-using RENVETIX.ElsaTia.Common.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 
 using RENVETIX.ElsaTia.ApplicationModules.Common.I18N;

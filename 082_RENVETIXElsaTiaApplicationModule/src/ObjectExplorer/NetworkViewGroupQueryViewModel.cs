@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using RENVETIX.ElsaTia.Common.I18N;
 
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Query;

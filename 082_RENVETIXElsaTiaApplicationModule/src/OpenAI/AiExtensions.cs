@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.Core.Services;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.Common;

@@ -8,8 +8,6 @@ using System.Windows;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Common.Collections;
 using RENVETIX.ElsaTia.CoreFramework;
-using RENVETIX.ElsaTia.Common.Extensions;
-using RENVETIX.ElsaTia.CrossPlatform.Common.MachineLearning;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;

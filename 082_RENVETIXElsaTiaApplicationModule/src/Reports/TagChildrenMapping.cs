@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using RENVETIX.ElsaTia.CrossPlatform.Common.Coding;
-using RENVETIX.ElsaTia.CrossPlatform.Common.Language;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Extensions;
 

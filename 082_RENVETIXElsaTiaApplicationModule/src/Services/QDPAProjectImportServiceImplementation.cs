@@ -9,8 +9,6 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using RENVETIX.ElsaTia.Model.ProjectFramework;
-using RENVETIX.ElsaTia.Model.BusinessModel.ProjectExchange.QDAProjectExchange;
 using RENVETIX.ElsaTia.Model.Core;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Services

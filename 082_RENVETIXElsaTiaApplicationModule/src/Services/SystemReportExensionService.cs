@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.Core;
 using System.Collections.Generic;
 using static RENVETIX.ElsaTia.Common.Contract;
-using static RENVETIX.ElsaTia.Model.BusinessModel.Global.GlobalActionProvider;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Services
 {

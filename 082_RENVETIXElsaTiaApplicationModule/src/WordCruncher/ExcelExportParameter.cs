@@ -1,11 +1,8 @@
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.ExcelExporter;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Native;
-using RENVETIX.ElsaTia.Native.Excel;
-using RENVETIX.ElsaTia.Native.Xml;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
 

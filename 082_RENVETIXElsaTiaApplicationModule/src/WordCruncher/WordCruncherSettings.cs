@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo;
 using RENVETIX.ElsaTia.Model.Settings;
-using RENVETIX.ElsaTia.UI.Controls.SetAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 {

@@ -4,7 +4,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Licensing;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Common;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

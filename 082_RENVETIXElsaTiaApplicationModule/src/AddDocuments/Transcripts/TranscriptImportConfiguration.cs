@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Windows;
-using RENVETIX.ElsaTia.CrossPlatform.Common.MachineLearning;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;

@@ -14,9 +14,7 @@ using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
-using RENVETIX.ElsaTia.Model.CoreModel.Queries;
 using RENVETIX.ElsaTia.UI.ViewModels;
-using RENVETIX.ElsaTia.UI.Views;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel
 {

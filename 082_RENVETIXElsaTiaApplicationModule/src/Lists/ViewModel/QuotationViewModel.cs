@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.ApplicationModules.Common.Filters.Global;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Filters.ViewModel;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;

@@ -1,5 +1,4 @@
 using System.Linq;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Entities;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Groups

@@ -11,7 +11,6 @@ using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Import;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs;
-using RENVETIX.ElsaTia.ProjectTransfer.ViewModels;
 using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ProjectImport.ViewModels
