@@ -2,6 +2,10 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Documents;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.ViewModels;
 
+using CommonUiStrings = RENVETIX.ElsaTia.ApplicationModules.Common.I18N.UiStrings;
+using RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Controls;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Documents
 {
     using System;
@@ -587,5 +591,271 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Documents
 
             OpenQuotationReaderService.Execute(this.Session, parameters);
         }
-    }
+    
+        #region Joined from the other version of the documents manager (word cloud and list, auto coding, source repair, export to a folder)
+
+        void IDocumentsManagerViewModelInteractionService.OpenWordCloud(IEnumerable<Document> documents)
+        {
+            var activeRegion = Session.MainWindow.PrimaryContent.ActiveRegion;
+            var uiService = ((IUiServiceHost)Session.MainWindow).UiService;
+            // Without an active region the word cloud is not opened and nothing is reported.
+            if (activeRegion != null)
+            {
+                // The coordinator takes entities, and the scope classification tells it these are
+                // documents.
+                var documentsCollection = new List<Entity>(documents);
+                WordCloudCoordinator.OpenWordCloud(Session, uiService, activeRegion, ScopeClassification.Document, documentsCollection);
+            }
+        }
+
+        void IDocumentsManagerViewModelInteractionService.OpenWordCloud(IEnumerable<DocumentGroup> documentGroups)
+        {
+            var activeRegion = Session.MainWindow.PrimaryContent.ActiveRegion;
+            var uiService = ((IUiServiceHost)Session.MainWindow).UiService;
+            if (activeRegion != null)
+            {
+                // Same as for documents, but scoped to document groups.
+                var documentsCollection = new List<Entity>(documentGroups);
+                WordCloudCoordinator.OpenWordCloud(Session, uiService, activeRegion, ScopeClassification.DocumentGroup, documentsCollection);
+            }
+        }
+
+        void IDocumentsManagerViewModelInteractionService.OpenWordList(IEnumerable<Document> documents)
+        {
+            var activeRegion = Session.MainWindow.PrimaryContent.ActiveRegion;
+            var uiService = ((IUiServiceHost)Session.MainWindow).UiService;
+            if (activeRegion != null)
+            {
+                // The word list takes entities, and the scope classification marks them as
+                // documents.
+                var documentsCollection = new List<Entity>(documents);
+                WordListViewCoordinator.OpenListView(Session, uiService, activeRegion, ScopeClassification.Document, documentsCollection);
+            }
+        }
+
+        void IDocumentsManagerViewModelInteractionService.OpenWordList(IEnumerable<DocumentGroup> documentGroups)
+        {
+            var activeRegion = Session.MainWindow.PrimaryContent.ActiveRegion;
+            var uiService = ((IUiServiceHost)Session.MainWindow).UiService;
+            if (activeRegion != null)
+            {
+                // Same as for documents, but scoped to document groups.
+                var documentsCollection = new List<Entity>(documentGroups);
+                WordListViewCoordinator.OpenListView(Session, uiService, activeRegion, ScopeClassification.DocumentGroup, documentsCollection);
+            }
+        }
+        /// <summary>
+        /// Both out values stay null and false is returned when the dialog is not confirmed.
+        /// </summary>
+        bool IDocumentsManagerViewModelInteractionService.AskAutoCoding(out string codeName, out AutoCodingSearchContext searchContext)
+        {
+            codeName = null;
+            searchContext = null;
+
+            var dlg = new AutoCodingDialog(Session);
+
+            if (UiService.ShowDialog(dlg) != true)
+            {
+                return false;
+            }
+
+            codeName = dlg.SelectedCodeName;
+            searchContext = dlg.SearchContext;
+
+            return true;
+        }
+
+        bool IDocumentsManagerViewModelInteractionService.AskForDocumentSourceReplacementFileAndRepair(Document document)
+        {
+            var medium = document.Medium;
+            var contentHandle = medium?.CurrentContentHandle;
+
+            // Only externally linked content can be repaired, so embedded content or a medium
+            // without a current content handle returns false without showing a dialog.
+            if (contentHandle == null || contentHandle.LocationType != MediaContentLocationType.ExternalLinked)
+            {
+                return false;
+            }
+
+            // Only file types of the medium's own media type may replace the source; with none
+            // there is nothing to pick, so the method returns false.
+            var supportedTypes = GetSupportedFileTypesService.Execute(Session).Where(typeInfo => typeInfo.MediaContentType == medium.MediaType);
+            if (!supportedTypes.Any())
+            {
+                return false;
+            }
+
+            // Repeats until the user cancels, the repair runs, or a validation error other than a
+            // target error occurs; a target error only warns and asks for another file.
+            while (true)
+            {
+                string initialExtension = null, initialDirectory = null;
+
+                var displayedLocation = contentHandle.ContentLocation;
+                if (!string.IsNullOrEmpty(displayedLocation))
+                {
+                    initialExtension = Path.GetExtension(displayedLocation);
+
+                    // The old folder is preselected only if it still exists; otherwise the dialog
+                    // gets an empty default directory.
+                    var initialDirTemp = Path.GetDirectoryName(displayedLocation);
+                    if (Directory.Exists(initialDirTemp))
+                    {
+                        initialDirectory = initialDirTemp;
+                    }
+                }
+
+                // Falls back to the medium's stored extension when the location is empty or has
+                // none.
+                if (string.IsNullOrEmpty(initialExtension))
+                {
+                    initialExtension = medium.FileExtension;
+                }
+
+                var groupedSupportedTypes = Helper.GroupFilters(supportedTypes);
+                // A null initial extension falls back to the filter's default extension, but an
+                // empty one is passed on as it is.
+                var filterTerm = Helper.CreateFilterTerm(groupedSupportedTypes, noFirstIncludeAllSupported: true, out var defaultExtension);
+
+                var parameters = new OpenFilennameParameters
+                {
+                    DialogTitle = (string)CommonUiStrings.DocumentsManager__AskForDocumentSourceReplacementFileAndRepair__fileDialog_Title.UiString(),
+                    DefaultDirectory = initialDirectory ?? string.Empty,
+                    DefaultExtension = initialExtension ?? defaultExtension,
+                    FileTypeFilter = filterTerm,
+                    FilterIndex = 0
+                };
+                var path = UiService.AskForOpenFileName(parameters);
+
+                // An empty or null path means the user cancelled the file dialog.
+                if (string.IsNullOrEmpty(path))
+                    return false; // aborted
+
+                var action = new RepairLinkedDocumentSourceAction(Session, document, path);
+
+                // Only the first validation error decides what happens next and is shown to the
+                // user.
+                var validationErrors = action.GetValidationErrors();
+                if (!validationErrors.Any())
+                {
+                    var success = false;
+                    // The work unit is committed only when the repair reports success; otherwise
+                    // it is aborted, and that same flag is returned.
+                    UiService.ExecuteWork(false, CommonUiStrings.DocumentsManager__AskForDocumentSourceReplacementFileAndRepair.UiString(), wu =>
+                    {
+                        success = action.Execute(wu);
+                        return success ? Model.Core.WorkUnit.WorkOutcome.Committed : Model.Core.WorkUnit.WorkOutcome.Aborted;
+                    });
+
+                    return success; // saved
+                }
+                else if (!(validationErrors.First() is RepairLinkedDocumentSourceTargetError))
+                {
+                    UiService.Error(validationErrors.First().DefaultErrorText, CommonUiStrings.DocumentsManager__AskForDocumentSourceReplacementFileAndRepair2.UiString());
+                    return false; // this error is an error that should only occur if there are errors in the projectSession (which is impossible)
+                }
+                else
+                {
+                    // The user is told why the chosen file does not fit, and the loop shows the
+                    // file dialog again.
+                    var message = string.Format(CommonUiStrings.DocumentsManager__AskForDocumentSourceReplacementFileAndRepair__msg, validationErrors.First().DefaultErrorText);
+                    UiService.Warn((UiString)message, CommonUiStrings.DocumentsManager__AskForDocumentSourceReplacementFileAndRepair3.UiString());
+                }
+            }
+        }
+
+        /// <summary>
+        /// Returns false without a dialog when the document has no current content or its media
+        /// type has no supported file type; folder stays empty whenever false is returned.
+        /// </summary>
+        bool IDocumentsManagerViewModelInteractionService.AskForExportDocumentContentSavePath(Document doc, out string folder, string lastUsedFolder)
+        {
+            folder = string.Empty;
+
+            var medium = doc.Medium;
+            var contentHandle = medium?.CurrentContentHandle;
+            if (contentHandle == null)
+            {
+                return false;
+            }
+            var supportedTypes = GetSupportedFileTypesService.Execute(Session).Where(typeInfo => typeInfo.MediaContentType == medium.MediaType);
+            if (!supportedTypes.Any())
+            {
+                return false;
+            }
+            System.Windows.Forms.FolderBrowserDialog folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
+            folderBrowserDialog.ShowNewFolderButton = true;
+            // The last used folder is preselected only when one is given.
+            if (!string.IsNullOrEmpty(lastUsedFolder))
+            {
+                folderBrowserDialog.SelectedPath = lastUsedFolder;
+            }
+                
+            var result = folderBrowserDialog.ShowDialog();
+
+            // Only OK yields a folder; Cancel, Abort and any other result return false.
+            if (result == System.Windows.Forms.DialogResult.OK)
+            {
+                folder = folderBrowserDialog.SelectedPath;
+                return true;
+            }
+            else if(result == System.Windows.Forms.DialogResult.Abort ||
+                result == System.Windows.Forms.DialogResult.Cancel)
+            {
+                return false;
+            }
+            return false;
+        }
+
+        bool IDocumentsManagerViewModelInteractionService.AskForExportDocumentsContentSavePath(IEnumerable<Document> docs, out string folder, string lastUsedFolder)
+        {
+            folder = string.Empty;
+
+            // Every document must have content and a supported type, and a single failing one
+            // stops the whole export before any dialog. An empty sequence passes straight to the
+            // folder dialog.
+            foreach (var doc in docs)
+            {
+                var medium = doc.Medium;
+                var contentHandle = medium?.CurrentContentHandle;
+                if (contentHandle == null)
+                {
+                    return false;
+                }
+                var supportedTypes = GetSupportedFileTypesService.Execute(Session).Where(typeInfo => typeInfo.MediaContentType == medium.MediaType);
+                if (!supportedTypes.Any())
+                {
+                    return false;
+                }
+            }
+
+            #region Bug 3410 exporting multiple documents
+            string result;
+            // The last used folder is passed as the start location only when it is not empty.
+            if (!string.IsNullOrEmpty(lastUsedFolder))
+            {
+                result = RENVETIXCommonFileDialog.BrowseForFolder((string)CommonUiStrings.DocumentsManager__AskForExportDocumentsContentSavePath__choosenFolder.UiString(),
+                    lastUsedFolder);
+            }
+            else
+            {
+                result = RENVETIXCommonFileDialog.BrowseForFolder((string)CommonUiStrings.DocumentsManager__AskForExportDocumentsContentSavePath__choosenFolder2.UiString());
+            }
+
+            // A null result means no folder was chosen.
+            if (result != null)
+            {
+                folder = result;
+                lastUsedFolder = result;
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+            #endregion
+        }
+
+        #endregion
+}
 }

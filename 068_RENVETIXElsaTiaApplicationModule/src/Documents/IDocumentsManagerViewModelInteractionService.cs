@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Controls;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
@@ -46,6 +47,32 @@ public interface IDocumentsManagerViewModelInteractionService : IManagerViewMode
     bool AskForExportDocumentContentSavePath(Document doc, out string folder);
 
     bool AskForExportDocumentsContentSavePath(IEnumerable<Document> docs, out string folder);
+
+    /// <summary>
+    /// The folder forms ask for a folder to export into; lastUsedFolder is preselected when given.
+    /// </summary>
+    bool AskForExportDocumentContentSavePath(Document doc, out string folder, string lastUsedFolder);
+
+    bool AskForExportDocumentsContentSavePath(IEnumerable<Document> docs, out string folder, string lastUsedFolder);
+
+    void OpenWordCloud(IEnumerable<Document> documents);
+
+    void OpenWordCloud(IEnumerable<DocumentGroup> groups);
+
+    void OpenWordList(IEnumerable<Document> documents);
+
+    void OpenWordList(IEnumerable<DocumentGroup> documentGroups);
+
+    /// <summary>
+    /// Returns false when the user cancels; the out values are then null.
+    /// </summary>
+    bool AskAutoCoding(out string codeName, out AutoCodingSearchContext searchContext);
+
+    /// <summary>
+    /// Asks for a file that replaces the linked source of the document and repairs the link;
+    /// false when the user cancels or the source cannot be repaired.
+    /// </summary>
+    bool AskForDocumentSourceReplacementFileAndRepair(Document doc);
 
     TagDistributionDiagram GetDiagram();
 
