@@ -10,6 +10,10 @@ using System.Windows.Controls;
 using System.Windows.Threading;
 using RENVETIX.ElsaTia.ApplicationModules.Common;
 using RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Controls;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Managers;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Groups;
+using RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher;
 using RENVETIX.ElsaTia.ApplicationModules.Common.ViewModels;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
@@ -21,6 +25,8 @@ using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
+using RENVETIX.ElsaTia.UI.Controls.Dialogs;
+using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Filters;
 using RENVETIX.ElsaTia.UI.Resources;
 using IconSize = RENVETIX.ElsaTia.UI.Resources.Size;
@@ -1052,5 +1058,251 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
       }
       #endregion
       public virtual ICooccurrenceAnalysis CooccurrenceAnalyer => Parent?.CooccurrenceAnalyer;
+
+      #region Group, word and coding commands of the explorer nodes
+
+      /// <summary>
+      /// Whether the node's entity has quotations to show.
+      /// </summary>
+      public virtual bool ProvidesQuotations => false;
+
+      /// <summary>
+      /// The client of the rename dialog for the node's entity; null when it cannot be renamed.
+      /// </summary>
+      public virtual RenameDialogClient GetRenameDialogClient(ProjectUiSession session) => null;
+
+      /// <summary>
+      /// The work that deletes those of the entities this kind of node deletes; null when none.
+      /// </summary>
+      public virtual ExecuteWorkInfo GetDeleteItemsExecuteWorkInfo(ProjectUiSession session, List<Entity> entities) => null;
+
+      /// <summary>
+      /// The work that removes the given child nodes' entities from this group node; null when
+      /// there is nothing to remove.
+      /// </summary>
+      public virtual ExecuteWorkInfo GetRemoveItemsFromGroupExecuteWorkInfo(List<ObjectExplorerTreeViewModel> models) => null;
+
+      /// <summary>
+      /// The client of the dialog that creates a group of the selected entities; null when this
+      /// kind of node offers none.
+      /// </summary>
+      public virtual CreateGroupDialogClient GetCreateGroupFromSelectedDialogClient(ProjectUiSession session, IEnumerable<Entity> selected) => null;
+
+      /// <summary>
+      /// Shows the node only when its name contains the term, ignoring case; an empty term
+      /// leaves it as it is.
+      /// </summary>
+      protected virtual void ApplyLocalFilter(string filterTerm)
+      {
+         if (!string.IsNullOrEmpty(filterTerm))
+         {
+            IsVisible = (Name ?? string.Empty).IndexOf(filterTerm, StringComparison.CurrentCultureIgnoreCase) >= 0;
+         }
+      }
+
+      /// <summary>
+      /// The title of a word list or cloud of this node alone.
+      /// </summary>
+      public virtual UiString CreateWordListSingleSelectTitle() => (UiString)(Name ?? string.Empty);
+
+      /// <summary>
+      /// The title of a word list or cloud of several selected nodes.
+      /// </summary>
+      public virtual UiString CreateWordListMultiSelectTitle() => UiString.Null;
+
+      /// <summary>
+      /// The text documents the node stands for.
+      /// </summary>
+      public virtual List<Document> GetTextDocuments() => new List<Document>();
+
+      /// <summary>
+      /// The documents that auto coding searches when started from this node.
+      /// </summary>
+      public virtual List<Document> GetDocumentsForAutoCoding() => new List<Document>();
+
+      public virtual List<DocumentGroup> GetTextDocumentGroups() => new List<DocumentGroup>();
+
+      public virtual List<Tag> GetTagsContaingText() => new List<Tag>();
+
+      public virtual List<Quotation> GetQuotationsContaingText() => new List<Quotation>();
+
+      protected void AddDeleteEntitiesCommand(ContextMenu menu, string header) => AddDeleteEntityCommand(menu, header);
+
+      /// <summary>
+      /// Removes the selected nodes' entities from the group of their parent node.
+      /// </summary>
+      protected void AddRemoveFromGroupCommand(ContextMenu menu, string header)
+      {
+         var item = new MenuItem { Header = header, Icon = IconLoader.GetImage(IconSize._16x16, "UI/Commands/RemoveFromGroup".NlsNeutral()) };
+         item.Click += (sender, e) => Parent?.GetRemoveItemsFromGroupExecuteWorkInfo(Commands.SelectedNodes.ToList())?.Execute(Commands.UiService);
+         menu.Items.Add(item);
+      }
+
+      /// <summary>
+      /// Creates a group of the selected entities.
+      /// </summary>
+      protected void AddCreateNewGroupCommand(ContextMenu menu, string header, string iconPath)
+      {
+         var item = new MenuItem { Header = header, Icon = ImageLoader.Load(iconPath) };
+         item.Click += (sender, e) =>
+         {
+            var client = GetCreateGroupFromSelectedDialogClient(Commands.Session, Commands.SelectedEntities);
+            if (client != null)
+            {
+               UI.Controls.Dialogs.CreateDialog.Create(Commands.UiService, client);
+            }
+         };
+         menu.Items.Add(item);
+      }
+
+      /// <summary>
+      /// Opens the quotation reader with the quotations of the node's entity; disabled when it
+      /// has none.
+      /// </summary>
+      protected void AddShowQuotationsCommand(ContextMenu menu, string header, bool enabled)
+      {
+         var item = new MenuItem { Header = header, IsEnabled = enabled, Icon = IconLoader.GetImage(IconSize._16x16, "UI/Entities/Quotation".NlsNeutral()) };
+         item.Click += (sender, e) => OpenQuotationReaderService.Execute(Commands.Session, new OpenQuotationReaderService.Parameters() { Entity = Entity, Floating = true, UiService = Commands.UiService });
+         menu.Items.Add(item);
+      }
+
+      /// <summary>
+      /// Opens the query editor of the node's smart group.
+      /// </summary>
+      protected void AddEditSmartGroupCommand(ContextMenu menu, string header)
+      {
+         var item = new MenuItem { Header = header, Icon = IconLoader.GetImage(IconSize._16x16, "UI/Commands/Analysis/QueryTool".NlsNeutral()) };
+         item.Click += (sender, e) =>
+         {
+            if (Entity is Group group)
+            {
+               DefaultOpenSmartGroupEditorService.Execute(Commands.Session, new DefaultOpenSmartGroupEditorService.Parameters() { SmartGroup = group });
+            }
+         };
+         menu.Items.Add(item);
+      }
+
+      /// <summary>
+      /// Opens the node's entity, as a double click does.
+      /// </summary>
+      protected void AddOpenCommand(ContextMenu menu, string header, string iconPath)
+      {
+         var item = new MenuItem { Header = header, Icon = ImageLoader.Load(iconPath) };
+         item.Click += (sender, e) => PerformDoubleClickAction();
+         menu.Items.Add(item);
+      }
+
+      /// <summary>
+      /// Opens a word list of the selected entities.
+      /// </summary>
+      protected void AddOpenWordListCommand(ContextMenu menu, string header)
+      {
+         var item = new MenuItem { Header = header, Icon = IconLoader.GetImage(IconSize._16x16, "UI/Commands/Analysis/WordList".NlsNeutral()) };
+         item.Click += (sender, e) =>
+         {
+            var region = Commands.Session.MainWindow.PrimaryContent.ActiveRegion;
+            if (region != null)
+            {
+               var entities = Commands.SelectedEntities.ToList();
+               WordListViewCoordinator.OpenListView(Commands.Session, Commands.UiService, region, GetScopeClassification(entities), entities);
+            }
+         };
+         menu.Items.Add(item);
+      }
+
+      /// <summary>
+      /// Opens a word cloud of the selected entities.
+      /// </summary>
+      protected void AddOpenWordCloudCommand(ContextMenu menu, string header)
+      {
+         var item = new MenuItem { Header = header, Icon = IconLoader.GetImage(IconSize._16x16, "UI/Commands/Analysis/WordCloud".NlsNeutral()) };
+         item.Click += (sender, e) =>
+         {
+            var region = Commands.Session.MainWindow.PrimaryContent.ActiveRegion;
+            if (region != null)
+            {
+               var entities = Commands.SelectedEntities.ToList();
+               WordCloudCoordinator.OpenWordCloud(Commands.Session, Commands.UiService, region, GetScopeClassification(entities), entities);
+            }
+         };
+         menu.Items.Add(item);
+      }
+
+      /// <summary>
+      /// The scope of a word list or cloud: the kind of the selected entities when they are all
+      /// of one kind.
+      /// </summary>
+      private static ScopeClassification GetScopeClassification(IReadOnlyCollection<Entity> entities)
+      {
+         if (entities.Count > 0 && entities.All(e => e is Document)) return ScopeClassification.Document;
+         if (entities.Count > 0 && entities.All(e => e is DocumentGroup)) return ScopeClassification.DocumentGroup;
+         if (entities.Count > 0 && entities.All(e => e is Tag)) return ScopeClassification.Tag;
+         if (entities.Count > 0 && entities.All(e => e is TagGroup)) return ScopeClassification.TagGroup;
+         if (entities.Count > 0 && entities.All(e => e is Quotation)) return ScopeClassification.Quotation;
+         if (entities.Count > 0 && entities.All(e => e is Memo)) return ScopeClassification.Memo;
+         return ScopeClassification.General;
+      }
+
+      /// <summary>
+      /// Auto-codes the documents that the selected nodes stand for.
+      /// </summary>
+      protected void AddOpenAutoCodingCommand(ContextMenu menu, string header)
+      {
+         var item = new MenuItem { Header = header, Icon = ImageLoader.Load("/Images/Small/Codes/AutoCodingdialog/autocoding.png".NlsNeutral()) };
+         item.Click += (sender, e) =>
+         {
+            var documents = Commands.SelectedNodes.SelectMany(node => node.GetDocumentsForAutoCoding()).Distinct().ToList();
+            if (documents.Count == 0)
+            {
+               return;
+            }
+
+            var dialog = new AutoCodingDialog(Commands.Session);
+            if (Commands.UiService.ShowDialog(dialog) != true)
+            {
+               return;
+            }
+
+            var context = dialog.SearchContext;
+            var helper = new AutoCodingHelper(documents, context, Commands.Session);
+            if (context.ConfirmMatches)
+            {
+               // The confirmation opens only when some document has a match.
+               if (helper.FindDocumentWithMatches(Commands.UiService) != null)
+               {
+                  var confirmControl = new AutoCodingConfirmControl(helper, Commands.UiService, dialog.SelectedCodeName, Commands.Session);
+                  confirmControl.Show();
+               }
+            }
+            else
+            {
+               helper.CreateCodings(Commands.UiService, dialog.SelectedCodeName);
+            }
+         };
+         menu.Items.Add(item);
+      }
+
+      /// <summary>
+      /// Auto-codes the speakers of the plain-text documents that the selected nodes stand for.
+      /// </summary>
+      protected void AddOpenFocusGroupAutoCodingCommand(ContextMenu menu, string header)
+      {
+         var item = new MenuItem { Header = header, Icon = ImageLoader.Load("/Images/Small/Codes/AutoCodingdialog/autocoding.png".NlsNeutral()) };
+         item.Click += (sender, e) =>
+         {
+            var documents = Commands.SelectedNodes.SelectMany(node => node.GetDocumentsForAutoCoding()).Distinct()
+               .Where(doc => doc.Medium?.MediaType == Model.MediaModel.MediaContentType.PlainText).ToList();
+            if (documents.Count == 0)
+            {
+               return;
+            }
+
+            var viewModel = new Common.Controls.FocusGroupdataAutoCoding.ViewModels.FocusGroupdataAutoCodingViewModel(Commands.Session, Commands.UiService) { Documents = documents };
+            Commands.UiService.ShowDialog(new Common.Controls.FocusGroupdataAutoCoding.Views.FocusGroupdataAutoCodingDialog(viewModel));
+         };
+         menu.Items.Add(item);
+      }
+
+      #endregion
    }
 }
