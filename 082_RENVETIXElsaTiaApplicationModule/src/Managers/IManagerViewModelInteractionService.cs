@@ -16,7 +16,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers
     /// Dialogs and UI actions shared by all manager view models, so they can run without a live
     /// window.
     /// </summary>
-    public interface IManagerViewModelInteractionService : RENVETIX.ElsaTia.ApplicationModules.Managers.IManagerViewModelInteractionService
+    public interface IManagerViewModelInteractionService
     {
         void Execute(ExecuteWorkInfo info);
 
