@@ -8,7 +8,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.ElraVan;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Groups;
-using RENVETIX.ElsaTia.ApplicationModules.Managers;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers
 {
