@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Users;
@@ -6,12 +8,10 @@ using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
 
 using UiStrings = RENVETIX.ElsaTia.ApplicationModules.Common.I18N.UiStrings;
-using RENVETIX.ElsaTia.Common.ServiceLocation;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Services;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.Core.Security;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Users;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Users
@@ -34,7 +34,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Users
 		/// Positions are stored under this fixed GUID. Changing it loses every remembered window
 		/// position. The field is static, so all instances share the one setting.
 		/// </summary>
-		private static readonly UserProjectSetting<SimpleValueDictionary> LastWindowPosition = new UserProjectSetting<SimpleValueDictionary>(new SimpleValueDictionarySettingDefinition("{D8765358-A6CE-45D9-B334-20D18C856EC0}".NlsNeutral().ToGuid()));
+		private static readonly UserProjectSetting<SimpleValueDictionary> LastWindowPosition = new UserProjectSetting<SimpleValueDictionary>(new SimpleValueDictionarySettingDefinition(new System.Guid("{D8765358-A6CE-45D9-B334-20D18C856EC0}".NlsNeutral())));
 		#endregion Settings
 
 		#endregion Statics
@@ -71,7 +71,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Users
 		// Methods
 		//###################################################
 
-		protected override IManagerViewModel CreateViewModel()
+		protected override RENVETIX.ElsaTia.ApplicationModules.Managers.IManagerViewModel CreateViewModel()
 		{
 			// The model is kept in a field and given this window as its interaction service.
 			model = new UsersManagerViewModel(Session, this);
@@ -84,13 +84,37 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Users
 		/// </summary>
 		public User CreateUser(CreateUserDialogClient client)
 		{
-			var dialog = new CreateDialog(client);
-			if (UiService.ShowDialog(dialog) == true)
+			if (CreateDialog.Create(UiService, client) == true)
 			{
 				return client.User;
 			}
 			return null;
 		}
+
+		/// <summary>
+		/// Asks which user the source users are merged into; the sources themselves are not
+		/// offered. Returns null when the user cancels.
+		/// </summary>
+		public User GetMergeUsersTarget(IReadOnlyList<User> sourceUsers)
+		{
+			var dialog = new SelectMergeUserTargetDialog
+			{
+				Users = Session.Project.Users.Where(user => !sourceUsers.Contains(user)).ToList(),
+			};
+			var buttons = new RENVETIX.ElsaTia.UI.Controls.ButtonsViewModel(new RENVETIX.ElsaTia.UI.Controls.ButtonsConfiguration
+			{
+				IsModal = true,
+				ButtonsType = MessageButtons.OKCancel,
+				OKButtonContent = RENVETIX.ElsaTia.I18N.UiStrings.Global__Merge.UiString(),
+				CancelButtonContent = RENVETIX.ElsaTia.I18N.UiStrings.Global__Cancel.UiString(),
+			});
+			var atlasDialog = RENVETIX.ElsaTia.UI.Controls.AtlasDialog.ModalDialog(dialog, RENVETIX.ElsaTia.I18N.UiStrings.Global__Merge.UiString(), buttons);
+			return UiService.ShowDialog(atlasDialog) == true ? dialog.TargetUser : null;
+		}
+
+		protected override string FeatureTelemetryKey => "Feature.Manager.Users";
+
+		protected override string DurationTelemetryKey => "Duration.Manager.Users";
 
 	}
 }
