@@ -1,3 +1,9 @@
+using RENVETIX.ElsaTia.Model.BusinessModel.Groups;
+using RENVETIX.ElsaTia.Model.CoreModel.Groups;
+using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Model.Core;
+using System.Linq;
+using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Memos;
@@ -6,6 +12,19 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.MemoGroups
 {
     internal class CreateNormalMemoGroupDialogClient : CreateMemoGroupDialogClient<CreateNormalMemoGroupAction>
     {
+        /// <summary>
+        /// The items are put into the new group; with suggestName the default name is proposed,
+        /// otherwise defaultName.
+        /// </summary>
+        public CreateNormalMemoGroupDialogClient(ProjectSession session, IEnumerable<Memo> items = null, bool suggestName = true, string defaultName = null)
+            : base(session, new CreateNormalMemoGroupAction(session) { DefaultItems = items?.ToList() })
+        {
+            Title = UiStrings.CreateNormalMemoGroupDialogClient__this_Title.UiString();
+            Subtitle = UiStrings.CreateNormalMemoGroupDialogClient__this_Subtitle.UiString();
+            ExecuteUndoMessage = UiStrings.CreateNormalMemoGroupDialogClient__this_ExecuteUndoMessage.UiString();
+            SetSuggestedName(suggestName, defaultName);
+        }
+
         /// <summary>
         /// Called when no items are given to derive a name from; the suggestion still goes through
         /// UnifyName, so it may come back altered to stay unique.

@@ -1,3 +1,6 @@
+using RENVETIX.ElsaTia.Model.CoreModel;
+using System.Linq;
+using System.Collections.Generic;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Groups;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
@@ -37,6 +40,19 @@ internal class CreateNormalNetworkViewGroupDialogClient
     : CreateNetworkViewGroupDialogClient<CreateNormalNetworkViewGroupAction>
 {
     /// <summary>
+    /// The items are put into the new group; with suggestName the default name is proposed,
+    /// otherwise defaultName.
+    /// </summary>
+    public CreateNormalNetworkViewGroupDialogClient(ProjectSession session, IEnumerable<NetworkView> items = null, bool suggestName = true, string defaultName = null)
+        : base(session, new CreateNormalNetworkViewGroupAction(session) { DefaultItems = items?.ToList() })
+    {
+        Title = UiStrings.CreateNormalNetworkViewGroupDialogClient__this_Title.UiString();
+        Subtitle = UiStrings.CreateNormalNetworkViewGroupDialogClient__this_Subtitle.UiString();
+        ExecuteUndoMessage = UiStrings.CreateNormalNetworkViewGroupDialogClient__this_ExecuteUndoMessage.UiString();
+        SetSuggestedName(suggestName, defaultName);
+    }
+
+    /// <summary>
     /// Suggests a default name for a normal group; SetSuggestedName may adjust it for uniqueness
     /// through the action.
     /// </summary>
@@ -49,6 +65,19 @@ internal class CreateNormalNetworkViewGroupDialogClient
 internal class CreateSmartNetworkViewGroupDialogClient
     : CreateNetworkViewGroupDialogClient<CreateSmartNetworkViewGroupAction>
 {
+    /// <summary>
+    /// The new smart group's query joins the given groups with the operator; with suggestName
+    /// the name is made from the groups' names.
+    /// </summary>
+    public CreateSmartNetworkViewGroupDialogClient(ProjectSession session, IEnumerable<NetworkViewGroup> groups, DefaultQueryOperator defaultOperator = DefaultQueryOperator.Union, bool suggestName = true, string defaultName = null)
+        : base(session, new CreateSmartNetworkViewGroupAction(session) { DefaultItems = groups?.ToList(), DefaultQueryOperator = defaultOperator })
+    {
+        Title = UiStrings.CreateSmartNetworkViewGroupDialogClient__this_Title.UiString();
+        Subtitle = UiStrings.CreateSmartNetworkViewGroupDialogClient__this_Subtitle.UiString();
+        ExecuteUndoMessage = UiStrings.CreateSmartNetworkViewGroupDialogClient__this_ExecuteUndoMessage.UiString();
+        SetSuggestedName(suggestName, defaultName, groups, defaultOperator);
+    }
+
     /// <summary>
     /// Smart groups get their own default name so the two group kinds are distinguishable in the
     /// list.
