@@ -1,3 +1,4 @@
+using CommonUiStrings = RENVETIX.ElsaTia.ApplicationModules.Common.I18N.UiStrings;
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Common;
@@ -19,9 +20,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.DocumentGroups
         public CreateNormalDocumentGroupDialogClient(ProjectSession session, IEnumerable<Document> items = null, bool suggestName = true, string defaultName = null)
             : base(session, new CreateNormalDocumentGroupAction(session) { DefaultItems = items?.ToList() })
         {
-            Title = UiStrings.CreateNormalDocumentGroupDialogClient__this_Title.UiString();
-            Subtitle = UiStrings.CreateNormalDocumentGroupDialogClient__this_Subtitle.UiString();
-            ExecuteUndoMessage = UiStrings.CreateNormalDocumentGroupDialogClient__this_ExecuteUndoMessage.UiString();
+            Title = CommonUiStrings.CreateNormalDocumentGroupDialogClient__this_Title.UiString();
+            Subtitle = CommonUiStrings.CreateNormalDocumentGroupDialogClient__this_Subtitle.UiString();
+            ExecuteUndoMessage = CommonUiStrings.CreateNormalDocumentGroupDialogClient__this_ExecuteUndoMessage.UiString();
             SetSuggestedName(suggestName, defaultName);
         }
 

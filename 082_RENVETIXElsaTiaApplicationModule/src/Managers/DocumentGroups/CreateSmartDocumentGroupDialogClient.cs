@@ -1,3 +1,4 @@
+using CommonUiStrings = RENVETIX.ElsaTia.ApplicationModules.Common.I18N.UiStrings;
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Common;
@@ -19,9 +20,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.DocumentGroups
         public CreateSmartDocumentGroupDialogClient(ProjectSession session, IEnumerable<DocumentGroup> groups, DefaultQueryOperator defaultOperator = DefaultQueryOperator.Union, bool suggestName = true, string defaultName = null)
             : base(session, new CreateSmartDocumentGroupAction(session) { DefaultItems = groups?.ToList(), DefaultQueryOperator = defaultOperator })
         {
-            Title = UiStrings.CreateSmartDocumentGroupDialogClient__this_Title.UiString();
-            Subtitle = UiStrings.CreateSmartDocumentGroupDialogClient__this_Subtitle.UiString();
-            ExecuteUndoMessage = UiStrings.CreateSmartDocumentGroupDialogClient__this_ExecuteUndoMessage.UiString();
+            Title = CommonUiStrings.CreateSmartDocumentGroupDialogClient__this_Title.UiString();
+            Subtitle = CommonUiStrings.CreateSmartDocumentGroupDialogClient__this_Subtitle.UiString();
+            ExecuteUndoMessage = CommonUiStrings.CreateSmartDocumentGroupDialogClient__this_ExecuteUndoMessage.UiString();
             SetSuggestedName(suggestName, defaultName, groups, defaultOperator);
         }
 

@@ -1,3 +1,4 @@
+using CommonUiStrings = RENVETIX.ElsaTia.ApplicationModules.Common.I18N.UiStrings;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.CoreModel;
@@ -19,9 +20,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.MemoGroups
         public CreateNormalMemoGroupDialogClient(ProjectSession session, IEnumerable<Memo> items = null, bool suggestName = true, string defaultName = null)
             : base(session, new CreateNormalMemoGroupAction(session) { DefaultItems = items?.ToList() })
         {
-            Title = UiStrings.CreateNormalMemoGroupDialogClient__this_Title.UiString();
-            Subtitle = UiStrings.CreateNormalMemoGroupDialogClient__this_Subtitle.UiString();
-            ExecuteUndoMessage = UiStrings.CreateNormalMemoGroupDialogClient__this_ExecuteUndoMessage.UiString();
+            Title = CommonUiStrings.CreateNormalMemoGroupDialogClient__this_Title.UiString();
+            Subtitle = CommonUiStrings.CreateNormalMemoGroupDialogClient__this_Subtitle.UiString();
+            ExecuteUndoMessage = CommonUiStrings.CreateNormalMemoGroupDialogClient__this_ExecuteUndoMessage.UiString();
             SetSuggestedName(suggestName, defaultName);
         }
 

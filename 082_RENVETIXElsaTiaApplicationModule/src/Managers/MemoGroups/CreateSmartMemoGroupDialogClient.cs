@@ -1,3 +1,4 @@
+using CommonUiStrings = RENVETIX.ElsaTia.ApplicationModules.Common.I18N.UiStrings;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.CoreModel;
@@ -19,9 +20,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.MemoGroups
         public CreateSmartMemoGroupDialogClient(ProjectSession session, IEnumerable<MemoGroup> groups, DefaultQueryOperator defaultOperator = DefaultQueryOperator.Union, bool suggestName = true, string defaultName = null)
             : base(session, new CreateSmartMemoGroupAction(session) { DefaultItems = groups?.ToList(), DefaultQueryOperator = defaultOperator })
         {
-            Title = UiStrings.CreateSmartMemoGroupDialogClient__this_Title.UiString();
-            Subtitle = UiStrings.CreateSmartMemoGroupDialogClient__this_Subtitle.UiString();
-            ExecuteUndoMessage = UiStrings.CreateSmartMemoGroupDialogClient__this_ExecuteUndoMessage.UiString();
+            Title = CommonUiStrings.CreateSmartMemoGroupDialogClient__this_Title.UiString();
+            Subtitle = CommonUiStrings.CreateSmartMemoGroupDialogClient__this_Subtitle.UiString();
+            ExecuteUndoMessage = CommonUiStrings.CreateSmartMemoGroupDialogClient__this_ExecuteUndoMessage.UiString();
             SetSuggestedName(suggestName, defaultName, groups, defaultOperator);
         }
 

@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.Model.BusinessModel.Groups;
+using CommonUiStrings = RENVETIX.ElsaTia.ApplicationModules.Common.I18N.UiStrings;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Linq;
 using System.Collections.Generic;
@@ -46,9 +48,9 @@ internal class CreateNormalNetworkViewGroupDialogClient
     public CreateNormalNetworkViewGroupDialogClient(ProjectSession session, IEnumerable<NetworkView> items = null, bool suggestName = true, string defaultName = null)
         : base(session, new CreateNormalNetworkViewGroupAction(session) { DefaultItems = items?.ToList() })
     {
-        Title = UiStrings.CreateNormalNetworkViewGroupDialogClient__this_Title.UiString();
-        Subtitle = UiStrings.CreateNormalNetworkViewGroupDialogClient__this_Subtitle.UiString();
-        ExecuteUndoMessage = UiStrings.CreateNormalNetworkViewGroupDialogClient__this_ExecuteUndoMessage.UiString();
+        Title = CommonUiStrings.CreateNormalNetworkViewGroupDialogClient__this_Title.UiString();
+        Subtitle = CommonUiStrings.CreateNormalNetworkViewGroupDialogClient__this_Subtitle.UiString();
+        ExecuteUndoMessage = CommonUiStrings.CreateNormalNetworkViewGroupDialogClient__this_ExecuteUndoMessage.UiString();
         SetSuggestedName(suggestName, defaultName);
     }
 
@@ -72,9 +74,9 @@ internal class CreateSmartNetworkViewGroupDialogClient
     public CreateSmartNetworkViewGroupDialogClient(ProjectSession session, IEnumerable<NetworkViewGroup> groups, DefaultQueryOperator defaultOperator = DefaultQueryOperator.Union, bool suggestName = true, string defaultName = null)
         : base(session, new CreateSmartNetworkViewGroupAction(session) { DefaultItems = groups?.ToList(), DefaultQueryOperator = defaultOperator })
     {
-        Title = UiStrings.CreateSmartNetworkViewGroupDialogClient__this_Title.UiString();
-        Subtitle = UiStrings.CreateSmartNetworkViewGroupDialogClient__this_Subtitle.UiString();
-        ExecuteUndoMessage = UiStrings.CreateSmartNetworkViewGroupDialogClient__this_ExecuteUndoMessage.UiString();
+        Title = CommonUiStrings.CreateSmartNetworkViewGroupDialogClient__this_Title.UiString();
+        Subtitle = CommonUiStrings.CreateSmartNetworkViewGroupDialogClient__this_Subtitle.UiString();
+        ExecuteUndoMessage = CommonUiStrings.CreateSmartNetworkViewGroupDialogClient__this_ExecuteUndoMessage.UiString();
         SetSuggestedName(suggestName, defaultName, groups, defaultOperator);
     }
 

@@ -1,3 +1,4 @@
+using CommonUiStrings = RENVETIX.ElsaTia.ApplicationModules.Common.I18N.UiStrings;
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Common;
@@ -19,9 +20,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.TagGroups
         public CreateNormalTagGroupDialogClient(ProjectSession session, IEnumerable<Tag> items = null, bool suggestName = true, string defaultName = null)
             : base(session, new CreateNormalTagGroupAction(session) { DefaultItems = items?.ToList() })
         {
-            Title = UiStrings.CreateNormalTagGroupDialogClient__this_Title.UiString();
-            Subtitle = UiStrings.CreateNormalTagGroupDialogClient__this_Subtitle.UiString();
-            ExecuteUndoMessage = UiStrings.CreateNormalTagGroupDialogClient__this_ExecuteUndoMessage.UiString();
+            Title = CommonUiStrings.CreateNormalTagGroupDialogClient__this_Title.UiString();
+            Subtitle = CommonUiStrings.CreateNormalTagGroupDialogClient__this_Subtitle.UiString();
+            ExecuteUndoMessage = CommonUiStrings.CreateNormalTagGroupDialogClient__this_ExecuteUndoMessage.UiString();
             SetSuggestedName(suggestName, defaultName);
         }
 

@@ -1,3 +1,4 @@
+using CommonUiStrings = RENVETIX.ElsaTia.ApplicationModules.Common.I18N.UiStrings;
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.Common;
@@ -19,9 +20,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.TagGroups
         public CreateSmartTagGroupDialogClient(ProjectSession session, IEnumerable<TagGroup> groups, DefaultQueryOperator defaultOperator = DefaultQueryOperator.Union, bool suggestName = true, string defaultName = null)
             : base(session, new CreateSmartTagGroupAction(session) { DefaultItems = groups?.ToList(), DefaultQueryOperator = defaultOperator })
         {
-            Title = UiStrings.CreateSmartTagGroupDialogClient__this_Title.UiString();
-            Subtitle = UiStrings.CreateSmartTagGroupDialogClient__this_Subtitle.UiString();
-            ExecuteUndoMessage = UiStrings.CreateSmartTagGroupDialogClient__this_ExecuteUndoMessage.UiString();
+            Title = CommonUiStrings.CreateSmartTagGroupDialogClient__this_Title.UiString();
+            Subtitle = CommonUiStrings.CreateSmartTagGroupDialogClient__this_Subtitle.UiString();
+            ExecuteUndoMessage = CommonUiStrings.CreateSmartTagGroupDialogClient__this_ExecuteUndoMessage.UiString();
             SetSuggestedName(suggestName, defaultName, groups, defaultOperator);
         }
 
