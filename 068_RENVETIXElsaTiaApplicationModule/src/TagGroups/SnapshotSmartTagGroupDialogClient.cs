@@ -1,5 +1,6 @@
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.TagGroups {
     using System.Collections.Generic;
+    using RENVETIX.ElsaTia.Common;
     using RENVETIX.ElsaTia.I18N;
     using Model.BusinessModel.Groups.Tags;
     using Model.CoreModel;
@@ -16,7 +17,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.TagGroups {
             : base(existingGroup, new TakeSnapshotTagGroupAction(session, existingGroup)) {
                 // The group name fills the subtitle's placeholder, so the dialog always names the
                 // group being captured.
-                Subtitle = string.Format(UiStrings.SnapshotSmartTagGroupDialogClient__Create_a_snapshot_of_code_group_〳QuotOpen〵〳0〵〳QuotClose〵, existingGroup.Name);
+                Subtitle = string.Format(UiStrings.SnapshotSmartTagGroupDialogClient__Create_a_snapshot_of_code_group_〳QuotOpen〵〳0〵〳QuotClose〵, existingGroup.Name).UiString();
                 ExecuteTitle = UiStrings.SnapshotSmartTagGroupDialogClient__Taking_Code_Group_Snapshot.UiString();
                 ExecuteSuccessMessage = UiStrings.SnapshotSmartTagGroupDialogClient__Code_Group_Snapshot_Created.UiString();
                 ExecuteUndoMessage = UiStrings.SnapshotSmartTagGroupDialogClient__Create_Code_Group_Snapshot.UiString();
