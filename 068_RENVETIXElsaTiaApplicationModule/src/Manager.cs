@@ -465,7 +465,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                                                                                OKButtonContent=UiStrings.Global__Export.UiString(),
                                                                                CancelButtonContent=UiStrings.Global__Cancel.UiString()
                                                                               });
-            var dialog = AtlasDialog.ModalDialog(viewModel, title, buttons);
+            var dialog = UI.Controls.AtlasDialog.ModalDialog(viewModel, title, buttons);
             var dialogResult = UiService.ShowDialog(dialog);
             // Only a null dialog result counts as failure; a false result still counts as success
             // and returns the chosen columns.
@@ -599,7 +599,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                 content = string.Format(NotDeletedGroupsReason, typeList);
                 title   = UiStrings.Global__Groups_not_Deleted.UiString();
             }
-            UiService.Inform(content, title);
+            UiService.Inform(content.UiString(), title);
         }
 
         protected virtual UiString NotDeletedGroupReason => UiStrings.Manager__Group_〳0〵_cannot_be_deleted_as_it_is_used.UiString();
