@@ -5,10 +5,12 @@ using System.Windows.Input;
 using RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
+using RENVETIX.ElsaTia.Model.BusinessModel.Filter;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
+using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
 
@@ -43,6 +45,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
             ExpandOneLevelCommand = new RelayCommand(() => SelectedNodes.ToList().ForEach(node => node.Expand(1)), () => SelectedNodes.Any());
             CollapseTreeCommand = new RelayCommand(() => SelectedNodes.ToList().ForEach(node => node.Collapse()), () => SelectedNodes.Any());
             OpenAssociationCommand = new RelayCommand(OpenAssociations, () => SelectedAssociations.Any());
+            SetGlobalFilterCommand = new RelayCommand(SetGlobalFilter, () => SelectedEntities.OfType<Group>().Any());
+            ClearGlobalFilterCommand = new RelayCommand(ClearGlobalFilter, () => SelectedEntities.OfType<Group>().Any());
+            ConvertToDocumentCommand = new RelayCommand(ConvertToDocuments, () => SelectedMemos.Any());
         }
 
         #region Context
@@ -135,9 +140,94 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 
         public ICommand OpenAssociationCommand { get; }
 
+        /// <summary>
+        /// Sets the project's global filter of the selected groups' kind to those groups.
+        /// </summary>
+        public ICommand SetGlobalFilterCommand { get; }
+
+        /// <summary>
+        /// Clears the project's global filter of the selected groups' kind.
+        /// </summary>
+        public ICommand ClearGlobalFilterCommand { get; }
+
+        /// <summary>
+        /// Adds the selected memos, or the memos of the selected memo groups, as documents.
+        /// </summary>
+        public ICommand ConvertToDocumentCommand { get; }
+
         #endregion
 
         #region Actions
+
+        /// <summary>
+        /// The selected memos, and the memos of the selected memo groups.
+        /// </summary>
+        private List<Memo> SelectedMemos => SelectedEntities.OfType<Memo>()
+            .Concat(SelectedEntities.OfType<MemoGroup>().SelectMany(group => ((IQueryContext<Memo>)group).AllQueryElements))
+            .Distinct().ToList();
+
+        /// <summary>
+        /// Documents, memos and networks are filtered by the selected groups of their kind; the
+        /// groups are joined as a union.
+        /// </summary>
+        private void SetGlobalFilter()
+        {
+            GlobalFilterAction action = null;
+            var groups = SelectedEntities.OfType<Group>().ToList();
+            if (groups.OfType<DocumentGroup>().Any())
+            {
+                action = new SetDocumentFilterAction(Session, groups.OfType<DocumentGroup>().ToList(), GlobalFilterAction.SimpleOperator.Any);
+            }
+            else if (groups.OfType<MemoGroup>().Any())
+            {
+                action = new SetMemoFilterAction(Session, groups.OfType<MemoGroup>().ToList(), GlobalFilterAction.SimpleOperator.Any);
+            }
+            else if (groups.OfType<NetworkViewGroup>().Any())
+            {
+                action = new SetNetworkViewFilterAction(Session, groups.OfType<NetworkViewGroup>().ToList(), GlobalFilterAction.SimpleOperator.Any);
+            }
+
+            ExecuteFilterAction(action);
+        }
+
+        private void ClearGlobalFilter()
+        {
+            var groups = SelectedEntities.OfType<Group>().ToList();
+            GlobalFilterAction action = null;
+            if (groups.OfType<DocumentGroup>().Any())
+            {
+                action = new ClearDocumentFilterAction(Session);
+            }
+            else if (groups.OfType<MemoGroup>().Any())
+            {
+                action = new ClearMemoFilterAction(Session);
+            }
+            else if (groups.OfType<NetworkViewGroup>().Any())
+            {
+                action = new ClearNetworkViewFilterAction(Session);
+            }
+
+            ExecuteFilterAction(action);
+        }
+
+        private void ExecuteFilterAction(GlobalFilterAction action)
+        {
+            if (action == null)
+            {
+                return;
+            }
+
+            UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Global_Filter.UiString(), workUnit =>
+            {
+                action.Execute(workUnit);
+                return WorkUnit.WorkOutcome.Completed;
+            });
+        }
+
+        private void ConvertToDocuments()
+        {
+            Common.AddDocuments.Helper.AddDocuments(Session, UiService, SelectedMemos);
+        }
 
         private void DeleteSelectedEntities()
         {
