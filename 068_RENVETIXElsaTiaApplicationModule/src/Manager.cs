@@ -465,7 +465,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                                                                                OKButtonContent=UiStrings.Global__Export.UiString(),
                                                                                CancelButtonContent=UiStrings.Global__Cancel.UiString()
                                                                               });
-            var dialog = AtlasDialog.ModalDialog(viewModel, title, buttons);
+            var dialog = UI.Controls.AtlasDialog.ModalDialog(viewModel, title, buttons);
             var dialogResult = UiService.ShowDialog(dialog);
             // Only a null dialog result counts as failure; a false result still counts as success
             // and returns the chosen columns.
@@ -485,6 +485,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
         void IManagerViewModelInteractionService.Execute(ExecuteWorkInfo info)
         {
             info?.Execute(UiService);
+        }
+        void IManagerViewModelInteractionService.Rename(UI.Controls.Dialogs.RenameDialogClient client)
+        {
+            if (client == null)
+                return;
+            UI.Controls.Dialogs.RenameDialog.Rename(UiService, client);
         }
         void IManagerViewModelInteractionService.OpenNetworkView(IEnumerable<Entity> entities)
         {
@@ -593,7 +599,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                 content = string.Format(NotDeletedGroupsReason, typeList);
                 title   = UiStrings.Global__Groups_not_Deleted.UiString();
             }
-            UiService.Inform(content, title);
+            UiService.Inform(content.UiString(), title);
         }
 
         protected virtual UiString NotDeletedGroupReason => UiStrings.Manager__Group_〳0〵_cannot_be_deleted_as_it_is_used.UiString();
@@ -726,7 +732,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                 primaryItem.Closed += (_, __) =>
                                       {
                                           Duration.Stop();
-                                          ITelemetry.TrackMetric(DurationTelemetryKey, Duration.ElapsedMilliseconds / 60000.0, null);
+                                          ITelemetry.TrackMetric(DurationTelemetryKey, Duration.ElapsedMilliseconds / 60000.0);
                                       };
             }
         }

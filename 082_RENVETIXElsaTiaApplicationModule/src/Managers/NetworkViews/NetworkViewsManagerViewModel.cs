@@ -10,15 +10,12 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.Internal;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Groups;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.NetworkViewGroups;
 using RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery;
-using RENVETIX.ElsaTia.ApplicationModules.Common.PopupService;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.BusinessModel.Filter;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.NetworkViews;
 using RENVETIX.ElsaTia.Model.BusinessModel.NetworkViews;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.Core.Listing;
-using RENVETIX.ElsaTia.Model.Core.WorkUnit;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Filters;
@@ -29,17 +26,14 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.UI.Filters;
-using RENVETIX.ElsaTia.UI.Filters.GroupFilters;
 using RENVETIX.ElsaTia.UI.Filters.Standard;
-using RENVETIX.ElsaTia.UI.Pdf;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.UI.Services.UpdateHandling;
 using RENVETIX.ElsaTia.ApplicationModules.Managers;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.NetworkViews;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.NetworkViews
 {
-    public class NetworkViewsManagerViewModel : ManagerViewModel
+    public class NetworkViewsManagerViewModel : LegacyManagerViewModel
     {
         #region Fields & properties
 
