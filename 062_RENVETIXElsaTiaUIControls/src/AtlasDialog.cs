@@ -64,19 +64,19 @@ namespace RENVETIX.ElsaTia.UI.Controls
 
         public static AtlasDialog AtlasMessageBox(object title, string description, object buttons)
         {
-            return new AtlasDialog(AtlasDialogType.AtlasMessageBox, null, title, description, buttons);
+            return new AtlasDialog(AtlasDialogType.MessageBox, null, title, description, buttons);
         }
 
         public static AtlasDialog AtlasMessageBox(object title, string description, MessageButtons buttonsType,
             MessageResult defaultButton = MessageResult.Yes)
         {
             var buttonConfig = new ButtonsViewModel(buttonsType, true, defaultButton);
-            return new AtlasDialog(AtlasDialogType.AtlasMessageBox, null, title, description, buttonConfig);
+            return new AtlasDialog(AtlasDialogType.MessageBox, null, title, description, buttonConfig);
         }
 
         public static AtlasDialog AtlasTaskDialog(TaskDialogViewModel content, UiString title, UiString instructions)
         {
-            var dialog = new AtlasDialog(AtlasDialogType.TaskDialog, content, title, string.Empty)
+            var dialog = new AtlasDialog(AtlasDialogType.Task, content, title, string.Empty)
             {
                 Instructions = (object) instructions
             };
@@ -87,7 +87,7 @@ namespace RENVETIX.ElsaTia.UI.Controls
        
         public static AtlasDialog AtlasTaskDialog(TaskDialogViewModel content, UiString title, UiString instructions, UiString description)
         {
-            var dialog = new AtlasDialog(AtlasDialogType.TaskDialog, content, title, description)
+            var dialog = new AtlasDialog(AtlasDialogType.Task, content, title, description)
             {
                 Instructions = (object) instructions
             };
@@ -99,7 +99,7 @@ namespace RENVETIX.ElsaTia.UI.Controls
         public static AtlasDialog AtlasTaskDialog(TaskDialogViewModel content, UiString title, UiString instructions,
             UiString description, object footer)
         {
-            var dialog = new AtlasDialog(AtlasDialogType.TaskDialog, content, title, description)
+            var dialog = new AtlasDialog(AtlasDialogType.Task, content, title, description)
             {
                 Instructions = (object)instructions,
                 Footer = footer
@@ -112,7 +112,7 @@ namespace RENVETIX.ElsaTia.UI.Controls
 
         public static AtlasDialog ContentDefinedDialog(object content, UiString title)
         {
-            var dialog = new AtlasDialog(AtlasDialogType.ContentDefined, content, title);
+            var dialog = new AtlasDialog(AtlasDialogType.ControlDefined, content, title);
             dialog.RegisterEvents();
             return dialog;
         }
@@ -272,7 +272,7 @@ namespace RENVETIX.ElsaTia.UI.Controls
             contentModel?.DialogLoaded();
             // Only message boxes push focus to the button row on load. In other dialogs the
             // content model decides focus through DialogLoaded.
-            if (DialogType == AtlasDialogType.AtlasMessageBox)
+            if (DialogType == AtlasDialogType.MessageBox)
             {
                 var button = Buttons as IDialogButtonsModel;
                 button?.SetFocus();
@@ -314,7 +314,7 @@ namespace RENVETIX.ElsaTia.UI.Controls
             var buttons = Buttons as IDialogButtonsClick;
             if (buttons == null)
             {
-                if (DialogType == AtlasDialogType.ContentDefined)
+                if (DialogType == AtlasDialogType.ControlDefined)
                 {
                     var contentModel = Content as IDialogContentModel;
                     if (contentModel != null)
@@ -423,7 +423,7 @@ namespace RENVETIX.ElsaTia.UI.Controls
             // NonModal and ContentDefined dialogs get no DialogResult from a click, and
             // IsDialogResultSet is still set. Results not listed in the switch leave Result and
             // DialogResult unchanged.
-            if (DialogType == AtlasDialogType.Modal || DialogType == AtlasDialogType.AtlasMessageBox)
+            if (DialogType == AtlasDialogType.Modal || DialogType == AtlasDialogType.MessageBox)
             {
                 switch (result)
                 {
@@ -443,13 +443,13 @@ namespace RENVETIX.ElsaTia.UI.Controls
                         Result = MessageResult.Cancel;
                         DialogResult = false;
                         break;
-                    case MessageResult.Close:
-                        Result = MessageResult.Close;
+                    case MessageResult.CloseButton:
+                        Result = MessageResult.CloseButton;
                         DialogResult = false;
                         break;
                 }
             }
-            else if (DialogType == AtlasDialogType.TaskDialog)
+            else if (DialogType == AtlasDialogType.Task)
             {
                 // Task dialogs collapse every result other than Yes into No.
                 if (result == MessageResult.Yes)
@@ -480,7 +480,7 @@ namespace RENVETIX.ElsaTia.UI.Controls
         {
             // Accepting from the content only closes Modal and ContentDefined dialogs. Other
             // dialog types ignore the event without setting the flag.
-            if (DialogType == AtlasDialogType.Modal || DialogType == AtlasDialogType.ContentDefined)
+            if (DialogType == AtlasDialogType.Modal || DialogType == AtlasDialogType.ControlDefined)
             {
                 if (IsDialogResultSet)
                 {
@@ -499,7 +499,7 @@ namespace RENVETIX.ElsaTia.UI.Controls
                 return;
             }
             IsDialogResultSet = true;
-            Result = MessageResult.Close;
+            Result = MessageResult.CloseButton;
             DialogResult = false;
         }
 
@@ -537,7 +537,7 @@ namespace RENVETIX.ElsaTia.UI.Controls
                     return;
                 }
                 IsDialogResultSet = true;
-                Result = MessageResult.Close;
+                Result = MessageResult.CloseButton;
                 DialogResult = false;
             }
             else if (e.Key == Key.Enter || e.Key == Key.Return)

@@ -3,6 +3,7 @@ using System.Windows.Data;
 using RENVETIX.ElsaTia.UI.WelcomeWindow;
 using System.Windows;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Internal;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Converters
 {
@@ -13,9 +14,9 @@ namespace RENVETIX.ElsaTia.UI.Controls.Converters
     {
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            // Only a WelcomeWindowItem that is not valid gets the disabled brush. Null and any
+            // Only a project entry that is not valid gets the disabled brush. Null and any
             // other value get the normal one. FindResource throws if the key is missing.
-            if (value is WelcomeWindowItem wwItem && !wwItem.IsValid)
+            if (value is ProjectWelcomeWindowItem wwItem && !wwItem.IsValid)
                 return Application.Current.FindResource("App.WelcomeWindow.WelcomeWindowItem.Text.Disabled.Foreground".NlsNeutral());
 
             return Application.Current.FindResource("App.WelcomeWindow.WelcomeWindowItem.Text.Foreground".NlsNeutral());

@@ -144,7 +144,7 @@ public class ChooseColorMenuItem : MenuItem
             {
                 StrokeColor = Color.FromRgb(104, 104, 104);
             }
-            else if (ColorThemeManager.Current.ColorTheme == ColorThemeOption.Default)
+            else if (ColorThemeManager.Current.ColorTheme == ColorThemeOption.Regular)
             {
                 StrokeColor = SystemColors.WindowFrameColor;
             }
@@ -157,7 +157,7 @@ public class ChooseColorMenuItem : MenuItem
         {
             StrokeColor = Color.FromRgb(104, 104, 104);
         }
-        else if (ColorThemeManager.Current.ColorTheme == ColorThemeOption.Default)
+        else if (ColorThemeManager.Current.ColorTheme == ColorThemeOption.Regular)
         {
             StrokeColor = SystemColors.WindowFrameColor;
         }

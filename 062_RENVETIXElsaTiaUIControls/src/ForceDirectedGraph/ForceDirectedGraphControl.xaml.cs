@@ -47,7 +47,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.ForceDirectedGraph
                 {
                     // In the dark theme the thin and thick brushes are swapped, so the two ends of
                     // the link colour range run the other way.
-                    if (ColorThemeManager.Current.ColorTheme == ColorThemeOption.DarkTheme)
+                    if (ColorThemeManager.Current.ColorTheme == ColorThemeOption.Dark)
                     {
                         colorThick = $"#{thinBrush.Color.ToHexString()}".NlsNeutral();
                         colorThin = $"#{thickBrush.Color.ToHexString()}".NlsNeutral();

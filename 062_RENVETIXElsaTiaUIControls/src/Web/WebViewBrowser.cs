@@ -206,7 +206,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.Web
                     case ColorThemeOption.HighContrast:
                         // White high contrast maps to the light scheme. Every other high contrast
                         // mode maps to dark.
-                        if (ColorThemeManager.Current.HighContrastMode == HighContrastOption.White)
+                        if (ColorThemeManager.Current.HighContrastMode == HighContrastOption.HCWhite)
                         {
                             profile.PreferredColorScheme = CoreWebView2PreferredColorScheme.Light;
                         }

@@ -334,7 +334,7 @@ public partial class TableBarChart
         catch (Exception x)
         {
             var errorTitle = UiStrings.Global__Export_Failed.UiString();
-            var exceptionInfo = new ExceptionInformation {DesiredFileOrDirectoryName = filename, IsForFile = true, DialogTitle = errorTitle, AccessType = AccessType.WRITE};
+            var exceptionInfo = new ExceptionInformation {DesiredFileOrDirectoryName = filename, IsForFile = true, DialogTitle = errorTitle, AccessType = AccessType.Write};
             // I/O problems get a file-specific message from the UI service. Any other failure
             // falls back to a generic export error.
             if (!uiService.HandleIOExceptions(x, exceptionInfo))
