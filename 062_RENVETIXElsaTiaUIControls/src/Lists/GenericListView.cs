@@ -9,6 +9,7 @@ using System.Windows.Data;
 using System.Windows.Input;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.UI.DragAndDrop;
 using RENVETIX.ElsaTia.UI.Filters;
 
 namespace RENVETIX.ElsaTia.UI.Controls.Lists;
@@ -18,9 +19,11 @@ namespace RENVETIX.ElsaTia.UI.Controls.Lists;
 /// <see cref="GenericListViewItem"/>s, which hand drops and clicks back to the list. An activated
 /// row (double click or Enter) raises <see cref="ItemAction"/>; when no handler takes it, the
 /// list's <see cref="DefaultItemActionAsync"/> runs. Subclasses name the type of their items
-/// (<see cref="ItemType"/>) and what a drop onto a row does.
+/// (<see cref="ItemType"/>) and what a drop onto a row does. The selected items of the list's type
+/// are dragged from it, and a drop service shows the items that a drop affected through
+/// <see cref="DropTargetDisplayItems"/>.
 /// </summary>
-public class GenericListView : ListView, IReportSource
+public class GenericListView : ListView, IReportSource, IDragClient, IDragSource, IDropClient, IDropTarget
 {
     public static readonly DependencyProperty ListModeProperty =
         DependencyProperty.Register(nameof(ListMode), typeof(ListMode), typeof(GenericListView), new PropertyMetadata(ListMode.Details));
@@ -42,7 +45,14 @@ public class GenericListView : ListView, IReportSource
     public GenericListView()
     {
         SelectionMode = SelectionMode.Extended;
+        AllowDrop = true;
     }
+
+    /// <summary>
+    /// Raised before the list shows the items that a drop onto it affected; a handler that sets
+    /// Cancel keeps the list as it is.
+    /// </summary>
+    public event EventHandler<DropTargetDisplayItemsEventArgs> DropTargetDisplayItems;
 
     /// <summary>
     /// Raised when a row is activated; a handler that sets Handled keeps the default action from
@@ -247,11 +257,138 @@ public class GenericListView : ListView, IReportSource
 
     protected override bool IsItemItsOwnContainerOverride(object item) => item is GenericListViewItem;
 
-    internal DragDropEffects? OnQueryDrop(DragEventArgs e, GenericListViewItem item)
-        => DefaultOnQueryDrop(e, ItemContainerGenerator.IndexFromContainer(item), ItemContainerGenerator.ItemFromContainer(item));
+    internal DragDropEffects? OnQueryDrop(DragEventArgs e, GenericListViewItem item) => OnQueryDrop(e, (IDropClient)item);
 
-    internal DragDropEffects OnPerformDrop(DragEventArgs e, GenericListViewItem item)
-        => DefaultOnPerformDrop(e, ItemContainerGenerator.IndexFromContainer(item), ItemContainerGenerator.ItemFromContainer(item));
+    internal DragDropEffects OnPerformDrop(DragEventArgs e, GenericListViewItem item) => OnPerformDrop(e, (IDropClient)item);
+
+    /// <summary>
+    /// The effect of a drop onto <paramref name="dropClient"/>: one of the list's rows, or the list
+    /// itself (where no row is under the pointer). A row hands the drop to
+    /// <see cref="DefaultOnQueryDrop"/>; the list itself takes none. Null when the drop is not taken.
+    /// </summary>
+    protected virtual DragDropEffects? OnQueryDrop(DragEventArgs e, IDropClient dropClient)
+    {
+        if (dropClient is GenericListViewItem item)
+        {
+            return DefaultOnQueryDrop(e, ItemContainerGenerator.IndexFromContainer(item), ItemContainerGenerator.ItemFromContainer(item));
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// Drops onto <paramref name="dropClient"/> (a row or the list itself) and returns the effect.
+    /// </summary>
+    protected virtual DragDropEffects OnPerformDrop(DragEventArgs e, IDropClient dropClient)
+    {
+        if (dropClient is GenericListViewItem item)
+        {
+            return DefaultOnPerformDrop(e, ItemContainerGenerator.IndexFromContainer(item), ItemContainerGenerator.ItemFromContainer(item));
+        }
+        return DragDropEffects.None;
+    }
+
+    DragDropEffects? IDropClient.QueryDrop(DragEventArgs e) => OnQueryDrop(e, this);
+
+    DragDropEffects IDropClient.PerformDrop(DragEventArgs e) => OnPerformDrop(e, this);
+
+    // Drag events that no row took (the pointer is over no row, or the row does not take the data)
+    // reach the list.
+    protected override void OnDragEnter(DragEventArgs e)
+    {
+        base.OnDragEnter(e);
+        DropHelper.OnDragEnter(this, e);
+    }
+
+    protected override void OnDragOver(DragEventArgs e)
+    {
+        base.OnDragOver(e);
+        DropHelper.OnDragOver(this, e);
+    }
+
+    protected override void OnDragLeave(DragEventArgs e)
+    {
+        base.OnDragLeave(e);
+        DropHelper.OnDragLeave(this, e);
+    }
+
+    protected override void OnDrop(DragEventArgs e)
+    {
+        base.OnDrop(e);
+        DropHelper.OnDrop(this, e);
+    }
+
+    /// <summary>
+    /// The data of a drag from the list: the selected items of the list's type, with the list as
+    /// the drag's source; null when none is selected.
+    /// </summary>
+    DataObject IDragClient.GetDragDataObject()
+    {
+        object[] items = SelectedItems.Cast<object>().Where(IsOfItemType).ToArray();
+        if (items.Length == 0)
+        {
+            return null;
+        }
+        var dataObject = new DataObject();
+        DragDropData data = dataObject.CreateSessionData(Session);
+        data.AddItem(typeof(IDragSource), this);
+        return GetDragDataObject(items, dataObject, data);
+    }
+
+    /// <summary>
+    /// Puts the dragged <paramref name="selection"/> into the drag's data; subclasses add their own
+    /// forms (text, the models behind view models).
+    /// </summary>
+    protected virtual DataObject GetDragDataObject(IEnumerable<object> selection, DataObject dataObject, DragDropData data)
+    {
+        data.AddItems(selection);
+        return dataObject;
+    }
+
+    UIElement IDragClient.DragSource => this;
+
+    /// <summary>
+    /// The list keeps its items after a drag; the drop target shows what the drop did.
+    /// </summary>
+    void IDragClient.DragComplete(DataObject dataObject, DragDropEffects effects)
+    {
+    }
+
+    protected override void OnPreviewMouseMove(MouseEventArgs e)
+    {
+        base.OnPreviewMouseMove(e);
+        DragHelper.OnMouseMove(this, e);
+    }
+
+    protected override void OnPreviewMouseLeftButtonUp(MouseButtonEventArgs e)
+    {
+        base.OnPreviewMouseLeftButtonUp(e);
+        DragHelper.OnMouseLeftButtonUp(this, e);
+    }
+
+    /// <summary>
+    /// Raises <see cref="DropTargetDisplayItems"/>; unless a handler cancels, selects the items of
+    /// the list's type among <paramref name="items"/> and brings the first into view.
+    /// </summary>
+    void IDropTarget.DisplayItems(IEnumerable<object> items, IDragSource dragSource)
+    {
+        var args = new DropTargetDisplayItemsEventArgs(items, dragSource);
+        DropTargetDisplayItems?.Invoke(this, args);
+        if (args.Cancel)
+        {
+            return;
+        }
+        List<object> shown = items?.Where(item => IsOfItemType(item) && Items.Contains(item)).ToList();
+        if (shown == null || shown.Count == 0)
+        {
+            return;
+        }
+        SelectedItems.Clear();
+        foreach (object item in shown)
+        {
+            SelectedItems.Add(item);
+        }
+        ScrollIntoView(shown[0]);
+    }
 
     /// <summary>
     /// Claims a plain press on a row of a multiple selection, so that dragging keeps the
@@ -259,6 +396,8 @@ public class GenericListView : ListView, IReportSource
     /// </summary>
     internal bool OnListViewItemMouseLeftButtonDown(GenericListViewItem item, MouseButtonEventArgs e)
     {
+        // A press on a row may start a drag of the selection.
+        DragHelper.OnMouseLeftButtonDown(this, e);
         PendingMouseDownItem = null;
         PendingMouseDownArgs = null;
         if (item.IsSelected && SelectedItems.Count > 1 && Keyboard.Modifiers == ModifierKeys.None)
@@ -340,5 +479,29 @@ public class GenericListView : ListView, IReportSource
         /// Set by a handler that took the item; the list's default action then does not run.
         /// </summary>
         public bool Handled { get; set; }
+    }
+
+    /// <summary>
+    /// The items that a drop onto the list affected, and where they were dragged from.
+    /// </summary>
+    public class DropTargetDisplayItemsEventArgs : EventArgs
+    {
+        public DropTargetDisplayItemsEventArgs(IEnumerable<object> items, IDragSource dragSource)
+        {
+            Items = items;
+            DragSource = dragSource;
+        }
+
+        public IEnumerable<object> Items { get; }
+
+        /// <summary>
+        /// The element the items were dragged from; null when unknown.
+        /// </summary>
+        public IDragSource DragSource { get; }
+
+        /// <summary>
+        /// Set by a handler to keep the list from showing the items.
+        /// </summary>
+        public bool Cancel { get; set; }
     }
 }

@@ -38,6 +38,31 @@ public class GenericListViewItem : ListViewItem, IDropClient
         return this.ParentListView?.OnPerformDrop( e, this ) ?? DragDropEffects.None;
     }
 
+    // Drag events over the row go to the row first; what it does not take bubbles on to the list.
+    protected override void OnDragEnter( DragEventArgs e )
+    {
+        base.OnDragEnter( e );
+        DropHelper.OnDragEnter( this, e );
+    }
+
+    protected override void OnDragOver( DragEventArgs e )
+    {
+        base.OnDragOver( e );
+        DropHelper.OnDragOver( this, e );
+    }
+
+    protected override void OnDragLeave( DragEventArgs e )
+    {
+        base.OnDragLeave( e );
+        DropHelper.OnDragLeave( this, e );
+    }
+
+    protected override void OnDrop( DragEventArgs e )
+    {
+        base.OnDrop( e );
+        DropHelper.OnDrop( this, e );
+    }
+
     /// <summary>
     /// True only in hierarchy mode when the pointer lies within the indent plus one expander
     /// column. Example: Level 2 gives (2 + 1) * 13 = 39, so X from 0 to 39 counts.
