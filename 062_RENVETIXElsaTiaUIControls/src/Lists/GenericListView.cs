@@ -46,6 +46,37 @@ public class GenericListView : ListView, IReportSource, IDragClient, IDragSource
     {
         SelectionMode = SelectionMode.Extended;
         AllowDrop = true;
+        AddHandler(GridViewColumnHeader.ClickEvent, new RoutedEventHandler(ColumnHeader_Click));
+    }
+
+    /// <summary>
+    /// A click on the header of a column that shows a property sorts by it: ascending first, the
+    /// other way round when the list is sorted by it already.
+    /// </summary>
+    private void ColumnHeader_Click(object sender, RoutedEventArgs e)
+    {
+        if (e.OriginalSource is not GridViewColumnHeader { Column: { DisplayMemberBinding: Binding { Path.Path: { Length: > 0 } path } } })
+        {
+            return;
+        }
+        var direction = ListSortDirection.Ascending;
+        if (ActiveSortPropertyName == path && Items.SortDescriptions[0].Direction == ListSortDirection.Ascending)
+        {
+            direction = ListSortDirection.Descending;
+        }
+        ClickedOnColumn(new ColumnDefinition(path, direction), ListMode == ListMode.Details || ListMode == ListMode.Hierarchy);
+    }
+
+    /// <summary>
+    /// Sorts the list by the clicked <paramref name="column"/> in its direction.
+    /// </summary>
+    protected virtual void ClickedOnColumn(ColumnDefinition column, bool isDetailsOrHierarchicalView)
+    {
+        using (Items.DeferRefresh())
+        {
+            Items.SortDescriptions.Clear();
+            Items.SortDescriptions.Add(new SortDescription(column.Name, column.SortDirection));
+        }
     }
 
     /// <summary>
@@ -479,6 +510,22 @@ public class GenericListView : ListView, IReportSource, IDragClient, IDragSource
         /// Set by a handler that took the item; the list's default action then does not run.
         /// </summary>
         public bool Handled { get; set; }
+    }
+
+    /// <summary>
+    /// A column of the list: the property it shows (its name) and the direction it sorts in.
+    /// </summary>
+    public class ColumnDefinition
+    {
+        public ColumnDefinition(string name, ListSortDirection sortDirection)
+        {
+            Name = name;
+            SortDirection = sortDirection;
+        }
+
+        public string Name { get; }
+
+        public ListSortDirection SortDirection { get; }
     }
 
     /// <summary>
