@@ -56,6 +56,50 @@ namespace DevExpress.XtraRichEdit.Model
 
 		/// <summary>How many tables the table is nested in.</summary>
 		public int NestedLevel { get; }
+
+		/// <summary>
+		/// The number of rows that <paramref name="cell"/> spans: 1, or for a cell that starts a
+		/// vertical merge, 1 plus the rows below whose cell at the same column continues it.
+		/// </summary>
+		protected int GetCellRowSpan(TableCell cell)
+		{
+			if (cell.VerticalMerging != MergingState.Restart)
+				return 1;
+			var column = GetColumnIndex(cell);
+			var rowSpan = 1;
+			for (var rowIndex = Table.Rows.IndexOf(cell.Row) + 1; rowIndex < Table.Rows.Count; rowIndex++)
+			{
+				var below = GetCellAtColumn(Table.Rows[rowIndex], column);
+				if (below == null || below.VerticalMerging != MergingState.Continue)
+					break;
+				rowSpan++;
+			}
+			return rowSpan;
+		}
+
+		private static int GetColumnIndex(TableCell cell)
+		{
+			var column = 0;
+			foreach (var other in cell.Row.Cells)
+			{
+				if (ReferenceEquals(other, cell))
+					break;
+				column += other.ColumnSpan;
+			}
+			return column;
+		}
+
+		private static TableCell GetCellAtColumn(TableRow row, int column)
+		{
+			var start = 0;
+			foreach (var cell in row.Cells)
+			{
+				if (start == column)
+					return cell;
+				start += cell.ColumnSpan;
+			}
+			return null;
+		}
 	}
 
 	/// <summary>
@@ -217,12 +261,12 @@ namespace DevExpress.XtraRichEdit.Model
 			{
 				case SectionRun r: ExportSectionRun(r); break;
 				case ParagraphRun r: ExportParagraphRun(r); break;
+				case FieldCodeStartRun r: ExportFieldCodeStartRun(r); break;
+				case FieldCodeEndRun r: ExportFieldCodeEndRun(r); break;
 				case TextRun r: ExportTextRun(r); break;
 				case InlinePictureRun r: ExportInlinePictureRun(r); break;
 				case InlineObjectRun r: ExportInlineObjectRun(r); break;
 				case SeparatorTextRun r: ExportSeparatorTextRun(r); break;
-				case FieldCodeStartRun r: ExportFieldCodeStartRun(r); break;
-				case FieldCodeEndRun r: ExportFieldCodeEndRun(r); break;
 				case FieldResultEndRun r: ExportFieldResultEndRun(r); break;
 				case CheckBoxRun r: ExportCheckBoxRun(r); break;
 				case CustomRun r: ExportCustomRun(r); break;

@@ -139,6 +139,13 @@ namespace DevExpress.XtraRichEdit.Model
 			set => SetUsed(nameof(CharacterFormattingInfo.FontUnderlineType), value);
 		}
 
+		/// <summary>Whether the font size is set.</summary>
+		public bool UseDoubleFontSize
+		{
+			get => IsUsed(nameof(CharacterFormattingInfo.DoubleFontSize));
+			set => SetUsed(nameof(CharacterFormattingInfo.DoubleFontSize), value);
+		}
+
 		/// <summary>Whether the languages are set.</summary>
 		public bool UseLangInfo
 		{
@@ -361,6 +368,9 @@ namespace DevExpress.XtraRichEdit.Model
 			: base(documentModel)
 		{
 		}
+
+		/// <summary>Whether the font size is set.</summary>
+		public bool UseDoubleFontSize => Options.UseDoubleFontSize;
 	}
 
 	/// <summary>

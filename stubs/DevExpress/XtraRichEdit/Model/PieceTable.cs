@@ -264,7 +264,7 @@ namespace DevExpress.XtraRichEdit.Model
 			var previous = runIndex > 0 ? Runs.Items[runIndex - 1] : null;
 			TextRun run;
 			var merged = false;
-			if (previous is TextRun textRun && previous.StartIndex + previous.Length == at && textRun.CharacterProperties.HasSameValues(position.CharacterFormatting))
+			if (previous is TextRun textRun && previous.GetType() == typeof(TextRun) && previous.StartIndex + previous.Length == at && textRun.CharacterProperties.HasSameValues(position.CharacterFormatting))
 			{
 				merged = true;
 				run = textRun;
@@ -719,6 +719,20 @@ namespace DevExpress.XtraRichEdit.Model
 
 		/// <summary>The font name in force.</summary>
 		public string FontName => MergedCharacterFormatting.FontName;
+		/// <summary>The font name of ASCII text in force.</summary>
+		public string FontNameAscii => MergedCharacterFormatting.FontNameAscii;
+		/// <summary>The font name of complex-script text in force.</summary>
+		public string FontNameComplexScript => MergedCharacterFormatting.FontNameComplexScript;
+		/// <summary>The font name of East Asian text in force.</summary>
+		public string FontNameEastAsia => MergedCharacterFormatting.FontNameEastAsia;
+		/// <summary>The font name of high-ANSI text in force.</summary>
+		public string FontNameHighAnsi => MergedCharacterFormatting.FontNameHighAnsi;
+		/// <summary>The background colour in force.</summary>
+		public System.Drawing.Color BackColor => MergedCharacterFormatting.BackColor;
+		/// <summary>The bidirectional embedding level of the run: 1 when it runs right to left, else 0.</summary>
+		public int BidiLevel => RightToLeft ? 1 : 0;
+		/// <summary>The index of the run's character style in the document's styles (0, the default style, when it has none).</summary>
+		public int CharacterStyleIndex => CharacterStyle == null ? 0 : DocumentModel.CharacterStyles.IndexOf(CharacterStyle);
 		/// <summary>Twice the font size in force.</summary>
 		public int DoubleFontSize => MergedCharacterFormatting.DoubleFontSize;
 		/// <summary>Twice the complex-script font size in force.</summary>
@@ -802,15 +816,22 @@ namespace DevExpress.XtraRichEdit.Model
 		public DevExpress.Office.Utils.OfficeImage Image { get; set; }
 	}
 
+	/// <summary>A run that starts or ends a field's code (a text run of its own kind).</summary>
+	public abstract class FieldCodeRunBase : TextRun
+	{
+		/// <summary>Makes the run.</summary>
+		protected FieldCodeRunBase(Paragraph paragraph) : base(paragraph) { }
+	}
+
 	/// <summary>The run that starts a field's code.</summary>
-	public class FieldCodeStartRun : TextRunBase
+	public class FieldCodeStartRun : FieldCodeRunBase
 	{
 		/// <summary>Makes the run.</summary>
 		public FieldCodeStartRun(Paragraph paragraph) : base(paragraph) { }
 	}
 
 	/// <summary>The run that ends a field's code.</summary>
-	public class FieldCodeEndRun : TextRunBase
+	public class FieldCodeEndRun : FieldCodeRunBase
 	{
 		/// <summary>Makes the run.</summary>
 		public FieldCodeEndRun(Paragraph paragraph) : base(paragraph) { }
