@@ -27,14 +27,12 @@ namespace RENVETIX.ElsaTia.Tests;
 /// </summary>
 public sealed class CoreStart : IDisposable
 {
-	/// <summary>Why a job over a text document's content does not run yet.</summary>
-	internal const string NeedsTextPlugin = "This job needs the text plugin (BusinessFramework.Text.Plugin, "
-		+ "left out until GenerateProjectMemosMigrationPlanService exists), which registers the text medium's content iterator (a quotation's "
-		+ "plain text) and its analysis provider (a document's continuum).";
-
-	/// <summary>The business plugins of StartupUiAction.GetBusinessPluginTypes that are built.</summary>
+	/// <summary>The business plugins of StartupUiAction.GetBusinessPluginTypes that are built and run here (the Graphics
+	/// plugin's image metadata goes through WPF imaging, which the test run's desktop stand-in doesn't hold).</summary>
 	private static readonly Type[] BusinessPluginTypes =
 	{
+		typeof(BusinessFramework.PDF.Plugin),
+		typeof(BusinessFramework.Text.Plugin),
 		typeof(BusinessFramework.Analysis.Plugin),
 		typeof(Model.BusinessModel.Plugin),
 	};
@@ -78,6 +76,11 @@ public sealed class CoreStart : IDisposable
 		// StartupAction.UdpadeLibraryProperties: the libraries folder exists before the library is made.
 		var basePath = Path.Combine(Folder, LocalLibraryNamingRule.DefaultBaseDirectory);
 		Directory.CreateDirectory(basePath);
+		// StartupAction's static constructor registers the model's services for both sessions; the application
+		// session's part maps the licensed user, which needs the licence: only the project sessions' part is added.
+		var registerServices = typeof(StartupAction).Assembly.GetType("RENVETIX.ElsaTia.Model.BusinessModel.Services.ServiceRegistrations")
+			.GetMethod("RegisterServices", BindingFlags.Static | BindingFlags.NonPublic, new[] { typeof(ProjectSession) });
+		ProjectSession.AddServiceRegistrationAction(registerServices.CreateDelegate<Action<ProjectSession>>());
 		var plugins = BusinessPluginTypes.Select(t => (IBusinessPlugin)Activator.CreateInstance(t)).ToArray();
 		App = new ApplicationSession(basePath, null, null, plugins);
 		// CreateLocalLibraryAction and ApplicationSession.SetProperties are internal to the program.
