@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.UI.Documents;
 
 using static RENVETIX.ElsaTia.Common.Contract;
-using static RENVETIX.ElsaTia.Common.DebuggingHelper;
 using static RENVETIX.ElsaTia.Common.StringExtensions;
 using RENVETIX.ElsaTia.UI.I18N.I18N;
 

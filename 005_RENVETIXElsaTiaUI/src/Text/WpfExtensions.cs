@@ -29,7 +29,7 @@ namespace RENVETIX.ElsaTia.UI.Text
         /// into single ones and surrounding white space trimmed. A null font, an empty source or a
         /// source of only commas and blanks yields nothing.
         /// </summary>
-        public static IEnumerable<string> GetFontFamilyNames(FontFamily fontFamily)
+        public static IEnumerable<string> GetFontFamilyNames(this FontFamily fontFamily)
         {
             if (fontFamily == null)
             {

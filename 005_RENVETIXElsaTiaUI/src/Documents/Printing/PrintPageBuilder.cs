@@ -334,15 +334,15 @@ namespace RENVETIX.ElsaTia.UI.Documents.Printing
       // Subannotation padding (left)
       if (subAnnotationPaddingLeft > 0)
       {
-        paintableTextFragments.Add(new PaintableGap(subAnnotationPaddingLeft, LayoutUnit));
+        paintableTextFragments.Add(new PaintableGap(subAnnotationPaddingLeft, LayoutUnit, false));
       }
 
       if (showIcons)
       {
-        paintableTextFragments.Add(new PaintableIcon(icon: GetIcon(annotation), size: paintableIconMaximumWidth, unit: LayoutUnit));
+        paintableTextFragments.Add(new PaintableIcon(icon: GetIcon(annotation), iconSize: paintableIconMaximumWidth, unit: LayoutUnit, orientationVertical: false));
 
         // A fixed gap of 3 layout units between the icon and the text.
-        paintableTextFragments.Add(new PaintableGap(3, LayoutUnit));
+        paintableTextFragments.Add(new PaintableGap(3, LayoutUnit, false));
       }
 
       if (suffix != null)
@@ -393,7 +393,7 @@ namespace RENVETIX.ElsaTia.UI.Documents.Printing
         return entityIcon;
       }
 
-      var userIcon = IconProvider.GetUserIcon(subAnnotation.User, getColor: () => UserColorManager.GetColor(subAnnotation.User));
+      var userIcon = IconProvider.GetUserIcon(subAnnotation.User, getColorFunction: () => UserColorManager.GetColor(subAnnotation.User));
       return userIcon;
     }
 
@@ -405,12 +405,12 @@ namespace RENVETIX.ElsaTia.UI.Documents.Printing
       if (annotation.Category.ShowUserIcons)
       {
         // if category shows user icons then show user icon no matter if there's a comment
-        paintableIcon = IconProvider.GetPaintableUserIcon(annotation.User, getColor: () => UserColorManager.GetColor(annotation.User), inAnnotation: true);
+        paintableIcon = IconProvider.GetPaintableUserIcon(annotation.User, getColorFunction: () => UserColorManager.GetColor(annotation.User), orientationVertical: true);
       }
       else if (annotation.HasComment)
       {
         // if category doesn't show user icons, show comment icon if there is a comment
-        paintableIcon = IconProvider.GetPaintableCommentIcon(inAnnotation: true);
+        paintableIcon = IconProvider.GetPaintableCommentIcon(orientationVertical: true);
       }
       if (paintableIcon != null)
       {
