@@ -19,13 +19,17 @@ namespace RENVETIX.ElsaTia.UI
 		public enum ExecuteBehaviorEnum
 		{
 			ExecuteAll,
-			ExecuteOne
+			ExecuteOne,
+			Every = ExecuteAll,
+			UntilSuccess = ExecuteOne
 		}
 
 		public enum CanExecuteBehaviorEnum
 		{
 			OneMustPass,
-			AllMustPass
+			AllMustPass,
+			Any = OneMustPass,
+			All = AllMustPass
 		}
 
 		/// <summary>

@@ -10,6 +10,11 @@ namespace RENVETIX.ElsaTia.UI {
 		Ok = OK,
 		OkAndCancel = OKCancel,
 		YesAndNo = YesNo,
-		YesNoAndCancel = YesNoCancel
+		YesNoAndCancel = YesNoCancel,
+		OkCancel = OKCancel,
+		/// <summary>
+		/// No buttons: the box is closed by its content.
+		/// </summary>
+		Empty
 	}
 }

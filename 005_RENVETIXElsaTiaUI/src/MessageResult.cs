@@ -12,6 +12,13 @@ namespace RENVETIX.ElsaTia.UI {
 		/// The box was closed without choosing a button.
 		/// </summary>
 		CloseButton,
-		Ok = OK
+		Ok = OK,
+		Close = CloseButton,
+		Retry,
+		/// <summary>
+		/// The first and second button of a box whose buttons name no standard answer.
+		/// </summary>
+		Button1,
+		Button2
 	}
 }

@@ -27,7 +27,11 @@ namespace RENVETIX.ElsaTia.UI
         Task,
         Notification,
         Progress,
-        ControlDefined
+        ControlDefined,
+
+        TaskDialog = Task,
+        AtlasMessageBox = MessageBox,
+        ContentDefined = ControlDefined
     }
 
     /// <summary>
@@ -36,7 +40,9 @@ namespace RENVETIX.ElsaTia.UI
     public enum ContentArea
     {
         Left,
-        Right
+        Right,
+
+        AuxiliaryDockRightEdge = Right
     }
 
     /// <summary>

@@ -31,7 +31,21 @@ namespace RENVETIX.ElsaTia.UI.TranscriptNavigation
             FastForward6 = 10,
             FastForward7 = 11,
             FastForward8 = 12,
-            FastForward9 = 13
+            FastForward9 = 13,
+
+            PlayStop = PlayPause,
+            Mute = MuteUnmute,
+
+            /// <summary>
+            /// FastForwardN moves to N tenths of the media; the names below, by percent and by
+            /// the digit key that asks for it, mean the same.
+            /// </summary>
+            FastForward10 = FastForward1, FastForward20 = FastForward2, FastForward30 = FastForward3,
+            FastForward40 = FastForward4, FastForward50 = FastForward5, FastForward60 = FastForward6,
+            FastForward70 = FastForward7, FastForward80 = FastForward8, FastForward90 = FastForward9,
+            JumpToPosition1 = FastForward1, JumpToPosition2 = FastForward2, JumpToPosition3 = FastForward3,
+            JumpToPosition4 = FastForward4, JumpToPosition5 = FastForward5, JumpToPosition6 = FastForward6,
+            JumpToPosition7 = FastForward7, JumpToPosition8 = FastForward8, JumpToPosition9 = FastForward9
         };
 
 

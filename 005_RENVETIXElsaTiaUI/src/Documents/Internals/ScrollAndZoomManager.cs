@@ -386,6 +386,8 @@ namespace RENVETIX.ElsaTia.UI.Documents.Internals
             FitToWindow,
             FitToWidth,
             FitToHeight,
+            FitWidth = FitToWidth,
+            FitHeight = FitToHeight,
         }
 
         protected ZoomFitModeEnum ZoomFitMode;

@@ -12,6 +12,12 @@ namespace RENVETIX.ElsaTia.UI.Documents.Printing.Units {
 		Document,
 		HundredthInch,
 		Pixel,
-		Point
+		Point,
+		Undefined = Unspecified,
+		/// <summary>
+		/// WPF's unit: a pixel at 96 dpi.
+		/// </summary>
+		DeviceIndependentPixel = Pixel,
+		WPF = Pixel
 	}
 }
