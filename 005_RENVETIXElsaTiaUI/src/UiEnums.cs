@@ -77,7 +77,11 @@ namespace RENVETIX.ElsaTia.UI
         Light = Regular,
         System = OS,
         ElsaTiaLight = Regular,
-        ElsaTiaDark = Dark
+        ElsaTiaDark = Dark,
+        Default = Regular,
+        DarkTheme = Dark,
+        dark = Dark,
+        HighContrastTheme = HighContrast
     }
 
     public enum HighContrastOption

@@ -5,6 +5,26 @@ namespace RENVETIX.ElsaTia.UI {
 	public enum WindowOpenOption {
 		RemeberLastState,
 		AlwaysDocked,
-		AlwaysFloating
+		AlwaysFloating,
+		/// <summary>
+		/// Follows the caller's floating flag and restores no saved position.
+		/// </summary>
+		IgnoreRestore,
+
+		RememberLast = RemeberLastState,
+		RestoreLastPosition = RemeberLastState,
+		RestoreLastOption = RemeberLastState,
+		UseSetting = RemeberLastState,
+		Docked = AlwaysDocked,
+		Tabbed = AlwaysDocked,
+		ShowInDocumentPane = AlwaysDocked,
+		Inline = AlwaysDocked,
+		Floating = AlwaysFloating,
+		AlwaysUseFloating = AlwaysFloating,
+		AsFloatingToolwindow = AlwaysFloating,
+		OpenInNewWindow = AlwaysFloating,
+		WindowDependent = IgnoreRestore,
+		Unspecified = IgnoreRestore,
+		Unknown = IgnoreRestore
 	}
 }

@@ -67,7 +67,19 @@ public abstract class DocumentPreviewProviderService : MultipleProviderServiceBa
         /// <summary>
         ///     Preview in list contexts
         /// </summary>
-        List
+        List,
+
+        /// <summary>
+        ///     Names the preview services give: a full preview for active work, a reduced one for
+        ///     speed, a list preview.
+        /// </summary>
+        Normal = Quality,
+        Standard = Quality,
+        FullSize = Quality,
+        LowResolution = Speed,
+        LimitedSize = Speed,
+        PreviewList = List,
+        CollectionLists = List
     }
 
     #endregion
