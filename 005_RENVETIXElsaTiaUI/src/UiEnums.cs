@@ -13,6 +13,9 @@ namespace RENVETIX.ElsaTia.UI
         /// </summary>
         Import = Read,
         ReadData = Read,
+        Reading = Read,
+        WRITE = Write,
+        Saving = Write,
     }
 
 

@@ -47,6 +47,11 @@ namespace RENVETIX.ElsaTia.UI.Filters
         public EntityType? ResultEntityType { get; set; }
 
         /// <summary>
+        /// Any object that the owner of the criterion keeps with it, for example to find it again.
+        /// </summary>
+        public object Tag { get; set; }
+
+        /// <summary>
         /// Raised when the criterion changed and the filters holding it must filter again.
         /// </summary>
         public event EventHandler RefreshRequested;

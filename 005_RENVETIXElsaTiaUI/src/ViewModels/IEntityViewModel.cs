@@ -11,5 +11,10 @@ namespace RENVETIX.ElsaTia.UI.ViewModels
         /// The wrapped entity; null for items that wrap no entity.
         /// </summary>
         Entity Entity { get; }
+
+        /// <summary>
+        /// Whether the item is checked in a list with check boxes.
+        /// </summary>
+        bool IsChecked { get; set; }
     }
 }

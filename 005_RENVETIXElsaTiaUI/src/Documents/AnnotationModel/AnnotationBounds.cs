@@ -407,7 +407,12 @@ namespace RENVETIX.ElsaTia.UI.Documents.AnnotationModel
             /// <summary>
             /// The bounds of annotations is unscaled and thus comparable.
             /// </summary>
-            Unscaled
+            Unscaled,
+
+            /// <summary>
+            /// Bounds not set yet: the same as Invalid.
+            /// </summary>
+            Unset = Invalid
         }
 
         [Flags]

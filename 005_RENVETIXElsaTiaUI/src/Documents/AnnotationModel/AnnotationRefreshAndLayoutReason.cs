@@ -23,6 +23,7 @@ namespace RENVETIX.ElsaTia.UI.Documents.AnnotationModel {
 		RefreshContents,
 	    ResolvePartialBounds,
 		ZoomFactorChanged,
-		ScrollingRangeChanged
+		ScrollingRangeChanged,
+		MovedLocation = AnnotationGroupLocationChanged
 	}
 }
