@@ -14,6 +14,19 @@ namespace RENVETIX.ElsaTia.UI {
 		Right = ExactlyRightOf,
 		Below = ExactlyBelow,
 		Left = ExactlyLeftOf,
-		Above = ExactlyAbove
+		Above = ExactlyAbove,
+
+		/// <summary>
+		/// Corners of a region: inner is beside the region at the corner's row or column, outer is
+		/// diagonally past the corner.
+		/// </summary>
+		TopLeftOuter,
+		TopLeftInner,
+		TopRightOuter,
+		TopRightInner,
+		BottomLeftOuter,
+		BottomLeftInner,
+		BottomRightOuter,
+		BottomRightInner
 	}
 }

@@ -68,7 +68,15 @@ namespace RENVETIX.ElsaTia.UI
         Control,
         Comment,
         Preview,
-        Result
+        Result,
+        /// <summary>
+        /// The view model of the clicked list provides the commands.
+        /// </summary>
+        ViewModel,
+        /// <summary>
+        /// The data context of the clicked visual provides the commands.
+        /// </summary>
+        VisualDataContext
     }
 
     /// <summary>

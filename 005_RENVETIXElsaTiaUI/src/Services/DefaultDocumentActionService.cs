@@ -38,6 +38,11 @@ public abstract class DefaultDocumentActionService : ServiceBase<DefaultDocument
     {
         public Source Source;
 
+        /// <summary>
+        /// The document: another name for <see cref="Source"/>.
+        /// </summary>
+        public Source Document { get => Source; set => Source = value; }
+
         public IBasicUiService UiService;
         /// <summary>
         /// Records whether the action came from a mouse gesture.

@@ -37,6 +37,11 @@ namespace RENVETIX.ElsaTia.UI.Services
         {
             public Source Source { get; set; }
 
+            /// <summary>
+            /// The document to print: another name for <see cref="Source"/>.
+            /// </summary>
+            public Source Document { get => Source; set => Source = value; }
+
             public ProjectSession Session { get; set; }
 
             /// <summary>

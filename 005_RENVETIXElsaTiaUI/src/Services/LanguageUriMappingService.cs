@@ -18,7 +18,12 @@ namespace RENVETIX.ElsaTia.UI.Services
             Trainings,
             Website,
             Mcp,
-            Default
+            Default,
+            UserGuide = Manual,
+            Sample = Samples,
+            VideoTutorials = Tutorials,
+            ElsatiaAcademy = Trainings,
+            ElsatiaWebsite = Website
         }
 
         public record Parameter(string TwoLetterLanguage, Topic Topic);

@@ -72,11 +72,26 @@ namespace RENVETIX.ElsaTia.UI.Services
 			/// The document that opens beside the primary one without taking the focus.
 			/// </summary>
 			Secondary = OpenNewOrReturnExisting,
+
+			/// <summary>
+			/// Names callers give: the document that takes the focus, the one that opens beside it
+			/// without the focus, and a new viewer even where one already shows the document.
+			/// </summary>
+			BothAsAvailable = Primary,
+			OpenInBackground = Secondary,
+			AllowAlreadyOpen = AlwaysOpenNewAndActivate,
+			CreateNewItem = AlwaysOpenNewAndActivate,
 		}
 
 		public struct Parameters
 		{
 			public Source Source;
+
+			/// <summary>
+			/// The document to open: another name for <see cref="Source"/>.
+			/// </summary>
+			public Source Document { get => Source; set => Source = value; }
+
 			public IBasicUiService UiService;
 			public IPrimaryRegion PreferredRegion;
 			public UiString Caption;

@@ -378,6 +378,7 @@ namespace RENVETIX.ElsaTia.UI.Documents.Internals
             FitToWindow = 1,
             FitToWidth = 2,
             FitToHeight = 4,
+            BothDirections = FitToWidth | FitToHeight,
         }
 
         protected enum ZoomFitModeEnum
