@@ -13,6 +13,9 @@ namespace RENVETIX.ElsaTia.UI
         /// </summary>
         Import = Read,
         ReadData = Read,
+        Reading = Read,
+        WRITE = Write,
+        Saving = Write,
     }
 
 
@@ -27,7 +30,11 @@ namespace RENVETIX.ElsaTia.UI
         Task,
         Notification,
         Progress,
-        ControlDefined
+        ControlDefined,
+
+        TaskDialog = Task,
+        AtlasMessageBox = MessageBox,
+        ContentDefined = ControlDefined
     }
 
     /// <summary>
@@ -36,7 +43,9 @@ namespace RENVETIX.ElsaTia.UI
     public enum ContentArea
     {
         Left,
-        Right
+        Right,
+
+        AuxiliaryDockRightEdge = Right
     }
 
     /// <summary>
@@ -59,7 +68,15 @@ namespace RENVETIX.ElsaTia.UI
         Control,
         Comment,
         Preview,
-        Result
+        Result,
+        /// <summary>
+        /// The view model of the clicked list provides the commands.
+        /// </summary>
+        ViewModel,
+        /// <summary>
+        /// The data context of the clicked visual provides the commands.
+        /// </summary>
+        VisualDataContext
     }
 
     /// <summary>
@@ -71,7 +88,11 @@ namespace RENVETIX.ElsaTia.UI
         Light = Regular,
         System = OS,
         ElsaTiaLight = Regular,
-        ElsaTiaDark = Dark
+        ElsaTiaDark = Dark,
+        Default = Regular,
+        DarkTheme = Dark,
+        dark = Dark,
+        HighContrastTheme = HighContrast
     }
 
     public enum HighContrastOption
