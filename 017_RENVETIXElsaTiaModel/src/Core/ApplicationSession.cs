@@ -455,6 +455,18 @@ public class ApplicationSession : Session
         return true;
     }
 
+    /// <summary>
+    /// Asks the handlers and every project session whether the application may close, and closes
+    /// without disposing when none refuses. Returns false, leaving the session active, when the
+    /// close was cancelled; returns true when the session is no longer active.
+    /// </summary>
+    public bool InternalPrepareClose()
+    {
+        if (State != SessionState.Active)
+            return true;
+        return InternalClose(CanCancelDefault);
+    }
+
     private bool InternalClose(bool canCancel)
     {
         State = SessionState.PrepareClosing;

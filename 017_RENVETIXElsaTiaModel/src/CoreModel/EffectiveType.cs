@@ -60,5 +60,14 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         SmartCode = 8, Smart = SmartCode,
         AutoCoding = 9,
         SpeakerCode = 10,
+
+        /// <summary>
+        /// Names callers use beside the types above: a cascading code is a plain code, a global
+        /// code is a category, and codes made from a word pattern (derived codes) are the
+        /// auto-coding codes.
+        /// </summary>
+        Cascading = Independent,
+        Global = Category,
+        WordPatternCode = AutoCoding, Derived = AutoCoding,
     }
 }

@@ -147,7 +147,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         /// The location tables (transcript to media associations) of the project.
         /// </summary>
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
-        public IReadOnlyModelSet<RENVETIX.ElsaTia.Model.QuotationLocation.LocationTable> LocationTables { get { return this._LocationTables; } }
+        public ProjectLibraryObjectRelationshipSet<RENVETIX.ElsaTia.Model.QuotationLocation.LocationTable, Project> LocationTables { get { return this._LocationTables; } }
         
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public ProjectLibraryObjectRelationshipSet<MemoGroup, Project> MemoGroups { get { return this._MemoGroups; } }

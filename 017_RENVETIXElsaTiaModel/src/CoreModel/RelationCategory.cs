@@ -82,5 +82,13 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         /// number.
         /// </summary>
         BUILT_IN = 16,
+
+        /// <summary>
+        /// Names the relation type managers and the link views give the two kinds of first-class
+        /// relations: relations between codes, and free relations (hyperlinks) between quotations.
+        /// </summary>
+        Code = CodeCodeRelation, CodeCategory = CodeCodeRelation,
+        Free = QuotationQuotationRelation, Category1Relation = QuotationQuotationRelation,
+        CoOccurrenceCategory = QuotationQuotationRelation,
     }
 }

@@ -49,7 +49,31 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Filter
             /// <summary>
             /// Specifies an union operator - equal to OR
             /// </summary>
-            Any
+            Any,
+
+            /// <summary>Same as <see cref="All"/>.</summary>
+            And = All,
+
+            /// <summary>Same as <see cref="All"/>.</summary>
+            AND = All,
+
+            /// <summary>Same as <see cref="All"/>.</summary>
+            Intersection = All,
+
+            /// <summary>Same as <see cref="All"/> (the AND operator of group filters).</summary>
+            Add = All,
+
+            /// <summary>Same as <see cref="Any"/>.</summary>
+            Or = Any,
+
+            /// <summary>Same as <see cref="Any"/>.</summary>
+            OR = Any,
+
+            /// <summary>Same as <see cref="Any"/>.</summary>
+            OrOperator = Any,
+
+            /// <summary>Same as <see cref="Any"/>.</summary>
+            Union = Any
         }
         
         #endregion
