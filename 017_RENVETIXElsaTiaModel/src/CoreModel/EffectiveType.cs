@@ -69,5 +69,13 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         Cascading = Independent,
         Global = Category,
         WordPatternCode = AutoCoding, Derived = AutoCoding,
+
+        /// <summary>
+        /// More names callers use for a code with subcodes (icons, tree nodes, colour and
+        /// co-occurrence rules) and for its subcodes.
+        /// </summary>
+        CATEGORY = Category, CodeCategory = Category, Family = Category, Multitype = Category, Multigroup = Category,
+        Nests = Category,
+        CodeCategoryValue = CategoryValue, Nested = CategoryValue,
     }
 }
