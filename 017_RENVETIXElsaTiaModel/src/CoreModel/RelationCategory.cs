@@ -90,5 +90,27 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         Code = CodeCodeRelation, CodeCategory = CodeCodeRelation,
         Free = QuotationQuotationRelation, Category1Relation = QuotationQuotationRelation,
         CoOccurrenceCategory = QuotationQuotationRelation,
+
+        /// <summary>
+        /// User-defined (explicit) relations between codes, beside hyperlinks in the network editor
+        /// and the test data generator.
+        /// </summary>
+        UserRelation = CodeCodeRelation, Explicit = CodeCodeRelation,
+
+        /// <summary>
+        /// Internal relations that the network editor draws (paths, their first and second
+        /// members, custom and delegation relations); they stand in the same switches as
+        /// <see cref="VirtualRelation"/>, so each has its own number.
+        /// </summary>
+        Path = 17,
+        Prime = 18,
+        First = 19,
+        Second = 20,
+        ConnectedToPreviousCodeInPath = 21,
+        CustomTransient = 22,
+        Custom = 23,
+        CustomSymmetric = 24,
+        DelegationPrime = 25,
+        DelegationSecond = 26,
     }
 }
