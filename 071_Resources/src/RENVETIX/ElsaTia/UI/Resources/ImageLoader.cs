@@ -162,6 +162,33 @@ namespace RENVETIX.ElsaTia.UI.Resources
         }
 
         /// <summary>
+        /// Loads an image of this assembly by its path below the assembly's root, such as
+        /// "/Images/Small/Delete.png"; null when it can't be loaded.
+        /// </summary>
+        public static BitmapSource? Load(string path)
+        {
+            return Load(typeof(ImageLoader), path);
+        }
+
+        /// <summary>
+        /// Loads an image by its path below the root of the assembly that holds the owner's type
+        /// (the owner itself when it is a Type); null when it can't be loaded.
+        /// </summary>
+        public static BitmapSource? Load(object owner, string path)
+        {
+            if (string.IsNullOrEmpty(path))
+                return null;
+            if (path[0] == '/')
+                path = path.Substring(1);
+            Type ownerType = owner as Type ?? owner?.GetType() ?? typeof(ImageLoader);
+            string assemblyName = ownerType.Assembly.GetName().Name!;
+            Uri uri = new Uri(
+                FormattableString.Invariant($"pack://application:,,,/{assemblyName};component/{path}"),
+                UriKind.Absolute);
+            return Load(uri, 0, 0, 100);
+        }
+
+        /// <summary>
         /// The parameters are in height, width order while callers pass width, height. All sizes
         /// are square, so the two are equal today.
         /// </summary>
