@@ -7,6 +7,7 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using StyleType = Aspose.Words.StyleType;
+using Document = Aspose.Words.Document;
 
 namespace RENVETIX.ElsaTia.ElraVan
 {
@@ -78,8 +79,8 @@ namespace RENVETIX.ElsaTia.ElraVan
       CurrentBuilder = new DocumentBuilder(Document);
       SetTitle(title);
       SetStyle(StyleId.Normal);
-      InsertParagraph((string)I18N.I18N.UiStrings.AsposeWordsDirectReportGenerator__InitDocument.UiString(), project.Name);
-      InsertParagraph((string)I18N.I18N.UiStrings.AsposeWordsDirectReportGenerator__InitDocument2.UiString(), reportUser.Name, Settings.CreationDate.Date);
+      InsertParagraph((string)ElsaTia.I18N.I18N.UiStrings.AsposeWordsDirectReportGenerator__InitDocument.UiString(), project.Name);
+      InsertParagraph((string)ElsaTia.I18N.I18N.UiStrings.AsposeWordsDirectReportGenerator__InitDocument2.UiString(), reportUser.Name, Settings.CreationDate.Date);
     }
 
     private void SetTitle(string title)

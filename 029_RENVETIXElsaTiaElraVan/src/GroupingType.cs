@@ -17,5 +17,9 @@ namespace RENVETIX.ElsaTia.ElraVan
         ModifyingUser = 9,
         Sources = 10,
         SourceGroups = 11,
+        /// <summary>
+        /// The report generator's name for no grouping.
+        /// </summary>
+        Undefined = Nothing,
     }
 }

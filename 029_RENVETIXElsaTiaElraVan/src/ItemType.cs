@@ -16,5 +16,10 @@ namespace RENVETIX.ElsaTia.ElraVan
         User = 8,
         MediaType = 9,
         Smartness = 10,
+        /// <summary>
+        /// A document group, or a memo group, as the source group that quotations are grouped by.
+        /// </summary>
+        DocumentGroupSource = 11,
+        MemoGroupSource = 12,
     }
 }
