@@ -929,7 +929,7 @@ public class CloudSyncHelper
         }
     }
 
-    private static Guid ProcessURL(string url)
+    internal static Guid ProcessURL(string url)
     {
         if (!string.IsNullOrWhiteSpace(url))
         {
@@ -1102,4 +1102,15 @@ public class CloudSyncHelper
         }
         return UiString.Null;
     }
+}
+
+/// <summary>
+/// String helpers for cloud invitation links.
+/// </summary>
+public static class CloudSyncHelperExtensions
+{
+    /// <summary>
+    /// True when the text is an invitation link that carries a valid cloud id.
+    /// </summary>
+    public static bool IsInvitationURL(this string url) => CloudSyncHelper.ProcessURL(url) != Guid.Empty;
 }

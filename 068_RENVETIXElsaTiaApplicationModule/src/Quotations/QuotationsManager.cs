@@ -21,6 +21,7 @@ using RENVETIX.ElsaTia.ElraVan;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
+using AtlasDialog = RENVETIX.ElsaTia.UI.Controls.AtlasDialog;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.ViewModels;

@@ -18,6 +18,7 @@ using RENVETIX.ElsaTia.Model.Services.Documents;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
+using AtlasDialog = RENVETIX.ElsaTia.UI.Controls.AtlasDialog;
 using RENVETIX.ElsaTia.UI.Resources;
 using RENVETIX.ElsaTia.UI.Services;
 using System;

@@ -132,8 +132,6 @@ public class LinkMenuBuilder
                 case EntityType.Document:
                     // this is in the outgoing links since the link source isn't a document
                     break;
-                case EntityType.NetworkView:
-                    break;
                 case EntityType.Network:
                     // this is in the outgoing links since the link source isn't a network
                     break;

@@ -4,6 +4,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
+using AtlasDialog = RENVETIX.ElsaTia.UI.Controls.AtlasDialog;
 using System;
 using System.Windows;
 using System.Windows.Controls;

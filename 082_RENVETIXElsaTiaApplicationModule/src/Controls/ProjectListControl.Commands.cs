@@ -20,6 +20,7 @@ using System.Windows.Media;
 using RENVETIX.ElsaTia.BusinessFramework.ProjectTransfer;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
+using AtlasDialog = RENVETIX.ElsaTia.UI.Controls.AtlasDialog;
 using RENVETIX.ElsaTia.Common.Client;
 using RENVETIX.ElsaTia.BusinessFramework.Share.Cloud;
 using RENVETIX.ElsaTia.ProjectTransfer.Client;

@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
+using AtlasDialog = RENVETIX.ElsaTia.UI.Controls.AtlasDialog;
 using System.Diagnostics.CodeAnalysis;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs

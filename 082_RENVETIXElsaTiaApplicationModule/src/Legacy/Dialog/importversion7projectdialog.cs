@@ -15,6 +15,7 @@ using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
+using AtlasDialog = RENVETIX.ElsaTia.UI.Controls.AtlasDialog;
 using RENVETIX.ElsaTia.UI.FileSystemDialogs;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs;
 
