@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows;
+using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Users;
