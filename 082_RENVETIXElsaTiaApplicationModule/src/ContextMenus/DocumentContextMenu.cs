@@ -93,12 +93,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 
 		protected override UiString DuplicateSelected
 		{
-			get { return UiStrings.Global__Duplicate_Selected_Documents; }
+			get { return UiStrings.Global__Duplicate_Selected_Documents.UiString(); }
 		}
 
 		protected override UiString SelectedDuplicated
 		{
-			get { return UiStrings.Global__Selected_Documents_Duplicated; }
+			get { return UiStrings.Global__Selected_Documents_Duplicated.UiString(); }
 		}
 
 		protected override void CreateCommands()
@@ -216,16 +216,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 			// The singular or plural wording follows the number of groups, not the number of
 			// documents; one group with three documents uses the singular title.
 			var title = groups.Count == 1
-				? UiStrings.Global__Remove_Document_from_Document_Group
-				: UiStrings.Global__Remove_Documents_from_Document_Group;
+				? UiStrings.Global__Remove_Document_from_Document_Group.UiString()
+				: UiStrings.Global__Remove_Documents_from_Document_Group.UiString();
 
 			var executeMessage = groups.Count == 1
-				? UiStrings.Global__Removing_Document_from_Document_Group
-				: UiStrings.Global__Removing_Documents_from_Document_Group;
+				? UiStrings.Global__Removing_Document_from_Document_Group.UiString()
+				: UiStrings.Global__Removing_Documents_from_Document_Group.UiString();
 
 			var successMessage = groups.Count == 1
-				? UiStrings.Global__Document_Removed_from_Document_Group
-				: UiStrings.Global__Documents_Removed_from_Document_Group;
+				? UiStrings.Global__Document_Removed_from_Document_Group.UiString()
+				: UiStrings.Global__Documents_Removed_from_Document_Group.UiString();
 
             service.ExecuteWork(false, title, executeMessage,
                 successMessage, wu =>
@@ -292,7 +292,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
             // Passing null here means the new text document is created without a further argument
             // from this menu.
             var action = new CreateNewTextDocumentAction(Session, null);
-            UiService.ExecuteWork(false, UiStrings.Global__Create_Text_Document, (workUnit) =>
+            UiService.ExecuteWork(false, UiStrings.Global__Create_Text_Document.UiString(), (workUnit) =>
             {
                 source = action.Execute(workUnit);
                 return Model.Core.WorkUnit.WorkOutcome.Success;
@@ -509,10 +509,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 
                 UiService.ExecuteWorkTransactionless(
                     false,
-                    UiStrings.Global__Global_Document_Filter,
+                    UiStrings.Global__Global_Document_Filter.UiString(),
                     UiString.Null,
                     UiString.Null,
-                    UiStrings.Global__Global_Document_Filter_Not_Possible,
+                    UiStrings.Global__Global_Document_Filter_Not_Possible.UiString(),
                     (wu) =>
                     {
                         act.Execute(wu);
@@ -533,10 +533,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 
             UiService.ExecuteWorkTransactionless(
                     false,
-                    UiStrings.Global__Global_Document_Filter,
+                    UiStrings.Global__Global_Document_Filter.UiString(),
                     UiString.Null,
                     UiString.Null,
-                    UiStrings.Global__Clear_Global_Document_Filter_Not_Possible,
+                    UiStrings.Global__Clear_Global_Document_Filter_Not_Possible.UiString(),
                     (wu) =>
                     {
                         act.Execute(wu);
@@ -642,10 +642,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 
 			// Delete reads as deleting from the project when removing coding is also offered, so
 			// the two are told apart.
-			UiString deleteOption = UiStrings.Global__Delete;
+			UiString deleteOption = UiStrings.Global__Delete.UiString();
 			if (HasRemoveCoding)
 			{
-				deleteOption = UiStrings.Global__Delete_from_Project;
+				deleteOption = UiStrings.Global__Delete_from_Project.UiString();
 			}
 
 			menu.Items.Add(MenuItemHelper.DeleteMenuItem(DeleteCommand, deleteOption, DeleteDisabledReason));
@@ -669,10 +669,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 			menu.Items.Add(MenuItemHelper.DocumentShowInManagerMenuItem(OpenManagerCommand));
 			menu.Items.Add(new Separator());
 			//2nd block: create folder
-			menu.Items.Add(MenuItemHelper.AddFolderMenuItem(CreateFolderCommand, UiStrings.Global__New_Folder));
+			menu.Items.Add(MenuItemHelper.AddFolderMenuItem(CreateFolderCommand, UiStrings.Global__New_Folder.UiString()));
 			menu.Items.Add(new Separator());
 			//3rd block: import and new document options
-			var importSubMenu = new MenuItem { Header = UiStrings.Global__Import };
+			var importSubMenu = new MenuItem { Header = UiStrings.Global__Import.UiString() };
 			importSubMenu.Items.Add(MenuItemHelper.ImportFileMenuItem(ImportDocumentsCommand));
 			importSubMenu.Items.Add(MenuItemHelper.ImportFolderMenuItem(ImportDocumentFromFolderCommand));
 			importSubMenu.Items.Add(MenuItemHelper.LinkedAudioVideoMenuItem(ImportLinkedVideoCommand));

@@ -513,8 +513,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 			{
 				// Code folders filter quotations; document folders below filter documents.
 				var action = new SetQuotationFolderFilterAction(Session, selectedFolders, filterOperator);
-				UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Global_Quotation_Filter, UiString.Null, UiString.Null,
-					UiStrings.Global__Global_Quotation_Filter_Not_Possible, wu =>
+				UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Global_Quotation_Filter.UiString(), UiString.Null, UiString.Null,
+					UiStrings.Global__Global_Quotation_Filter_Not_Possible.UiString(), wu =>
 					{
 						action.Execute(wu);
 						return WorkUnit.WorkOutcome.DeSerialized;
@@ -523,8 +523,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 			else if (ContentType == CoreModel::EntityType.Document)
 			{
 				var action = new SetDocumentFolderFilterAction(Session, selectedFolders, filterOperator);
-				UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Global_Document_Filter, UiString.Null, UiString.Null,
-					UiStrings.Global__Global_Document_Filter_Not_Possible, wu =>
+				UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Global_Document_Filter.UiString(), UiString.Null, UiString.Null,
+					UiStrings.Global__Global_Document_Filter_Not_Possible.UiString(), wu =>
 					{
 						action.Execute(wu);
 						return WorkUnit.WorkOutcome.DeSerialized;
@@ -540,8 +540,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 			if (ContentType == CoreModel::EntityType.Tag)
 			{
 				var action = new SetTagFilterAction(Session, matchingGroups.OfType<CoreModel::Groups.TagGroup>(), filterOperator);
-				UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Global_Code_Filter, UiString.Null, UiString.Null,
-					UiStrings.Global__Global_Code_Filter_Not_Possible, wu =>
+				UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Global_Code_Filter.UiString(), UiString.Null, UiString.Null,
+					UiStrings.Global__Global_Code_Filter_Not_Possible.UiString(), wu =>
 					{
 						action.Execute(wu);
 						return WorkUnit.WorkOutcome.DeSerialized;
@@ -550,8 +550,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 			else if (ContentType == CoreModel::EntityType.Document)
 			{
 				var action = new SetDocumentFilterAction(Session, matchingGroups.OfType<CoreModel::Groups.DocumentGroup>(), filterOperator);
-				UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Global_Document_Filter, UiString.Null, UiString.Null,
-					UiStrings.Global__Global_Document_Filter_Not_Possible, wu =>
+				UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Global_Document_Filter.UiString(), UiString.Null, UiString.Null,
+					UiStrings.Global__Global_Document_Filter_Not_Possible.UiString(), wu =>
 					{
 						action.Execute(wu);
 						return WorkUnit.WorkOutcome.DeSerialized;
@@ -567,8 +567,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 				if (tags == null || !tags.Any()) return;
 
 				var action = new SetQuotationFilterAction(Session, tags, filterOperator);
-				UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Global_Quotation_Filter, UiString.Null, UiString.Null,
-					UiStrings.Global__Global_Quotation_Filter_Not_Possible, wu =>
+				UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Global_Quotation_Filter.UiString(), UiString.Null, UiString.Null,
+					UiStrings.Global__Global_Quotation_Filter_Not_Possible.UiString(), wu =>
 					{
 						action.Execute(wu);
 						return WorkUnit.WorkOutcome.DeSerialized;
@@ -580,8 +580,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 				if (documents == null || !documents.Any()) return;
 
 				var action = new SetDocumentQuotationFilterAction(Session, documents, filterOperator);
-				UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Global_Document_Filter, UiString.Null, UiString.Null,
-					UiStrings.Global__Global_Document_Filter_Not_Possible, wu =>
+				UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Global_Document_Filter.UiString(), UiString.Null, UiString.Null,
+					UiStrings.Global__Global_Document_Filter_Not_Possible.UiString(), wu =>
 					{
 						action.Execute(wu);
 						return WorkUnit.WorkOutcome.DeSerialized;
@@ -602,13 +602,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 					selected,
 					CoreModel::EntityType.Quotation,
 					filterOperator,
-					UiStrings.Global__Filter_quotations_coded_with_Item,
-					UiStrings.Global__Filter_quotations_coded_with_Operator_any_Operator_of_the,
-					UiStrings.Global__Filter_quotations_coded_with_Operator_all_Operator_of_the,
+					UiStrings.Global__Filter_quotations_coded_with_Item.UiString(),
+					UiStrings.Global__Filter_quotations_coded_with_Operator_any_Operator_of_the.UiString(),
+					UiStrings.Global__Filter_quotations_coded_with_Operator_all_Operator_of_the.UiString(),
 					true);
 
-				UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Global_Quotation_Filter, UiString.Null, UiString.Null,
-					UiStrings.Global__Global_Quotation_Filter_Not_Possible, wu =>
+				UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Global_Quotation_Filter.UiString(), UiString.Null, UiString.Null,
+					UiStrings.Global__Global_Quotation_Filter_Not_Possible.UiString(), wu =>
 					{
 						// Index 1 of the project quotation filter's Filters list receives the code
 						// criterion; the document branch below writes index 2, so the two global
@@ -623,13 +623,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 					selected,
 					CoreModel::EntityType.Quotation,
 					filterOperator,
-					UiStrings.SetDocumentQuotationFilterAction__Filter_quotations_in_document_〳LessThan〵Item_〳GreaterThan〵,
-					UiStrings.SetDocumentQuotationFilterAction__Filter_quotations_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_documents_〳LessThan〵ItemList〳GreaterThan〵,
-					UiStrings.SetDocumentQuotationFilterAction__Filter_quotations_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_documents_〳LessThan〵ItemList〳GreaterThan〵,
+					UiStrings.SetDocumentQuotationFilterAction__Filter_quotations_in_document_〳LessThan〵Item_〳GreaterThan〵.UiString(),
+					UiStrings.SetDocumentQuotationFilterAction__Filter_quotations_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵_Operator〳GreaterThan〵_of_the_documents_〳LessThan〵ItemList〳GreaterThan〵.UiString(),
+					UiStrings.SetDocumentQuotationFilterAction__Filter_quotations_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵_Operator〳GreaterThan〵_of_the_documents_〳LessThan〵ItemList〳GreaterThan〵.UiString(),
 					false);
 
-				UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Global_Document_Filter, UiString.Null, UiString.Null,
-					UiStrings.Global__Global_Document_Filter_Not_Possible, wu =>
+				UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Global_Document_Filter.UiString(), UiString.Null, UiString.Null,
+					UiStrings.Global__Global_Document_Filter_Not_Possible.UiString(), wu =>
 					{
 						// Index 2 holds the document criterion, apart from the code criterion at
 						// index 1, so setting one does not overwrite the other.
@@ -656,8 +656,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 			if (ContentType == CoreModel::EntityType.Tag)
 			{
 				var action = new ClearQuotationFilterAction(Session);
-				UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Global_Quotation_Filter, UiString.Null, UiString.Null,
-					UiStrings.Global__Clear_Global_Quotation_Filter_Not_Possible, wu =>
+				UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Global_Quotation_Filter.UiString(), UiString.Null, UiString.Null,
+					UiStrings.Global__Clear_Global_Quotation_Filter_Not_Possible.UiString(), wu =>
 					{
 						action.Execute(wu);
 						return WorkUnit.WorkOutcome.DeSerialized;
@@ -666,8 +666,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 			else if (ContentType == CoreModel::EntityType.Document)
 			{
 				var action = new ClearDocumentQuotationFilterAction(Session);
-				UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Global_Document_Filter, UiString.Null, UiString.Null,
-					UiStrings.Global__Clear_Global_Document_Filter_Not_Possible, wu =>
+				UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Global_Document_Filter.UiString(), UiString.Null, UiString.Null,
+					UiStrings.Global__Clear_Global_Document_Filter_Not_Possible.UiString(), wu =>
 					{
 						action.Execute(wu);
 						return WorkUnit.WorkOutcome.DeSerialized;
@@ -686,7 +686,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 				menu.Items.Add(MenuItemHelper.ShowInNetworkMenuItem(OpenNetworkViewCommand));
 				menu.Items.Add(new Separator());
 				menu.Items.Add(MenuItemHelper.CopyMenuItem(CopyCommand));
-				menu.Items.Add(MenuItemHelper.DeleteMenuItem(DeleteCommand, UiStrings.Global__Delete, DeleteDisabledReason));
+				menu.Items.Add(MenuItemHelper.DeleteMenuItem(DeleteCommand, UiStrings.Global__Delete.UiString(), DeleteDisabledReason));
 				return menu;
 			}
 
@@ -730,7 +730,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 			}
 
 			menu.Items.Add(MenuItemHelper.CopyMenuItem(CopyCommand));
-			menu.Items.Add(MenuItemHelper.DeleteMenuItem(DeleteCommand, UiStrings.Global__Delete, DeleteDisabledReason));
+			menu.Items.Add(MenuItemHelper.DeleteMenuItem(DeleteCommand, UiStrings.Global__Delete.UiString(), DeleteDisabledReason));
 
 			return menu;
 		}

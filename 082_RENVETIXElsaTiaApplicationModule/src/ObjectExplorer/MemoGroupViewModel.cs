@@ -216,7 +216,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 		        caption = UiStrings.MemoGroupViewModel__GetDeleteItemsExecuteWorkInfo__caption2;
 		        success = UiStrings.MemoGroupViewModel__GetDeleteItemsExecuteWorkInfo__success2;
 	        }
-	        return ExecuteWorkInfo.Create(action, title, caption, success);
+	        return ExecuteWorkInfo.Create(action, title.UiString(), caption.UiString(), success.UiString());
         }
 
         public override ExecuteWorkInfo GetRemoveItemsFromGroupExecuteWorkInfo(List<ObjectExplorerTreeViewModel> models)
@@ -235,7 +235,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
             var title = UiStrings.MemosManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__undoText;
             var caption = UiStrings.MemosManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__caption;
             var success = UiStrings.MemosManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__success;
-            return ExecuteWorkInfo.Create(action, title, caption, success);
+            return ExecuteWorkInfo.Create(action, title.UiString(), caption.UiString(), success.UiString());
         }
 
         public override RenameDialogClient GetRenameDialogClient(UI.ProjectUiSession session)

@@ -107,7 +107,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos
 				_ => GlobalFilterAction.SimpleOperator.And
 			};
 			var action = new SetMemoFilterAction(Session, groups, simpleOperator);
-			InteractionService.UiService.ExecuteWorkTransactionless(false, UiStrings.MemosManagerViewModel__SetGlobalMemoFilter_Execute__Execute_undoTitle, UiStrings.MemosManagerViewModel__SetGlobalMemoFilter_Execute__Execute_savingChangesText, UiStrings.MemosManagerViewModel__SetGlobalMemoFilter_Execute__Execute_successMessage, UiStrings.MemosManagerViewModel__SetGlobalMemoFilter_Execute__Execute_cancelMessage, wu =>
+			InteractionService.UiService.ExecuteWorkTransactionless(false, UiStrings.MemosManagerViewModel__SetGlobalMemoFilter_Execute__Execute_undoTitle.UiString(), UiStrings.MemosManagerViewModel__SetGlobalMemoFilter_Execute__Execute_savingChangesText.UiString(), UiStrings.MemosManagerViewModel__SetGlobalMemoFilter_Execute__Execute_successMessage.UiString(), UiStrings.MemosManagerViewModel__SetGlobalMemoFilter_Execute__Execute_cancelMessage.UiString(), wu =>
 			{
 				action.Execute(wu);
 				return WorkUnit.WorkOutcome.Save;
@@ -142,7 +142,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos
 		private void ClearGlobalMemoFilter_Execute()
 		{
 			var action = new ClearMemoFilterAction(Session);
-			InteractionService.UiService.ExecuteWorkTransactionless(false, UiStrings.MemosManagerViewModel__ClearGlobalMemoFilter_Execute__Execute_undoTitle, UiStrings.MemosManagerViewModel__ClearGlobalMemoFilter_Execute__Execute_savingChangesText, UiStrings.MemosManagerViewModel__ClearGlobalMemoFilter_Execute__Execute_successMessage, UiStrings.MemosManagerViewModel__ClearGlobalMemoFilter_Execute__Execute_cancelMessage, wu =>
+			InteractionService.UiService.ExecuteWorkTransactionless(false, UiStrings.MemosManagerViewModel__ClearGlobalMemoFilter_Execute__Execute_undoTitle.UiString(), UiStrings.MemosManagerViewModel__ClearGlobalMemoFilter_Execute__Execute_savingChangesText.UiString(), UiStrings.MemosManagerViewModel__ClearGlobalMemoFilter_Execute__Execute_successMessage.UiString(), UiStrings.MemosManagerViewModel__ClearGlobalMemoFilter_Execute__Execute_cancelMessage.UiString(), wu =>
 			{
 				action.Execute(wu);
 				return WorkUnit.WorkOutcome.Save;
@@ -162,13 +162,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos
 		internal override void CreateGroupingList()
 		{
 			_GroupingList = new List<ListViewGrouping>();
-			_GroupingList.Add(new ListViewGrouping(UiStrings.MemosManagerViewModel__CreateGroupingList, string.Empty, string.Empty));
-			_GroupingList.Add(new ListViewGrouping(UiStrings.MemosManagerViewModel__CreateGroupingList2, "Density", "Density"));
-			_GroupingList.Add(new ListViewGrouping(UiStrings.MemosManagerViewModel__CreateGroupingList3, "Grounding", "Grounding"));
-			_GroupingList.Add(new ListViewGrouping(UiStrings.MemosManagerViewModel__CreateGroupingList4, "Author", "Author.Name".NlsPropertyPath()));
-			_GroupingList.Add(new ListViewGrouping(UiStrings.MemosManagerViewModel__CreateGroupingList5, "Creator", "Creator.Name".NlsPropertyPath()));
-			_GroupingList.Add(new ListViewGrouping(UiStrings.MemosManagerViewModel__CreateGroupingList6, "CreationTimestamp", "CreationTimestamp"));
-			_GroupingList.Add(new ListViewGrouping(UiStrings.MemosManagerViewModel__CreateGroupingList7, "ModificationTimestamp", "ModificationTimestamp"));
+			_GroupingList.Add(new ListViewGrouping(UiStrings.MemosManagerViewModel__CreateGroupingList.UiString(), string.Empty, string.Empty));
+			_GroupingList.Add(new ListViewGrouping(UiStrings.MemosManagerViewModel__CreateGroupingList2.UiString(), "Density", "Density"));
+			_GroupingList.Add(new ListViewGrouping(UiStrings.MemosManagerViewModel__CreateGroupingList3.UiString(), "Grounding", "Grounding"));
+			_GroupingList.Add(new ListViewGrouping(UiStrings.MemosManagerViewModel__CreateGroupingList4.UiString(), "Author", "Author.Name".NlsPropertyPath()));
+			_GroupingList.Add(new ListViewGrouping(UiStrings.MemosManagerViewModel__CreateGroupingList5.UiString(), "Creator", "Creator.Name".NlsPropertyPath()));
+			_GroupingList.Add(new ListViewGrouping(UiStrings.MemosManagerViewModel__CreateGroupingList6.UiString(), "CreationTimestamp", "CreationTimestamp"));
+			_GroupingList.Add(new ListViewGrouping(UiStrings.MemosManagerViewModel__CreateGroupingList7.UiString(), "ModificationTimestamp", "ModificationTimestamp"));
 		}
 
 		#endregion
@@ -297,9 +297,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos
 			MemoGroup[] arguments = SelectedGroups.OfType<MemoGroup>().ToArray();
 			if (arguments.Length == 0) return null;
 			var action = new DeleteMemoGroupsAction(Session, arguments);
-			UiString undoText = UiStrings.MemosManagerViewModel__GetDeleteGroupItemsExecuteWorkInfo__undoText;
-			UiString caption = UiStrings.MemosManagerViewModel__GetDeleteGroupItemsExecuteWorkInfo__caption;
-			UiString successMessage = UiStrings.MemosManagerViewModel__GetDeleteGroupItemsExecuteWorkInfo__success;
+			UiString undoText = UiStrings.MemosManagerViewModel__GetDeleteGroupItemsExecuteWorkInfo__undoText.UiString();
+			UiString caption = UiStrings.MemosManagerViewModel__GetDeleteGroupItemsExecuteWorkInfo__caption.UiString();
+			UiString successMessage = UiStrings.MemosManagerViewModel__GetDeleteGroupItemsExecuteWorkInfo__success.UiString();
 			return ExecuteWorkInfo.Create(action, undoText, caption, successMessage);
 		}
 
@@ -314,9 +314,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos
 			var items = SelectedItems.OfType<Memo>().ToArray();
 			if (items.Length == 0) return null;
 			var action = new RemoveMemosFromMemoGroupAction(Session, group) {Items = items};
-			var undoText = action.Items.Count == 1 ? UiStrings.MemosManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__undoText : UiStrings.MemosManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__undoText2;
-			var caption = action.Items.Count == 1 ? UiStrings.MemosManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__caption : UiStrings.MemosManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__caption2;
-			var successMessage = action.Items.Count == 1 ? UiStrings.MemosManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__success : UiStrings.MemosManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__success2;
+			var undoText = action.Items.Count == 1 ? UiStrings.MemosManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__undoText.UiString() : UiStrings.MemosManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__undoText2.UiString();
+			var caption = action.Items.Count == 1 ? UiStrings.MemosManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__caption.UiString() : UiStrings.MemosManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__caption2.UiString();
+			var successMessage = action.Items.Count == 1 ? UiStrings.MemosManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__success.UiString() : UiStrings.MemosManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__success2.UiString();
 			return ExecuteWorkInfo.Create(action, undoText, caption, successMessage);
 		}
 
@@ -345,9 +345,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos
 
 				// Texts are chosen by how many groups were selected, not by how many actually lose
 				// memos; the work still runs if the mapping ended up empty.
-				UiString undoText = groups.Count == 1 ? UiStrings.MemoGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__undoText : UiStrings.MemoGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__undoText2;
-				UiString caption = groups.Count == 1 ? UiStrings.MemoGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__caption : UiStrings.MemoGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__caption2;
-				UiString successMessage = groups.Count == 1 ? UiStrings.MemoGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__success : UiStrings.MemoGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__success2;
+				UiString undoText = groups.Count == 1 ? UiStrings.MemoGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__undoText.UiString() : UiStrings.MemoGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__undoText2.UiString();
+				UiString caption = groups.Count == 1 ? UiStrings.MemoGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__caption.UiString() : UiStrings.MemoGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__caption2.UiString();
+				UiString successMessage = groups.Count == 1 ? UiStrings.MemoGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__success.UiString() : UiStrings.MemoGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__success2.UiString();
 				// All removals share one work unit, so they are saved together.
 				InteractionService.UiService.ExecuteWork(false, undoText, caption, successMessage, wu =>
 				{
@@ -391,9 +391,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos
 			Memo[] items = SelectedItems.OfType<Memo>().ToArray();
 			if (items.Length == 0) return null;
 			DeleteMemosAction action = new DeleteMemosAction(Session, items);
-			UiString undoText = items.Length == 1 ? UiStrings.MemosManagerViewModel__GetDeleteItemsExecuteWorkInfo__undoText : UiStrings.MemosManagerViewModel__GetDeleteItemsExecuteWorkInfo__undoText2;
-			UiString caption = items.Length == 1 ? UiStrings.MemosManagerViewModel__GetDeleteItemsExecuteWorkInfo__caption : UiStrings.MemosManagerViewModel__GetDeleteItemsExecuteWorkInfo__caption2;
-			UiString successMessage = items.Length == 1 ? UiStrings.MemosManagerViewModel__GetDeleteItemsExecuteWorkInfo__success : UiStrings.MemosManagerViewModel__GetDeleteItemsExecuteWorkInfo__success2;
+			UiString undoText = items.Length == 1 ? UiStrings.MemosManagerViewModel__GetDeleteItemsExecuteWorkInfo__undoText.UiString() : UiStrings.MemosManagerViewModel__GetDeleteItemsExecuteWorkInfo__undoText2.UiString();
+			UiString caption = items.Length == 1 ? UiStrings.MemosManagerViewModel__GetDeleteItemsExecuteWorkInfo__caption.UiString() : UiStrings.MemosManagerViewModel__GetDeleteItemsExecuteWorkInfo__caption2.UiString();
+			UiString successMessage = items.Length == 1 ? UiStrings.MemosManagerViewModel__GetDeleteItemsExecuteWorkInfo__success.UiString() : UiStrings.MemosManagerViewModel__GetDeleteItemsExecuteWorkInfo__success2.UiString();
 			return ExecuteWorkInfo.Create(action, undoText, caption, successMessage);
 		}
 
@@ -484,26 +484,26 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos
 		/// </summary>
 		protected override UiString CreateHitListTitle(IEnumerable<Entity> entities)
 		{
-			if (entities == null) return UiStrings.MemosManagerViewModel__CreateHitListTitle;
+			if (entities == null) return UiStrings.MemosManagerViewModel__CreateHitListTitle.UiString();
 			var firstEntity = entities.FirstOrDefault();
-			if (firstEntity == null) return UiStrings.ManagerViewModel__TextSearch_Execute__parameters_Caption;
+			if (firstEntity == null) return UiStrings.ManagerViewModel__TextSearch_Execute__parameters_Caption.UiString();
 			// Count() enumerates the sequence again, so a lazy sequence is walked twice.
-			if (entities.Count() == 1) return (UiString)string.Format(UiStrings.MemosManagerViewModel__CreateHitListTitle2, firstEntity.Name);
-			return (UiString)string.Format(UiStrings.MemosManagerViewModel__CreateHitListTitle3, ManagerHelper.ConcatenateEntityNames(entities.ToArray(), 120));
+			if (entities.Count() == 1) return (UiString)string.Format(UiStrings.MemosManagerViewModel__CreateHitListTitle2.UiString(), firstEntity.Name);
+			return (UiString)string.Format(UiStrings.MemosManagerViewModel__CreateHitListTitle3.UiString(), ManagerHelper.ConcatenateEntityNames(entities.ToArray(), 120));
 		}
 
 		protected override FilterCriterionViewModel CreateSearchForItemsCriterion()
 		{
-			return new EntityNameCriterion(UiStrings.MemosManagerViewModel__CreateSearchForItemsCriterion__ctor_EntityNameCriterion);
+			return new EntityNameCriterion(UiStrings.MemosManagerViewModel__CreateSearchForItemsCriterion__ctor_EntityNameCriterion.UiString());
 		}
 
 		#endregion
 
 		#region Overrides of GroupManagerViewModel
 
-		protected override UiString SingleGroupFilterHeading => UiStrings.MemosManagerViewModel__get_SingleGroupFilterHeading;
-		protected override UiString MultipleGroupsUnionFilterHeading => UiStrings.MemosManagerViewModel__get_MultipleGroupsUnionFilterHeading;
-		protected override UiString MultipleGroupsIntersectionFilterHeading => UiStrings.MemosManagerViewModel__get_MultipleGroupsIntersectionFilterHeading;
+		protected override UiString SingleGroupFilterHeading => UiStrings.MemosManagerViewModel__get_SingleGroupFilterHeading.UiString();
+		protected override UiString MultipleGroupsUnionFilterHeading => UiStrings.MemosManagerViewModel__get_MultipleGroupsUnionFilterHeading.UiString();
+		protected override UiString MultipleGroupsIntersectionFilterHeading => UiStrings.MemosManagerViewModel__get_MultipleGroupsIntersectionFilterHeading.UiString();
 
 		#endregion
 
@@ -513,11 +513,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos
 		{
 			switch (filterType)
 			{
-				case ManagerFilterType.Today: return new IsEntityCreatedOrModifiedTodayCriterion(UiStrings.MemosManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedTodayCriterion, UiStrings.MemosManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedTodayCriterion2);
-				case ManagerFilterType.ThisWeek: return new IsEntityCreatedOrModifiedThisWeekCriterion(UiStrings.MemosManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedThisWeekCriterion, UiStrings.MemosManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedThisWeekCriterion2);
+				case ManagerFilterType.Today: return new IsEntityCreatedOrModifiedTodayCriterion(UiStrings.MemosManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedTodayCriterion.UiString(), UiStrings.MemosManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedTodayCriterion2.UiString());
+				case ManagerFilterType.ThisWeek: return new IsEntityCreatedOrModifiedThisWeekCriterion(UiStrings.MemosManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedThisWeekCriterion.UiString(), UiStrings.MemosManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedThisWeekCriterion2.UiString());
 				// Session may be null here, in which case the criterion gets no current user.
-				case ManagerFilterType.OnlyMine: return new IsEntityCreatedOrModifiedByUserCriterion(UiStrings.MemosManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedByUserCriterion, UiStrings.MemosManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedByUserCriterion2, Session?.CurrentUser);
-				case ManagerFilterType.Commented: return new IsEntityCommentedCriterion(UiStrings.MemosManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCommentedCriterion, UiStrings.MemosManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCommentedCriterion2);
+				case ManagerFilterType.OnlyMine: return new IsEntityCreatedOrModifiedByUserCriterion(UiStrings.MemosManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedByUserCriterion.UiString(), UiStrings.MemosManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedByUserCriterion2.UiString(), Session?.CurrentUser);
+				case ManagerFilterType.Commented: return new IsEntityCommentedCriterion(UiStrings.MemosManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCommentedCriterion.UiString(), UiStrings.MemosManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCommentedCriterion2.UiString());
 				default: return base.GetCriterionForManagerFilter(filterType);
 			}
 		}
@@ -533,7 +533,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos
 
 		protected override FilterCriterionViewModel CreateSearchForGroupsCriterion()
 		{
-			return new EntityNameCriterion(UiStrings.MemosManagerViewModel__CreateSearchForGroupsCriterion__ctor_EntityNameCriterion);
+			return new EntityNameCriterion(UiStrings.MemosManagerViewModel__CreateSearchForGroupsCriterion__ctor_EntityNameCriterion.UiString());
 		}
 
 		#endregion
@@ -561,8 +561,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos
 			// when the export reports success, so a cancelled or failed export keeps the previous
 			// choice.
 			if (Session.HasSetting(CachedDefaults)) columns = Session.GetSetting(CachedDefaults);
-			var result = UiStrings.MemosManagerViewModel__ExcelExport_Execute__result;
-			UiString caption = UiStrings.MemosManagerViewModel__ExcelExport_Execute__report__ctor_EntityExcelReport;
+			var result = UiStrings.MemosManagerViewModel__ExcelExport_Execute__result.UiString();
+			UiString caption = UiStrings.MemosManagerViewModel__ExcelExport_Execute__report__ctor_EntityExcelReport.UiString();
 			var exportResult = ExportExcel(columns, caption, result);
 			if (exportResult.Success) Session.SetSetting(CachedDefaults, exportResult.Columns);
 		}
@@ -575,11 +575,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos
 		protected override List<ExcelExportColumnDefinition> GetExcelExportDefinitions()
 		{
 			List<ExcelExportColumnDefinition> definitions = new List<ExcelExportColumnDefinition>();
-			definitions.Add(GetNameDefinition(UiStrings.MemosManagerViewModel__GetExcelExportDefinitions));
+			definitions.Add(GetNameDefinition(UiStrings.MemosManagerViewModel__GetExcelExportDefinitions.UiString()));
 			// An empty string is written when the entity is not a memo or the memo has no type, so
 			// the cell is blank rather than null.
 			Func<Entity, object> memoTypeGetter = e => e is Memo { MemoType: { } } memo ? memo.MemoType.Name : string.Empty;
-			ExcelExportColumnDefinition definition = new ExcelExportColumnDefinition("MemoType".NlsNeutral(), UiStrings.MemosManagerViewModel__GetExcelExportDefinitions__definition__ctor_ExcelExportColumnDefinition, memoTypeGetter, DataFormat.Text, 20, HorizontalOrientation.Left);
+			ExcelExportColumnDefinition definition = new ExcelExportColumnDefinition("MemoType".NlsNeutral(), UiStrings.MemosManagerViewModel__GetExcelExportDefinitions__definition__ctor_ExcelExportColumnDefinition.UiString(), memoTypeGetter, DataFormat.Text, 20, HorizontalOrientation.Left);
 			definitions.Add(definition);
 			
 			// Memos without a medium export empty content; otherwise the plain text is built from
@@ -590,7 +590,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos
 				var lookupTable = TextLookupTableServices.GetTextLookupTable(memo.Medium, Session);
 				return lookupTable.Text;
 			};
-			definition = new ExcelExportColumnDefinition("Content".NlsNeutral(), UiStrings.MemosManagerViewModel__GetExcelExportDefinitions__definition__ctor_ExcelExportColumnDefinition2, contentGetter, DataFormat.BlockText, 60, HorizontalOrientation.Left);
+			definition = new ExcelExportColumnDefinition("Content".NlsNeutral(), UiStrings.MemosManagerViewModel__GetExcelExportDefinitions__definition__ctor_ExcelExportColumnDefinition2.UiString(), contentGetter, DataFormat.BlockText, 60, HorizontalOrientation.Left);
 			definitions.Add(definition);
 
 			definitions.Add(GetCommentDefinition());
@@ -598,11 +598,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos
 			// Grounding and Density use a direct cast, so these getters assume every exported
 			// entity is a Memo; any other entity type would throw here.
 			Func<Entity, object> groundingGetter = e => ((Memo) e).Grounding;
-			definition = new ExcelExportColumnDefinition("Grounding".NlsNeutral(), UiStrings.MemosManagerViewModel__GetExcelExportDefinitions__definition__ctor_ExcelExportColumnDefinition3, groundingGetter, DataFormat.Integer, 12, HorizontalOrientation.Right);
+			definition = new ExcelExportColumnDefinition("Grounding".NlsNeutral(), UiStrings.MemosManagerViewModel__GetExcelExportDefinitions__definition__ctor_ExcelExportColumnDefinition3.UiString(), groundingGetter, DataFormat.Integer, 12, HorizontalOrientation.Right);
 			definitions.Add(definition);
 
 			Func<Entity, object> densityGetter = e => ((Memo) e).Density;
-			definition = new ExcelExportColumnDefinition("Density".NlsNeutral(), UiStrings.MemosManagerViewModel__GetExcelExportDefinitions__definition__ctor_ExcelExportColumnDefinition4, densityGetter, DataFormat.Integer, 12, HorizontalOrientation.Right);
+			definition = new ExcelExportColumnDefinition("Density".NlsNeutral(), UiStrings.MemosManagerViewModel__GetExcelExportDefinitions__definition__ctor_ExcelExportColumnDefinition4.UiString(), densityGetter, DataFormat.Integer, 12, HorizontalOrientation.Right);
 			definitions.Add(definition);
 
 			// Group names are joined one per line; Trim removes the trailing newline left by
@@ -623,7 +623,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos
 
 				return groups;
 			};
-			definition = new ExcelExportColumnDefinition("Groups".NlsNeutral(), UiStrings.MemosManagerViewModel__GetExcelExportDefinitions__definition__ctor_ExcelExportColumnDefinition5, groupGetter, DataFormat.BlockText, 40, HorizontalOrientation.Left);
+			definition = new ExcelExportColumnDefinition("Groups".NlsNeutral(), UiStrings.MemosManagerViewModel__GetExcelExportDefinitions__definition__ctor_ExcelExportColumnDefinition5.UiString(), groupGetter, DataFormat.BlockText, 40, HorizontalOrientation.Left);
 			definitions.Add(definition);
 
 			definitions.AddRange(GetCommonExcelExportDefinitions());
@@ -635,7 +635,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos
 		{
 			ExcelExportMetaData metaData = new ExcelExportMetaData();
 			metaData.Project = Session.Project;
-			metaData.Title = UiStrings.MemosManagerViewModel__GetExcelExportMetaData__meta_Title;
+			metaData.Title = UiStrings.MemosManagerViewModel__GetExcelExportMetaData__meta_Title.UiString();
 			metaData.Creator = Session.CurrentUser;
 			metaData.CreationDate = DateTime.Now;
 			return metaData;
@@ -659,7 +659,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos
 		{
 			if (!IsSessionValid()) return;
 			var selecedMemos = SelectedItems.Cast<Memo>().ToList();
-			InteractionService.UiService.ExecuteWork(false, UiStrings.TagsManagerViewModel__DuplicateCode_Execute, workUnit =>
+			InteractionService.UiService.ExecuteWork(false, UiStrings.TagsManagerViewModel__DuplicateCode_Execute.UiString(), workUnit =>
 			{
 				var action = new DuplicateMemosAction(Session, selecedMemos);
 				action.Execute(workUnit);

@@ -140,11 +140,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
             var action = new DeleteTagsAction(Session, items, false);
             // Singular or plural texts follow the number of selected codes.
             var undoText =
-                items.Length == 1 ? UiStrings.TagsManagerViewModel__GetDeleteItemsExecuteWorkInfo__undoText : UiStrings.TagsManagerViewModel__GetDeleteItemsExecuteWorkInfo__undoText2;
+                items.Length == 1 ? UiStrings.TagsManagerViewModel__GetDeleteItemsExecuteWorkInfo__undoText.UiString() : UiStrings.TagsManagerViewModel__GetDeleteItemsExecuteWorkInfo__undoText2.UiString();
             var caption =
-                items.Length == 1 ? UiStrings.TagsManagerViewModel__GetDeleteItemsExecuteWorkInfo__caption : UiStrings.TagsManagerViewModel__GetDeleteItemsExecuteWorkInfo__caption2;
+                items.Length == 1 ? UiStrings.TagsManagerViewModel__GetDeleteItemsExecuteWorkInfo__caption.UiString() : UiStrings.TagsManagerViewModel__GetDeleteItemsExecuteWorkInfo__caption2.UiString();
             var success =
-                items.Length == 1 ? UiStrings.TagsManagerViewModel__GetDeleteItemsExecuteWorkInfo__success : UiStrings.TagsManagerViewModel__GetDeleteItemsExecuteWorkInfo__success2;
+                items.Length == 1 ? UiStrings.TagsManagerViewModel__GetDeleteItemsExecuteWorkInfo__success.UiString() : UiStrings.TagsManagerViewModel__GetDeleteItemsExecuteWorkInfo__success2.UiString();
 
             return ExecuteWorkInfo.Create(action, undoText, caption, success);
         }
@@ -193,14 +193,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
         internal override void CreateGroupingList()
         {
             _GroupingList = new List<ListViewGrouping>();
-            _GroupingList.Add(new ListViewGrouping(UiStrings.TagsManagerViewModel__CreateGroupingList, string.Empty, string.Empty));
-            _GroupingList.Add(new ListViewGrouping(UiStrings.TagsManagerViewModel__CreateGroupingList2, "NameFirstChar", "Name"));
-            _GroupingList.Add(new ListViewGrouping(UiStrings.TagsManagerViewModel__CreateGroupingList3, "Density", "Density"));
-            _GroupingList.Add(new ListViewGrouping(UiStrings.TagsManagerViewModel__CreateGroupingList4, "Grounding", "Grounding"));
-            _GroupingList.Add(new ListViewGrouping(UiStrings.TagsManagerViewModel__CreateGroupingList5, "Author", "Author.Name".NlsPropertyPath()));
-            _GroupingList.Add(new ListViewGrouping(UiStrings.TagsManagerViewModel__CreateGroupingList6, "Creator", "Creator.Name".NlsPropertyPath()));
-            _GroupingList.Add(new ListViewGrouping(UiStrings.TagsManagerViewModel__CreateGroupingList7, "CreationTimestamp", "CreationTimestamp"));
-            _GroupingList.Add(new ListViewGrouping(UiStrings.TagsManagerViewModel__CreateGroupingList8, "ModificationTimestamp", "ModificationTimestamp"));
+            _GroupingList.Add(new ListViewGrouping(UiStrings.TagsManagerViewModel__CreateGroupingList.UiString(), string.Empty, string.Empty));
+            _GroupingList.Add(new ListViewGrouping(UiStrings.TagsManagerViewModel__CreateGroupingList2.UiString(), "NameFirstChar", "Name"));
+            _GroupingList.Add(new ListViewGrouping(UiStrings.TagsManagerViewModel__CreateGroupingList3.UiString(), "Density", "Density"));
+            _GroupingList.Add(new ListViewGrouping(UiStrings.TagsManagerViewModel__CreateGroupingList4.UiString(), "Grounding", "Grounding"));
+            _GroupingList.Add(new ListViewGrouping(UiStrings.TagsManagerViewModel__CreateGroupingList5.UiString(), "Author", "Author.Name".NlsPropertyPath()));
+            _GroupingList.Add(new ListViewGrouping(UiStrings.TagsManagerViewModel__CreateGroupingList6.UiString(), "Creator", "Creator.Name".NlsPropertyPath()));
+            _GroupingList.Add(new ListViewGrouping(UiStrings.TagsManagerViewModel__CreateGroupingList7.UiString(), "CreationTimestamp", "CreationTimestamp"));
+            _GroupingList.Add(new ListViewGrouping(UiStrings.TagsManagerViewModel__CreateGroupingList8.UiString(), "ModificationTimestamp", "ModificationTimestamp"));
         }
 
         public ObserverCommand SetGlobalTagFilterCommand
@@ -238,10 +238,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
             InteractionService.UiService
                 .ExecuteWorkTransactionless(
                     false,
-                    UiStrings.TagsManagerViewModel__SetGlobalTagFilter_Execute__Execute_undoTitle,
-                    UiStrings.TagsManagerViewModel__SetGlobalTagFilter_Execute__Execute_savingChangesText,
-                    UiStrings.TagsManagerViewModel__SetGlobalTagFilter_Execute__Execute_successMessage,
-                    UiStrings.TagsManagerViewModel__SetGlobalTagFilter_Execute__Execute_cancelMessage,
+                    UiStrings.TagsManagerViewModel__SetGlobalTagFilter_Execute__Execute_undoTitle.UiString(),
+                    UiStrings.TagsManagerViewModel__SetGlobalTagFilter_Execute__Execute_savingChangesText.UiString(),
+                    UiStrings.TagsManagerViewModel__SetGlobalTagFilter_Execute__Execute_successMessage.UiString(),
+                    UiStrings.TagsManagerViewModel__SetGlobalTagFilter_Execute__Execute_cancelMessage.UiString(),
                     workUnit =>
                     {
                         action.Execute(workUnit);
@@ -278,10 +278,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
 
             InteractionService.UiService.ExecuteWorkTransactionless(
                     false,
-                    UiStrings.TagsManagerViewModel__ClearGlobalTagFilter_Execute__Execute_undoTitle,
-                    UiStrings.TagsManagerViewModel__ClearGlobalTagFilter_Execute__Execute_savingChangesText,
-                    UiStrings.TagsManagerViewModel__ClearGlobalTagFilter_Execute__Execute_successMessage,
-                    UiStrings.TagsManagerViewModel__ClearGlobalTagFilter_Execute__Execute_cancelMessage,
+                    UiStrings.TagsManagerViewModel__ClearGlobalTagFilter_Execute__Execute_undoTitle.UiString(),
+                    UiStrings.TagsManagerViewModel__ClearGlobalTagFilter_Execute__Execute_savingChangesText.UiString(),
+                    UiStrings.TagsManagerViewModel__ClearGlobalTagFilter_Execute__Execute_successMessage.UiString(),
+                    UiStrings.TagsManagerViewModel__ClearGlobalTagFilter_Execute__Execute_cancelMessage.UiString(),
                     workUnit =>
                     {
                         action.Execute(workUnit);
@@ -334,8 +334,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
             if (((ProjectSession)Session).HasSetting(CachedDefaults))
                 cachedDefault = ((ProjectSession)Session).GetSetting(CachedDefaults);
 
-            var title = UiStrings.TagsManagerViewModel__ExcelExport_Execute__result;
-            var fileDefaultName = UiStrings.TagsManagerViewModel__ExcelExport_Execute__report__ctor_EntityExcelReport;
+            var title = UiStrings.TagsManagerViewModel__ExcelExport_Execute__result.UiString();
+            var fileDefaultName = UiStrings.TagsManagerViewModel__ExcelExport_Execute__report__ctor_EntityExcelReport.UiString();
 
             var result = ExportExcel(cachedDefault, fileDefaultName, title);
             // The column choice is remembered per user and project only when the export succeeded.
@@ -347,7 +347,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
         {
             var exportDefinitions = new List<ExcelExportColumnDefinition>();
 
-            var colDef = GetNameDefinition(UiStrings.TagsManagerViewModel__GetExcelExportDefinitions__definition);
+            var colDef = GetNameDefinition(UiStrings.TagsManagerViewModel__GetExcelExportDefinitions__definition.UiString());
             colDef.GetColorFunction = CreateColorFunction();
             exportDefinitions.Add(colDef);
 
@@ -355,12 +355,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
 
             // Assumes the entity is a Tag; any other entity would throw here.
             Func<Entity, object> func = e => (e as Tag).Grounding;
-            colDef = new ExcelExportColumnDefinition("Grounding".NlsNeutral(), UiStrings.TagsManagerViewModel__GetExcelExportDefinitions__definition__ctor_ExcelExportColumnDefinition,
+            colDef = new ExcelExportColumnDefinition("Grounding".NlsNeutral(), UiStrings.TagsManagerViewModel__GetExcelExportDefinitions__definition__ctor_ExcelExportColumnDefinition.UiString(),
                                                             func, DataFormat.Integer, 12, Internal.HorizontalOrientation.Right);
             exportDefinitions.Add(colDef);
 
             func = e => (e as Tag).Density;
-            colDef = new ExcelExportColumnDefinition("Density".NlsNeutral(), UiStrings.TagsManagerViewModel__GetExcelExportDefinitions__definition__ctor_ExcelExportColumnDefinition2,
+            colDef = new ExcelExportColumnDefinition("Density".NlsNeutral(), UiStrings.TagsManagerViewModel__GetExcelExportDefinitions__definition__ctor_ExcelExportColumnDefinition2.UiString(),
                                                             func, DataFormat.Integer, 12, Internal.HorizontalOrientation.Right);
             exportDefinitions.Add(colDef);
 
@@ -385,7 +385,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
 
                 return groups;
             };
-            colDef = new ExcelExportColumnDefinition("Groups".NlsNeutral(), UiStrings.TagsManagerViewModel__GetExcelExportDefinitions__definition__ctor_ExcelExportColumnDefinition3,
+            colDef = new ExcelExportColumnDefinition("Groups".NlsNeutral(), UiStrings.TagsManagerViewModel__GetExcelExportDefinitions__definition__ctor_ExcelExportColumnDefinition3.UiString(),
                                                      func, DataFormat.BlockText,
                                                      40, Internal.HorizontalOrientation.Left);
             exportDefinitions.Add(colDef);
@@ -398,7 +398,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
         {
             var metadata = new ExcelExportMetaData();
             metadata.Project = ((ProjectSession)Session).Project;
-            metadata.Title = UiStrings.TagsManagerViewModel__GetExcelExportMetaData__meta_Title;
+            metadata.Title = UiStrings.TagsManagerViewModel__GetExcelExportMetaData__meta_Title.UiString();
             metadata.Creator = ((ProjectSession)Session).CurrentUser;
             metadata.CreationDate = System.DateTime.Now;
 
@@ -432,7 +432,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
 
             uiService.ExecuteWork(
                 false,
-                UiStrings.TagsManagerViewModel__CreateFreeCode,
+                UiStrings.TagsManagerViewModel__CreateFreeCode.UiString(),
                 workUnit =>
                 {
                     createCodesAction.Execute(workUnit);
@@ -470,9 +470,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
 
                 Session.MainWindow.UiService.ExecuteWork(
                 false,
-                UiStrings.TagsManagerViewModel__ImportCodes_Execute__Execute_undoTitle,
-                UiStrings.TagsManagerViewModel__ImportCodes_Execute__Execute_caption,
-                UiStrings.TagsManagerViewModel__ImportCodes_Execute__Execute_savingChangesText,
+                UiStrings.TagsManagerViewModel__ImportCodes_Execute__Execute_undoTitle.UiString(),
+                UiStrings.TagsManagerViewModel__ImportCodes_Execute__Execute_caption.UiString(),
+                UiStrings.TagsManagerViewModel__ImportCodes_Execute__Execute_savingChangesText.UiString(),
                 workUnit =>
                 {
                     var asyncClient = workUnit.AsyncClient;
@@ -494,15 +494,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
                 // error text is used.
                 var error = action.GetValidationErrors().FirstOrDefault();
                 if (error == null)
-                    Session.MainWindow.UiService.Error(UiStrings.TagsManagerViewModel__ImportCodes_Execute__Error_text, UiStrings.TagsManagerViewModel__ImportCodes_Execute__Error_caption);
+                    Session.MainWindow.UiService.Error(UiStrings.TagsManagerViewModel__ImportCodes_Execute__Error_text.UiString(), UiStrings.TagsManagerViewModel__ImportCodes_Execute__Error_caption.UiString());
                 else
-                    Session.MainWindow.UiService.Error(error.DefaultErrorText, UiStrings.TagsManagerViewModel__ImportCodes_Execute__Error_caption2);
+                    Session.MainWindow.UiService.Error(error.DefaultErrorText, UiStrings.TagsManagerViewModel__ImportCodes_Execute__Error_caption2.UiString());
             }
         }
 
         private void ImportCode_Error(IWorker worker, Exception exception)
         {
-            var title = UiStrings.TagsManagerViewModel__ImportCode_Error__title;
+            var title = UiStrings.TagsManagerViewModel__ImportCode_Error__title.UiString();
             var info = new ExceptionInformation
             {
                 DesiredFileOrDirectoryName = CodeImportFileNme,
@@ -515,7 +515,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
             // the generic message with the file name shown.
             if (!Session.MainWindow.UiService.HandleIOExceptions(exception, info))
             {
-                UiString text = UiStrings.TagsManagerViewModel__ImportCode_Error__message;
+                UiString text = UiStrings.TagsManagerViewModel__ImportCode_Error__message.UiString();
                 text = string.Format(text, CodeImportFileNme);
                 Session.MainWindow.UiService.Error(text, title);
             }
@@ -555,9 +555,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
 
             Action<IWorker, Exception> errorHandler = (worker, exception) => ExportCode_Error(worker, exception);
 
-            Session.MainWindow.UiService.ExecuteWorkTransactionless(false, UiStrings.TagsManagerViewModel__ExportCodes_Execute__Execute_undoTitle,
-                UiStrings.TagsManagerViewModel__ExportCodes_Execute__Execute_successMessage,
-                UiStrings.TagsManagerViewModel__ExportCodes_Execute__Execute_cancelMessage,
+            Session.MainWindow.UiService.ExecuteWorkTransactionless(false, UiStrings.TagsManagerViewModel__ExportCodes_Execute__Execute_undoTitle.UiString(),
+                UiStrings.TagsManagerViewModel__ExportCodes_Execute__Execute_successMessage.UiString(),
+                UiStrings.TagsManagerViewModel__ExportCodes_Execute__Execute_cancelMessage.UiString(),
                 errorHandler,
                 workUnit =>
                 {
@@ -575,7 +575,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
 
         private void ExportCode_Error(IWorker worker, Exception exception)
         {
-            var title = UiStrings.TagsManagerViewModel__ExportCode_Error__title;
+            var title = UiStrings.TagsManagerViewModel__ExportCode_Error__title.UiString();
             var info = new ExceptionInformation
             {
                 DesiredFileOrDirectoryName = CodeExportFileNme,
@@ -586,7 +586,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
 
             if (!Session.MainWindow.UiService.HandleIOExceptions(exception, info))
             {
-                UiString text = UiStrings.TagsManagerViewModel__ExportCode_Error__message;
+                UiString text = UiStrings.TagsManagerViewModel__ExportCode_Error__message.UiString();
                 text = string.Format(text, CodeExportFileNme);
                 Session.MainWindow.UiService.Error(text, title);
             }
@@ -647,7 +647,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
 
             InteractionService.UiService.ExecuteWork(
                 false,
-                UiStrings.TagsManagerViewModel__DuplicateCode_Execute,
+                UiStrings.TagsManagerViewModel__DuplicateCode_Execute.UiString(),
                 workUnit =>
                 {
                     var action = new DuplicateCodesAction(Session, selecedTags);
@@ -729,7 +729,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
 
             InteractionService.UiService.ExecuteWork(
                 false,
-                UiStrings.TagsManagerViewModel__CreateSmartCodeSnapshot_Execute,
+                UiStrings.TagsManagerViewModel__CreateSmartCodeSnapshot_Execute.UiString(),
                 wu =>
                 {
                     var action = new CreateSmartCodeSnapshotAction(Session, selectedTag);
@@ -926,7 +926,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
                 ShowValidationErrors(action.GetValidationResults());
             }
             else
-                InteractionService.UiService.ExecuteWork(false, UiStrings.TagsManagerViewModel__MergeCodes_Execute, workUnit =>
+                InteractionService.UiService.ExecuteWork(false, UiStrings.TagsManagerViewModel__MergeCodes_Execute.UiString(), workUnit =>
                                                                                 {
                                                                                     action.Execute(workUnit);
                                                                                     return WorkUnit.WorkOutcome.NotSpecific;
@@ -952,7 +952,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
         private void MergeCodings_Execute(object sender, ExecuteEventArgs e)
         {
             var action = new MergeCodingsAction(Session);
-            InteractionService.UiService.ExecuteWork(false, UiStrings.TagsManagerViewModel__MergeCodings_Execute__Execute_undoTitle, workUnit =>
+            InteractionService.UiService.ExecuteWork(false, UiStrings.TagsManagerViewModel__MergeCodings_Execute__Execute_undoTitle.UiString(), workUnit =>
                                                                             {
                                                                                 action.Execute(workUnit);
                                                                                 return WorkUnit.WorkOutcome.NotSpecific;
@@ -1011,7 +1011,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
                 var result = results.First() as TagUsedInQueryError;
                 if (result != null)
                 {
-                    text = UiStrings.TagsManagerViewModel__ShowValidationErrors__term;
+                    text = UiStrings.TagsManagerViewModel__ShowValidationErrors__term.UiString();
                     text = string.Format(text, result.SuperCodeName, result.CodeName);
                 }
             }
@@ -1037,11 +1037,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
 
                 string superCodeList = string.Join(Environment.NewLine, supers);
                 string codeList = string.Join(Environment.NewLine, subs);
-                text = UiStrings.TagsManagerViewModel__ShowValidationErrors__term2;
+                text = UiStrings.TagsManagerViewModel__ShowValidationErrors__term2.UiString();
                 text = string.Format(text, superCodeList, codeList);
             }
 
-            InteractionService.UiService.Inform(text, UiStrings.TagsManagerViewModel__ShowValidationErrors);
+            InteractionService.UiService.Inform(text, UiStrings.TagsManagerViewModel__ShowValidationErrors.UiString());
         }
 
         /// <summary>
@@ -1099,7 +1099,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
             Browsers.OpenCodeTreeService.Execute(Session, new Browsers.OpenCodeTreeService.Parameters()
             {
                 Codes = codes,
-                Caption = UiStrings.TagsManagerViewModel__CodeTreeCommand_Execute__Caption
+                Caption = UiStrings.TagsManagerViewModel__CodeTreeCommand_Execute__Caption.UiString()
             });
         }
 
@@ -1196,7 +1196,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
 
             var many = SelectedItems.Count() > 1;
 
-            var undoTitle = many ? UiStrings.TagsManagerViewModel__DeleteCodesCommand_Execute : UiStrings.TagsManagerViewModel__DeleteCodesCommand_Execute2;
+            var undoTitle = many ? UiStrings.TagsManagerViewModel__DeleteCodesCommand_Execute.UiString() : UiStrings.TagsManagerViewModel__DeleteCodesCommand_Execute2.UiString();
 
             InteractionService.UiService.ExecuteWork(false,
                 undoTitle,
@@ -1411,7 +1411,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
             if (!action.IsValid())
                 return;
 
-            InteractionService.UiService.ExecuteWork(false, UiStrings.TagsManagerViewModel__ChangeTagColor,
+            InteractionService.UiService.ExecuteWork(false, UiStrings.TagsManagerViewModel__ChangeTagColor.UiString(),
                 wu =>
                 {
                     action.Execute(wu);
@@ -1429,7 +1429,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
             if (!action.IsValid())
                 return;
 
-            InteractionService.UiService.ExecuteWork(false, UiStrings.TagsManagerViewModel__RemoveTagColor,
+            InteractionService.UiService.ExecuteWork(false, UiStrings.TagsManagerViewModel__RemoveTagColor.UiString(),
                 wu =>
                 {
                     action.Execute(wu);
@@ -1480,9 +1480,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
                 return null;
 
             var action = new DeleteTagGroupsAction(Session, groups);
-            var undoText = UiStrings.TagsManagerViewModel__GetDeleteGroupItemsExecuteWorkInfo__undoText;
-            var caption = UiStrings.TagsManagerViewModel__GetDeleteGroupItemsExecuteWorkInfo__caption;
-            var success = UiStrings.TagsManagerViewModel__GetDeleteGroupItemsExecuteWorkInfo__success;
+            var undoText = UiStrings.TagsManagerViewModel__GetDeleteGroupItemsExecuteWorkInfo__undoText.UiString();
+            var caption = UiStrings.TagsManagerViewModel__GetDeleteGroupItemsExecuteWorkInfo__caption.UiString();
+            var success = UiStrings.TagsManagerViewModel__GetDeleteGroupItemsExecuteWorkInfo__success.UiString();
 
             return ExecuteWorkInfo.Create(action, undoText, caption, success);
         }
@@ -1505,9 +1505,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
             action.Items = items;
 
             // Singular texts are used only when exactly one code is removed.
-            var undoText = action.Items.Count == 1 ? UiStrings.TagsManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__undoText : UiStrings.TagsManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__undoText2;
-            var caption = action.Items.Count == 1 ? UiStrings.TagsManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__caption : UiStrings.TagsManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__caption2;
-            var success = action.Items.Count == 1 ? UiStrings.TagsManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__success : UiStrings.TagsManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__success2;
+            var undoText = action.Items.Count == 1 ? UiStrings.TagsManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__undoText.UiString() : UiStrings.TagsManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__undoText2.UiString();
+            var caption = action.Items.Count == 1 ? UiStrings.TagsManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__caption.UiString() : UiStrings.TagsManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__caption2.UiString();
+            var success = action.Items.Count == 1 ? UiStrings.TagsManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__success.UiString() : UiStrings.TagsManagerViewModel__GetRemoveItemsFromGroupExecuteWorkInfo__success2.UiString();
 
             return ExecuteWorkInfo.Create(action, undoText, caption, success);
         }
@@ -1563,9 +1563,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
 
                 // Singular or plural texts follow the number of selected normal groups, not the
                 // number of groups that change.
-                var undoTitle = selectedGroups.Count == 1 ? UiStrings.TagGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__undoText : UiStrings.TagGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__undoText2;
-                var caption = selectedGroups.Count == 1 ? UiStrings.TagGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__caption : UiStrings.TagGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__caption2;
-                var success = selectedGroups.Count == 1 ? UiStrings.TagGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__success : UiStrings.TagGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__success2;
+                var undoTitle = selectedGroups.Count == 1 ? UiStrings.TagGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__undoText.UiString() : UiStrings.TagGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__undoText2.UiString();
+                var caption = selectedGroups.Count == 1 ? UiStrings.TagGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__caption.UiString() : UiStrings.TagGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__caption2.UiString();
+                var success = selectedGroups.Count == 1 ? UiStrings.TagGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__success.UiString() : UiStrings.TagGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__success2.UiString();
 
                 // All removals run in one work unit, giving a single undo step for every affected
                 // group.
@@ -1601,32 +1601,32 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
         protected override UiString CreateHitListTitle(IEnumerable<Entity> entities)
         {
             if (entities == null)
-                return UiStrings.TagsManagerViewModel__CreateHitListTitle;
+                return UiStrings.TagsManagerViewModel__CreateHitListTitle.UiString();
 
             var entity = entities.FirstOrDefault();
             // A null first entity, including an empty sequence, falls back to the generic search
             // caption.
             if (entity == null)
-                return UiStrings.ManagerViewModel__TextSearch_Execute__parameters_Caption;
+                return UiStrings.ManagerViewModel__TextSearch_Execute__parameters_Caption.UiString();
 
             // One entity gives a title with its name; several give a joined name list capped at
             // 120 by ConcatenateEntityNames.
             if (entities.Count() == 1)
-                return string.Format(UiStrings.TagsManagerViewModel__CreateHitListTitle2, entity.Name);
+                return string.Format(UiStrings.TagsManagerViewModel__CreateHitListTitle2.UiString(), entity.Name);
 
-            return string.Format(UiStrings.TagsManagerViewModel__CreateHitListTitle3, ManagerHelper.ConcatenateEntityNames(entities.ToArray(), 120));
+            return string.Format(UiStrings.TagsManagerViewModel__CreateHitListTitle3.UiString(), ManagerHelper.ConcatenateEntityNames(entities.ToArray(), 120));
         }
 
         protected override FilterCriterionViewModel CreateSearchForItemsCriterion()
         {
-            return new EntityNameCriterion(UiStrings.TagsManagerViewModel__CreateSearchForItemsCriterion__ctor_EntityNameCriterion);
+            return new EntityNameCriterion(UiStrings.TagsManagerViewModel__CreateSearchForItemsCriterion__ctor_EntityNameCriterion.UiString());
         }
 
         protected override UiString SingleGroupFilterHeading
         {
             get
             {
-                return UiStrings.TagsManagerViewModel__get_SingleGroupFilterHeading;
+                return UiStrings.TagsManagerViewModel__get_SingleGroupFilterHeading.UiString();
             }
         }
 
@@ -1634,7 +1634,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
         {
             get
             {
-                return UiStrings.TagsManagerViewModel__get_MultipleGroupsUnionFilterHeading;
+                return UiStrings.TagsManagerViewModel__get_MultipleGroupsUnionFilterHeading.UiString();
             }
         }
 
@@ -1642,7 +1642,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
         {
             get
             {
-                return UiStrings.TagsManagerViewModel__get_MultipleGroupsIntersectionFilterHeading;
+                return UiStrings.TagsManagerViewModel__get_MultipleGroupsIntersectionFilterHeading.UiString();
             }
         }
 
@@ -1651,13 +1651,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
             switch (filterType)
             {
                 case ManagerFilterType.Today:
-                    return new IsEntityCreatedOrModifiedTodayCriterion(UiStrings.TagsManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedTodayCriterion, UiStrings.TagsManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedTodayCriterion2);
+                    return new IsEntityCreatedOrModifiedTodayCriterion(UiStrings.TagsManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedTodayCriterion.UiString(), UiStrings.TagsManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedTodayCriterion2.UiString());
                 case ManagerFilterType.ThisWeek:
-                    return new IsEntityCreatedOrModifiedThisWeekCriterion(UiStrings.TagsManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedThisWeekCriterion, UiStrings.TagsManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedThisWeekCriterion2);
+                    return new IsEntityCreatedOrModifiedThisWeekCriterion(UiStrings.TagsManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedThisWeekCriterion.UiString(), UiStrings.TagsManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedThisWeekCriterion2.UiString());
                 case ManagerFilterType.OnlyMine:
-                    return new IsEntityCreatedOrModifiedByUserCriterion(UiStrings.TagsManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedByUserCriterion, UiStrings.TagsManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedByUserCriterion2, Session?.CurrentUser);
+                    return new IsEntityCreatedOrModifiedByUserCriterion(UiStrings.TagsManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedByUserCriterion.UiString(), UiStrings.TagsManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCreatedOrModifiedByUserCriterion2.UiString(), Session?.CurrentUser);
                 case ManagerFilterType.Commented:
-                    return new IsEntityCommentedCriterion(UiStrings.TagsManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCommentedCriterion, UiStrings.TagsManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCommentedCriterion2);
+                    return new IsEntityCommentedCriterion(UiStrings.TagsManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCommentedCriterion.UiString(), UiStrings.TagsManagerViewModel__GetCriterionForManagerFilter__ctor_IsEntityCommentedCriterion2.UiString());
                 default:
                     return base.GetCriterionForManagerFilter(filterType);
             }
@@ -1670,7 +1670,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
 
         protected override FilterCriterionViewModel CreateSearchForGroupsCriterion()
         {
-            return new EntityNameCriterion(UiStrings.TagsManagerViewModel__CreateSearchForGroupsCriterion__ctor_EntityNameCriterion);
+            return new EntityNameCriterion(UiStrings.TagsManagerViewModel__CreateSearchForGroupsCriterion__ctor_EntityNameCriterion.UiString());
         }
     }
 }
