@@ -20,7 +20,6 @@ using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.ViewModels;
 using RENVETIX.ElsaTia.UI.Behaviors;
-using RENVETIX.ElsaTia.UI.Controls.GroupPanel;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.UI.Filters;
 using RENVETIX.ElsaTia.UI.Filters.Standard;

@@ -21,7 +21,6 @@ using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Interface;
 using RENVETIX.ElsaTia.UI.Resources;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Controls.Selection;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.ToolBars;
 using RENVETIX.ElsaTia.UI.ViewModels;

@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Services.Documents;
 using RENVETIX.ElsaTia.Model.Services.Text;
-using RENVETIX.ElsaTia.UI.Controls.Utilities;
 using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Development

@@ -11,7 +11,6 @@ using RENVETIX.ElsaTia.CoreFramework.Commands.History.Memento;
 using RENVETIX.ElsaTia.CoreFramework.Commands.History.WorkAround;
 using RENVETIX.ElsaTia.CoreFramework.Commands.Model;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
-using RENVETIX.ElsaTia.UI.Controls.DragAndDrop;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using RENVETIX.ElsaTia.UI.Dialogs;
 using RENVETIX.ElsaTia.UI.Services;

@@ -7,7 +7,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Localization;
 using RENVETIX.ElsaTia.UI.Commands;
-using RENVETIX.ElsaTia.UI.Controls.DragAndDrop;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.CoreFramework.Commands.History.Memento;
 using RENVETIX.ElsaTia.CoreFramework.Commands.History.WorkAround;

@@ -8,7 +8,6 @@ using RENVETIX.ElsaTia.UI.Commands;
 using RENVETIX.ElsaTia.ApplicationModules.Common.DragAndDrop;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.CoreFramework.Commands.Model;
-using RENVETIX.ElsaTia.UI.Controls.DragAndDrop;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using RENVETIX.ElsaTia.UI.Dialogs;
 using RENVETIX.ElsaTia.UI.Services;

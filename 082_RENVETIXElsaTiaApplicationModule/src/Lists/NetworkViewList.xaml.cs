@@ -4,7 +4,6 @@ using System.Windows.Input;
 
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.UI.Controls.Views;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using RENVETIX.ElsaTia.UI.Managers;
 using RENVETIX.ElsaTia.UI.Services;

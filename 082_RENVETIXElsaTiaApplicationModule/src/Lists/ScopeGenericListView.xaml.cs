@@ -13,7 +13,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Controls.Dragging;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using RENVETIX.ElsaTia.UI.Services;

@@ -20,7 +20,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Extensions;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
-using RENVETIX.ElsaTia.UI.Controls.SelectionWindow;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Services.DragDrop;

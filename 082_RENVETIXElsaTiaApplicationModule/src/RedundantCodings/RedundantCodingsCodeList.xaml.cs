@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Groups;
 using RENVETIX.ElsaTia.ApplicationModules.QuotationManager.Groups;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
-using RENVETIX.ElsaTia.UI.Controls.Ribbon;
 using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.RedundantCodings

@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.Model.Extensions;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
-using RENVETIX.ElsaTia.UI.Controls.Ribbon;
 using RENVETIX.ElsaTia.CrossPlatform.Common.Text;
 using RENVETIX.ElsaTia.ElraVan;
 using RENVETIX.ElsaTia.ElraVan.ReportOptions;
