@@ -573,7 +573,7 @@ public partial class TagsManagerViewModel : ManagerViewModel<Tag, TagGroup, Tags
         var tags = new List<Tag>();
         var folders = new List<Folder>();
 
-        foreach (var item in SelectedItems)
+        foreach (object item in SelectedItems.Concat<object>(SelectedFolders))
         {
             if (item is FolderViewModel folderVm)
             {

@@ -111,7 +111,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
             // The collection follows Session.Project.Tags by expression path, so it tracks the
             // project's code list as that list changes; folders are read lazily through the
             // delegate so they reflect the current cache.
-            return new TagCollectionViewModel(
+            return new Common.Lists.ViewModel.FolderAwareCollectionViewModel<Tag, TagsManagerTagViewModel>(
                 TagModelViewModelFactory,
                 this,
                 this.ExpressionPath(source => source.Session.Project.Tags),
