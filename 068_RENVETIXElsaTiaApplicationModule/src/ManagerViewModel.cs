@@ -649,7 +649,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                     {
                         // Concatenated names are capped with a length of 120, so long selections
                         // do not produce an oversized title.
-                        title = string.Format(UiStrings.Global__Documents〳Colon〵_〳0〵, entities.ToArray().ConcatenateEntityNames(120));
+                        title = string.Format(UiStrings.Global__Documents〳Colon〵_〳0〵, entities.ToArray().ConcatenateEntityNames(120)).UiString();
                     }
                     break;
 
@@ -660,7 +660,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                     }
                     else
                     {
-                        title = string.Format(UiStrings.Global__Codes〳Colon〵_〳0〵, entities.ToArray().ConcatenateEntityNames(120));
+                        title = string.Format(UiStrings.Global__Codes〳Colon〵_〳0〵, entities.ToArray().ConcatenateEntityNames(120)).UiString();
                     }
                     break;
 
@@ -671,7 +671,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                     }
                     else
                     {
-                        title = string.Format(UiStrings.Global__Quotations〳Colon〵_〳0〵, entities.ToArray().ConcatenateEntityNames(120));
+                        title = string.Format(UiStrings.Global__Quotations〳Colon〵_〳0〵, entities.ToArray().ConcatenateEntityNames(120)).UiString();
                     }
                     break;
             }

@@ -581,7 +581,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Documents
 
             // The caption count comes from the built location contexts, one per quotation, so it
             // matches what the reader shows.
-            UiString caption = string.Format(UiStrings.Global__〳0〵_Quotations_for_Code_〳1〵, locationContexts.Length, ((Tag)chartClickedEventArgs.Entity).Name);
+            UiString caption = string.Format(UiStrings.Global__〳0〵_Quotations_for_Code_〳1〵, locationContexts.Length, ((Tag)chartClickedEventArgs.Entity).Name).UiString();
             OpenQuotationReaderService.Parameters parameters = new OpenQuotationReaderService.Parameters(locationContexts)
             {
                 Caption = caption,

@@ -59,8 +59,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
             }
 
             IBasicUiService uiService = InteractionService.UiService;
-            uiService.ExecuteWorkTransactionless(false, UiStrings.Global__Codes_Export, UiStrings.Global__Codes_Export_Completed,
-                UiStrings.Global__Codes_Export_Cancelled, UiStrings.Global__Codes_Export_Failed,
+            uiService.ExecuteWorkTransactionless(false, UiStrings.Global__Codes_Export.UiString(), UiStrings.Global__Codes_Export_Completed.UiString(),
+                UiStrings.Global__Codes_Export_Cancelled.UiString(), UiStrings.Global__Codes_Export_Failed.UiString(),
                 delegate (AsyncWorkUnit workUnit)
                 {
                     // Dispatcher.Invoke is synchronous, so the worker waits here and returns
@@ -268,7 +268,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
                                         AccessType = AccessType.Reading
                                     }))
                                 {
-                                    uiService.Error(UiStrings.TEMP__An_error_occurred_while_importing_the_codebook, title);
+                                    uiService.Error(UiStrings.TEMP__An_error_occurred_while_importing_the_codebook.UiString(), title);
                                 }
                             }
                         }
@@ -285,13 +285,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
 
                 if (firstValidationError == null)
                 {
-                    uiService.Error(UiStrings.Global__The_file_cannot_be_imported〳Period〵,
-                        UiStrings.CodebookHelper__Codebook_Import_Failed);
+                    uiService.Error(UiStrings.Global__The_file_cannot_be_imported〳Period〵.UiString(),
+                        UiStrings.CodebookHelper__Codebook_Import_Failed.UiString());
                 }
                 else
                 {
                     uiService.Error(firstValidationError.DefaultErrorText,
-                        UiStrings.CodebookHelper__Codebook_Import_Failed);
+                        UiStrings.CodebookHelper__Codebook_Import_Failed.UiString());
                 }
             }
         }
@@ -349,8 +349,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
             // triggers a warning, and the export still goes ahead.
             if (selectedTags.Any(t => t.Folder is not null && t.Folder != Session.Project.TagFolder))
             {
-                InteractionService.UiService.Warn(UiStrings.Global__Codebook_export_in_Excel_format_does_not_support_folders〳Period〵,
-                    UiStrings.Global__Project_contains_folders);
+                InteractionService.UiService.Warn(UiStrings.Global__Codebook_export_in_Excel_format_does_not_support_folders〳Period〵.UiString(),
+                    UiStrings.Global__Project_contains_folders.UiString());
             }
 
             exportCodesParameters.Tags = selectedTags;
@@ -359,8 +359,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
             // returns.
             RENVETIXExcelWriterResult exportResult = null!;
 
-            InteractionService.UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Codebook_Export, UiStrings.CodebookHelper__Codebook_Export_Completed,
-                UiStrings.CodebookHelper__Codebook_Export_Cancelled, UiStrings.CodebookHelper__Codebook_Export_Failed,
+            InteractionService.UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Codebook_Export.UiString(), UiStrings.CodebookHelper__Codebook_Export_Completed.UiString(),
+                UiStrings.CodebookHelper__Codebook_Export_Cancelled.UiString(), UiStrings.CodebookHelper__Codebook_Export_Failed.UiString(),
                 delegate (AsyncWorkUnit workUnit)
                 {
                     var exportCodesAction = new ExportCodesAction(Session, exportCodesParameters);
@@ -423,7 +423,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
 
             List<Tag> selecedTags = SelectedTags.ToList();
 
-            InteractionService.UiService.ExecuteWork(false, UiStrings.Global__Duplicate_Codes, workUnit =>
+            InteractionService.UiService.ExecuteWork(false, UiStrings.Global__Duplicate_Codes.UiString(), workUnit =>
             {
                 var action = new DuplicateCodesAction(Session, selecedTags);
                 // The selection is replaced by the duplicates, so ShowEntities below shows the new

@@ -1895,7 +1895,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
                 else
                 {
                     uiService.BringToTop();
-                    uiService.Notify(string.Format(UiStrings.Helper__〳0〵_documents_were_added_to_the_project〳Period〵, pipelineResult.OutputItems.Count));
+                    uiService.Notify(string.Format(UiStrings.Helper__〳0〵_documents_were_added_to_the_project〳Period〵, pipelineResult.OutputItems.Count).UiString());
                 }
             }
             else

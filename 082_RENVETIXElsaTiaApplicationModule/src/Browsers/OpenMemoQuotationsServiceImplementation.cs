@@ -25,7 +25,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Browsers
             OpenQuotationBrowserService.Execute(
                 Session,  new OpenQuotationBrowserService.Parameters()
                 {
-                    Entity = memo, Caption = string.Format(UiStrings.ShowQuotationsMemoActionService__InternalExecute__Caption, memo.Grounding, memo.Name), Floating = true, Area = ContentArea.Size11
+                    Entity = memo, Caption = string.Format(UiStrings.ShowQuotationsMemoActionService__InternalExecute__Caption, memo.Grounding, memo.Name).UiString(), Floating = true, Area = ContentArea.Size11
                 });
         }
 

@@ -324,7 +324,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Browsers
                 return parameters.Caption;
             }
 
-            return string.Format(UiStrings.OpenQuotationBrowserService__InternalExecute__item_Title, browser.Quotations.Count(), parameters.Entity.Name);
+            return string.Format(UiStrings.OpenQuotationBrowserService__InternalExecute__item_Title, browser.Quotations.Count(), parameters.Entity.Name).UiString();
 
         }
 

@@ -103,7 +103,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
                     new OpenQuotationReaderService.Parameters
                         {
                             Entity = tag,
-                            Caption = String.Format(UiStrings.Global__〳0〵_quotations_for_〳1〵, tagViewModel.Tag.Grounding, tag.Name),
+                            Caption = String.Format(UiStrings.Global__〳0〵_quotations_for_〳1〵, tagViewModel.Tag.Grounding, tag.Name).UiString(),
                             Floating = true
                         });
             }
@@ -184,7 +184,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
                 new OpenQuotationReaderService.Parameters
                 {
                     Entity = entity,
-                    Caption = String.Format(UiStrings.Global__〳0〵_quotations_for_〳1〵, grounding, name),
+                    Caption = String.Format(UiStrings.Global__〳0〵_quotations_for_〳1〵, grounding, name).UiString(),
                     Floating = true
                 });
         }

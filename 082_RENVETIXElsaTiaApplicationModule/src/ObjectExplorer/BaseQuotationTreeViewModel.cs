@@ -283,7 +283,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 		public override UiString CreateWordListSingleSelectTitle()
 		{
 			// Needs a non-null Quotation, because FullDisplayName is read unchecked.
-			return string.Format(UiStrings.BaseQuotationTreeViewModel__CreateWordListSingleSelectTitle, this.Quotation.FullDisplayName);
+			return string.Format(UiStrings.BaseQuotationTreeViewModel__CreateWordListSingleSelectTitle, this.Quotation.FullDisplayName).UiString();
 		}
 
 		public override UiString CreateWordListMultiSelectTitle()

@@ -356,7 +356,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
                                                        }
                                                        catch (Exception exception)
                                                        {
-                                                           UiString caption = UiStrings.WordTreemapViewModel__Word_Treemap_Export_Failed;
+                                                           UiString caption = UiStrings.WordTreemapViewModel__Word_Treemap_Export_Failed.UiString();
                                                            var ioAccessParameters = new ExceptionInformation()
                                                                {
                                                                    DesiredFileOrDirectoryName = exportFile,
@@ -369,7 +369,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
                                                            // export error.
                                                            if(!service.HandleIOExceptions(exception, ioAccessParameters))
                                                            {
-                                                               service.Error(UiStrings.TEMP__An_error_occurred_while_exporting_the_word_treemap, caption);
+                                                               service.Error(UiStrings.TEMP__An_error_occurred_while_exporting_the_word_treemap.UiString(), caption);
                                                            }
 
                                                            return WorkUnit.WorkOutcome.Error;

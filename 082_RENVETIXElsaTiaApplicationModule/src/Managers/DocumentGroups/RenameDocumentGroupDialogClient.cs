@@ -23,7 +23,7 @@ public class RenameDocumentGroupDialogClient : RenameEntityDialogClient<Document
         ExecuteTitle = UiStrings.RenameDocumentGroupDialogClient__Renaming_Document_Group.UiString();
         // The success message is formatted once, here, with the group's name at construction time,
         // so it shows the name the group had before the rename.
-        ExecuteSuccessMessage = string.Format(UiStrings.RenameDocumentGroupDialogClient__Document_Group_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵, group.Name);
+        ExecuteSuccessMessage = string.Format(UiStrings.RenameDocumentGroupDialogClient__Document_Group_Renamed〳Colon〵_〳QuotOpen〵〳0〵〳QuotClose〵, group.Name).UiString();
         ExecuteUndoMessage = UiStrings.RenameDocumentGroupDialogClient__Rename_document_group.UiString();    
     }
 
