@@ -5,10 +5,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
-using RENVETIX.ElsaTia.UI.Controls.Controls;
-using RENVETIX.ElsaTia.UI.Controls.IntelliSense.Virtualizing;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
-using RENVETIX.ElsaTia.UI.Controls.RichText.Templates;
 using RENVETIX.ElsaTia.UI.List;
 using RENVETIX.ElsaTia.UI.Resources.Icons;
 using RENVETIX.ElsaTia.UI.ViewModels;
@@ -114,7 +111,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
             // The collection follows Session.Project.Tags by expression path, so it tracks the
             // project's code list as that list changes; folders are read lazily through the
             // delegate so they reflect the current cache.
-            return new TagCollectionViewModel(
+            return new Common.Lists.ViewModel.FolderAwareCollectionViewModel<Tag, TagsManagerTagViewModel>(
                 TagModelViewModelFactory,
                 this,
                 this.ExpressionPath(source => source.Session.Project.Tags),
