@@ -3,7 +3,7 @@ using RENVETIX.ElsaTia.UI;
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 {
     using System.Windows.Controls;
-    using Common.Settings;
+    using RENVETIX.ElsaTia.Common.Settings;
     using DevExpress.Xpf.Core;
     using DevExpress.Xpf.RichEdit;
     using DocumentContainers.Common;

@@ -57,6 +57,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
     /// </summary>
     partial class TextDocumentViewer3 : UserControl, IBoundsResolvingDocumentViewer, IAsyncCapableBoundsResolvingDocumentViewer, ITextDocumentViewer3, IDocumentViewer, IBasicDocumentViewer, INotifyPropertyChanged, IPopoverInfo, ITextMatchViewer, IEditSupportingDocumentViewer, IDropClient, IDocumentPositionTableOwner, ITranscriptTextSupport, ITranscriptSupport, IMouseDiagnosticItem, IProjectLibraryRelatedObject, System.Windows.Markup.IComponentConnector {
 
+		// Fields of the page's generated code (connected in IComponentConnector.Connect below).
+		internal TextDocumentViewer3 DocumentViewer;
+		internal RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Overrides.AtlasRichEditControl DocumentControl;
+		private bool _contentLoaded;
+
 		public static readonly ApplicationSetting<double> DocumentViewerWidthSetting =
 			new(new DoubleSettingDefinition(new("{953036AB-C02C-473B-AD98-89F51BFEC9E7}"), defaultValue: 1.0));
 

@@ -8,7 +8,6 @@ using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraRichEdit.Internal;
 using DevExpress.XtraRichEdit.Model;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.ImportExport;
-using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Web;
 using System.IO;
 using System.Text;
 using System.Xml;
@@ -18,6 +17,11 @@ using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources.Interna
 using RENVETIX.RtfModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentViewer;
+
+using DocumentFormat = DevExpress.XtraRichEdit.DocumentFormat;
+using Section = DevExpress.XtraRichEdit.Model.Section;
+using Paragraph = DevExpress.XtraRichEdit.Model.Paragraph;
+using AbstractNumberingList = DevExpress.XtraRichEdit.Model.AbstractNumberingList;
 
 class DiagnosticDocumentExporter : IExporter<DocumentFormat, bool>
 {

@@ -3,6 +3,8 @@ using DevExpress.XtraRichEdit.Export;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentViewer;
 
+using DocumentFormat = DevExpress.XtraRichEdit.DocumentFormat;
+
 internal class DiagnosticDocumentExporterOptions : DocumentExporterOptions
 {
 	/// <summary>

@@ -3,6 +3,7 @@ using DevExpress.XtraRichEdit;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentViewer
 {
+	using DocumentFormat = DevExpress.XtraRichEdit.DocumentFormat;
 	internal static class DiagnosticDocumentFormat
 	{
 		/// <summary>

@@ -42,6 +42,7 @@ using RENVETIX.ElsaTia.UI.Framework.Documents;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Services
 {
+    using DocumentFormat = DevExpress.XtraRichEdit.DocumentFormat;
     public class DebugExecutionServiceImplementation : DebugExecutionService
     {
         public DebugExecutionServiceImplementation(ProjectUiSession session)
@@ -616,16 +617,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Services
             AnnotationManager annotationManager = documentViewerHost.AnnotationManager;
             RENVETIX.ElsaTia.Model.CoreModel.Document document = documentViewerHost.Document;
             DocumentBusinessLogic documentBusinessLogic = documentViewerHost.DocumentBusinessLogic;
-            DocumentMargin documentMargin = documentViewerHost.DocumentMargin;
+            DocumentMargin documentMargin = (DocumentMargin)documentViewerHost.DocumentMargin;
             DocumentOverlay documentOverlay = documentViewerHost.DocumentOverlay;
-            DocumentViewerBase documentViewer = documentViewerHost.DocumentViewer;
+            RENVETIX.ElsaTia.UI.Documents.Viewer.IDocumentViewer documentViewer = documentViewerHost.DocumentViewer;
             PrimaryItem primaryItem = documentViewerHost.PrimaryItem;
             ProjectUiSession port = documentViewerHost.Session;
             ScrollAndZoomManager scrollAndZoomManager = documentViewerHost.ScrollAndZoomManager;
 
             AnnotationGroup firstItem = annotationManager.SelectedAnnotationGroups.FirstItem;
             SubAnnotation subAnnotation = annotationManager.SelectedSubAnnotations.FirstItem;
-            FreeSelection freeSelection = annotationManager.FreeSelection;
+            SelectionAnnotationGroup freeSelection = annotationManager.FreeSelection;
 
             System.Diagnostics.Debugger.Break();
         }

@@ -5,6 +5,7 @@ using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals
 {
+    using DocumentFormat = DevExpress.XtraRichEdit.DocumentFormat;
     internal static class AtlasDocumentFormat
     {
         /// <summary>

@@ -16,6 +16,7 @@ using DocumentModel = DevExpress.XtraRichEdit.Model.DocumentModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals
 {
+    using DocumentFormat = DevExpress.XtraRichEdit.DocumentFormat;
     /// <summary>
     /// Importer that fills the rich edit model from a text source instead of the stream. It records
     /// the position table that maps displayed runs back to source positions.

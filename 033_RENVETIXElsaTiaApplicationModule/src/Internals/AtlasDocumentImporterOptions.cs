@@ -4,6 +4,7 @@ using DevExpress.XtraRichEdit.Import;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals
 {
+    using DocumentFormat = DevExpress.XtraRichEdit.DocumentFormat;
     internal class AtlasDocumentImporterOptions : DocumentImporterOptions
     {
         /// <summary>

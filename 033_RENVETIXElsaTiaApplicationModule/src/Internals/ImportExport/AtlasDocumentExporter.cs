@@ -26,7 +26,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Imp
 
         public AtlasDocumentExporter(IRichEditExporterCommandSink commandSink)
         {
-            Common.Contract.RequiresNotNull(commandSink, nameof(commandSink));
+            RENVETIX.ElsaTia.Common.Contract.RequiresNotNull(commandSink, nameof(commandSink));
             CommandSink = commandSink;
         }
 

@@ -17,6 +17,7 @@ using ATLASRichEditDocument =
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.ImportExport
 {
+    using DocumentFormat = DevExpress.XtraRichEdit.DocumentFormat;
     /// <summary>
     /// Importer that ignores the stream it is handed and builds the model by emitting Source into a
     /// RichEdit destination; the result says whether loading succeeded.

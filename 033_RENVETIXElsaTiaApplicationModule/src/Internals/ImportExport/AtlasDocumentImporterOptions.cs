@@ -3,6 +3,7 @@ using DevExpress.XtraRichEdit.Import;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.ImportExport
 {
+    using DocumentFormat = DevExpress.XtraRichEdit.DocumentFormat;
     /// <summary>
     /// Options type whose Format ties it to the custom format registered by the importer.
     /// </summary>

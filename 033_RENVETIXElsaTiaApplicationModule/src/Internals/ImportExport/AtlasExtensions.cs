@@ -14,6 +14,7 @@ using Range = RENVETIX.ElsaTia.Common.Range;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.ImportExport
 {
+    using DocumentFormat = DevExpress.XtraRichEdit.DocumentFormat;
     internal static class AtlasExtensions
     {
         #region LoadDocument

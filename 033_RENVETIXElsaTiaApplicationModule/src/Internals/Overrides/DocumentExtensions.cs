@@ -12,6 +12,7 @@ using DevExpress.XtraRichEdit.Model;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Overrides
 {
+    using Paragraph = DevExpress.XtraRichEdit.API.Native.Paragraph;
     public static class DocumentExtensions
     {
         /// <summary>

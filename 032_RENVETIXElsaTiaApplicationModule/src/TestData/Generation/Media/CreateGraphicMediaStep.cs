@@ -11,7 +11,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Medi
     using System.IO;
 
     using Common;
-    using Common.Content;
+    using RENVETIX.ElsaTia.Common.Content;
     using CoreFramework.WorkflowPipeline;
     using Model.MediaModel;
     using DataParameters;

@@ -4,8 +4,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Quot
     using System.Collections.Generic;
     using System.Linq;
 
-    using Common.Pdf.Model;
-    using Common.Text;
+    using RENVETIX.ElsaTia.Common.Pdf.Model;
+    using RENVETIX.ElsaTia.Common.Text;
     using CoreFramework.WorkflowPipeline;
     using BusinessFramework.Multimedia.Descriptions;
     using Model.BusinessModel;

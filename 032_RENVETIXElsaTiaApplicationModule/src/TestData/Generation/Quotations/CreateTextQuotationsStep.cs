@@ -5,7 +5,7 @@ using System;
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Quotations
 {
     using Common;
-    using Common.Text;
+    using RENVETIX.ElsaTia.Common.Text;
     using CoreFramework.WorkflowPipeline;
     using Model.BusinessModel.Text;
     using Model.CoreModel;

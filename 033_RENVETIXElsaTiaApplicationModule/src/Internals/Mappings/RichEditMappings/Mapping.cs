@@ -3,8 +3,8 @@ using RENVETIX.ElsaTia.Common.Text;
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings.RichEditMappings
 {
     using System;
-    using Common.Text;
-    using Common.Text.Analytics;
+    using RENVETIX.ElsaTia.Common.Text;
+    using RENVETIX.ElsaTia.Common.Text.Analytics;
 
     /// <summary>
     /// A mapped stretch whose RichEdit length is held here, so that Split can shrink it and

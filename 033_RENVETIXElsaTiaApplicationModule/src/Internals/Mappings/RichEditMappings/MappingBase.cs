@@ -3,8 +3,8 @@ using RENVETIX.ElsaTia.Common;
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings.RichEditMappings
 {
     using Common;
-    using Common.Text;
-    using Common.Text.Analytics;
+    using RENVETIX.ElsaTia.Common.Text;
+    using RENVETIX.ElsaTia.Common.Text.Analytics;
 
     /// <summary>
     /// Base of all stretches inside a RichEditRun. The offsets are relative to the run start, and
@@ -57,7 +57,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Map
         
         public bool Accept(RichEditVisitor visitor)
         {
-            Common.Contract.RequiresNotNull(visitor, nameof(visitor));
+            RENVETIX.ElsaTia.Common.Contract.RequiresNotNull(visitor, nameof(visitor));
             return visitor.Visit(this);
         }
         

@@ -2,8 +2,8 @@ using RENVETIX.ElsaTia.Common.Text;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings.RichEditMappings
 {
-    using Common.Text;
-    using Common.Text.DocumentModel;
+    using RENVETIX.ElsaTia.Common.Text;
+    using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 
     /// <summary>
     /// Base for mappings that are tied to a stored run id, with an editable analysis-text length.

@@ -3,9 +3,9 @@ using RENVETIX.ElsaTia.Common.Text;
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings.RichEditMappings
 {
     using Common;
-    using Common.Text;
-    using Common.Text.Analytics;
-    using Common.Text.DocumentModel;
+    using RENVETIX.ElsaTia.Common.Text;
+    using RENVETIX.ElsaTia.Common.Text.Analytics;
+    using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 
     /// <summary>
     /// Maps characters one to one. RichEdit offset k in the stretch matches text offset
@@ -102,7 +102,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Map
 
         public override void Accept(MappingVisitor visitor)
         {
-            Common.Contract.RequiresNotNull(visitor, nameof(visitor));
+            RENVETIX.ElsaTia.Common.Contract.RequiresNotNull(visitor, nameof(visitor));
             visitor.Visit(this);
         }
 

@@ -3,7 +3,7 @@ using RENVETIX.ElsaTia.Common;
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings.RichEditMappings
 {
     using Common;
-    using Common.Text;
+    using RENVETIX.ElsaTia.Common.Text;
     /// <summary>
     /// Covers RichEdit content that has no counterpart in the analysis document.
     /// </summary>
@@ -52,7 +52,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Map
 
         public override void Accept(MappingVisitor visitor)
         {
-            Common.Contract.RequiresNotNull(visitor, nameof(visitor));
+            RENVETIX.ElsaTia.Common.Contract.RequiresNotNull(visitor, nameof(visitor));
             visitor.Visit(this);
         }
 

@@ -1,6 +1,6 @@
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings.RichEditMappings
 {
-    using Common.Text;
+    using RENVETIX.ElsaTia.Common.Text;
 
     /// <summary>
     /// Undo state for an unmapped stretch, which is only its length.
