@@ -57,7 +57,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
             };
             // The margin shows only while the viewer's ShowParagraphNumbers is true; the binding
             // follows later changes of that flag.
-            destination.SetBinding(System.Windows.UIElement.VisibilityProperty, host.CreateBinding(v => ((ITextDocumentViewer3)v.DocumentViewer).ShowParagraphNumbers).WithConverter(new UI.Controls.Converters.BooleanToVisibilityConverter()));
+            destination.SetBinding(System.Windows.UIElement.VisibilityProperty, host.CreateBinding(v => ((ITextDocumentViewer3)v.DocumentViewer).ShowParagraphNumbers).WithConverter(new UI.Controls.Converters.BooleanToVisibilityCollapsedConverter()));
             host.LeftSupplementaryContent = destination;
 
             var search = new Common.TextQuery.TextSearchDialog(Session, parameters.Source)
@@ -68,7 +68,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 
             // This cast is to the concrete TextDocumentViewer3, not the interface, so a
             // placeholder viewer cannot serve this binding.
-            search.SetBinding(System.Windows.UIElement.VisibilityProperty, host.CreateBinding(v => ((TextDocumentViewer3) v.DocumentViewer).ShowSearchDialog).WithConverter(new UI.Controls.Converters.BooleanToVisibilityConverter()));
+            search.SetBinding(System.Windows.UIElement.VisibilityProperty, host.CreateBinding(v => ((TextDocumentViewer3) v.DocumentViewer).ShowSearchDialog).WithConverter(new UI.Controls.Converters.BooleanToVisibilityCollapsedConverter()));
             host.RightSupplementaryContent = search;
 
             // With zero width, a star column and no splitter, the search panel takes no space.
@@ -87,7 +87,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
             editContextualGroup.SetResourceReference(System.Windows.Controls.Control.ForegroundProperty, "TextEditor.RibbonContextualTabGroupForeground");
             editContextualGroup.Header = I18N.UiStrings.Global__Text.UiString();
             // The Text tab group is shown only while the viewer is in edit mode.
-            editContextualGroup.SetBinding(System.Windows.UIElement.VisibilityProperty, host.CreateBinding(v => ((ITextDocumentViewer3)v.DocumentViewer).IsInEditMode).WithConverter(new UI.Controls.Converters.BooleanToVisibilityConverter()));
+            editContextualGroup.SetBinding(System.Windows.UIElement.VisibilityProperty, host.CreateBinding(v => ((ITextDocumentViewer3)v.DocumentViewer).IsInEditMode).WithConverter(new UI.Controls.Converters.BooleanToVisibilityCollapsedConverter()));
             UI.Ribbons.Ribbon.SetTabItemNames(editContextualGroup, "DocumentViewerHost_TextEdit");
             
             host.AdditionalRibbonContextualTabGroups = new[] { editContextualGroup };

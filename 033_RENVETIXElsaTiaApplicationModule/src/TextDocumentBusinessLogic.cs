@@ -16,7 +16,6 @@ using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Properties;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Service;
 using RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.ViewModels;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Extensions;
 using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;

@@ -10,7 +10,6 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
 using RENVETIX.ElsaTia.UI.Documents.BusinessLogic;
-using RENVETIX.ElsaTia.UI.Documents.DocumentModel;
 using RENVETIX.ElsaTia.UI.Documents.Printing;
 using RENVETIX.ElsaTia.UI.Services;
 using DocumentPrintService = RENVETIX.ElsaTia.UI.Services.DocumentPrintService;

@@ -19,7 +19,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using RENVETIX.ElsaTia.Model.Core.UndoRedoManager;
+using static RENVETIX.ElsaTia.Model.Core.UndoRedoManager;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.TextEditor;

@@ -13,7 +13,6 @@ using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Documen
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Editing;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.ImportExport;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings;
-using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings.DocumentPosition;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Overrides;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.ParagraphNumbering;
 using RENVETIX.ElsaTia.CoreFramework;
@@ -29,9 +28,7 @@ using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
 using RENVETIX.ElsaTia.UI.Documents.Diagnostics;
-using RENVETIX.ElsaTia.UI.Documents.TextQuery;
 using RENVETIX.ElsaTia.UI.Documents.Viewer;
-using RENVETIX.ElsaTia.UI.Presentation;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Services.DeepLinks;
 using RENVETIX.ElsaTia.UI.Text;
@@ -52,8 +49,7 @@ using Utils.Diagnostic;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
-using RENVETIX.ElsaTia.Core.Common.Telemetry;
-using RENVETIX.ElsaTia.UI.Services.InsertQuotationService;
+using static RENVETIX.ElsaTia.UI.Services.InsertQuotationService;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 {

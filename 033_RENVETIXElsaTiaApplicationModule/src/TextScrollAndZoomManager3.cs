@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Windows;
 using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Documents.Internals;
-using RENVETIX.ElsaTia.UI.Internals.PrimaryZoomClientBase;
+using static RENVETIX.ElsaTia.UI.Internals.PrimaryZoomClientBase;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text;
 

@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Documents;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Ribbons;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Documents;

@@ -1,11 +1,8 @@
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentViewer {
-    using RENVETIX.ElsaTia.Model.BusinessModel.Document;
     using RENVETIX.ElsaTia.Model.MediaModel;
     using RENVETIX.ElsaTia.UI;
-    using RENVETIX.ElsaTia.UI.Commands;
     using RENVETIX.ElsaTia.UI.Ribbons;
     using RENVETIX.ElsaTia.UI.Services;
-    using RENVETIX.ElsaTia.UI.Extensions;
 
     /// <summary>
     /// Adds debug ribbon tabs to the document viewer host, chosen by the open document's media

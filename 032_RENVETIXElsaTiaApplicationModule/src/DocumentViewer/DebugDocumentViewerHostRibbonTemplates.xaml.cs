@@ -1,11 +1,9 @@
 using System.Windows;
 using Fluent;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text;
-using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Diagnostics;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Documents.BusinessLogic;
-using RENVETIX.ElsaTia.UI.DocumentViewer.Text;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentViewer
 {

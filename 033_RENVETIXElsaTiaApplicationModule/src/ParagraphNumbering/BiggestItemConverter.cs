@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Data;
 
-using RENVETIX.ElsaTia.Common.Contemporaries;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.ParagraphNumbering
 {

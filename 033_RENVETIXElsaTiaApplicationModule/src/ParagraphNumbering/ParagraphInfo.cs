@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Common.Contemporaries;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using System;
 

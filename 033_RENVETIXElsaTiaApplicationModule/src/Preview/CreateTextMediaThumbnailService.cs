@@ -4,7 +4,6 @@ using System.Windows.Documents;
 using System.Windows.Media;
 
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Contemporaries;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.Analytics;

@@ -1,7 +1,6 @@
 using System.Windows.Controls;
 
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Contemporaries;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
 using RENVETIX.ElsaTia.Model.BusinessModel.Text;

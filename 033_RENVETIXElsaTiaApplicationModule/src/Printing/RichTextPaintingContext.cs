@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.UI.Documents.Printing.PaintableFragments;
 using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
 using RENVETIX.ElsaTia.UI.Documents.Printing.Layout;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing.Layout;
 using RenvetixMediaTools = RENVETIX.ElsaTia.UI.Wpf.MediaTools;
 using DevExpress.Xpf.RichEdit;
 using DevExpress.XtraRichEdit;

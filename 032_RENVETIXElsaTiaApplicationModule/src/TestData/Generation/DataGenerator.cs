@@ -4,7 +4,7 @@ using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.Core.WorkUnit;
+using static RENVETIX.ElsaTia.Model.Core.WorkUnit;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Collections.Generic;
 

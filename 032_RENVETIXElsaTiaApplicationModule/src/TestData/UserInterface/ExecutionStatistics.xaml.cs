@@ -6,7 +6,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.UserInterface
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Input;
-    using RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Result;
+    using static RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Result;
     using RENVETIX.ElsaTia.Common;
     using Services = RENVETIX.ElsaTia.UI.Services;
     /// <summary>

@@ -3,7 +3,6 @@ using System.Windows;
 using DevExpress.XtraRichEdit.Internal;
 using DevExpress.XtraRichEdit.Model;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Overrides;
-using RENVETIX.ElsaTia.Model.DataAccess.Enums;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.CustomCommands;
 

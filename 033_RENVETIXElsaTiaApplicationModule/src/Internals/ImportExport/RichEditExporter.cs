@@ -118,7 +118,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Imp
                 var listItemStyle = ForAnalysis ? CharacterStyle.Default : numerationCharacterProperties.Info.GetCharacterStyle(DocumentModel);
                 // Without a language option on the numbering characters, the language passed is
                 // empty.
-                var language = numerationCharacterProperties.Options.UseLangInfo ? numerationCharacterProperties.Info.LangInfo.GetLanguage() : string.Empty;
+                var language = numerationCharacterProperties.Options.UseLangInfo ? numerationCharacterProperties.Info.LangInfo.GetLanguage(numerationCharacterProperties.Info.NoProof) : string.Empty;
                 var direction = paragraph.RightToLeft ? Direction.RightToLeft : Direction.LeftToRight;
 
                 CommandSink.EmitListParagraphCommand(

@@ -3,7 +3,6 @@ using System;
 using DevExpress.XtraRichEdit.API.Native;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.DocumentContent;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Numerics;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.CoreFramework;

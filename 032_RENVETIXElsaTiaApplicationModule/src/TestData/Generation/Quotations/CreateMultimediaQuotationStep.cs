@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Descriptions;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
-using RENVETIX.ElsaTia.Model.BusinessModel.Configuration;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;

@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Descriptions;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Pdf.Model;
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
-using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Images;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.PDF;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;

@@ -1,5 +1,6 @@
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings.RichEditMappings
 {
+    using System;
     using Common;
 
     /// <summary>
