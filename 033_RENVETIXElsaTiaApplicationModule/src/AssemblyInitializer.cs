@@ -30,23 +30,23 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 
         protected override string MulticoreJitProfile => "TextDocument";
 
-        protected override Common.Services.ServiceMerit InternalQueryMerit(Parameters parameters)
+        protected override RENVETIX.ElsaTia.Common.Services.ServiceMerit InternalQueryMerit(Parameters parameters)
         {
             // Only a source with a document-type medium is handled, and then with priority;
             // anything else, including a null medium, is refused.
             var document = parameters.Source.Medium;
             if (document == null)
             {
-                return Common.Services.ServiceMerit.Uncapable;
+                return RENVETIX.ElsaTia.Common.Services.ServiceMerit.Uncapable;
             }
             if (document.MediaType != Model.MediaModel.MediaContentType.Document)
             {
-                return Common.Services.ServiceMerit.Uncapable;
+                return RENVETIX.ElsaTia.Common.Services.ServiceMerit.Uncapable;
             }
-            return Common.Services.ServiceMerit.Priority;
+            return RENVETIX.ElsaTia.Common.Services.ServiceMerit.Priority;
         }
 
-        protected override UI.Documents.DocumentViewerHost CreateDocumentViewerHost(Parameters parameters, Common.Diagnostics.IStartupTimer startupTimer)
+        protected override UI.Documents.DocumentViewerHost CreateDocumentViewerHost(Parameters parameters, RENVETIX.ElsaTia.Common.Diagnostics.IStartupTimer startupTimer)
         {
             var host = base.CreateDocumentViewerHost(parameters, startupTimer);
 

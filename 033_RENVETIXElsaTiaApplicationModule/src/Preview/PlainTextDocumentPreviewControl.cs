@@ -12,6 +12,7 @@ using RENVETIX.ElsaTia.UI.Documents.Preview;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Preview
 {
+    using Document = RENVETIX.ElsaTia.Common.Text.Analytics.Document;
   /// <summary>
   /// Interaction logic for PlainTextDocumentPreviewControl.xaml
   /// </summary>

@@ -17,6 +17,7 @@ using RENVETIX.ElsaTia.UI.Text;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Preview
 {
+    using Document = RENVETIX.ElsaTia.Common.Text.Analytics.Document;
   /// <summary>
   /// Interaction logic for PlainTextLimitedSizeDocumentPreviewControl.xaml
   /// </summary>

@@ -21,8 +21,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Preview
       }
     }
 
-    protected override Common.Services.ServiceMerit InternalQueryMerit(Parameters parameters) {
-      return Common.Services.ServiceMerit.Normal;
+    protected override RENVETIX.ElsaTia.Common.Services.ServiceMerit InternalQueryMerit(Parameters parameters) {
+      return RENVETIX.ElsaTia.Common.Services.ServiceMerit.Normal;
     }
   }
 }

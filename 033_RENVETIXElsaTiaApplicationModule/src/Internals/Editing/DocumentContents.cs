@@ -60,8 +60,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Edi
         /// <summary>
         /// The result depends only on Source; the session and work unit do not change it.
         /// </summary>
-        public ( ISource source,
-                 IEnumerable<ContentMapping> contentMappings )
+        public ( ISource,
+                 IEnumerable<ContentMapping> )
             GetContents( ProjectSession session, WorkUnit workUnit )
             =>
             ( Source, Source.ContentMappings );

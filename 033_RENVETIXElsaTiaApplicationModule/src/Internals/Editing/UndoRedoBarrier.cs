@@ -73,7 +73,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Edi
         private void DiscardPreceedingUndoStack()
         {
             // With developer tools shown, exceptions propagate; otherwise they are swallowed.
-            if (Developer.ShowDeveloperTools)
+            if (RENVETIX.ElsaTia.Common.Diagnostics.Developer.ShowDeveloperTools)
             {
                 DiscardPreceedingUndoStackWorker();
             }

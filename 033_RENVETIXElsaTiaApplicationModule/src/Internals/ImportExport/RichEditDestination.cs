@@ -976,6 +976,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Imp
 			{
 				// do not insert in RE model
 			}
+			protected override void SetTableCellProperties(RichEditDestination destination, DevExpress.XtraRichEdit.Model.TableRow row, DevExpress.XtraRichEdit.Model.TableCell cell)
+			{
+			}
 		}
 		class SkippedTableCell : TableCellBase
 		{
@@ -998,6 +1001,25 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Imp
 		partial class ManageListsHelper
 		{
 			private ListLevelDescription LastListLevel;
+
+			/// <summary>
+			/// Without a list style manager the list is built straight on the model, as the manager does;
+			/// the new list is the last entry of NumberingLists.
+			/// </summary>
+			private static NumberingListIndex? EstablishOrderedListOnDocumentModel(DevExpress.XtraRichEdit.Model.DocumentModel documentModel, IReadOnlyCollection<IOrderedListLevelDescription> levels)
+			{
+				CustomCommands.ListStyleModel.EstablishCustomOrderedListOnDocumentModel(documentModel as Overrides.AtlasDocumentModel, levels);
+				return new NumberingListIndex(documentModel.NumberingLists.Count - 1);
+			}
+
+			/// <summary>
+			/// The unordered counterpart of <see cref="EstablishOrderedListOnDocumentModel"/>.
+			/// </summary>
+			private static NumberingListIndex? EstablishUnorderedListOnDocumentModel(DevExpress.XtraRichEdit.Model.DocumentModel documentModel, IReadOnlyCollection<IUnorderedListLevelDescription> levels)
+			{
+				CustomCommands.ListStyleModel.EstablishCustomUnorderedListOnDocumentModel(documentModel as Overrides.AtlasDocumentModel, levels);
+				return new NumberingListIndex(documentModel.NumberingLists.Count - 1);
+			}
 			public DevExpress.XtraRichEdit.Model.DocumentModel DocumentModel { get; }
 
 			/// <summary>

@@ -109,7 +109,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Imp
 
             if (paragraph.IsInList())
             {
-                var numerationCharacterProperties = paragraph.GetNumerationCharacterProperties();
+                var numerationCharacterProperties = paragraph.GetNumerationCharacterProperties(0);
 
                 var paragraphStyle = ForAnalysis ? ParagraphStyle.Default : paragraph.GetParagraphStyle();
                 // List items are numbered through the shared counter manager, so the calculation

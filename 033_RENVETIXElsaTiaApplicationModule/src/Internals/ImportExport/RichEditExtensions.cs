@@ -356,10 +356,12 @@ internal static class RichEditExtensions
     {
         var names = (self.RightToLeft,
                         self.FontName, self.FontNameAscii, self.FontNameComplexScript, self.FontNameEastAsia, self.FontNameHighAnsi)
-                    is (true,
+                    is (var rightToLeft,
                         var fontName, var fontNameAscii, var fontNameComplexScript, var fontNameEastAsia, var fontNameHighAnsi)
-            ? new[] { fontNameComplexScript, fontName, fontNameAscii, fontNameEastAsia, fontNameHighAnsi }
-            : new[] { fontName, fontNameAscii, fontNameComplexScript, fontNameEastAsia, fontNameHighAnsi };
+            ? rightToLeft
+                ? new[] { fontNameComplexScript, fontName, fontNameAscii, fontNameEastAsia, fontNameHighAnsi }
+                : new[] { fontName, fontNameAscii, fontNameComplexScript, fontNameEastAsia, fontNameHighAnsi }
+            : Array.Empty<string>();
 
         names = names.Where(font => !string.IsNullOrWhiteSpace(font)).Distinct().ToArray();
         return FontFactory.Current.GetFontFamily(names);

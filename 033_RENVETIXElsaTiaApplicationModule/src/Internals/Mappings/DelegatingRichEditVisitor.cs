@@ -22,13 +22,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Map
             VisitMapping = visitMapping ?? (_ => true);
         }
 
-        public DelegatingRichEditVisitor(Action<RichEditDocument> visitDocument, Action<RichEditParagraph> visitParagraph, Action<RichEditRun> visitRun, Action<RichEditMappings.MappingBase> visitMapping)
+        public DelegatingRichEditVisitor(Action<RichEditDocument> onVisitDocument = null, Action<RichEditParagraph> onVisitParagraph = null, Action<RichEditRun> onVisitRun = null, Action<RichEditMappings.MappingBase> onVisitMapping = null)
         {
             // Action callbacks always return true, so this constructor always visits everything.
-            VisitDocument = ToFunction(visitDocument);
-            VisitParagraph = ToFunction(visitParagraph);
-            VisitRun = ToFunction(visitRun);
-            VisitMapping = ToFunction(visitMapping);
+            VisitDocument = ToFunction(onVisitDocument);
+            VisitParagraph = ToFunction(onVisitParagraph);
+            VisitRun = ToFunction(onVisitRun);
+            VisitMapping = ToFunction(onVisitMapping);
         }
 
         private static Func<TItem, bool> ToFunction<TItem>(Action<TItem> action)
