@@ -235,7 +235,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 			UnregisterFloatableItemEvents((FloatableItem) sender);
 		}
 
-		private void OnBeforeUndoing(object sender, UndoRedoManager.CancelUndoRedoEventArgs<UndoGroup> e)
+		private void OnBeforeUndoing(object sender, UndoRedoManager.CancelUndoRedoEventArgs<RENVETIX.ElsaTia.Model.Core.UndoGroup> e)
 		{
 			// Captures the edit state before undo or redo so editing can be re-enabled afterwards.
 			DeferredEnableEditing = IsInEditMode;

@@ -25,7 +25,7 @@ internal partial class TextDocumentViewer3 : UserControl, ITextDocumentViewer3
 			Reason = reason;
 		}
 
-		protected override bool? ShouldCalculateAnnotationGroupBounds(AnnotationGroup annotationGroup)
+		protected internal override bool? ShouldCalculateAnnotationGroupBounds(AnnotationGroup annotationGroup)
 		{
 			// A time-limit report must not trigger another full calculation for each group, so the
 			// base decision is bypassed and false is returned.

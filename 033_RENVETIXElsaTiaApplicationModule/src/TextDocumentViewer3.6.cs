@@ -5,17 +5,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
         private partial class SelectionTracker : global::RENVETIX.ElsaTia.UI.Documents.Diagnostics.IMouseDiagnosticItem
         {
             /// <summary>
-            /// Shows what started the current tracking.
-            /// </summary>
-            private enum TrackingType : int
-            {
-                None = 0,
-                Mouse = 1,
-                Keyboard = 2,
-                SelectAll = 3,
-            }
-
-            /// <summary>
             /// Finishes a tracking gesture. An active session is completed with the final
             /// selection; with no session, the free selection and selected groups are cleared. A
             /// null selection changes nothing, not even the flag below.

@@ -4,7 +4,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Medi
 {
     using Common;
     using CoreFramework.WorkflowPipeline;
-    using DataParameters;
+    using static DataParameters;
 
     /// <summary>
     /// Disposes every medium provider collected by the media steps. It should run only after the

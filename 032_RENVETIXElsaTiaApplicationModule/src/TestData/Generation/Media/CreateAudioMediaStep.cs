@@ -9,7 +9,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Medi
     using CoreFramework.WorkflowPipeline;
     using BusinessFramework.Multimedia.Generation;
     using Model.MediaModel;
-    using DataParameters;
+    using static DataParameters;
 
 
     /// <summary>

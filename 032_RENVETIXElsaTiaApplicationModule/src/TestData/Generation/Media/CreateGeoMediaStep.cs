@@ -8,7 +8,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Medi
     using Common;
     using CoreFramework.WorkflowPipeline;
     using Model.MediaModel;
-    using DataParameters;
+    using static DataParameters;
 
 
     /// <summary>

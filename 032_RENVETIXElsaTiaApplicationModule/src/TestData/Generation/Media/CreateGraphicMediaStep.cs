@@ -14,7 +14,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Medi
     using RENVETIX.ElsaTia.Common.Content;
     using CoreFramework.WorkflowPipeline;
     using Model.MediaModel;
-    using DataParameters;
+    using static DataParameters;
 
     internal class CreateGraphicMediaStep : CreateMediaStep
     {

@@ -10,7 +10,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Medi
     using Common;
     using CoreFramework.WorkflowPipeline;
     using Model.MediaModel;
-    using DataParameters;
+    using static DataParameters;
 
     /// <summary>
     /// Base for the media steps: works out how many media of one type to make, and whether each one

@@ -14,7 +14,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Quot
     using Model.CoreModel;
     using Model.MediaModel;
 
-    using DataParameters;
+    using static DataParameters;
     using Model.QuotationLocation;
     using Model.TextualContentIteration;
 

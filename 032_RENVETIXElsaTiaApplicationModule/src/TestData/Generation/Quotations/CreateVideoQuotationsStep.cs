@@ -5,7 +5,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Quot
     using Common;
     using CoreFramework.WorkflowPipeline;
     using Model.MediaModel;
-    using DataParameters;
+    using static DataParameters;
 
 
     internal class CreateVideoQuotationsStep : CreateMultimediaQuotationStep

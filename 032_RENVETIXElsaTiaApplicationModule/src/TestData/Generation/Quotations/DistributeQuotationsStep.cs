@@ -8,7 +8,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Quot
     using CoreFramework.WorkflowPipeline;
     using Model.CoreModel;
     using Model.MediaModel;
-    using DataParameters;
+    using static DataParameters;
 
     /// <summary>
     /// Splits the requested number of quotations across media types in proportion to how many
