@@ -31,46 +31,46 @@ internal class TextGenerator(
     /// spacing and carry a matching semantic intent.
     /// </summary>
     private static readonly ParagraphStyle Heading1Paragraph = new ParagraphStyle()
-        .DeriveWithSpacing(Twip.FromPoints(12), Twip.Zero).DeriveWithLineSpacing(LineSpacing.FromLines(lines: 1.08))
+        .DeriveWithSpacing(Twip.FromPoints(12), Twip.Zero).DeriveWithLineSpacing(LineSpacing.FromLines(value: 1.08))
         .DeriveWithSemanticIntent(SemanticIntent.Header1);
     private static readonly CharacterStyle Heading1Text = new CharacterStyle(
-        HeadingFont, FontSize.Default).Derive(FontSize.FromPoints(pointSize: 16)).Derive(
+        HeadingFont, FontSize.Default).Derive(FontSize.FromPoints(value: 16)).Derive(
         Color.FromRgb(red: 47, green: 84, blue: 150), Color.Default);
 
     private static readonly ParagraphStyle Heading2Paragraph = new ParagraphStyle()
-        .DeriveWithSpacing(Twip.FromPoints(points: 2), Twip.Zero).DeriveWithLineSpacing(LineSpacing.FromLines(lines: 1.08))
+        .DeriveWithSpacing(Twip.FromPoints(points: 2), Twip.Zero).DeriveWithLineSpacing(LineSpacing.FromLines(value: 1.08))
         .DeriveWithSemanticIntent(SemanticIntent.Header2);
     private static readonly CharacterStyle Heading2Text = new CharacterStyle(
-        HeadingFont, FontSize.Default).Derive(FontSize.FromPoints(pointSize: 13)).Derive(
+        HeadingFont, FontSize.Default).Derive(FontSize.FromPoints(value: 13)).Derive(
         Color.FromRgb(red: 47, green: 84, blue: 150), Color.Default);
 
     private static readonly ParagraphStyle Heading3Paragraph = new ParagraphStyle()
-        .DeriveWithSpacing(Twip.FromPoints(points: 2), Twip.Zero).DeriveWithLineSpacing(LineSpacing.FromLines(lines: 1.08))
+        .DeriveWithSpacing(Twip.FromPoints(points: 2), Twip.Zero).DeriveWithLineSpacing(LineSpacing.FromLines(value: 1.08))
         .DeriveWithSemanticIntent(SemanticIntent.Header3);
     private static readonly CharacterStyle Heading3Text = new CharacterStyle(
-        HeadingFont, FontSize.Default).Derive(FontSize.FromPoints(pointSize: 12)).Derive(
+        HeadingFont, FontSize.Default).Derive(FontSize.FromPoints(value: 12)).Derive(
         Color.FromRgb(red: 31, green: 55, blue: 99), Color.Default);
 
     private static readonly ParagraphStyle Heading4Paragraph = new ParagraphStyle()
-        .DeriveWithSpacing(Twip.FromPoints(points: 2), Twip.Zero).DeriveWithLineSpacing(LineSpacing.FromLines(lines: 1.08))
+        .DeriveWithSpacing(Twip.FromPoints(points: 2), Twip.Zero).DeriveWithLineSpacing(LineSpacing.FromLines(value: 1.08))
         .DeriveWithSemanticIntent(SemanticIntent.Header4);
     private static readonly CharacterStyle Heading4Text = new CharacterStyle(
-        HeadingFont, FontSize.Default).Derive(FontSize.FromPoints(pointSize: 11)).Derive(
+        HeadingFont, FontSize.Default).Derive(FontSize.FromPoints(value: 11)).Derive(
         FontStyle.Italic).Derive(
         Color.FromRgb(red: 47, green: 84, blue: 150), Color.Default);
 
     private static readonly ParagraphStyle Heading5Paragraph = new ParagraphStyle()
-        .DeriveWithSpacing(Twip.FromPoints(points: 2), Twip.Zero).DeriveWithLineSpacing(LineSpacing.FromLines(lines: 1.08))
+        .DeriveWithSpacing(Twip.FromPoints(points: 2), Twip.Zero).DeriveWithLineSpacing(LineSpacing.FromLines(value: 1.08))
         .DeriveWithSemanticIntent(SemanticIntent.Header5);
     private static readonly CharacterStyle Heading5Text = new CharacterStyle(
-        HeadingFont, FontSize.Default).Derive(FontSize.FromPoints(pointSize: 11)).Derive(
+        HeadingFont, FontSize.Default).Derive(FontSize.FromPoints(value: 11)).Derive(
         Color.FromRgb(red: 47, green: 84, blue: 150), Color.Default);
 
     private static readonly ParagraphStyle Heading6Paragraph = new ParagraphStyle()
-        .DeriveWithSpacing(Twip.FromPoints(points: 2), Twip.Zero).DeriveWithLineSpacing(LineSpacing.FromLines(lines: 1.08))
+        .DeriveWithSpacing(Twip.FromPoints(points: 2), Twip.Zero).DeriveWithLineSpacing(LineSpacing.FromLines(value: 1.08))
         .DeriveWithSemanticIntent(SemanticIntent.Header6);
     private static readonly CharacterStyle Heading6Text = new CharacterStyle(
-        HeadingFont, FontSize.Default).Derive(FontSize.FromPoints(pointSize: 11)).Derive(
+        HeadingFont, FontSize.Default).Derive(FontSize.FromPoints(value: 11)).Derive(
         Color.FromRgb(red: 31, green: 55, blue: 99), Color.Default);
 
     private static readonly ParagraphStyle BodyParagraph = ParagraphStyle.Default;

@@ -43,7 +43,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Memo
             // paragraph.
             int paragraphCount = ((int)SimpleRNG.GetExponential(pipelineInstance.Parameters.DataParameters.Memos.MeanParagraphCount)).AtLeast(1);
 
-            ITextContents memoParagraphs = pipelineInstance.Parameters.GetTextGenerator(paragraphCount).GenerateText();
+            ITextContents memoParagraphs = pipelineInstance.Parameters.GetTextGenerator(paragraphCount).GenerateText(false);
 
             CreateMemoAction action = new CreateMemoAction(memoName, pipelineInstance.Parameters.Session, memoType, memoParagraphs);
 
