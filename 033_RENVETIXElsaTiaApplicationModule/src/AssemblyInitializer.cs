@@ -6,10 +6,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
     using RENVETIX.ElsaTia.Common.Settings;
     using DevExpress.Xpf.Core;
     using DevExpress.Xpf.RichEdit;
-    using DocumentContainers.Common;
     using RENVETIX.ElsaTia.UI.Documents;
     using RENVETIX.ElsaTia.UI.Documents.Viewer;
-    using UI.Common;
     using UI.Services;
 
     internal static class AssemblyInitializer
