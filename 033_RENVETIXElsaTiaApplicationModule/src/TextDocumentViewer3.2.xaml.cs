@@ -41,9 +41,8 @@ using RENVETIX.ElsaTia.UI.Documents.Viewer;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using RENVETIX.ElsaTia.UI.TranscriptNavigation;
 using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
-using DocumentExtensions = RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.ImportExport.DocumentExtensions;
+using DocumentExtensions = RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Overrides.DocumentExtensions;
 using GridLength = System.Windows.GridLength;
-using PointExtensions = RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.DocumentContent.PointExtensions;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 {
