@@ -213,7 +213,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation
             var pipelineDefinition = GetPipelineDefinition(out var stepsCount);
 
             // Progress starts at zero out of the full step count, before any step has run.
-            client.SetProgress(0, stepsCount);
+            client.SetProgress(0, stepsCount, 0);
 
             var pipelineParameters = new PipelineParameters(session, workUnit, parameters);
 

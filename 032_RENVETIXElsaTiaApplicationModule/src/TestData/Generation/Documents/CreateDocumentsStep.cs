@@ -9,6 +9,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Docu
 /// </summary>
 internal abstract class CreateDocumentsStep : PipelineStep<CreateDocumentsStep.MediaInformation>
 {
+    /// <summary>
+    /// Per-run data of a document step. The document steps keep none, so each iteration gets the
+    /// default (null).
+    /// </summary>
+    internal class MediaInformation
+    {
+    }
+
     protected abstract int GetTypeDistribution(DataParameters.DocumentParameters documentParameters);
 
     protected override int GetIterationCount(PipelineInstance<PipelineParameters> pipelineInstance, Result result)

@@ -26,7 +26,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Link
 
         protected abstract RelationCategory RelationCategory { get; }
 
-        public override UiString ProgressStatusText => "Creating Links".NlsNeutral();
+        public override UiString ProgressStatusText => "Creating Links".NlsNeutral().UiString();
 
         /// <summary>
         /// The snapshot of existing links is taken before the base run, so only links added by this

@@ -10,7 +10,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Medi
     /// Disposes every medium provider collected by the media steps. It should run only after the
     /// documents that use them have been created.
     /// </summary>
-    internal class CleanupMediaStep : PipelineStep
+    internal class CleanupMediaStep : RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.PipelineStep
     {
         #region Overrides of Step
 

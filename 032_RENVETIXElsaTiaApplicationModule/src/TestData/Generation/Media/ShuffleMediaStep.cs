@@ -7,7 +7,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Medi
 {
     class ShuffleMediaStep : PipelineStep
     {
-        public override UiString ProgressStatusText => "Shuffling Media".NlsNeutral();
+        public override UiString ProgressStatusText => "Shuffling Media".NlsNeutral().UiString();
 
 
         #region Methods

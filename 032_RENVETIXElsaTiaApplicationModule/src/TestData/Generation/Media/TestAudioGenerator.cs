@@ -116,7 +116,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Medi
         private static double Weibull(double x, double a, double b)
         {
             // https://support.office.com/en-us/article/weibull-distribution-function-2bfa175d-f1ed-48ff-8e37-e1cf886d3bbb
-            return a / b * (x / b).Pow(a - 1) * Math.E.Pow(-((x / b).Pow(a)));
+            return a / b * Math.Pow(x / b, a - 1) * Math.Pow(Math.E, -Math.Pow(x / b, a));
         }
     }
 }

@@ -2,6 +2,7 @@ using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Memos
 {
+    using System;
     using System.Collections.Generic;
     using System.Linq;
 

@@ -199,7 +199,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Quot
             public PresentationInfo MultimediaPresentationInfo;
 
             // Text
-            public Common.Text.Analytics.Document TextDocument;
+            public RENVETIX.ElsaTia.Common.Text.Analytics.Document TextDocument;
 
             // Graphic
             public int GraphicWidth;

@@ -4,6 +4,7 @@ using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Quotations
 {
+    using Range = RENVETIX.ElsaTia.Common.Range;
     using Common;
     using RENVETIX.ElsaTia.Common.Text;
     using CoreFramework.WorkflowPipeline;

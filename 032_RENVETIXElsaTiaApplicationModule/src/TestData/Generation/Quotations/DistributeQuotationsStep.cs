@@ -15,7 +15,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Quot
     /// Splits the requested number of quotations across media types in proportion to how many
     /// documents of each type exist.
     /// </summary>
-    internal class DistributeQuotationsStep : PipelineStep
+    internal class DistributeQuotationsStep : RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.PipelineStep
     {
         #region Overrides of Step
 
