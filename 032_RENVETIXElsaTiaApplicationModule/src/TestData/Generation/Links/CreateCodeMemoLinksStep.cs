@@ -24,7 +24,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Link
 
         protected override DataParameters.LinkParameters GetLinkParameters(PipelineInstance<PipelineParameters> pipelineInstance)
         {
-            return pipelineInstance.Parameters.DataParameters.Links.CodeMemo;
+            return pipelineInstance.Parameters.DataParameters.Links.MemoCode;
         }
 
         protected override IEnumerable<Tag> GetAllSources(Result result)
@@ -61,7 +61,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Link
         /// </summary>
         protected override void SetNewLinks(Result result, IEnumerable<Link> links)
         {
-            result.CodeMemoLinks.AddRange(links);
+            result.MemoCodeLinks.AddRange(links);
         }
 
         #endregion
