@@ -3,13 +3,11 @@ using RENVETIX.ElsaTia.UI;
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 {
     using System.Windows.Controls;
-    using Common.Settings;
+    using RENVETIX.ElsaTia.Common.Settings;
     using DevExpress.Xpf.Core;
     using DevExpress.Xpf.RichEdit;
-    using DocumentContainers.Common;
     using RENVETIX.ElsaTia.UI.Documents;
     using RENVETIX.ElsaTia.UI.Documents.Viewer;
-    using UI.Common;
     using UI.Services;
 
     internal static class AssemblyInitializer
@@ -30,23 +28,23 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 
         protected override string MulticoreJitProfile => "TextDocument";
 
-        protected override Common.Services.ServiceMerit InternalQueryMerit(Parameters parameters)
+        protected override RENVETIX.ElsaTia.Common.Services.ServiceMerit InternalQueryMerit(Parameters parameters)
         {
             // Only a source with a document-type medium is handled, and then with priority;
             // anything else, including a null medium, is refused.
             var document = parameters.Source.Medium;
             if (document == null)
             {
-                return Common.Services.ServiceMerit.Uncapable;
+                return RENVETIX.ElsaTia.Common.Services.ServiceMerit.Uncapable;
             }
             if (document.MediaType != Model.MediaModel.MediaContentType.Document)
             {
-                return Common.Services.ServiceMerit.Uncapable;
+                return RENVETIX.ElsaTia.Common.Services.ServiceMerit.Uncapable;
             }
-            return Common.Services.ServiceMerit.Priority;
+            return RENVETIX.ElsaTia.Common.Services.ServiceMerit.Priority;
         }
 
-        protected override UI.Documents.DocumentViewerHost CreateDocumentViewerHost(Parameters parameters, Common.Diagnostics.IStartupTimer startupTimer)
+        protected override UI.Documents.DocumentViewerHost CreateDocumentViewerHost(Parameters parameters, RENVETIX.ElsaTia.Common.Diagnostics.IStartupTimer startupTimer)
         {
             var host = base.CreateDocumentViewerHost(parameters, startupTimer);
 
@@ -57,7 +55,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
             };
             // The margin shows only while the viewer's ShowParagraphNumbers is true; the binding
             // follows later changes of that flag.
-            destination.SetBinding(System.Windows.UIElement.VisibilityProperty, host.CreateBinding(v => ((ITextDocumentViewer3)v.DocumentViewer).ShowParagraphNumbers).WithConverter(new UI.Controls.Converters.BooleanToVisibilityConverter()));
+            destination.SetBinding(System.Windows.UIElement.VisibilityProperty, host.CreateBinding(v => ((ITextDocumentViewer3)v.DocumentViewer).ShowParagraphNumbers).WithConverter(new UI.Controls.Converters.BooleanToVisibilityCollapsedConverter()));
             host.LeftSupplementaryContent = destination;
 
             var search = new Common.TextQuery.TextSearchDialog(Session, parameters.Source)
@@ -68,7 +66,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 
             // This cast is to the concrete TextDocumentViewer3, not the interface, so a
             // placeholder viewer cannot serve this binding.
-            search.SetBinding(System.Windows.UIElement.VisibilityProperty, host.CreateBinding(v => ((TextDocumentViewer3) v.DocumentViewer).ShowSearchDialog).WithConverter(new UI.Controls.Converters.BooleanToVisibilityConverter()));
+            search.SetBinding(System.Windows.UIElement.VisibilityProperty, host.CreateBinding(v => ((TextDocumentViewer3) v.DocumentViewer).ShowSearchDialog).WithConverter(new UI.Controls.Converters.BooleanToVisibilityCollapsedConverter()));
             host.RightSupplementaryContent = search;
 
             // With zero width, a star column and no splitter, the search panel takes no space.
@@ -87,7 +85,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
             editContextualGroup.SetResourceReference(System.Windows.Controls.Control.ForegroundProperty, "TextEditor.RibbonContextualTabGroupForeground");
             editContextualGroup.Header = I18N.UiStrings.Global__Text.UiString();
             // The Text tab group is shown only while the viewer is in edit mode.
-            editContextualGroup.SetBinding(System.Windows.UIElement.VisibilityProperty, host.CreateBinding(v => ((ITextDocumentViewer3)v.DocumentViewer).IsInEditMode).WithConverter(new UI.Controls.Converters.BooleanToVisibilityConverter()));
+            editContextualGroup.SetBinding(System.Windows.UIElement.VisibilityProperty, host.CreateBinding(v => ((ITextDocumentViewer3)v.DocumentViewer).IsInEditMode).WithConverter(new UI.Controls.Converters.BooleanToVisibilityCollapsedConverter()));
             UI.Ribbons.Ribbon.SetTabItemNames(editContextualGroup, "DocumentViewerHost_TextEdit");
             
             host.AdditionalRibbonContextualTabGroups = new[] { editContextualGroup };

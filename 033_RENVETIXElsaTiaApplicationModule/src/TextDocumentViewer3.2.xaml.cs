@@ -17,7 +17,6 @@ using DevExpress.Xpf.RichEdit;
 using DevExpress.XtraRichEdit.API.Native;
 using NLog;
 using RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery;
-using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.AnnotationModel;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.DocumentContent;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.ImportExport;
@@ -31,24 +30,19 @@ using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Data;
-using RENVETIX.ElsaTia.Model.Data.Repository;
 using RENVETIX.ElsaTia.Model.Internals;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Commands;
 using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
-using RENVETIX.ElsaTia.UI.Documents.Appearance;
 using RENVETIX.ElsaTia.UI.Documents.Diagnostics;
-using RENVETIX.ElsaTia.UI.Documents.Paging;
 using RENVETIX.ElsaTia.UI.Documents.Viewer;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using RENVETIX.ElsaTia.UI.TranscriptNavigation;
 using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
-using DocumentExtensions = RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.ImportExport.DocumentExtensions;
+using DocumentExtensions = RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Overrides.DocumentExtensions;
 using GridLength = System.Windows.GridLength;
-using PointExtensions = RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.DocumentContent.PointExtensions;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 {
@@ -56,6 +50,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
     /// Interaction logic for TextDocumentViewer3.xaml
     /// </summary>
     partial class TextDocumentViewer3 : UserControl, IBoundsResolvingDocumentViewer, IAsyncCapableBoundsResolvingDocumentViewer, ITextDocumentViewer3, IDocumentViewer, IBasicDocumentViewer, INotifyPropertyChanged, IPopoverInfo, ITextMatchViewer, IEditSupportingDocumentViewer, IDropClient, IDocumentPositionTableOwner, ITranscriptTextSupport, ITranscriptSupport, IMouseDiagnosticItem, IProjectLibraryRelatedObject, System.Windows.Markup.IComponentConnector {
+
+		// Fields of the page's generated code (connected in IComponentConnector.Connect below).
+		internal TextDocumentViewer3 DocumentViewer;
+		internal RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Overrides.AtlasRichEditControl DocumentControl;
+		private bool _contentLoaded;
 
 		public static readonly ApplicationSetting<double> DocumentViewerWidthSetting =
 			new(new DoubleSettingDefinition(new("{953036AB-C02C-473B-AD98-89F51BFEC9E7}"), defaultValue: 1.0));
@@ -235,7 +234,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 			UnregisterFloatableItemEvents((FloatableItem) sender);
 		}
 
-		private void OnBeforeUndoing(object sender, UndoRedoManager.CancelUndoRedoEventArgs<UndoGroup> e)
+		private void OnBeforeUndoing(object sender, UndoRedoManager.CancelUndoRedoEventArgs<RENVETIX.ElsaTia.Model.Core.UndoGroup> e)
 		{
 			// Captures the edit state before undo or redo so editing can be re-enabled afterwards.
 			DeferredEnableEditing = IsInEditMode;

@@ -1,7 +1,6 @@
 using System.Windows.Controls;
 
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Contemporaries;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
 using RENVETIX.ElsaTia.Model.BusinessModel.Text;
@@ -13,6 +12,7 @@ using RENVETIX.ElsaTia.UI.Documents.Preview;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Preview
 {
+    using Document = RENVETIX.ElsaTia.Common.Text.Analytics.Document;
   /// <summary>
   /// Interaction logic for PlainTextDocumentPreviewControl.xaml
   /// </summary>

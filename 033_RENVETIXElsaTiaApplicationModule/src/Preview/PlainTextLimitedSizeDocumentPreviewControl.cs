@@ -4,7 +4,6 @@ using System.Windows.Documents;
 using System.Windows.Media;
 
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Contemporaries;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
 using RENVETIX.ElsaTia.Model.BusinessModel.Text;
@@ -18,6 +17,7 @@ using RENVETIX.ElsaTia.UI.Text;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Preview
 {
+    using Document = RENVETIX.ElsaTia.Common.Text.Analytics.Document;
   /// <summary>
   /// Interaction logic for PlainTextLimitedSizeDocumentPreviewControl.xaml
   /// </summary>

@@ -4,7 +4,7 @@ using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.Core.WorkUnit;
+using static RENVETIX.ElsaTia.Model.Core.WorkUnit;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using System.Collections.Generic;
 
@@ -213,7 +213,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation
             var pipelineDefinition = GetPipelineDefinition(out var stepsCount);
 
             // Progress starts at zero out of the full step count, before any step has run.
-            client.SetProgress(0, stepsCount);
+            client.SetProgress(0, stepsCount, 0);
 
             var pipelineParameters = new PipelineParameters(session, workUnit, parameters);
 

@@ -109,7 +109,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Imp
 
             if (paragraph.IsInList())
             {
-                var numerationCharacterProperties = paragraph.GetNumerationCharacterProperties();
+                var numerationCharacterProperties = paragraph.GetNumerationCharacterProperties(0);
 
                 var paragraphStyle = ForAnalysis ? ParagraphStyle.Default : paragraph.GetParagraphStyle();
                 // List items are numbered through the shared counter manager, so the calculation
@@ -118,7 +118,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Imp
                 var listItemStyle = ForAnalysis ? CharacterStyle.Default : numerationCharacterProperties.Info.GetCharacterStyle(DocumentModel);
                 // Without a language option on the numbering characters, the language passed is
                 // empty.
-                var language = numerationCharacterProperties.Options.UseLangInfo ? numerationCharacterProperties.Info.LangInfo.GetLanguage() : string.Empty;
+                var language = numerationCharacterProperties.Options.UseLangInfo ? numerationCharacterProperties.Info.LangInfo.GetLanguage(numerationCharacterProperties.Info.NoProof) : string.Empty;
                 var direction = paragraph.RightToLeft ? Direction.RightToLeft : Direction.LeftToRight;
 
                 CommandSink.EmitListParagraphCommand(

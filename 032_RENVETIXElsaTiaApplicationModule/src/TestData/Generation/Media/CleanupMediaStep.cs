@@ -4,13 +4,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Medi
 {
     using Common;
     using CoreFramework.WorkflowPipeline;
-    using DataParameters;
+    using static DataParameters;
 
     /// <summary>
     /// Disposes every medium provider collected by the media steps. It should run only after the
     /// documents that use them have been created.
     /// </summary>
-    internal class CleanupMediaStep : PipelineStep
+    internal class CleanupMediaStep : RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.PipelineStep
     {
         #region Overrides of Step
 

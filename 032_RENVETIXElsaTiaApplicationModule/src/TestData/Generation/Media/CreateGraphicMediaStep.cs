@@ -11,10 +11,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Medi
     using System.IO;
 
     using Common;
-    using Common.Content;
+    using RENVETIX.ElsaTia.Common.Content;
     using CoreFramework.WorkflowPipeline;
     using Model.MediaModel;
-    using DataParameters;
+    using static DataParameters;
 
     internal class CreateGraphicMediaStep : CreateMediaStep
     {

@@ -4,8 +4,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Quot
     using System.Collections.Generic;
     using System.Linq;
 
-    using Common.Pdf.Model;
-    using Common.Text;
+    using RENVETIX.ElsaTia.Common.Pdf.Model;
+    using RENVETIX.ElsaTia.Common.Text;
     using CoreFramework.WorkflowPipeline;
     using BusinessFramework.Multimedia.Descriptions;
     using Model.BusinessModel;
@@ -14,7 +14,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Quot
     using Model.CoreModel;
     using Model.MediaModel;
 
-    using DataParameters;
+    using static DataParameters;
     using Model.QuotationLocation;
     using Model.TextualContentIteration;
 
@@ -199,7 +199,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Quot
             public PresentationInfo MultimediaPresentationInfo;
 
             // Text
-            public Common.Text.Analytics.Document TextDocument;
+            public RENVETIX.ElsaTia.Common.Text.Analytics.Document TextDocument;
 
             // Graphic
             public int GraphicWidth;

@@ -4,8 +4,9 @@ using System;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Quotations
 {
+    using Range = RENVETIX.ElsaTia.Common.Range;
     using Common;
-    using Common.Text;
+    using RENVETIX.ElsaTia.Common.Text;
     using CoreFramework.WorkflowPipeline;
     using Model.BusinessModel.Text;
     using Model.CoreModel;

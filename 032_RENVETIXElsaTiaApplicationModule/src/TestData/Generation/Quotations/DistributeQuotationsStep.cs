@@ -2,19 +2,20 @@ using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Quotations
 {
+    using System;
     using System.Collections.Generic;
 
     using Common;
     using CoreFramework.WorkflowPipeline;
     using Model.CoreModel;
     using Model.MediaModel;
-    using DataParameters;
+    using static DataParameters;
 
     /// <summary>
     /// Splits the requested number of quotations across media types in proportion to how many
     /// documents of each type exist.
     /// </summary>
-    internal class DistributeQuotationsStep : PipelineStep
+    internal class DistributeQuotationsStep : RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.PipelineStep
     {
         #region Overrides of Step
 
