@@ -15,6 +15,10 @@ namespace RENVETIX.ElsaTia.UI {
 		/// <summary>
 		/// A notice that matters more stays longer.
 		/// </summary>
-		Important = Long
+		Important = Long,
+		/// <summary>
+		/// A brief notice: the same as Short.
+		/// </summary>
+		Quick = Short
 	}
 }

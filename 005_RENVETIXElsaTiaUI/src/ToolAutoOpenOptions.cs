@@ -5,6 +5,9 @@ namespace RENVETIX.ElsaTia.UI {
 	public enum ToolAutoOpenOptions {
 		Never,
 		Always,
-		RememberLastState
+		RememberLastState,
+		AutoOpen = Always,
+		MemorizeState = RememberLastState,
+		RetainLastState = RememberLastState
 	}
 }

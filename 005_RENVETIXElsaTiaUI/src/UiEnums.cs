@@ -45,7 +45,22 @@ namespace RENVETIX.ElsaTia.UI
         Left,
         Right,
 
-        AuxiliaryDockRightEdge = Right
+        AuxiliaryDockRightEdge = Right,
+
+        /// <summary>
+        /// Names the copies of the browser and code tree services give to the area that
+        /// OpenBrowserService docks into.
+        /// </summary>
+        Project = Left,
+        Secondary = Left,
+        Content = Left,
+        Size11 = Left,
+
+        /// <summary>
+        /// The middle of the window (the debug inspectors); the framework docks any area other than
+        /// Left on the right side.
+        /// </summary>
+        Center
     }
 
     /// <summary>
@@ -56,7 +71,16 @@ namespace RENVETIX.ElsaTia.UI
         Upper,
         Lower,
         Top = Upper,
-        Bottom = Lower
+        Bottom = Lower,
+
+        /// <summary>
+        /// Names the copies of the browser, code tree and quotation browser services give to the
+        /// location that OpenBrowserService uses.
+        /// </summary>
+        Right = Upper,
+        RightOrCenter = Upper,
+        TakeAll = Upper,
+        Auto = Upper
     }
 
     /// <summary>
@@ -92,13 +116,39 @@ namespace RENVETIX.ElsaTia.UI
         Default = Regular,
         DarkTheme = Dark,
         dark = Dark,
-        HighContrastTheme = HighContrast
+        HighContrastTheme = HighContrast,
+        DarkBlue = Dark
     }
 
+    /// <summary>
+    /// The operating system's high contrast theme; None when no high contrast theme is on.
+    /// </summary>
     public enum HighContrastOption
     {
         None, HC1, HC2, HCBlack, HCWhite,
         HC3 = HCBlack,
-        HC4 = HCWhite
+        HC4 = HCWhite,
+        Default = None,
+        Black = HCBlack,
+        White = HCWhite,
+        Light = HCWhite,
+
+        /// <summary>
+        /// The contrast theme names of newer Windows versions for the same theme files
+        /// (hc1: Aquatic, hc2: Desert, hcblack: Dusk, hcwhite: Night sky).
+        /// </summary>
+        AquaticBlue = HC1,
+        DesertGreen = HC2,
+        DuskSepia = HCBlack,
+        NightSkyPurple = HCWhite,
+
+        /// <summary>
+        /// Modes that mix bright and dark icons (black on white, white on black) and the two
+        /// large-icon modes; the theme file reader reports none of them.
+        /// </summary>
+        BlackWhite,
+        WhiteBlack,
+        Jumbo,
+        Jumbo2
     }
 }

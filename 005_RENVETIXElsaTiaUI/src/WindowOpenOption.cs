@@ -19,6 +19,11 @@ namespace RENVETIX.ElsaTia.UI {
 		Tabbed = AlwaysDocked,
 		ShowInDocumentPane = AlwaysDocked,
 		Inline = AlwaysDocked,
+		/// <summary>
+		/// Fallbacks of views whose setting was never stored; the concept view's same fallback is Inline.
+		/// </summary>
+		Widget1 = AlwaysDocked,
+		ReplaceCurrent = AlwaysDocked,
 		Floating = AlwaysFloating,
 		AlwaysUseFloating = AlwaysFloating,
 		AsFloatingToolwindow = AlwaysFloating,

@@ -81,6 +81,8 @@ namespace RENVETIX.ElsaTia.UI.Services
 			OpenInBackground = Secondary,
 			AllowAlreadyOpen = AlwaysOpenNewAndActivate,
 			CreateNewItem = AlwaysOpenNewAndActivate,
+			Activate = OpenNewOrReturnExistingAndActivate,
+			ActivateDocumentIfOpen = OpenNewOrReturnExistingAndActivate,
 		}
 
 		public struct Parameters

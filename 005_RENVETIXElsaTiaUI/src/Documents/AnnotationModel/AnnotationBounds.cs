@@ -412,7 +412,13 @@ namespace RENVETIX.ElsaTia.UI.Documents.AnnotationModel
             /// <summary>
             /// Bounds not set yet: the same as Invalid.
             /// </summary>
-            Unset = Invalid
+            Unset = Invalid,
+
+            /// <summary>
+            /// Bounds that viewers compute unscaled: the same as Unscaled.
+            /// </summary>
+            Valid = Unscaled,
+            Location = Unscaled
         }
 
         [Flags]
@@ -440,7 +446,17 @@ namespace RENVETIX.ElsaTia.UI.Documents.AnnotationModel
             /// A bit above all kind values, so it can be combined with any kind and masked out
             /// again.
             /// </summary>
-            PartialBounds = 4
+            PartialBounds = 4,
+
+            /// <summary>
+            /// A start and an end point measured at the current zoom: Scaled until unscaled.
+            /// </summary>
+            IsTwoPointsPerLocation = Scaled,
+
+            /// <summary>
+            /// Only the vertical extent is meaningful: the partial bounds bit.
+            /// </summary>
+            AreVerticalCoordinatesOnly = PartialBounds
 
         }
 

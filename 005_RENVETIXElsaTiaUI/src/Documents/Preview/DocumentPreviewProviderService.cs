@@ -79,7 +79,18 @@ public abstract class DocumentPreviewProviderService : MultipleProviderServiceBa
         LowResolution = Speed,
         LimitedSize = Speed,
         PreviewList = List,
-        CollectionLists = List
+        CollectionLists = List,
+        Basic = Quality,
+        PreviewMore = Quality,
+        PreviewMore2 = Speed,
+        InternalPreviewOnly = Speed,
+        Label = Speed,
+
+        /// <summary>
+        ///     The preview adapts to the space it gets; services that tell it apart treat it
+        ///     beside Normal.
+        /// </summary>
+        Adaptive
     }
 
     #endregion

@@ -429,7 +429,21 @@ namespace RENVETIX.ElsaTia.UI.Services.TextEditing
             /// Indicates whether when opening an already open text editor the window shall only be returned if it is editable.
             /// If an already opened window is readonly a new one will be opened.
             /// </summary>
-            IgnoreExistingIfReadOnly = 8
+            IgnoreExistingIfReadOnly = 8,
+
+            /// <summary>
+            /// The flag names the memo editors give: Editing returns an existing editor, Creating opens a new one
+            /// and Copying activates it.
+            /// </summary>
+            Editing = ReturnExisting,
+            Creating = OpenNew,
+            Copying = Activate,
+
+            /// <summary>
+            /// Opens an item for editing: returns an open editor or opens a new one, and activates it.
+            /// </summary>
+            Edit = ReturnExisting | OpenNew | Activate,
+            OpenInEditModus = Edit
         }
 
         /// <summary>
