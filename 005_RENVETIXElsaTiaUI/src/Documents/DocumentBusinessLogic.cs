@@ -864,6 +864,29 @@ namespace RENVETIX.ElsaTia.UI.Documents
             return null;
         }
 
+        /// <summary>
+        /// Creates the <see cref="ContextMenu"/> of the quotations of the specified <see cref="AnnotationGroup"/>'s.
+        /// </summary>
+        /// <param name="annotationGroups">The selected <see cref="AnnotationGroup"/>'s.</param>
+        /// <param name="asSubMenu">Whether the menu is shown inside another menu; it then opens no popover at the mouse position.</param>
+        /// <returns>The <see cref="ContextMenu"/>, or null when the groups hold no quotation.</returns>
+        public virtual ContextMenu GetContextMenu(IEnumerable<AnnotationGroup> annotationGroups, bool asSubMenu)
+        {
+            var quotations = annotationGroups?.OfType<QuotationAnnotationGroup>().Select(g => g.Quotation).Where(q => q != null).Cast<object>().ToList();
+            if (quotations == null || quotations.Count == 0 || DocumentViewerHost.Session == null)
+            {
+                return null;
+            }
+
+            var parameters = new CreateContextMenuService.Parameters(DocumentViewerHost.UiService, quotations)
+            {
+                IsAnnotation = true,
+                FloatingPositionForPopover = asSubMenu ? null : GetFloatingPosition(annotationGroups.OfType<QuotationAnnotationGroup>().First())
+            };
+
+            return DocumentViewerHost.Session.ExecuteService<CreateContextMenuService, CreateContextMenuService.Parameters, ContextMenu>(parameters).Result;
+        }
+
         #endregion RightClick
 
         #region KeyboardEvents

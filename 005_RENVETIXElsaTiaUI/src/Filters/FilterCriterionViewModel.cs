@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Text;
 using System.Windows;
 using System.Windows.Documents;
@@ -11,7 +12,7 @@ namespace RENVETIX.ElsaTia.UI.Filters
     /// gives a test for them. A change of the criterion is announced with
     /// <see cref="RequestRefresh"/>; the filters that hold it then raise their Refresh event.
     /// </summary>
-    public abstract class FilterCriterionViewModel : DependencyObject
+    public abstract class FilterCriterionViewModel : DependencyObject, INotifyPropertyChanged
     {
         protected FilterCriterionViewModel()
         {
@@ -74,9 +75,33 @@ namespace RENVETIX.ElsaTia.UI.Filters
         /// </summary>
         public GenericCommand RemoveCommand { get; }
 
+        /// <summary>
+        /// Raised before the criterion is removed; a handler that sets Cancel takes the removal over
+        /// itself and the filters keep the criterion.
+        /// </summary>
+        public event CancelEventHandler Remove;
+
+        /// <summary>
+        /// Raised when a dependency property of the criterion changed.
+        /// </summary>
+        public event PropertyChangedEventHandler PropertyChanged;
+
         protected virtual void Remove_Execute()
         {
+            var args = new CancelEventArgs();
+            Remove?.Invoke(this, args);
+            if (args.Cancel)
+            {
+                return;
+            }
+
             RemoveRequested?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
+        {
+            base.OnPropertyChanged(e);
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(e.Property.Name));
         }
 
         public static readonly DependencyProperty IsEnabledProperty =

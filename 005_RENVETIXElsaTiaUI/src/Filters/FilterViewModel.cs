@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
+using System.ComponentModel;
 using System.Linq;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Core;
@@ -33,6 +34,11 @@ namespace RENVETIX.ElsaTia.UI.Filters
         /// The criteria of this filter.
         /// </summary>
         public ObservableCollection<FilterCriterionViewModel> Criteria { get; }
+
+        /// <summary>
+        /// The criteria that are shown (<see cref="FilterCriterionViewModel.IsVisible"/>), in the order of <see cref="Criteria"/>.
+        /// </summary>
+        public ObservableCollection<FilterCriterionViewModel> VisibleCriteria { get; } = new ObservableCollection<FilterCriterionViewModel>();
 
         /// <summary>
         /// Raised when criteria were added, removed or changed.
@@ -172,6 +178,7 @@ namespace RENVETIX.ElsaTia.UI.Filters
             {
                 criterion.RefreshRequested -= Criterion_RefreshRequested;
                 criterion.RemoveRequested -= Criterion_RemoveRequested;
+                criterion.PropertyChanged -= Criterion_PropertyChanged;
                 SubscribedCriteria.Remove(criterion);
                 changed.Add(criterion);
             }
@@ -180,12 +187,32 @@ namespace RENVETIX.ElsaTia.UI.Filters
             {
                 criterion.RefreshRequested += Criterion_RefreshRequested;
                 criterion.RemoveRequested += Criterion_RemoveRequested;
+                criterion.PropertyChanged += Criterion_PropertyChanged;
                 SubscribedCriteria.Add(criterion);
                 changed.Add(criterion);
             }
 
+            UpdateVisibleCriteria();
+
             if (changed.Count > 0)
                 OnRefresh(changed);
+        }
+
+        private void Criterion_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(FilterCriterionViewModel.IsVisible))
+                UpdateVisibleCriteria();
+        }
+
+        private void UpdateVisibleCriteria()
+        {
+            var visible = Criteria.Where(c => c != null && c.IsVisible).ToList();
+            if (visible.SequenceEqual(VisibleCriteria))
+                return;
+
+            VisibleCriteria.Clear();
+            foreach (var criterion in visible)
+                VisibleCriteria.Add(criterion);
         }
 
         private void Criterion_RefreshRequested(object sender, EventArgs e)
