@@ -32,6 +32,12 @@ namespace RENVETIX.ElsaTia.UI
       DependencyProperty.RegisterAttached("PrimaryItem".NlsPropertyPath(), typeof(PrimaryItem), typeof(PrimaryItem),
                                           new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
 
+    /// <summary>
+    /// Whether the floating window of this item stays above the main window; windows opened from
+    /// the item (a comment editor, for example) follow it.
+    /// </summary>
+    public bool FloatAlwaysOnTop { get; set; }
+
     public abstract IPrimaryRegion Region { get; }
 
     public abstract bool IsActive { get; }

@@ -69,6 +69,7 @@ namespace RENVETIX.ElsaTia.UI.Documents.Printing
         int left = LayoutSettings.SubAnnotationsMarginLeft + column * (columnWidth + LayoutSettings.SubAnnotationsMarginRight);
         item.Bounds = new Rectangle(left, item.Top, GetWidth(item), height);
         item.ZIndex = zIndex++;
+        item.HasLayout = true;
       }
     }
 

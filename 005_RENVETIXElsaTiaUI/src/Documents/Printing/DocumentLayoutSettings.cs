@@ -3,6 +3,7 @@ using System.Windows;
 
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
+using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
 
 namespace RENVETIX.ElsaTia.UI.Documents.Printing
 {
@@ -35,6 +36,25 @@ namespace RENVETIX.ElsaTia.UI.Documents.Printing
 			get;
 			protected set;
 		}
+
+		/// <summary>
+		/// The width of the document view on screen when printing started (device independent
+		/// pixels, at <see cref="OriginalDocumentViewZoom"/>); null without a scrolling host.
+		/// </summary>
+		public DocumentUnitValue OriginalDocumentViewWidth
+		{
+			get;
+			protected set;
+		}
+
+		/// <summary>
+		/// The zoom factor of the document view when printing started.
+		/// </summary>
+		public double OriginalDocumentViewZoom
+		{
+			get;
+			protected set;
+		} = 1.0;
 		
 		/// <summary>
 		/// Initializes a new instance of the <see cref="DocumentLayoutSettings"/> class.
@@ -51,6 +71,11 @@ namespace RENVETIX.ElsaTia.UI.Documents.Printing
 			FullAnnotationCategory fullAnnotationCategory = host?.AnnotationManager?.AnnotationProvider?.FullAnnotationCategory as FullAnnotationCategory;
 			ShowEntityIcons = fullAnnotationCategory?.ShowEntityIcons == true;
 			ShowUserIcons = fullAnnotationCategory?.ShowUserIcons == true;
+			if (host?.ScrollAndZoomManager != null)
+			{
+				OriginalDocumentViewWidth = DocumentUnitValue.For(host.ScrollAndZoomManager.ViewportWidth, Unit.Pixel);
+				OriginalDocumentViewZoom = host.ZoomFactor;
+			}
 		}
 	}
 }

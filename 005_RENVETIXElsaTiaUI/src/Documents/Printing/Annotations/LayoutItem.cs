@@ -45,6 +45,11 @@ public class LayoutItem
     public Rectangle Bounds { get; set; }
 
     /// <summary>
+    /// Whether the layouter has set <see cref="Bounds"/> for the current position.
+    /// </summary>
+    public bool HasLayout { get; set; }
+
+    /// <summary>
     /// Drawing order on the page: lower values are drawn first.
     /// </summary>
     public int ZIndex { get; set; }
