@@ -10,6 +10,7 @@ using System.Windows.Media.Imaging;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using CharacterStyle = RENVETIX.ElsaTia.Common.Text.DocumentModel.CharacterStyle;
+using Underline = RENVETIX.ElsaTia.Common.Text.DocumentModel.Underline;
 using FontFamily = System.Windows.Media.FontFamily;
 using FontStyle = RENVETIX.ElsaTia.Common.Text.DocumentModel.FontStyle;
 using ListItem = System.Windows.Documents.ListItem;
@@ -108,7 +109,7 @@ namespace RENVETIX.ElsaTia.UI.Text
             }
         }
 
-        private static Common.Text.DocumentModel.ListItem GetListItem(TextMarkerStyle markerStyle, int number)
+        private static global::RENVETIX.ElsaTia.Common.Text.DocumentModel.ListItem GetListItem(TextMarkerStyle markerStyle, int number)
         {
             switch (markerStyle)
             {
