@@ -171,6 +171,14 @@ namespace RENVETIX.ElsaTia.UI.Documents.AnnotationModel
         }
 
         /// <summary>
+        /// Bounds from a start and an end point with their margin extent and no selection segments.
+        /// </summary>
+        public AnnotationBounds(AnnotationBoundsKindFlags kindFlags, Point startLocation, Point endLocation, double marginStart, double marginEnd)
+            : this(kindFlags, startLocation, endLocation, marginStart, marginEnd, null)
+        {
+        }
+
+        /// <summary>
         /// this() zero-initializes the struct so every auto-property is assigned before the setters
         /// run.
         /// </summary>
