@@ -17,8 +17,8 @@ namespace RENVETIX.ElsaTia.UI {
 		/// </summary>
 		Important = Long,
 		/// <summary>
-		/// A brief notice: the same as Short.
+		/// A brief notice, shorter than Short.
 		/// </summary>
-		Quick = Short
+		Quick = 5
 	}
 }

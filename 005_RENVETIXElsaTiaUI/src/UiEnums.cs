@@ -60,7 +60,7 @@ namespace RENVETIX.ElsaTia.UI
         /// The middle of the window (the debug inspectors); the framework docks any area other than
         /// Left on the right side.
         /// </summary>
-        Center
+        Center = 2
     }
 
     /// <summary>
@@ -146,9 +146,9 @@ namespace RENVETIX.ElsaTia.UI
         /// Modes that mix bright and dark icons (black on white, white on black) and the two
         /// large-icon modes; the theme file reader reports none of them.
         /// </summary>
-        BlackWhite,
-        WhiteBlack,
-        Jumbo,
-        Jumbo2
+        BlackWhite = 5,
+        WhiteBlack = 6,
+        Jumbo = 7,
+        Jumbo2 = 8
     }
 }

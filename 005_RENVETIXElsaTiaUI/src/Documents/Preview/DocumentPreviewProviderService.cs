@@ -90,7 +90,7 @@ public abstract class DocumentPreviewProviderService : MultipleProviderServiceBa
         ///     The preview adapts to the space it gets; services that tell it apart treat it
         ///     beside Normal.
         /// </summary>
-        Adaptive
+        Adaptive = 3
     }
 
     #endregion
