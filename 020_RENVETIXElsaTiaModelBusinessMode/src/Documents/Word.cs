@@ -23,6 +23,15 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents
 		public virtual string[] WordContent => new[] { Text };
 
 		/// <summary>
+		/// True when one of the texts that stand for this word (<see cref="WordContent"/>) is in
+		/// the stop or go list's words.
+		/// </summary>
+		public bool IsInStopOrGoList(HashSet<string> stopGoWords)
+		{
+			return IsInStopOrGoList(stopGoWords, WordContent);
+		}
+
+		/// <summary>
 		/// True when one of <paramref name="words"/> is in the stop or go list's words.
 		/// </summary>
 		protected static bool IsInStopOrGoList(HashSet<string> stopGoWords, IEnumerable<string> words)

@@ -20,6 +20,11 @@ namespace RENVETIX.ElsaTia.Model.Services.Documents
         Binary,
 
         /// <summary>
+        /// Rich text, extracted as the images of its rendered pages.
+        /// </summary>
+        Rtf,
+
+        /// <summary>
         /// Same as <see cref="PlainText"/>.
         /// </summary>
         Text = PlainText,
@@ -28,5 +33,10 @@ namespace RENVETIX.ElsaTia.Model.Services.Documents
         /// Same as <see cref="PlainText"/>.
         /// </summary>
         Plain = PlainText,
+
+        /// <summary>
+        /// Same as <see cref="Image"/>: a single two-dimensional bitmap.
+        /// </summary>
+        Bitmap2d = Image,
     }
 }
