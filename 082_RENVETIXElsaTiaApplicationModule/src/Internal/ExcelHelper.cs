@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using RENVETIX.ElsaTia.AsposeExporter;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Core;
@@ -8,10 +9,28 @@ using UiStrings = RENVETIX.ElsaTia.ApplicationModules.I18N.I18N.UiStrings;
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Internal
 {
     /// <summary>
-    /// Opens exported Excel files and reports failed Excel exports to the user.
+    /// Helpers of the Excel exports: valid work sheet names, opening the exported file, and
+    /// reporting a failed export to the user.
     /// </summary>
     internal class ExcelHelper
     {
+        /// <summary>
+        /// The longest name that Excel accepts for a work sheet.
+        /// </summary>
+        public const int MaxWorkSheetNameLength = 31;
+
+        private static readonly char[] InvalidWorkSheetNameChars = { '[', ']', ':', '*', '?', '/', '\\' };
+
+        /// <summary>
+        /// Makes a name that Excel accepts for a work sheet: the characters [ ] : * ? / \ become '_',
+        /// and the name is cut to 31 characters.
+        /// </summary>
+        public static string ValidWorkSheetName(string name)
+        {
+            var valid = new string((name ?? string.Empty).Select(c => InvalidWorkSheetNameChars.Contains(c) ? '_' : c).ToArray());
+            return valid.Length > MaxWorkSheetNameLength ? valid.Substring(0, MaxWorkSheetNameLength) : valid;
+        }
+
         /// <summary>
         /// Opens the exported file with the program that the system associates with it.
         /// Returns false when the program could not be started.
