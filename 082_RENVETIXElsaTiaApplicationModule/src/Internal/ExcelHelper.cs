@@ -1,5 +1,4 @@
 using System.IO;
-using System.Linq;
 using RENVETIX.ElsaTia.AsposeExporter;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Core;
@@ -15,20 +14,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Internal
     internal class ExcelHelper
     {
         /// <summary>
-        /// The longest name that Excel accepts for a work sheet.
-        /// </summary>
-        public const int MaxWorkSheetNameLength = 31;
-
-        private static readonly char[] InvalidWorkSheetNameChars = { '[', ']', ':', '*', '?', '/', '\\' };
-
-        /// <summary>
-        /// Makes a name that Excel accepts for a work sheet: the characters [ ] : * ? / \ become '_',
-        /// and the name is cut to 31 characters.
+        /// Makes a name that Excel accepts for a work sheet (see the string extension of the same
+        /// name that this hands on to).
         /// </summary>
         public static string ValidWorkSheetName(string name)
         {
-            var valid = new string((name ?? string.Empty).Select(c => InvalidWorkSheetNameChars.Contains(c) ? '_' : c).ToArray());
-            return valid.Length > MaxWorkSheetNameLength ? valid.Substring(0, MaxWorkSheetNameLength) : valid;
+            return name.ValidWorkSheetName();
         }
 
         /// <summary>
