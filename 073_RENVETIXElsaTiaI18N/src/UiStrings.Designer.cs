@@ -45,6 +45,12 @@ namespace RENVETIX.ElsaTia.I18N {
             }
         }
         
+        public static string AiMemoText__Prefix {
+            get {
+                return ResourceManager.GetString("AiMemoText__Prefix", resourceCulture);
+            }
+        }
+        
         /// <summary>
         ///   Looks up a localized string similar to Warning: ATLAS.ti is protected by copyright law. Unauthorized reproduction or distribution of this program, or any portion of it, may result in severe civil and criminal penalties..
         /// </summary>
