@@ -23,6 +23,18 @@ public class AtlasWindow : RibbonWindow, IUiServiceProvider, ICloseAwareWindow, 
         set { SetValue(ShowWhiteTitleProperty, value); }
     }
 
+    public static readonly DependencyProperty ShowGrayTitleProperty =
+        DependencyProperty.Register(nameof(ShowGrayTitle), typeof(bool), typeof(AtlasWindow), new PropertyMetadata(false));
+
+    /// <summary>
+    /// Whether the title bar is drawn in gray; the project and welcome pages switch it off.
+    /// </summary>
+    public bool ShowGrayTitle
+    {
+        get { return (bool)GetValue(ShowGrayTitleProperty); }
+        set { SetValue(ShowGrayTitleProperty, value); }
+    }
+
     public IUiService UiService { get; private set; }
     public ApplicationUiSession ApplicationUiSession { get; private set; }
     public ProjectUiSession ProjectUiSession { get; private set; }

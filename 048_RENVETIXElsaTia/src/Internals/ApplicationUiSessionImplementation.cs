@@ -210,7 +210,7 @@ namespace RENVETIX.ElsaTia.Internals
 
             OnOpeningProject(() =>
             {
-                IWorkDialog dlg = uiService.CreateWorkDialog(UiStrings.ApplicationUiSessionImplementation__Opening_Project, Resources.Images_32x32.View_Project);
+                IWorkDialog dlg = uiService.CreateWorkDialog(UiStrings.ApplicationUiSessionImplementation__Opening_Project.UiString(), UI.Resources.Images_32x32.View_Project);
                 ProjectControl projectControl = null;
 
                 var sw = Stopwatch.StartNew();

@@ -272,7 +272,7 @@ internal partial class WelcomeControl : System.Windows.Controls.UserControl, IWe
             wizard.ShowCancelButton = false;
             var dialog = AtlasDialog.ContentDefinedDialog(wizard, UiStrings.LibraryLocationWizard__Switch_Library.UiString());
             // since we do not have a Session yet, we use -1, -1 as position
-            if (dialog.ShowDialog(new System.Windows.Point(-1, -1)) != true)
+            if (AtlasDialogBase.ShowDialog(dialog, new System.Windows.Point(-1, -1)) != true)
             {
                 return StartupOption.Exit;
             }
