@@ -21,7 +21,7 @@ public class AccessibilityZoomManager : INotifyPropertyChanged
     /// percentage; a missing value or one below every supported entry yields 0, which means follow
     /// the system setting.
     /// </summary>
-    public static int GetAtlastiTextScaleFactorOrDefaultFromRegistry()
+    public static int GetElsatiaTextScaleFactorOrDefaultFromRegistry()
     {
         var isAtlastiInAutomaticScaleFactor = RegistryHelper.TextScaleFactor;
         if (!isAtlastiInAutomaticScaleFactor.HasValue)
@@ -69,7 +69,7 @@ public class AccessibilityZoomManager : INotifyPropertyChanged
 
     private void InitializeCurrentZoomFactor()
     {
-        var normalizedAtlastiTextScaleFactor = GetAtlastiTextScaleFactorOrDefaultFromRegistry();
+        var normalizedAtlastiTextScaleFactor = GetElsatiaTextScaleFactorOrDefaultFromRegistry();
         InitializeCurrentZoomFactorWithNormalizedTextScaleFactor(normalizedAtlastiTextScaleFactor);
     }
 
