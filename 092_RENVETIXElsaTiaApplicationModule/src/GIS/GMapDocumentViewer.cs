@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Contexts.Documents.Toolbars;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Converters;
 using RENVETIX.ElsaTia.UI.Documents;

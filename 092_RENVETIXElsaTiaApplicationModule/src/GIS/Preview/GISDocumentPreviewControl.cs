@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using GMap.NET.MapProviders;
-using RENVETIX.ElsaTia.CoreFramework.GIS;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
