@@ -10,7 +10,7 @@ using System.Windows.Input;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
-using RENVETIX.ElsaTia.Model.BusinessModel.Coding.GeoCodingSerializableObjects;
+using static RENVETIX.ElsaTia.Model.BusinessModel.Coding.GeoCodingSerializableObjects;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.UI;
@@ -216,7 +216,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.GIS.Query
             if (result.Count == 0)
             {
                 Service.Inform(
-                    string.Format(UiStrings.GISAddressQueryDialog__No_match_found_for〳Colon〵_〳0〵, SearchTerm),
+                    string.Format(UiStrings.GISAddressQueryDialog__No_match_found_for〳Colon〵_〳0〵, SearchTerm).UiString(),
                     UiStrings.GISAddressQueryDialog__GIS_Address_Query.UiString());
 
                 TextSearchBox.Focus();
