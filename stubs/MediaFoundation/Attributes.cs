@@ -66,16 +66,30 @@ namespace MediaFoundation
         public void SetGuid(Guid key, Guid value) => Set(key, value);
 
         public void SetUpperLowerInt32(Guid key, Int32Int32 value) => Set(key, value.Packed);
+
+        /// <summary>Sets an object (IUnknown) attribute.</summary>
+        public void SetObject(Guid key, object value) => Set(key, value);
     }
 
     /// <summary>
-    /// Wrapper of an attribute store.
+    /// Wrapper of an attribute store. Made with no arguments it is a new, empty store that is itself
+    /// an IMFAttributes, the base of managed objects that Media Foundation calls (such as an
+    /// activation object).
     /// </summary>
-    public sealed class Attributes : Attributes<IMFAttributes>
+    public class Attributes : Attributes<IMFAttributes>, IMFAttributes
     {
         private Attributes(nint unknown) : base(unknown)
         {
         }
+
+        /// <summary>A new, empty attribute store.</summary>
+        public Attributes() : base(Native.Add(new AttributeStore()))
+        {
+        }
+
+        public int GetItem(Guid guidKey, PropVariant value) => Interface.GetItem(guidKey, value);
+
+        public int SetItem(Guid guidKey, ConstPropVariant value) => Interface.SetItem(guidKey, value);
 
         /// <summary>
         /// Create a wrapper for a COM object from its IUnknown representation

@@ -83,6 +83,35 @@ namespace MediaFoundation
         }
 
         /// <summary>
+        /// Releases a wrapper (or another disposable object) and clears the reference.
+        /// </summary>
+        public static void SafeRelease<T>(ref T obj) where T : class
+        {
+            if (obj is IDisposable disposable)
+                disposable.Dispose();
+            obj = null;
+        }
+
+        /// <summary>
+        /// Checks that the caller may use Media Foundation's objects on this thread; the stand-in's
+        /// objects are managed objects that every thread may use.
+        /// </summary>
+        public static void VerifyAccess()
+        {
+        }
+
+        /// <summary>
+        /// The wrapped object's interface as an object (a new reference, released by the caller).
+        /// </summary>
+        public object GetInterface() => AccessInterface();
+
+        /// <summary>
+        /// The wrapped object as another wrapper (QueryInterface), or null when it does not have
+        /// that wrapper's interface.
+        /// </summary>
+        public T GetComObject<T>(FromUnknown<T> fromUnknown) where T : COM => GetComObjectOrNull(fromUnknown);
+
+        /// <summary>
         /// The wrapped object as another wrapper (QueryInterface), or null when it does not have
         /// that wrapper's interface.
         /// </summary>
@@ -131,6 +160,21 @@ namespace MediaFoundation
         /// The wrapped object's interface.
         /// </summary>
         public new TInterface AccessInterface() => (TInterface)base.AccessInterface();
+    }
+
+    /// <summary>
+    /// Release of any object that may hold a COM reference.
+    /// </summary>
+    public static class SafeReleaseExtensions
+    {
+        /// <summary>
+        /// Releases the object when it holds a reference (is disposable); does nothing for null.
+        /// </summary>
+        public static void SafeRelease(this object obj)
+        {
+            if (obj is IDisposable disposable)
+                disposable.Dispose();
+        }
     }
 
     /// <summary>

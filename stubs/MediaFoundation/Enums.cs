@@ -85,10 +85,10 @@ namespace MediaFoundation
     /// <summary>MFVideoRotationFormat.</summary>
     public enum MFVideoRotationFormat
     {
-        R0 = 0,
-        R90 = 90,
-        R180 = 180,
-        R270 = 270,
+        Ror0 = 0,
+        Ror90 = 90,
+        Ror180 = 180,
+        Ror270 = 270,
     }
 
     /// <summary>

@@ -44,6 +44,8 @@ namespace MediaFoundation.Misc.Classes
         public const int MF_E_ATTRIBUTENOTFOUND = unchecked((int)0xC00D36E6);
         public const int MF_E_NOT_AVAILABLE = unchecked((int)0xC00D36F0);
         public const int MF_E_SHUTDOWN = unchecked((int)0xC00D3E85);
+        public const int MF_E_UNSUPPORTED_RATE = unchecked((int)0xC00D3E8F);
+        public const int MF_E_REVERSE_UNSUPPORTED = unchecked((int)0xC00D3E9B);
         public const int MF_E_TOPO_CODEC_NOT_FOUND = unchecked((int)0xC00D5212);
         public const int E_NOTIMPL = unchecked((int)0x80004001);
         public const int E_INVALIDARG = unchecked((int)0x80070057);

@@ -7,7 +7,7 @@ namespace MediaFoundation
     /// <summary>
     /// Attribute keys, grouped by the object that holds them.
     /// </summary>
-    public static class MFAttribute
+    public static partial class MFAttribute
     {
         /// <summary>Attributes of byte streams.</summary>
         public static class ByteStream
