@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Controls;
 using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Documents.BusinessLogic;
-using System.Atlasti.CrossPlatform.Common.Extensions;
 using System.Windows;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Internals
