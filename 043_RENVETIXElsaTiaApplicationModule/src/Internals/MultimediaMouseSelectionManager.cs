@@ -77,6 +77,22 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Interna
 
             return base.GetResizeChromeTemplate(annotationGroup);
         }
+
+        /// <summary>
+        /// Media quotations (multimedia locations) can be resized.
+        /// </summary>
+        public override bool CanResize(AnnotationGroup annotationGroup)
+        {
+            return annotationGroup is LocationBasedAnnotationGroup locationBasedAnnotationGroup && locationBasedAnnotationGroup.FinalLocation is IMultimediaLocation;
+        }
+
+        /// <summary>
+        /// Media quotations (multimedia locations) can be moved.
+        /// </summary>
+        public override bool CanMove(AnnotationGroup annotationGroup)
+        {
+            return annotationGroup is LocationBasedAnnotationGroup locationBasedAnnotationGroup && locationBasedAnnotationGroup.FinalLocation is IMultimediaLocation;
+        }
         #endregion
 
         #region Cursors

@@ -34,7 +34,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Interna
 
         #region Initialization and Cleanup
 
-        public MultimediaScrollAndZoomManager(DocumentViewerHost host) : base(host, 1.0, 1.0)
+        public MultimediaScrollAndZoomManager(DocumentViewerHost host) : base(host, 1.0, 1.0, 1, 1, DefaultPredefinedFactors, DefaultZoomMenuFactors)
         {
             _PredefinedZoomFactors = PredefinedValues.Select(val => val.Value).ToList().AsReadOnly();
             // Length and zoom range follow the viewer's media content. A change to Length
