@@ -4,6 +4,7 @@ using System.Linq;
 using System.IO;
 using System.Threading;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Internal;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Common.ExcelExport;

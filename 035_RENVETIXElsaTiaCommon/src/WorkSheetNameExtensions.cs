@@ -3,9 +3,9 @@ using System.Linq;
 namespace RENVETIX.ElsaTia.Common
 {
     /// <summary>
-    /// Helpers for writing Excel workbooks.
+    /// Work sheet names for Excel workbooks.
     /// </summary>
-    public static class ExcelHelper
+    public static class WorkSheetNameExtensions
     {
         /// <summary>
         /// The longest name that Excel accepts for a work sheet.
