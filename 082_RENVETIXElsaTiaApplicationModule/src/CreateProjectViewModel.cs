@@ -207,7 +207,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 		/// </summary>
 		private Project CreateProjectLibraryWorker()
 		{
-			var project = Session.ExecuteWorkSynchronously(CreateAction.Execute);
+			var project = Session.ExecuteWorkSynchronously(UiString.Null, wu => CreateAction.Execute(wu));
 				
 
 			if (project == null) return null;
