@@ -11,6 +11,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         /// Names callers use for a plain code without parent (an Independent).
         /// </summary>
         Code = Independent, IndependentCode = Independent, Concept = Independent, Tag = Independent,
+        Regular = Independent, Comfort = Independent,
         /// <summary>
         /// Callers read a missing type as these two and create plain codes with them.
         /// </summary>

@@ -142,8 +142,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
                     // Plain codes are independent and looked up inside the folder when one is
                     // given, otherwise at the root.
                     TagHelper tagHelper = folder != null
-                        ? TagHelper.ForFolder(Session, name, folder, TagType.Normal, TagTypes.Codes, EffectiveType.None, EffectiveTypes.Independents, independent: true, throwIfNotFound: true)
-                        : new TagHelper(Session, name, parent: null, TagType.Normal, TagTypes.Codes, EffectiveType.None, EffectiveTypes.Independents, independent: true, throwIfNotFound: true);
+                        ? TagHelper.ForFolder(Session, name, folder, TagType.Normal, TagTypes.Codes, EffectiveType.None, EffectiveTypes.Independents)
+                        : new TagHelper(Session, name, parentTag: null, TagType.Normal, TagTypes.Codes, EffectiveType.None, EffectiveTypes.Independents);
 
                     tag = tagHelper.GetOrCreateTag(Author, Owner, out tagWasCreated);
                 }
@@ -167,8 +167,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
                 // Categories that cannot be found are not thrown on, so a null tag is skipped
                 // below.
                 TagHelper categoryHelper = folder != null
-                    ? TagHelper.ForFolder(Session, name, folder, TagType.Normal, TagTypes.Codes, EffectiveType.Category, EffectiveTypes.Categories, independent: false, throwIfNotFound: false)
-                    : new TagHelper(Session, name, parent: null, TagType.Normal, TagTypes.Codes, EffectiveType.Category, EffectiveTypes.Categories, independent: false, throwIfNotFound: false);
+                    ? TagHelper.ForFolder(Session, name, folder, TagType.Normal, TagTypes.Codes, EffectiveType.Category, EffectiveTypes.Categories)
+                    : new TagHelper(Session, name, parentTag: null, TagType.Normal, TagTypes.Codes, EffectiveType.Category, EffectiveTypes.Categories);
 
                 var tag = categoryHelper.GetOrCreateTag(Author, Owner, out var tagWasCreated);
 

@@ -49,5 +49,25 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.SocialNetworkComments
         /// Specifies the social media platform VK.
         /// </summary>
         VK,
+
+        /// <summary>
+        /// Specifies the messenger WhatsApp.
+        /// </summary>
+        Whatsapp,
+
+        /// <summary>
+        /// Specifies the platform Microsoft Teams.
+        /// </summary>
+        MicrosoftTeams,
+
+        /// <summary>
+        /// Specifies comments from a PDF generator.
+        /// </summary>
+        PdfGenerator,
+
+        /// <summary>
+        /// Specifies a known export whose social network is not named.
+        /// </summary>
+        Unknown,
     }
 }

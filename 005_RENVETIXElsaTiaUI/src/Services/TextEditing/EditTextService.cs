@@ -432,6 +432,12 @@ namespace RENVETIX.ElsaTia.UI.Services.TextEditing
             IgnoreExistingIfReadOnly = 8,
 
             /// <summary>
+            /// The editor is opened for a contextual ribbon tab group, headed by
+            /// <see cref="Parameters.RibbonContextualTabGroupHeading"/>; it neither reuses nor activates a window.
+            /// </summary>
+            ContextualTabGroup = 16,
+
+            /// <summary>
             /// The flag names the memo editors give: Editing returns an existing editor, Creating opens a new one
             /// and Copying activates it.
             /// </summary>
