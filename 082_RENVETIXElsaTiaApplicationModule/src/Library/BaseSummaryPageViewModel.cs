@@ -1,7 +1,6 @@
 using System;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.BusinessModel.CoreModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Library
 {

@@ -1,3 +1,5 @@
+using RENVETIX.ElsaTia.Model.BusinessModel.Management.LibraryLocation;
+
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Library
 {
 	/// <summary>
@@ -46,5 +48,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Library
 		/// offered.
 		/// </summary>
 		public bool RecoveryMode { get; set; }
+
+		/// <summary>
+		/// Set when the wizard finished with switching to an existing library.
+		/// </summary>
+		public SwitchLibraryLocationAction SwitchLibraryLocationAction { get; set; }
+
+		/// <summary>
+		/// Set when the wizard finished with creating a new library or moving the current one.
+		/// </summary>
+		public EstablishNewLibraryLocationAction EstablishNewLibraryLocationAction { get; set; }
 	}
 }

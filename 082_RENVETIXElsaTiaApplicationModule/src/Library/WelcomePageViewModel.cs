@@ -43,6 +43,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Library
       }
     }
 
+    /// <summary>
+    /// Shows the current library's folder in the file explorer.
+    /// </summary>
+    public void OpenFileUri()
+    {
+      OpenExplorer(Configuration.CurrentBaseLocation);
+    }
+
     #endregion
 
     #region --->Navigation
