@@ -13,7 +13,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Library
 		{
 		}
 
-		public override UiString PageTitle => UiStrings.SummaryNewLibraryPageViewModel__get_PageTitle.UiString();
+		public override UiString PageTitle => global::RENVETIX.ElsaTia.ApplicationModules.I18N.I18N.UiStrings.SummaryNewLibraryPageViewModel__get_PageTitle.UiString();
 
 		public string LibraryLocation => Configuration.UseDefaultLocation == UseDefaultLibrary.True ? Configuration.DefaultBaseLocation : Configuration.LocationForNewLibrary;
 	}
@@ -43,7 +43,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Library
 		{
 		}
 
-		public override UiString PageTitle => UiStrings.SummaryMoveLibraryPageViewModel__get_PageTitle.UiString();
+		public override UiString PageTitle => global::RENVETIX.ElsaTia.ApplicationModules.I18N.I18N.UiStrings.SummaryMoveLibraryPageViewModel__get_PageTitle.UiString();
 
 		public string CopyOrMove => Configuration.DeleteLibrary ? UiStrings.SummaryMoveLibraryPageViewModel__Move_current_library_from〳Colon〵 : UiStrings.SummaryMoveLibraryPageViewModel__Copy_current_library_from〳Colon〵;
 
