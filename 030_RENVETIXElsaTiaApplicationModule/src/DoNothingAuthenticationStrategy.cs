@@ -15,7 +15,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TwitterImporter
 
     public override Task<bool> Authenticate()
     {
-      Authenticator.UiService.Notify(UiStrings.DoNothingAuthenticationStrategy__No_action_taken_.UiString());
+      Authenticator.UiService.Notify(UiStrings.DoNothingAuthenticationStrategy__No_action_taken〳Period〵.UiString());
       // Returns true although no credentials were obtained, so callers cannot tell this apart from
       // a real sign-in.
       return Task.FromResult(true);

@@ -144,7 +144,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TwitterImporter
       // The bold markup wraps the names before they are inserted into the localized message.
       string twitter = string.Format("<b>{0}</b>".NlsNeutral(), UiStrings.Global__Twitter);
       string elsatia = string.Format("<b>{0}</b>".NlsNeutral(), global::RENVETIX.ElsaTia.I18N.UiStrings.Global__ATLASti);
-      string feedback = string.Format(UiStrings.PinlessAuthenticationStrategy__Authentication_successful__You_may_now_issue__0__queries_from, twitter, elsatia);
+      string feedback = string.Format(UiStrings.PinlessAuthenticationStrategy__Authentication_successful〳Period〵_You_may_now_issue_〳0〵_queries_from, twitter, elsatia);
 
       // Relies on AuthUser having been set by InstallCredentialsAsync, which happens only on
       // success.

@@ -23,11 +23,11 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Services;
 
-using MessageBox=RENVETIX.ElsaTia.UI.Controls.MessageBox;
 
 using Tweetinvi;
 using Tweetinvi.Core.Extensions;
 using Tweetinvi.Models;
+using Tweetinvi.Models.Entities;
 using Tweetinvi.Parameters;
 
 using static System.Environment;
@@ -370,7 +370,7 @@ internal class TwitterMiner
 			// is set.
 			void SetColor_____(Tag h) => h.ColorDefinition = h.ColorDefinition ?? HashtagColor;
 
-			ITwitterConverter converter = new ToPlainTextConverter_(SettingsCore.Default);
+			ITwitterConverter converter = new ATextTwitterConverter();
 			
 			HashSet<Tag> allCategories = new();
 
@@ -643,65 +643,35 @@ internal class TwitterMiner
 				CreateLinkBetweenCreatorAndMentionedSelf(t.CreatedBy, workUnit);
 			});
 
-			// starting here, create the document
-			document = new Document(Session.Project)
+			// starting here, create the document: the converter's text becomes its content, and
+			// every tweet's range a quotation.
+			var medium = ((ATextTwitterConverter)converter).CreateMedium(Session, workUnit);
+			document = new CreateDocumentAction("Twitter: " + Settings.Default.Query, medium, Session).Execute(workUnit);
+			var layer = document.ActiveLayer();
+			if (layer is null)
 			{
-				Name = "Twitter: " + Settings.Default.Query,
-				Text = "Twitter data imported. " + 
-				       "There are " + tweets.Count() + " Tweets.",
-			};
-			
-			// Truncation keeps the document text within the allowed core size before it is saved.
-			if (document.IsOverSizedCoreText)
-				document.MakeTruncatedCoreText();
+				layer = new Layer(null, Session.CurrentUser, Session.CurrentUser);
+				document.AddLayer(layer);
+			}
 
-			document.CreateTimestamp = DateTime.Now;
-
-			var createDocAction = new CreateDocumentAction(Session, document);
-			createDocAction.Execute(workUnit);
-			
-
-			// Change events are paused while the quotations are created, and resume when the block
-			// is left.
-			using (new PauseObjectChangeEvents(Session.Session))
+			foreach (var q in posTweetQuotCodesList)
 			{
-				foreach (var q in posTweetQuotCodesList)
+				var quot = new CreateQuotationAction(Session, layer, q.Position.GetTextLocation()).Execute(workUnit);
+				// Only tweets with a language get their codes.
+				if (q.Tweet.Language is not null)
 				{
-					var lang = q.Tweet.Language;
-					if (lang is not null)
+					foreach (var code in q.Codes.Distinct())
 					{
-						
-						// The language is matched by name, ignoring case; a tweet language with no
-						// matching Culture.Languages member gets no quotation and no coding at
-						// all.
-						if (Enum.TryParse<Culture.Languages>(lang.ToString(), true, out Culture.Languages l))
-						{
-							var fromPlainTextPosition = converter.LinkFactoryFor(document.GetTemporaryTextLinkFactory(q.Position));
-							var quot = CreateQuotationAction.QuickQuot(Session, document, fromPlainTextPosition, converter.TemporanieRange.Count(),
-							                                           l, createNewIfTooLarge: true);
-
-							// Modify quotation as needed...
-							quot.Creator = q.Tweet.CreatedBy.ScreenName;
-							quot.CreationTime = q.Tweet.CreatedAt;
-							CodesQuotLinkingEntity action = new CodesQuotLinkingEntity(Session);
-							CodesQuotLinking coding = action.CreateCoding(q.Codes, quot);
-							Link link = action.AddCoding(coding, workUnit, true, true);
-						}
-					}
-					else
-					{
-						var fromPlainTextPosition = converter.LinkFactoryFor(document.GetTemporaryTextLinkFactory(q.Position));
-						var quot = CreateQuotationAction.QuickQuot(Session, document, fromPlainTextPosition, converter.TemporanieRange.Count(), createNewIfTooLarge: true);
-						quot.Creator = q.Tweet.CreatedBy.ScreenName;
-						quot.CreationTime = q.Tweet.CreatedAt;
+						Link.CreateCodeQuotationLink(Session.Project, code, quot, Session.Project.CodeQuotationRelationType, Session.CurrentUser, Session.CurrentUser);
+						code.RecordCodingModification();
 					}
 				}
-
-				// Clearing these only drops local references; the outer tweets variable is
-				// captured, so the enumeration above is not repeated after this.
-				tweets = null;
-				converter = null;
 			}
+
+			// Clearing these only drops local references; the outer tweets variable is
+			// captured, so the enumeration above is not repeated after this.
+			tweets = null;
+			converter = null;
 
 			// Only reached when the whole delegate finishes; any earlier exit leaves the outcome
 			// as rolled back, which is reported as a lost connection.

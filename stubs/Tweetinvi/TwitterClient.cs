@@ -4,6 +4,7 @@
 // to an unreachable service does. Nothing is answered from canned tweets.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using Tweetinvi.Auth;
 using Tweetinvi.Exceptions;
@@ -240,6 +241,9 @@ namespace Tweetinvi.Core.Extensions
     {
         /// <summary>Whether the string is null or empty.</summary>
         public static bool IsNullOrEmpty(this string value) => string.IsNullOrEmpty(value);
+
+        /// <summary>Whether the sequence is null or has no item.</summary>
+        public static bool IsEmpty<T>(this IEnumerable<T> items) => items == null || !items.Any();
 
         /// <summary>Runs the action for each item.</summary>
         public static void ForEach<T>(this IEnumerable<T> items, Action<T> action)
