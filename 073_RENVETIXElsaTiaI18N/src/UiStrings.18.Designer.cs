@@ -483,6 +483,15 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Please complete the Evernote account reset by restarting ElsaTia..
+        /// </summary>
+        public static string MainRibbon__Please_complete_the_Evernote_account_reset_by_restarting_ElsaTia_ {
+            get {
+                return ResourceManager.GetString("MainRibbon__Please_complete_the_Evernote_account_reset_by_restarting_ElsaTia_", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Please complete the Evernote account reset by restarting ATLAS.ti..
         /// </summary>
         public static string MainRibbon__Please_complete_the_Evernote_account_reset_by_restarting_ATLASti〳Period〵 {

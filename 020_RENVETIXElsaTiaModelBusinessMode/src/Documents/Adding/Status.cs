@@ -70,5 +70,10 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
         /// Same as <see cref="Processed"/>.
         /// </summary>
         OK = Processed,
+
+        /// <summary>
+        /// Same as <see cref="Processed"/>: the document was added.
+        /// </summary>
+        AddedSuccessfully = Processed,
     }
 }

@@ -133,7 +133,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.EvernoteImporter
             // Exceptions cannot leave the work lambda, so failure is carried out through this
             // flag.
             bool requestTokenFailed = false;
-            uiService.ExecuteWorkTransactionless(false, UiStrings.ImportEvernoteDialog__Connecting_to_Evernote______,
+            uiService.ExecuteWorkTransactionless(false, UiStrings.ImportEvernoteDialog__Connecting_to_Evernote〳Ellipsis〵.UiString(),
                 (workUnit) =>
                 {
                     try
@@ -175,7 +175,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.EvernoteImporter
             // Step 3: Exchange verifier for access token (1 network call)
             EvernoteCredentials credentials = null;
             bool accessTokenFailed = false;
-            uiService.ExecuteWorkTransactionless(false, UiStrings.ImportEvernoteDialog__Completing_Evernote_authentication______,
+            uiService.ExecuteWorkTransactionless(false, UiStrings.ImportEvernoteDialog__Completing_Evernote_authentication〳Ellipsis〵.UiString(),
                 (workUnit) =>
                 {
                     try
@@ -235,8 +235,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.EvernoteImporter
                 if (authResult == AuthResult.NetworkError)
                 {
                     uiService.Warn(
-                        UiStrings.ImportEvernoteDialog__Could_not_connect_to_Evernote__Please_check_your_internet_,
-                        UiStrings.ImportEvernoteDialog__Evernote_Login_Failed);
+                        UiStrings.ImportEvernoteDialog__Could_not_connect_to_Evernote〳Period〵_Please_check_your_internet.UiString(),
+                        UiStrings.ImportEvernoteDialog__Evernote_Login_Failed.UiString());
                 }
                 else if (authResult == AuthResult.AuthError)
                 {
@@ -288,7 +288,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.EvernoteImporter
                 // Without a SystemError the failure stays silent.
                 if (systemError != null)
                 {
-                    uiService.Error(systemError.EvernoteErrorDecription, UiStrings.ImportEvernoteDialog__Evernote_import_failed);
+                    uiService.Error(systemError.EvernoteErrorDecription, UiStrings.ImportEvernoteDialog__Evernote_import_failed.UiString());
                 }
                 return null;
             }

@@ -50,7 +50,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.EvernoteImporter
         private void ImportFromEvernote_Execute(object sender, GenericCommand.ExecuteEventArgs e)
         {
             // Tracked before the dialog opens, so it counts attempts, including cancelled ones.
-            Common.Telemetry.Interfaces.ITelemetry.TrackEvent("Feature.Import.Evernote");
+            global::RENVETIX.ElsaTia.Common.Telemetry.Interfaces.ITelemetry.TrackEvent("Feature.Import.Evernote");
 
             var workitems = ImportEvernoteDialog.GetImportWorkItems(UiService, Session);
             if (workitems != null)
@@ -109,19 +109,19 @@ namespace RENVETIX.ElsaTia.ApplicationModules.EvernoteImporter
             // Runs even when deleting the file failed.
             EvernoteOAuthService.DeleteCredentials();
 
-            Common.UiString message = Common.UiString.Empty;
+            UiString message = UiString.Empty;
             if (success)
             {
-                message = I18N.UiStrings.MainRibbon__Please_complete_the_Evernote_account_reset_by_restarting_ElsaTia_;
+                message = global::RENVETIX.ElsaTia.I18N.UiStrings.MainRibbon__Please_complete_the_Evernote_account_reset_by_restarting_ElsaTia_.UiString();
             }
             else
             {
-                message = I18N.UiStrings.MainRibbon__Account_reset_failed_Please_manually_remove_the_file__0_;
+                message = global::RENVETIX.ElsaTia.I18N.UiStrings.MainRibbon__Account_reset_failed〳Period〵_Please_manually_remove_the_file_〳0〵.UiString();
                 // The full path fills {0}, so the user can remove the file by hand.
-                message = string.Format(message, filename);
+                message = string.Format(message, filename).UiString();
             }
 
-            UiService.Inform(message, I18N.UiStrings.Global__Reset_Evernote_Account);
+            UiService.Inform(message, global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Reset_Evernote_Account.UiString());
         }
     }
 }
