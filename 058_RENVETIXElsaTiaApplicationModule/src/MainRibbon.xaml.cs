@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows;
-using RENVETIX.ElsaTia.ApplicationModules.SurveyImport.Commands;
 using RENVETIX.ElsaTia.ApplicationModules.SurveyImport.ViewModels;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 using RENVETIX.ElsaTia.Common;

@@ -9,5 +9,10 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport
         Coma,
         Semicolon,
         Tab,
+
+        /// <summary>
+        /// Same as <see cref="Coma"/>.
+        /// </summary>
+        Comma = Coma,
     }
 }
