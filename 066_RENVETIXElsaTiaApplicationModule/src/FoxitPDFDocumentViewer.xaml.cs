@@ -20,6 +20,7 @@ using RENVETIX.ElsaTia.UI.Documents.Viewer;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
+using RENVETIX.ElsaTia.Common.Pdf.Model;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
 {

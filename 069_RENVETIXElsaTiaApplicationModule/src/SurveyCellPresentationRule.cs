@@ -13,14 +13,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey;
 /// </remarks>
 internal static class SurveyCellPresentationRule {
 	/// <summary>
-	/// Content answers and horizontal lines are never codable, whatever their data type; otherwise
+	/// Name and ignored columns are never codable, whatever their data type; otherwise
 	/// only open question answers can be.
 	/// </summary>
 	internal static SurveyCellPresentation Resolve(SurveyColumnType columnType, Type dataType) {
-		if (columnType is SurveyColumnType.ContentAnswer or SurveyColumnType.HorizontalLine) {
+		if (columnType is SurveyColumnType.Name or SurveyColumnType.Ignored) {
 			return SurveyCellPresentation.NonCodableText;
 		}
-		Boolean isAnswer = columnType == SurveyColumnType.OpenQuestionAnswer;
+		Boolean isAnswer = columnType == SurveyColumnType.QuestionOpenEnded;
 		// Numeric and date columns are right aligned; an answer column of such a type is still not
 		// codable, as IsCodable accepts only SelectableText.
 		if (dataType == typeof (DateTime) || dataType == typeof (Int64) || dataType == typeof (Double)) {
@@ -30,7 +30,7 @@ internal static class SurveyCellPresentationRule {
 	}
 	/// <summary>
 	/// The presentation of a column, by the column type tagged on it when the
-	/// table was built. Columns without a tag count as unknown.
+	/// table was built. Columns without a tag count as undefined.
 	/// </summary>
 	internal static SurveyCellPresentation ResolveForColumn(DataColumn column) {
 		if (column is null) {
@@ -42,13 +42,13 @@ internal static class SurveyCellPresentationRule {
 		return presentation == SurveyCellPresentation.SelectableText;
 	}
 	internal static SurveyColumnType GetColumnType(DataColumn column) {
-		// A missing tag, or a name not in SurveyColumnType, both give Unknown, which falls to
+		// A missing tag, or a name not in SurveyColumnType, both give Undefined, which falls to
 		// plain or right-aligned text.
 		if (column.ExtendedProperties["SurveyColumnType"] is not String name) {
-			return SurveyColumnType.Unknown;
+			return SurveyColumnType.Undefined;
 		}
 		if (!Enum.TryParse (name, out SurveyColumnType columnType)) {
-			return SurveyColumnType.Unknown;
+			return SurveyColumnType.Undefined;
 		}
 		return columnType;
 	}

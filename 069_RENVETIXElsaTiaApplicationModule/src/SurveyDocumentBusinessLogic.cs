@@ -13,7 +13,7 @@ using RENVETIX.ElsaTia.Model.TextualContentIteration;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
-using RENVETIX.ElsaTia.UI.ObserverCommand;
+using static RENVETIX.ElsaTia.UI.ObserverCommand;
 using RENVETIX.ElsaTia.UI.Services;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey;

@@ -21,21 +21,16 @@ using TextBox = System.Windows.Controls.TextBox;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Surveys;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey.Filter;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Core.Common.Extensions;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.Model.CommonCore;
-using RENVETIX.ElsaTia.Model.CommonExtensions;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Settings;
-using RENVETIX.ElsaTia.Model.UserCore;
 
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
 using RENVETIX.ElsaTia.UI.Documents.Viewer;
-using RENVETIX.ElsaTia.UI.DragDrop;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey
 {

@@ -103,7 +103,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey
                 case SurveyCellDataType.Boolean:
                     return typeof(bool);
 
-                case SurveyCellDataType.Integer:
+                case SurveyCellDataType.Int:
                     return typeof(int);
 
                 case SurveyCellDataType.Long:
@@ -297,7 +297,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey
                 case SurveyCellDataType.Boolean:
                     return answer.BoolValue;
 
-                case SurveyCellDataType.Integer:
+                case SurveyCellDataType.Int:
                     return answer.IntValue;
 
                 case SurveyCellDataType.Long:

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.UI.Commands;
 using RENVETIX.ElsaTia.UI.Ribbons;
 using System.Windows;
 using static RENVETIX.ElsaTia.UI.GenericCommand;

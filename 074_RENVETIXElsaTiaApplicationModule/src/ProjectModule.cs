@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Common.Extensions.Collections;
 using RENVETIX.ElsaTia.UI;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors

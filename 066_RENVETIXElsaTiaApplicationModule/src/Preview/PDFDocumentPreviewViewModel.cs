@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Services.Documents;
-using RENVETIX.ElsaTia.Model.Services.Documents.TextServices;
 using RENVETIX.ElsaTia.Model.TextualContentIteration;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents.Preview;

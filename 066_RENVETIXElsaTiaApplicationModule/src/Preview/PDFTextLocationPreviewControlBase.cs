@@ -18,7 +18,6 @@ using RENVETIX.ElsaTia.Model.TextualContentIteration;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents.Preview;
 using RENVETIX.ElsaTia.UI.Text;
-using RENVETIX.ElsaTia.UI.UtilityDialogs;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF.Preview {
 

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common.Async;
-using RENVETIX.ElsaTia.Common.Pdf.UI;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI.Documents.Printing;
 using System;

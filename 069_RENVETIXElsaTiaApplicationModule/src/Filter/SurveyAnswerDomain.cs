@@ -62,8 +62,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey.Filter
         private static bool IsClosed(Question question)
         {
             return question != null
-                   && (question.ColumnType == SurveyColumnType.SingleChoice
-                       || question.ColumnType == SurveyColumnType.MultipleChoice);
+                   && (question.ColumnType == SurveyColumnType.QuestionSingleAnswer
+                       || question.ColumnType == SurveyColumnType.QuestionMultipleAnswers);
         }
 
         private void OnTestsChanged()

@@ -45,7 +45,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey.Filter
                 // whatever the column's splitting returns.
                 return new[] { answer.Value.Trim() };
             }
-            return new List<string>(SurveyColumn.SplitAnswers(answer.Value, SurveyColumnType.MultipleAnswers, separator.Value));
+            return new List<string>(SurveyColumn.SplitAnswers(answer.Value, SurveyColumnType.QuestionMultipleAnswers, separator.Value));
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey.Filter
         {
             switch (answer.DataType)
             {
-                case SurveyCellDataType.Integer:
+                case SurveyCellDataType.Int:
                     return answer.IntValue;
                 case SurveyCellDataType.Long:
                     return answer.LongValue;
@@ -301,7 +301,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey.Filter
         {
             switch (dataType)
             {
-                case SurveyCellDataType.Integer:
+                case SurveyCellDataType.Int:
                 case SurveyCellDataType.Long:
                 case SurveyCellDataType.Decimal:
                 case SurveyCellDataType.Double:

@@ -15,8 +15,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey.Filter
         // Tried in this order.
         private static readonly SurveyColumnMultipleAnswersSeparator[] Candidates =
         {
-            SurveyColumnMultipleAnswersSeparator.None,
-            SurveyColumnMultipleAnswersSeparator.QuestionList,
+            SurveyColumnMultipleAnswersSeparator.Comma,
+            SurveyColumnMultipleAnswersSeparator.Semicolon,
         };
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey.Filter
         internal static SurveyColumnMultipleAnswersSeparator? Resolve(Question question, IReadOnlyList<Participant> participants, int questionIndex)
         {
             // Only multiple-answers columns are split; any other column is left with no separator.
-            if (question == null || question.ColumnType != SurveyColumnType.MultipleAnswers)
+            if (question == null || question.ColumnType != SurveyColumnType.QuestionMultipleAnswers)
             {
                 return null;
             }
@@ -70,7 +70,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey.Filter
                     // out.
                     continue;
                 }
-                foreach (string token in SurveyColumn.SplitAnswers(answer.Value, SurveyColumnType.MultipleAnswers, candidate))
+                foreach (string token in SurveyColumn.SplitAnswers(answer.Value, SurveyColumnType.QuestionMultipleAnswers, candidate))
                 {
                     if (!known.Contains(token))
                     {

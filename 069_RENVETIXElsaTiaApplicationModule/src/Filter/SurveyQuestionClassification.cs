@@ -6,7 +6,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey.Filter
     internal static class SurveyQuestionClassification
     {
         /// <summary>
-        /// A null column is classed as Other; Radio and Checkbox columns both count as closed
+        /// A null column is classed as Other; single and multiple answer columns both count as closed
         /// questions.
         /// </summary>
         internal static SurveyQuestionKind KindOf(DataColumn column)
@@ -16,14 +16,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey.Filter
 
             switch (SurveyCellPresentationRule.GetColumnType(column))
             {
-                case SurveyColumnType.Open:
+                case SurveyColumnType.QuestionOpenEnded:
                     return SurveyQuestionKind.OpenEnded;
 
-                case SurveyColumnType.Radio:
-                case SurveyColumnType.Checkbox:
+                case SurveyColumnType.QuestionSingleAnswer:
+                case SurveyColumnType.QuestionMultipleAnswers:
                     return SurveyQuestionKind.Closed;
 
-                case SurveyColumnType.RowLabel:
+                case SurveyColumnType.Name:
                     return SurveyQuestionKind.RowLabel;
 
                 default:

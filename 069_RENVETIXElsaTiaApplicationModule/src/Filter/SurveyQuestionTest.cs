@@ -41,7 +41,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey.Filter
 			Caption = question.Name;
 			Kind = PredicateTestKind.Conditional;
 			Operators = SurveyAnswerOperator.For(question.DataType);
-			_comparesDates = question.DataType == SurveyCellDataType.Date;
+			_comparesDates = question.DataType == SurveyCellDataType.DateTime;
 			_comparesNumbers = ComparesNumbers(question.DataType);
 			Options = _comparesDates ? DatesOf(question) : OptionsOf(question);
 		}
@@ -112,7 +112,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey.Filter
 		}
 
 		private static bool ComparesNumbers(SurveyCellDataType dataType)
-			=> dataType == SurveyCellDataType.Integer || dataType == SurveyCellDataType.Percent || dataType == SurveyCellDataType.Currency || dataType == SurveyCellDataType.Float;
+			=> dataType == SurveyCellDataType.Int || dataType == SurveyCellDataType.Long || dataType == SurveyCellDataType.Decimal || dataType == SurveyCellDataType.Double;
 
 		private static DateTime? ReadDate(string text)
 		{

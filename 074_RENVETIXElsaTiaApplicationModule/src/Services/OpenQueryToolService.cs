@@ -1,7 +1,6 @@
 using System.Windows;
 using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.Views;
 using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
-using RENVETIX.ElsaTia.Common.UiService;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;

@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
 using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.Views;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.Common.UiService;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;

@@ -10,6 +10,7 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.Lists;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Reports;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.CoreFramework.Collections;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;

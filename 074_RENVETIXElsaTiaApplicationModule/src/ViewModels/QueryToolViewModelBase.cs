@@ -1,8 +1,5 @@
 #region
 
-using RENVETIX.ElsaTia.ApplicationModules.Common.CommandOptions;
-using RENVETIX.ElsaTia.ApplicationModules.Common.CommandOptions.OperatorPrimaryStringProviders;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Properties;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Reports;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModels;
 using RENVETIX.ElsaTia.Common;
@@ -15,14 +12,9 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.CoreModel.Paths;
-using RENVETIX.ElsaTia.Model.CoreModel.Primaries;
-using RENVETIX.ElsaTia.Model.Helper;
 using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Controls.Wpf.AttachedProperties;
 using RENVETIX.ElsaTia.UI.Filters;
-using RENVETIX.ElsaTia.UI.Images;
 using RENVETIX.ElsaTia.UI.Properties;
 using System;
 using System.Collections;
@@ -33,7 +25,6 @@ using System.Linq;
 using System.Windows;
 using yWorks.Graph;
 using yWorks.Graph.Styles;
-using RENVETIX.ElsaTia.UI.Filters.Descriptors;
 using System.Windows.Threading;
 using RENVETIX.ElsaTia.ElraVan;
 

@@ -5,7 +5,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Media;
-using ATLAS.UI.WPF.Extensions;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.Model.BusinessModel;
@@ -22,6 +21,7 @@ using yWorks.Layout;
 using yWorks.Layout.Hierarchic;
 using yWorks.Rendering;
 using Size = System.Windows.Size;
+using yWorks.Controls;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels
 {
@@ -774,7 +774,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels
 
         #region Commands
 
-        public virtual UiString OperatorAddedExecuteCaption => I18N.UiStrings.ViewModel_TermChangedEventArgs__Operator_Added.UiString();
+        public virtual UiString OperatorAddedExecuteCaption => ElsaTia.I18N.UiStrings.ViewModel_TermChangedEventArgs__Operator_Added.UiString();
 
         protected virtual void CreateCommands()
         {
@@ -821,7 +821,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels
             var term = ((TermComponentViewModel<T>)node.Tag).Term;
             var action = new RemoveTermAction<T>(Session, Entity, term);
 
-            UiService().ExecuteWork(false, I18N.UiStrings.ViewModel_TermChangedEventArgs__Delete_Term_Component.UiString(), I18N.UiStrings.ViewModel_TermChangedEventArgs__Removing_Term_Component.UiString(), wu => { action.Execute(wu); return WorkUnit.WorkOutcome.Success; });
+            UiService().ExecuteWork(false, ElsaTia.I18N.UiStrings.ViewModel_TermChangedEventArgs__Delete_Term_Component.UiString(), ElsaTia.I18N.UiStrings.ViewModel_TermChangedEventArgs__Removing_Term_Component.UiString(), wu => { action.Execute(wu); return WorkUnit.WorkOutcome.Success; });
         }
 
         public CollectionObserverCommand ComplementCommand { get; private set; }
@@ -960,7 +960,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels
         {
             // The action is created inside the work unit, so it reflects the selection at the time
             // the work runs.
-            UiService().ExecuteWork(false, I18N.UiStrings.Global__Change_Operator.UiString(), wu =>
+            UiService().ExecuteWork(false, ElsaTia.I18N.UiStrings.Global__Change_Operator.UiString(), wu =>
             {
                 var action = CreateChangeTermOperatorAction<TOperator>();
                 action?.Execute(wu);

@@ -9,17 +9,12 @@ using System.Windows.Media;
 using Fluent;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Reports;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.Services;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModels;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.Views;
-using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.Controler;
-using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.Controler.Commands;
-using RENVETIX.ElsaTia.CoreFramework.Core.Services.PcIO;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.CoreModel.Terms;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
@@ -36,11 +31,7 @@ using yWorks.Graph.Styles;
 using yWorks.Drawing;
 using CreateParameters = RENVETIX.ElsaTia.UI.Services.NewGroupService<RENVETIX.ElsaTia.Model.CoreModel.Groups.DocumentGroup, RENVETIX.ElsaTia.Model.CoreModel.Document>.Parameters<RENVETIX.ElsaTia.Model.CoreModel.Document>;
 using Point = System.Windows.Point;
-using RENVETIX.ElsaTia.UI.Skins;
-using RENVETIX.ElsaTia.UI.Skins.Skinning;
 using RENVETIX.ElsaTia.ApplicationModules.Common;
-using RENVETIX.ElsaTia.Commands;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Edit;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.Views
 {

@@ -9,6 +9,7 @@ using RENVETIX.ElsaTia.ApplicationModules.QueryEditors;
 using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
 using RENVETIX.ElsaTia.UI.Controls;
 using yWorks.Graph.Model;
+using yWorks.Controls;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.Views
 {
