@@ -35,6 +35,7 @@ using UI.Services;
 using static RENVETIX.ElsaTia.UI.ObserverCommand;
 using Point = System.Windows.Point;
 using Rect = RENVETIX.ElsaTia.Common.Geometry.Rect;
+using PointConverter = RENVETIX.ElsaTia.Common.Geometry.PointConverter;
 
 /// <summary>
 /// Implementation of TextDoubleClick interface since PDF Viewer 

@@ -43,6 +43,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
       return resizeChromeTemplate ?? base.GetResizeChromeTemplate( annotationGroup );
     }
 
+    /// <summary>
+    /// PDF quotations (PDF locations) can be resized.
+    /// </summary>
+    public override bool CanResize( AnnotationGroup annotationGroup ) {
+      return annotationGroup is LocationBasedAnnotationGroup locationBasedAnnotationGroup && locationBasedAnnotationGroup.FinalLocation is IPDFLocation;
+    }
+
     public override bool CanMove( AnnotationGroup annotationGroup ) {
       return annotationGroup is LocationBasedAnnotationGroup locationBasedAnnotationGroup && locationBasedAnnotationGroup.FinalLocation is IPDFGraphicLocation;
     }

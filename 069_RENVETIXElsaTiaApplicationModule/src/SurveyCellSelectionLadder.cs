@@ -4,6 +4,8 @@ using System.Linq;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Model.Services.Text;
+using Range = RENVETIX.ElsaTia.Common.Range;
+using TextEnumerationType = RENVETIX.ElsaTia.Model.Services.Text.TextEnumerationType;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey;
 

@@ -158,7 +158,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey
         private int _draggedColumnKey = -1;
 
         public static readonly ApplicationSetting<double> DocumentViewerWidthSetting =
-            UserSettingsManager.Register(UserSettingTopic.Novice, new ApplicationSetting<double>(60d));
+            new ApplicationSetting<double>(new DoubleSettingDefinition(new Guid("{9E4EA002-7D29-4730-B694-2B1A16283B1C}".NlsNeutral()), 60d));
 
         public static readonly DependencyProperty ScaledHeaderFontSizeProperty = DependencyProperty.Register(nameof(ScaledHeaderFontSize),
                                                                                                              typeof(double),
@@ -516,7 +516,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey
         public static readonly DependencyProperty DefaultWidthProperty = DependencyProperty.Register(nameof(DefaultWidth),
                                                                                                      typeof(GridLength),
                                                                                                      typeof(SurveyDocumentViewer),
-                                                                                                     new FrameworkPropertyMetadata(new GridLength(DocumentViewerWidthSetting.Value),
+                                                                                                     new FrameworkPropertyMetadata(new GridLength(((DoubleSettingDefinition)DocumentViewerWidthSetting.SettingDefinition).DefaultValue),
                                                                                                                                    FrameworkPropertyMetadataOptions.None,
                                                                                                                                    OnDefaultWidthChanged));
         public GridLength DefaultWidth

@@ -85,6 +85,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey
         /// </summary>
         public override Size MouseDragThreshold => Size.Empty;
 
+        /// <summary>
+        /// Survey quotations (survey locations) can be resized.
+        /// </summary>
+        public override bool CanResize(AnnotationGroup annotationGroup)
+        {
+            return annotationGroup is LocationBasedAnnotationGroup locationBasedAnnotationGroup && locationBasedAnnotationGroup.FinalLocation is SurveyLocation;
+        }
+
         public override bool CanMove(AnnotationGroup annotationGroup)
         {
             return false;

@@ -224,7 +224,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF.Preview {
         this.PdfDocument = pdf;
       }
       
-      string ICommonTextAdaptor.GetText(Common.Range naturalRange) 
+      string ICommonTextAdaptor.GetText(ElsaTia.Common.Range naturalRange) 
         => this.PdfDocument?.GetText(naturalRange) ?? string.Empty;
       
       int ICommonTextAdaptor.Length => this.PdfDocument.Length;
@@ -232,8 +232,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF.Preview {
       /// <summary>
       /// Locations that are not PDF text locations give an empty range.
       /// </summary>
-      Common.Range ICommonTextAdaptor.ToRange(ILocation location) 
-        => this.PdfDocument?.ToAbsoluteRange(location as IPDFTextLocation) ?? Common.Range.Empty;
+      ElsaTia.Common.Range ICommonTextAdaptor.ToRange(ILocation location) 
+        => this.PdfDocument?.ToAbsoluteRange(location as IPDFTextLocation) ?? ElsaTia.Common.Range.Empty;
     }
   }
 }

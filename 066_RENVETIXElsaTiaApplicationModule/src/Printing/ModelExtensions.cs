@@ -9,6 +9,8 @@ using System.Text;
 using System.Windows;
 using Point = System.Windows.Point;
 using Rect = System.Windows.Rect;
+using PointConverter = RENVETIX.ElsaTia.Common.Geometry.PointConverter;
+using RectConverter = RENVETIX.ElsaTia.Common.Geometry.RectConverter;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF.Printing;
 

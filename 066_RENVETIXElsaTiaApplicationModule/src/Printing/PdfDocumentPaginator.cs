@@ -118,7 +118,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF.Printing
 				return;
 			}
 
-			WorkClient.StatusText = string.Format(UiStrings.Global__Rendering_page_〳0〵, pageNumber);
+			WorkClient.StatusText = (UiString)string.Format(UiStrings.Global__Rendering_page_〳0〵, pageNumber);
 		}
 
 		private readonly Dictionary<int, Visual> PageVisuals;

@@ -19,6 +19,8 @@ using System.Windows.Media;
 using PART = RENVETIX.ElsaTia.UI.Documents.Printing.Layout;
 using Point = System.Windows.Point;
 using Rect = System.Windows.Rect;
+using PointConverter = RENVETIX.ElsaTia.Common.Geometry.PointConverter;
+using RectConverter = RENVETIX.ElsaTia.Common.Geometry.RectConverter;
 using Size = System.Windows.Size;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF.Printing;

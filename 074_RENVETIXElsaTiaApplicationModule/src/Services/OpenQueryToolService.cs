@@ -1,4 +1,5 @@
 using System.Windows;
+using yWorks.Graph;
 using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.Views;
 using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
 using RENVETIX.ElsaTia.I18N;
@@ -33,12 +34,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.Services
             var region = Session.MainWindow.PrimaryContent.ActiveRegion;
             UiString NewQueryUiTitle = UiStrings.Global__Query_Tool.UiString();
 
-            // Query and scope view models each get their own service instance.
-            var queryViewModel = new QueryToolViewModel(Session, new ServiceImplementation());
-            var scopeViewModel = new ScopeToolViewModel(Session, new ServiceImplementation());
+            // Query and scope view models each get their own graph.
+            var queryViewModel = new QueryToolViewModel(Session, new DefaultGraph());
+            var scopeViewModel = new ScopeToolViewModel(Session, new DefaultGraph());
             var view = new QueryTool(Session, queryViewModel, scopeViewModel);
 
-            var primaryItemParameters = new AddPrimaryItemParameters(NewQueryUiTitle, view);
+            var primaryItemParameters = new AddPrimaryItemParameters(NewQueryUiTitle, view, parameters.Floating ?? false);
 
             // The callback sets the tab icon from the request as the item is added.
             var newPrimaryItem = region.AddItem(

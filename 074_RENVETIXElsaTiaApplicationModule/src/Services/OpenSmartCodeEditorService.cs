@@ -6,6 +6,7 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
+using yWorks.Graph;
 
 // ReSharper disable once CheckNamespace
 namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.Services
@@ -82,13 +83,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.Services
 
             // Passing the smart code loads the saved query into the editor, and GetEditor finds
             // this tab through it later.
-            var queryViewModel = new QueryToolViewModel(Session, new ServiceImplementation(), parameters.SmartCode);
-            var scopeViewModel = new ScopeToolViewModel(Session, new ServiceImplementation());
+            var queryViewModel = new QueryToolViewModel(Session, new DefaultGraph(), parameters.SmartCode);
+            var scopeViewModel = new ScopeToolViewModel(Session, new DefaultGraph());
             var view = new QueryTool(Session, queryViewModel, scopeViewModel);
 
             // AddItem may return null, in which case activation is skipped.
             region.AddItem(
-                new AddPrimaryItemParameters(NewQueryUiTitle, view),
+                new AddPrimaryItemParameters(NewQueryUiTitle, view, parameters.Floating ?? false),
                 i =>
                 {
                     i.IconPath = parameters.IconPath;

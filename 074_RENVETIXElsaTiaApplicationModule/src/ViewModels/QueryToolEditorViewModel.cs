@@ -237,6 +237,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels
             EnableScopeEditingCommand = new GenericCommand(EnableScopeEditingCommand_Execute);
             HelpLinkExecuteCommand = new GenericCommand<object[]>(EmptyStatesHelp_Execute);
         }
+
+        /// <summary>
+        /// Opens the help page of an empty state; the first parameter names the page.
+        /// </summary>
+        private void EmptyStatesHelp_Execute(object[] parameters)
+        {
+            HelpIdHelper.PerformRequestHelpWith(parameters, (mainTopic, subTopic) => ContextHelpHelper.RequestHelp(Session, mainTopic, subTopic));
+        }
         #endregion </CtorMembers>
 
         #region <Commands>

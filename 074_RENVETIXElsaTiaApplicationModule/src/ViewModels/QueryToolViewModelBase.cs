@@ -14,6 +14,7 @@ using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.UI;
+using static RENVETIX.ElsaTia.UI.ObserverCommand;
 using RENVETIX.ElsaTia.UI.Filters;
 using RENVETIX.ElsaTia.UI.Properties;
 using System;
@@ -643,6 +644,27 @@ public abstract class QueryToolViewModelBase : ViewModel<Quotation>
 	/// </summary>
 	protected virtual void GenerateOutput(OutputType outputType)
 	{
+	}
+
+	/// <summary>
+	/// Asks the user for the settings of a list report on the quotations of
+	/// <paramref name="termComponent"/> (within those of <paramref name="contextTerm"/> when one is
+	/// given). Null when the user cancels.
+	/// </summary>
+	protected ReportGetSettingsServiceResult GetReportSettings(OutputType outputType, TermComponent<Quotation> termComponent = null, TermComponent<Quotation> contextTerm = null)
+	{
+		IEnumerable<Quotation> quotations = termComponent?.Evaluate(QueryProcessor) ?? (IEnumerable<Quotation>)Array.Empty<Quotation>();
+		if (contextTerm != null)
+			quotations = quotations.Intersect(contextTerm.Evaluate(QueryProcessor));
+
+		var parameters = new ReportGetSettingsService.Parameters
+		{
+			UiService = UiService(),
+			ReportableEntityCollection = new SimpleEntityCollection(quotations.Cast<Entity>().ToList(), ResultItemsFilter),
+			ReportType = ReportType.SimpleList,
+			GlobalFilter = FilterViewModel.CreateGlobalFilterModel(Session.Project),
+		};
+		return ReportGetSettingsService.Execute(Session, parameters).Result;
 	}
 
 	/// <summary>

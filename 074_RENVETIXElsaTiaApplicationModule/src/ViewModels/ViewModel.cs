@@ -1031,8 +1031,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels
             if (data == null)
                 return Array.Empty<TEntity>();
 
-            if (data.HasItems(typeof(TEntity)))
-                return data.GetItems<TEntity>();
+            if (data.HasItems<TEntity>())
+                return data.GetItems<TEntity>().ToArray();
 
             return Array.Empty<TEntity>();
         }

@@ -40,6 +40,7 @@ namespace RENVETIX.ElsaTia.Model.Services.Text
 		/// Names callers use for the units above.
 		/// </summary>
 		Words = Word,
+		Sentences = Sentence,
 		Paragraphs = Paragraph,
 		AllMatches = Character,
 		Normal = Character,
