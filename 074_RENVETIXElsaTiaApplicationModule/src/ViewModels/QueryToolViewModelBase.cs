@@ -423,7 +423,7 @@ public abstract class QueryToolViewModelBase : ViewModel<Quotation>
 				// Each result quotation is wrapped in its own location context, in the order the
 				// results are enumerated.
 				ResultListViewModel.ContextList = new ReadOnlyCollection<RENVETIX.ElsaTia.Model.QuotationLocation.LocationContext>(Results.Select((Quotation each) => new RENVETIX.ElsaTia.Model.QuotationLocation.LocationContext(each)).ToList());
-			}, this, "UpdateResultViewModel"), swallowException: true, DispatcherPriority.Background);
+			}, this, "UpdateResultViewModel"), cancelExisting: true, DispatcherPriority.Background);
 		}
 	}
 
@@ -560,7 +560,7 @@ public abstract class QueryToolViewModelBase : ViewModel<Quotation>
 			return;
 		}
 		// The work cannot be cancelled and always reports a commit once the action has run.
-		UiService.Invoke().ExecuteWork(allowCancel: false, undo, caption, delegate(AsyncWorkUnit wu)
+		UiService.Invoke().ExecuteWork(isCancelable: false, undo, caption, delegate(AsyncWorkUnit wu)
 		{
 			action.Execute(wu);
 			return WorkUnit.WorkOutcome.Committed;

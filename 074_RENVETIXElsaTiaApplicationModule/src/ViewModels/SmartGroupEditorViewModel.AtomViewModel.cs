@@ -4,7 +4,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Query;
-using ObjectList = RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ObjectList; 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels
 {

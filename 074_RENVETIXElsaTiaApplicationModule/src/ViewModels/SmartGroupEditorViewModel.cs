@@ -11,22 +11,11 @@ using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.Model.BusinessModel.Terms;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using yWorks.Algorithms;
-using RENVETIX.ElsaTia.UI.Controls.MapControl;
-using RENVETIX.ElsaTia.UI.Controls.Layout;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.ApplicationModules.Common.GraphDroppers;
-using RENVETIX.ElsaTia.ApplicationModules.Common.QueryBuilder;
-using RENVETIX.ElsaTia.Model.Query.QueryBuilder;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Core.Common;
-using RENVETIX.ElsaTia.Model.I18N;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Filtering;
-using RENVETIX.ElsaTia.ApplicationModules.RibbonDefinitions.Ribbons;
-using RENVETIX.ElsaTia.ApplicationModules.RibbonDefinitions.Categories;
 using System.Windows;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.ApplicationModules.Common.QueryBuilder.ViewModels;
-using RENVETIX.ElsaTia.Core.Common.Telemetry;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels
 {

@@ -1,13 +1,8 @@
-using RENVETIX.ElsaTia.ApplicationModules.Managers.Common;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.TagGroups;
-using RENVETIX.ElsaTia.UI.Controls.CommonApp;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Controls.EditorToolbar;
 using System.Windows;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.Common.Ribbon;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.UI.Controls.Behavior;
 namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels
 {
 	/// <summary>
