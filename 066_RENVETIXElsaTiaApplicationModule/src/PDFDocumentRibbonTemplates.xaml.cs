@@ -1,5 +1,4 @@
 using System.Windows;
-using RENVETIX.ElsaTia.UI.DependencyProperties;
 using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Documents.BusinessLogic;
 

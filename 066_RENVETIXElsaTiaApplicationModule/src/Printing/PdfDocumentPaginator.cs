@@ -1,3 +1,4 @@
+using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI.Documents.Printing;

@@ -11,13 +11,8 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using yWorks.Controls;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.CoreFramework.Queries;
-using RENVETIX.ElsaTia.ApplicationModules.Common.ItemRenderer;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Groups;
-using RENVETIX.ElsaTia.Model.BusinessModel.References;
 using RENVETIX.ElsaTia.ApplicationModules.Common;
 using RENVETIX.ElsaTia.CoreFramework.Collections;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Style;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.Views
 {
