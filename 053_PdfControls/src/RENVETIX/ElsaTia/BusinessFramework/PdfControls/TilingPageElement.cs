@@ -19,6 +19,7 @@ using Point = RENVETIX.ElsaTia.Common.Geometry.Point;
 using Rect = RENVETIX.ElsaTia.Common.Geometry.Rect;
 using RectConverter = RENVETIX.ElsaTia.Common.Geometry.RectConverter;
 using PointConverter = RENVETIX.ElsaTia.Common.Geometry.PointConverter;
+using Matrix = System.Windows.Media.Matrix;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.PdfControls;
 
