@@ -1,31 +1,24 @@
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF;
 
-using ApplicationModules.Annotations.Messages;
 using ApplicationModules.Common.Documents;
-using ApplicationModules.Common.Resources;
 using ApplicationModules.Common.Services;
 using ApplicationModules.Common.TextQuery;
 using ApplicationModules.DocumentViewers.PDF.Services;
-using Bookmarks;
 using static RENVETIX.ElsaTia.Common.Contract;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf.Model;
 using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
 using I18N;
-using Media.Session;
 using Model.BusinessModel.Quotations;
 using Model.Core;
 using Model.CoreModel;
-using Model.Media.TextLayers;
 using Model.QuotationLocation;
-using Model.QuotationLocation.TextExtraction;
 using Model.Services.Documents;
 using Model.Services.Text;
 using Model.Settings;
 using Model.TextualContentIteration;
 using RENVETIX.ElsaTia.BusinessFramework.PDF;
-using RENVETIX.ElsaTia.BusinessFramework.PDF.Model;
 using RENVETIX.ElsaTia.BusinessFramework.PDF.Services;
 using System;
 using System.Collections.Generic;
@@ -42,6 +35,7 @@ using UI.Services;
 using static RENVETIX.ElsaTia.UI.ObserverCommand;
 using Point = System.Windows.Point;
 using Rect = RENVETIX.ElsaTia.Common.Geometry.Rect;
+using PointConverter = RENVETIX.ElsaTia.Common.Geometry.PointConverter;
 
 /// <summary>
 /// Implementation of TextDoubleClick interface since PDF Viewer 

@@ -21,21 +21,16 @@ using TextBox = System.Windows.Controls.TextBox;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Surveys;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey.Filter;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Core.Common.Extensions;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.Model.CommonCore;
-using RENVETIX.ElsaTia.Model.CommonExtensions;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Settings;
-using RENVETIX.ElsaTia.Model.UserCore;
 
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
 using RENVETIX.ElsaTia.UI.Documents.Viewer;
-using RENVETIX.ElsaTia.UI.DragDrop;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey
 {
@@ -163,7 +158,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey
         private int _draggedColumnKey = -1;
 
         public static readonly ApplicationSetting<double> DocumentViewerWidthSetting =
-            UserSettingsManager.Register(UserSettingTopic.Novice, new ApplicationSetting<double>(60d));
+            new ApplicationSetting<double>(new DoubleSettingDefinition(new Guid("{9E4EA002-7D29-4730-B694-2B1A16283B1C}".NlsNeutral()), 60d));
 
         public static readonly DependencyProperty ScaledHeaderFontSizeProperty = DependencyProperty.Register(nameof(ScaledHeaderFontSize),
                                                                                                              typeof(double),
@@ -521,7 +516,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey
         public static readonly DependencyProperty DefaultWidthProperty = DependencyProperty.Register(nameof(DefaultWidth),
                                                                                                      typeof(GridLength),
                                                                                                      typeof(SurveyDocumentViewer),
-                                                                                                     new FrameworkPropertyMetadata(new GridLength(DocumentViewerWidthSetting.Value),
+                                                                                                     new FrameworkPropertyMetadata(new GridLength(((DoubleSettingDefinition)DocumentViewerWidthSetting.SettingDefinition).DefaultValue),
                                                                                                                                    FrameworkPropertyMetadataOptions.None,
                                                                                                                                    OnDefaultWidthChanged));
         public GridLength DefaultWidth

@@ -1,5 +1,5 @@
+using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
-using RENVETIX.ElsaTia.Common.Pdf.UI;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI.Documents.Printing;
 using System;
@@ -119,7 +119,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF.Printing
 				return;
 			}
 
-			WorkClient.StatusText = string.Format(UiStrings.Global__Rendering_page_〳0〵, pageNumber);
+			WorkClient.StatusText = (UiString)string.Format(UiStrings.Global__Rendering_page_〳0〵, pageNumber);
 		}
 
 		private readonly Dictionary<int, Visual> PageVisuals;

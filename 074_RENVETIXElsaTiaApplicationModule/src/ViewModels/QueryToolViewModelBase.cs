@@ -1,8 +1,5 @@
 #region
 
-using RENVETIX.ElsaTia.ApplicationModules.Common.CommandOptions;
-using RENVETIX.ElsaTia.ApplicationModules.Common.CommandOptions.OperatorPrimaryStringProviders;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Properties;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Reports;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModels;
 using RENVETIX.ElsaTia.Common;
@@ -15,14 +12,10 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.CoreModel.Paths;
-using RENVETIX.ElsaTia.Model.CoreModel.Primaries;
-using RENVETIX.ElsaTia.Model.Helper;
 using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Controls.Wpf.AttachedProperties;
+using static RENVETIX.ElsaTia.UI.ObserverCommand;
 using RENVETIX.ElsaTia.UI.Filters;
-using RENVETIX.ElsaTia.UI.Images;
 using RENVETIX.ElsaTia.UI.Properties;
 using System;
 using System.Collections;
@@ -33,7 +26,6 @@ using System.Linq;
 using System.Windows;
 using yWorks.Graph;
 using yWorks.Graph.Styles;
-using RENVETIX.ElsaTia.UI.Filters.Descriptors;
 using System.Windows.Threading;
 using RENVETIX.ElsaTia.ElraVan;
 
@@ -431,7 +423,7 @@ public abstract class QueryToolViewModelBase : ViewModel<Quotation>
 				// Each result quotation is wrapped in its own location context, in the order the
 				// results are enumerated.
 				ResultListViewModel.ContextList = new ReadOnlyCollection<RENVETIX.ElsaTia.Model.QuotationLocation.LocationContext>(Results.Select((Quotation each) => new RENVETIX.ElsaTia.Model.QuotationLocation.LocationContext(each)).ToList());
-			}, this, "UpdateResultViewModel"), swallowException: true, DispatcherPriority.Background);
+			}, this, "UpdateResultViewModel"), cancelExisting: true, DispatcherPriority.Background);
 		}
 	}
 
@@ -568,7 +560,7 @@ public abstract class QueryToolViewModelBase : ViewModel<Quotation>
 			return;
 		}
 		// The work cannot be cancelled and always reports a commit once the action has run.
-		UiService.Invoke().ExecuteWork(allowCancel: false, undo, caption, delegate(AsyncWorkUnit wu)
+		UiService.Invoke().ExecuteWork(isCancelable: false, undo, caption, delegate(AsyncWorkUnit wu)
 		{
 			action.Execute(wu);
 			return WorkUnit.WorkOutcome.Committed;
@@ -652,6 +644,27 @@ public abstract class QueryToolViewModelBase : ViewModel<Quotation>
 	/// </summary>
 	protected virtual void GenerateOutput(OutputType outputType)
 	{
+	}
+
+	/// <summary>
+	/// Asks the user for the settings of a list report on the quotations of
+	/// <paramref name="termComponent"/> (within those of <paramref name="contextTerm"/> when one is
+	/// given). Null when the user cancels.
+	/// </summary>
+	protected ReportGetSettingsServiceResult GetReportSettings(OutputType outputType, TermComponent<Quotation> termComponent = null, TermComponent<Quotation> contextTerm = null)
+	{
+		IEnumerable<Quotation> quotations = termComponent?.Evaluate(QueryProcessor) ?? (IEnumerable<Quotation>)Array.Empty<Quotation>();
+		if (contextTerm != null)
+			quotations = quotations.Intersect(contextTerm.Evaluate(QueryProcessor));
+
+		var parameters = new ReportGetSettingsService.Parameters
+		{
+			UiService = UiService(),
+			ReportableEntityCollection = new SimpleEntityCollection(quotations.Cast<Entity>().ToList(), ResultItemsFilter),
+			ReportType = ReportType.SimpleList,
+			GlobalFilter = FilterViewModel.CreateGlobalFilterModel(Session.Project),
+		};
+		return ReportGetSettingsService.Execute(Session, parameters).Result;
 	}
 
 	/// <summary>
