@@ -1,6 +1,6 @@
 using System;
 using RENVETIX.ElsaTia.Common;
-using Cydavio.Api.Schema.Client;
+using Region = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common.ActionRequest.Types.CloudContext.Types.Region;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common
@@ -10,19 +10,19 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
         public static Region GetAIServerRegion()
         {
             // Also the result when parsing fails; parsing ignores case, and any other parsed
-            // value, numeric strings included, maps to Region.Undefined.
-            var region = RENVETIX.ElsaTia.Common.AIServerRegion.Undefined;
+            // value, numeric strings included, maps to Region.Worldwide.
+            var region = AIServerRegion.Worldwide;
             if (Enum.TryParse( RegistryHelper.AIServerRegion, true, out region))
             {
                 return region switch
                 {
-                    RENVETIX.ElsaTia.Common.AIServerRegion.EuropeanUnion => Region.Eu,
-                    RENVETIX.ElsaTia.Common.AIServerRegion.UnitedStates => Region.Us,
-                    _ => Region.Undefined
+                    AIServerRegion.EuropeanUnion => Region.Eu,
+                    AIServerRegion.UnitedStates => Region.Us,
+                    _ => Region.Worldwide
                 };
             }
 
-            return Region.Undefined;
+            return Region.Worldwide;
         }
 
 

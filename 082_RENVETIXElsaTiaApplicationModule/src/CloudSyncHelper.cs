@@ -62,7 +62,7 @@ public class CloudSyncHelper
                             return CloudSyncOutput.Error(UiStrings.Global__Project_Library_not_found.UiString());
                         }
                         cancellationToken.ThrowIfCancellationRequested();
-                        temporaryProjectSession = session.CreateTemporaryProjectSession(library);
+                        temporaryProjectSession = session.CreateProjectSession(library);
                     }
 
                     progress?.Report(0.3);
@@ -316,7 +316,7 @@ public class CloudSyncHelper
                 {
                     // A quota overrun gets its own message. Every other cloud error shares the
                     // generic upload failure text.
-                    if (sce.Error == ShareStorageError.QuotaExceedOnUpload)
+                    if (sce.Error == ShareStorageError.FileQuotaExceeded)
                     {
                         result = CloudSyncOutput.Error(UiStrings.Global__Project_upload_failed〳Colon〵_Required_space_exceeds_cloud_storage_space.UiString());
                     }
@@ -342,7 +342,7 @@ public class CloudSyncHelper
                     var newStatus = CloudStatusType.None;
                     if (result.IsSuccess)
                     {
-                        newStatus = CloudStatusType.Synchronized;
+                        newStatus = CloudStatusType.LocalAndCloudWithSameSaveID;
                     }
                     else if (result.IsError || result.IsCancelled)
                     {
@@ -452,7 +452,7 @@ public class CloudSyncHelper
                     var newStatus = CloudStatusType.None;
                     if (result.IsSuccess)
                     {
-                        newStatus = CloudStatusType.Synchronized;
+                        newStatus = CloudStatusType.LocalAndCloudWithSameSaveID;
                     }
                     else if (result.IsError || result.IsCancelled)
                     {
@@ -493,7 +493,7 @@ public class CloudSyncHelper
                     }
 
                     // bring the local project infos in line with the cloud projects that are not being processed
-                    var ignoreList = session.LocalLibrary.ProjectInfos.Where(m => m.CloudStatus == CloudStatusType.UploadInProgress || m.CloudStatus == CloudStatusType.DownloadInProgress || m.CloudStatus == CloudStatusType.PreviewOnlyCloud).Select(m => m.CloudId).ToArray();
+                    var ignoreList = session.LocalLibrary.ProjectInfos.Where(m => m.CloudStatus == CloudStatusType.Uploading || m.CloudStatus == CloudStatusType.Downloading || m.CloudStatus == CloudStatusType.CloudOnly).Select(m => m.CloudId).ToArray();
                     // Projects in the ignore list are skipped. These are projects being
                     // transferred, and cloud-only previews, which are handled by the next loop.
                     foreach(var info in libraryInfo.ProjectInfos.Where(m => !ignoreList.Contains(m.CloudId)))
@@ -507,11 +507,11 @@ public class CloudSyncHelper
                             UpdateProjectInfoAction.CreateCloudProjectInfo(session, Guid.Parse(info.Metadata["ProjectId"]), info.CloudId, info.SaveId,
                                 info.Metadata["Name"], info.Metadata);
                         }
-                        else if (localInfo.SaveId == info.SaveId && localInfo.CloudStatus != CloudStatusType.Synchronized) // local and cloud versions are the same
+                        else if (localInfo.SaveId == info.SaveId && localInfo.CloudStatus != CloudStatusType.LocalAndCloudWithSameSaveID) // local and cloud versions are the same
                         {
-                            session.LocalLibrary.UpdateCloudStatus(localInfo, CloudStatusType.Synchronized, CloudStatusType.None, "");
+                            session.LocalLibrary.UpdateCloudStatus(localInfo, CloudStatusType.LocalAndCloudWithSameSaveID, CloudStatusType.None, "");
                         }
-                        else if (localInfo.SaveId != info.SaveId && localInfo.CloudStatus != CloudStatusType.UploadAvailable && localInfo.CloudStatus != CloudStatusType.DownloadAvailable) // we still need to update the cloud status
+                        else if (localInfo.SaveId != info.SaveId && localInfo.CloudStatus != CloudStatusType.LocalAndCloudWithDiffSaveIDLatestLocal && localInfo.CloudStatus != CloudStatusType.LocalAndCloudWithDiffSaveIDLatestCloud) // we still need to update the cloud status
                         {
                             // If parsing fails, cloudLastModified stays at DateTime.MinValue, so
                             // the local copy counts as newer and an upload is offered. Equal times
@@ -519,17 +519,17 @@ public class CloudSyncHelper
                             DateTime.TryParseExact(info.Metadata["LastModified"], "yyyy-MM-ddTHH:mm:ssZ", CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal, out DateTime cloudLastModified);
                             if (cloudLastModified <= localInfo.LastModified.ToUniversalTime())
                             {
-                                session.LocalLibrary.UpdateCloudStatus(localInfo, CloudStatusType.UploadAvailable, CloudStatusType.None, "");
+                                session.LocalLibrary.UpdateCloudStatus(localInfo, CloudStatusType.LocalAndCloudWithDiffSaveIDLatestLocal, CloudStatusType.None, "");
                             }
                             else
                             {
-                                session.LocalLibrary.UpdateCloudStatus(localInfo, CloudStatusType.DownloadAvailable, CloudStatusType.None, "");
+                                session.LocalLibrary.UpdateCloudStatus(localInfo, CloudStatusType.LocalAndCloudWithDiffSaveIDLatestCloud, CloudStatusType.None, "");
                             }
                         }
                     }
 
                     // update cloud only projects, delete those that are not in the library info
-                    foreach (var info in session.LocalLibrary.ProjectInfos.Where(m => m.CloudStatus == CloudStatusType.PreviewOnlyCloud).ToList())
+                    foreach (var info in session.LocalLibrary.ProjectInfos.Where(m => m.CloudStatus == CloudStatusType.CloudOnly).ToList())
                     {
                         var result = libraryInfo.ProjectInfos.FirstOrDefault(m => m.CloudId == info.CloudId);
                         if (result != null)
@@ -546,17 +546,17 @@ public class CloudSyncHelper
                     }
 
                     // change cloud status if resume is not possible because cloud document is not available (local only)
-                    foreach (var info in session.LocalLibrary.ProjectInfos.Where(m => m.CloudStatus == CloudStatusType.UploadAvailable || m.CloudStatus == CloudStatusType.DownloadAvailable || 
-                        m.CloudStatus == CloudStatusType.Synchronized).ToList())
+                    foreach (var info in session.LocalLibrary.ProjectInfos.Where(m => m.CloudStatus == CloudStatusType.LocalAndCloudWithDiffSaveIDLatestLocal || m.CloudStatus == CloudStatusType.LocalAndCloudWithDiffSaveIDLatestCloud || 
+                        m.CloudStatus == CloudStatusType.LocalAndCloudWithSameSaveID).ToList())
                     {
                         if (!libraryInfo.ProjectInfos.Any(m => m.CloudId == info.CloudId))
                         {
-                            session.LocalLibrary.UpdateCloudStatus(info, CloudStatusType.LocalProject, CloudStatusType.None, "");
+                            session.LocalLibrary.UpdateCloudStatus(info, CloudStatusType.LocalOnly, CloudStatusType.None, "");
                         }
                     }
 
                     // set cloud last modified of projects with an available download
-                    foreach (var info in session.LocalLibrary.ProjectInfos.Where(m => m.CloudStatus == CloudStatusType.DownloadAvailable).ToList())
+                    foreach (var info in session.LocalLibrary.ProjectInfos.Where(m => m.CloudStatus == CloudStatusType.LocalAndCloudWithDiffSaveIDLatestCloud).ToList())
                     {
                         var result = libraryInfo.ProjectInfos.FirstOrDefault(m => m.CloudId == info.CloudId);
                         if (result != null)
@@ -570,9 +570,9 @@ public class CloudSyncHelper
                     }
 
                     // trigger upload/download
-                    foreach (var info in session.LocalLibrary.ProjectInfos.Where(m => (m.CloudStatus == CloudStatusType.UploadInProgress || m.CloudStatus == CloudStatusType.DownloadInProgress) && !CloudCancellationTokens.ContainsKey(m.CloudId)).ToList())
+                    foreach (var info in session.LocalLibrary.ProjectInfos.Where(m => (m.CloudStatus == CloudStatusType.Uploading || m.CloudStatus == CloudStatusType.Downloading) && !CloudCancellationTokens.ContainsKey(m.CloudId)).ToList())
                     {
-                        if (info.CloudStatus == CloudStatusType.UploadInProgress)
+                        if (info.CloudStatus == CloudStatusType.Uploading)
                         {
                             var result = await CloudSyncHelper.UploadProjectAsync(session, info);
                             if (result.IsError)
@@ -581,11 +581,11 @@ public class CloudSyncHelper
                                 service?.Error(result.Message, title);
                             }
                         }
-                        else if (info.CloudStatus == CloudStatusType.DownloadInProgress)
+                        else if (info.CloudStatus == CloudStatusType.Downloading)
                         {
                             // A download that started from a cloud-only preview is imported as
                             // cloud-only, so no old library folder is deleted.
-                            var result = await CloudSyncHelper.DownloadProjectAsync(session, info, info.PreviousCloudStatus == CloudStatusType.PreviewOnlyCloud);
+                            var result = await CloudSyncHelper.DownloadProjectAsync(session, info, info.PreviousCloudStatus == CloudStatusType.CloudOnly);
                             if (result.IsError)
                             {
                                 var title = string.Format((string)UiStrings.Global__Project_Download_〳Hyphen〵_〳0〵.UiString(), info.Name).UiString();
@@ -860,7 +860,7 @@ public class CloudSyncHelper
                     {
                         // The current status is passed as the previous one, so the finally block
                         // can restore it if the import fails.
-                        session.LocalLibrary.UpdateCloudStatus(info, CloudStatusType.DownloadInProgress, info.CloudStatus, "");
+                        session.LocalLibrary.UpdateCloudStatus(info, CloudStatusType.Downloading, info.CloudStatus, "");
                         var projectCreation = new Progress<double>();
                         projectCreation.ProgressChanged += (sender, eventargs) =>
                         {
@@ -885,7 +885,7 @@ public class CloudSyncHelper
                         {
                             if (output.IsSuccess)
                             {
-                                newStatus = CloudStatusType.Synchronized;
+                                newStatus = CloudStatusType.LocalAndCloudWithSameSaveID;
                             }
                             else if (output.IsError || output.IsCancelled)
                             {
@@ -1082,16 +1082,16 @@ public class CloudSyncHelper
         {
             switch (TransferBundleProjectProcessor.GetBundleVersionType(transferBundleInfo))
             {
-                case BundleVersionType.Mac:
+                case BundleVersionType.CurrentMacWithAHtml1:
                     return UiStrings.TransferBundleChooserControl__This_Mac_bundle_contains_unsupported_contents〳Period〵.UiString();
 
-                case BundleVersionType.MacMobile:
+                case BundleVersionType.A7WithAHtml2:
                     return UiStrings.TransferBundleChooserControl__To_import_this_bundle〳Comma〵_you_will_need_to_update.UiString();
 
-                case BundleVersionType.MacUpdate:
+                case BundleVersionType.OlderMacVersion:
                     return UiStrings.TransferBundleChooserControl__The_version_of_this_Mac_bundle_is_too_old.UiString();
 
-                case BundleVersionType.NotSupported:
+                case BundleVersionType.HigherVersion:
                     return UiStrings.TransferBundleChooserControl__This_bundle_version_is_not_supported〳Period〵.UiString();
 
                 // An unsupported version of another type gets no message and is treated as

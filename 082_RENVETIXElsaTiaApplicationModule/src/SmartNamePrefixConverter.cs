@@ -25,7 +25,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 			if (entity.EntityType == EntityType.Tag)
 			{
 				// Example: a tag named "Themes" with a query displays as "* Themes".
-				result = (entity as Tag).HasQuery() ? "* {0}".NlsNeutral().Formatted(name) : name;
+				result = (entity as Tag).HasQuery() ? "* {0}".NlsNeutral().UiString(name) : name;
 			}
 
 			return result;

@@ -41,6 +41,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The ui service of the session's main window.
+        /// </summary>
+        private IUiService UiService => Session.UiService;
+
         private void CreateCommands()
         {
             SaveProjectCommand = new GenericCommand(SaveProject_Execute);
@@ -73,7 +78,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
             {
                 var item = new MenuItem()
                 {
-                    Header = UiStrings.Global__Undo〳Colon〵_〳0〵.Formatted(undoGroup.Title),
+                    Header = UiStrings.Global__Undo〳Colon〵_〳0〵.UiString(undoGroup.Title),
                     Tag = undoGroup,
                     Command = MenuItemClickedCommand,
                     CommandParameter = undoGroup
@@ -126,7 +131,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 
             if (undoGroup != null)
             {
-                UiService.Notify(UiStrings.Global__Undo〳Colon〵_〳0〵.Formatted(undoGroup.Title));
+                UiService.Notify(UiStrings.Global__Undo〳Colon〵_〳0〵.UiString(undoGroup.Title));
             }
         }
 
@@ -164,11 +169,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
                 // "undone 3 operations" message.
                 if (undoGroups.Count == 1)
                 {
-                    message = UiStrings.Global__Undo〳Colon〵_〳0〵.Formatted(undoGroups.First().Title);
+                    message = UiStrings.Global__Undo〳Colon〵_〳0〵.UiString(undoGroups.First().Title);
                 }
                 else
                 {
-                    message = UiStrings.FloatingWindow__Undone_〳0〵_operations.Formatted(undoGroups.Count);
+                    message = UiStrings.FloatingWindow__Undone_〳0〵_operations.UiString(undoGroups.Count);
                 }
 
                 // Stays silent if the message holds no text.
@@ -199,7 +204,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 
             if (redoGroup != null)
             {
-                UiService.Notify(UiStrings.Global__Redo〳Colon〵_〳0〵.Formatted(redoGroup.Title));
+                UiService.Notify(UiStrings.Global__Redo〳Colon〵_〳0〵.UiString(redoGroup.Title));
             }
         }
     }

@@ -17,7 +17,7 @@ using ProtoIntentionalCodingQuestions = RENVETIX.ElsaTia.BusinessFramework.CoreS
 using Range = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model.Range;
 using TextContainerWithMatches = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model.TextContainerWithMatches;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Editing;
-using Cydavio.Api.Schema.Actions;
+using DocumentContents = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model.DocumentContents;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common;
 
@@ -540,7 +540,7 @@ public static class TextAnalysisExtensions
             // Each match becomes its own container whose range is the match's range. Three matches
             // in one document therefore yield three containers that share the same TextContainer.
             var currentContainerWithMatches = codeTextMatches.Select(codeMatch =>
-                new RENVETIX.ElsaTia.Common.TextAnalysis.TextContainerWithMatches(documentTextContainer, codeMatch, codeMatch.RangeInsideContainer));
+                new RENVETIX.ElsaTia.Common.TextAnalysis.TextContainerWithMatches(documentTextContainer, new ITextMatch[] { codeMatch }, codeMatch.RangeInsideContainer));
             // Concat is deferred, so the Select chains run when TextAnalysisResult enumerates
             // them, not inside this loop. The lambdas capture loop-scoped locals, so each
             // iteration keeps its own document.

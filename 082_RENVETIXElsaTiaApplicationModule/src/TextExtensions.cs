@@ -10,7 +10,6 @@ using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Interfaces;
 using RENVETIX.ElsaTia.Common.Licensing;
-using Cydavio.Api.Schema.Actions;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common
 {
@@ -34,7 +33,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 				// Cache bypass makes every call reach the server, so the remaining time is never a
 				// stale cached value.
 				request.CloudContext.AttachLogToResponse = true;
-				request.CloudContext.CacheMode = ActionRequest.Types.CloudContext.Types.CacheMode.Bypass;
+				request.CloudContext.CacheMode = ActionRequest.Types.CloudContext.Types.CacheMode.SkipCache;
 				request.Text = new TextRequest
 				{
 					GetAvailableTranscriptionSeconds = new TextRequest.Types.GetAvailableTranscriptionSeconds()
@@ -113,7 +112,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 				{
 					Region = CloudHelper.GetAIServerRegion(),
 					AttachLogToResponse = true,
-					CacheMode = ActionRequest.Types.CloudContext.Types.CacheMode.Bypass
+					CacheMode = ActionRequest.Types.CloudContext.Types.CacheMode.SkipCache
 				}
 			};
 

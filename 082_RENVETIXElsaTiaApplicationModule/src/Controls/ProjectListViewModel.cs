@@ -605,7 +605,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
                         UiStrings.Global__Project_Duplication_Failed.UiString(),
                         workUnit =>
                         {
-                            using( ProjectSession dupSession = Session.CreateTemporaryProjectSession( library ) )
+                            using( ProjectSession dupSession = Session.CreateProjectSession( library ) )
                             {
                                 var duplicateAction = new DuplicateProjectLibraryAction( dupSession, false );
                                 duplicateAction.DuplicateReason = DuplicateReason.ProjectSnapshot;
@@ -978,7 +978,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
                 return null;
             }
 
-            return Session.CreateTemporaryProjectSession( projectLibrary );
+            return Session.CreateProjectSession( projectLibrary );
         }
 
         private void OpenResultWindows( IEnumerable<MergeConflict> conflicts, ProjectUiSession masterSession, Guid importLibraryId, string importProjectName )

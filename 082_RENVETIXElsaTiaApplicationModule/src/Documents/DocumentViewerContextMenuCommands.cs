@@ -56,7 +56,7 @@ public class DocumentViewerContextMenuCommands
         if( annotationGroup == null ) return;
 
         if( Host?.DocumentBusinessLogic?.GetDataObjectForSelection(annotationGroup) is { } dataObject )
-            DragDropExtensions.CopyToClipboard(dataObject);
+            DragDropDataExtensions.CopyToClipboard(dataObject);
 
         Host?.DocumentBusinessLogic?.ExecuteCopyCommandOfTextEditor();
     }

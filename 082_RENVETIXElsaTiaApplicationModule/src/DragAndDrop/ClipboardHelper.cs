@@ -32,7 +32,7 @@ public static class ClipboardHelper
 
         // Session data goes in first so a paste within the app can recognise its own session.
         var dataObject = new DataObject();
-        DragDropExtensions.CreateSessionData(dataObject, session);
+        DragDropDataExtensions.CreateSessionData(dataObject, session);
 
         string rtf = string.Empty;
         using (var stream = new MemoryStream())
@@ -59,7 +59,7 @@ public static class ClipboardHelper
         if (text == null) return;
 
         var dataObject = new DataObject();
-        DragDropExtensions.CreateSessionData(dataObject, session);
+        DragDropDataExtensions.CreateSessionData(dataObject, session);
         dataObject.SetData(DataFormats.UnicodeText, text);
 
         dataObject.CopyToClipboard();

@@ -166,13 +166,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.DragAndDrop
 			DragDropDiagnostics? diagnostics = null;
 			// Diagnostics are written to the log only when Shift and Ctrl are held, Alt is up, and
 			// a debugger is attached.
-			if ((parameters.KeyStates & (DragDropServiceKeyStates.ShiftDown | DragDropServiceKeyStates.ControlDown | DragDropServiceKeyStates.AltDown)) == (DragDropServiceKeyStates.ShiftDown | DragDropServiceKeyStates.ControlDown) && Debugger.IsAttached)
+			if ((parameters.KeyStates & (DragDropKeyStates.ShiftKey | DragDropKeyStates.ControlKey | DragDropKeyStates.AltKey)) == (DragDropKeyStates.ShiftKey | DragDropKeyStates.ControlKey) && Debugger.IsAttached)
 				diagnostics = new DragDropDiagnostics(str => Log.Warn(str));
-			var allowedOperations = DragDropActionType.LinkEntity | DragDropActionType.ReparentTag | DragDropActionType.MergeTag | DragDropActionType.Move | DragDropActionType.Merge;
+			var allowedOperations = DragDropActionType.LinkEntities | DragDropActionType.ReparentTags | DragDropActionType.MergeTags | DragDropActionType.MoveEntitiesToFolder | DragDropActionType.MergeQuotations;
 			// Code reparenting is removed when the target forbids hierarchy changes. Linking,
 			// merging and moving stay allowed.
 			if (!parameters.AllowTagHierarchyModifications)
-				allowedOperations &= ~DragDropActionType.ReparentTag;
+				allowedOperations &= ~DragDropActionType.ReparentTags;
 
 			var result = new List<IBusinessAction>();
 			// One action is built per runtime type. Dragging codes and quotations together gives

@@ -23,7 +23,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers
     {
         protected IReadOnlyCollection<Entity> Entities;
         protected ExcelExportMetaData MetaData;
-        internal AsposeExcelHelper AsposeHelper;
+        internal RENVETIX.ElsaTia.AsposeExtensions.ElraVanExcelHelper AsposeHelper;
         protected WorkBook WorkBook;
         protected WorkSheet CurrentWorkSheet;
         protected string ExcelFileName;

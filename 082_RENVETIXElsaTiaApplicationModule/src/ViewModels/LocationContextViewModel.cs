@@ -318,7 +318,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ViewModels
                         {
                             var firstPage = graphicLocation.FirstPage;
                             var lastPage = graphicLocation.LastPage;
-                            var rectangle = graphicLocation.Rectangle.Convert();
+                            var rectangle = RENVETIX.ElsaTia.Common.Geometry.RectConverter.Convert(graphicLocation.Rectangle);
                             // The rectangle's top is a double, so it is rounded when packed into
                             // the low part.
                             SortReference = PackedValue.Convert(firstPage - 1, rectangle.Top);

@@ -86,7 +86,7 @@ public class WordCloudViewModel(
         MenuItem menuItem;        
         menuItem = new MenuItem();
         menuItem.Header = UiStrings.WordCloudViewModel__Hide_from_Word_Cloud.UiString();
-        menuItem.Icon = IconLoader.GetImage(Size.Size16, "UI/Common/Delete");                        
+        menuItem.Icon = IconLoader.GetImage(RENVETIX.ElsaTia.UI.Resources.Size.Size16, "UI/Common/Delete");                        
         menuItem.Click += RemoveFromList_Clicked;
         contextMenu.Items.Add(menuItem);
 
@@ -121,14 +121,14 @@ public class WordCloudViewModel(
 
         menuItem = new MenuItem();
         menuItem.Header = UiStrings.Global__Copy_to_Clipboard.UiString();        
-        menuItem.Icon = IconLoader.GetImage(Size.Size16, "UI/Common/Copy");
+        menuItem.Icon = IconLoader.GetImage(RENVETIX.ElsaTia.UI.Resources.Size.Size16, "UI/Common/Copy");
         menuItem.Click += CopyToClipboard_Clicked;
         contextMenu.Items.Add(menuItem);
         contextMenu.Items.Add(new Separator());
 
         menuItem = new MenuItem();
         menuItem.Header = UiStrings.Global__Search_in_Context.UiString();        
-        menuItem.Icon = IconLoader.GetImage(Size.Size16, "UI/Common/Search");
+        menuItem.Icon = IconLoader.GetImage(RENVETIX.ElsaTia.UI.Resources.Size.Size16, "UI/Common/Search");
         menuItem.Click += SearchForTerm_Clicked;
         contextMenu.Items.Add(menuItem);
                 

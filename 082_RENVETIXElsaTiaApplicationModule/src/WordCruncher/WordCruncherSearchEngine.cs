@@ -309,7 +309,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
             if (Medium == null) return;
             if (quotations.Count() == 0) return;
 
-            var searchResult = SearchContent(Medium, RENVETIX.ElsaTia.Common.Text.TextEnumerationType.Normal);
+            var searchResult = SearchContent(Medium, RENVETIX.ElsaTia.Model.Services.Text.TextEnumerationType.Normal);
 
             if (searchResult == null)
             {

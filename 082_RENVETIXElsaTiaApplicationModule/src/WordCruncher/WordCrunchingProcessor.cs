@@ -162,10 +162,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 
 			switch (WordCountEntityType)
 			{
-				case WordCountActionEntityType.Documents:
+				case WordCountActionEntityType.Document:
 					result = Entities.ToList();
 					break;
-				case WordCountActionEntityType.DocumentGroups:
+				case WordCountActionEntityType.DocumentGroup:
 					// Group members are added once even when groups overlap; Contains makes this
 					// quadratic in the number of members.
 					foreach (var documentGroup in Entities.OfType<DocumentGroup>())
@@ -179,11 +179,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
                         }
 					}
 					break;
-				case WordCountActionEntityType.Tags:
+				case WordCountActionEntityType.Tag:
 					tags = Entities.OfType<Tag>();
 					result = GetQuotations(tags);
 					break;
-				case WordCountActionEntityType.TagGroups:
+				case WordCountActionEntityType.TagGroup:
 					var tagsRelatedToGroup = new List<Tag>();
 					foreach (var tagGroup in Entities.OfType<TagGroup>())
 					{
@@ -198,7 +198,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 					}
 					result = GetQuotations(tagsRelatedToGroup);
 					break;
-				case WordCountActionEntityType.Quotations:
+				case WordCountActionEntityType.Quotation:
 					// Uses the action's own quotation list when it has one, otherwise the selected
 					// entities.
 					var qwcAction = Action as QuotationWordCountAction;
@@ -211,10 +211,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 						result = new List<Entity>(qwcAction.Quotations);
 					}
 					break;
-				case WordCountActionEntityType.MemosAll:
+				case WordCountActionEntityType.Memo:
 					result = Entities.ToList();
 					break;
-				case WordCountActionEntityType.MemoGroups:
+				case WordCountActionEntityType.MemoGroup:
 					foreach (var memoGroup in Entities.OfType<MemoGroup>())
 					{
 						foreach (var entity in memoGroup.AllEntries)

@@ -471,7 +471,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
                 .ToArray();
         }
 
-        private AsposeExcelHelper Helper = new AsposeExcelHelper();
+        private ElraVanExcelHelper Helper = new ElraVanExcelHelper();
 
         /// <summary>
         /// The result of Aspose calls

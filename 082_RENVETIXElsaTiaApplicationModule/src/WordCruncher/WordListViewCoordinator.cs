@@ -38,7 +38,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
         {
             // The usage event is recorded before the tab is built, so it counts even if creating
             // the view fails.
-            Telemetry.TrackEvent(TelemetryKeys.FeatureAnalysisWordList, null, null);
+            Telemetry.TrackEvent(TelemetryKeys.FeatureAnalysisWordList);
 
             PrimaryItem item;
             // The tab is brought to the front only when the region returned an item; a null result

@@ -218,7 +218,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
                     if (!String.IsNullOrEmpty(filename) && !Internal.ExcelHelper.OpenExcel(filename, this.Session))
                     {
                         this.UiService.Inform(Global__Open_Word_List.UiString(),
-                            string.Format(WordListViewModel__Failed_to_open_table_in_Excel〳Period〵〳Newline〵The_file_is_located, filename));
+                            string.Format(WordListViewModel__Failed_to_open_table_in_Excel〳Period〵〳Newline〵The_file_is_located, filename).UiString());
                     }
                 }
                 else if (excelWriterResult.HasError)
@@ -254,7 +254,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
             var contextMenu = new ContextMenu();
             var menuItem = new MenuItem();
             menuItem.Header = WordListViewModel__Hide_from_List.UiString();
-            menuItem.Icon = IconLoader.GetImage(Resources.Size.Small, "UI/Common/Delete".NlsNeutral());
+            menuItem.Icon = IconLoader.GetImage(RENVETIX.ElsaTia.UI.Resources.Size.Small, "UI/Common/Delete".NlsNeutral());
             menuItem.Click += RemoveFromList_Clicked;
             contextMenu.Items.Add(menuItem);
 
@@ -289,7 +289,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 
             menuItem = new MenuItem();
             menuItem.Header = Global__Copy_to_Clipboard.UiString();
-            menuItem.Icon = IconLoader.GetImage(Resources.Size.Small, "UI/Common/Copy".NlsNeutral());
+            menuItem.Icon = IconLoader.GetImage(RENVETIX.ElsaTia.UI.Resources.Size.Small, "UI/Common/Copy".NlsNeutral());
             menuItem.Click += CopyToClipboard_Clicked;
             contextMenu.Items.Add(menuItem);
 
@@ -297,7 +297,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 
             menuItem = new MenuItem();
             menuItem.Header = Global__Search_in_Context.UiString();
-            menuItem.Icon = IconLoader.GetImage(Resources.Size.Small, "UI/Common/Search".NlsNeutral());
+            menuItem.Icon = IconLoader.GetImage(RENVETIX.ElsaTia.UI.Resources.Size.Small, "UI/Common/Search".NlsNeutral());
             menuItem.Click += SearchForTerms_Clicked;
             contextMenu.Items.Add(menuItem);
 

@@ -147,7 +147,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
             item = new MenuItem
                 {
                     Header = UiStrings.Global__Add_to_Stop_List,
-                    IsEnabled = CurrentWordList is not null && CurrentWordList.ListType == WordList.EnumWordlistType_Stop
+                    IsEnabled = CurrentWordList is not null && CurrentWordList.ListType == WordListType.Stop
                 };
             item.Click += AddToStopList_Clicked;
             menu.Items.Add(item);
@@ -334,10 +334,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 
             IUiService service = UiService;
             service.ExecuteWorkTransactionless(false,
-                                               UiStrings.WordTreemapViewModel__Word_Treemap_Export,
-                                               UiStrings.WordTreemapViewModel__Word_Treemap_Export_Completed,
-                                               UiStrings.WordTreemapViewModel__Word_Treemap_Export_Cancelled,
-                                               UiStrings.WordTreemapViewModel__Word_Treemap_Export_Failed,
+                                               UiStrings.WordTreemapViewModel__Word_Treemap_Export.UiString(),
+                                               UiStrings.WordTreemapViewModel__Word_Treemap_Export_Completed.UiString(),
+                                               UiStrings.WordTreemapViewModel__Word_Treemap_Export_Cancelled.UiString(),
+                                               UiStrings.WordTreemapViewModel__Word_Treemap_Export_Failed.UiString(),
                                                (AsyncWorkUnit workUnit) =>
                                                    {
                                                        try
