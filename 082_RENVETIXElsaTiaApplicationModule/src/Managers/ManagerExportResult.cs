@@ -49,6 +49,6 @@ public class ManagerExportResult
         {
             message = string.Format(UiStrings.Global__Creating_the_Excel_file_failed〳Period〵_Please_send_an_error, Result.AsposeException);
         }
-        uiService.Error(message, caption);
+        uiService.Error(message.UiString(), caption.UiString());
     }
 }

@@ -18,6 +18,8 @@ using System.Windows.Documents;
 using System.Windows.Media;
 using DataFormats = System.Windows.DataFormats;
 using Image = System.Windows.Controls.Image;
+using DeepReference = RENVETIX.ElsaTia.Model.DeepReference;
+using FontFamily = System.Windows.Media.FontFamily;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers
 {
@@ -221,7 +223,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers
                     var formats = MediaContentExtractionQueryFormatsService.Execute(session, new MediaContentExtractionQueryFormatsService.Parameters(quotation.Source.Medium, quotation.Location)).Result;
                     // An image or bitmap format wins over text when the extractor offers both, so
                     // a graphic quotation pastes as a picture when it can.
-                    var format = formats?.Where(m => m.BaseType == MediaContentExtractionFormatType.Image || m.BaseType == MediaContentExtractionFormatType.Bitmap).FirstOrDefault();
+                    var format = formats?.Where(m => m.BaseType == MediaContentExtractionFormatType.Image || m.BaseType == MediaContentExtractionFormatType.Bitmap2d).FirstOrDefault();
                     if (format != null)
                     {
                         var image = new Image();

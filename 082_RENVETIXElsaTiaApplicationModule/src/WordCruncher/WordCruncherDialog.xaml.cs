@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Services;
-using static RENVETIX.ElsaTia.I18N.EntityTypeNames.KnownEntityNames;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 {

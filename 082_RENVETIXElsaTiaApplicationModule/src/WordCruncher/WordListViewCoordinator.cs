@@ -48,8 +48,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 
         private PrimaryItem NewOpenWordList()
         {
-            var control = new WordListView(Classification, Entities, Session, UiService);
-            var primItem = Region.AddItem(new AddPrimaryItemParameters(I18N.I18N.UiStrings.WordListViewCoordinator__NewOpenWordList__primItem__ctor_AddPrimaryItemParameters.UiString(), control, false));
+            var control = new WordCruncherControl(Classification, Entities, Session);
+            var primItem = Region.AddItem(new AddPrimaryItemParameters(global::RENVETIX.ElsaTia.ApplicationModules.I18N.I18N.UiStrings.WordListViewCoordinator__NewOpenWordList__primItem__ctor_AddPrimaryItemParameters.UiString(), control, false));
             // The icon is set after the item is added, because the region is what creates the
             // item.
             primItem.SmallIcon = ImageLoader.Load(this, "Images/Small/WordCruncher/OpenWordList.png".NlsNeutral());

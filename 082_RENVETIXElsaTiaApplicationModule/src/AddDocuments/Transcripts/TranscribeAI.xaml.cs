@@ -8,7 +8,6 @@ using RENVETIX.ElsaTia.Common.Licensing;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Common;
 using RENVETIX.ElsaTia.UI.Controls;
 using NLog;
 using NLog.Filters;

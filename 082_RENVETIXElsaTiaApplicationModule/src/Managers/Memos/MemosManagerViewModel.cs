@@ -15,9 +15,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Groups;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Memos;
 using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.Core.Project;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Exports;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Filters;
 using RENVETIX.ElsaTia.Model.Internals;
@@ -587,7 +585,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos
 			Func<Entity, object> contentGetter = e =>
 			{
 				if (!(e is Memo memo) || memo.Medium == null) return string.Empty;
-				var lookupTable = TextLookupTableServices.GetTextLookupTable(memo.Medium, Session);
+				var lookupTable = RENVETIX.ElsaTia.Model.Text.TextLookupTableServices.GetTextLookupTable(memo.Medium, Session);
 				return lookupTable.Text;
 			};
 			definition = new ExcelExportColumnDefinition("Content".NlsNeutral(), UiStrings.MemosManagerViewModel__GetExcelExportDefinitions__definition__ctor_ExcelExportColumnDefinition2.UiString(), contentGetter, DataFormat.BlockText, 60, HorizontalOrientation.Left);

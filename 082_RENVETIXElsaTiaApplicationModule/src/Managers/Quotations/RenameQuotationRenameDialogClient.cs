@@ -19,7 +19,7 @@ public class RenameQuotationRenameDialogClient : RenameEntityDialogClient<Quotat
     {
         // The display name is read once here, so the success message shows the quotation's name as
         // it was when the dialog opened, not the new name.
-        var displayName = quotation.GetDisplayName();
+        var displayName = quotation.GetDisplayName(true);
         Title = UiStrings.Global__Rename_Quotation.UiString();
         ExecuteTitle = UiStrings.RenameQuotationRenameDialogClient__Renaming_Quotation.UiString();
         ExecuteSuccessMessage =
@@ -38,5 +38,5 @@ public class RenameQuotationRenameDialogClient : RenameEntityDialogClient<Quotat
     /// Reads the name through the action's entity and yields null when that entity is null, rather
     /// than throwing.
     /// </summary>
-    public override string CurrentName => RenameAction.Entity?.GetDisplayName();
+    public override string CurrentName => RenameAction.Entity?.GetDisplayName(false);
 }

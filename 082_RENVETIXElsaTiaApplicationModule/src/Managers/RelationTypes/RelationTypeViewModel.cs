@@ -1,6 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.Model.Core.WorkUnit;
+using static RENVETIX.ElsaTia.Model.Core.WorkUnit;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
@@ -474,8 +474,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.RelationTypes
             Pen pen = new Pen(brush, 1.0);
             pen.DashStyle = DashStyles.Solid;
 
-            if (LayoutDirection == RelationTypeLayoutDirection.LEFTTORIGHT ||
-                LayoutDirection == RelationTypeLayoutDirection.RIGHTTOLEFT)
+            if (LayoutDirection == RelationTypeLayoutDirection.LeftRight ||
+                LayoutDirection == RelationTypeLayoutDirection.RightLeft)
             {
                 // The stem runs along the centre row y = 7 (or column x = 7 below), where the
                 // arrow tips also point.
@@ -488,19 +488,19 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.RelationTypes
 
             switch (LayoutDirection)
             {
-                case RelationTypeLayoutDirection.LEFTTORIGHT:
+                case RelationTypeLayoutDirection.LeftRight:
                     DrawRightArrow(drawingContext, brush, 1, 15);
                     break;
 
-                case RelationTypeLayoutDirection.RIGHTTOLEFT:
+                case RelationTypeLayoutDirection.RightLeft:
                     DrawLeftArrow(drawingContext, brush, 1);
                     break;
 
-                case RelationTypeLayoutDirection.BOTTOMTOTOP:
+                case RelationTypeLayoutDirection.DownUp:
                     DrawTopArrow(drawingContext, brush, 1, 15);
                     break;
 
-                case RelationTypeLayoutDirection.TOPTOBOTTOM:
+                case RelationTypeLayoutDirection.UpDown:
                     DrawBottomArrow(drawingContext, brush, 1, 15);
                     break;
             }
