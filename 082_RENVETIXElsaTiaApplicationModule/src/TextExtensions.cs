@@ -96,7 +96,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 		/// Returns the bucket URI of the uploaded file, which TranscribeMediaFile expects as its
 		/// audioFileUrl.
 		/// </summary>
-		public static async Task<string> UploadMultimediaFile(string audioFilePath, Progress<IMultiLevelProgress> progress = null, CancellationToken cancellationToken = default)
+		public static async Task<string> UploadMultimediaFile(this string audioFilePath, Progress<IMultiLevelProgress> progress = null, CancellationToken cancellationToken = default)
 		{
 			var request = new ActionRequest
 			{
@@ -133,7 +133,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 		/// The upload must have finished first, because the request names the media only by the
 		/// bucket URI that UploadMediaFileForTranscription returned.
 		/// </summary>
-		public static async Task<TextReply.Types.TranscribeMediaFile> TranscribeMediaFile(string languageCode, bool speakerDiarization, bool removeFillerWords,
+		public static async Task<TextReply.Types.TranscribeMediaFile> TranscribeMediaFile(this string languageCode, bool speakerDiarization, bool removeFillerWords,
 			string audioFileUrl, Progress<IMultiLevelProgress> progress = null, CancellationToken cancellationToken = default)
 		{
 			// No cache mode is set here, unlike the upload and the remaining-time query, so the

@@ -3,26 +3,85 @@ using System.Collections.Generic;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
+using RENVETIX.ElsaTia.UI.Services;
 using Parameters = RENVETIX.ElsaTia.UI.Services.OpenManagerService.Parameters;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers
 {
     public static class ManagerHelper
     {
+        /// <summary>
+        /// Opens the document manager (or brings an open one to the front).
+        /// </summary>
+        public static void OpenDocumentsManager(ProjectUiSession session, Action<Parameters> parametersInitializer = null)
+        {
+            OpenDocumentsManagerService.Execute(session, CreateParameters(parametersInitializer));
+        }
+
+        /// <summary>
+        /// Opens the code manager.
+        /// </summary>
+        public static void OpenTagsManager(ProjectUiSession session, Action<Parameters> parametersInitializer = null)
+        {
+            OpenTagsManagerService.Execute(session, CreateParameters(parametersInitializer));
+        }
+
+        /// <summary>
+        /// Opens the quotation manager.
+        /// </summary>
+        public static void OpenQuotationsManager(ProjectUiSession session, Action<Parameters> parametersInitializer = null)
+        {
+            OpenQuotationsManagerService.Execute(session, CreateParameters(parametersInitializer));
+        }
+
+        /// <summary>
+        /// Opens the memo manager.
+        /// </summary>
+        public static void OpenMemosManager(ProjectUiSession session, Action<Parameters> parametersInitializer = null)
+        {
+            OpenMemosManagerService.Execute(session, CreateParameters(parametersInitializer));
+        }
+
+        /// <summary>
+        /// Opens the document group manager.
+        /// </summary>
         public static void OpenDocumentGroupsManager(ProjectUiSession session, Action<Parameters> parametersInitializer = null)
         {
+            OpenDocumentGroupsManagerService.Execute(session, CreateParameters(parametersInitializer));
         }
 
+        /// <summary>
+        /// Opens the code group manager.
+        /// </summary>
         public static void OpenTagGroupsManager(ProjectUiSession session, Action<Parameters> parametersInitializer = null)
         {
+            OpenTagGroupsManagerService.Execute(session, CreateParameters(parametersInitializer));
         }
 
+        /// <summary>
+        /// Opens the memo group manager.
+        /// </summary>
         public static void OpenMemoGroupsManager(ProjectUiSession session, Action<Parameters> parametersInitializer = null)
         {
+            OpenMemoGroupsManagerService.Execute(session, CreateParameters(parametersInitializer));
         }
 
+        /// <summary>
+        /// Opens the network group manager.
+        /// </summary>
         public static void OpenNetworkViewGroupsManager(ProjectUiSession session, Action<Parameters> parametersInitializer = null)
         {
+            OpenNetworkViewGroupsManagerService.Execute(session, CreateParameters(parametersInitializer));
+        }
+
+        /// <summary>
+        /// Default parameters, then whatever the caller's initializer sets.
+        /// </summary>
+        private static Parameters CreateParameters(Action<Parameters> parametersInitializer)
+        {
+            var parameters = new Parameters();
+            parametersInitializer?.Invoke(parameters);
+            return parameters;
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.ApplicationModules.Common;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Layout;
 using RENVETIX.ElsaTia.Common.Pdf.Model;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
 using RENVETIX.ElsaTia.Common.TextAnalysis;

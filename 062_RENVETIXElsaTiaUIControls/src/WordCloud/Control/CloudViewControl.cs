@@ -15,7 +15,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.WordCloud.Control;
 /// <see cref="MinFontSize"/> and <see cref="MaxFontSize"/>, placed by the layout of
 /// <see cref="LayoutType"/>, and the word under the mouse is drawn emphasized.
 /// </summary>
-public class CloudViewControl : Control
+public class CloudViewControl : System.Windows.Controls.Control
 {
     /// <summary>
     /// Handler of <see cref="ItemDoubleClicked"/>.

@@ -161,7 +161,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAuto
                     var action = new TextualContentSearchAction(Session, d.Medium, searchCriterion)
                     {
                         ExpansionType = ExpansionType.None,
-                        EnumerationType = TextEnumerationType.Selectable
+                        EnumerationType = RENVETIX.ElsaTia.Model.Services.Text.TextEnumerationType.Occurrence
                     };
                     workUnit.AsyncClient.StatusText = string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings
                         .FocusGroupAutoCodingHandler__Find_code_〳QuotOpen〵〳0〵〳QuotClose〵_in_document_〳QuotOpen〵〳1〵〳QuotClose〵.UiString(),
@@ -279,7 +279,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAuto
                 // Markers of every speaker in this document are sorted by start index, so each
                 // item's segment ends where the next marker in the text begins, whoever the
                 // speaker is.
-                sortedLocationList = locDocItemList.OrderBy(o => o.CodeLocation.NaturalRange.Min()).ToList();
+                sortedLocationList = locDocItemList.OrderBy(o => o.CodeLocation.NaturalRange.Start).ToList();
                 var textDocument = Session.GetTextDocument(d);
                 var textDocumentLength = textDocument.NaturalLength;
                 LocationDocumentItem? first = null;

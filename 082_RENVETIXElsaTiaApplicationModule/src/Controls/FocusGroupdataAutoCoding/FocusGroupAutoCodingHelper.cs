@@ -95,7 +95,7 @@ public class FocusGroupAutoCodingHelper
                 
                 Layer layer = document.ActiveLayer();
                 
-                int medium = document.Medium;
+                Medium medium = document.Medium;
 
                 TextualContentIteratorService.Parameters param = default;
                 

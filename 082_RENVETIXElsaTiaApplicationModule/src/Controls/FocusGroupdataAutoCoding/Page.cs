@@ -7,6 +7,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAuto
     {
         PATTERSELECTION,
         CHOOSECODING,
-        SUMMARY
+        SUMMARY,
+
+        /// <summary>
+        /// Names the state transitions use for the pattern selection page and for the page that
+        /// follows the coding step (the summary).
+        /// </summary>
+        SELECTION = PATTERSELECTION,
+        CODING = SUMMARY
     }
 }

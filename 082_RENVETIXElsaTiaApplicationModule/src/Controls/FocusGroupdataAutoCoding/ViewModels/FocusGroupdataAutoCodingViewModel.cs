@@ -34,7 +34,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAuto
 
         public FocusGroupdataAutoCodingViewModel(ProjectUiSession projectsession, IUiService service)
         {
-            PressedCommand = new RelayCommand<string>(OnPressed);
+            PressedCommand = new GenericCommand<string>(OnPressed);
             CurrentDetailViewModel = patternSelectionControlViewModel;
             FirstPageSelected = true;
             session = projectsession;
@@ -113,7 +113,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAuto
 
         public FocusGroupdataAutoCodingDialog View { get; set; }
         public StateItem CurrentState { get; set; }
-        public RelayCommand<string> PressedCommand { get; }
+        public GenericCommand<string> PressedCommand { get; }
 
         /// <summary>
         /// A validation error disables Execute and clearing it enables Execute again, whatever page
