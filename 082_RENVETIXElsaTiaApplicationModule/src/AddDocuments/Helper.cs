@@ -11,7 +11,7 @@ using MediaFoundation;
 using RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments.Transcripts;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs;
 using RENVETIX.ElsaTia.AsposeExtensions;
-using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.TextReply.Types;
+using static RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.TextReply.Types;
 using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Construction;
 using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Descriptions;
 using RENVETIX.ElsaTia.Common;
@@ -30,7 +30,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Users;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Documents;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.MediaModel;
@@ -43,7 +42,7 @@ using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Resources;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.Common.Text;
-using RENVETIX.ElsaTia.Common.Text.Sources.TranscriptSource;
+using static RENVETIX.ElsaTia.Common.Text.Sources.TranscriptSource;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
@@ -614,7 +613,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
                     var isVideo = IsVideoFile(multimediaFileName, session);
                     if(!PerformAITranscription(uiService, config, isVideo, duration))
                     {
-                        ImportTranscriptFiles(session, uiService, config, true, SystemPrincipalKind.Admin);
+                        ImportTranscriptFiles(session, uiService, config, true, SystemPrincipalKind.Ai);
                     }
                 }
                     
@@ -656,7 +655,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
             TranscriptImportConfiguration config = new TranscriptImportConfiguration(session, IsAITranscriptionAvailable, null);
             config.TranscriptFileName = transcriptFileName;
 
-            TranscriptImport content = new TranscriptImport(config);
+            Transcripts.TranscriptImport content = new Transcripts.TranscriptImport(config);
 
             TranscriptImportButtonViewModel buttons = new TranscriptImportButtonViewModel(config);
             content.RegisterButtonEvents(buttons);
@@ -834,7 +833,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
             bool res = false;
             if (!result)
             {
-                res = UploadTranscriptForMultimediaDocument(config.TranscriptFileName, document.Medium, config.CodeSpeakersChecked, session, uiService, true, SystemPrincipalKind.Admin);
+                res = UploadTranscriptForMultimediaDocument(config.TranscriptFileName, document.Medium, config.CodeSpeakersChecked, session, uiService, true, SystemPrincipalKind.Ai);
             }
             DeleteTemporaryMultimediaFile(audioFilePath);
             // TranscriptFileName is still null when transcription was cancelled. Telemetry then
@@ -1311,7 +1310,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
             // Speaker tags go into a single "Transcript speakers" tag folder. It is matched by
             // name ignoring case and is created under the project tag folder on first use.
             var folder = GetOrCreateSpeakerFolder(session);
-            var tagAction = GetOrCreateTagAction.ForFolder(session, name?.Trim(), folder, TagType.User, TagTypes.User, EffectiveType.Manual, EffectiveTypes.Manual);
+            var tagAction = GetOrCreateTagAction.ForFolder(session, name?.Trim(), folder, TagType.Code, TagTypes.Codes, EffectiveType.Independent, EffectiveTypes.Independents);
             
             return tagAction.Execute(workUnit);
         }
@@ -1456,9 +1455,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
                                    else
                                    {
                                        isAborted = true;
-                                       if (transcribeResult.Result == TranscriptionResult.NoTranscribableAudioFound)
+                                       if (transcribeResult.Result == TranscriptionResult.TranscriptEmpty)
                                            errorDescription = UiStrings.TEMP__No_transcribable_audio_found.UiString();
-                                       else if (transcribeResult.Result == TranscriptionResult.InsufficientCredits)
+                                       else if (transcribeResult.Result == TranscriptionResult.InsufficientFunds)
                                            errorDescription = UiStrings.TEMP__You_do_not_have_enough_auto_transcription_credits.UiString();
                                        else
                                            errorDescription = UiStrings.TEMP__Unable_to_transcribe.UiString();
@@ -1813,7 +1812,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
             }
 
             string description = string.Format(UiStrings.DocumentsManager__〳0〵〳Newline〵Choose_the_correct_document_file〳Period〵, validationErrors.First().DefaultErrorText);
-            service.Warn(description, UiStrings.DocumentsManager__Incorrect_file.UiString());
+            service.Warn(description.UiString(), UiStrings.DocumentsManager__Incorrect_file.UiString());
 
             return null;
         }
