@@ -235,7 +235,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
                 {
                     // Codes the location of the group in the viewer rather than the stored match,
                     // so the user's adjustments to the selection are used.
-                    CurrentLocation = CurrentAnnotationGroup.Location;
+                    CurrentLocation = CurrentAnnotationGroup.Location as Location;
 
                     CreateQuotationAndCode(CurrentLocation);
                 }
@@ -379,7 +379,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
 
             // Opening the location selects it in a viewer; the selected group is used later to
             // code exactly what the user sees.
-            var result = ShowLocationActionService.Execute(Helper.Session, new ShowLocationActionService.Parameters {Document = CurrentDocument.Document, Location = CurrentLocation, WasMouseInitiated = true});
+            var result = ShowLocationActionService.Execute(Helper.Session, new ShowLocationActionService.Parameters {Source = CurrentDocument.Document, Location = CurrentLocation, WasMouseInitiated = true});
             var host = result.Result;
             if (host != null)
             {
