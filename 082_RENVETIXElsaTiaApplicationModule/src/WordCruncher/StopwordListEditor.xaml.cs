@@ -23,7 +23,6 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Word_Count.StopGoList;
-using RENVETIX.ElsaTia.Model.BusinessModel.Validation;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo;
 using RENVETIX.ElsaTia.Model.Settings;
@@ -43,13 +42,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
         /// A lists of all Stop/Go lists
         /// </summary>
         public static readonly DependencyProperty WordListsProperty =
-            DependencyProperty.Register("WordLists", typeof(ObservableCollection<WordListViewModel>), typeof(StopwordListEditor),
-                                        new PropertyMetadata(new ObservableCollection<WordListViewModel>()));
+            DependencyProperty.Register("WordLists", typeof(ObservableCollection<StopGoLists.WordListViewModel>), typeof(StopwordListEditor),
+                                        new PropertyMetadata(new ObservableCollection<StopGoLists.WordListViewModel>()));
         /// <summary>
         /// The currently selected stop or go list
         /// </summary>
         public static readonly DependencyProperty CurrentWordListProperty =
-            DependencyProperty.Register("CurrentWordList", typeof(WordListViewModel), typeof(StopwordListEditor),
+            DependencyProperty.Register("CurrentWordList", typeof(StopGoLists.WordListViewModel), typeof(StopwordListEditor),
                                         new PropertyMetadata(null, WordListChanged));
         /// <summary>
         /// A list of the words in the current slected stop/go list
@@ -158,25 +157,25 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
             ResetGroupDescriptions();
         }
 
-        private WordListViewModel _CurrentViewModel;
+        private StopGoLists.WordListViewModel _CurrentViewModel;
         private WordListNamingRule WordListRule;
 
         private void SetupWordLists(WordList selectedList)
         {
             WordListRule = new WordListNamingRule(() => Session.Project.WordLists);
 
-            var allWordLists = new ObservableCollection<WordListViewModel>();
+            var allWordLists = new ObservableCollection<StopGoLists.WordListViewModel>();
 
             foreach (var list in Session.Project.WordLists)
             {
-                var wordListViewModel = new WordListViewModel(Service, list);
+                var wordListViewModel = new StopGoLists.WordListViewModel(Service, list);
                 list.PropertyChanged += WordList_PropertyChanged;
                 allWordLists.Add(wordListViewModel);
             }
 
             // Lists are sorted by name only here; lists added later by UpdateWordList are appended
             // at the end of their group.
-            WordLists = new ObservableCollection<WordListViewModel>(allWordLists.OrderBy(l => l.Name));
+            WordLists = new ObservableCollection<StopGoLists.WordListViewModel>(allWordLists.OrderBy(l => l.Name));
             ShowList(selectedList);
         }
 
@@ -205,15 +204,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
             item.Closed += EditorClosing;
         }
 
-        public ObservableCollection<WordListViewModel> WordLists
+        public ObservableCollection<StopGoLists.WordListViewModel> WordLists
         {
-            get { return (ObservableCollection<WordListViewModel>)GetValue(WordListsProperty); }
+            get { return (ObservableCollection<StopGoLists.WordListViewModel>)GetValue(WordListsProperty); }
             set { SetValue(WordListsProperty, value); }
         }
 
-        public WordListViewModel CurrentWordList
+        public StopGoLists.WordListViewModel CurrentWordList
         {
-            get { return (WordListViewModel)GetValue(CurrentWordListProperty); }
+            get { return (StopGoLists.WordListViewModel)GetValue(CurrentWordListProperty); }
             set { SetValue(CurrentWordListProperty, value); }
         }
 
@@ -350,7 +349,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
             }
             else
             {
-                if (WordListRule.ErrorType == NameErrorType.NameExists)
+                if (WordListRule.ErrorType == NameErrorType.Taken)
                 {
                     // The rule reports NameExists when the only clash is with this list itself, so
                     // a change that differs only in letter case, for example "Stop" to "stop", is
@@ -363,7 +362,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
                     else
                     {
                         NameTextBox.BorderBrush = new SolidColorBrush(Colors.Red);
-                        if (WordListRule.ErrorType == NameErrorType.NameExists)
+                        if (WordListRule.ErrorType == NameErrorType.Taken)
                         {
                             NameErrorText = UiStrings.Global__A_list_with_this_name_already_exists〳Period〵_Please_choose.UiString();
                         }
@@ -923,7 +922,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
             var wordListInproject = new List<WordList>();
             wordListInproject.AddRange(Session.Project.WordLists);
 
-            var removeWordLists = new List<WordListViewModel>();
+            var removeWordLists = new List<StopGoLists.WordListViewModel>();
 
             var addWordLists = new List<WordList>();
 
@@ -950,7 +949,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 
             foreach (var wordList in addWordLists)
             {
-                WordLists.Add(new WordListViewModel(Service, wordList));
+                WordLists.Add(new StopGoLists.WordListViewModel(Service, wordList));
             }
 
             ResetGroupDescriptions();

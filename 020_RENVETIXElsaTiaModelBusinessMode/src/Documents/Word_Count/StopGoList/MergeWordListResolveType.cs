@@ -25,5 +25,10 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Word_Count.StopGoList
         /// Try to combine or merge the items from both lists.
         /// </summary>
         Merge,
+
+        /// <summary>
+        /// Names the import dialog uses (skip, override, merge), and adding the imported list beside the existing one under a new name.
+        /// </summary>
+        SkipExisting = Keep, OverrideExisting = Override, MergeContents = Merge, AddWithNewName,
     }
 }

@@ -13,7 +13,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Word_Count.StopGoList
 	/// <summary>
 	/// Imports stop and go lists into the current project: the new lists are added as they are,
 	/// the lists that share their name with a list of the project are resolved into that list as
-	/// the <see cref="MergeWordListResolveType"/> says.
+	/// the <see cref="MergeWordListResolveType"/> says, or added under a new name.
 	/// </summary>
 	public class StopGoListImportAction : ProjectBusinessAction<bool, NoExecuteParameters>
 	{
@@ -57,6 +57,20 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Word_Count.StopGoList
 
 			foreach (var listData in ExistingLists)
 			{
+				if (Resolve == MergeWordListResolveType.AddWithNewName)
+				{
+					var rule = new WordListNamingRule(() => CurrentProject.WordLists);
+					rule.Name = listData.Name;
+					var newList = new WordList(rule.CreateUniqueName(), listData.ListType);
+					newList.Comment = listData.Comment;
+					CurrentProject.WordLists.Add(newList);
+					foreach (var wordData in listData.Words)
+					{
+						newList.Contents.Add(CreateWord(wordData));
+					}
+					continue;
+				}
+
 				var list = CurrentProject.WordLists.FirstOrDefault(wl => wl.Name == listData.Name);
 				if (list == null)
 				{
