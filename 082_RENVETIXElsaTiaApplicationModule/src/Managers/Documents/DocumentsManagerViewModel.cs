@@ -10,8 +10,6 @@ using System.Windows;
 using System.Windows.Input;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
-using RENVETIX.ElsaTia.Model.AnalysisModel;
-using RENVETIX.ElsaTia.Model.AnalysisModel.Search;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
@@ -20,8 +18,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Groups;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Codes;
-using RENVETIX.ElsaTia.Model.CoreModel.Codings;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Filters;
 using RENVETIX.ElsaTia.Model.Internals;
@@ -35,20 +31,13 @@ using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.UI.Filters;
 using RENVETIX.ElsaTia.UI.Filters.Standard;
-using DataFormat = RENVETIX.ElsaTia.AsposeExporter.Internal.DataFormat;
 using ReportType = RENVETIX.ElsaTia.ElraVan.ReportType;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Groups;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Codes;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Icons;
-using SSDir;
 using RENVETIX.ElsaTia.Model.BusinessModel.Filter;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.DocumentGroups;
 using RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Controls;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Controls.Exchange;
-using RENVETIX.ElsaTia.Common.Extensions;
 using RENVETIX.ElsaTia.ProjectTransfer;
-using RENVETIX.ElsaTia.Model.BusinessModel.Media;
 using RENVETIX.ElsaTia.UI.Utilities;
 using static RENVETIX.ElsaTia.ApplicationModules.Common.I18N.UiStrings;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Internal;
@@ -845,14 +834,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Documents
 		private void PerformFocusGroupAutoCoding(List<Document> documents)
 		{
 			var uiService = Session.MainWindow.UiService;
-			var viewModel = new Controls.FocusGroupdataAutoCoding.ViewModels.FocusGroupdataAutoCodingViewModel(Session);
+			var viewModel = new Controls.FocusGroupdataAutoCoding.ViewModels.FocusGroupdataAutoCodingViewModel(Session, uiService);
 			// Only plain-text documents are handed to the dialog. Selected PDFs and other media
 			// are dropped even though GetDocuments may return them.
 			viewModel.Documents = documents.Where(doc => doc.Medium.MediaType == MediaContentType.PlainText).ToList();
 			var dialog = new Controls.FocusGroupdataAutoCoding.Views.FocusGroupdataAutoCodingDialog(viewModel);
 			if (dialog != null)
 			{
-				uiService.ShowDialog(dialog);
+				uiService.ShowDialog(RENVETIX.ElsaTia.UI.Controls.AtlasDialog.ModalDialog(dialog, global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Focus_Group_Coding.UiString(), null));
 			}
 		}
 
@@ -977,7 +966,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Documents
 			groups.AddRange(SelectedGroups);
 
 			// OR combines the selected groups as a union. Any other setting intersects them.
-			var globalfilter = FilterSetOperation == FilterSetOperation.OR
+			var globalfilter = FilterSetOperation == FilterSetOperation.Or
                 ? GlobalFilterAction.SimpleOperator.Union
 				: GlobalFilterAction.SimpleOperator.Intersection;
 			SetDocumentFilterAction action = new SetDocumentFilterAction(Session, groups, globalfilter);
