@@ -10,7 +10,6 @@ using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Interfaces;
 using RENVETIX.ElsaTia.Common.Licensing;
-using Cydavio.Api.Schema.Actions;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common
 {
@@ -34,7 +33,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 				// Cache bypass makes every call reach the server, so the remaining time is never a
 				// stale cached value.
 				request.CloudContext.AttachLogToResponse = true;
-				request.CloudContext.CacheMode = ActionRequest.Types.CloudContext.Types.CacheMode.Bypass;
+				request.CloudContext.CacheMode = ActionRequest.Types.CloudContext.Types.CacheMode.SkipCache;
 				request.Text = new TextRequest
 				{
 					GetAvailableTranscriptionSeconds = new TextRequest.Types.GetAvailableTranscriptionSeconds()
@@ -97,7 +96,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 		/// Returns the bucket URI of the uploaded file, which TranscribeMediaFile expects as its
 		/// audioFileUrl.
 		/// </summary>
-		public static async Task<string> UploadMultimediaFile(string audioFilePath, Progress<IMultiLevelProgress> progress = null, CancellationToken cancellationToken = default)
+		public static async Task<string> UploadMultimediaFile(this string audioFilePath, Progress<IMultiLevelProgress> progress = null, CancellationToken cancellationToken = default)
 		{
 			var request = new ActionRequest
 			{
@@ -113,7 +112,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 				{
 					Region = CloudHelper.GetAIServerRegion(),
 					AttachLogToResponse = true,
-					CacheMode = ActionRequest.Types.CloudContext.Types.CacheMode.Bypass
+					CacheMode = ActionRequest.Types.CloudContext.Types.CacheMode.SkipCache
 				}
 			};
 
@@ -134,7 +133,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 		/// The upload must have finished first, because the request names the media only by the
 		/// bucket URI that UploadMediaFileForTranscription returned.
 		/// </summary>
-		public static async Task<TextReply.Types.TranscribeMediaFile> TranscribeMediaFile(string languageCode, bool speakerDiarization, bool removeFillerWords,
+		public static async Task<TextReply.Types.TranscribeMediaFile> TranscribeMediaFile(this string languageCode, bool speakerDiarization, bool removeFillerWords,
 			string audioFileUrl, Progress<IMultiLevelProgress> progress = null, CancellationToken cancellationToken = default)
 		{
 			// No cache mode is set here, unlike the upload and the remaining-time query, so the
