@@ -12,7 +12,7 @@ public class AddAuxiliaryItemParameters
     /// <summary>
     /// Initializes a new instance of the <see cref="AddAuxiliaryItemParameters"/> class.
     /// </summary>
-    public AddAuxiliaryItemParameters(UiString title, object content, ContentArea area, ContentLocation location, bool floating) : this()
+    public AddAuxiliaryItemParameters(UiString title, object content, ContentArea area, ContentLocation location, bool floating = false) : this()
     {
         // Title is set here, so TitleBinding stays null.
         Title = title;

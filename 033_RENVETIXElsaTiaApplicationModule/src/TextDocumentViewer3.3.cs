@@ -35,6 +35,8 @@ using DependencyObject = System.Windows.DependencyObject;
 using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
 using Point = System.Windows.Point;
 using Range = RENVETIX.ElsaTia.Common.Range;
+using HitTestManager = DevExpress.XtraRichEdit.API.Layout.HitTestManager;
+using RichEditHitTestResult = DevExpress.XtraRichEdit.API.Layout.RichEditHitTestResult;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 {

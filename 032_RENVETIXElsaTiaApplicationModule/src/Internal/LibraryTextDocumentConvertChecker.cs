@@ -182,12 +182,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Internal
 
 			if (!Directory.Exists(sourcePath) || !Directory.Exists(targetPath))
 			{
-				UiService.Warn($"As well \"{sourceId}\" as \"{targetId}\" folder have to be there.", "Compare Libray Text Documents");
+				UiService.Warn($"As well \"{sourceId}\" as \"{targetId}\" folder have to be there.".UiString(), "Compare Libray Text Documents".UiString());
 				return null;
 			}
 			if (!CheckIfRelevantFilesExistInBothFolders(sourcePath, targetPath))
 			{
-				UiService.Warn($"The given \"{sourceId}\" and \"{targetId}\" folders are not comparable (relevant files differ).", "Compare Libray Text Documents");
+				UiService.Warn($"The given \"{sourceId}\" and \"{targetId}\" folders are not comparable (relevant files differ).".UiString(), "Compare Libray Text Documents".UiString());
 				return null;
 			}
 			var report = CompareLibrayTextDocumentsIn(sourcePath, targetPath);

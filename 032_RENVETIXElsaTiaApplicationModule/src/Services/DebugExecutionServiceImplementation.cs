@@ -64,7 +64,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Services
             {
                 case ExecutionCommand.InspectDocumentViewerHost:
                     DocumentViewerHostDebugger documentViewerHostDebugger = new DocumentViewerHostDebugger(documentViewerHost);
-                    parameters.AuxiliaryContent.Add(new AddAuxiliaryItemParameters(NlsNeutral("Document Host Inspector"), documentViewerHostDebugger, ContentArea.Center, ContentLocation.Right, true)).EnsureVisible();
+                    parameters.AuxiliaryContent.Add(new AddAuxiliaryItemParameters(NlsNeutral("Document Host Inspector").UiString(), documentViewerHostDebugger, ContentArea.Center, ContentLocation.Right, true)).EnsureVisible();
                     break;
 
                 case ExecutionCommand.InspectSelection:
@@ -102,7 +102,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Services
                     AnnotationRefreshAndLayoutContextInspector annotationInspector = new AnnotationRefreshAndLayoutContextInspector();
                     annotationInspector.DocumentViewerHost = documentViewerHost;
                     annotationInspector.DiagnosticGroups = DiagnosticAnnotationRefreshAndLayoutContextFactory.GetDiagnosticCollection(documentViewerHost);
-                    parameters.AuxiliaryContent.Add(new AddAuxiliaryItemParameters(NlsNeutral("Refresh and Layout Inspector"), annotationInspector, ContentArea.Center, ContentLocation.Right, true)).EnsureVisible();
+                    parameters.AuxiliaryContent.Add(new AddAuxiliaryItemParameters(NlsNeutral("Refresh and Layout Inspector").UiString(), annotationInspector, ContentArea.Center, ContentLocation.Right, true)).EnsureVisible();
                     break;
 
                 case ExecutionCommand.InspectTimer:
@@ -135,7 +135,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Services
                     if (textDocumentViewer3 != null)
                     {
                         TextViewerDebugger textViewerDebugger = new TextViewerDebugger(textDocumentViewer3);
-                        parameters.AuxiliaryContent.Add(new AddAuxiliaryItemParameters(NlsNeutral("Text Viewer Inspector"), textViewerDebugger, ContentArea.Center, ContentLocation.Right, true)).EnsureVisible();
+                        parameters.AuxiliaryContent.Add(new AddAuxiliaryItemParameters(NlsNeutral("Text Viewer Inspector").UiString(), textViewerDebugger, ContentArea.Center, ContentLocation.Right, true)).EnsureVisible();
                     }
                     break;
 
@@ -193,13 +193,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Services
                 case ExecutionCommand.CopyTextViewerLayoutInfo:
                     Clipboard.Clear();
                     Clipboard.SetText(textDocumentViewer3.DiagGetLayoutInfo());
-                    documentViewerHost.PrimaryItem?.UiService?.Notify("Layout copied to clipboard.");
+                    documentViewerHost.PrimaryItem?.UiService?.Notify("Layout copied to clipboard.".UiString());
                     break;
 
                 case ExecutionCommand.CopyTextViewerLayoutCache:
                     Clipboard.Clear();
                     Clipboard.SetText(textDocumentViewer3.DiagGetLayoutCacheInfo());
-                    parameters.UiService.Notify("Layout cache copied to clipboard.");
+                    parameters.UiService.Notify("Layout cache copied to clipboard.".UiString());
                     break;
 
                 case ExecutionCommand.InspectTextViewerLayout:
@@ -215,7 +215,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Services
                 case ExecutionCommand.CopyTextViewerDocumentStructure:
                     Clipboard.Clear();
                     Clipboard.SetText(textDocumentViewer3.DiagGetDocumentStructure());
-                    parameters.UiService.Notify("Document structure copied to clipboard.");
+                    parameters.UiService.Notify("Document structure copied to clipboard.".UiString());
                     break;
 
                 case ExecutionCommand.InspecTextViewerDocumentStructure:
@@ -366,7 +366,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Services
 
                 case ExecutionCommand.InspectMultimedia:
                     MultimediaViewerDebugger debugger = new MultimediaViewerDebugger(documentViewerHost);
-                    parameters.AuxiliaryContent.Add(new AddAuxiliaryItemParameters(NlsNeutral("Multimedia Document Inspector"), debugger, ContentArea.Center, ContentLocation.Right, true)).EnsureVisible();
+                    parameters.AuxiliaryContent.Add(new AddAuxiliaryItemParameters(NlsNeutral("Multimedia Document Inspector").UiString(), debugger, ContentArea.Center, ContentLocation.Right, true)).EnsureVisible();
                     break;
 
                 // The three PDF overlays exclude each other. Turning one on turns the other two
@@ -439,7 +439,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Services
 
             if (!textDocumentViewer3.IsInEditMode)
             {
-                uiService.Notify("Document has to be in edit mode.");
+                uiService.Notify("Document has to be in edit mode.".UiString());
                 return;
             }
             // The first filter group (Word, RTF, text) is the default because FilterIndex is
@@ -685,7 +685,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Services
             using (XmlWriter xmlWriter = XmlWriter.Create(textBuilder, settings))
             {
                 XmlDocumentDestination destination = new XmlDocumentDestination(xmlWriter);
-                parameters?.DocumentViewerHost?.Session?.GetTextDocumentSource(textDocumentViewer3.Source?.Medium)
+                parameters.DocumentViewerHost?.Session?.GetTextDocumentSource(textDocumentViewer3.Source?.Medium)
                     .Emit(new DocumentBuilder(new TeeDestination(new IDestination[] { destination, originalAnalyticsDestination }), "Untitled"));
             }
             RENVETIX.ElsaTia.Common.Text.Analytics.Document originalDocument = originalAnalyticsDestination.Document;

@@ -49,6 +49,9 @@ namespace DevExpress.Xpf.RichEdit
 
 		/// <summary>The point on the page.</summary>
 		public System.Drawing.Point Point { get; }
+
+		/// <summary>The point on the page (the same as <see cref="Point"/>).</summary>
+		public System.Drawing.Point Position => Point;
 	}
 
 	/// <summary>The views of the control.</summary>
@@ -254,6 +257,24 @@ namespace DevExpress.Xpf.RichEdit
 		/// <summary>Raised when a document was loaded.</summary>
 		public event EventHandler DocumentLoaded;
 
+		/// <summary>Raised before a document is loaded or made anew, so that its defaults can be set.</summary>
+		public event EventHandler InitializeDocument;
+
+		/// <summary>Raised after the selection or the content changed, so that the commands' states can be updated.</summary>
+		public event EventHandler UpdateUI;
+
+		/// <summary>The horizontal scroll bar: its maximum and viewport size follow the document's width.</summary>
+		public System.Windows.Controls.Primitives.ScrollBar HorizontalScrollBar { get; } = new System.Windows.Controls.Primitives.ScrollBar { Orientation = Orientation.Horizontal };
+
+		/// <summary>The vertical scroll bar: its maximum and viewport size follow the document's height.</summary>
+		public System.Windows.Controls.Primitives.ScrollBar VerticalScrollBar { get; } = new System.Windows.Controls.Primitives.ScrollBar { Orientation = Orientation.Vertical };
+
+		/// <summary>Draws the control anew.</summary>
+		public void Refresh() => InvalidateVisual();
+
+		/// <summary>Releases the document: its undo history is dropped.</summary>
+		public void Dispose() => DocumentModel.History.Clear();
+
 		/// <summary>Raised when the zoom changes.</summary>
 		public event EventHandler ZoomChanged;
 
@@ -274,10 +295,18 @@ namespace DevExpress.Xpf.RichEdit
 		protected void RaisePopupMenuShowing(PopupMenuShowingEventArgs e) => PopupMenuShowing?.Invoke(this, e);
 
 		/// <summary>Raises <see cref="SelectionChanged"/>.</summary>
-		protected void RaiseSelectionChanged() => SelectionChanged?.Invoke(this, EventArgs.Empty);
+		protected void RaiseSelectionChanged()
+		{
+			SelectionChanged?.Invoke(this, EventArgs.Empty);
+			UpdateUI?.Invoke(this, EventArgs.Empty);
+		}
 
 		/// <summary>Raises <see cref="ContentChanged"/>.</summary>
-		protected void RaiseContentChanged() => ContentChanged?.Invoke(this, EventArgs.Empty);
+		protected void RaiseContentChanged()
+		{
+			ContentChanged?.Invoke(this, EventArgs.Empty);
+			UpdateUI?.Invoke(this, EventArgs.Empty);
+		}
 
 		/// <summary>Raises <see cref="ZoomChanged"/>.</summary>
 		protected void RaiseZoomChanged() => ZoomChanged?.Invoke(this, EventArgs.Empty);
@@ -294,9 +323,11 @@ namespace DevExpress.Xpf.RichEdit
 		/// <summary>Loads a document of <paramref name="format"/> from <paramref name="stream"/>.</summary>
 		public bool LoadDocument(Stream stream, DevExpress.XtraRichEdit.DocumentFormat format)
 		{
+			InitializeDocument?.Invoke(this, EventArgs.Empty);
 			var result = DocumentIO.Load(services, DocumentModel, stream, format);
 			DocumentLoaded?.Invoke(this, EventArgs.Empty);
 			ContentChanged?.Invoke(this, EventArgs.Empty);
+			UpdateUI?.Invoke(this, EventArgs.Empty);
 			return result;
 		}
 
@@ -313,6 +344,7 @@ namespace DevExpress.Xpf.RichEdit
 		/// <summary>Empties the document.</summary>
 		public void CreateNewDocument(bool hasFinishedLoading = true)
 		{
+			InitializeDocument?.Invoke(this, EventArgs.Empty);
 			DocumentModel.ClearDocument();
 			if (hasFinishedLoading)
 				DocumentLoaded?.Invoke(this, EventArgs.Empty);

@@ -127,6 +127,9 @@ namespace DevExpress.XtraRichEdit.Commands
 		/// <summary>The kind of list made.</summary>
 		protected virtual NumberingType NumberingListType => NumberingType.Simple;
 
+		/// <summary>The abstract lists that new lists are made from: the document model's.</summary>
+		protected AbstractNumberingListCollection NumberingListsTemplate => DocumentModel.AbstractNumberingLists;
+
 		/// <summary>The runs of paragraphs that the selection covers.</summary>
 		protected List<ParagraphInterval> GetSelectedParagraphIntervals()
 		{

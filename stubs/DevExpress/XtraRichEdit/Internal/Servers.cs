@@ -152,6 +152,12 @@ namespace DevExpress.XtraRichEdit.Internal
 
 		/// <summary>The owner.</summary>
 		public new IInnerRichEditControlOwner Owner => (IInnerRichEditControlOwner)base.Owner;
+
+		/// <summary>True when there is a change to undo.</summary>
+		public bool CanUndo => DocumentModel.History.CanUndo;
+
+		/// <summary>True when there is an undone change to redo.</summary>
+		public bool CanRedo => DocumentModel.History.CanRedo;
 	}
 
 	/// <summary>The document server behind a RichEditDocumentServer.</summary>

@@ -77,6 +77,25 @@ namespace DevExpress.XtraRichEdit.Model
 			return rowSpan;
 		}
 
+		/// <summary>
+		/// The width that a top-level table can take, in layout units: the text width of a default
+		/// page (8.5 inches less 1-inch margins on both sides, 9360 twips).
+		/// </summary>
+		protected int GetParentSectionWidth() => Table.DocumentModel.LayoutUnitConverter.TwipsToLayoutUnits(9360);
+
+		/// <summary>
+		/// The table's column grid laid out in <paramref name="width"/> layout units: as many columns
+		/// as the widest row spans, sharing the width evenly.
+		/// </summary>
+		protected TableGrid GetTableGrid(int width)
+		{
+			var count = Table.Rows.Count == 0 ? 0 : Table.Rows.Max(row => row.Cells.Sum(cell => Math.Max(1, cell.ColumnSpan)));
+			var grid = new TableGrid();
+			for (var index = 0; index < count; index++)
+				grid.Columns.Add(new TableGridColumn(width / count));
+			return grid;
+		}
+
 		private static int GetColumnIndex(TableCell cell)
 		{
 			var column = 0;
@@ -100,6 +119,23 @@ namespace DevExpress.XtraRichEdit.Model
 			}
 			return null;
 		}
+	}
+
+	/// <summary>The columns of a laid-out table.</summary>
+	public class TableGrid
+	{
+		/// <summary>The columns, left to right.</summary>
+		public List<TableGridColumn> Columns { get; } = new List<TableGridColumn>();
+	}
+
+	/// <summary>A column of a <see cref="TableGrid"/>.</summary>
+	public class TableGridColumn
+	{
+		/// <summary>Makes a column <paramref name="width"/> layout units wide.</summary>
+		public TableGridColumn(int width) { Width = width; }
+
+		/// <summary>The width in layout units.</summary>
+		public int Width { get; }
 	}
 
 	/// <summary>

@@ -632,6 +632,30 @@ namespace DevExpress.XtraRichEdit.Model
 
 		/// <summary>The text of the paragraph, its paragraph mark included.</summary>
 		public string GetText() => PieceTable.GetText(LogPosition, Length);
+
+		/// <summary>The id of the HTML division that the paragraph came from (0: none).</summary>
+		public int DivId { get; set; }
+
+		/// <summary>True when the paragraph holds nothing but its paragraph mark.</summary>
+		public bool IsEmpty => Length <= 1;
+
+		/// <summary>The shading colour behind the paragraph.</summary>
+		public System.Drawing.Color BackColor { get; set; } = System.Drawing.Color.Empty;
+
+		/// <summary>The outline level (0: body text).</summary>
+		public int OutlineLevel { get; set; }
+
+		/// <summary>The index of the paragraph's style in the document's paragraph styles.</summary>
+		public int ParagraphStyleIndex { get; set; }
+
+		/// <summary>The list level that the paragraph itself sets.</summary>
+		public int GetOwnListLevelIndex() => ListLevelIndex;
+
+		/// <summary>The numbering list that the paragraph itself sets.</summary>
+		public NumberingListIndex GetOwnNumberingListIndex() => NumberingListIndex;
+
+		/// <summary>The abstract list behind the paragraph's numbering list.</summary>
+		public AbstractNumberingListIndex GetAbstractNumberingListIndex() => DocumentModel.NumberingLists[NumberingListIndex].AbstractNumberingListIndex;
 	}
 
 	/// <summary>A named paragraph style.</summary>
