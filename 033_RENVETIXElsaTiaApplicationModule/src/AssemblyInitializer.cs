@@ -83,7 +83,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
             editContextualGroup.SetResourceReference(System.Windows.Controls.Control.BorderBrushProperty, "TextEditor.RibbonContextualTabGroupBorderBrush");
             editContextualGroup.SetResourceReference(System.Windows.Controls.Control.BackgroundProperty, "TextEditor.RibbonContextualTabGroupBackground");
             editContextualGroup.SetResourceReference(System.Windows.Controls.Control.ForegroundProperty, "TextEditor.RibbonContextualTabGroupForeground");
-            editContextualGroup.Header = I18N.UiStrings.Global__Text.UiString();
+            editContextualGroup.Header = global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Text.UiString();
             // The Text tab group is shown only while the viewer is in edit mode.
             editContextualGroup.SetBinding(System.Windows.UIElement.VisibilityProperty, host.CreateBinding(v => ((ITextDocumentViewer3)v.DocumentViewer).IsInEditMode).WithConverter(new UI.Controls.Converters.BooleanToVisibilityCollapsedConverter()));
             UI.Ribbons.Ribbon.SetTabItemNames(editContextualGroup, "DocumentViewerHost_TextEdit");

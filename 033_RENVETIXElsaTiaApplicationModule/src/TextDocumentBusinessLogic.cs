@@ -241,63 +241,63 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
             // Each observer command re-evaluates CanExecute when the host's Document property
             // changes. Both coding commands share one CanExecute, so they are always enabled
             // together.
-            OpenAICodingCommand = this.CreatePropertyObserverCommand (this,
+            OpenAICodingCommand = this.CreatePropertyObserverCommand (
                                                                       OpenAICodingCommand_CanExecute,
                                                                       OpenAICodingCommand_Execute,
-                                                                      source => source.DocumentViewerHost.Document);
+                                                                      source => source.DocumentViewerHost, host => host.Document);
 
-            OpenAICodingIntentionalCommand = this.CreatePropertyObserverCommand (this,
+            OpenAICodingIntentionalCommand = this.CreatePropertyObserverCommand (
                                                                       OpenAICodingCommand_CanExecute,
                                                                       OpenAICodingIntentionalCommand_Execute,
-                                                                      source => source.DocumentViewerHost.Document);
+                                                                      source => source.DocumentViewerHost, host => host.Document);
 
-            OpenAISummaryCommand = this.CreatePropertyObserverCommand (this,
+            OpenAISummaryCommand = this.CreatePropertyObserverCommand (
                                                          OpenAISummaryCommand_CanExecute,
                                                          OpenAISummaryCommand_Execute,
-                                                         source => source.DocumentViewerHost.Document);
+                                                         source => source.DocumentViewerHost, host => host.Document);
 
-            OpenAIConversationalCommand = this.CreatePropertyObserverCommand (this,
+            OpenAIConversationalCommand = this.CreatePropertyObserverCommand (
                                                          OpenAIConversationalCommand_CanExecute,
                                                          OpenAIConversationalCommand_Execute,
-                                                         source => source.DocumentViewerHost.Document);
+                                                         source => source.DocumentViewerHost, host => host.Document);
 
             WordCruncherCommand =
                     this.CreatePropertyObserverCommand(this,
                                                       WordCruncherCommand_CanExecute,
                                                       WordCruncherCommand_Execute,
-                                                      source => source.DocumentViewerHost.Document);
+                                                      source => source.DocumentViewerHost, host => host.Document);
 
             OpinionMiningCommand =
                     this.CreatePropertyObserverCommand(this,
                                                       OpinionMiningCommand_CanExecute,
                                                       OpinionMiningCommand_Execute,
-                                                      source => source.DocumentViewerHost.Document);
+                                                      source => source.DocumentViewerHost, host => host.Document);
 
             ConceptsCommand =
                     this.CreatePropertyObserverCommand(this,
                                                       ConceptsCommand_CanExecute,
                                                       ConceptsCommand_Execute,
-                                                      source => source.DocumentViewerHost.Document);
+                                                      source => source.DocumentViewerHost, host => host.Document);
 
-            SearchDocumentCommand = this.CreatePropertyObserverCommand (this,
+            SearchDocumentCommand = this.CreatePropertyObserverCommand (
                                                                          SearchDocumentCommand_CanExecute,
                                                                          SearchDocumentCommand_Execute,
-                                                                         source => source.DocumentViewerHost.Document);
+                                                                         source => source.DocumentViewerHost, host => host.Document);
 
-            SearchAndReplaceDocumentCommand = this.CreatePropertyObserverCommand (this,
+            SearchAndReplaceDocumentCommand = this.CreatePropertyObserverCommand (
                                                                                    SearchAndReplaceDocumentCommand_CanExecute,
                                                                                    SearchAndReplaceDocumentCommand_Execute,
-                                                                                   source => source.DocumentViewerHost.Document);
+                                                                                   source => source.DocumentViewerHost, host => host.Document);
 
-            ShowParagraphNumbersCommand = this.CreatePropertyObserverCommand (this,
+            ShowParagraphNumbersCommand = this.CreatePropertyObserverCommand (
                                                                               ShowParagraphNumbers_CanExecute,
                                                                               ShowParagraphNumbers_Execute,
-                                                                              source => source.DocumentViewerHost.Document);
+                                                                              source => source.DocumentViewerHost, host => host.Document);
 
-            PrintDocumentCommand = this.CreatePropertyObserverCommand (this,
+            PrintDocumentCommand = this.CreatePropertyObserverCommand (
                                                                         PrintDocument_CanExecute,
                                                                         PrintDocument_Execute,
-                                                                        source => source.DocumentViewerHost.Document);
+                                                                        source => source.DocumentViewerHost, host => host.Document);
 
 
              // This is a plain command with no observed property and no CanExecute handler.
@@ -547,7 +547,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
         {
              // The same telemetry event is sent for plain search and for search and replace, even
              // when the call closes the dialog.
-             ITelemetry.TrackEvent(       name: "Feature.Search.Document",       properties: null,       metrics: null);
+             ITelemetry.TrackEvent(       key: "Feature.Search.Document",       properties: null,       metrics: null);
 
              if (DocumentViewerHost.DocumentViewer is TextDocumentViewer3 viewer)
              {

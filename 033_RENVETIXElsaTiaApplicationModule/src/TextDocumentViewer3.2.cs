@@ -460,7 +460,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
         /// </summary>
         private void SaveDocumentTimer_Tick(object sender, EventArgs e)
         {
-            SaveDocument(SaveReason.AutoSave);
+            SaveDocument(SaveReason.AutoSave, false, false);
             if (StartAutoSaveTimerAfterReplace)
             {
                 StartAutoSaveTimerAfterReplace = false;
@@ -791,7 +791,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
                 return;
             }
 
-            applicationSession.EnqueueBackgroundTask(new GenericBackgroundTask(action, this, identifier), uniqueForGroup: true, priority: priority);
+            applicationSession.EnqueueBackgroundTask(new GenericBackgroundTask(action, this, identifier), cancelExisting: true, priority: priority);
         }
 
         private void DisplayCaret()

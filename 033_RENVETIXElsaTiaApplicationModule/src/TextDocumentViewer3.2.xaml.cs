@@ -151,8 +151,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 				TransactionManager.AmbientTransaction != null
 					? action => action(WorkUnit.FromAmbientTransaction())
 					: action => Dispatcher.CheckAccess()
-						? ((IBasicUiService) ((IDocumentPositionTableOwner) this).UiService).ExecuteWork(forceBlocking: true, UiStrings.Global__Save_Document.UiString(), action).Outcome
-						: Dispatcher.Invoke(() => ((IBasicUiService) ((IDocumentPositionTableOwner) this).UiService).ExecuteWork(forceBlocking: true, UiStrings.Global__Save_Document.UiString(), action)).Outcome
+						? ((IBasicUiService) ((IDocumentPositionTableOwner) this).UiService).ExecuteWork(isCancelable: false, UiStrings.Global__Save_Document.UiString(), action).Outcome
+						: Dispatcher.Invoke(() => ((IBasicUiService) ((IDocumentPositionTableOwner) this).UiService).ExecuteWork(isCancelable: false, UiStrings.Global__Save_Document.UiString(), action)).Outcome
 			);
 		}
 
@@ -162,7 +162,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 			{
 				// On the UI thread the save runs synchronously: the work-unit callback completes
 				// the task at once, so reading Result does not deadlock.
-				return SaveDocumentAsync(SaveReason.Other, canCancel: false, forceBlockingIfUiIsBlocked: false, isTrim: false, action => Task.FromResult(workUnitContext(action))).Result;
+				return SaveDocumentAsync(SaveReason.Other, canCancel: false, alwaysSave: false, updateUi: true, action => Task.FromResult(workUnitContext(action))).Result;
 			}
 
 			// Set inside the dispatcher callback; stays null if the save finished or bailed out
@@ -172,7 +172,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 			// Off the UI thread the save is started on the dispatcher, but its work unit is handed
 			// back here through a pending task so the work itself runs on the calling thread
 			// instead of blocking the dispatcher.
-			var saveTask = Dispatcher.Invoke(() => SaveDocumentAsync(SaveReason.Other, canCancel: false, forceBlockingIfUiIsBlocked: false, isTrim: false, action =>
+			var saveTask = Dispatcher.Invoke(() => SaveDocumentAsync(SaveReason.Other, canCancel: false, alwaysSave: false, updateUi: true, action =>
 			{
 				var tcs = new TaskCompletionSource<WorkUnit.WorkOutcome>();
 				workInfo = new(action, tcs);
@@ -217,7 +217,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 				_ => SaveReason.Other
 			};
 
-			var result = this.SaveDocument(saveReason, e.CanCancel, forceIfUiBlocked: false);
+			var result = this.SaveDocument(saveReason, e.CanCancel, alwaysSave: false);
 
 			// Save failures that the user or the save itself stopped also stop the request, but
 			// only when the requester allows cancelling.

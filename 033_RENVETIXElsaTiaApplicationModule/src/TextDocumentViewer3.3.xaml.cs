@@ -42,7 +42,7 @@ using System.Windows.Xps.Packaging;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 {
-   using DocType = RENVETIX.ElsaTia.Model.BusinessModel.Text.Document;
+   using DocType = RENVETIX.ElsaTia.Model.CoreModel.Document;
    using Range = RENVETIX.ElsaTia.Common.Range;
 
    internal partial class TextDocumentViewer3 : IBoundsResolvingDocumentViewer, IAsyncCapableBoundsResolvingDocumentViewer, ITextDocumentViewer3

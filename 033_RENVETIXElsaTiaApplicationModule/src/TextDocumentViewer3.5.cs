@@ -80,7 +80,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
         DocumentPositionRange documentPositionRange
             = textLocation != null ? Viewer.DocumentPositionTable?.SavedContent.GetDocumentPositionRange(textLocation) : null;
         AnnotationBounds result = AnnotationBoundsCalculator.CalculateAnnotationBounds(
-            Viewer, documentPositionRange, isSelectSession: false);
+            Viewer, documentPositionRange, false);
 
         return string.Format("{0} ==> ({1}) ==> {2} == {3}",
           selection.ToPrintString(),
@@ -100,7 +100,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
             = selection != null ? Viewer.DocumentPositionTable?.GetLocation(selection) : null;
         DocumentPositionRange documentPositionRange
             = textLocation != null ? Viewer.DocumentPositionTable?.SavedContent.GetDocumentPositionRange(textLocation) : null;
-        AnnotationBounds result = AnnotationBoundsCalculator.CalculateAnnotationBounds(Viewer, documentPositionRange, isSelectSession: false);
+        AnnotationBounds result = AnnotationBoundsCalculator.CalculateAnnotationBounds(Viewer, documentPositionRange, false);
 
         return string.Format("{0} ==> ({1}) ==> {2} == {3}",
           selection.ToPrintString(),
@@ -619,7 +619,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
         }
         else
         {
-          CreateSession(selection);
+          CreateSession(selection, false);
         }
 
         // Navigation is told about the selection whether or not the session was deferred.
@@ -631,7 +631,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
         // computed recent/actual selection range _after_ SelectionChanged
         if (LazySessionCreation && Session == null)
         {
-          CreateSession(selection, deferred: true);
+          CreateSession(selection, needsLegalSelection: true);
           return;
         }
 

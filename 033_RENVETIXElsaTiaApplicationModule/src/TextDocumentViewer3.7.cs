@@ -523,10 +523,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text {
 
          public class FontInfo:IEquatable<FontInfo>
          {
-            public FontFamily FontFamily { get; }
+            public System.Windows.Media.FontFamily FontFamily { get; }
             public string[] Names{ get; }
 
-            public FontInfo(FontFamily font)
+            public FontInfo(System.Windows.Media.FontFamily font)
             {
                FontFamily=font;
                Names=font.GetFontFamilyNames().ToArray();
@@ -612,7 +612,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text {
                   // The reported size is clamped to the range FontSize allows before it is shown.
                   // For example, 11.0 is displayed as "11" and 10.5 as "10.5", using the "0.#"
                   // format.
-                  var size=FontSize.FromPointsClamped((double)newValue.Value);
+                  var size=global::RENVETIX.ElsaTia.Common.Text.DocumentModel.FontSize.FromPointsClamped((double)newValue.Value);
                   CurrentSize=size.Points.ToString(FormatString,CultureInfo.CurrentCulture);
                }else
                {

@@ -540,8 +540,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text {
         }
 
         var title = UiStrings.Global__Hyperlink_Target.UiString();
-        var dialog = AtlasDialog.ModalDialog(hyperlinkControl, title);
-        var uiResult = ((PrimaryContentViewModel)Viewer.DocumentViewerHost)?.UiService.ShowDialog(dialog);
+        var dialog = AtlasDialog.ModalDialog(hyperlinkControl, title, MessageButtons.OKCancel);
+        var uiResult = Viewer.DocumentViewerHost?.UiService.ShowDialog(dialog);
         // The dialog returning no result counts as cancelled and leaves the document unchanged.
         if (!uiResult.HasValue) {
           return;

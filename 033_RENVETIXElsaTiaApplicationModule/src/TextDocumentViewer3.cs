@@ -202,7 +202,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text {
 
                     // The pending location is selected before ShowLocation scrolls to it.
                     // Restoring it does not add it to recently displayed material.
-                    Tracker.DisplaySelection(DeferredShowLocation as ITextLocation, shouldSkipAddingToRecentlyDisplayedMaterial: true);
+                    Tracker.DisplaySelection(DeferredShowLocation as ITextLocation, true);
                     ShowLocation(DeferredShowLocation, DeferredShowLocationAllowTakingFocus);
                 }
                 
@@ -389,7 +389,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text {
                     // DocumentViewerHost is dereferenced without a check. A host must be set
                     // before this flag changes.
                     DocumentViewerHost.OnDocumentLoadedChanged();
-                    OnPropertyChanged(nameof(IsDocumentFullyLoaded));
+                    OnPropertyChanged(nameof(IBasicDocumentViewer.IsDocumentFullyLoaded));
                 }
             }
         }
@@ -514,7 +514,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text {
         }
 
         void LoadDocumentWorker() {
-	        var textDocumentSource = DocumentViewerHost?.Session?.GetTextDocumentSource(Source?.Medium, insertParagraphsForEmptyLines: true, preserveIdenticalContiguousText: false);
+	        var textDocumentSource = DocumentViewerHost?.Session?.GetTextDocumentSource(Source?.Medium, true, false);
 
 			// Without a host, session, medium or text source, an empty document is created and
 			// flagged as not finished loading, with no position table.

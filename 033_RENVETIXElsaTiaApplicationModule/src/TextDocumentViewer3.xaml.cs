@@ -45,7 +45,7 @@ using DevExpress.XtraRichEdit.API.Native.Implementation;
 using DevExpress.XtraRichEdit.Export;
 using DevExpress.XtraRichEdit.Internal;
 using DevExpress.XtraRichEdit.Layout;
-using Utils.Diagnostic;
+using DeepReference = RENVETIX.ElsaTia.Model.DeepReference;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
@@ -102,7 +102,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 				return;
 			}
 
-			if (((e.Context.AnnotationBoundsChangedArgs as TextAnnotationBoundsChangedEventArgs)?.Reason) is { } reason2 && reason2 != TextAnnotationBoundsChangedEventArgs.ReasonEnum.DocumentFormatted)
+			if (((e.Context.AnnotationBoundsChangedEventArgs as TextAnnotationBoundsChangedEventArgs)?.Reason) is { } reason2 && reason2 != TextAnnotationBoundsChangedEventArgs.ReasonEnum.DocumentFormatted)
 			{
 				HasDeferredUpdateParagraphNumbers = true;
 				return;

@@ -36,6 +36,14 @@ internal class TextMouseSelectionManager3 : MouseSelectionManager
         throw new InvalidOperationException();
     }
 
+    /// <summary>
+    /// Existing text annotations can always be resized.
+    /// </summary>
+    public override bool CanResize(AnnotationGroup annotationGroup)
+    {
+        return true;
+    }
+
     public override ControlTemplate GetResizeChromeTemplate(AnnotationGroup annotationGroup)
     {
         return ((TextDocumentOverlay3)base.DocumentOverlay).ResizeAnnotationChrome;

@@ -49,9 +49,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Preview
 
     protected override ThumbnailServiceResult InternalExecute(Parameters parameters)
     {
-      // The source is taken from the cache only and never created here, so a document with no
-      // cached source yields no thumbnail (null).
-      ISource? source = this.Session.GetTextDocumentSource(parameters.Medium, fromCache: true, createIfNecessary: false);
+      // A medium without a text source yields no thumbnail (null).
+      ISource? source = this.Session.GetTextDocumentSource(parameters.Medium);
       if (source == null) return null;
 
       Document? atextDocument = this.Session.GetTextDocument(parameters.Medium);

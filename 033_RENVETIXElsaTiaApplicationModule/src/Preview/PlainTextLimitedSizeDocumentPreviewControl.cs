@@ -175,8 +175,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Preview
           this.TextBox,
           this.CachedDocument,
           this.HighlightBrush,
-          flowTextRange: true,
-          backgroundBrush: bg
+          showEnvironment: true,
+          locationBackground: bg
         );
       }
       else {
@@ -184,8 +184,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Preview
           this.TextBox, 
           this.CachedDocument,
           this.HighlightBrush,
-          flowTextRange: false,
-          backgroundBrush: null
+          showEnvironment: false,
+          locationBackground: null
         );
       }
         
@@ -224,7 +224,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Preview
         this.TextBox, 
         this.CachedDocument,
         this.CooccurrentBackground,
-        flowTextRange: true,
+        showEnvironment: true,
         this.QuotationBackground
       );
 

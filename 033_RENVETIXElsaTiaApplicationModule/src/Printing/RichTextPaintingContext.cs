@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.UI.Documents.Printing.PaintableFragments;
 using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
 using RENVETIX.ElsaTia.UI.Documents.Printing.Layout;
 using RENVETIX.ElsaTia.Common;
-using RenvetixMediaTools = RENVETIX.ElsaTia.UI.Wpf.MediaTools;
 using DevExpress.Xpf.RichEdit;
 using DevExpress.XtraRichEdit;
 using Unit = RENVETIX.ElsaTia.UI.Documents.Printing.Units.Unit;
@@ -279,7 +278,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing
             return textSize;
         }
 
-        private void DetectReplacementText(PaintableTextFragment textFragment, Graphics graphics, StringFormat sf, DocumentUnitValue limitValue)
+        private void DetectReplacementText(PaintableTextFragment textFragment, System.Drawing.Graphics graphics, StringFormat sf, DocumentUnitValue limitValue)
         {
             var text = textFragment.Text;
             var orientationVertical = textFragment.OrientationVertical;

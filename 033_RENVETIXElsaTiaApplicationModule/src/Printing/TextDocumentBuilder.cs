@@ -18,7 +18,6 @@ using RENVETIX.ElsaTia.UI.Documents.Printing.Layout;
 using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Overrides;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing.Annotations;
-using RenvetixMediaTools = RENVETIX.ElsaTia.UI.Wpf.MediaTools;
 using Document = DevExpress.XtraRichEdit.API.Native.Document;
 using LayoutPage = DevExpress.XtraRichEdit.API.Layout.LayoutPage;
 using PageOrientation = System.Printing.PageOrientation;
@@ -146,6 +145,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing
             {
                 pageList.Remove(page);
             }
+        }
+
+        /// <summary>
+        /// The page (1-based) as the preview paginator renders it.
+        /// </summary>
+        public override System.Windows.Media.Visual CreatePageVisual(int pageNumber)
+        {
+            var paginator = PreviewPaginator ?? CreatePreviewPaginator();
+            return paginator.GetPage(pageNumber - paginator.StartPageNumber).Visual;
         }
 
         private TextDocumentPaginator CreatePreviewPaginator()

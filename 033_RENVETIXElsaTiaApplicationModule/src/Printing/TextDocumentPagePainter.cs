@@ -135,7 +135,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing {
                 if (WorkClient==null) {
                     return;
                     }
-                WorkClient.StatusText=string.Format (UiStrings.Global__Rendering_page_〳0〵, pageNumber);
+                WorkClient.StatusText=string.Format (UiStrings.Global__Rendering_page_〳0〵, pageNumber).UiString();
                 }
 
 

@@ -163,7 +163,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Service
         public override void UpdatePageLayout (PrintDocumentBuilder builder, Printer printer, double marginRatio, int dpi)
         {
             builder.UiService.ExecuteWorkTransactionless (
-                synchronous: true,
+                isCancelable: true,
                 UiStrings.TextDocumentPrintService__Preparing_to_print.UiString(),
                 UiString.Null,
                 UiString.Null,

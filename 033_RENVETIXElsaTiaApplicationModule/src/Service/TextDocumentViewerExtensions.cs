@@ -28,11 +28,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Service
 
             var groups = new List<PrintAnnotations.AnnotationGroup>();
             // Without a session, isTag stays false for every tag.
-            var session = ((PrimaryContentViewModel) viewer.DocumentViewerHost)?.Session;
+            var session = viewer.DocumentViewerHost?.Session;
             bool isTag = false;
             if (session != null)
             {
-                isTag = session.Project.ProjectFlags.HasFlag (ProjectFlags.Tag);
+                isTag = session.Project.ProjectFlags.HasFlag (RENVETIX.ElsaTia.Model.CoreModel.Project.ProjectFlagsEnum.IntercoderReliability);
             }
             foreach (var group in annotationManager.AnnotationGroups)
             {

@@ -24,6 +24,7 @@ namespace RENVETIX.ElsaTia.UI.Documents.AnnotationModel {
 	    ResolvePartialBounds,
 		ZoomFactorChanged,
 		ScrollingRangeChanged,
+		Init, QuickBoundsRefresh, SwitchToFullBounds, SelectionChanged, DocumentLayoutInvalidated,
 		MovedLocation = AnnotationGroupLocationChanged
 	}
 }

@@ -13,7 +13,7 @@ namespace RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
 /// Wraps one source seen through four interfaces and holds no items itself. Derived classes supply
 /// only the extent and the area query.
 /// </summary>
-public abstract class SpatialCollection<TItem> : IReadOnlyList<TItem>, IList, INotifyCollectionChanged, INotifyPropertyChanged, ISpatialItemsSource where TItem : AnnotationBase
+public abstract class SpatialCollection<TItem> : IReadOnlyList<TItem>, IList, INotifyCollectionChanged, INotifyPropertyChanged, ISpatialItemsSource
     {
         private readonly INotifyCollectionChanged NotifyCollectionChanged;
         private readonly INotifyPropertyChanged NotifyPropertyChanged;

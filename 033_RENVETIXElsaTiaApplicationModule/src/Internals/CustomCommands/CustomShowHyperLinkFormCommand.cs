@@ -86,7 +86,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Cus
             if (hyperlink != null)
                 page.Url = new Uri(hyperlink.NavigateUri);
 
-            AtlasDialog dialog = AtlasDialog.ModalDialog(page, UiStrings.Global__Hyperlink_Target.UiString());
+            AtlasDialog dialog = AtlasDialog.ModalDialog(page, UiStrings.Global__Hyperlink_Target.UiString(), MessageButtons.OKCancel);
             var dialogResult = UiService.ShowDialog(dialog);
 
             // Any result with a value applies the link, not only a confirming one.
