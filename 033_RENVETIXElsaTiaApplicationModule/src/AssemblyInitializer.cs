@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.UI;
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 {
     using System.Windows.Controls;
+    using RENVETIX.ElsaTia.Common;
     using RENVETIX.ElsaTia.Common.Settings;
     using DevExpress.Xpf.Core;
     using DevExpress.Xpf.RichEdit;

@@ -262,19 +262,19 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
                                                          source => source.DocumentViewerHost, host => host.Document);
 
             WordCruncherCommand =
-                    this.CreatePropertyObserverCommand(this,
+                    this.CreatePropertyObserverCommand(
                                                       WordCruncherCommand_CanExecute,
                                                       WordCruncherCommand_Execute,
                                                       source => source.DocumentViewerHost, host => host.Document);
 
             OpinionMiningCommand =
-                    this.CreatePropertyObserverCommand(this,
+                    this.CreatePropertyObserverCommand(
                                                       OpinionMiningCommand_CanExecute,
                                                       OpinionMiningCommand_Execute,
                                                       source => source.DocumentViewerHost, host => host.Document);
 
             ConceptsCommand =
-                    this.CreatePropertyObserverCommand(this,
+                    this.CreatePropertyObserverCommand(
                                                       ConceptsCommand_CanExecute,
                                                       ConceptsCommand_Execute,
                                                       source => source.DocumentViewerHost, host => host.Document);

@@ -51,11 +51,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
     /// </summary>
     partial class TextDocumentViewer3 : UserControl, IBoundsResolvingDocumentViewer, IAsyncCapableBoundsResolvingDocumentViewer, ITextDocumentViewer3, IDocumentViewer, IBasicDocumentViewer, INotifyPropertyChanged, IPopoverInfo, ITextMatchViewer, IEditSupportingDocumentViewer, IDropClient, IDocumentPositionTableOwner, ITranscriptTextSupport, ITranscriptSupport, IMouseDiagnosticItem, IProjectLibraryRelatedObject, System.Windows.Markup.IComponentConnector {
 
-		// Fields of the page's generated code (connected in IComponentConnector.Connect below).
-		internal TextDocumentViewer3 DocumentViewer;
-		internal RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Overrides.AtlasRichEditControl DocumentControl;
-		private bool _contentLoaded;
-
 		public static readonly ApplicationSetting<double> DocumentViewerWidthSetting =
 			new(new DoubleSettingDefinition(new("{953036AB-C02C-473B-AD98-89F51BFEC9E7}"), defaultValue: 1.0));
 
@@ -593,40 +588,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 			}
 
 			return location;
-		}
-
-		[DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "8.0.10.0"), System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-		void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-		{
-			switch (connectionId)
-			{
-				case 1:
-					DocumentViewer = ((TextDocumentViewer3) (target));
-					return;
-				case 2:
-					DocumentControl = ((RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Overrides.AtlasRichEditControl) (target));
-					return;
-			}
-
-			this._contentLoaded = true;
-		}
-
-		/// <summary>
-		/// InitializeComponent
-		/// </summary>
-		[DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "8.0.10.0")]
-		public void InitializeComponent()
-		{
-#pragma warning disable CS0618
-			if (this._contentLoaded)
-			{
-				return;
-			}
-
-			this._contentLoaded = true;
-			System.Uri resourceLocater = new System.Uri("/RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text;component/textdocumentviewer3.xaml", System.UriKind.Relative);
-			System.Windows.Application.LoadComponent(this, resourceLocater);
-#pragma warning restore CS0618
 		}
 
         #region IDropClient members

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing.Annotations;
+using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI.Documents.Printing;
