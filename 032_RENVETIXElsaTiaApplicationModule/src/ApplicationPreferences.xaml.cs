@@ -44,6 +44,9 @@ using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
 using ATextDocument = RENVETIX.ElsaTia.Common.Text.Analytics.Document;
 using Range = RENVETIX.ElsaTia.Common.Range;
 using RENVETIX.ElsaTia.UI.Controls.TextEditor;
+using ProjectInfo = RENVETIX.ElsaTia.Model.Data.ProjectInfo;
+using MediaContentType = RENVETIX.ElsaTia.Model.MediaModel.MediaContentType;
+using GrayscaleEffect = RENVETIX.ElsaTia.UI.WpfPixelShaders.GrayscaleEffect;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer
 {
@@ -107,9 +110,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer
 		{
 			FileOpenDialog fd = new FileOpenDialog("Please select the library folder");
 
-			if (fd.BrowseFolder(null))
+			if (fd.BrowseFolder((Window)null))
 			{
-				DirectoryInfo? libFolder = LocalLibraryRecreateHelper.FindLocalLibraryFolder(fd.Path, maxAllowedDepthDown: 2);
+				DirectoryInfo? libFolder = LocalLibraryRecreateHelper.FindLocalLibraryFolder(fd.Path, maximalRemainingLevels: 2);
 
 				if (libFolder != null)
 				{
@@ -127,7 +130,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer
 				}
 				else
 				{
-					UiService?.Notify("No library found.".NlsNeutral());
+					UiService?.Notify("No library found.".NlsNeutral().UiString());
 				}
 			}
 		}
@@ -145,7 +148,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer
 			GC.Collect();
 			GC.WaitForPendingFinalizers();
 
-			UiService?.Notify("Memory GC Completed".NlsNeutral());
+			UiService?.Notify("Memory GC Completed".NlsNeutral().UiString());
 		}
 
 		private void SystemReport(object sender, GenericCommand.ExecuteEventArgs e)
@@ -299,7 +302,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer
 
 				if (string.IsNullOrEmpty(report))
 				{
-					UiService.Inform("No relevant differences found - all is OK.", "Compare Libray Text Documents");
+					UiService.Inform("No relevant differences found - all is OK.".UiString(), "Compare Libray Text Documents".UiString());
 					return;
 				}
 
@@ -320,7 +323,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer
 
 			if (!File.Exists(reportFilePathName))
 			{
-				UiService.Inform("No report file.", "Compare Libray Text Documents");
+				UiService.Inform("No report file.".UiString(), "Compare Libray Text Documents".UiString());
 				return;
 			}
 
@@ -364,11 +367,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer
 			// The background dump writes into "V9" and the UI-driven dump writes into "V9UI".
 			// Keeping them in separate subfolders lets the same base folder hold both runs.
 			UiService.ExecuteWorkTransactionless(
-					isAsync: true,
-					runningText: UiStrings.ApplicationPreferences__Analyzing_Text_Documents_in_Library.UiString(),
-					finishedText: UiStrings.ApplicationPreferences__Done.UiString(),
-					canceledText: UiStrings.ConceptsControlViewModel__Canceled.UiString(),
-					failedText: UiStrings.ApplicationPreferences__An_error_occurred.UiString(),
+					true,
+					UiStrings.ApplicationPreferences__Analyzing_Text_Documents_in_Library.UiString(),
+					UiStrings.ApplicationPreferences__Done.UiString(),
+					UiStrings.ConceptsControlViewModel__Canceled.UiString(),
+					UiStrings.ApplicationPreferences__An_error_occurred.UiString(),
 					aw =>
 					{
 						basePath = Path.Combine(basePath, "V9");

@@ -780,6 +780,9 @@ namespace RENVETIX.ElsaTia.UI.Documents
 			return AnnotationRefreshAndLayoutContext.Create(this, reason);
 		}
 
+		/// <summary>Handles a bounds change as if the viewer had raised it (diagnostics).</summary>
+		public void XDebug_DocumentViewer_AnnotationBoundsChanged(object sender, AnnotationBoundsChangedEventArgs e) => OnAnnotationBoundsChanged(sender, e);
+
 		private void OnAnnotationBoundsChanged(object sender, AnnotationBoundsChangedEventArgs e)
 		{
 			if (!CanPerformAnnotationServices)

@@ -81,7 +81,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentViewer
 				SetListContents(null);
 				return;
 			}
-			SetListContents(Host);
+			SetListContents(Host.DocumentViewer as IMouseDiagnosticItem);
 		}
 
 		private void SetListContents(IMouseDiagnosticItem item)

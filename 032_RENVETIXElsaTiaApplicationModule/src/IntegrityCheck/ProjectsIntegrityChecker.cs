@@ -65,7 +65,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.IntegrityCheck
 
                     try
                     {
-                        using (var library = ApplicationLifecycle.LoadProjectLibraryAction.Load(pi.LibraryUuid, session, false))
+                        using (var library = Model.BusinessModel.ApplicationLifecycle.LoadProjectLibraryAction.Load(pi.LibraryUuid, session, false))
                         using (var projectSession = session.CreateProjectSession(library))
                         {
                             // Returning here still disposes the project session and the library
@@ -82,7 +82,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.IntegrityCheck
                             // reachability analysis.
                             var sw = new Stopwatch();
                             sw.Start();
-                            var results = IntegrityCheckResult.CheckIntegrity(projectSession);
+                            var results = IntegrityCheckResult.CheckIntegrity(projectSession, IntegrityCheckResult.IntegrityCheckType.DataThenModelIntegrity, null);
                             sw.Stop();
 
                             if (results.Length == 0)

@@ -69,7 +69,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Services
 
                 case ExecutionCommand.InspectSelection:
                     SelectionDebugger selectionDebugger = new SelectionDebugger(documentViewerHost);
-                    parameters.AuxiliaryContent.Add(new AddAuxiliaryItemParameters(NlsNeutral("Selection Inspector"), selectionDebugger, ContentArea.Center, ContentLocation.Right)).EnsureVisible();
+                    parameters.AuxiliaryContent.Add(new AddAuxiliaryItemParameters(NlsNeutral("Selection Inspector").UiString(), selectionDebugger, ContentArea.Center, ContentLocation.Right)).EnsureVisible();
                     break;
 
                 case ExecutionCommand.InspectDocument:
@@ -205,7 +205,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Services
                 case ExecutionCommand.InspectTextViewerLayout:
                     TextViewerLayoutInspector layoutInspector = new TextViewerLayoutInspector();
                     layoutInspector.DocumentViewer = textDocumentViewer3;
-                    parameters.AuxiliaryContent.Add(new AddAuxiliaryItemParameters("Layout Inspector", layoutInspector, ContentArea.Center, ContentLocation.Right));
+                    parameters.AuxiliaryContent.Add(new AddAuxiliaryItemParameters("Layout Inspector".UiString(), layoutInspector, ContentArea.Center, ContentLocation.Right));
                     break;
 
                 case ExecutionCommand.InspectTranscriptSyncPoints:
@@ -221,13 +221,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Services
                 case ExecutionCommand.InspecTextViewerDocumentStructure:
                     TextViewerPositionTableDocumentInspector positionTableDocumentInspector = new TextViewerPositionTableDocumentInspector();
                     positionTableDocumentInspector.DocumentViewer = textDocumentViewer3;
-                    parameters.AuxiliaryContent.Add(new AddAuxiliaryItemParameters("Document Structure Inspector", positionTableDocumentInspector, ContentArea.Center, ContentLocation.Right));
+                    parameters.AuxiliaryContent.Add(new AddAuxiliaryItemParameters("Document Structure Inspector".UiString(), positionTableDocumentInspector, ContentArea.Center, ContentLocation.Right));
                     break;
 
                 case ExecutionCommand.InspecTextViewerDocumentStructurePerRuns:
                     TextViewerPositionTableMappingsInspector positionTableMappingsInspector = new TextViewerPositionTableMappingsInspector();
                     positionTableMappingsInspector.DocumentViewer = textDocumentViewer3;
-                    parameters.AuxiliaryContent.Add(new AddAuxiliaryItemParameters("Run Mapping Inspector", positionTableMappingsInspector, ContentArea.Center, ContentLocation.Right));
+                    parameters.AuxiliaryContent.Add(new AddAuxiliaryItemParameters("Run Mapping Inspector".UiString(), positionTableMappingsInspector, ContentArea.Center, ContentLocation.Right));
                     break;
 
                 // Any edit inspectors already in the auxiliary area are detached from the editor
@@ -243,7 +243,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Services
                     if (parameters.IsMenuItemChecked)
                     {
                         TextViewerEditEventInspector eventInspector = new TextViewerEditEventInspector();
-                        parameters.AuxiliaryContent.Add(new AddAuxiliaryItemParameters("Edit Event Inspector", eventInspector, ContentArea.Center, ContentLocation.Right));
+                        parameters.AuxiliaryContent.Add(new AddAuxiliaryItemParameters("Edit Event Inspector".UiString(), eventInspector, ContentArea.Center, ContentLocation.Right));
                         textDocumentViewer3.DocumentControl.DocumentModel.AddDocumentEditingListener(eventInspector);
                     }
 

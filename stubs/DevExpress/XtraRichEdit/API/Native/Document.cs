@@ -760,6 +760,14 @@ namespace DevExpress.XtraRichEdit.API.Native
 		/// <summary>The unit of the document's measures.</summary>
 		public DocumentUnit Unit { get; set; } = DocumentUnit.Document;
 
+		/// <summary>Copies the text of <paramref name="range"/> to the clipboard.</summary>
+		public void Copy(DocumentRange range)
+		{
+			var text = GetText(range);
+			if (!string.IsNullOrEmpty(text))
+				System.Windows.Clipboard.SetText(text);
+		}
+
 		/// <summary>The sections.</summary>
 		public IReadOnlyList<Section> Sections => sections ??= new List<Section> { new Section(this) };
 
