@@ -437,7 +437,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer
 
 											try
 											{
-												aw.AsyncClient.StatusText = $"{projectInfo.Name} - {document.Number}. {document.Name}".NlsNeutral();
+												aw.AsyncClient.StatusText = $"{projectInfo.Name} - {document.Number}. {document.Name}".NlsNeutral().UiString();
 
 												ATextDocument? doc = ps.GetTextDocument(document);
 

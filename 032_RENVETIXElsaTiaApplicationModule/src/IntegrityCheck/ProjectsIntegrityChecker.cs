@@ -73,8 +73,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.IntegrityCheck
                             if (wu.AsyncClient.IsCanceled)
                                 return WorkUnit.WorkOutcome.Aborted;
 
-                            var cacheSum = library.ObjectRepository.ObjectCaches.Sum(cache => cache.ObjectCount);
-                            var loadTime = library.LoadTimeMilliseconds;
+                            var cacheSum = ((IDbLibraryDiagnostic)library).ObjectRepository.ObjectCaches.Sum(cache => cache.ObjectCount);
+                            var loadTime = ((IDbLibraryDiagnostic)library).LoadTimeMilliseconds;
                             c.AppendLine($"{cacheSum} objects in library, loaded in {loadTime} ms");
                             c.AppendLine("--------------------------------------------------------");
 

@@ -13,7 +13,6 @@ namespace RENVETIX.ElsaTia.UI.Documents.AnnotationModel
     /// raised through the manager, so they are collected during an atomic update.
     /// </summary>
     public abstract class AnnotationCollectionBase<TItem> : IReadOnlyList<TItem>, ISortableList<TItem>, IList, INotifyCollectionChanged, INotifyPropertyChanged
-        where TItem : AnnotationBase
     {
         private readonly IDeferredChangedEventManager EventManager;
         private readonly List<TItem> Items = new List<TItem>();

@@ -29,9 +29,9 @@ namespace RENVETIX.ElsaTia.UI.Documents.Internals
 		/// <summary>
 		/// The container that the hosting items control made for <paramref name="item"/>, or null.
 		/// </summary>
-		public DependencyObject ContainerFromItem(object item)
+		public UIElement ContainerFromItem(object item)
 		{
-			return ItemsControl.GetItemsOwner(this)?.ItemContainerGenerator.ContainerFromItem(item);
+			return ItemsControl.GetItemsOwner(this)?.ItemContainerGenerator.ContainerFromItem(item) as UIElement;
 		}
 	}
 
