@@ -32,7 +32,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.IntegrityCheck
             var count = 0;
 
             var c = new StringBuilder();
-            uiService.ExecuteWorkTransactionless(true, "Checking Project Integrity".NlsNeutral(), (wu) =>
+            uiService.ExecuteWorkTransactionless(true, "Checking Project Integrity".NlsNeutral().UiString(), (wu) =>
             {
                 wu.RequestedSanityCheck = WorkUnit.SanityCheck.None;
                 wu.AsyncClient.IsCancelEnabled = true;
