@@ -3,14 +3,15 @@ using System.Windows.Data;
 namespace RENVETIX.ElsaTia.UI
 {
     /// <summary>
-    /// Helpers for bindings built in code.
+    /// Fluent helpers for bindings made in code.
     /// </summary>
     public static class BindingExtensions
     {
         /// <summary>
-        /// Passes the binding's value through <paramref name="converter"/>; returns the binding.
+        /// Sets the converter of <paramref name="binding"/> and returns the same binding, so that it
+        /// can be handed on in one expression.
         /// </summary>
-        public static Binding Wrap(this Binding binding, IValueConverter converter)
+        public static Binding WithConverter(this Binding binding, IValueConverter converter)
         {
             binding.Converter = converter;
             return binding;

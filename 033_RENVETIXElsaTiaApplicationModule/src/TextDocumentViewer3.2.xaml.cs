@@ -51,11 +51,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
     /// </summary>
     partial class TextDocumentViewer3 : UserControl, IBoundsResolvingDocumentViewer, IAsyncCapableBoundsResolvingDocumentViewer, ITextDocumentViewer3, IDocumentViewer, IBasicDocumentViewer, INotifyPropertyChanged, IPopoverInfo, ITextMatchViewer, IEditSupportingDocumentViewer, IDropClient, IDocumentPositionTableOwner, ITranscriptTextSupport, ITranscriptSupport, IMouseDiagnosticItem, IProjectLibraryRelatedObject, System.Windows.Markup.IComponentConnector {
 
-		// Fields of the page's generated code (connected in IComponentConnector.Connect below).
-		internal TextDocumentViewer3 DocumentViewer;
-		internal RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Overrides.AtlasRichEditControl DocumentControl;
-		private bool _contentLoaded;
-
 		public static readonly ApplicationSetting<double> DocumentViewerWidthSetting =
 			new(new DoubleSettingDefinition(new("{953036AB-C02C-473B-AD98-89F51BFEC9E7}"), defaultValue: 1.0));
 
@@ -151,8 +146,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 				TransactionManager.AmbientTransaction != null
 					? action => action(WorkUnit.FromAmbientTransaction())
 					: action => Dispatcher.CheckAccess()
-						? ((IBasicUiService) ((IDocumentPositionTableOwner) this).UiService).ExecuteWork(forceBlocking: true, UiStrings.Global__Save_Document.UiString(), action).Outcome
-						: Dispatcher.Invoke(() => ((IBasicUiService) ((IDocumentPositionTableOwner) this).UiService).ExecuteWork(forceBlocking: true, UiStrings.Global__Save_Document.UiString(), action)).Outcome
+						? ((IBasicUiService) ((IDocumentPositionTableOwner) this).UiService).ExecuteWork(isCancelable: false, UiStrings.Global__Save_Document.UiString(), action).Outcome
+						: Dispatcher.Invoke(() => ((IBasicUiService) ((IDocumentPositionTableOwner) this).UiService).ExecuteWork(isCancelable: false, UiStrings.Global__Save_Document.UiString(), action)).Outcome
 			);
 		}
 
@@ -162,7 +157,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 			{
 				// On the UI thread the save runs synchronously: the work-unit callback completes
 				// the task at once, so reading Result does not deadlock.
-				return SaveDocumentAsync(SaveReason.Other, canCancel: false, forceBlockingIfUiIsBlocked: false, isTrim: false, action => Task.FromResult(workUnitContext(action))).Result;
+				return SaveDocumentAsync(SaveReason.Other, canCancel: false, alwaysSave: false, updateUi: true, action => Task.FromResult(workUnitContext(action))).Result;
 			}
 
 			// Set inside the dispatcher callback; stays null if the save finished or bailed out
@@ -172,7 +167,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 			// Off the UI thread the save is started on the dispatcher, but its work unit is handed
 			// back here through a pending task so the work itself runs on the calling thread
 			// instead of blocking the dispatcher.
-			var saveTask = Dispatcher.Invoke(() => SaveDocumentAsync(SaveReason.Other, canCancel: false, forceBlockingIfUiIsBlocked: false, isTrim: false, action =>
+			var saveTask = Dispatcher.Invoke(() => SaveDocumentAsync(SaveReason.Other, canCancel: false, alwaysSave: false, updateUi: true, action =>
 			{
 				var tcs = new TaskCompletionSource<WorkUnit.WorkOutcome>();
 				workInfo = new(action, tcs);
@@ -217,7 +212,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 				_ => SaveReason.Other
 			};
 
-			var result = this.SaveDocument(saveReason, e.CanCancel, forceIfUiBlocked: false);
+			var result = this.SaveDocument(saveReason, e.CanCancel, alwaysSave: false);
 
 			// Save failures that the user or the save itself stopped also stop the request, but
 			// only when the requester allows cancelling.
@@ -593,40 +588,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 			}
 
 			return location;
-		}
-
-		[DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "8.0.10.0"), System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-		void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-		{
-			switch (connectionId)
-			{
-				case 1:
-					DocumentViewer = ((TextDocumentViewer3) (target));
-					return;
-				case 2:
-					DocumentControl = ((RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Overrides.AtlasRichEditControl) (target));
-					return;
-			}
-
-			this._contentLoaded = true;
-		}
-
-		/// <summary>
-		/// InitializeComponent
-		/// </summary>
-		[DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "8.0.10.0")]
-		public void InitializeComponent()
-		{
-#pragma warning disable CS0618
-			if (this._contentLoaded)
-			{
-				return;
-			}
-
-			this._contentLoaded = true;
-			System.Uri resourceLocater = new System.Uri("/RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text;component/textdocumentviewer3.xaml", System.UriKind.Relative);
-			System.Windows.Application.LoadComponent(this, resourceLocater);
-#pragma warning restore CS0618
 		}
 
         #region IDropClient members

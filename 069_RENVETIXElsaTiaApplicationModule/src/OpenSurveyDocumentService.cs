@@ -62,7 +62,7 @@ internal class OpenSurveyDocumentService : OpenDocumentService {
         SurveyFilterControl filterControl = new SurveyFilterControl (surveyDocumentViewer?.FilterState);
         // The filter shows only while the viewer reports it visible, and collapses otherwise so it
         // takes no layout space.
-        filterControl.SetBinding (UIElement.VisibilityProperty, host.CreateBinding (_ => ((SurveyDocumentViewer)_.DocumentViewer).IsFilterVisible).Wrap (BooleanToVisibilityCollapsedConverter.Default));
+        filterControl.SetBinding (UIElement.VisibilityProperty, host.CreateBinding (_ => ((SurveyDocumentViewer)_.DocumentViewer).IsFilterVisible).WithConverter (BooleanToVisibilityCollapsedConverter.Default));
         host.FilterContent = filterControl;
         return host;
     }

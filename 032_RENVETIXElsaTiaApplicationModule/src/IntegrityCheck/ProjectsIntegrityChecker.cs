@@ -32,7 +32,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.IntegrityCheck
             var count = 0;
 
             var c = new StringBuilder();
-            uiService.ExecuteWorkTransactionless(true, "Checking Project Integrity".NlsNeutral(), (wu) =>
+            uiService.ExecuteWorkTransactionless(true, "Checking Project Integrity".NlsNeutral().UiString(), (wu) =>
             {
                 wu.RequestedSanityCheck = WorkUnit.SanityCheck.None;
                 wu.AsyncClient.IsCancelEnabled = true;
@@ -65,7 +65,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.IntegrityCheck
 
                     try
                     {
-                        using (var library = ApplicationLifecycle.LoadProjectLibraryAction.Load(pi.LibraryUuid, session, false))
+                        using (var library = Model.BusinessModel.ApplicationLifecycle.LoadProjectLibraryAction.Load(pi.LibraryUuid, session, false))
                         using (var projectSession = session.CreateProjectSession(library))
                         {
                             // Returning here still disposes the project session and the library
@@ -73,8 +73,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.IntegrityCheck
                             if (wu.AsyncClient.IsCanceled)
                                 return WorkUnit.WorkOutcome.Aborted;
 
-                            var cacheSum = library.ObjectRepository.ObjectCaches.Sum(cache => cache.ObjectCount);
-                            var loadTime = library.LoadTimeMilliseconds;
+                            var cacheSum = ((IDbLibraryDiagnostic)library).ObjectRepository.ObjectCaches.Sum(cache => cache.ObjectCount);
+                            var loadTime = ((IDbLibraryDiagnostic)library).LoadTimeMilliseconds;
                             c.AppendLine($"{cacheSum} objects in library, loaded in {loadTime} ms");
                             c.AppendLine("--------------------------------------------------------");
 
@@ -82,7 +82,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.IntegrityCheck
                             // reachability analysis.
                             var sw = new Stopwatch();
                             sw.Start();
-                            var results = IntegrityCheckResult.CheckIntegrity(projectSession);
+                            var results = IntegrityCheckResult.CheckIntegrity(projectSession, IntegrityCheckResult.IntegrityCheckType.DataThenModelIntegrity, null);
                             sw.Stop();
 
                             if (results.Length == 0)

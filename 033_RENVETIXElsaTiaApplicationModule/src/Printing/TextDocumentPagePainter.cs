@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing.Annotations;
+using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI.Documents.Printing;
@@ -135,7 +136,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing {
                 if (WorkClient==null) {
                     return;
                     }
-                WorkClient.StatusText=string.Format (UiStrings.Global__Rendering_page_〳0〵, pageNumber);
+                WorkClient.StatusText=string.Format (UiStrings.Global__Rendering_page_〳0〵, pageNumber).UiString();
                 }
 
 
