@@ -14,7 +14,7 @@ using RENVETIX.ElsaTia.UI.Documents;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers
 {
-    public partial class ApplicationPreferences
+    public partial class ApplicationPreferences : UI.Preferences.ApplicationPreferences
     {
         #region constructors
         /// <summary>

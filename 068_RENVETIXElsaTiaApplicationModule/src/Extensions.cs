@@ -29,7 +29,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                 return;
 
             // A cleared selection gives a null option, and no value is written for it.
-            var newValue = ((Preferences.DropDownPreference.Option<ToolAutoOpenOptions>)e.NewValue)?.Value;
+            var newValue = ((RENVETIX.ElsaTia.UI.Preferences.DropDownPreference.Option<ToolAutoOpenOptions>)e.NewValue)?.Value;
             if (!newValue.HasValue)
                 return;
 
@@ -58,7 +58,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
 
             // Same flow as the auto-open handler, but the option carries a WindowOpenOption,
             // stored as its integer value.
-            var newValue = ((Preferences.DropDownPreference.Option<WindowOpenOption>)e.NewValue)?.Value;
+            var newValue = ((RENVETIX.ElsaTia.UI.Preferences.DropDownPreference.Option<WindowOpenOption>)e.NewValue)?.Value;
             if (!newValue.HasValue)
                 return;
 

@@ -6,7 +6,6 @@ using System.Windows.Data;
 using System.Windows.Media.Imaging;
 using RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.Framework;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Users;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
@@ -14,7 +13,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Ribbons;
-using RENVETIX.ElsaTia.UI.Ribbons.Settings;
 using RENVETIX.ElsaTia.UI.Services;
 
 #endregion

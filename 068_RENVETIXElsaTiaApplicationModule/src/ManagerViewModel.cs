@@ -8,18 +8,11 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Codings;
-using RENVETIX.ElsaTia.Model.CoreModel.Comments;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.CoreModel.Networks;
-using RENVETIX.ElsaTia.Model.CoreModel.Quotations;
-using RENVETIX.ElsaTia.Model.CoreModel.Tags;
-using RENVETIX.ElsaTia.Model.CoreModel.Documents;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.ViewModels;
-using RENVETIX.ElsaTia.UI.Behaviors;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.UI.Filters;
 using RENVETIX.ElsaTia.UI.Filters.Standard;
@@ -33,10 +26,7 @@ using System.Linq.Expressions;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Threading;
-using SortDirection = RENVETIX.ElsaTia.Model.Filters.SortDirection;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
-using RENVETIX.ElsaTia.UI.Managers.Common;
-using RENVETIX.ElsaTia.Model.Helpers;
 using RENVETIX.ElsaTia.UI.Documents.BusinessLogic;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers
@@ -48,7 +38,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
         where TItemViewModel : ModelViewModel<TItem>
         where TGroupViewModel : ModelViewModel<TGroup>
     {
-        private const string GroupSortPropertyName = nameof(ISortingInfo.Name);
+        private const string GroupSortPropertyName = nameof(Entity.Name);
         private readonly HashSet<INotifyPropertyChanged> _sortSubscribedGroupModels = new();
 
         protected IEnumerable<Entity> SelectWhenLoaded;
@@ -610,7 +600,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
         private void SmartGroupQuery_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             // Only a change of the query term alters which items a smart group holds.
-            if (e.PropertyName == nameof(QuerySmartGroup<Entity>.PackedTerm))
+            if (e.PropertyName == nameof(Model.CoreModel.Groups.Group.PackedTerm))
             {
                 Dispatcher.InvokeAsync(() =>
                 {

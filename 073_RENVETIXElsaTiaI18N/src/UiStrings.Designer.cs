@@ -1212,6 +1212,15 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Remember last state.
+        /// </summary>
+        public static string ApplicationPreferences__Remember_last_state {
+            get {
+                return ResourceManager.GetString("ApplicationPreferences__Remember_last_state", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Remember the size and position of the project window between sessions.
         /// </summary>
         public static string ApplicationPreferences__Remember_the_size_and_position_of_the_project_window {

@@ -7,5 +7,7 @@ public enum ListMode
   SingleColumn,
   Cloud,
   BarChart,
-  Treemap
+  Treemap,
+  Hierarchical = Hierarchy,
+  Flat = Details
 }

@@ -1,7 +1,6 @@
 using DevExpress.Mvvm.POCO;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Search;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.I18N;

@@ -17,35 +17,22 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Documents
     using System.Windows.Controls;
     using ApplicationModules.Common.AddDocuments;
     using ApplicationModules.Common.Dialogs;
-    using ApplicationModules.Common.Dialogs.SelectReferences;
-    using ApplicationModules.Common.GetFileLocation;
     using ApplicationModules.Common.Services;
-    using ApplicationModules.Managers.Common;
     using Common;
     using RENVETIX.ElsaTia.I18N;
-    using Model.AlternateDocument;
-    using Model.ApplicationSessionModel;
     using Model.BusinessModel.Documents;
     using Model.BusinessModel.Documents.Adding;
     using Model.BusinessModel.Documents.Adding.Services;
-    using Model.BusinessModel.Documents.Adding.Services.ArgsPreFilter;
-    using Model.BusinessModel.Images;
-    using Model.BusinessModel.Transcripts;
     using Model.CoreModel;
     using Model.CoreModel.Folders;
     using Model.CoreModel.Groups;
-    using Model.CoreModel.MediaAssets;
-    using Model.CoreModel.Resources;
     using Model.MediaModel;
-    using Model.ObjectRepositoryModel;
     using Model.Settings;
-    using Telemetry;
     using UI;
     using UI.Controls;
     using UI.Controls.Diagrams.Views;
     using UI.Controls.Lists;
     using UI.Services;
-    using ViewModels;
 
     /// <summary>
     /// Interaction logic for DocumentsManager.xaml

@@ -9,7 +9,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.MemoGroups
     using System.Text;
     using RENVETIX.ElsaTia.ApplicationModules.Common;
     using RENVETIX.ElsaTia.ApplicationModules.Common.Managers;
-    using RENVETIX.ElsaTia.ApplicationModules.Common.Spreadsheet;
     using RENVETIX.ElsaTia.ApplicationModules.Managers.Groups;
     using RENVETIX.ElsaTia.Common;
     using RENVETIX.ElsaTia.I18N;
@@ -27,7 +26,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.MemoGroups
     /// <summary>
     /// Interaction logic for MemoGroupsManager.xaml
     /// </summary>
-    public partial class MemoGroupsManager : IRemembersLastWindowPosition, IItemWithHelp
+    public partial class MemoGroupsManager : GroupManager, IRemembersLastWindowPosition, IItemWithHelp
     {
         /// <summary>
         /// Cached defaults for export handling.

@@ -21,7 +21,7 @@ using System.Windows;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.NetworkViewGroups
 {
-   public partial class NetworkViewGroupsManager : IRemembersLastWindowPosition, IItemWithHelp
+   public partial class NetworkViewGroupsManager : GroupManager, IRemembersLastWindowPosition, IItemWithHelp
    {
       /// <summary>
       /// Stores the column keys chosen in the last export, so the next export in this project

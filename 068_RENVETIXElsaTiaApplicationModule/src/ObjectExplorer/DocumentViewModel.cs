@@ -12,9 +12,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.ContextMenuManager;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.UI.Services.Tooltip;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer

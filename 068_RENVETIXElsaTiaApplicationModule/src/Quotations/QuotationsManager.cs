@@ -3,8 +3,6 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Services;
-using RENVETIX.ElsaTia.ApplicationModules.IO;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.MemoEditor;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModels;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Quotations;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.RelationTypes;

@@ -12,7 +12,6 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Internal;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Groups;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.Tools.Retrieval;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.I18N;

@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI.Filters;
-using RENVETIX.ElsaTia.UI.Filters.Helper;
 using RENVETIX.ElsaTia.UI.Filters.Standard;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.ToolBars;

@@ -18,10 +18,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags {
     using QuotationReader.ViewModels;
     using UI.Controls;
     using UI.ViewModels;
-    using Views.Dialogs;
     using Managers.Groups;
     using UI.Services;
-    using Common.Settings.Clients;
 
     public partial class TagsManagerViewModel : ManagerViewModel<Tag, TagGroup, TagsManagerTagViewModel, TagGroupViewModel> {
         #region keys

@@ -1,13 +1,10 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.Model.CoreGeneration;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
-using RENVETIX.ElsaTia.UI.List;
-using RENVETIX.ElsaTia.UI.Resources.Icons;
 using RENVETIX.ElsaTia.UI.ViewModels;
 using System;
 using System.Collections.Generic;
