@@ -10,7 +10,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers;
 
 public static class BrowserHelper
 {
-    public static void OpenDocumentsBrowser(Model.Core.ProjectSession projectSession, bool alwaysOpenNewInstance)
+    public static void OpenDocumentsBrowser(Model.Core.ProjectSession projectSession, bool alwaysOpenNewInstance = false)
     {
         OpenBrowserService.Execute(projectSession, new OpenBrowserService.Parameters
         {
@@ -24,7 +24,7 @@ public static class BrowserHelper
         });
     }
 
-    public static void OpenCodesBrowser(Model.Core.ProjectSession projectSession, bool alwaysOpenNewInstance)
+    public static void OpenCodesBrowser(Model.Core.ProjectSession projectSession, bool alwaysOpenNewInstance = false)
     {
         OpenBrowserService.Execute(projectSession, new OpenBrowserService.Parameters
         {
@@ -38,7 +38,7 @@ public static class BrowserHelper
         });
     }
 
-    public static void OpenMemosBrowser(Model.Core.ProjectSession projectSession, bool alwaysOpenNewInstance)
+    public static void OpenMemosBrowser(Model.Core.ProjectSession projectSession, bool alwaysOpenNewInstance = false)
     {
         OpenBrowserService.Execute(projectSession, new OpenBrowserService.Parameters
         {
@@ -52,7 +52,7 @@ public static class BrowserHelper
         });
     }
 
-    public static void OpenQuotationsBrowser(Model.Core.ProjectSession projectSession, bool alwaysOpenNewInstance)
+    public static void OpenQuotationsBrowser(Model.Core.ProjectSession projectSession, bool alwaysOpenNewInstance = false)
     {
         OpenBrowserService.Execute(projectSession, new OpenBrowserService.Parameters
         {
@@ -66,7 +66,7 @@ public static class BrowserHelper
         });
     }
 
-    public static void OpenNetworkViewsBrowser(Model.Core.ProjectSession projectSession, bool alwaysOpenNewInstance)
+    public static void OpenNetworkViewsBrowser(Model.Core.ProjectSession projectSession, bool alwaysOpenNewInstance = false)
     {
         OpenBrowserService.Execute(projectSession, new OpenBrowserService.Parameters
         {
@@ -80,7 +80,7 @@ public static class BrowserHelper
         });
     }
 
-    public static void OpenProjectExplorerBrowser(Model.Core.ProjectSession projectSession, bool alwaysOpenNewInstance)
+    public static void OpenProjectExplorerBrowser(Model.Core.ProjectSession projectSession, bool alwaysOpenNewInstance = false)
     {
         // This and the co-occurrence panel set RegisterClosing and pass no PostCreationAction, so
         // SetupKeyBindings is not called for them.
@@ -96,7 +96,7 @@ public static class BrowserHelper
         });
     }
 
-    public static void OpenCooccurrenceExplorerBrowser(Model.Core.ProjectSession projectSession, bool alwaysOpenNewInstance)
+    public static void OpenCooccurrenceExplorerBrowser(Model.Core.ProjectSession projectSession, bool alwaysOpenNewInstance = false)
     {
         OpenBrowserService.Execute(projectSession, new OpenBrowserService.Parameters
         {

@@ -129,7 +129,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
         {
             return new List<string>
                 {
-                    I18N.UiStrings.TranscriptViewModel__CreateExpandMenu.UiString()
+                    I18N.I18N.UiStrings.TranscriptViewModel__CreateExpandMenu.UiString()
                 };
         }
 
@@ -144,10 +144,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
             // ReSharper disable once PossibleNullReferenceException
             TitledContextMenu menu = new TitledContextMenu
             {
-                Title = string.Format(I18N.UiStrings.TranscriptViewModel__CreateContextMenu__menu_Title, DocumentName)
+                Title = string.Format(I18N.I18N.UiStrings.TranscriptViewModel__CreateContextMenu__menu_Title, DocumentName)
             };
 
-            AddExpandMenu(menu, I18N.UiStrings.TranscriptViewModel__CreateContextMenu.UiString());
+            AddExpandMenu(menu, I18N.I18N.UiStrings.TranscriptViewModel__CreateContextMenu.UiString());
 
             menu.Items.Add(new Separator());
             AddCopyToClipboradCommand(menu);
@@ -157,7 +157,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 
             item = new MenuItem
             {
-                Header = I18N.UiStrings.TranscriptViewModel__CreateContextMenu__item_Header.UiString(),
+                Header = I18N.I18N.UiStrings.TranscriptViewModel__CreateContextMenu__item_Header.UiString(),
                 Command = Commands.OpenTranscriptCommand,
                 Icon = IconLoader.GetImage(Size._16x16, "UI/Entities/TextDocument".NlsNeutral())
             };
@@ -167,7 +167,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 
             item = new MenuItem
             {
-                Header = I18N.UiStrings.TranscriptViewModel__CreateContextMenu__item_Header2.UiString(),
+                Header = I18N.I18N.UiStrings.TranscriptViewModel__CreateContextMenu__item_Header2.UiString(),
                 Command = Commands.DeleteTranscriptCommand,
                 Icon = IconLoader.GetImage(Size._16x16, "UI/Commands/Delete".NlsNeutral())
             };
@@ -181,10 +181,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
             // ReSharper disable once PossibleNullReferenceException
             TitledContextMenu menu = new TitledContextMenu
             {
-                Title = string.Format(I18N.UiStrings.TranscriptViewModel__CreateMultiSelectionContextMenu__menu_Title, DocumentName)
+                Title = string.Format(I18N.I18N.UiStrings.TranscriptViewModel__CreateMultiSelectionContextMenu__menu_Title, DocumentName)
             };
 
-            AddExpandMenu(menu, I18N.UiStrings.TranscriptViewModel__CreateMultiSelectionContextMenu.UiString());
+            AddExpandMenu(menu, I18N.I18N.UiStrings.TranscriptViewModel__CreateMultiSelectionContextMenu.UiString());
 
             menu.Items.Add(new Separator());
             AddCopyToClipboradCommand(menu);
@@ -194,7 +194,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 
             item = new MenuItem
             {
-                Header = I18N.UiStrings.TranscriptViewModel__CreateMultiSelectionContextMenu__item_Header.UiString(),
+                Header = I18N.I18N.UiStrings.TranscriptViewModel__CreateMultiSelectionContextMenu__item_Header.UiString(),
                 Command = Commands.DeleteTranscriptCommand,
                 Icon = IconLoader.GetImage(Size._16x16, "UI/Commands/Delete".NlsNeutral())
             };

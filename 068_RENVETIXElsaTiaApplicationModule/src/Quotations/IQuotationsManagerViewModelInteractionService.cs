@@ -22,7 +22,7 @@ public interface IQuotationsManagerViewModelInteractionService : IManagerViewMod
 
     void ExecuteMerge(MergeQuotationsParameters mergeParameters);
 
-    Tag CreateSmartTag(Common.Managers.Tags.CreateSmartCodeDialogClient client);
+    Tag CreateSmartTag(QueryEditors.ViewModels.CreateSmartCodeDialogClient client);
 
     RelationTypeDefinition AskForRelationTypeNames(RelationTypeNamingRule namingRule);
 

@@ -168,7 +168,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Quotations
             if (CreateDialog.Create(UiService, client) == true && client.IsValid)
             {
                 client.Execute(UiService);
-                return client.SmartCode;
+                return client.Tag;
             }
 
             return null;
@@ -433,7 +433,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Quotations
         public void EditComment(Entity entity, FloatingPosition? position = default)
         {
             // The position argument is ignored; the comment editor decides its own placement.
-            _ = CommentaryControl.EditComment(entity, Session, UiService, true, null);
+            CommentaryControl.EditComment(entity, Session, UiService, true, null);
         }
 
         /// <summary>

@@ -71,7 +71,7 @@ public class DefaultCreateNewCategoryValueAndCodeService
 			bool wasInActions = false;
 			// If the link action is part of the batch, the batch runs it; otherwise it runs alone
 			// below, so it is never executed twice.
-			parameters.Actions?.Execute (wu, ref onCompleted, act => {
+			parameters.Actions?.Execute (wu, out onCompleted, act => {
 				if (act == linkAction) {
 					wasInActions = true;
 				}

@@ -68,7 +68,7 @@ public class DefaultCreateNewRelationService
 				bool wasInActions = false;
 				// The batch runs the link action if it holds it; otherwise it runs alone, so it
 				// never runs twice.
-				parameters.Actions?.Execute (wu, ref onCompleted, act => {
+				parameters.Actions?.Execute (wu, out onCompleted, act => {
 					if (act == linkAction) {
 						wasInActions = true;
 					}

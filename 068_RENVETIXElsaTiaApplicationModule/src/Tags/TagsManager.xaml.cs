@@ -449,11 +449,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
                 return null;
             }
 
-            // The client is executed only after validation, and its SmartCode is returned
+            // The client is executed only after validation, and its Tag is returned
             // afterwards, so it must be set by Execute.
             client.Execute(UiService);
 
-            return client.SmartCode;
+            return client.Tag;
         }
 
         void ITagsManagerViewModelInteractionService.EditSmartTag(Tag tag)

@@ -206,7 +206,7 @@ public class AnnotationViewModel : ViewModelBase, IDisposable
 
 		UiService.ExecuteWork(
 			false,
-			I18N.UiStrings.Global__Coding.UiString(),
+			RENVETIX.ElsaTia.I18N.UiStrings.Global__Coding.UiString(),
 			(wu) => LinkToCore(codename, wu, effectivePrincipal));
 
 	}
@@ -306,7 +306,7 @@ public class AnnotationViewModel : ViewModelBase, IDisposable
 		if (links.Any())
 		{
 			this.LinkingInProgress = true;
-			this.UiService.ExecuteWork(false, I18N.UiStrings.Global__Remove_Coding.UiString(), (wu) =>
+			this.UiService.ExecuteWork(false, RENVETIX.ElsaTia.I18N.UiStrings.Global__Remove_Coding.UiString(), (wu) =>
 			{
 				var action = new DeleteLinksAction(session, links);
 				if (action.IsValid(wu)) { action.Execute(wu); }
