@@ -14,7 +14,7 @@ namespace RENVETIX.ElsaTia.UI.TranscriptNavigation
     /// moves locations between them while a navigation session for that transcript is open and not
     /// suspended.
     /// </summary>
-    public class TranscriptNavigator
+    public partial class TranscriptNavigator
     {
         public enum MediaControl
         {

@@ -50,7 +50,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
         /// </summary>
         public ISet<Layer> Layers
         {
-            get { return (Entity as Document)?.Layers ?? new HashSet<Layer>(); }
+            get { return (ISet<Layer>)(Entity as Document)?.Layers ?? new HashSet<Layer>(); }
         }
 
         public override bool ParentIsGroup { get { return Parent is DocumentGroupModel; } }
@@ -157,7 +157,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
         {
             if (Entity is Document doc)
             {
-                DefaultDocumentActionService.Execute(((ISessionProvider)this).GetSession(),
+                DefaultDocumentActionService.Execute(GetSession(),
                     new DefaultDocumentActionService.Parameters { Source = doc, WasMouseInitiated = true });
             }
         }

@@ -194,7 +194,7 @@ public class EntitiesTreeViewModel : ObjectExplorerTreeViewModel
             }
             else if (EntityClassification == Classification.Tags)
             {
-                foreach (var tag in VisibleTags)
+                foreach (Tag tag in VisibleTags)
                 {
                     if (CommonCommands.DetermineTagsWithTextQuotations(new List<Tag> { tag }, false)?.Any() == true)
                     {
@@ -204,7 +204,7 @@ public class EntitiesTreeViewModel : ObjectExplorerTreeViewModel
             }
             else if (EntityClassification == Classification.TagGroups)
             {
-                foreach (var tagGroup in VisibleTagGroups)
+                foreach (TagGroup tagGroup in VisibleTagGroups)
                 {
                     if (CommonCommands.DetermineTagGroupsWithTextQuotations(new List<TagGroup> { tagGroup }, false)
                             ?.Any()

@@ -25,6 +25,7 @@ using RENVETIX.ElsaTia.UI.DragAndDrop;
 using RENVETIX.ElsaTia.UI.Services.DragDrop;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 {
@@ -238,7 +239,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
             // into rect.
             DragImageProvider imageProvider = new VisualsDragImageProvider(feedbackItems.Select(item => {
                 var rect = default(Rect);
-                return (e.GetDragImageVisual(item, ref rect), rect);
+                return (e.GetDragImageVisual(item, out rect), rect);
             }).ToArray());
             return (dataObject, imageProvider);
         }

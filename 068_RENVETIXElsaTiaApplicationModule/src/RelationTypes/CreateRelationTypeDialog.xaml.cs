@@ -10,6 +10,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.Model.BusinessModel;
+using ValidationError = RENVETIX.ElsaTia.Model.BusinessModel.ValidationError;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.RelationTypes
 {
@@ -210,7 +211,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.RelationTypes
         var validationError = validationErrors.First();
         if (validationError is InvalidNameError)
         {
-          error = string.IsNullOrWhiteSpace(name) ? UiStrings.Global__Relation_must_have_a_name.UiString() : UiStrings.Global__Name_cannot_be_used.UiString();
+          error = string.IsNullOrWhiteSpace(name) ? UiStrings.Global__Relation_must_have_a_name〳Period〵.UiString() : UiStrings.Global__Name_cannot_be_used〳Period〵.UiString();
         }
         else
         {

@@ -249,7 +249,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Services
       var settings = new QuotationReaderSettingsMapper(Settings.Default, "NavigationQuotationReaderMargin", "NavigationQuotationReaderComment", "NavigationQuotationReaderItemSize");
       var vm = new QuotationReaderViewModel(view, Session, parameters.UiService, settings, true, true);
       view.DataContext = vm;
-      AddAuxiliaryItemParameters info = new AddAuxiliaryItemParameters(parameters.Caption, view);
+      AddAuxiliaryItemParameters info = new AddAuxiliaryItemParameters(parameters.Caption, view, default(ContentArea), default(ContentLocation), false);
       info.RestoreLastWindowPosition = false;
       info.SkipPositionCheck = true;
       var item = Session.MainWindow.AuxiliaryContent.Add(info);

@@ -141,7 +141,7 @@ public class AnnotationViewModel : ViewModelBase, IDisposable
 				// that link seeds the CodingItem.
 				CodingItem[] newItems = newTags.Select(each => each.OutgoingLinks.FirstOrDefault(eachLink => eachLink.Source == each))
 					.ToArray()
-					.Select(each => new CodingItem(each, IsReadonly, Session, UiService))
+					.Select(each => new CodingItem(each, IsReadonly, Session as ProjectUiSession, UiService))
 					.ToArray();
 				if (newItems != null) { myItems.UnionWith(newItems); }
 				// Each new item's AI flag is true only when some coding link from its tag to this
@@ -166,7 +166,7 @@ public class AnnotationViewModel : ViewModelBase, IDisposable
 		// its own suggested item; with no quotation at all, every suggestion ends up here.
 		foreach (SuggestedTag suggested in sugCodes)
 		{
-			myItems.Add(new CodingItem(suggested, Session, IsReadonly));
+			myItems.Add(new CodingItem(suggested, Session as ProjectUiSession, IsReadonly));
 		}
 
 		CodingItems.AddRange(myItems);

@@ -183,6 +183,11 @@ public class CodingItem : INotifyPropertyChanged, IDisposable
         PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }
 
+    /// <summary>
+    /// Tells the view to read every property again, as after a change of the colour theme.
+    /// </summary>
+    public void Update() => OnPropertyChanged(string.Empty);
+
     public void Dispose()
     {
         if (Tag != null)

@@ -838,7 +838,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModel
             UiString text_NCodings = UiStrings.QuotationItem__〳0〵_Codings.UiString();
             if (AnnotationViewModel == null)
             {
-                NumberOfCodingsText = text_NoCoding.Format();
+                NumberOfCodingsText = text_NoCoding;
                 return;
             }
 
@@ -848,15 +848,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModel
             switch (count)
             {
                 case 0:
-                    NumberOfCodingsText = text_NoCoding.Format(count);
+                    NumberOfCodingsText = string.Format(text_NoCoding, count);
                     break;
 
                 case 1:
-                    NumberOfCodingsText = text_OneCoding.Format(count);
+                    NumberOfCodingsText = string.Format(text_OneCoding, count);
                     break;
 
                 default:
-                    NumberOfCodingsText = text_NCodings.Format(count);
+                    NumberOfCodingsText = string.Format(text_NCodings, count);
                     break;
             }
         }

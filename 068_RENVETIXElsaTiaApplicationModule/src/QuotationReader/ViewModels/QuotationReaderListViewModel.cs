@@ -35,6 +35,7 @@ using RENVETIX.ElsaTia.UI.Filters;
 using RENVETIX.ElsaTia.UI.Services;
 using static RENVETIX.ElsaTia.I18N.UiStrings;
 using WorkOutcome = RENVETIX.ElsaTia.Model.Core.WorkUnit.WorkOutcome;
+using SecureClipboard = RENVETIX.ElsaTia.UI.DragAndDrop.SecureClipboard;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModels
 {
@@ -1067,13 +1068,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModel
             {
                 PropertyChangedEventManager.AddHandler(source,
                                                        Source_PropertyChanged,
-                                                       nameof(Source__.Grounding));
+                                                       nameof(Document.Grounding));
             }
         }
 
         private void Source_PropertyChanged(Object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == nameof(Source__.Grounding))
+            if (e.PropertyName == nameof(Document.Grounding))
             {
                 if (sender is Source source)
                 {
@@ -1096,7 +1097,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModel
         {
             PropertyChangedEventManager.RemoveHandler(source,
                                                       Source_PropertyChanged,
-                                                      nameof(Source__.Grounding));
+                                                      nameof(Document.Grounding));
         }
 
         private void ProjectDocuments_CollectionChanged(Object                   sender,
@@ -1406,7 +1407,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModel
             // Resolving may leave the context unresolved when no quotation exists at its location
             // yet. In that case a new quotation is created at that location. Otherwise the item is
             // only re-bound to the quotation the context now holds.
-            context.ResolveQuotation(resolveGrounding: true);
+            context.ResolveQuotation(force: true);
             if (context.IsUnresolved)
             {
                 var         parameters = new TextualContentIteratorService.Parameters

@@ -22,12 +22,12 @@ public class TextEditorHostWindow : ITextEditorHostWindow
 	{
 		// Raised on every closing attempt, before any cancellation is known, so subscribers should
 		// save without assuming the window will close.
-		RequestSave?.Invoke(this, new FloatableItem.RequestSaveEventArgs());
+		RequestSave?.Invoke(this, new FloatableItem.RequestSaveEventArgs(false, RENVETIX.ElsaTia.Model.Core.RequestSaveReason.Close, false));
 	}
 
 	private void WindowClosed(object sender, EventArgs e)
 	{
-		Closed?.Invoke(this, new FloatableItem.CloseEventArgs());
+		Closed?.Invoke(this, new FloatableItem.CloseEventArgs(FloatableItem.CloseReason.ExplicitClose));
 	}
 
 	public Window Owner { get; }
