@@ -50,7 +50,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
 
         #region Properties
 
-        public ProjectUiSession Session { get; }
+        public ProjectUiSession Session { get; protected set; }
 
         /// <summary>
         /// The list control that shows the browser's items.

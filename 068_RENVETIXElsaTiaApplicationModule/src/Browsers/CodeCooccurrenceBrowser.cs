@@ -18,7 +18,7 @@ public class CodeCooccurrenceBrowser : ObjectExplorerBrowser, UI.IRemembersLastW
     static CodeCooccurrenceBrowser()
     {
         // By default the panel is opened the way it was left last time.
-        OpenOptionSetting = new ApplicationSetting<int>(new IntegerSettingDefinition(new Guid("{55F92A91-5C06-4D1D-8FF4-75692FF9E4ED}"), defaultValue: (int)UI.ToolOpenOptions.RetainLastState));
+        OpenOptionSetting = new ApplicationSetting<int>(new IntegerSettingDefinition(new Guid("{55F92A91-5C06-4D1D-8FF4-75692FF9E4ED}"), defaultValue: (int)UI.WindowOpenOption.RemeberLastState));
         // By default the panel does not reopen at startup, whatever was stored at close.
         AutoOpenOptionSetting = new ApplicationSetting<int>(new IntegerSettingDefinition(new Guid("{698257CF-FBCA-4105-9382-7C211E79EC70}"), defaultValue: (int)UI.ToolAutoOpenOptions.Never));
         LastWindowPosition = new UserProjectSetting<SimpleValueDictionary>(new SimpleValueDictionarySettingDefinition(new Guid("{0FA069B2-3C02-4FBD-A59A-8CD5C672E58F}")));

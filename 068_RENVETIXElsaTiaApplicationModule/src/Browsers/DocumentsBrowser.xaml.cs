@@ -31,7 +31,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
     /// <summary>
     /// Open option application setting for the DocumentsBrowser
     /// </summary>
-    public static readonly ApplicationSetting<int> OpenOptionSetting = new ApplicationSetting<int>(new IntegerSettingDefinition(new Guid("{72B15885-AB6A-4655-86C0-DDB5C4954F45}".NlsNeutral()), (int)ListOpenOption.OpenInNewWindow));
+    public static readonly ApplicationSetting<int> OpenOptionSetting = new ApplicationSetting<int>(new IntegerSettingDefinition(new Guid("{72B15885-AB6A-4655-86C0-DDB5C4954F45}".NlsNeutral()), (int)WindowOpenOption.OpenInNewWindow));
     /// <summary>
     /// Autoopen application setting for the DocumentsBrowser
     /// </summary>
@@ -99,7 +99,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
       // The folder cache must exist before the collection view model asks for active folders; the
       // call is a no-op once the cache is built.
       this.InitializeFolderCache();
-      return new FolderAwareCollectionViewModel<Document, FolderAwareDocumentViewModel>((IModelViewModelFactory<Document, FolderAwareDocumentViewModel>)this.ViewModelFactory, (object)this, propertyPath, this.GetActiveFolders, loadFolders: true);
+      return new FolderAwareCollectionViewModel<Document, FolderAwareDocumentViewModel>((IModelViewModelFactory<Document, FolderAwareDocumentViewModel>)this.ViewModelFactory, (object)this, propertyPath, this.GetActiveFolders, true);
     }
 
     /// <summary>

@@ -15,7 +15,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using Binding = System.Windows.Data.Binding;
-using Box = RENVETIX.ElsaTia.UI.Reporting.Box;
 using Debug = System.Diagnostics.Debug;
 using ListSetting = RENVETIX.ElsaTia.Model.Settings.ProjectSetting<RENVETIX.ElsaTia.Model.Settings.SimpleValueDictionary>;
 using UiStrings = RENVETIX.ElsaTia.I18N.UiStrings;

@@ -32,7 +32,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
     /// <summary>
     /// Open option application setting for the MemosBrowser
     /// </summary>
-    public static readonly ApplicationSetting<int> OpenOptionSetting = new ApplicationSetting<int>(new IntegerSettingDefinition(new Guid("{B18832EE-8973-4F25-BF8C-AA8A5790B405}".NlsNeutral()), (int)ListOpenOption.OpenInNewWindow));
+    public static readonly ApplicationSetting<int> OpenOptionSetting = new ApplicationSetting<int>(new IntegerSettingDefinition(new Guid("{B18832EE-8973-4F25-BF8C-AA8A5790B405}".NlsNeutral()), (int)WindowOpenOption.OpenInNewWindow));
 
     /// <summary>
     /// Autoopen application setting for the MemosBrowser
@@ -101,7 +101,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
       // The folder cache must exist before the collection view model asks for active folders;
       // repeat calls do nothing.
       this.InitializeFolderCache();
-      return new FolderAwareCollectionViewModel<Memo, FolderAwareMemoViewModel>((IModelViewModelFactory<Memo, FolderAwareMemoViewModel>)this.ViewModelFactory, (object)this, propertyPath, this.GetActiveFolders, loadFolders: true);
+      return new FolderAwareCollectionViewModel<Memo, FolderAwareMemoViewModel>((IModelViewModelFactory<Memo, FolderAwareMemoViewModel>)this.ViewModelFactory, (object)this, propertyPath, this.GetActiveFolders, true);
     }
 
     /// <summary>

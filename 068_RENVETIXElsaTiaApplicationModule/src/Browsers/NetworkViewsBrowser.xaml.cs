@@ -67,7 +67,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
             {
                 // The folder lookup is deferred through FolderCache?., so view models created
                 // before InitializeFolderCache runs get null instead of throwing.
-                ViewModelFactory = new ManagerModelViewModelFactory<NetworkView, FolderAwareNetworkViewModel>((NetworkView networkView) => new FolderAwareNetworkViewModel(base.Session, networkView, (Folder folder) => FolderCache?.GetFolderModel(folder), draggable: true));
+                ViewModelFactory = new ManagerModelViewModelFactory<NetworkView, FolderAwareNetworkViewModel>((NetworkView networkView) => new FolderAwareNetworkViewModel(base.Session, networkView, (Folder folder) => FolderCache?.GetFolderModel(folder)));
             }
 
             string collectionBindingPath = I18NHelper.ExpressionPath<NetworkViewsBrowser>((NetworkViewsBrowser source) => source.Session.Project.NetworkViews);

@@ -229,6 +229,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
         }
 
         /// <summary>
+        /// The cached quotations that pass the filter; all of them for no filter.
+        /// </summary>
+        private IEnumerable<Entity> GetFilteredEntities(Predicate<object> filter)
+        {
+            if (filter == null)
+                return CachedEntities;
+            return CachedEntities.Where(e => filter.Invoke(e)).ToList();
+        }
+
+        /// <summary>
         /// Setting the same project again is a no-op, so the handler is never attached twice. For a
         /// different project the old handler is removed first.
         /// </summary>

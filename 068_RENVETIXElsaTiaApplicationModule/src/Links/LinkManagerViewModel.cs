@@ -1122,7 +1122,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Links
             /// A null set of relation types gives a null predicate, so no filtering is applied. An
             /// empty set gives a predicate that rejects every link.
             /// </summary>
-            protected override Predicate<object> GetPredicate()
+            protected internal override Predicate<object> GetPredicate()
             {
                 // Copied to an array once, so each evaluation of the predicate does not
                 // re-enumerate the source.
@@ -1174,7 +1174,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Links
                 Contract.RequiresNotNull(criterion, nameof(criterion));
 
                 CanEnableOrDisable = true;
-                DisplayMember = nameof(ProjectLibraryObject.Name);
+                DisplayMember = nameof(Entity.Name);
                 Criterion = criterion;
 
                 OwnerViewModel = owner;
@@ -1236,7 +1236,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Links
                 Contract.RequiresNotNull(criterion, nameof(criterion));
 
                 CanEnableOrDisable = true;
-                DisplayMember = nameof(ProjectLibraryObject.Name);
+                DisplayMember = nameof(Entity.Name);
                 UnionHeading = UiStrings.LinkManagerViewModel_LinkRelationTypeVmCriterion_GlobalTagSingleItemCriterion_GlobalTagMultipleItemsCriterion__Showing_links_whose_source_or_target_is_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵.UiString();
                 IntersectionHeading = UiStrings.LinkManagerViewModel_LinkRelationTypeVmCriterion_GlobalTagSingleItemCriterion_GlobalTagMultipleItemsCriterion__Showing_links_whose_source_or_target_is_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵.UiString();
                 Items = criterion.Items;
@@ -1353,7 +1353,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Links
                 OwnerViewModel = owner;
 
                 CanEnableOrDisable = true;
-                DisplayMember = nameof(ProjectLibraryObject.Name);
+                DisplayMember = nameof(Entity.Name);
                 Criterion = criterion;
 
                 Heading = UiStrings.Global__Filter_quotations_coded_with_Item.UiString();
@@ -1412,7 +1412,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Links
                 Contract.RequiresNotNull(criterion, nameof(criterion));
 
                 CanEnableOrDisable = true;
-                DisplayMember = nameof(ProjectLibraryObject.Name);
+                DisplayMember = nameof(Entity.Name);
                 UnionHeading = UiStrings.Global__Filter_quotations_coded_with_Operator_all_Operator_of_the.UiString();
                 IntersectionHeading = UiStrings.LinkManagerViewModel_LinkRelationTypeVmCriterion_GlobalTagSingleItemCriterion_GlobalTagMultipleItemsCriterion_GlobalQuotationSingleItemCriterion_GlobalQuotationMultipleItemsCriterion__Showing_links_whose_source_or_target_is_coded_with.UiString();
                 Items = criterion.Items;

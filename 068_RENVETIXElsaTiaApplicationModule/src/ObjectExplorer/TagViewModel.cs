@@ -207,7 +207,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 
         protected override string GetIconPath()
         {
-            return TagIconConverter.GetImageName(Tag);
+            return TagIconConverter.GetImageName(new object[] { Tag });
         }
 
         public bool MatchesFilter { get; set; }

@@ -21,6 +21,7 @@ using RENVETIX.ElsaTia.UI.ViewModels;
 using RENVETIX.ElsaTia.UI.ToolBars;
 using static RENVETIX.ElsaTia.I18N.UiStrings;
 using System.Windows.Threading;
+using DataFormat = RENVETIX.ElsaTia.ApplicationModules.Common.Managers.DataFormat;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.RelationTypes
 {
@@ -426,7 +427,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.RelationTypes
 
             // Renaming applies only to the single focused relation type. Any other selection does
             // nothing.
-            RelationTypeContextMenu.RenameRelationType(rtvm.Relation, InteractionService.UiService, Session);
+            RelationTypeContextMenu.RenameRelationType(rtvm.Relation, (IUiService)InteractionService.UiService, Session);
         }
 
         #region DuplicateRelationTypeCommand
@@ -716,7 +717,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.RelationTypes
 
         private void UpdateLinkCollection()
         {
-            foreach (RelationTypeViewModel ctvm in Items.Source)
+            foreach (RelationTypeViewModel ctvm in (System.Collections.IEnumerable)Items.Source)
             {
                 ctvm.UpdateExplicitEntries();
             }
@@ -758,7 +759,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.RelationTypes
             if (Items == null)
                 return;
 
-            var viewModelCollection = Items.Source;
+            var viewModelCollection = (IEnumerable<RelationTypeViewModel>)Items.Source;
             // Relations with no view model in the current list, for example those of the other
             // category, are silently dropped. The selection follows the order of the given
             // relations.

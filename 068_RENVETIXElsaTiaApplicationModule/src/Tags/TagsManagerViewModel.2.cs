@@ -29,6 +29,7 @@ using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.ViewModels;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
+using DataFormat = RENVETIX.ElsaTia.ApplicationModules.Common.Managers.DataFormat;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
 {
@@ -467,7 +468,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
         }
         private void CreateCodeGroup_Execute()
         {
-            var ps = new NewGroupService<TagGroup, Tag>.Parameters<Tag>(SelectedTags, InteractionService.UiService);
+            var ps = new NewGroupService<TagGroup, Tag>.Parameters<Tag>(SelectedTags, (IUiService)InteractionService.UiService);
             NewGroupService<TagGroup, Tag>.Execute(Session, ps);
         }
 
