@@ -8,7 +8,7 @@ using RENVETIX.ElsaTia.Common.Internal;
 
 namespace RENVETIX.ElsaTia.Common
 {
-    public static class CollectionExtensions
+    public static partial class CollectionExtensions
     {
         #region ////////////////  Instance Members  ////////////////
 

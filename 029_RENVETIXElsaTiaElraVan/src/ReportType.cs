@@ -19,5 +19,6 @@ namespace RENVETIX.ElsaTia.ElraVan
         Code = SimpleList,
         MemosReport = SimpleList,
         Quotation = SimpleList,
+        Document = SimpleList,
     }
 }

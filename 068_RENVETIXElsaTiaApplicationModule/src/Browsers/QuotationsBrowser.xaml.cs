@@ -234,8 +234,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
         private IEnumerable<Entity> GetFilteredEntities(Predicate<object> filter)
         {
             if (filter == null)
-                return CachedEntities;
-            return CachedEntities.Where(e => filter.Invoke(e)).ToList();
+                return CachedEntities.OfType<Entity>();
+            return CachedEntities.OfType<Entity>().Where(e => filter.Invoke(e)).ToList();
         }
 
         /// <summary>

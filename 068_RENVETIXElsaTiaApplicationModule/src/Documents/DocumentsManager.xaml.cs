@@ -99,7 +99,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Documents
 
             // The report title is registered under the Document report type name, so reports
             // started from this manager pick up the document caption.
-            this.ReportTexts.ReportTitle[UI.Services.ReportType.Document.ToString()] = UiStrings.Global__Document_Report.UiString();
+            this.ReportTexts.ReportTitle[RENVETIX.ElsaTia.ElraVan.ReportType.Document.ToString()] = UiStrings.Global__Document_Report.UiString();
         }
 
         /// <inheritdoc />

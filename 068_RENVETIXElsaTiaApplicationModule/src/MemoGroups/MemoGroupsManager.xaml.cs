@@ -331,11 +331,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.MemoGroups
             // The first argument is the column key stored in the cached defaults; the default
             // selection refers to "Memo", so renaming these keys drops them from existing saved
             // selections.
-            ExcelExportColumnDefinition definition = new ExcelExportColumnDefinition("Count".NlsNeutral(), (String)UiStrings.Global__Memos.UiString(), getCount, DataFormat.Int32, 12, RENVETIX.ElsaTia.ApplicationModules.Common.Internal.HorizontalOrientation.Center);
+            ExcelExportColumnDefinition definition = new ExcelExportColumnDefinition("Count".NlsNeutral(), (String)UiStrings.Global__Memos.UiString(), getCount, DataFormat.Integer, 12, RENVETIX.ElsaTia.ApplicationModules.Common.Internal.HorizontalOrientation.Center);
             definitions.Add(definition);
 
             Func<Entity, Object> getMemos = (Entity e) => this.CreateGroupString(this.GetMemos(e));
-            definition = new ExcelExportColumnDefinition("Memo".NlsNeutral(), (String)UiStrings.Global__Memo.UiString(), getMemos, DataFormat.SString, 40, RENVETIX.ElsaTia.ApplicationModules.Common.Internal.HorizontalOrientation.Left);
+            definition = new ExcelExportColumnDefinition("Memo".NlsNeutral(), (String)UiStrings.Global__Memo.UiString(), getMemos, DataFormat.String, 40, RENVETIX.ElsaTia.ApplicationModules.Common.Internal.HorizontalOrientation.Left);
             definitions.Add(definition);
 
             definitions.Add(this.GetCommentDefinition());

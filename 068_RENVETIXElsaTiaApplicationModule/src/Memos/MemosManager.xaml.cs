@@ -115,7 +115,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Memos
             };
 
             var title = UiStrings.Global__Set_Memo_Type.UiString();
-            var text = UiStrings.MemosManager__Select_a_category_for_your_memo_s_.UiString();
+            var text = UiStrings.MemosManager__Select_a_category_for_your_memo〳ParenOpen〵s〳ParenClose〵〳Period〵.UiString();
 
             var buttonsViewModel = new ButtonsViewModel(configuration);
             var dialog = AtlasDialog.ModalDialog(new SetMemoTypeDialog(Session, UiService, memos), title, text,
@@ -247,7 +247,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Memos
         protected override UiString NotDeletedGroupReason => global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Memo_Group_〳0〵_cannot_be_deleted_as_it_is.UiString();
 
         protected override UiString NotDeletedGroupsReason =>
-            UiStrings.MemosManager__Memo_Groups_sNewline_s_cannot_be_deleted_as_they_are_used_in.UiString();
+            UiStrings.MemosManager__Memo_Groups〳Newline〵〳0〵cannot_be_deleted_as_they_are_used_in.UiString();
 
         #endregion
 
@@ -267,7 +267,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Memos
         {
             // Collects entities in displayed sort order, then applies the global filter, so the
             // result keeps that order but leaves out items the global filter hides.
-            var allSortedEntities = ItemsList.GetAllItems<IEntityViewModel>(listIsSorted: true)
+            var allSortedEntities = ItemsList.GetAllItems<IEntityViewModel>(sorted: true)
                 .Select(viewModel => viewModel.Entity)
                 .ToArray();
 
@@ -280,7 +280,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Memos
         /// </summary>
         public override IReadOnlyCollection<Entity> GetSelectedItemsSorted()
         {
-            return ItemsList.GetSelectedItems<IEntityViewModel>(listIsSorted: true)
+            return ItemsList.GetSelectedItems<IEntityViewModel>(sorted: true)
                 .Select(viewModel => viewModel.Entity)
                 .ToArray();
         }
@@ -296,7 +296,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Memos
                 return Array.Empty<Entity>();
             }
 
-            var allFilteredEntities = service.GetFilteredItems<IEntityViewModel>(listIsSorted: true).
+            var allFilteredEntities = service.GetFilteredItems<IEntityViewModel>(sorted: true).
                 Select(viewModel => viewModel.Entity)
                 .ToArray();
 

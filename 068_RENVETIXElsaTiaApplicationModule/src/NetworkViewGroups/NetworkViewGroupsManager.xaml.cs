@@ -18,6 +18,7 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.I18N;
 using System.Windows;
+using DataFormat = RENVETIX.ElsaTia.ApplicationModules.Common.Managers.DataFormat;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.NetworkViewGroups
 {

@@ -350,7 +350,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.TagGroups
         "Count".NlsNeutral(),
         UiStrings.Global__Codes.UiString(),
         getValue,
-        DataFormat.Int,
+        DataFormat.Integer,
         10,
         HorizontalOrientation.Right
       );

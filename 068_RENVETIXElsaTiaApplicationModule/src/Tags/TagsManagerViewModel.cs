@@ -134,6 +134,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
 
         protected internal override Func<object, ApplicationModules.Common.Lists.ViewModel.TagGroupViewModel, bool> ItemInGroupPredicate => IsItemInGroup;
 
+        /// <summary>
+        /// Whether the code of a row is a member of the code group.
+        /// </summary>
+        private bool IsItemInGroup(object item, ApplicationModules.Common.Lists.ViewModel.TagGroupViewModel groupViewModel)
+        {
+            var tag = (item as TagsManagerTagViewModel)?.Model ?? item as Tag;
+            return tag != null && GetItemInGroupPredicateCache(groupViewModel).Contains(tag);
+        }
+
         private bool ChangeSelectedItems = true;
 
         public override bool IsTagManager => true;
