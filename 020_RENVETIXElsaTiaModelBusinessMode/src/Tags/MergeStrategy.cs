@@ -8,4 +8,9 @@ public enum MergeStrategy
     Keep,
 
     Override,
+
+    /// <summary>
+    /// The standard strategy, as callers name it: the same as Keep.
+    /// </summary>
+    Standard = Keep,
 }

@@ -30,6 +30,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Documents
     using Model.Settings;
     using UI;
     using UI.Controls;
+    using UI.Controls.Dialogs;
     using UI.Controls.Diagrams.Views;
     using UI.Controls.Lists;
     using UI.Services;

@@ -73,7 +73,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
             ReportTexts.ReportTitle[ReportType.Code.ToString()] = UiStrings.Global__Code_Report.UiString();
 
             // register callback
-            ItemsList.ShowEntities = (ViewModel as TagsManagerViewModel)?.ShowEntities;
+            ItemsList.ShowEntities = ViewModel is TagsManagerViewModel tagsViewModel ? new Action<IReadOnlyList<Entity>, IReadOnlyList<Entity>>(tagsViewModel.ShowEntities) : null;
         }
 
         // creates new view model

@@ -400,12 +400,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
 
 
             var item = new Func<Entity, object>(e => (e as Tag).Grounding);
-            exportItem = new ExcelExportColumnDefinition("Grounding".NlsNeutral(), UiStrings.Global__Grounded.UiString(), item, DataFormat.Number,
+            exportItem = new ExcelExportColumnDefinition("Grounding".NlsNeutral(), UiStrings.Global__Grounded.UiString(), item, DataFormat.Numeric,
                 HorizontalOrientation:HorizontalOrientation.Right);
             export.Add(exportItem);
 
             item = new Func<Entity, object>(e => (e as Tag).Density);
-            exportItem = new ExcelExportColumnDefinition("Density".NlsNeutral(), UiStrings.Global__Density.UiString(), item, DataFormat.Number,HorizontalOrientation:HorizontalOrientation.Right);
+            exportItem = new ExcelExportColumnDefinition("Density".NlsNeutral(), UiStrings.Global__Density.UiString(), item, DataFormat.Numeric,HorizontalOrientation:HorizontalOrientation.Right);
             export.Add(exportItem);
 
             item = e =>

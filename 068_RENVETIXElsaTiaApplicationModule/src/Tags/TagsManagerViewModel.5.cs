@@ -60,8 +60,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
             // Count() enumerates the sequence again. This is reached only when the sequence is
             // non-empty.
             if (entities.Count() == 1)
-                return string.Format(UiStrings.Global__Code_Colon_0_1, entity.Name);
-            return string.Format(UiStrings.Global__Codes_Colon_0_1, ManagerHelper.ConcatenateEntityNames(entities.ToArray(), 120));
+                return string.Format(UiStrings.Global__Code〳Colon〵_〳0〵, entity.Name);
+            return string.Format(UiStrings.Global__Codes〳Colon〵_〳0〵, ManagerHelper.ConcatenateEntityNames(entities.ToArray(), 120));
         }
 
         protected override UiString SingleGroupFilterHeading => global::RENVETIX.ElsaTia.I18N.UiStrings.TagsManagerViewModel__Show_codes_in_group_〳LessThan〵Item_〳GreaterThan〵.UiString();
@@ -222,8 +222,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
                 // criterion.
                 case ManagerFilterType.OnlyMine:
                     return new IsEntityViewModelCreatedOrModifiedByUserCriterion(
-                        TagsManagerViewModel__Show_codes_created_or_modified_by_LessThan_Item_GreaterThan.UiString(),
-                        TagsManagerViewModel__Show_codes_not_created_or_modified_by_LessThan_Item_GreaterThan.UiString(),
+                        TagsManagerViewModel__Show_codes_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵.UiString(),
+                        TagsManagerViewModel__Show_codes_not_created_or_modified_by_〳LessThan〵Item_〳GreaterThan〵.UiString(),
                         Session?.CurrentUser);
                 case ManagerFilterType.Commented:
                     return new IsEntityViewModelCommentedCriterion(

@@ -100,7 +100,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
                     // the dispatcher thread.
                     Dispatcher.InvokeAsync(delegate
                     {
-                        return ExportFilePath = exportFile;
+                        ExportFilePath = exportFile;
                     }, DispatcherPriority.Background);
 
                     return WorkUnit.WorkOutcome.Success;
@@ -129,7 +129,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
                 // placed in it.
                 Folder? targetFolder = GetTargetFolder(Session.Project.TagFolder);
 
-                tags = TagHelper.CreateCodes(Session, InteractionService.UiService, InteractionService.PromptEnterCodes,
+                tags = ApplicationModules.Common.Tags.TagHelper.CreateCodes(Session, InteractionService.UiService, InteractionService.PromptEnterCodes,
                     delegate(CreateFreeCodesAction action)
                     {
                         action.Folder = targetFolder;
@@ -239,8 +239,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
             {
                 worker = ImportCode_Error;
 
-                uiService.ExecuteWork(false, UiStrings.CodebookHelper__Codebook_Import, UiStrings.CodebookHelper__Codebook_Import_Completed,
-                    UiStrings.CodebookHelper__Codebook_Import_Cancelled, worker, workUnit =>
+                uiService.ExecuteWork(false, UiStrings.CodebookHelper__Codebook_Import.UiString(), UiStrings.CodebookHelper__Codebook_Import_Completed.UiString(),
+                    UiStrings.CodebookHelper__Codebook_Import_Cancelled.UiString(), worker, workUnit =>
                     {
                         IWorkClient asyncClient = workUnit.AsyncClient!;
                         // The temporary library is disposed when Execute returns or throws, so the
