@@ -277,14 +277,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
         {
             // Code-based summaries pass the given folders, while the group overload passes an
             // empty folder list instead of null.
-            OpenAIToolService<AISummaryStrategy>.Execute(Session, tags: tags.ToList(), tagGroups: null, documents: null, documentGroups: null, folders: folders, mode: AISourceMode.Analyze);
+            OpenAIToolService<AISummaryStrategy>.Execute(Session, tags: tags.ToList(), tagGroups: null, documents: null, documentGroups: null, folders: folders, selectMode: AISourceMode.Analyze);
         }
 
         void ITagsManagerViewModelInteractionService.OpenAISummary(IEnumerable<TagGroup> tagGroups)
         {
             // An empty list rather than null is passed for folders, while unused sources are
             // passed as null.
-            OpenAIToolService<AISummaryStrategy>.Execute(Session, tags: null, tagGroups: tagGroups.ToList(), documents: null, documentGroups: null, folders: new List<Folder>(), mode: AISourceMode.Analyze);
+            OpenAIToolService<AISummaryStrategy>.Execute(Session, tags: null, tagGroups: tagGroups.ToList(), documents: null, documentGroups: null, folders: new List<Folder>(), selectMode: AISourceMode.Analyze);
         }
 
         void ITagsManagerViewModelInteractionService.OpenConcept(IEnumerable<Entity> entities)

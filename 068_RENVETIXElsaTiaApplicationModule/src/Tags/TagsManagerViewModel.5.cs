@@ -60,8 +60,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
             // Count() enumerates the sequence again. This is reached only when the sequence is
             // non-empty.
             if (entities.Count() == 1)
-                return string.Format(UiStrings.Global__Code〳Colon〵_〳0〵, entity.Name);
-            return string.Format(UiStrings.Global__Codes〳Colon〵_〳0〵, ManagerHelper.ConcatenateEntityNames(entities.ToArray(), 120));
+                return UiStrings.Global__Code〳Colon〵_〳0〵.UiString(entity.Name);
+            return UiStrings.Global__Codes〳Colon〵_〳0〵.UiString(ManagerHelper.ConcatenateEntityNames(entities.ToArray(), 120));
         }
 
         protected override UiString SingleGroupFilterHeading => global::RENVETIX.ElsaTia.I18N.UiStrings.TagsManagerViewModel__Show_codes_in_group_〳LessThan〵Item_〳GreaterThan〵.UiString();

@@ -91,8 +91,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
             // ExportFilePath when it is assigned below.
             ExportFilePath = string.Empty;
 
-            InteractionService.UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Codes_Export, UiStrings.Global__Codes_Export_Completed,
-                UiStrings.Global__Codes_Export_Cancelled, UiStrings.Global__Codes_Export_Failed,
+            InteractionService.UiService.ExecuteWorkTransactionless(false, UiStrings.Global__Codes_Export.UiString(), UiStrings.Global__Codes_Export_Completed.UiString(),
+                UiStrings.Global__Codes_Export_Cancelled.UiString(), UiStrings.Global__Codes_Export_Failed.UiString(),
                 delegate
                 {
                     // InvokeAsync does not wait, so the work unit reports Success as soon as the
