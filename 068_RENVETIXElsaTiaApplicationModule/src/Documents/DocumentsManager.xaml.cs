@@ -30,7 +30,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Documents
     using Model.Settings;
     using UI;
     using UI.Controls;
-    using UI.Controls.Dialogs;
     using UI.Controls.Diagrams.Views;
     using UI.Controls.Lists;
     using UI.Services;
@@ -822,12 +821,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Documents
             // The last used folder is passed as the start location only when it is not empty.
             if (!string.IsNullOrEmpty(lastUsedFolder))
             {
-                result = RENVETIXCommonFileDialog.BrowseForFolder((string)CommonUiStrings.DocumentsManager__AskForExportDocumentsContentSavePath__choosenFolder.UiString(),
+                result = UI.Controls.Dialogs.RENVETIXCommonFileDialog.BrowseForFolder((string)CommonUiStrings.DocumentsManager__AskForExportDocumentsContentSavePath__choosenFolder.UiString(),
                     lastUsedFolder);
             }
             else
             {
-                result = RENVETIXCommonFileDialog.BrowseForFolder((string)CommonUiStrings.DocumentsManager__AskForExportDocumentsContentSavePath__choosenFolder2.UiString());
+                result = UI.Controls.Dialogs.RENVETIXCommonFileDialog.BrowseForFolder((string)CommonUiStrings.DocumentsManager__AskForExportDocumentsContentSavePath__choosenFolder2.UiString());
             }
 
             // A null result means no folder was chosen.

@@ -8,7 +8,7 @@ using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
-using RENVETIX.ElsaTia.UI.Filters.FilterViewModel;
+using static RENVETIX.ElsaTia.UI.Filters.FilterViewModel;
 using RENVETIX.ElsaTia.UI.Resources;
 using RENVETIX.ElsaTia.UI.Services;
 using System;
@@ -1164,7 +1164,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.Views
             {
                 if (viewModel.SelectedItems?.Count > 0)
                 {
-                    viewModel.InsertQuotationCommand.Execute(null);
+                    ((System.Windows.Input.ICommand)viewModel.InsertQuotationCommand).Execute(null);
                 }
             }
         }
