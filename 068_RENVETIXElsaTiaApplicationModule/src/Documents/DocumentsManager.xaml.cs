@@ -17,35 +17,22 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Documents
     using System.Windows.Controls;
     using ApplicationModules.Common.AddDocuments;
     using ApplicationModules.Common.Dialogs;
-    using ApplicationModules.Common.Dialogs.SelectReferences;
-    using ApplicationModules.Common.GetFileLocation;
     using ApplicationModules.Common.Services;
-    using ApplicationModules.Managers.Common;
     using Common;
     using RENVETIX.ElsaTia.I18N;
-    using Model.AlternateDocument;
-    using Model.ApplicationSessionModel;
     using Model.BusinessModel.Documents;
     using Model.BusinessModel.Documents.Adding;
     using Model.BusinessModel.Documents.Adding.Services;
-    using Model.BusinessModel.Documents.Adding.Services.ArgsPreFilter;
-    using Model.BusinessModel.Images;
-    using Model.BusinessModel.Transcripts;
     using Model.CoreModel;
     using Model.CoreModel.Folders;
     using Model.CoreModel.Groups;
-    using Model.CoreModel.MediaAssets;
-    using Model.CoreModel.Resources;
     using Model.MediaModel;
-    using Model.ObjectRepositoryModel;
     using Model.Settings;
-    using Telemetry;
     using UI;
     using UI.Controls;
     using UI.Controls.Diagrams.Views;
     using UI.Controls.Lists;
     using UI.Services;
-    using ViewModels;
 
     /// <summary>
     /// Interaction logic for DocumentsManager.xaml
@@ -112,7 +99,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Documents
 
             // The report title is registered under the Document report type name, so reports
             // started from this manager pick up the document caption.
-            this.ReportTexts.ReportTitle[UI.Services.ReportType.Document.ToString()] = UiStrings.Global__Document_Report.UiString();
+            this.ReportTexts.ReportTitle[RENVETIX.ElsaTia.ElraVan.ReportType.Document.ToString()] = UiStrings.Global__Document_Report.UiString();
         }
 
         /// <inheritdoc />
@@ -834,12 +821,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Documents
             // The last used folder is passed as the start location only when it is not empty.
             if (!string.IsNullOrEmpty(lastUsedFolder))
             {
-                result = RENVETIXCommonFileDialog.BrowseForFolder((string)CommonUiStrings.DocumentsManager__AskForExportDocumentsContentSavePath__choosenFolder.UiString(),
+                result = UI.Controls.Dialogs.RENVETIXCommonFileDialog.BrowseForFolder((string)CommonUiStrings.DocumentsManager__AskForExportDocumentsContentSavePath__choosenFolder.UiString(),
                     lastUsedFolder);
             }
             else
             {
-                result = RENVETIXCommonFileDialog.BrowseForFolder((string)CommonUiStrings.DocumentsManager__AskForExportDocumentsContentSavePath__choosenFolder2.UiString());
+                result = UI.Controls.Dialogs.RENVETIXCommonFileDialog.BrowseForFolder((string)CommonUiStrings.DocumentsManager__AskForExportDocumentsContentSavePath__choosenFolder2.UiString());
             }
 
             // A null result means no folder was chosen.

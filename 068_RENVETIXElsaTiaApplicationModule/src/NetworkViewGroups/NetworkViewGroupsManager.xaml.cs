@@ -18,10 +18,11 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.I18N;
 using System.Windows;
+using DataFormat = RENVETIX.ElsaTia.ApplicationModules.Common.Managers.DataFormat;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.NetworkViewGroups
 {
-   public partial class NetworkViewGroupsManager : IRemembersLastWindowPosition, IItemWithHelp
+   public partial class NetworkViewGroupsManager : GroupManager, IRemembersLastWindowPosition, IItemWithHelp
    {
       /// <summary>
       /// Stores the column keys chosen in the last export, so the next export in this project

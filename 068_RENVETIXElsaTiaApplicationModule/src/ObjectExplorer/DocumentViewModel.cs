@@ -12,9 +12,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.ContextMenuManager;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.UI.Services.Tooltip;
 
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
@@ -52,7 +50,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
         /// </summary>
         public ISet<Layer> Layers
         {
-            get { return (Entity as Document)?.Layers ?? new HashSet<Layer>(); }
+            get { return (ISet<Layer>)(Entity as Document)?.Layers ?? new HashSet<Layer>(); }
         }
 
         public override bool ParentIsGroup { get { return Parent is DocumentGroupModel; } }
@@ -159,7 +157,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
         {
             if (Entity is Document doc)
             {
-                DefaultDocumentActionService.Execute(((ISessionProvider)this).GetSession(),
+                DefaultDocumentActionService.Execute(GetSession(),
                     new DefaultDocumentActionService.Parameters { Source = doc, WasMouseInitiated = true });
             }
         }

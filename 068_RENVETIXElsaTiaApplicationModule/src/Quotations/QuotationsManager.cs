@@ -3,8 +3,6 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Services;
-using RENVETIX.ElsaTia.ApplicationModules.IO;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.MemoEditor;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModels;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Quotations;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.RelationTypes;
@@ -170,7 +168,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Quotations
             if (CreateDialog.Create(UiService, client) == true && client.IsValid)
             {
                 client.Execute(UiService);
-                return client.SmartCode;
+                return client.Tag;
             }
 
             return null;
@@ -435,7 +433,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Quotations
         public void EditComment(Entity entity, FloatingPosition? position = default)
         {
             // The position argument is ignored; the comment editor decides its own placement.
-            _ = CommentaryControl.EditComment(entity, Session, UiService, true, null);
+            CommentaryControl.EditComment(entity, Session, UiService, true, null);
         }
 
         /// <summary>

@@ -12,7 +12,6 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Internal;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Groups;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.Tools.Retrieval;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.I18N;
@@ -351,7 +350,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.TagGroups
         "Count".NlsNeutral(),
         UiStrings.Global__Codes.UiString(),
         getValue,
-        DataFormat.Int,
+        DataFormat.Integer,
         10,
         HorizontalOrientation.Right
       );

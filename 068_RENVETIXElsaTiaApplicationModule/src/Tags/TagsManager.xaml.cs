@@ -6,7 +6,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using Fluent;
 using RENVETIX.ElsaTia.ApplicationModules.Common;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Codebook;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags;
@@ -24,7 +23,6 @@ using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.A9s;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Diagrams.Views;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
@@ -32,7 +30,6 @@ using AtlasDialog = RENVETIX.ElsaTia.UI.Controls.AtlasDialog;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.UI.Documents.BusinessLogic;
 using RENVETIX.ElsaTia.UI.ViewModels;
-using RENVETIX.ElsaTia.UI.ViewModels.Common;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.ElraVan;
 using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
@@ -76,7 +73,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
             ReportTexts.ReportTitle[ReportType.Code.ToString()] = UiStrings.Global__Code_Report.UiString();
 
             // register callback
-            ItemsList.ShowEntities = (ViewModel as TagsManagerViewModel)?.ShowEntities;
+            ItemsList.ShowEntities = ViewModel is TagsManagerViewModel tagsViewModel ? new Action<IReadOnlyList<Entity>, IReadOnlyList<Entity>>(tagsViewModel.ShowEntities) : null;
         }
 
         // creates new view model
@@ -280,14 +277,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
         {
             // Code-based summaries pass the given folders, while the group overload passes an
             // empty folder list instead of null.
-            OpenAIToolService<AISummaryStrategy>.Execute(Session, tags: tags.ToList(), tagGroups: null, documents: null, documentGroups: null, folders: folders, mode: AISourceMode.Analyze);
+            OpenAIToolService<AISummaryStrategy>.Execute(Session, tags: tags.ToList(), tagGroups: null, documents: null, documentGroups: null, folders: folders, selectMode: AISourceMode.Analyze);
         }
 
         void ITagsManagerViewModelInteractionService.OpenAISummary(IEnumerable<TagGroup> tagGroups)
         {
             // An empty list rather than null is passed for folders, while unused sources are
             // passed as null.
-            OpenAIToolService<AISummaryStrategy>.Execute(Session, tags: null, tagGroups: tagGroups.ToList(), documents: null, documentGroups: null, folders: new List<Folder>(), mode: AISourceMode.Analyze);
+            OpenAIToolService<AISummaryStrategy>.Execute(Session, tags: null, tagGroups: tagGroups.ToList(), documents: null, documentGroups: null, folders: new List<Folder>(), selectMode: AISourceMode.Analyze);
         }
 
         void ITagsManagerViewModelInteractionService.OpenConcept(IEnumerable<Entity> entities)
@@ -452,11 +449,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
                 return null;
             }
 
-            // The client is executed only after validation, and its SmartCode is returned
+            // The client is executed only after validation, and its Tag is returned
             // afterwards, so it must be set by Execute.
             client.Execute(UiService);
 
-            return client.SmartCode;
+            return client.Tag;
         }
 
         void ITagsManagerViewModelInteractionService.EditSmartTag(Tag tag)

@@ -13,18 +13,12 @@ using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Filter;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups;
-using RENVETIX.ElsaTia.Model.BusinessModel.Tag;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.File;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.CoreModel.XPO;
 using RENVETIX.ElsaTia.Model.Filters;
-using RENVETIX.ElsaTia.Model.Query.ObjectSource;
 using RENVETIX.ElsaTia.Model.Settings;
-using RENVETIX.ElsaTia.Model.SQL.AtExpr;
-using RENVETIX.ElsaTia.Model.Utility;
 using RENVETIX.ElsaTia.ElraVan;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls.Diagrams;
@@ -32,10 +26,10 @@ using RENVETIX.ElsaTia.UI.Controls.Diagrams.Views;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.UI.Filters;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.UI.Utility;
 using RENVETIX.ElsaTia.UI.ViewModels;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
+using DataFormat = RENVETIX.ElsaTia.ApplicationModules.Common.Managers.DataFormat;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
 {
@@ -406,12 +400,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
 
 
             var item = new Func<Entity, object>(e => (e as Tag).Grounding);
-            exportItem = new ExcelExportColumnDefinition("Grounding".NlsNeutral(), UiStrings.Global__Grounded.UiString(), item, DataFormat.Number,
+            exportItem = new ExcelExportColumnDefinition("Grounding".NlsNeutral(), UiStrings.Global__Grounded.UiString(), item, DataFormat.Numeric,
                 HorizontalOrientation:HorizontalOrientation.Right);
             export.Add(exportItem);
 
             item = new Func<Entity, object>(e => (e as Tag).Density);
-            exportItem = new ExcelExportColumnDefinition("Density".NlsNeutral(), UiStrings.Global__Density.UiString(), item, DataFormat.Number,HorizontalOrientation:HorizontalOrientation.Right);
+            exportItem = new ExcelExportColumnDefinition("Density".NlsNeutral(), UiStrings.Global__Density.UiString(), item, DataFormat.Numeric,HorizontalOrientation:HorizontalOrientation.Right);
             export.Add(exportItem);
 
             item = e =>
@@ -474,7 +468,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
         }
         private void CreateCodeGroup_Execute()
         {
-            var ps = new NewGroupService<TagGroup, Tag>.Parameters<Tag>(SelectedTags, InteractionService.UiService);
+            var ps = new NewGroupService<TagGroup, Tag>.Parameters<Tag>(SelectedTags, (IUiService)InteractionService.UiService);
             NewGroupService<TagGroup, Tag>.Execute(Session, ps);
         }
 

@@ -1,13 +1,10 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.Model.CoreGeneration;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
-using RENVETIX.ElsaTia.UI.List;
-using RENVETIX.ElsaTia.UI.Resources.Icons;
 using RENVETIX.ElsaTia.UI.ViewModels;
 using System;
 using System.Collections.Generic;
@@ -136,6 +133,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
         }
 
         protected internal override Func<object, ApplicationModules.Common.Lists.ViewModel.TagGroupViewModel, bool> ItemInGroupPredicate => IsItemInGroup;
+
+        /// <summary>
+        /// Whether the code of a row is a member of the code group.
+        /// </summary>
+        private bool IsItemInGroup(object item, ApplicationModules.Common.Lists.ViewModel.TagGroupViewModel groupViewModel)
+        {
+            var tag = (item as TagsManagerTagViewModel)?.Model ?? item as Tag;
+            return tag != null && GetItemInGroupPredicateCache(groupViewModel).Contains(tag);
+        }
 
         private bool ChangeSelectedItems = true;
 

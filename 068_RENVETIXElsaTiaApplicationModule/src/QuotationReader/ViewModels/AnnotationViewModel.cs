@@ -141,7 +141,7 @@ public class AnnotationViewModel : ViewModelBase, IDisposable
 				// that link seeds the CodingItem.
 				CodingItem[] newItems = newTags.Select(each => each.OutgoingLinks.FirstOrDefault(eachLink => eachLink.Source == each))
 					.ToArray()
-					.Select(each => new CodingItem(each, IsReadonly, Session, UiService))
+					.Select(each => new CodingItem(each, IsReadonly, Session as ProjectUiSession, UiService))
 					.ToArray();
 				if (newItems != null) { myItems.UnionWith(newItems); }
 				// Each new item's AI flag is true only when some coding link from its tag to this
@@ -166,7 +166,7 @@ public class AnnotationViewModel : ViewModelBase, IDisposable
 		// its own suggested item; with no quotation at all, every suggestion ends up here.
 		foreach (SuggestedTag suggested in sugCodes)
 		{
-			myItems.Add(new CodingItem(suggested, Session, IsReadonly));
+			myItems.Add(new CodingItem(suggested, Session as ProjectUiSession, IsReadonly));
 		}
 
 		CodingItems.AddRange(myItems);
@@ -206,7 +206,7 @@ public class AnnotationViewModel : ViewModelBase, IDisposable
 
 		UiService.ExecuteWork(
 			false,
-			I18N.UiStrings.Global__Coding.UiString(),
+			RENVETIX.ElsaTia.I18N.UiStrings.Global__Coding.UiString(),
 			(wu) => LinkToCore(codename, wu, effectivePrincipal));
 
 	}
@@ -306,7 +306,7 @@ public class AnnotationViewModel : ViewModelBase, IDisposable
 		if (links.Any())
 		{
 			this.LinkingInProgress = true;
-			this.UiService.ExecuteWork(false, I18N.UiStrings.Global__Remove_Coding.UiString(), (wu) =>
+			this.UiService.ExecuteWork(false, RENVETIX.ElsaTia.I18N.UiStrings.Global__Remove_Coding.UiString(), (wu) =>
 			{
 				var action = new DeleteLinksAction(session, links);
 				if (action.IsValid(wu)) { action.Execute(wu); }
