@@ -97,6 +97,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
             PandoraBox_Experimental = 0x2000,
             CalculatedSmartCodes = 0x4000,
             IsAtlasProject = 0x8000,
+            MediaPortal = 0x10000,
 
             AllFixes = Fix7016 | Fix7016WordLists | Fix13717BrokenAText3Images | Fix13787FallbackOwnerIssue
                 | FixQuotationLocationDuplicates | FixMemoTypeDuplicates

@@ -1024,7 +1024,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
                 return new List<Document>();
             }
 
-            var docs = queryContext.AllQueryElements;
+            IEnumerable<Document> docs = queryContext.AllQueryElements;
 
             if (filteredDocuments != null)
             {

@@ -1,4 +1,5 @@
 using Fluent;
+using MenuItem = System.Windows.Controls.MenuItem;
 using System.Collections.Generic;
 using System.Linq;
 using System.Management;
@@ -8,32 +9,21 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments;
 using RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Services;
-using RENVETIX.ElsaTia.BusinessFramework.Common.Searching;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Text;
 using RENVETIX.ElsaTia.Model.BusinessModel.Filter;
-using RENVETIX.ElsaTia.Model.BusinessModel.GIS;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents;
-using RENVETIX.ElsaTia.Model.BusinessModel.Linking;
-using RENVETIX.ElsaTia.Model.BusinessModel.Retrieval;
-using RENVETIX.ElsaTia.Model.BusinessModel.Utils;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.AI;
-using RENVETIX.ElsaTia.Model.CoreModel.AI.Model;
-using RENVETIX.ElsaTia.Model.CoreModel.CodingSystem;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
-using RENVETIX.ElsaTia.Model.CoreModel.GIS;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Framework;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Exchange;
 using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Model;
-using static RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Exchange.ExchangeProcess;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 {
@@ -716,14 +706,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 				top.Items.Add(new Separator());
 
 				//FocusGroupAutoCoding
-				top.Items.Add(MenuItemHelper.FocusGroupAutoCodingMenuItem(FocusGroupAutoCodingCommand, getAll: true));
+				top.Items.Add(MenuItemHelper.FocusGroupAutoCodingMenuItem(FocusGroupAutoCodingCommand, true));
 
 				top.Items.Add(new Separator());
 
 				//OpenAIAutoCoding
-				top.Items.Add(MenuItemHelper.AICodingMenuItem(OpenAICodingCommand, getAll: true));
-				top.Items.Add(MenuItemHelper.IntentionalAICodingMenuItem(OpenAICodingIntentionalCommand, getAll: true));
-				top.Items.Add(MenuItemHelper.AISummariesMenuItem(OpenAISummaryCommand, getAll: true));
+				top.Items.Add(MenuItemHelper.AICodingMenuItem(OpenAICodingCommand, true));
+				top.Items.Add(MenuItemHelper.IntentionalAICodingMenuItem(OpenAICodingIntentionalCommand, true));
+				top.Items.Add(MenuItemHelper.AISummariesMenuItem(OpenAISummaryCommand, true));
 				// Unlike the other AI entries, this one is not passed getAll.
 				top.Items.Add(MenuItemHelper.AIConversationalMenuItem(OpenAIConversationalAICommand));
 				

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Controls;
 using RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Documents.Comments;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.NetworkViews;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags;
@@ -373,7 +372,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
             if (memo is not null)
             {
                 // Opens the newly created memo for editing straight away.
-                MemoHelpers.EditMemo(memo, false, true, Session, UiService, null);
+                MemoHelpers.EditMemo(memo, false, Session, UiService, null);
             }
         }
 
@@ -455,9 +454,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 
             // Not undoable. The new document opens only after the work unit has completed.
             UiService.ExecuteWork(
-                isUndoable: false,
-                title: UiStrings.Global__Create_Text_Document.UiString(),
-                work: (wu) =>
+                false,
+                UiStrings.Global__Create_Text_Document.UiString(),
+                (wu) =>
                 {
                     createdSource = action.Execute(wu);
                     return WorkOutcome.Success;

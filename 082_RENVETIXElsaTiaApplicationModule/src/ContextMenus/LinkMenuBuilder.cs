@@ -15,14 +15,24 @@ using static RENVETIX.ElsaTia.Common.StringExtensions;
 using static RENVETIX.ElsaTia.Common.UiStringExtensions;
 using static RENVETIX.ElsaTia.I18N.UiStrings;
 using RENVETIX.ElsaTia.ApplicationModules.Common.ViewModels;
+using Size = RENVETIX.ElsaTia.UI.Resources.Size;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus;
 
 public class LinkMenuBuilder
 {
-    public IUiService? UiService { get; init; }
+    public IUiService? UiService { get; set; }
     public ProjectSession Session { get; }
     public Entity Entity { get; }
+
+    /// <summary>
+    /// Builds the link entries of the given entity in the given session.
+    /// </summary>
+    public LinkMenuBuilder(ProjectSession session, Entity entity)
+    {
+        Session = session;
+        Entity = entity;
+    }
 
     public void BuildContextMenu(ContextMenu menu, bool insertLinksItem)
     {

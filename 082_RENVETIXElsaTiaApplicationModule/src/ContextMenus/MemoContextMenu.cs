@@ -136,7 +136,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
                     return;
                 }
 
-                (m as Memo).EditMemo(false, false, Session, UiService);
+                MemoHelpers.EditMemo(m as Memo, false, Session, UiService, null);
             }
         }
 
@@ -166,7 +166,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
             // A null memo means the dialog produced nothing, so no editor is opened.
             if (memo != null)
             {
-                memo.EditMemo(false, true, Session, UiService);
+                MemoHelpers.EditMemo(memo, false, Session, UiService, null);
             }
         }
 

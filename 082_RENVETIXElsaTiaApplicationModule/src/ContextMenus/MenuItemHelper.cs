@@ -148,22 +148,22 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
         /// isSelection picks the caption: "New Group from Selection" when true, "New Group" when
         /// false. The same command and icon are used either way.
         /// </summary>
-        public static MenuItem NewDocumentGroupMenuItem(ICommand command, bool isSelection, object? commandParameter = null)
+        public static MenuItem NewDocumentGroupMenuItem(ICommand command, bool isSelection = true, object? commandParameter = null)
         {
             return NewGroupMenuItem(command, commandParameter, "UI/Commands/Documents/CreateGroupFromSelected".NlsNeutral(), isSelection);
         }
 
-        public static MenuItem NewCodeGroupMenuItem(ICommand command, bool isSelection, object? commandParameter = null)
+        public static MenuItem NewCodeGroupMenuItem(ICommand command, bool isSelection = true, object? commandParameter = null)
         {
             return NewGroupMenuItem(command, commandParameter, "UI/Commands/Codes/CreateGroupFromSelected".NlsNeutral(), isSelection);
         }
 
-        public static MenuItem NewMemoGroupMenuItem(ICommand command, bool isSelection, object? commandParameter = null)
+        public static MenuItem NewMemoGroupMenuItem(ICommand command, bool isSelection = true, object? commandParameter = null)
         {
             return NewGroupMenuItem(command, commandParameter, "UI/Commands/Memos/CreateGroupFromSelected".NlsNeutral(), isSelection);
         }
 
-        public static MenuItem NewNetworkGroupMenuItem(ICommand command, bool isSelection, object? commandParameter = null)
+        public static MenuItem NewNetworkGroupMenuItem(ICommand command, bool isSelection = true, object? commandParameter = null)
         {
             return NewGroupMenuItem(command, commandParameter, "UI/Commands/Networks/CreateGroupFromSelected".NlsNeutral(), isSelection);
         }

@@ -185,21 +185,21 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 				{
 					// Code summaries use SelectableProjectEntity, while document summaries below
 					// use OriginTexts.
-					OpenAIToolService<AISummaryStrategy>.Execute(Session, null, null, null, null, selectedFolders, sourceMode: AISourceMode.SelectableProjectEntity);
+					OpenAIToolService<AISummaryStrategy>.Execute(Session, null, null, null, null, selectedFolders, selectMode: AISourceMode.SelectableProjectEntity);
 				}
 				else
 				{
 					var tagGroups = CommonCommands.DetermineTagGroupsWithTextQuotations(SelectedItems.OfType<CoreModel::Groups.TagGroup>().ToList(), true);
 					if (tagGroups?.Any() == true)
 					{
-						OpenAIToolService<AISummaryStrategy>.Execute(Session, null, null, null, tagGroups, null, sourceMode: AISourceMode.SelectableProjectEntity);
+						OpenAIToolService<AISummaryStrategy>.Execute(Session, null, null, null, tagGroups, null, selectMode: AISourceMode.SelectableProjectEntity);
 					}
 					else
 					{
 						var tags = CommonCommands.DetermineTagsWithTextQuotations(SelectedItems.OfType<CoreModel::Tag>().ToList(), true);
 						if (tags?.Any() == true)
 						{
-							OpenAIToolService<AISummaryStrategy>.Execute(Session, null, null, tags, null, null, sourceMode: AISourceMode.SelectableProjectEntity);
+							OpenAIToolService<AISummaryStrategy>.Execute(Session, null, null, tags, null, null, selectMode: AISourceMode.SelectableProjectEntity);
 						}
 					}
 				}
@@ -208,21 +208,21 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 			{
 				if (selectedFolders.Any())
 				{
-					OpenAIToolService<AISummaryStrategy>.Execute(Session, null, null, null, null, selectedFolders, sourceMode: AISourceMode.OriginTexts);
+					OpenAIToolService<AISummaryStrategy>.Execute(Session, null, null, null, null, selectedFolders, selectMode: AISourceMode.OriginTexts);
 				}
 				else
 				{
 					var documentGroups = CommonCommands.DetermineSearchableDocumentGroups(SelectedItems.OfType<CoreModel::Groups.DocumentGroup>().ToList(), Session.Project.FilteredDocuments)?.ToList();
 					if (documentGroups?.Any() == true)
 					{
-						OpenAIToolService<AISummaryStrategy>.Execute(Session, null, documentGroups, null, null, null, sourceMode: AISourceMode.OriginTexts);
+						OpenAIToolService<AISummaryStrategy>.Execute(Session, null, documentGroups, null, null, null, selectMode: AISourceMode.OriginTexts);
 					}
 					else
 					{
 						var documents = CommonCommands.DetermineSearchableDocuments(SelectedItems.OfType<CoreModel::Document>().ToList(), Session.Project.FilteredDocuments, true)?.ToList();
 						if (documents?.Any() == true)
 						{
-							OpenAIToolService<AISummaryStrategy>.Execute(Session, documents, null, null, null, null, sourceMode: AISourceMode.OriginTexts);
+							OpenAIToolService<AISummaryStrategy>.Execute(Session, documents, null, null, null, null, selectMode: AISourceMode.OriginTexts);
 						}
 					}
 				}
@@ -284,7 +284,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 		/// none is valid, the reported reason is the last non-null reason seen, despite the
 		/// variable's name.
 		/// </summary>
-		protected override (bool isEnabled, string deleteDisabledReason) CanDelete()
+		protected override (bool IsValid, string? Reason) CanDelete()
 		{
 			var selectedItemsList = SelectedItems?.ToList();
 			if (selectedItemsList == null || !selectedItemsList.Any())

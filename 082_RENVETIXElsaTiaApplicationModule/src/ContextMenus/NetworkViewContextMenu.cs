@@ -195,7 +195,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
                 {
                     OpenMultiple = true,
                     View = view,
-                    Caption = view.Name,
+                    Caption = view.Name.UiString(),
                     IconPath = "UI/Entities/Network".NlsNeutral()
                 };
             DefaultOpenNetworkViewService.Execute(Session, parameters);
@@ -208,7 +208,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
             CreateNetworkViewDialogClient client = new CreateNetworkViewDialogClient(Session);
             // Create returns bool?, so a dismissed dialog (null or false) is treated the same as a
             // cancel.
-            if (UiService.Create(client) == true && client.IsValid)
+            if (CreateDialog.Create(UiService, client) == true && client.IsValid)
             {
                 // The new view is opened only if creation succeeded, which avoids opening a view
                 // that does not exist.

@@ -19,8 +19,6 @@ using System.Windows;
 using System.Windows.Controls;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers;
-using HorizontalAlignment = RENVETIX.ElsaTia.UI.Services.TooltipService.HorizontalAlignment;
-using VerticalAlignment = RENVETIX.ElsaTia.UI.Services.TooltipService.VerticalAlignment;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 {

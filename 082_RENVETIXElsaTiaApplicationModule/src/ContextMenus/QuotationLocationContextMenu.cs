@@ -1,4 +1,4 @@
-using RENVETIX.ElsaTia.ApplicationModules.Common.Annotations;
+using PropertyChanged;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;

@@ -25,6 +25,7 @@ using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Resources;
 using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
+using ValidationResult = RENVETIX.ElsaTia.Model.BusinessModel.ValidationResult;
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 {
     #region
@@ -670,7 +671,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
         {
             // Duplication is always off for projects flagged as MediaPortal, whatever the
             // selection.
-            if ((Session.Project.ProjectFlags & ProjectFlags.MediaPortal) != 0)
+            if ((Session.Project.ProjectFlags & Project.ProjectFlagsEnum.MediaPortal) != 0)
                 return false;
 
             return CanDuplicateCode;

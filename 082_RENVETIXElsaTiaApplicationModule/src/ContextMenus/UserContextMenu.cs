@@ -2,6 +2,7 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
+using ValidationError = RENVETIX.ElsaTia.Model.BusinessModel.ValidationError;
 
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Users;
 

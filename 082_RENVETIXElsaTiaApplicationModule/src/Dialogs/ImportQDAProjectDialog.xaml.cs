@@ -74,8 +74,8 @@ public partial class ImportQDAProjectDialog : DialogContentUserControl, IImportD
         // Uses the session passed to the constructor, which may be null when none was supplied.
         var listParams = new SimpleListReportService.Parameters(warnings.Select(each => SimpleListReportServiceImplementation.Convert(each)).ToList(), UiService, Session);
         listParams.CanBeSaved = true;
-        listParams.Title = UiStrings.ImportQDAProjectDialog__Project_import_finished.UiString();
-        listParams.Description = UiStrings.ImportQDAProjectDialog__The_project_was_imported_successfully_Due_to_the_limitations.UiString();
+        listParams.Title = UiStrings.ImportQDAProjectDialog__Project_import_finished〳Period〵.UiString();
+        listParams.Description = UiStrings.ImportQDAProjectDialog__The_project_was_imported_successfully〳Period〵_Due_to_the_limitations.UiString();
         listParams.SuggestedFilename = filename;
 
         SimpleListReportService.Execute(Session, listParams);

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Contract;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Data;

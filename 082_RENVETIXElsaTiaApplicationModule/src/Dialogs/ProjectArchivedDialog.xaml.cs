@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Annotations;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Data;

@@ -17,6 +17,8 @@ using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model;
+using TextEnumerationType = RENVETIX.ElsaTia.Model.Services.Text.TextEnumerationType;
+using Range = RENVETIX.ElsaTia.Common.Range;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery
 {
@@ -262,7 +264,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery
 
                 if (!Canceled)
                 {
-                    var quotations = Session.Project.AllQueryElements;
+                    IEnumerable<Quotation> quotations = Session.Project.AllQueryElements;
                     if (Configuration.Author != null)
                     {
                         quotations = quotations.Where(q => q.Creator == Author);

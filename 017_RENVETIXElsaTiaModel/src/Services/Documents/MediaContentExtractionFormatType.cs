@@ -25,6 +25,11 @@ namespace RENVETIX.ElsaTia.Model.Services.Documents
         Rtf,
 
         /// <summary>
+        /// A small image standing for the medium (its icon).
+        /// </summary>
+        Icon,
+
+        /// <summary>
         /// Same as <see cref="PlainText"/>.
         /// </summary>
         Text = PlainText,
