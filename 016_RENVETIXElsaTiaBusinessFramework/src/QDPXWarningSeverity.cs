@@ -8,5 +8,12 @@ namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange
         Low,
         Medium,
         High,
+
+        /// <summary>
+        /// Names the import report uses for the levels above.
+        /// </summary>
+        Information = Low,
+        Warning = Medium,
+        Error = High,
     }
 }

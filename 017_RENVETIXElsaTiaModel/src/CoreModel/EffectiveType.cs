@@ -77,5 +77,10 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         CATEGORY = Category, CodeCategory = Category, Family = Category, Multitype = Category, Multigroup = Category,
         Nests = Category,
         CodeCategoryValue = CategoryValue, Nested = CategoryValue,
+
+        /// <summary>
+        /// A plain code as the code lists name it, and a code that stands for an emoji.
+        /// </summary>
+        Standard = Independent, Emoji = 11,
     }
 }

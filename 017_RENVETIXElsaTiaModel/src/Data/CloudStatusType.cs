@@ -14,6 +14,8 @@ namespace RENVETIX.ElsaTia.Model.Data
         LocalAndCloudWithSameSaveID = 4,
         Uploading = 5,
         Downloading = 6,
+        CheckedOut = 7,
+        CheckedIn = 8,
         Offline = 9,
         Error = 11
     }

@@ -7,7 +7,6 @@ using System.Windows.Markup;
 
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
-using RENVETIX.ElsaTia.UI.Infrastructure;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Services.DragDrop;
 using RENVETIX.ElsaTia.UI.ViewModels;
@@ -61,7 +60,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
             var dg = item as DocumentGroup;
             // Query mode asks the drag-drop service for the effect without changing anything. The
             // non-DocumentGroup items become a null target.
-            var r = DocumentGroupDragDropService.Execute(Session, new DragDropService<DocumentGroup>.Parameters(UiService, dg, e, isQueryMode: true, target: this));
+            var r = DocumentGroupDragDropService.Execute(Session, new DragDropService<DocumentGroup>.Parameters(UiService, dg, e, validateOnly: true, dropTarget: this));
             // The new-group service decides the final effect and is given the drag-drop service's
             // result as input.
             return NewGroupService<DocumentGroup, Document>.QueryDrop(e, dg, Session, r.Result);
@@ -71,7 +70,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
         {
             var dg = item as DocumentGroup;
             // Same call as the query but with isQueryMode false, so the drop is actually applied.
-            var r = DocumentGroupDragDropService.Execute(Session, new DragDropService<DocumentGroup>.Parameters(UiService, dg, e, isQueryMode: false, target: this));
+            var r = DocumentGroupDragDropService.Execute(Session, new DragDropService<DocumentGroup>.Parameters(UiService, dg, e, validateOnly: false, dropTarget: this));
             return NewGroupService<DocumentGroup, Document>.PerformDrop(e, dg, Session, UiService, r.Result);
         }
     }

@@ -58,7 +58,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
         {
             var tagGroup = item as TagGroup;
             var executeEventArgs = TagGroupDragDropService.Execute(this.Session,
-                new DragDropService<TagGroup>.Parameters(this.UiService, tagGroup, e, queryOnly: true, dropTarget: this));
+                new DragDropService<TagGroup>.Parameters(this.UiService, tagGroup, e, validateOnly: true, dropTarget: this));
             return NewGroupService<TagGroup, Tag>.QueryDrop(e, tagGroup, this.Session, executeEventArgs.Result);
         }
 
@@ -70,7 +70,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
         {
             var tagGroup = item as TagGroup;
             var executeEventArgs = TagGroupDragDropService.Execute(this.Session,
-                new DragDropService<TagGroup>.Parameters(this.UiService, tagGroup, e, queryOnly: false, dropTarget: this));
+                new DragDropService<TagGroup>.Parameters(this.UiService, tagGroup, e, validateOnly: false, dropTarget: this));
             return NewGroupService<TagGroup, Tag>.PerformDrop(e, tagGroup, this.Session, this.UiService, executeEventArgs.Result);
         }
 

@@ -54,7 +54,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
                 // perform call so the two agree.
                 var reparent = AllowReparenting(tag, e, this.Session);
                 return TagDragDropService.Execute(this.Session,
-                    new TagDragDropService.Parameters(this.UiService, tag, e, queryOnly: true, reparent: reparent, dropTarget: this)).Result;
+                    new TagDragDropService.Parameters(this.UiService, tag, e, validateOnly: true, allowHierarchyModifications: reparent, dropTarget: this)).Result;
             }
             return null;
         }
@@ -66,7 +66,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
             {
                 var reparent = AllowReparenting(tag, e, this.Session);
                 return TagDragDropService.Execute(this.Session,
-                    new TagDragDropService.Parameters(this.UiService, tag, e, queryOnly: false, reparent: reparent, dropTarget: this)).Result.GetValueOrDefault();
+                    new TagDragDropService.Parameters(this.UiService, tag, e, validateOnly: false, allowHierarchyModifications: reparent, dropTarget: this)).Result.GetValueOrDefault();
             }
             return DragDropEffects.None;
         }

@@ -91,14 +91,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Services
             var action = new CreateNewGISDocumentAction(Session) {Folder = parameters.Folder};
 
             parameters.Service.ExecuteWork(
-                allowCancel: true,
-                caption: UiStrings.Global__Create_Geo_Document.UiString(),
-                progressiveMessage: UiStrings.Global__Creating_Geo_Document.UiString(),
-                successMessage: UiStrings.CreateGISDocumentService__Geo_Document_Created.UiString(),
-                successMessageFormat: UiString.Null,
-                cancelMessage: UiString.Null,
-                errorMessage: UiStrings.Global__Error_Creating_Geo_Documents.UiString(),
-                workFunc: wu =>
+                true,
+                UiStrings.Global__Create_Geo_Document.UiString(),
+                UiStrings.Global__Create_Geo_Document.UiString(),
+                UiStrings.Global__Creating_Geo_Document.UiString(),
+                UiStrings.CreateGISDocumentService__Geo_Document_Created.UiString(),
+                UiString.Null,
+                UiStrings.Global__Error_Creating_Geo_Documents.UiString(),
+                wu =>
                 {
                     // The document is captured from inside the work function; this is the only
                     // place it is assigned.

@@ -86,7 +86,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Services
 				{
 					// The imported project is opened only after the work unit has finished and its
 					// session is disposed.
-					parameters.Session.OpenProjectAsync(libraryId, parameters.UiService);
+					parameters.Session.OpenProjectAsync(libraryId, parameters.UiService, false);
 				}
 			}
 

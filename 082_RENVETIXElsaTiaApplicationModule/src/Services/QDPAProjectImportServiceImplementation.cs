@@ -83,7 +83,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Services
                 if (newProjectLibraryId != Guid.Empty)
                 {
                     //Check if user wants to import and open QDPA file
-                    parameters.Session.OpenProjectAsync(newProjectLibraryId, parameters.UiService);
+                    parameters.Session.OpenProjectAsync(newProjectLibraryId, parameters.UiService, false);
                 }
             }
         }

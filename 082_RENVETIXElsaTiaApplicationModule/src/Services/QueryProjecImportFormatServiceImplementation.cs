@@ -21,7 +21,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Services
         /// for web and iPad, and 100 for Android.
         /// </summary>
         internal static ProjectImportFormat TransfereBundleFormat { get; } =
-            ProjectImportFormat.GetFormat(QueryProjecImportFormatServiceImplementation__ATLASti_Projects.UiString(),
+            ProjectImportFormat.GetFormat(ApplicationModules.Common.I18N.UiStrings.QueryProjecImportFormatServiceImplementation__QueryProjecImportFormatServiceImplementation_TransfereBundleFormat.UiString(),
                 1000,
                 TransferBundleNamingRule.OpenFileExtensions);
 

@@ -49,7 +49,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Services
             SimpleListReportDialog atlDlg = new SimpleListReportDialog(parameters.UiService);
             // The view model gets both the view and the parameters, and it must be set as the
             // DataContext before the dialog is shown.
-            var vm = new SimpleListReportViewModel(view: atlDlg, parameters: parameters);
+            var vm = new SimpleListReportViewModel(uiAbstraction: atlDlg, parameters: parameters);
             atlDlg.DataContext = vm;
             var atlButtons = new ButtonsControl();
          

@@ -200,7 +200,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Services
                             // point.
                             info.CloudId = infosOfExsitingProjects.FirstOrDefault().CloudId;
                             session.LocalLibrary.SaveProjectInfo(info);
-                            var updateProjectInfoAction = new UpdateProjectInfoAction(session, projectSession.Project.Library, null);
+                            var updateProjectInfoAction = new UpdateProjectInfoAction(session, projectSession.Project.Library, (string)null);
                             updateProjectInfoAction.Execute(WorkUnit.FromAmbientTransaction());
                         }
                         foreach (var info in infosOfExsitingProjects)

@@ -43,5 +43,12 @@ namespace RENVETIX.ElsaTia.Model.Services.Text
 		Paragraphs = Paragraph,
 		AllMatches = Character,
 		Normal = Character,
+
+		/// <summary>
+		/// Names the text search uses: fixed length hits are the matches themselves; hits at the
+		/// search term's length are the whole words that a wildcard pattern matches.
+		/// </summary>
+		FixedLength = Occurrence,
+		SearchTermLength = Word,
 	}
 }

@@ -7,6 +7,13 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Import
     {
         Arbitrary,
         Document,
-        Transcript
+        Transcript,
+
+        /// <summary>
+        /// Names the document export uses: a document's own medium is its ancestor, a transcript's
+        /// linked multimedia medium its sibling.
+        /// </summary>
+        Ancestor = Document,
+        Sibling = Transcript
     }
 }
