@@ -30,6 +30,7 @@ namespace RENVETIX.ElsaTia.UI {
 		OpenInNewWindow = AlwaysFloating,
 		WindowDependent = IgnoreRestore,
 		Unspecified = IgnoreRestore,
-		Unknown = IgnoreRestore
+		Unknown = IgnoreRestore,
+		Undefined = IgnoreRestore
 	}
 }

@@ -13,6 +13,7 @@ using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Services;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers;
 using RENVETIX.ElsaTia.Common.Services;
+using WindowOpenOption = RENVETIX.ElsaTia.UI.WindowOpenOption;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Browsers
 {

@@ -235,7 +235,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs
             // above ("MailToCommand", "OpenBundleFileCommand", "CopyMailToClipboardCommand")
             // arrive here as CommandParameter strings and must match these literals exactly, or
             // the link keeps the default OpenBrowser click action.
-            view.Loaded += (s, e) =>
+            view.Loaded += (sender, e) =>
             {
                 var d = view.Document;
                 if (d != null && d is FlowDocument doc)

@@ -3,14 +3,12 @@ using RENVETIX.ElsaTia.Model.Extensions;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
-using RENVETIX.ElsaTia.CrossPlatform.Common.Text;
 using RENVETIX.ElsaTia.ElraVan;
 using RENVETIX.ElsaTia.ElraVan.ReportOptions;
 using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using RENVETIX.ElsaTia.Core.Common.MachineLearning;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Reports
 {

@@ -10,5 +10,10 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Locking
         Succeeded,
         LockedByDifferentUser,
         AccessDenied,
+
+        /// <summary>
+        /// Name the save helper uses: the library is already locked, by another user.
+        /// </summary>
+        AlreadyLocked = LockedByDifferentUser,
     }
 }

@@ -40,7 +40,7 @@ public static class SaveHelper
         {
             var message = UiStrings.SaveHelper__There_is_not_enough_free_space_on_your_hard.UiString();
             message = (UiString)string.Format(message,
-                needed.ToReadableSizeString(),
+                needed.ToHumanReadableByteSize(),
                 libraryDrive);
             uiService.Error(message, UiStrings.Global__Cannot_Save.UiString());
             return;
@@ -265,7 +265,7 @@ public static class SaveHelper
             if (!EnoughSpaceAvalableForSave(session, out needed, out libraryDrive))
             {
                 var message = UiStrings.SaveHelper__You_have_unsaved_changes〳Comma〵_but_there_is_not_enough.UiString();
-                message = (UiString)string.Format(message, libraryDrive, needed.ToReadableSizeString());
+                message = (UiString)string.Format(message, libraryDrive, needed.ToHumanReadableByteSize());
                 var result = session.MainWindow.UiService.Warn(message, UiStrings.Global__Cannot_Save.UiString(),
                     MessageButtons.YesNo);
                 // Any answer other than No means closing without saving; only No cancels the

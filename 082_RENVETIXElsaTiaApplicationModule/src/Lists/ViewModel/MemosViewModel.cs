@@ -105,7 +105,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel
         /// </summary>
         private void SetMemoIcon()
         {
-            var imageName = MemoIconConverter.GetImageName(Memo.HasComments);
+            var imageName = MemoIconConverter.GetImageName(new object[] { Memo.HasComments });
             if (imageName == IconName) return;
             IconName = imageName;
             OnPropertyChanged(nameof(IconName));

@@ -79,7 +79,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel
 
         private void SetNetworkIcon()
         {
-            var imageName = NetworkViewIconConverter.GetImageName(NetworkView.HasComments);
+            var imageName = NetworkViewIconConverter.GetImageName(new object[] { NetworkView.HasComments });
             if (imageName == IconName) return;
             IconName = imageName;
             OnPropertyChanged(nameof(IconName));

@@ -11,6 +11,8 @@ using RENVETIX.ElsaTia.Model.Extensions;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.UI.ViewModels;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.DocumentGroups.Converters;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.TagGroups.Converters;
+using RENVETIX.ElsaTia.ApplicationModules.Managers.NetworkViewGroups.Converters;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel
 {
@@ -299,7 +301,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel
         {
             if (tag == null)
                 return TagIconConverter.DefaultIconPath;
-            return TagIconConverter.GetImageName(tag);
+            return TagIconConverter.GetImageName(new object[] { tag });
         }
 
         private static string GetIconPath(Quotation quotation)
@@ -307,20 +309,20 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel
             if (quotation == null)
                 return QuotationIconConverter.DefaultIconPath;
             // Quotation icons take the media type from the quotation's source document.
-            return QuotationIconConverter.GetImageName(quotation.Source.Medium.MediaType, quotation.Location, quotation.HasComments);
+            return QuotationIconConverter.GetImageName(new object[] { quotation.Source.Medium.MediaType, quotation.Location, quotation.HasComments });
         }
 
         private static string GetIconPath(DocumentGroup documentGroup)
         {
             if (documentGroup == null)
-                return DocumentGroupIconConverter.DefaultIconPath;
+                return DocumentGroupIconConverter.GetImageName(false, false);
             return DocumentGroupIconConverter.GetImageName(documentGroup.IsSmart, documentGroup.HasComments);
         }
 
         private static string GetIconPath(TagGroup tagGroup)
         {
             if (tagGroup == null)
-                return TagGroupIconConverter.DefaultIconPath;
+                return TagGroupIconConverter.GetImageName(false, false);
             return TagGroupIconConverter.GetImageName(tagGroup.IsSmart, tagGroup.HasComments);
         }
 
@@ -328,27 +330,27 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel
         {
             if (memo == null)
                 return MemoIconConverter.GetImageName(null);
-            return MemoIconConverter.GetImageName(memo.HasComments);
+            return MemoIconConverter.GetImageName(new object[] { memo.HasComments });
         }
 
         private static string GetIconPath(MemoGroup memoGroup)
         {
             if (memoGroup == null)
                 return MemoGroupIconConverter.GetImageName(null);
-            return MemoGroupIconConverter.GetImageName(memoGroup.IsSmart, memoGroup.HasComments);
+            return MemoGroupIconConverter.GetImageName(new object[] { memoGroup.IsSmart, memoGroup.HasComments });
         }
 
         private static string GetIconPath(NetworkView networkView)
         {
             if (networkView == null)
                 return NetworkViewIconConverter.GetImageName(null);
-            return NetworkViewIconConverter.GetImageName(networkView.HasComments);
+            return NetworkViewIconConverter.GetImageName(new object[] { networkView.HasComments });
         }
 
         private static string GetIconPath(NetworkViewGroup networkViewGroup)
         {
             if (networkViewGroup == null)
-                return NetworkViewGroupIconConverter.GetImageName(null);
+                return NetworkViewGroupIconConverter.GetImageName(false, false);
             return NetworkViewGroupIconConverter.GetImageName(networkViewGroup.IsSmart, networkViewGroup.HasComments);
         }
 

@@ -252,7 +252,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ProjectImport.ViewModels
                 saveChoosenFolderByUser = true;
                 // no drive letter available.
                 // set to last used folder.
-                initalDirectory = LastUsedFolderUtility.GetLastUsedFolderByDomain(Session, LastUsedFolderUtility.DOMAIN_LINKEDDOCUMENTS, checkIfExists: false);
+                initalDirectory = LastUsedFolderUtility.GetLastUsedFolderByDomain(Session, LastUsedFolderUtility.DOMAIN_LINKEDDOCUMENTS);
             }
 
             var chooseDirectoryParameter = new ChooseDirectoryParameter()
@@ -313,7 +313,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ProjectImport.ViewModels
 
             ProjectImportExceptionHandlerResult projectImportExceptionHandlerResult = null;
 
-            UiAbstraction.ExecuteWorkTransactionless(showProgressIndication: true, description: UiStrings.Global__Importing_Project.UiString(), descriptionSuccessfullyFinished: UiStrings.ImportViewModel__Project_successfully_imported.UiString(), descriptionCanceled: UiStrings.ImportViewModel__Project_import_cancelled.UiString(), descriptionFailed: UiStrings.ImportViewModel__Project_import_failed.UiString(), execution: (AsyncWorkUnit wu) =>
+            UiAbstraction.ExecuteWorkTransactionless(true, UiStrings.Global__Importing_Project.UiString(), UiStrings.ImportViewModel__Project_successfully_imported.UiString(), UiStrings.ImportViewModel__Project_import_cancelled.UiString(), UiStrings.ImportViewModel__Project_import_failed.UiString(), (AsyncWorkUnit wu) =>
             {
                 WorkUnit.WorkOutcome returnValue = WorkUnit.WorkOutcome.Ok;
 
