@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.RelationTypes;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 {
