@@ -449,7 +449,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
         /// (B, A) and 0 if neither does. Because of this one strict predicate serves start, end and
         /// length ordering.
         /// </summary>
-        private static int CompareByLocation(Entity a, Entity b, Func<QuotationLocation.Location, QuotationLocation.Location, bool> comesFirst)
+        private static int CompareByLocation(Entity a, Entity b, Func<RENVETIX.ElsaTia.Model.QuotationLocation.Location, RENVETIX.ElsaTia.Model.QuotationLocation.Location, bool> comesFirst)
         {
             var compare = CompareSource(a, b);
             if (compare.Result != 0)
