@@ -459,7 +459,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 				term = new Query::Term<CoreModel::Quotation>(union, atomicTerms);
 			}
 
-			var dialogClient = new RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags.CreateSmartCodeDialogClient(Session, term);
+			var dialogClient = new RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels.CreateSmartCodeDialogClient(Session, term);
 			// The smart code is created only when the dialog returns true and its client is valid;
 			// cancel or a null result does nothing.
 			if (CreateDialog.Create(UiService, dialogClient).GetValueOrDefault() && dialogClient.IsValid)
