@@ -1,11 +1,10 @@
-using System.Windows.Controls;
-
 namespace RENVETIX.ElsaTia.UI.Controls
 {
-	/// <summary>
-	/// A small button that shows a picture (a help mark, a folder, a copy sign) as its content.
-	/// </summary>
-	public class ImageButton : Button
-	{
-	}
+    /// <summary>
+    /// Button showing an icon loaded by name, as the high-contrast image button does; dialogs use
+    /// it for small picker, copy and help buttons.
+    /// </summary>
+    public class ImageButton : HighContrastImageButton
+    {
+    }
 }
