@@ -30,7 +30,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Visualization
         #region General
         private void TestVisualization_Click(object sender, RoutedEventArgs e)
         {
-            AddPrimaryItemParameters parameters = new(StringExtensions.NlsNeutral("Visualizer"), new CrgPrimaryContent(), false);
+            AddPrimaryItemParameters parameters = new(StringExtensions.NlsNeutral("Visualizer").UiString(), new CrgPrimaryContent(), false);
             Session.MainWindow.PrimaryContent.ActiveRegion.AddItem(parameters);
         }
         #endregion

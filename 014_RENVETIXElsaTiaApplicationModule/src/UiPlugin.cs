@@ -10,13 +10,13 @@ public class UiPlugin : UiPluginBase
     {
         // The module and its ribbon exist only while developer tools are shown; null gives the
         // session no module.
-        return Developer.ShowDeveloperTools ? new ProjectModule() : null;
+        return RENVETIX.ElsaTia.Common.Diagnostics.Developer.ShowDeveloperTools ? new ProjectModule() : null;
     }
 
     public override void ProjectUiSessionCreated(ProjectUiSession session)
     {
         base.ProjectUiSessionCreated(session);
         // The diagram service is registered for every session, whatever the developer flag says.
-        _ = session.RegisterService(typeof(OpenSankeyDiagramService), new OpenSankeyDiagramServiceImplementation(session));
+        session.RegisterService(typeof(OpenSankeyDiagramService), new OpenSankeyDiagramServiceImplementation(session));
     }
 }

@@ -16,6 +16,6 @@ public partial class CrgPrimaryContent : PrimaryContentUserControl
   /// </summary>
   private void TestMe_Click(object sender, RoutedEventArgs e)
   {
-    UiService.Notify("Hallo World".NlsNeutral());
+    UiService.Notify("Hallo World".NlsNeutral().UiString());
   }
 }

@@ -41,6 +41,6 @@ public abstract class OpenSankeyDiagramService : ServiceBase<OpenSankeyDiagramSe
         public IUiService UiService { get; set; }
         public IDiagram Diagram;
         public bool? OpenNewWindow;
-        public Common.UiString Caption;
+        public RENVETIX.ElsaTia.Common.UiString Caption;
     }
 }

@@ -17,10 +17,10 @@ public class ZoomClient : PrimaryZoomClientBase
         : base(
             minimum : DefaultMinimum,
             maximum : DefaultMaximum,
-            defaultvalue : 1,
-            wheelzoomstep : 1,
-            predefinedfactors : DefaultPredefinedFactors,
-            zoomMenuEntries : DefaultZoomMenuFactors)
+            defaultFactor : 1,
+            zoomFactor : 1,
+            predefinedFactors : DefaultPredefinedFactors,
+            zoomMenuFactors : DefaultZoomMenuFactors)
     {
     }
 

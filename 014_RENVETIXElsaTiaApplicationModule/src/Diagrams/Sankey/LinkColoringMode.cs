@@ -24,5 +24,10 @@ public enum LinkColoringMode
   /// The links have a linear gradient between
   /// the source and target node colors.
   /// </summary>
-  Both
+  Both,
+
+  /// <summary>
+  /// The name the coloring cycle uses for <see cref="SourceNode"/>.
+  /// </summary>
+  SourceOrGrayForFirstNode = SourceNode
 }

@@ -28,24 +28,24 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey
         /// </summary>
         protected static readonly IReadOnlyList<ZoomValue> DefaultPredefinedFactors = new List<ZoomValue>
         {
-            new ZoomValue(0.02, displayInMenu: true),  // [ 2]
-            new ZoomValue(0.05, displayInMenu: true),  // [ 5]
-            new ZoomValue(0.1, displayInMenu: true),   // [10]
-            new ZoomValue(0.25, displayInMenu: true),  // [25]
-            new ZoomValue(0.5, displayInMenu: true),   // [50]
-            new ZoomValue(0.75, displayInMenu: false),  // [75]
-            new ZoomValue(1.0, displayInMenu: true),   // [100]
-            new ZoomValue(1.25, displayInMenu: false), // [125]
-            new ZoomValue(1.5, displayInMenu: false),  // [150]
-            new ZoomValue(2.0, displayInMenu: true),   // [200]
-            new ZoomValue(3.0, displayInMenu: false),
-            new ZoomValue(3.5, displayInMenu: false),
-            new ZoomValue(4.0, displayInMenu: false),
-            new ZoomValue(4.5, displayInMenu: false),
-            new ZoomValue(5.0, displayInMenu: false),
-            new ZoomValue(6.0, displayInMenu: false),
-            new ZoomValue(7.0, displayInMenu: false),
-            new ZoomValue(8.0, displayInMenu: false),
+            new ZoomValue(0.02, isLarge: true),  // [ 2]
+            new ZoomValue(0.05, isLarge: true),  // [ 5]
+            new ZoomValue(0.1, isLarge: true),   // [10]
+            new ZoomValue(0.25, isLarge: true),  // [25]
+            new ZoomValue(0.5, isLarge: true),   // [50]
+            new ZoomValue(0.75, isLarge: false),  // [75]
+            new ZoomValue(1.0, isLarge: true),   // [100]
+            new ZoomValue(1.25, isLarge: false), // [125]
+            new ZoomValue(1.5, isLarge: false),  // [150]
+            new ZoomValue(2.0, isLarge: true),   // [200]
+            new ZoomValue(3.0, isLarge: false),
+            new ZoomValue(3.5, isLarge: false),
+            new ZoomValue(4.0, isLarge: false),
+            new ZoomValue(4.5, isLarge: false),
+            new ZoomValue(5.0, isLarge: false),
+            new ZoomValue(6.0, isLarge: false),
+            new ZoomValue(7.0, isLarge: false),
+            new ZoomValue(8.0, isLarge: false),
         }.AsReadOnly();
 
         /// <summary>
