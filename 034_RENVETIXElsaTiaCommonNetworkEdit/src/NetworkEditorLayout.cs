@@ -20,7 +20,17 @@ namespace RENVETIX.ElsaTia.Common.NetworkEditor
         HierarchicalBottomToTop,
         HierarchicalLeftToRight,
         HierarchicalRightToLeft,
-        Default = None
+        Default = None,
+        /// <summary>
+        /// Names the network editor gives: no layout recorded yet (and the reset to the algorithm's
+        /// default) is None; the hierarchic layout runs top to bottom; the squiggling layout run after
+        /// loading is the MDS layout of <see cref="Circular"/>.
+        /// </summary>
+        Unknown = None, AlgorithmDefault = None, Hierarchic = HierarchicalTopToBottom, Squiggling = Circular,
+        /// <summary>
+        /// An orthogonal layout, compared against by the network editor's routing choice.
+        /// </summary>
+        Orthogonal = 6
     }
 
     public enum RouteType

@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.Common.Internal;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.UI.StartPageTasks;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor
 {

@@ -2,6 +2,7 @@ using System.Windows.Input;
 using yWorks.Geometry;
 using yWorks.Graph;
 using yWorks.Graph.Styles;
+using yWorks.Controls;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
 {

@@ -9,11 +9,10 @@ using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model;
-using RENVETIX.ElsaTia.Model.BusinessModel.Hermeneutics.MasterCode;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.UI.Controls.Custom;
-using RENVETIX.ElsaTia.UI.Services.CreateContextMenuService;
+using static RENVETIX.ElsaTia.UI.Services.CreateContextMenuService;
 using RENVETIX.ElsaTia.UI.Services.CreateContextMenuService.Enums;
 using RENVETIX.ElsaTia.UI.Resources;
 using yWorks.Controls;
@@ -792,8 +791,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
             // becomes ..., AllQuotations, AllCodes, .... For any other selection the declaration
             // order is kept.
             var enabledCustom = !nodes.All(n => n.Entity is Folder { ContentType: EntityType.Quotation })
-                ? Enum.GetValues<NeighborhoodOption>()
-                : Enum.GetValues<NeighborhoodOption>()
+                ? Enum.GetValues<NeighborhoodOption>().Distinct()
+                : Enum.GetValues<NeighborhoodOption>().Distinct()
                     .Where(o => o != NeighborhoodOption.AllQuotations)
                     .SelectMany(o => o == NeighborhoodOption.AllCodes ? new[] { NeighborhoodOption.AllQuotations, o } : new[] { o });
             

@@ -13,7 +13,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
 {
 	using System.Collections.Generic;
 	using System.Linq;
-	using RENVETIX.ElsaTia.Core.Common.NetworkEditor;
 	using RENVETIX.ElsaTia.Model.CoreModel;
 	using RENVETIX.ElsaTia.UI;
 	using RENVETIX.ElsaTia.UI.ViewModels;

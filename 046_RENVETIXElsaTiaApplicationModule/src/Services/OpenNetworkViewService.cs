@@ -3,7 +3,6 @@ using System.Windows;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using RENVETIX.ElsaTia.Model.BusinessModel.Filtering.INodeQuery;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;

@@ -3,7 +3,6 @@ using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.Managers;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.ViewModels;
 using System.Collections.Generic;

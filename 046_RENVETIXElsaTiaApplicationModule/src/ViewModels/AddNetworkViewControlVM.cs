@@ -1,13 +1,10 @@
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
 using RENVETIX.ElsaTia.ApplicationModules.Managers;
-using RENVETIX.ElsaTia.Core.Common.Filtering.Interfaces;
 using RENVETIX.ElsaTia.CoreFramework.Model;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Codes;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.Filters;
-using RENVETIX.ElsaTia.Model.Helper;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.UI.Filters;
@@ -21,7 +18,6 @@ using RENVETIX.ElsaTia.I18N;
 using static RENVETIX.ElsaTia.Common.UiStringExtensions;
 using System.Windows;
 using System.Collections;
-using RENVETIX.ElsaTia.UI.Filters.Util;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 {

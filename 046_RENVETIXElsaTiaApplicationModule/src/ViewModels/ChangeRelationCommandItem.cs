@@ -1,6 +1,5 @@
 using System.Windows.Input;
 using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Views;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Views.Controls;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 {

@@ -1,5 +1,4 @@
 using System.Collections.Immutable;
-using RENVETIX.ElsaTia.Model.BusinessModel.Cooccurrence;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Tags;
 using System.Collections.Specialized;
 using RENVETIX.ElsaTia.Model.Core;

@@ -5,13 +5,12 @@ using System.Windows.Media;
 using DevExpress.Mvvm.Native;
 using RENVETIX.ElsaTia.ApplicationModules.Common;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.TaskHelpers;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Tags;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Extensions;
+using static RENVETIX.ElsaTia.Model.CoreModel.Extensions;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.UI;
@@ -271,7 +270,7 @@ public class CodeVM : NodeVM
             UpdateVirtualLinkViewModels(ParentViewModel.GroupMembershipRelationViewModel, () => ((IQueryContext<Quotation>)Entity).AllQueryElements);
         }
 
-        // Children are split by type. Code children become parent-child links, and Tag or Category
+        // Children are split by type. Code children become parent-child links, and Category
         // children become folder-code links. Any other type gets no link.
         var partition = from t in Code.Children group t by t.EffectiveType;
         var parentChild = new HashSet<Tag>();
@@ -284,7 +283,6 @@ public class CodeVM : NodeVM
                     parentChild.UnionWith(p);
                     break;
 
-                case Model.CoreModel.EffectiveType.Tag:
                 case Model.CoreModel.EffectiveType.Category:
                     folderCode.UnionWith(p);
                     break;

@@ -1,5 +1,4 @@
 using System.Windows.Input;
-using RENVETIX.ElsaTia.Common.TaskHelpers;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;

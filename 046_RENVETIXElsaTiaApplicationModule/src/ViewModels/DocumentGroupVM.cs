@@ -15,7 +15,6 @@ using System.Linq;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.Common.TaskHelpers;
 using System.Windows;
 using RENVETIX.ElsaTia.UI.ColorModel;
 

@@ -2,8 +2,6 @@ using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Threading;
 using yWorks.Graph;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.NetworkViewEditor;
-using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Layout;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.NetworkEditor;
 using static RENVETIX.ElsaTia.I18N.UiStrings;

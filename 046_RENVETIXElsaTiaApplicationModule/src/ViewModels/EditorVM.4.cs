@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.ApplicationModules.Common.Controller;
 using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;

@@ -9,9 +9,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
             get { return (System.Collections.ObjectModel.ObservableCollection<RENVETIX.ElsaTia.Model.CoreModel.RelationType>)GetValue(LinkRelationTypesProperty); }
             set { SetValue(LinkRelationTypesProperty, value); }
         }
-        public zxGs.U3Bf Selection
+        public yWorks.Controls.IGraphSelection Selection
         {
-            get { return (zxGs.U3Bf)GetValue(SelectionProperty); }
+            get { return (yWorks.Controls.IGraphSelection)GetValue(SelectionProperty); }
             set { SetValue(SelectionProperty, value); }
         }
         /// <summary>

@@ -27,18 +27,14 @@ using yWorks.Layout.Circular;
 using yWorks.Layout.Organic;
 using yWorks.Layout.Orthogonal;
 using Brushes = System.Windows.Media.Brushes;
-using NetworkViewSettings = RENVETIX.ElsaTia.Model.CoreModel.NetworkViewSettings;
 using System.Windows.Documents;
-using RENVETIX.ElsaTia.Model.Core.Workers;
 using yWorks.Layout.Tree;
 using Point = System.Windows.Point;
 using PointD = yWorks.Geometry.PointD;
 using Rectangle = System.Windows.Shapes.Rectangle;
-using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Layout;
 using RENVETIX.ElsaTia.Common;
 using LayoutType = RENVETIX.ElsaTia.Common.NetworkEditor.LayoutType;
 using RouteType = RENVETIX.ElsaTia.Common.NetworkEditor.RouteType;
-using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Styles;
 using TextAlignment = System.Windows.TextAlignment;
 using Color = System.Windows.Media.Color;
 

@@ -10,18 +10,7 @@ using System.Windows.Media;
 using System.Windows.Threading;
 using DevExpress.Mvvm;
 using NLog;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FokusGroup;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Controls.SearchedCodes;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Enums;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Messages;
-using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ModelEventHandlers;
-using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.StyleProvider;
-using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Util;
-using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels.EventArgs;
-using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels.Interfaces;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Behavior;
-using RENVETIX.ElsaTia.Common.Behavior.Selection.Motion;
 using RENVETIX.ElsaTia.Common.Collections;
 using RENVETIX.ElsaTia.Common.Interfaces;
 using RENVETIX.ElsaTia.CoreFramework.Collections;
@@ -32,8 +21,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Extensions;
-using RENVETIX.ElsaTia.UI.Controls.Display.PrototypeABC.WrapPanelList;
-using RENVETIX.ElsaTia.UI.DialogService;
 using RENVETIX.ElsaTia.UI.Filters;
 using yWorks.Algorithms;
 using yWorks.Controls;
@@ -47,8 +34,6 @@ using yWorks.Layout.Organic;
 using yWorks.Layout.Radial;
 using yWorks.Layout.Router.Polyline;
 using yWorks.Layout.Tree;
-using Point = yWorks.Geometry.Point;
-using Size = yWorks.Geometry.Size;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 {

@@ -1,6 +1,5 @@
 using Microsoft.Msagl.Core.Layout;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Contracts;
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Internal;
 using RENVETIX.ElsaTia.Common.NetworkEditor;
@@ -8,11 +7,7 @@ using RENVETIX.ElsaTia.Common.Settings;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.DomainModel;
-using RENVETIX.ElsaTia.Model.Internal;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Diagram;
-using RENVETIX.ElsaTia.UI.Resources.ThemeWrappers;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,8 +1,5 @@
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Survey;
-using RENVETIX.ElsaTia.Model.CoreModel.Survey.EntityModalPages;
-using RENVETIX.ElsaTia.Model.CoreModel.Telemetry;
 using RENVETIX.ElsaTia.UI;
 using System;
 using System.ComponentModel;

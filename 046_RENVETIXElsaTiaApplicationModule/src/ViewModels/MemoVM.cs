@@ -4,7 +4,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Services.Documents;
-using RENVETIX.ElsaTia.UI.Extensions;
+using static RENVETIX.ElsaTia.UI.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Linq;
 using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;
-using RENVETIX.ElsaTia.Model.BusinessModel.Common;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.NetworkViews;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;

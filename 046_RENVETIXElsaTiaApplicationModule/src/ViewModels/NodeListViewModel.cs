@@ -9,8 +9,6 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.Services;
 using UiStrings = RENVETIX.ElsaTia.I18N.UiStrings;
-using RENVETIX.ElsaTia.Model.Style;
-using RENVETIX.ElsaTia.Model.BusinessModel.Common.ApplicationState;
 using System.Collections.Specialized;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.NetworkViews;

@@ -5,14 +5,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using RENVETIX.ElsaTia.CoreFramework;
-using RENVETIX.ElsaTia.Model.BusinessModel.Common;
-using RENVETIX.ElsaTia.Model.BusinessModel.Common.ApplicationState;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.NetworkViews;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.Style;
-using AllowedInGroupsAttribute = RENVETIX.ElsaTia.Model.CoreModel.AllowedInGroupsAttribute;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 {

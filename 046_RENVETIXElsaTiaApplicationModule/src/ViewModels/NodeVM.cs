@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.Core.Common.Telemetry;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
@@ -1441,7 +1440,7 @@ public abstract class NodeVM : ViewModel
     {
         // Only single options below the second-level ones are offered. This depends on the enum's
         // declared order, and it stops at the first second-level value.
-        foreach (var each in Enum.GetValues<NeighborhoodOption>())
+        foreach (var each in Enum.GetValues<NeighborhoodOption>().Distinct())
         {
             if (each == NeighborhoodOption.None)
             {

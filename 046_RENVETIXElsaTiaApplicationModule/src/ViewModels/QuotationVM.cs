@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.ApplicationModules.Common.ViewModels;
-using RENVETIX.ElsaTia.CoreFramework.Extensions;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;

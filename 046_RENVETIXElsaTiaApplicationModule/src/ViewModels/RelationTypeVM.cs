@@ -4,7 +4,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.ColorModel;
-using RENVETIX.ElsaTia.UI.Resources.Colors;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 {

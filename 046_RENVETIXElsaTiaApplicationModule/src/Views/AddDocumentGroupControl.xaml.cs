@@ -5,16 +5,11 @@ using System.Windows.Controls;
 using RENVETIX.ElsaTia.ApplicationModules.Common;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Views;
 using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;
-using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels.MindMap;
-using RENVETIX.ElsaTia.CoreFramework.DynamicImageSupport;
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using RENVETIX.ElsaTia.Model.BusinessModel.Enums;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.ViewModels;
-using CollectionExtensions = RENVETIX.ElsaTia.UI.Controls.CollectionExtensions;
 #pragma warning disable PA130
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Views
