@@ -13,7 +13,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.UI.Controls.Custom;
 using static RENVETIX.ElsaTia.UI.Services.CreateContextMenuService;
-using RENVETIX.ElsaTia.UI.Services.CreateContextMenuService.Enums;
 using RENVETIX.ElsaTia.UI.Resources;
 using yWorks.Controls;
 using yWorks.Controls.Input;
@@ -1013,7 +1012,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
                 Header = NetworkViewEditor__Send_to_Back.UiString(),
                 Icon = IconLoader.GetImage(Size.Size16, "UI/Commands/Analysis/Back".NlsNeutral()),
                 Command = nodeViewModel.ParentViewModel.MoveToBackCommand,
-                ToolTip = NetworkViewEditor__Change_the_stack_order_of_layers_in_your_network__Period_.UiString()
+                ToolTip = NetworkViewEditor__Change_the_stack_order_of_layers_in_your_network〳Period〵.UiString()
             };
             mainMenu.Items.Add(child);
             mainMenu.Items.Add(new Separator());
@@ -1022,7 +1021,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
                 Header = NetworkViewEditor__Reset_Node_Sizes.UiString(),
                 Icon = IconLoader.GetImage(Size.Size16, "UI/Commands/Analysis/Resize_Delete".NlsNeutral()),
                 Command = nodeViewModel.ParentViewModel.ResetNodeSizeCommand,
-                ToolTip = NetworkViewEditor__Resize_all_nodes_to_the_default_size__Period_.UiString()
+                ToolTip = NetworkViewEditor__Resize_all_nodes_to_the_default_size〳Period〵.UiString()
             };
             mainMenu.Items.Add(child);
             menu.Items.Add(mainMenu);
@@ -1035,7 +1034,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
         {
             var menuItem = new MenuItem
             {
-                Header = Global__Add_Co_Occurring_Codes.UiString(),
+                Header = Global__Add_Co〳Hyphen〵Occurring_Codes.UiString(),
                 Icon = IconLoader.GetImage(Size.Size16, "UI/Commands/Analysis/ImportCooccurringCodes".NlsNeutral()),
                 Command = nodeViewModel.ImportCooccurringCodesCommand,
                 CommandParameter = NeighborhoodOption.Codes

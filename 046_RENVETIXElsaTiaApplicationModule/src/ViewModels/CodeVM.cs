@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Windows.Input;
@@ -515,7 +516,7 @@ public class CodeVM : NodeVM
 
     internal override void LoadIcon()
     {
-        IconPath = TagIconConverter.GetImageName(Code);
+        IconPath = TagIconConverter.GetImageName(new object[] { Code });
     }
 
     protected virtual void ComputeFrequencyExtent(NodeLayoutDefinition layoutDefinition)

@@ -364,6 +364,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 		    PerformDrop(worldPosition, obj);
 	    }
 
+	    /// <summary>
+	    /// Opens the help page of the empty state; the first parameter names the page.
+	    /// </summary>
+	    private void EmptyStatesHelp_Execute(object[] parameters)
+	    {
+		    HelpIdHelper.PerformRequestHelpWith(parameters, (mainTopic, subTopic) => ContextHelpHelper.RequestHelp(Session, mainTopic, subTopic));
+	    }
+
 	    private bool FileDropCommand_CanExecute(IDataObject obj)
 	    {
 		    if (obj == null)

@@ -292,7 +292,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
             LinkRelationTypes.RemoveRange(removeSet);
             // ToArray materialises the matches before RelationTypeViewModels is modified.
             // Enumerating the live collection while removing from it would throw.
-            foreach (var relationTypeVM in RelationTypeViewModels.Where(r => removeSet.Contains(r.RelationType)).ToArray())
+            foreach (var relationTypeVM in RelationTypeViewModels.Where(r => removeSet.Contains(r.Model)).ToArray())
             {
                 StyleRepository.RemoveEdgeStyle(relationTypeVM);
                 RelationTypeViewModels.Remove(relationTypeVM);
@@ -317,7 +317,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 
             HyperlinkRelationTypes.RemoveRange(removeSet);
             foreach (var relationTypeVM in RelationTypeViewModels
-                         .Where(r => removeSet.Contains(r.RelationType))
+                         .Where(r => removeSet.Contains(r.Model))
                          .ToArray())
             {
                 StyleRepository.RemoveEdgeStyle(relationTypeVM);    
@@ -387,39 +387,39 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
             // The virtual relation types exist only in the editor and not in
             // Session.Project.RelationTypes. Each colour comes from the matching editor property
             // at the moment of creation.
-            var grpRelationType = new RelationType("GroupMembershipRelation", true, RelationCategory.Virtual, null, RelationTypeDashStyle.Dash) { ColorDefinition = new ColorDefinition("GroupMembershipRelation", GroupMembershipRelationColor.ToRgbColorValue()) };
+            var grpRelationType = new RelationType("GroupMembershipRelation", true, RelationCategory.Virtual, null, RelationTypeDashStyle.Dash) { ColorDefinition = new ColorDefinition("GroupMembershipRelation", GroupMembershipRelationColor.ToRgbColorValue(), null, null) };
             GroupMembershipRelationViewModel = new RelationTypeVM(grpRelationType, this, true);
             RelationTypeViewModels.Add(GroupMembershipRelationViewModel);
 
-            var docCodeRelationType = new RelationType("DocumentCodeRelation", true, RelationCategory.Virtual, null, RelationTypeDashStyle.Dash) { ColorDefinition = new ColorDefinition("DocumentCodeRelation", DocumentCodeRelationColor.ToRgbColorValue()) };
+            var docCodeRelationType = new RelationType("DocumentCodeRelation", true, RelationCategory.Virtual, null, RelationTypeDashStyle.Dash) { ColorDefinition = new ColorDefinition("DocumentCodeRelation", DocumentCodeRelationColor.ToRgbColorValue(), null, null) };
             DocumentCodeRelationViewModel = new RelationTypeVM(docCodeRelationType, this, false);
             RelationTypeViewModels.Add(DocumentCodeRelationViewModel);
 
-            var memoCodeRelationType = new RelationType("MemoCodeRelation", true, RelationCategory.Virtual, null, RelationTypeDashStyle.Dash) { ColorDefinition = new ColorDefinition("MemoCodeRelation", MemoCodeRelationColor.ToRgbColorValue()) };
+            var memoCodeRelationType = new RelationType("MemoCodeRelation", true, RelationCategory.Virtual, null, RelationTypeDashStyle.Dash) { ColorDefinition = new ColorDefinition("MemoCodeRelation", MemoCodeRelationColor.ToRgbColorValue(), null, null) };
             MemoCodeRelationViewModel = new RelationTypeVM(memoCodeRelationType, this, false);
             RelationTypeViewModels.Add(MemoCodeRelationViewModel);
 
-            var grpGrpCodeRelationType = new RelationType("DocumentGroupCodeRelation", true, RelationCategory.Virtual, null, RelationTypeDashStyle.Dash) { ColorDefinition = new ColorDefinition("DocumentGroupCodeRelation", DocumentGroupCodeRelationColor.ToRgbColorValue()) };
+            var grpGrpCodeRelationType = new RelationType("DocumentGroupCodeRelation", true, RelationCategory.Virtual, null, RelationTypeDashStyle.Dash) { ColorDefinition = new ColorDefinition("DocumentGroupCodeRelation", DocumentGroupCodeRelationColor.ToRgbColorValue(), null, null) };
             DocumentGroupCodeRelationViewModel = new RelationTypeVM(grpGrpCodeRelationType, this, false);
             RelationTypeViewModels.Add(DocumentGroupCodeRelationViewModel);
 
-            var docQuotationRelationType = new RelationType("DocumentQuotationRelation", true, RelationCategory.Virtual, null, RelationTypeDashStyle.Solid) { ColorDefinition = new ColorDefinition("DocumentQuotationRelation", DocumentQuotationRelationColor.ToRgbColorValue()) };
+            var docQuotationRelationType = new RelationType("DocumentQuotationRelation", true, RelationCategory.Virtual, null, RelationTypeDashStyle.Solid) { ColorDefinition = new ColorDefinition("DocumentQuotationRelation", DocumentQuotationRelationColor.ToRgbColorValue(), null, null) };
             DocumentQuotationRelationViewModel = new RelationTypeVM(docQuotationRelationType, this, true);
             RelationTypeViewModels.Add(DocumentQuotationRelationViewModel);
 
-            var memoQuotationRelationType = new RelationType("MemoQuotationRelation", true, RelationCategory.Virtual, null, RelationTypeDashStyle.Solid) { ColorDefinition = new ColorDefinition("MemoQuotationRelation", MemoQuotationRelationColor.ToRgbColorValue()) };
+            var memoQuotationRelationType = new RelationType("MemoQuotationRelation", true, RelationCategory.Virtual, null, RelationTypeDashStyle.Solid) { ColorDefinition = new ColorDefinition("MemoQuotationRelation", MemoQuotationRelationColor.ToRgbColorValue(), null, null) };
             MemoQuotationRelationViewModel = new RelationTypeVM(memoQuotationRelationType, this, true);
             RelationTypeViewModels.Add(MemoQuotationRelationViewModel);
 
-            var parentChildRelationType = new RelationType("ParentChildRelation", false, RelationCategory.Virtual, null, RelationTypeDashStyle.Solid) { ColorDefinition = new ColorDefinition("ParentChildRelation", ParentChildRelationColor.ToRgbColorValue()) };
+            var parentChildRelationType = new RelationType("ParentChildRelation", false, RelationCategory.Virtual, null, RelationTypeDashStyle.Solid) { ColorDefinition = new ColorDefinition("ParentChildRelation", ParentChildRelationColor.ToRgbColorValue(), null, null) };
             ParentChildRelationViewModel = new RelationTypeVM(parentChildRelationType, this, true);
             RelationTypeViewModels.Add(ParentChildRelationViewModel);
 
-            var folderCodeRelationType = new RelationType("FolderCodeRelation", false, RelationCategory.Virtual, null, RelationTypeDashStyle.Solid) { ColorDefinition = new ColorDefinition("FolderCodeRelation", FolderCodeRelationColor.ToRgbColorValue()) };
+            var folderCodeRelationType = new RelationType("FolderCodeRelation", false, RelationCategory.Virtual, null, RelationTypeDashStyle.Solid) { ColorDefinition = new ColorDefinition("FolderCodeRelation", FolderCodeRelationColor.ToRgbColorValue(), null, null) };
             FolderCodeRelationViewModel = new RelationTypeVM(folderCodeRelationType, this, false);
             RelationTypeViewModels.Add(FolderCodeRelationViewModel);
 
-            var folderEntryRelationType = new RelationType("FolderEntryRelation", false, RelationCategory.Virtual, null, RelationTypeDashStyle.Dash) { ColorDefinition = new ColorDefinition("FolderEntryRelation", FolderEntryRelationColor.ToRgbColorValue()) };
+            var folderEntryRelationType = new RelationType("FolderEntryRelation", false, RelationCategory.Virtual, null, RelationTypeDashStyle.Dash) { ColorDefinition = new ColorDefinition("FolderEntryRelation", FolderEntryRelationColor.ToRgbColorValue(), null, null) };
             FolderEntryRelationViewModel = new RelationTypeVM(folderEntryRelationType, this, false);
             RelationTypeViewModels.Add(FolderEntryRelationViewModel);
 

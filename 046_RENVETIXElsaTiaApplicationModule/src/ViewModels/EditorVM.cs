@@ -163,39 +163,33 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 
 			FitToWindowCommand = new GenericCommand(FitToWindowCommand_Execute);
 
-			RenameCommand = new PropertyObserverCommand(
-				this,
+			RenameCommand = this.CreatePropertyObserverCommand(
 				RenameCommand_CanExedute,
 				RenameCommand_Execute,
 				subject => subject.Selection
 			);
 
-			MoveToFrontCommand = new CollectionObserverCommand(
-				NodeSelection,
+			MoveToFrontCommand = NodeSelection.CreateCollectionObserverCommand(
 				MoveToFrontCommand_CanExecute,
 				MoveToFrontCommand_Execute
 			);
 
-			MoveToBackCommand = new CollectionObserverCommand(
-				NodeSelection,
+			MoveToBackCommand = NodeSelection.CreateCollectionObserverCommand(
 				MoveToBackCommand_CanExecute,
 				MoveToBackCommand_Execute
 			);
 
-			ImportSpecificNeighborsCommand = new CollectionObserverCommand(
-				NodeSelection,
+			ImportSpecificNeighborsCommand = NodeSelection.CreateCollectionObserverCommand(
 				ImportSpecificNeighborsCommand_CanExecute,
 				ImportSpecificNeighborsCommand_Execute
 			);
 
-			ImportCooccurringCodesCommand = new CollectionObserverCommand(
-				NodeSelection,
+			ImportCooccurringCodesCommand = NodeSelection.CreateCollectionObserverCommand(
 				ImportCooccurringCodesCommand_CanExecute,
 				ImportCooccurringCodesCommand_Execute
 			);
 
-			EditCommentCommand = new PropertyObserverCommand(
-				this,
+			EditCommentCommand = this.CreatePropertyObserverCommand(
 				EditCommentCommand_CanExecute,
 				EditCommentCommand_Execute,
 				subject => subject.Selection
@@ -203,35 +197,30 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 
 			// Enabled for zero or one selected node, but the execute handler reads the first
 			// selected node, so with an empty selection it dereferences null.
-			EditEntityCommentCommand = new CollectionObserverCommand(
-				NodeSelection,
+			EditEntityCommentCommand = NodeSelection.CreateCollectionObserverCommand(
 				(sender, e) => { e.CanExecute = NodeSelection.Count < 2; },
 				EditEntityCommentCommand_Execute);
 
 			// Export, print, routing and layout observe NodeViewModels, not the selection, so they
 			// are enabled by the presence of any node on the canvas, whatever is selected.
-			ExportImageCommand = new CollectionObserverCommand(
-				NodeViewModels,
+			ExportImageCommand = NodeViewModels.CreateCollectionObserverCommand(
 				ExportImageCommand_CanExecute,
 				ExportImageCommand_Execute
 			);
 
-			ExportPDFCommand = new CollectionObserverCommand(
-				NodeViewModels,
+			ExportPDFCommand = NodeViewModels.CreateCollectionObserverCommand(
 				ExportPDFCommand_CanExecute,
 				ExportPDFCommand_Execute
 			);
 			
-			PrintCommand = new CollectionObserverCommand(
-				NodeViewModels,
+			PrintCommand = NodeViewModels.CreateCollectionObserverCommand(
 				PrintCommand_CanExecute,
 				PrintCommand_Execute
 			);
 			
 			CreateLinksCommand = new GenericCommand<CreateLinksCommandParameters>(CreateLinks_CanExecute, CreateLinks_Execute);
 
-			CreateCodeCommand = new CollectionObserverCommand(
-				NodeSelection, 
+			CreateCodeCommand = NodeSelection.CreateCollectionObserverCommand(
 				CreateCodeCommand_CanExecute, 
 				CreateCodeCommand_Execute
 			);
@@ -240,8 +229,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 
 			// Save re-evaluates when NetworkView is replaced and when its IsDirty flag changes, so
 			// the button follows both a new view and edits within the current one.
-			SaveCommand = new PropertyObserverCommand(
-				this,
+			SaveCommand = this.CreatePropertyObserverCommand(
 				Save_CanExecute,
 				Save_Execute,
 				source => source.NetworkView,
@@ -251,56 +239,47 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 			// Resize, select-all and invert-selection use inline CanExecute lambdas: resize needs
 			// at least one selected node, the selection commands need at least one node in the
 			// view.
-			ResetNodeSizeCommand = new CollectionObserverCommand(
-				NodeSelection, 
+			ResetNodeSizeCommand = NodeSelection.CreateCollectionObserverCommand(
 				(sender, e) => {e.CanExecute = NodeSelection.Count > 0; }, 
 				ResetNodeSizes_Execute
 			);
 
-			RemoveNodesCommand = new CollectionObserverCommand(
-				NodeSelection, 
+			RemoveNodesCommand = NodeSelection.CreateCollectionObserverCommand(
 				RemoveNodesCommand_CanExecute,
 				RemoveNodes_Execute
 			);
 
-			AlignCommand = new CollectionObserverCommand(
-				NodeSelection,
+			AlignCommand = NodeSelection.CreateCollectionObserverCommand(
 				Align_CanExecute,
 				Align_Execute
 			);
 			
-			RoutingCommand = new CollectionObserverCommand(
-				NodeViewModels,
+			RoutingCommand = NodeViewModels.CreateCollectionObserverCommand(
 				RoutingCommand_CanExecute,
 				RoutingCommand_Execute
 			);
 			
-			LayoutCommand = new CollectionObserverCommand(
-				NodeViewModels,
+			LayoutCommand = NodeViewModels.CreateCollectionObserverCommand(
 				LayoutCommand_CanExecute,
 				LayoutCommand_Execute
 			);
 			
-			SelectNeigborsCommand = new CollectionObserverCommand(
-				NodeSelection, 
+			SelectNeigborsCommand = NodeSelection.CreateCollectionObserverCommand(
 				SelectNeigborsCommand_CanExecute, 
 				SelectNeigborsCommand_Execute
 			);
 
-			InvertSelectionCommand = new CollectionObserverCommand(
-				NodeViewModels, 
+			InvertSelectionCommand = NodeViewModels.CreateCollectionObserverCommand(
 				(sender, e) => {e.CanExecute = NodeViewModels.Count > 0; }, 
 				InvertSelectionCommand_Execute
 			);
 
-			SelectAllCommand = new CollectionObserverCommand(
-				NodeViewModels, 
+			SelectAllCommand = NodeViewModels.CreateCollectionObserverCommand(
 				 (sender, e) => {e.CanExecute = NodeViewModels.Count > 0; }, 
 				SelectAllCommand_Execute
 			);
 
-			FlipLinkCommand = new CollectionObserverCommand(
-				EdgeSelection, 
+			FlipLinkCommand = EdgeSelection.CreateCollectionObserverCommand(
 				FlipLinkCommand_CanExecute, 
 				FlipLinkCommand_Execute
 			);
@@ -308,28 +287,24 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 			// Paste availability is re-evaluated whenever the application clipboard sequence
 			// number or the node count changes. The cast to ProjectUiSession assumes Session is
 			// always that type; any other session type gives null and the path throws.
-			PasteFromClipboardCommand = new BindingObserverCommand<EditorVM>(
-				this,
+			PasteFromClipboardCommand = this.CreateBindingObserverCommand(
 				PasteFromClipboardCommand_CanExecute,
 				PasteFromClipboardCommand_Execute,
 				source1 => (source1.Session as ProjectUiSession).ApplicationUiSession.ClipboardSequenceNumber,
 				source2 => source2.NodeViewModels.Count
 			);
 
-			CopyToClipboardCommand = new CollectionObserverCommand(
-				NodeSelection,
+			CopyToClipboardCommand = NodeSelection.CreateCollectionObserverCommand(
 				CopyToClipboardCommand_CanExecute,
 				CopyToClipboardCommand_Execute
 			);
 			
-			CutToClipboardCommand = new CollectionObserverCommand(
-				NodeSelection,
+			CutToClipboardCommand = NodeSelection.CreateCollectionObserverCommand(
 				CutToClipboardCommand_CanExecute,
 				CutToClipboardCommand_Execute
 			);
 			
-			CreateGroupFromSelectedCommand = new CollectionObserverCommand(
-				NodeSelection,
+			CreateGroupFromSelectedCommand = NodeSelection.CreateCollectionObserverCommand(
 				CreateGroupFromSelectedCommand_CanExecute,
 				CreateGroupFromSelectedCommand_Execute
 			);
@@ -349,13 +324,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 			// The edge command is added first so that, under UntilSuccess, edge removal is tried
 			// before node removal. Swapping these two lines changes which part of a mixed
 			// selection one Delete removes.
-			DeleteCommand.Commands.Add(new CollectionObserverCommand(EdgeSelection, RemoveEdgeCommand_CanExecute, RemoveEdgeCommand_Execute));
-			DeleteCommand.Commands.Add(new CollectionObserverCommand(NodeSelection, RemoveNodesCommand_CanExecute, RemoveNodes_Execute));
+			DeleteCommand.Commands.Add(EdgeSelection.CreateCollectionObserverCommand(RemoveEdgeCommand_CanExecute, RemoveEdgeCommand_Execute));
+			DeleteCommand.Commands.Add(NodeSelection.CreateCollectionObserverCommand(RemoveNodesCommand_CanExecute, RemoveNodes_Execute));
 
 			ShowCodeDocumentLinksCommand = new GenericCommand(ShowCodeDocumentLinksCommand_Execute);
 			// Passing null as the execute handler means this command is used only for its
 			// CanExecute state.
-			CanImportNeighborsCommand = new CollectionObserverCommand(NodeSelection, CanImportNeighborsCommand_CanExecute, null);
+			CanImportNeighborsCommand = NodeSelection.CreateCollectionObserverCommand(CanImportNeighborsCommand_CanExecute, null);
 		}
 
 		private void CloseOverview_Execute()

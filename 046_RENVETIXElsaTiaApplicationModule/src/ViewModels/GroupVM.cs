@@ -144,16 +144,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
             switch(group.EntryType)
             {
                 case EntityType.PrimaryDocument:
-                    IconPath = DocumentGroupIconConverter.GetImageName(iconProperties);
+                    IconPath = DocumentGroupIconConverter.GetImageName(HasQuery, HasComments);
                     break;
                 case EntityType.Memo:
                     IconPath = MemoGroupIconConverter.GetImageName(iconProperties);
                     break;
                 case EntityType.Code:
-                    IconPath = TagGroupIconConverter.GetImageName(iconProperties);
+                    IconPath = Managers.TagGroups.Converters.TagGroupIconConverter.GetImageName(HasQuery, HasComments);
                     break;
                 case EntityType.NetworkView:
-                    IconPath = NetworkViewGroupIconConverter.GetImageName(iconProperties);
+                    IconPath = Managers.NetworkViewGroups.Converters.NetworkViewGroupIconConverter.GetImageName(HasQuery, HasComments);
                     break;
 
             }

@@ -100,7 +100,7 @@ public class NetworkViewVM : NodeVM
 
 	internal override void LoadIcon()
 	{
-		IconPath = NetworkViewIconConverter.GetImageName(HasComments);
+		IconPath = NetworkViewIconConverter.GetImageName(new object[] { HasComments });
 	}
 
 	protected override void InformParentShowHideComment()

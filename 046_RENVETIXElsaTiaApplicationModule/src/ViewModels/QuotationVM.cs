@@ -445,7 +445,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 
         internal override void LoadIcon()
         {
-            IconPath = ApplicationModules.Common.QuotationIconConverter.GetImageName(MediaType, Location, HasComments);
+            IconPath = ApplicationModules.Common.QuotationIconConverter.GetImageName(new object[] { MediaType, Location, HasComments });
         }
 
         protected override void ComputeTitleExtent(NodeLayoutDefinition layoutDefinition)

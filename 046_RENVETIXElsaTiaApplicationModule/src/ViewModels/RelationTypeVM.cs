@@ -95,6 +95,20 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
         {
         }
 
+        /// <summary>
+        /// Wraps a relation type of the editor. tipAtTarget forces the arrow at the target even
+        /// where arrows are hidden. The view model follows the model's changes until Unbind.
+        /// </summary>
+        public RelationTypeVM(RelationType model, EditorVM parentViewModel, bool tipAtTarget = false)
+        {
+            Model = model;
+            ParentViewModel = parentViewModel;
+            TipAtTarget = tipAtTarget;
+            Model.PropertyChanged += Model_PropertyChanged;
+            UpdatePropertiesFromModel();
+            CheckOverrides();
+        }
+
         public void UpdateColors()
         {
             DetermineRelationTypeColors();
