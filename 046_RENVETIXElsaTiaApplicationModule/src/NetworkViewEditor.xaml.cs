@@ -376,7 +376,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor
             // open.
             if (mr == MessageResult.Yes)
             {
-                viewModel.SaveCommand.Execute(null);
+                ((System.Windows.Input.ICommand)viewModel.SaveCommand).Execute(null);
                 if (viewModel.WantToSave())
                 {
                     e.Cancel();
@@ -880,13 +880,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor
 
         private void CopyCommandExecuted(object sender, ExecutedRoutedEventArgs e)
         {
-            ViewModel.CopyToClipboardCommand.Execute(e.Parameter);
+            ((System.Windows.Input.ICommand)ViewModel.CopyToClipboardCommand).Execute(e.Parameter);
         }
 
         private void CopyCommandCanExecute(object sender, CanExecuteRoutedEventArgs e)
         {
             var copyCommand = ViewModel.CopyToClipboardCommand;
-            e.CanExecute = copyCommand.CanExecute(e.Parameter);
+            e.CanExecute = ((System.Windows.Input.ICommand)copyCommand).CanExecute(e.Parameter);
         }
 
         string IItemWithHelp.GetHelpTopic()

@@ -617,13 +617,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor
             item = new MenuItem();
             item.Header = RENVETIX.ElsaTia.I18N.UiStrings.Global__New_Relation_Type.UiString();
 
-            // Links whose target is a code create a quotation relation category. Every other
-            // target type uses the document category.
-            RelationCategory relationCategory = RelationCategory.Document;
+            // Links whose target is a code create a relation between codes. Every other target
+            // type (quotations) creates a hyperlink relation.
+            RelationCategory relationCategory = RelationCategory.Hyperlink;
 
             if (linkParameters.Target.EntityType == EntityType.Code)
             {
-                relationCategory = RelationCategory.Quotation;
+                relationCategory = RelationCategory.Code;
             }
             LinkAction action = new LinkAction(ProjectSession, linkParameters.Sources, linkParameters.Target);
             var param = new CreateNewRelationService.Parameters()
@@ -752,7 +752,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor
         /// </summary>
         public override TagGroup CreateTagGroup(RENVETIX.ElsaTia.Model.CoreModel.Tag[] tags)
         {
-            var result = NewGroupService<TagGroup, RENVETIX.ElsaTia.Model.CoreModel.Tag>.Execute(ProjectSession, new NewGroupService<TagGroup, RENVETIX.ElsaTia.Model.CoreModel.Tag>.Parameters(tags, UiService));
+            var result = NewGroupService<TagGroup, RENVETIX.ElsaTia.Model.CoreModel.Tag>.Execute(ProjectSession, new NewGroupService<TagGroup, RENVETIX.ElsaTia.Model.CoreModel.Tag>.Parameters<RENVETIX.ElsaTia.Model.CoreModel.Tag>(tags, UiService));
 
             if (!result.Merit.IsCapable)
             {
@@ -765,7 +765,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor
         public override DocumentGroup CreateDocumentGroup(RENVETIX.ElsaTia.Model.CoreModel.Document[] documents)
         {
 
-            var result = NewGroupService<DocumentGroup, Document>.Execute(ProjectSession, new NewGroupService<DocumentGroup, Document>.Parameters(documents, UiService));
+            var result = NewGroupService<DocumentGroup, Document>.Execute(ProjectSession, new NewGroupService<DocumentGroup, Document>.Parameters<Document>(documents, UiService));
 
             if (!result.Merit.IsCapable)
             {
@@ -785,7 +785,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor
             var docs = from each in quotations.ExceptNulls()
                        select each.Document;
 
-            var result = NewGroupService<DocumentGroup, Document>.Execute(ProjectSession, new NewGroupService<DocumentGroup, Document>.Parameters(docs.Distinct().ExceptNulls(), UiService));
+            var result = NewGroupService<DocumentGroup, Document>.Execute(ProjectSession, new NewGroupService<DocumentGroup, Document>.Parameters<Document>(docs.Distinct().ExceptNulls(), UiService));
 
             if (!result.Merit.IsCapable)
             {
@@ -797,7 +797,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor
 
         public override MemoGroup CreateMemoGroup(Memo[] memos)
         {
-            var result = NewGroupService<MemoGroup, Memo>.Execute(ProjectSession, new NewGroupService<MemoGroup, Memo>.Parameters(memos, UiService));
+            var result = NewGroupService<MemoGroup, Memo>.Execute(ProjectSession, new NewGroupService<MemoGroup, Memo>.Parameters<Memo>(memos, UiService));
 
             if (!result.Merit.IsCapable)
             {
@@ -809,7 +809,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor
 
         public override NetworkViewGroup CreateNetworkViewGroup(NetworkView[] networkViews)
         {
-            var result = NewGroupService<NetworkViewGroup, NetworkView>.Execute(ProjectSession, new NewGroupService<NetworkViewGroup, NetworkView>.Parameters(networkViews, UiService));
+            var result = NewGroupService<NetworkViewGroup, NetworkView>.Execute(ProjectSession, new NewGroupService<NetworkViewGroup, NetworkView>.Parameters<NetworkView>(networkViews, UiService));
 
             if (!result.Merit.IsCapable)
             {

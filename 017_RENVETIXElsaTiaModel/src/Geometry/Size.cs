@@ -14,6 +14,13 @@ namespace RENVETIX.ElsaTia.Model.Geometry
         public int Height { get; private set; }
 
         /// <summary>
+        /// The size of a node the user never sized; <see cref="IsEmpty"/> is true for it.
+        /// </summary>
+        public static readonly Size Empty = new Size(0, 0);
+
+        public bool IsEmpty => Width == 0 && Height == 0;
+
+        /// <summary>
         /// For Entity Framework materialization.
         /// </summary>
         private Size()

@@ -165,7 +165,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 				new List<Entity>(),
 				ScopeListParentType.NetworkViewEditor,
 				UiServiceAction.Invoke(),
-				useCheckBoxes: false,
+				false,
 				scopeListControl,
 				false);
 			

@@ -833,7 +833,7 @@ public abstract class NodeVM : ViewModel
         }
         else if (isDark)
         {
-            fore = fore.AppropriateForegroundColor(back, fore, back);
+            fore = back.AppropriateForegroundColor(fore, back);
         }
 
         if (Appearance.HasGradientColor)
@@ -1238,29 +1238,29 @@ public abstract class NodeVM : ViewModel
 
     private bool EditCommentCommand_CanExecut()
     {
-        return ParentViewModel.EditEntityCommentCommand.CanExecute(null);
+        return ((System.Windows.Input.ICommand)ParentViewModel.EditEntityCommentCommand).CanExecute(null);
     }
 
     public GenericCommand CreateGroupCommand { get; }
 
     public virtual bool CreateGroupCommand_CanExecute()
     {
-        return ParentViewModel.CreateGroupFromSelectedCommand.CanExecute(null);
+        return ((System.Windows.Input.ICommand)ParentViewModel.CreateGroupFromSelectedCommand).CanExecute(null);
     }
 
     private void CreateGroupCommand_Execute()
     {
-        ParentViewModel.CreateGroupFromSelectedCommand.Execute(null);
+        ((System.Windows.Input.ICommand)ParentViewModel.CreateGroupFromSelectedCommand).Execute(null);
     }
 
     protected virtual void CopyToClipboardCommand_Execute()
     {
-        ParentViewModel.CopyToClipboardCommand.Execute(null);
+        ((System.Windows.Input.ICommand)ParentViewModel.CopyToClipboardCommand).Execute(null);
     }
 
     protected virtual bool CopyToClipboardCommand_CanExecute()
     {
-        return ParentViewModel.CopyToClipboardCommand.CanExecute(null);
+        return ((System.Windows.Input.ICommand)ParentViewModel.CopyToClipboardCommand).CanExecute(null);
     }
 
     protected virtual bool OpenCommand_CanExecute()
