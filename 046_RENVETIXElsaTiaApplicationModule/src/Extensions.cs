@@ -13,6 +13,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor
 {
   internal static class Extensions
   {
+    /// <summary>
+    /// True when the view model is one of those chosen for removal; a graph item without a view
+    /// model (null) never is.
+    /// </summary>
+    public static bool HasBeenChosenForRemoval<T>(this T self, HashSet<T> removeSet) where T : class
+    {
+      return self != null && removeSet != null && removeSet.Contains(self);
+    }
+
     public static CommonRgbColorValue ToRgbColorValue(this WindowsColor c)
     {
       return CommonRgbColorValue.FromRgb(c.R, c.G, c.B);

@@ -140,6 +140,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
         }
 
         /// <summary>
+        /// Gives the mode the graph snap context that snapping and the grid work with (the snap
+        /// toggle and the grid read it back); snapping starts as the view model stores it.
+        /// </summary>
+        private void InitializeGraphEditorInputMode(GraphEditorInputMode mode)
+        {
+            mode.SnapContext = new GraphSnapContext { Enabled = EditorViewModel.IsSnapActivated };
+        }
+
+        /// <summary>
         /// Lets the user drag nodes that are not selected; MoveUnselectedInputMode_DragFinished
         /// saves their bounds afterwards.
         /// </summary>

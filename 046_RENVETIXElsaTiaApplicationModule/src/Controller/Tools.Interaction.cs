@@ -158,6 +158,22 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
 		}
 
 		/// <summary>
+		/// A link gesture drops edges still waiting to become links, as clicks do.
+		/// </summary>
+		private void Mode_GestureStarting(object sender, InputModeEventArgs e)
+		{
+			EditorViewModel.RemovePrematureEdges();
+		}
+
+		/// <summary>
+		/// A right click drops edges still waiting to become links before the context menu opens.
+		/// </summary>
+		private void ClickInputMode_RightClicked(object sender, ClickEventArgs e)
+		{
+			EditorViewModel.RemovePrematureEdges();
+		}
+
+		/// <summary>
 		/// Clicking empty space clears the selection and drops edges still waiting to become links.
 		/// </summary>
 		private void InputMode_CanvasClicked(object sender, ClickEventArgs e)
@@ -167,16 +183,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
 		}
 
 		/// <summary>
-		/// Only nodes open on double-click; a node whose tag is not a NodeVM fails on the Entity
-		/// access.
+		/// Only nodes open on double-click; a node whose tag is not a NodeVM fails on the open
+		/// command.
 		/// </summary>
-		private async void ClickInputMode_DoubleClicked(object sender, ClickEventArgs e)
+		private void ClickInputMode_DoubleClicked(object sender, ClickEventArgs e)
 		{
 			var currentItem = GraphControl.CurrentItem;
 			if (currentItem is INode node)
 			{
 				var nodeVM = node.Tag as NodeVM;
-				await ((INetworkConceptualModelEditable)EditorViewModel.Owner.NetworkConceptualModel).ActivateEntity(nodeVM.Entity);
+				nodeVM.OpenCommand.Execute(null);
 			}
 		}
 

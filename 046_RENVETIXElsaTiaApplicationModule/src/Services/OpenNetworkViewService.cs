@@ -70,7 +70,7 @@ public class OpenNetworkViewService : DefaultOpenNetworkViewService
         }
 
         // Without an explicit caption the network view's name is used.
-        UiString caption = parameters.Caption.IsNull
+        UiString caption = parameters.Caption?.IsNull ?? true
             ? parameters.View.Name
             : (UiString)parameters.Caption.Value;
 

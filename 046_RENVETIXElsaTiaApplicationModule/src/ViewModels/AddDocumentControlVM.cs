@@ -198,7 +198,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels {
 			this.FilterViewModel = new FilterViewModel();
 			// Case-insensitive substring match on the name. A null name is treated as empty, so it
 			// matches only an empty search text.
-			FilterCriterionViewModel filterCriterionViewModel = new GenericSimpleTextCriterion<DocumentViewModel>(I18N.UiStrings.Global__Search_Documents.UiString(), (DocumentViewModel vm, string txt) =>
+			FilterCriterionViewModel filterCriterionViewModel = new GenericSimpleTextCriterion<DocumentViewModel>(RENVETIX.ElsaTia.I18N.UiStrings.Global__Search_Documents.UiString(), (DocumentViewModel vm, string txt) =>
 					((vm.Entity?.Name ?? string.Empty).IndexOf(txt, StringComparison.InvariantCultureIgnoreCase) != -1));
 			if (filterCriterionViewModel != null) {
 				this.FilterViewModel.Criteria.Add(filterCriterionViewModel);
@@ -260,7 +260,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels {
 			else {
 				// Filters the existing models, so documents already removed by an earlier
 				// predicate do not come back when the filter changes.
-				DocumentModels = new ObservableCollection<DocumentViewModel>(DocumentModels.Where(each => each.Filter(pred)));
+				DocumentModels = new ObservableCollection<DocumentViewModel>(DocumentModels.Where(each => each.Filter((Predicate<Document>)pred)));
 			}
 			// The view must be reset after DocumentModels is replaced. Otherwise the view keeps
 			// wrapping the old collection.

@@ -14,7 +14,6 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Filters;
 using RENVETIX.ElsaTia.UI.Filters.Global;
 using RENVETIX.ElsaTia.UI.ViewModels;
-using Filter = RENVETIX.ElsaTia.Model.Filters.Filter;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 {

@@ -18,7 +18,7 @@ public class CodeGroupVM : GroupVM
     {
         // Subscribed for the life of this view model; Unbind must detach the same handler or the
         // group entity keeps this instance alive.
-        Entity.AllQueryElements.CollectionChanged += AllQueryElements_CollectionChanged;
+        ((IQueryContext<Tag>)Entity).AllQueryElements.CollectionChanged += AllQueryElements_CollectionChanged;
     }
 
     internal override void Unbind()
@@ -27,7 +27,7 @@ public class CodeGroupVM : GroupVM
         // Entity can be null by the time Unbind runs, so the detach is guarded.
         if (Entity is not null)
         {
-            Entity.AllQueryElements.CollectionChanged -= AllQueryElements_CollectionChanged;
+            ((IQueryContext<Tag>)Entity).AllQueryElements.CollectionChanged -= AllQueryElements_CollectionChanged;
         }
     }
 
@@ -58,13 +58,13 @@ public class CodeGroupVM : GroupVM
 
     protected override IEnumerable<Entity> GetAllEntries()
     {
-        return Entity.AllQueryElements;
+        return ((IQueryContext<Tag>)Entity).AllQueryElements;
     }
 
     internal override void RemoveItems(WorkUnit workUnit, Entity[] items)
     {
         // Assumes every item is a Tag; Cast throws InvalidCastException otherwise.
-        new RemoveTagsFromTagGroupAction(Session, Entity) { Items = items.Cast<Tag>().ToArray() }.Execute(workUnit);
+        new RemoveTagsFromTagGroupAction(Session, (TagGroup)Entity) { Items = items.Cast<Tag>().ToArray() }.Execute(workUnit);
     }
 
     protected override bool CanImportCooccurringCodes()

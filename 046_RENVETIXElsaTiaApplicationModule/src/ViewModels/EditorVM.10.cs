@@ -503,7 +503,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
             }
             
             var data = dragData.GetSessionData(Session);
-            if (data.HasItem<Entity>())
+            if (data.HasItems<Entity>())
             {
                 var items = data.GetItems<Entity>();
 
@@ -514,6 +514,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
             }
             
             return DragDropEffects.None;
+        }
+
+        /// <summary>
+        /// True when the dragged entities hold one that a drop imports: groups are not imported
+        /// directly (see <see cref="PerformDrop"/>).
+        /// </summary>
+        private static bool CanImport(IEnumerable<Entity> entities)
+        {
+            return entities != null && entities.Any(entity => entity.EntityType != EntityType.Group);
         }
 
         /// <summary>

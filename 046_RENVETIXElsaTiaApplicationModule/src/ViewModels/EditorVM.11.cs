@@ -175,7 +175,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
                 Target = target
             };
 
-            var actions = GetDragDropActions(sources, target);
+            var actions = GetDragDropActions<Entity>(sources, target);
             ActionsCollection collection = ActionsCollection.Create(
                                                 UiString.Null,
                                                 Array.Empty<IBusinessAction>());

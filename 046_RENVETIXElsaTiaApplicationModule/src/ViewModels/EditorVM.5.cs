@@ -33,6 +33,7 @@ using yWorks.Controls;
 using yWorks.Rendering;
 using Point = System.Windows.Point;
 using Size = RENVETIX.ElsaTia.Model.Geometry.Size;
+using SecureClipboard = RENVETIX.ElsaTia.UI.DragAndDrop.SecureClipboard;
 
 #endregion
 

@@ -692,7 +692,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
             var groups = sourceEntities.GroupBy(e => e.GetType());
             foreach (var g in groups)
             {
-                actions.Add(new RENVETIX.ElsaTia.Model.BusinessModel.DragDrop.DragDropAction(Session, g.ToArray(), target, RENVETIX.ElsaTia.Model.BusinessModel.DragDrop.DragDropActionType.AssignQuotation, null, 1000));
+                actions.Add(new RENVETIX.ElsaTia.Model.BusinessModel.DragDrop.DragDropAction(Session, g.ToArray(), target, RENVETIX.ElsaTia.Model.BusinessModel.DragDrop.DragDropActionType.LinkEntities, null, 1000));
             }
 
             return actions;

@@ -567,7 +567,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
                 Microsoft.Msagl.Core.Layout.EdgeCollection routingGraphEdges = null;
                 // The router runs synchronously, so routingGraphEdges is set before it is read
                 // below. It stays null when nothing is returned.
-                this.UiService.ExecuteWorkTransactionless(async: false, UiStrings.NetworkViewEditor__Routing.UiString(), (awu) =>
+                this.UiService.ExecuteWorkTransactionless(isCancelable: false, UiStrings.NetworkViewEditor__Routing.UiString(), (awu) =>
                 {
                     NetworkEditorLayout layout = new NetworkEditorLayout();
                     routingGraphEdges = layout.ApplyRouting(nodeSizesPositions, edges, RouteType.Orthogonal);

@@ -241,7 +241,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
             HashSet<Tag> tags = new HashSet<Tag>();
             foreach(Quotation quotation in ((Memo)Entity).Layers.SelectMany(layer => layer.Quotations))
             {
-                quotation.IncomingSourceWhere(tags, l => l.Source is Tag);
+                quotation.IncomingSourceWhere(tags, l => l.Source is Tag, false);
             }
             return tags;
         }
