@@ -5,7 +5,7 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Documents.Printing;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.UI.ObserverCommand;
+using static RENVETIX.ElsaTia.UI.ObserverCommand;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Graphics
 {
@@ -24,9 +24,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Graphics
 				return;
 			}
 
-			// The selection option is hidden because graphics printing here always prints the
-			// whole image.
-			DocumentLayoutSettings printLayoutSettings = new(DocumentViewerHost, showInSelectionOption: false);
+			// An image has no paragraphs, so no paragraph numbers are printed.
+			DocumentLayoutSettings printLayoutSettings = new(DocumentViewerHost, showParagraphNumbers: false);
 			var parameters = new DocumentPrintService.Parameters
 			{
 				Source = DocumentViewerHost.Source,

@@ -16,11 +16,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Graphics
 			// Runs the base registration before the image services are added.
 			base.ProjectUiSessionCreated(session);
 
-			session.RegisterService<UI.Services.OpenDocumentService>(new OpenGraphicsDocumentService(session));
+			session.RegisterService(typeof(UI.Services.OpenDocumentService), new OpenGraphicsDocumentService(session));
 
             // Previews need no session, unlike the open and print services.
-            session.RegisterService<DocumentPreviewProviderService>(new GraphicsDocumentPreviewProviderService());
-			session.RegisterService<UI.Services.DocumentPrintService>(new GraphicsDocumentPrintingService(session));
+            session.RegisterService(typeof(DocumentPreviewProviderService), new GraphicsDocumentPreviewProviderService());
+			session.RegisterService(typeof(UI.Services.DocumentPrintService), new GraphicsDocumentPrintingService(session));
 		}
 	}
 }

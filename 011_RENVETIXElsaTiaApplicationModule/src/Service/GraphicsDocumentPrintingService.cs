@@ -1,7 +1,6 @@
 using System;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Graphics.Printing;
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.Model.Documents;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Services.Documents;

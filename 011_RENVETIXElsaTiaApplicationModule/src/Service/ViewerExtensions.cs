@@ -40,7 +40,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Graphics.Service
             {
                 // True only when the Icr bit is set in the project flags. The value is handed to
                 // every tag sub-annotation built below.
-                icr = (session.Project.ProjectFlags & RENVETIX.ElsaTia.Model.Core.ProjectFlags.Icr) == RENVETIX.ElsaTia.Model.Core.ProjectFlags.Icr;
+                icr = (session.Project.ProjectFlags & RENVETIX.ElsaTia.Model.CoreModel.Project.ProjectFlagsEnum.IcrProject) == RENVETIX.ElsaTia.Model.CoreModel.Project.ProjectFlagsEnum.IcrProject;
             }
             // OfType keeps only QuotationAnnotationGroup instances; other group types in the
             // manager never reach the print output.

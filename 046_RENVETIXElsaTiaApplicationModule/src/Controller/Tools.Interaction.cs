@@ -192,7 +192,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
 			if (currentItem is INode node)
 			{
 				var nodeVM = node.Tag as NodeVM;
-				nodeVM.OpenCommand.Execute(null);
+				((ICommand)nodeVM.OpenCommand).Execute(null);
 			}
 		}
 

@@ -71,7 +71,7 @@ public class OpenNetworkViewService : DefaultOpenNetworkViewService
 
         // Without an explicit caption the network view's name is used.
         UiString caption = parameters.Caption?.IsNull ?? true
-            ? parameters.View.Name
+            ? (UiString)parameters.View.Name
             : (UiString)parameters.Caption.Value;
 
         // A missing Floating value opens the editor as a floating window.
