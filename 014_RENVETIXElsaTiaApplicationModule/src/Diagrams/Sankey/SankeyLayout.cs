@@ -26,7 +26,23 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey
             return ConfigureHierarchicLayout(fromSketchMode, LayoutOrientation.LeftToRight);
         }
 
-        public LayoutData CreateHierarchicLayoutData()
+        /// <summary>
+        /// A hierarchic layout in the given orientation, which the layout data then follows; from
+        /// sketch mode keeps the order the user gave the nodes, else the layout starts anew. Layers
+        /// stand at least the minimum edge length apart.
+        /// </summary>
+        public HierarchicLayout ConfigureHierarchicLayout(bool fromSketchMode, LayoutOrientation layoutOrientation)
+        {
+            LayoutOrientation = layoutOrientation;
+            return new HierarchicLayout
+            {
+                LayoutOrientation = layoutOrientation,
+                LayoutMode = fromSketchMode ? LayoutMode.Incremental : LayoutMode.FromScratch,
+                MinimumLayerDistance = MinumumEdgeLength,
+            };
+        }
+
+        public HierarchicLayoutData CreateHierarchicLayoutData()
         {
             var layoutData = new HierarchicLayoutData();
 
