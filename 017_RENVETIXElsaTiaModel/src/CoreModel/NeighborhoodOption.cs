@@ -42,6 +42,15 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 
         Members = 8192,
 
+        /// <summary>
+        /// Options the network editor's folder nodes ask for beside their entries (quotations of the
+        /// entries, the entries further down, classifying codes); each has a bit of its own. The
+        /// entity's neighbor collection has no case for them, so they collect nothing.
+        /// </summary>
+        InheritedToQuotations = 16384,
+        Recursive = 32768,
+        IsClassification = 65536,
+
         // The names the network editor's menus and actions give to the same options.
         DocumentMemos = Sources,
         Comments = CodedMemos,
