@@ -16,7 +16,6 @@ using System.Windows.Threading;
 using NLog;
 
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.CopyPresenter;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;

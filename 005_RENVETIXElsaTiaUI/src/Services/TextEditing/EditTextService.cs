@@ -432,6 +432,12 @@ namespace RENVETIX.ElsaTia.UI.Services.TextEditing
             IgnoreExistingIfReadOnly = 8,
 
             /// <summary>
+            /// Indicates that the editor is shown with a contextual ribbon tab group of its own (headed by
+            /// <see cref="Parameters.RibbonContextualTabGroupHeading"/>).
+            /// </summary>
+            ContextualTabGroup = 16,
+
+            /// <summary>
             /// The flag names the memo editors give: Editing returns an existing editor, Creating opens a new one
             /// and Copying activates it.
             /// </summary>
