@@ -1554,7 +1554,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
 				return FlowDocumentDestination.CreateEmptyDocument(uiFont);
 			}
 
-			ISource? textDocumentSource = content.Session.GetTextDocumentSource(content.Medium, mayBeNull: true);
+			ISource? textDocumentSource = content.Session.GetTextDocumentSource(content.Medium);
 			if (textDocumentSource == null)
 			{
 				return FlowDocumentDestination.CreateEmptyDocument(uiFont);
