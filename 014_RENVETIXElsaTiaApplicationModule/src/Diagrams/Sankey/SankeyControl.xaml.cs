@@ -220,6 +220,24 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey
                 }
             }
         }
+        /// <summary>
+        /// The diagram's input mode: hovering highlights nodes, links and their labels, clicks
+        /// select or clear, tooltips show the flow totals, a dragged node relayouts and deletions
+        /// are reported.
+        /// </summary>
+        private void CreateInputMode()
+        {
+            var mode = new GraphEditorInputMode();
+            mode.ItemHoverInputMode.HoverItems = GraphItemTypes.Node | GraphItemTypes.Edge | GraphItemTypes.NodeLabel | GraphItemTypes.EdgeLabel;
+            mode.ItemHoverInputMode.HoveredItemChanged += OnHoveredItemChanged;
+            mode.QueryItemToolTip += OnQueryItemToolTip;
+            mode.ItemClicked += OnItemClicked;
+            mode.CanvasClicked += OnClickedEmptyArea;
+            mode.DeletedItem += Mode_DeletedItem;
+            mode.NodeDragged += OnNodeMoveFinished;
+            Graph.InputMode = mode;
+        }
+
         private void Mode_DeletedItem(object sender, ItemEventArgs<IModelItem> e)
         {
             var item = e.Item;

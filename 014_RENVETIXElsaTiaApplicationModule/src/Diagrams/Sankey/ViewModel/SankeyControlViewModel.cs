@@ -583,7 +583,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.View
             return EntityViewModels.FirstOrDefault(each => each.Node == node);
         }
 
-        public LastHoveredItem LastHoveredItem { get; internal set; }
+        public IModelItem LastHoveredItem { get; internal set; }
 
         internal void ToggleLinkColoring()
         {
