@@ -9,12 +9,10 @@ using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model;
-using RENVETIX.ElsaTia.Model.BusinessModel.Hermeneutics.MasterCode;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.UI.Controls.Custom;
-using RENVETIX.ElsaTia.UI.Services.CreateContextMenuService;
-using RENVETIX.ElsaTia.UI.Services.CreateContextMenuService.Enums;
+using static RENVETIX.ElsaTia.UI.Services.CreateContextMenuService;
 using RENVETIX.ElsaTia.UI.Resources;
 using yWorks.Controls;
 using yWorks.Controls.Input;
@@ -139,6 +137,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
             snapContext.Enabled = false;
             snapContext.GridSnapEnabled = false;
             return snapContext;
+        }
+
+        /// <summary>
+        /// Gives the mode the graph snap context that snapping and the grid work with (the snap
+        /// toggle and the grid read it back); snapping starts as the view model stores it.
+        /// </summary>
+        private void InitializeGraphEditorInputMode(GraphEditorInputMode mode)
+        {
+            mode.SnapContext = new GraphSnapContext { Enabled = EditorViewModel.IsSnapActivated };
         }
 
         /// <summary>
@@ -792,8 +799,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
             // becomes ..., AllQuotations, AllCodes, .... For any other selection the declaration
             // order is kept.
             var enabledCustom = !nodes.All(n => n.Entity is Folder { ContentType: EntityType.Quotation })
-                ? Enum.GetValues<NeighborhoodOption>()
-                : Enum.GetValues<NeighborhoodOption>()
+                ? Enum.GetValues<NeighborhoodOption>().Distinct()
+                : Enum.GetValues<NeighborhoodOption>().Distinct()
                     .Where(o => o != NeighborhoodOption.AllQuotations)
                     .SelectMany(o => o == NeighborhoodOption.AllCodes ? new[] { NeighborhoodOption.AllQuotations, o } : new[] { o });
             
@@ -1014,7 +1021,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
                 Header = NetworkViewEditor__Send_to_Back.UiString(),
                 Icon = IconLoader.GetImage(Size.Size16, "UI/Commands/Analysis/Back".NlsNeutral()),
                 Command = nodeViewModel.ParentViewModel.MoveToBackCommand,
-                ToolTip = NetworkViewEditor__Change_the_stack_order_of_layers_in_your_network__Period_.UiString()
+                ToolTip = NetworkViewEditor__Change_the_stack_order_of_layers_in_your_network〳Period〵.UiString()
             };
             mainMenu.Items.Add(child);
             mainMenu.Items.Add(new Separator());
@@ -1023,7 +1030,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
                 Header = NetworkViewEditor__Reset_Node_Sizes.UiString(),
                 Icon = IconLoader.GetImage(Size.Size16, "UI/Commands/Analysis/Resize_Delete".NlsNeutral()),
                 Command = nodeViewModel.ParentViewModel.ResetNodeSizeCommand,
-                ToolTip = NetworkViewEditor__Resize_all_nodes_to_the_default_size__Period_.UiString()
+                ToolTip = NetworkViewEditor__Resize_all_nodes_to_the_default_size〳Period〵.UiString()
             };
             mainMenu.Items.Add(child);
             menu.Items.Add(mainMenu);
@@ -1036,7 +1043,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
         {
             var menuItem = new MenuItem
             {
-                Header = Global__Add_Co_Occurring_Codes.UiString(),
+                Header = Global__Add_Co〳Hyphen〵Occurring_Codes.UiString(),
                 Icon = IconLoader.GetImage(Size.Size16, "UI/Commands/Analysis/ImportCooccurringCodes".NlsNeutral()),
                 Command = nodeViewModel.ImportCooccurringCodesCommand,
                 CommandParameter = NeighborhoodOption.Codes

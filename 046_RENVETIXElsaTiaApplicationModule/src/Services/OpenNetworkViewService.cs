@@ -3,7 +3,6 @@ using System.Windows;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using RENVETIX.ElsaTia.Model.BusinessModel.Filtering.INodeQuery;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
@@ -71,8 +70,8 @@ public class OpenNetworkViewService : DefaultOpenNetworkViewService
         }
 
         // Without an explicit caption the network view's name is used.
-        UiString caption = parameters.Caption.IsNull
-            ? parameters.View.Name
+        UiString caption = parameters.Caption?.IsNull ?? true
+            ? (UiString)parameters.View.Name
             : (UiString)parameters.Caption.Value;
 
         // A missing Floating value opens the editor as a floating window.

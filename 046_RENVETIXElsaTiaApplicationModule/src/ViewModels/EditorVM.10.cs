@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
-using RENVETIX.ElsaTia.UI.Resources.UiIcons;
 using RENVETIX.ElsaTia.UI.Services;
 using System;
 using System.Collections.Concurrent;
@@ -14,27 +13,18 @@ using DevExpress.Mvvm.UI.Interactivity;
 using Microsoft.Msagl.Layout.Layered;
 using Microsoft.Msagl.Layout.MDS;
 using Microsoft.Msagl.Miscellaneous;
-using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Behavior;
-using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.CommandProvider;
-using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Extensions;
+using static RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Extensions;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Extensions;
-using RENVETIX.ElsaTia.Common.Helper;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using RENVETIX.ElsaTia.Model.BusinessModel.Codes;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.Model.BusinessModel.NetworkViews;
-using RENVETIX.ElsaTia.Model.BusinessModel.Relations;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
-using RENVETIX.ElsaTia.Model.BusinessModel.Utilities;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Geometry;
 using RENVETIX.ElsaTia.ApplicationModules.Managers;
 using RENVETIX.ElsaTia.UI.Controls;
-using RENVETIX.ElsaTia.UI.Controls.InputValidation;
-using RENVETIX.ElsaTia.UI.Controls.Sorter;
 using yWorks.Canvas;
 using yWorks.Controls;
 using yWorks.Graph;
@@ -53,16 +43,11 @@ using Size = System.Windows.Size;
 using Point = System.Windows.Point;
 using ModelSize = RENVETIX.ElsaTia.Model.Geometry.Size;
 using ModelPoint = RENVETIX.ElsaTia.Model.Geometry.Point;
-using LoggerExtensions = RENVETIX.ElsaTia.Common.LoggerExtensions;
 using RENVETIX.ElsaTia.Common.NetworkEditor;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.Model.BusinessModel.Annotations;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
-using RENVETIX.ElsaTia.Model.BusinessModel.Files;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups;
 using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
-using RENVETIX.ElsaTia.UI.DataServices;
-using RENVETIX.ElsaTia.UI.Services.Telemetry;
 using MessageBox = System.Windows.MessageBox;
 using Rect = System.Windows.Rect;
 
@@ -518,7 +503,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
             }
             
             var data = dragData.GetSessionData(Session);
-            if (data.HasItem<Entity>())
+            if (data.HasItems<Entity>())
             {
                 var items = data.GetItems<Entity>();
 
@@ -529,6 +514,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
             }
             
             return DragDropEffects.None;
+        }
+
+        /// <summary>
+        /// True when the dragged entities hold one that a drop imports: groups are not imported
+        /// directly (see <see cref="PerformDrop"/>).
+        /// </summary>
+        private static bool CanImport(IEnumerable<Entity> entities)
+        {
+            return entities != null && entities.Any(entity => entity.EntityType != EntityType.Group);
         }
 
         /// <summary>

@@ -1,24 +1,16 @@
 using RENVETIX.ElsaTia.ApplicationModules.Managers;
-using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ObserverCommands;
-using RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Undo;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.NetworkEditor;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using RENVETIX.ElsaTia.Model.BusinessModel.Codes;
 using RENVETIX.ElsaTia.Model.BusinessModel.DragDrop;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
-using RENVETIX.ElsaTia.Model.BusinessModel.ObjectComments;
-using RENVETIX.ElsaTia.Model.BusinessModel.Tags.TagGroup;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Internals;
-using RENVETIX.ElsaTia.Model.TraceLogging;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Commands;
 using RENVETIX.ElsaTia.UI.Documents.Preview;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
-using RENVETIX.ElsaTia.UI.ObserverCommand;
-using RENVETIX.ElsaTia.UI.ObserverCommands;
+using static RENVETIX.ElsaTia.UI.ObserverCommand;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -183,7 +175,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
                 Target = target
             };
 
-            var actions = GetDragDropActions(sources, target);
+            var actions = GetDragDropActions<Entity>(sources, target);
             ActionsCollection collection = ActionsCollection.Create(
                                                 UiString.Null,
                                                 Array.Empty<IBusinessAction>());

@@ -20,22 +20,20 @@ using RENVETIX.ElsaTia.Model.BusinessModel.NetworkViews;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.CoreModel.Notes;
 using RENVETIX.ElsaTia.Model.Geometry;
-using RENVETIX.ElsaTia.Model.Queries;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
-using RENVETIX.ElsaTia.UI.Platform;
-using RENVETIX.ElsaTia.UI.Tools;
 using RENVETIX.ElsaTia.UI.Utilities;
 using yWorks.Geometry;
 using yWorks.Graph;
 using yWorks.Graph.Highlight;
 using yWorks.Graph.LabelModels;
 using yWorks.Graph.Styles;
+using yWorks.Controls;
 using yWorks.Rendering;
 using Point = System.Windows.Point;
 using Size = RENVETIX.ElsaTia.Model.Geometry.Size;
+using SecureClipboard = RENVETIX.ElsaTia.UI.DragAndDrop.SecureClipboard;
 
 #endregion
 

@@ -1,6 +1,5 @@
 using Microsoft.Msagl.Core.Layout;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Contracts;
 using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Internal;
 using RENVETIX.ElsaTia.Common.NetworkEditor;
@@ -8,11 +7,7 @@ using RENVETIX.ElsaTia.Common.Settings;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.DomainModel;
-using RENVETIX.ElsaTia.Model.Internal;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Diagram;
-using RENVETIX.ElsaTia.UI.Resources.ThemeWrappers;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -572,7 +567,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
                 Microsoft.Msagl.Core.Layout.EdgeCollection routingGraphEdges = null;
                 // The router runs synchronously, so routingGraphEdges is set before it is read
                 // below. It stays null when nothing is returned.
-                this.UiService.ExecuteWorkTransactionless(async: false, UiStrings.NetworkViewEditor__Routing.UiString(), (awu) =>
+                this.UiService.ExecuteWorkTransactionless(isCancelable: false, UiStrings.NetworkViewEditor__Routing.UiString(), (awu) =>
                 {
                     NetworkEditorLayout layout = new NetworkEditorLayout();
                     routingGraphEdges = layout.ApplyRouting(nodeSizesPositions, edges, RouteType.Orthogonal);

@@ -4,7 +4,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.Services.Documents;
-using RENVETIX.ElsaTia.UI.Extensions;
+using static RENVETIX.ElsaTia.UI.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -241,7 +241,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
             HashSet<Tag> tags = new HashSet<Tag>();
             foreach(Quotation quotation in ((Memo)Entity).Layers.SelectMany(layer => layer.Quotations))
             {
-                quotation.IncomingSourceWhere(tags, l => l.Source is Tag);
+                quotation.IncomingSourceWhere(tags, l => l.Source is Tag, false);
             }
             return tags;
         }

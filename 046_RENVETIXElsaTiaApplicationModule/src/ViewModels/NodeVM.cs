@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.Core.Common.Telemetry;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
@@ -834,7 +833,7 @@ public abstract class NodeVM : ViewModel
         }
         else if (isDark)
         {
-            fore = fore.AppropriateForegroundColor(back, fore, back);
+            fore = back.AppropriateForegroundColor(fore, back);
         }
 
         if (Appearance.HasGradientColor)
@@ -1239,29 +1238,29 @@ public abstract class NodeVM : ViewModel
 
     private bool EditCommentCommand_CanExecut()
     {
-        return ParentViewModel.EditEntityCommentCommand.CanExecute(null);
+        return ((System.Windows.Input.ICommand)ParentViewModel.EditEntityCommentCommand).CanExecute(null);
     }
 
     public GenericCommand CreateGroupCommand { get; }
 
     public virtual bool CreateGroupCommand_CanExecute()
     {
-        return ParentViewModel.CreateGroupFromSelectedCommand.CanExecute(null);
+        return ((System.Windows.Input.ICommand)ParentViewModel.CreateGroupFromSelectedCommand).CanExecute(null);
     }
 
     private void CreateGroupCommand_Execute()
     {
-        ParentViewModel.CreateGroupFromSelectedCommand.Execute(null);
+        ((System.Windows.Input.ICommand)ParentViewModel.CreateGroupFromSelectedCommand).Execute(null);
     }
 
     protected virtual void CopyToClipboardCommand_Execute()
     {
-        ParentViewModel.CopyToClipboardCommand.Execute(null);
+        ((System.Windows.Input.ICommand)ParentViewModel.CopyToClipboardCommand).Execute(null);
     }
 
     protected virtual bool CopyToClipboardCommand_CanExecute()
     {
-        return ParentViewModel.CopyToClipboardCommand.CanExecute(null);
+        return ((System.Windows.Input.ICommand)ParentViewModel.CopyToClipboardCommand).CanExecute(null);
     }
 
     protected virtual bool OpenCommand_CanExecute()
@@ -1441,7 +1440,7 @@ public abstract class NodeVM : ViewModel
     {
         // Only single options below the second-level ones are offered. This depends on the enum's
         // declared order, and it stops at the first second-level value.
-        foreach (var each in Enum.GetValues<NeighborhoodOption>())
+        foreach (var each in Enum.GetValues<NeighborhoodOption>().Distinct())
         {
             if (each == NeighborhoodOption.None)
             {

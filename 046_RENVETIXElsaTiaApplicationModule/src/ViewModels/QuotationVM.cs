@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.ApplicationModules.Common.ViewModels;
-using RENVETIX.ElsaTia.CoreFramework.Extensions;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
@@ -446,7 +445,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 
         internal override void LoadIcon()
         {
-            IconPath = ApplicationModules.Common.QuotationIconConverter.GetImageName(MediaType, Location, HasComments);
+            IconPath = ApplicationModules.Common.QuotationIconConverter.GetImageName(new object[] { MediaType, Location, HasComments });
         }
 
         protected override void ComputeTitleExtent(NodeLayoutDefinition layoutDefinition)

@@ -4,7 +4,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.ColorModel;
-using RENVETIX.ElsaTia.UI.Resources.Colors;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 {
@@ -94,6 +93,20 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 
         public RelationTypeVM()
         {
+        }
+
+        /// <summary>
+        /// Wraps a relation type of the editor. tipAtTarget forces the arrow at the target even
+        /// where arrows are hidden. The view model follows the model's changes until Unbind.
+        /// </summary>
+        public RelationTypeVM(RelationType model, EditorVM parentViewModel, bool tipAtTarget = false)
+        {
+            Model = model;
+            ParentViewModel = parentViewModel;
+            TipAtTarget = tipAtTarget;
+            Model.PropertyChanged += Model_PropertyChanged;
+            UpdatePropertiesFromModel();
+            CheckOverrides();
         }
 
         public void UpdateColors()

@@ -16,6 +16,7 @@ using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
+using Link = RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model.Link;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.ViewModel
 {
@@ -582,7 +583,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.View
             return EntityViewModels.FirstOrDefault(each => each.Node == node);
         }
 
-        public LastHoveredItem LastHoveredItem { get; internal set; }
+        public IModelItem LastHoveredItem { get; internal set; }
 
         internal void ToggleLinkColoring()
         {
