@@ -1,7 +1,6 @@
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.Services;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.FrameworkAbstraction;
 using RENVETIX.ElsaTia.UI.Preferences;
 using RENVETIX.ElsaTia.UI.Services;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Media;
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.Diagram.Legacy;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.ViewModels;
 using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
 using RENVETIX.ElsaTia.Common;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.UI.TagsDocumentsTables.Windows;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.Core;

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTables;
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.UI.TagsDocumentsTables;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model;

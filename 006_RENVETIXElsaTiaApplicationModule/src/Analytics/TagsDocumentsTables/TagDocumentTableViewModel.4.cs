@@ -1,13 +1,10 @@
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.Export;
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagDocument.Charts;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.Views;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.ViewModels;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Properties;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Views.ItemList;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Dialogs.Contracts.Analysis.Analytics;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;

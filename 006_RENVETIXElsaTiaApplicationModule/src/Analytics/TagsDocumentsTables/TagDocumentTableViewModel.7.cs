@@ -6,14 +6,9 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using Microsoft.Xaml.Behaviors;
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTables.Export;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.ViewModels;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel.ListType;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Services;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.Common.Data;
-using RENVETIX.ElsaTia.BusinessFramework.Analysis.Analytics.Tables;
-using RENVETIX.ElsaTia.BusinessFramework.Analysis.Analytics.Tables.TagsDocumentsTable;
 using RENVETIX.ElsaTia.CoreFramework;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.CoreModel;
@@ -23,8 +18,6 @@ using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.UI.Filters;
-using RENVETIX.ElsaTia.Core.Common.Telemetry;
-using RENVETIX.ElsaTia.UI.Utils;
 
 #endregion
 

@@ -9,7 +9,6 @@ using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams;
 using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Common.Collections;
-using RENVETIX.ElsaTia.Model.BusinessModel.BuildingBlocks;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;

@@ -15,18 +15,14 @@ using Fluent;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.Views;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel.Calculations;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.Search;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Content;
-using RENVETIX.ElsaTia.Common.Log;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Custom;
-using RENVETIX.ElsaTia.UI.Controls.Ribbon;
-using RENVETIX.ElsaTia.UI.ViewModel;
 
 
 using static System.Environment;
