@@ -6,6 +6,7 @@ using System.Windows.Input;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Visiting;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr1;
+using ExportSemanticDomainModel = RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr1.ExportSemanticDomainModel;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;

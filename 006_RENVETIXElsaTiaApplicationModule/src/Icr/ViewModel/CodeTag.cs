@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Visiting;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr1;
+using ExportSemanticDomainModel = RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr1.ExportSemanticDomainModel;
+using ExportCodeModel = RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr1.ExportCodeModel;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis;
 

@@ -6,6 +6,8 @@ using System.Windows.Input;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Visiting;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Services;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr1;
+using ExportMainModel = RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr1.ExportMainModel;
+using ExportDocumentModel = RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr1.ExportDocumentModel;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis.ModelMappings;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis.Services;
 using RENVETIX.ElsaTia.Common;

@@ -16,7 +16,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel
 
 		List<User> AskUsers(IEnumerable<User> availableUsers, FrameworkElement button);
 
-		List<Document> AskDocuments(IEnumerable<Document> availableDocuments, FrameworkElement button);
+		List<RENVETIX.ElsaTia.Model.CoreModel.Document> AskDocuments(IEnumerable<RENVETIX.ElsaTia.Model.CoreModel.Document> availableDocuments, FrameworkElement button);
 
 		List<Tag> AskCodes(IEnumerable<Tag> availableTags, FrameworkElement button);
 	}

@@ -1,6 +1,8 @@
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Visiting;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr1;
+using ExportMainModel = RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr1.ExportMainModel;
+using ExportDocumentModel = RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr1.ExportDocumentModel;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using System;
