@@ -16,7 +16,7 @@ using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.Views;
 ///     Interaktionslogik für ApplicationPreferences.xaml
 ///     </para>
 /// </summary>
-public partial class ApplicationPreferences
+public partial class ApplicationPreferences : UI.Preferences.ApplicationPreferences
 {
     #region Fields (3)
     

@@ -31,7 +31,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.Dialogs
             Project proj = Session.Project;
             // The merge and the flag change run as one work unit under one undo title, so both are
             // applied together.
-            Session.MainWindow.UiService.ExecuteWork(false, I18N.I18N.UiStrings.DisableIcrModeDialog__DisableIcr_Execute__Execute_undoTitle.UiString(), wu =>
+            Session.MainWindow.UiService.ExecuteWork(false, I18N.UiStrings.DisableIcrModeDialog__DisableIcr_Execute__Execute_undoTitle.UiString(), wu =>
             {
                 // Codings are merged before the agreement flag is cleared, while the project is
                 // still in agreement mode.

@@ -33,7 +33,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.Dialogs
             Project proj = Session.Project;
             // Setting the flag inside a work unit gives it an undo entry under the localized
             // title.
-            Session.MainWindow.UiService.ExecuteWork(false, I18N.I18N.UiStrings.EnableIcrModeDialog__EnableIcr_Execute__Execute_undoTitle.UiString(), wu =>
+            Session.MainWindow.UiService.ExecuteWork(false, I18N.UiStrings.EnableIcrModeDialog__EnableIcr_Execute__Execute_undoTitle.UiString(), wu =>
             {
                 // Sets only the IcrProject bit; no codings are changed when entering agreement
                 // mode.

@@ -131,7 +131,7 @@ public sealed class Document : DocumentWithContinuum, IEventListener
 
     internal void Export(ExportMainModel mainModel)
     {
-        var document = new ExportDocumentModel(WrappedDocument.Name, Coefficient);
+        var document = new ExportDocumentModel(WrappedDocument.Name, Coefficient, false);
         foreach (var semanticDomain in SemanticDomains)
         {
             semanticDomain.Export(document);

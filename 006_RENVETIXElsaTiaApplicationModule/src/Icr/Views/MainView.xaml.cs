@@ -49,9 +49,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.Views
         public WindowOpenOption GetWindowOpenOption()
         {
             // When the setting has never been stored, the view replaces the current window.
-            if (ApplicationSession.HasSetting(OpenOptionSetting))
+            if (Session.ApplicationSession.HasSetting(OpenOptionSetting))
             {
-                return (WindowOpenOption)ApplicationSession.GetSetting(OpenOptionSetting);
+                return (WindowOpenOption)Session.ApplicationSession.GetSetting(OpenOptionSetting);
             }
             return WindowOpenOption.ReplaceCurrent;
         }

@@ -10,6 +10,8 @@ using ModelMappings = RENVETIX.ElsaTia.BusinessFramework.Analysis.ModelMappings;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Calculations
 {
+    using Code = RENVETIX.ElsaTia.BusinessFramework.Analysis.Code;
+
     /// <summary>
     /// Base for one agreement calculation over a single item; Prepare is checked before Calculate,
     /// and Complete writes the result back to the item. Coefficient starts as NaN so an item that

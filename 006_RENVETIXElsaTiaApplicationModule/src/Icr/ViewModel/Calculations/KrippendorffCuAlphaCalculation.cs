@@ -16,7 +16,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Calculation
 /// </summary>
 internal sealed class KrippendorffCuAlphaCalculation : CalculationBase
 {
-    protected override DocumentCalculation? GetDocumentCalculation(DocumentWithContinuum document, Model.CoreModel.Tag[] codes, TagGroup[] groups)
+    protected override ViewModel.Calculations.DocumentCalculation? GetDocumentCalculation(DocumentWithContinuum document, Model.CoreModel.Tag[] codes, TagGroup[] groups)
     {
         var continuum = document.Continuum;
         return continuum == null
@@ -24,7 +24,7 @@ internal sealed class KrippendorffCuAlphaCalculation : CalculationBase
             : new DocumentCalculation(document, continuum, Users, codes, groups);
     }
 
-    protected override SemanticDomainCalculation? GetSemanticDomainCalculation(SemanticDomain semanticDomain, Model.CoreModel.Tag[] codes, TagGroup[] groups)
+    protected override ViewModel.Calculations.SemanticDomainCalculation? GetSemanticDomainCalculation(SemanticDomain semanticDomain, Model.CoreModel.Tag[] codes, TagGroup[] groups)
     {
         return semanticDomain.Document.Continuum == null
             ? null

@@ -14,7 +14,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Calculation
 /// </summary>
 internal sealed class PercentAgreementCalculation : CalculationBase
 {
-    protected override SemanticDomainCalculation? GetSemanticDomainCalculation(SemanticDomain semanticDomain, Model.CoreModel.Tag[] codes, TagGroup[] groups)
+    protected override ViewModel.Calculations.SemanticDomainCalculation? GetSemanticDomainCalculation(SemanticDomain semanticDomain, Model.CoreModel.Tag[] codes, TagGroup[] groups)
     {
         return semanticDomain.Document.Continuum == null
             ? null
@@ -23,7 +23,7 @@ internal sealed class PercentAgreementCalculation : CalculationBase
 
     public override CalculationMethod CalculationMethod => CalculationMethod.PercentAgreement;
 
-    protected override DocumentCalculation? GetDocumentCalculation(DocumentWithContinuum document, Model.CoreModel.Tag[] codes, TagGroup[] groups)
+    protected override ViewModel.Calculations.DocumentCalculation? GetDocumentCalculation(DocumentWithContinuum document, Model.CoreModel.Tag[] codes, TagGroup[] groups)
     {
         var continuum = document.Continuum;
         return continuum == null
