@@ -55,11 +55,12 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 
         /// <summary>
         /// Kinds of code that callers test beside the types above (smart codes, auto-coding codes,
-        /// speaker codes); each has its own number.
+        /// speaker codes, coder codes); each has its own number.
         /// </summary>
         SmartCode = 8, Smart = SmartCode,
         AutoCoding = 9,
         SpeakerCode = 10,
+        CoderTag = 11,
 
         /// <summary>
         /// Names callers use beside the types above: a cascading code is a plain code, a global

@@ -23,6 +23,7 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.Reports;
 using RENVETIX.ElsaTia.ApplicationModules.Common.ViewModels;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModels;
 using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.ViewModel;
+using FolderViewModel = RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel.FolderViewModel;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Properties;
@@ -36,7 +37,7 @@ using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Diagrams;
-using RENVETIX.ElsaTia.UI.Controls.Diagrams.EntityTableModel;
+using Cell = RENVETIX.ElsaTia.UI.Controls.Diagrams.EntityTableModel.Cell;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.UI.Filters;
 using RENVETIX.ElsaTia.UI.Services;
@@ -243,11 +244,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.CodeCooccurrenc
             // Set Default Header Types:
             IsShowCountChecked = true;
             
-            IsShowCoefficientChecked = ATLASti.ApplicationModules.Analysis.Properties.Settings.Default.CoocTableShowCoefficient;
+            IsShowCoefficientChecked = Properties.Settings.Default.CoocTableShowCoefficient;
 
-            ClusterQuotations = ATLASti.ApplicationModules.Analysis.Properties.Settings.Default.CoocTableCluster;
+            ClusterQuotations = Properties.Settings.Default.CoocTableCluster;
 
-            FreezeRowHeaders = ATLASti.ApplicationModules.Analysis.Properties.Settings.Default.CoocTableFreezeRowHeaders;
+            FreezeRowHeaders = Properties.Settings.Default.CoocTableFreezeRowHeaders;
 
             ColumnQuotations = [];
 			CachedColumnEntities = new ObservableCollection<Quotation>();
@@ -259,7 +260,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.CodeCooccurrenc
             AllQuotations.CollectionChanged += AllQuotations_CollectionChanged;
             Session.Project.Tags.CollectionChanged += Tags_CollectionChanged;
 
-            TableColumnWidth = ATLASti.ApplicationModules.Analysis.Properties.Settings.Default.CoocTableColumnWidth;
+            TableColumnWidth = Properties.Settings.Default.CoocTableColumnWidth;
 
             InititalizeEmptyStates();
             InitializeFilter();
@@ -776,16 +777,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.CodeCooccurrenc
             }
 
             bool refresh = false;
-            if (propertyName == nameof(Location.Interval))
+            if (propertyName == nameof(MultimediaLocation.Interval))
             {
                 refresh = true;
             }
-            else if (propertyName == nameof(Location.BoundingRectangle))
+            else if (propertyName == nameof(GraphicLocation.BoundingRectangle))
             {
                 refresh = true;
             }
-            else if (propertyName == nameof(Location.FirstIndex) ||
-                     propertyName == nameof(Location.LastIndex))
+            else if (propertyName == nameof(PDFTextLocation.FirstIndex) ||
+                     propertyName == nameof(PDFTextLocation.LastIndex))
             {
                 refresh = true;
             }
@@ -1246,7 +1247,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.CodeCooccurrenc
             base.SetColumnSizeCommand_Execute();
             if (TableColumnWidthChanged)
             {
-                ATLASti.ApplicationModules.Analysis.Properties.Settings.Default.CoocTableColumnWidth = TableColumnWidth;
+                Properties.Settings.Default.CoocTableColumnWidth = TableColumnWidth;
                 UiLayer.SetColumnWidth(TableColumnWidth);
             }
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Media;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.ViewModels;
@@ -137,6 +138,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.CodeCooccurrenc
         public bool IsValueFor(Entity row, Entity column)
         {
             return ReferenceEquals(Row, row) && ReferenceEquals(Column, column);
+        }
+
+        /// <summary>
+        /// Whether this is the cell of the row and column entity with the given ids.
+        /// </summary>
+        public bool IsValueFor(Guid rowId, Guid columnId)
+        {
+            return Row != null && Column != null && Row.Id == rowId && Column.Id == columnId;
         }
 
         protected override void Refresh()

@@ -722,7 +722,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.Export
         private int GetColumnCountPerCode()
         {
             var count = 0;
-            if (CodeDocumentInforation.CellContentCount == CellContentType.Binarized)
+            if (CodeDocumentInforation.CellContentCount == CompositeCellDataCount.Binarized)
             {
                 count = 1;
             }

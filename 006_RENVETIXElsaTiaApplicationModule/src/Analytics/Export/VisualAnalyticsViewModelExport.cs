@@ -45,12 +45,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.Export
 	public enum ExportSource
 	{
 		Quotation,
-		WordCount
+		WordCount,
+		Code = Quotation
 	}
 
 	public enum CompositeCellDataCount
 	{
 		Single,
-		Multiple
+		Multiple,
+		Binarized
 	}
 }

@@ -15,8 +15,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.Services
         /// </summary>
         protected override void InternalExecute(Parameters parameters)
         {
-            var codeDocumentContent = new TagDocumentTable(Session, noEntities: parameters.HasNoEntities);
-            var item = new AddPrimaryItemParameters(UiStrings.ApplicationPreferences__Code〳Hyphen〵Document_Analysis.UiString(), codeDocumentContent);
+            var codeDocumentContent = new TagDocumentTable(Session, parameters.HasNoEntities);
+            var item = new AddPrimaryItemParameters(UiStrings.ApplicationPreferences__Code〳Hyphen〵Document_Analysis.UiString(), codeDocumentContent, false);
             // The open option comes from the table itself and must be set before the item is added
             // to the region.
             item.OpenOption = codeDocumentContent.GetWindowOpenOption();

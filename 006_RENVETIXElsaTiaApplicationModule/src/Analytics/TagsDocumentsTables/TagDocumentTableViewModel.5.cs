@@ -1,8 +1,6 @@
 using System.Collections.ObjectModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using System.Linq;
-using ControlLocalizer = RENVETIX.ElsaTia.I18N.AnalysisControlLocalizer;
-using ExecutableLocalizer = RENVETIX.ElsaTia.I18N.AnalysisExecutableLocalizer;
 using RENVETIX.ElsaTia.UI.Utilities;
 using RENVETIX.ElsaTia.UI.ViewModels;
 using RENVETIX.ElsaTia.Model.Query;

@@ -17,7 +17,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Query;
-using RENVETIX.ElsaTia.UI.Controls.Diagrams.EntityTableModel;
+using Cell = RENVETIX.ElsaTia.UI.Controls.Diagrams.EntityTableModel.Cell;
 using RENVETIX.ElsaTia.UI.Filters;
 using RENVETIX.ElsaTia.UI.Filters.Standard;
 using RENVETIX.ElsaTia.UI;

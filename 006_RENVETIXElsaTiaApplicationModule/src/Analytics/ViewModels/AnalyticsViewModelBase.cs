@@ -26,7 +26,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.ViewModels
         }
 
         //this overload is used for non dependency properties / for instance local variables
-        protected void OnPropertyChanged(string propertyName)
+        protected void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
         {
             var eventHandler = PropertyChanged;
             if (eventHandler != null) eventHandler(this, new PropertyChangedEventArgs(propertyName));

@@ -3,6 +3,7 @@ using System.Data;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.Export;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModels;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.UI;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.ViewModels
 {
@@ -13,6 +14,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.ViewModels
     /// </summary>
     public interface IUserInterfaceAbstraction : IQuotationReaderUserInterface
     {
+        /// <summary>The UI service of the view's window.</summary>
+        IUiService UiService { get; }
+
         /// <summary>Selects the cell or header of the view model.</summary>
         void SetSelection(AnalyticsViewModelBase viewModel);
 

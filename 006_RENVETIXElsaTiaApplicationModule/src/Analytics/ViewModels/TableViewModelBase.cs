@@ -329,13 +329,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.ViewModels
             // DiagramViewModel must be set when this is called.
             switch (DiagramViewModel.LinkColoringMode)
             {
-                case LinkColoringMode.None:
+                case LinkColoringMode.Gray:
                     IsLineColorModeNone = true;
                     break;
-                case LinkColoringMode.Source:
+                case LinkColoringMode.SourceNode:
                     IsLineColorModeSource = true;
                     break;
-                case LinkColoringMode.Target:
+                case LinkColoringMode.TargetNode:
                     IsLineColorModeTarget = true;
                     break;
                 case LinkColoringMode.Both:
