@@ -103,6 +103,16 @@ internal sealed class Settings : ApplicationSettingsBase {
     }
 
     /// <summary>
+    /// Whether the code co-occurrence table shows its selection lists.
+    /// </summary>
+    [UserScopedSetting]
+    [DefaultSettingValue("True")]
+    public bool CoocTableShowSelectionLists {
+        get => ((bool)(this["CoocTableShowSelectionLists"]));
+        set => this["CoocTableShowSelectionLists"] = value;
+    }
+
+    /// <summary>
     /// Whether the code-document table shows its selection lists.
     /// </summary>
     [UserScopedSetting]

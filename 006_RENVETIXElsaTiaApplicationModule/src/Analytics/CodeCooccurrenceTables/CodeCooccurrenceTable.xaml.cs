@@ -36,7 +36,7 @@ using RENVETIX.ElsaTia.UI.Controls.Diagrams.Views;
 using RENVETIX.ElsaTia.UI.Controls.ForceDirectedGraph;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using WpfApplication = System.Windows.Application;
-using WpfPageOrientation = System.Windows.Controls.PageOrientation;
+using WindowOpenOption = RENVETIX.ElsaTia.UI.WindowOpenOption;
 using CommentaryControl = RENVETIX.ElsaTia.UI.Controls.CommentaryControl;
 using System.Windows.Media.Imaging;
 using System.ComponentModel;
@@ -98,7 +98,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.CodeCooccurrenc
 		{
 			// The telemetry event and MetaData are set only by this constructor. The
 			// single-argument constructor leaves MetaData null.
-			Container.Telemetry.TrackEvent("Feature.Analysis.CodeCodeTable");
+			ITelemetry.TrackEvent("Feature.Analysis.CodeCodeTable");
 			RestoreTagListExpandedState = restoreTagListExpandedState;
 			MetaData = new TableMetaData(ResultDataGrid)
 			{

@@ -14,6 +14,8 @@ using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.ViewModels;
 using RENVETIX.ElsaTia.ApplicationModules.Common;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Internal;
+using WindowOpenOption = RENVETIX.ElsaTia.UI.WindowOpenOption;
 
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
 using RENVETIX.ElsaTia.ApplicationModules.Managers;
@@ -44,7 +46,7 @@ using System.Windows.Threading;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTables
 {
-    public partial class TagDocumentTable : IRemembersLastWindowPosition, IUserInterfaceAbstraction, IQuotationReaderUserInterface,
+    public partial class TagDocumentTable : PrimaryContentUserControl, IRemembersLastWindowPosition, IUserInterfaceAbstraction, IQuotationReaderUserInterface,
         IItemWithHelp, IPublicCommandProvider
     {
         #region Constants

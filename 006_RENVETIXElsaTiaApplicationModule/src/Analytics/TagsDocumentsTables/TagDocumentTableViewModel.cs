@@ -59,7 +59,7 @@ public partial class TagDocumentTableViewModel : TableViewModelBase
                 _compositeTagList?.Dispose();
                 // Folders are read through a delegate, so the list always sees the cache's current
                 // folder set and not a snapshot.
-                _compositeTagList = new CompositeHierarchicalList<TagViewModel>(TagModels, () => _folderCache.FolderViewModels);
+                _compositeTagList = new CompositeHierarchicalList<TagViewModel>(TagModels, () => _folderCache.FolderViewModels.ToArray());
                 _tagListView = new HierarchicalListCollectionView(_compositeTagList);
             }
             return _tagListView;
@@ -75,7 +75,7 @@ public partial class TagDocumentTableViewModel : TableViewModelBase
             if (_documentListView == null && DocumentModels != null)
             {
                 _compositeDocumentList?.Dispose();
-                _compositeDocumentList = new CompositeHierarchicalList<DocumentViewModel>(DocumentModels, () => _documentFolderCache.FolderViewModels);
+                _compositeDocumentList = new CompositeHierarchicalList<DocumentViewModel>(DocumentModels, () => _documentFolderCache.FolderViewModels.ToArray());
                 _documentListView = new HierarchicalListCollectionView(_compositeDocumentList);
             }
             return _documentListView;
