@@ -15,6 +15,7 @@ namespace RENVETIX.ElsaTia.UI {
 		RestoreLastPosition = RemeberLastState,
 		RestoreLastOption = RemeberLastState,
 		UseSetting = RemeberLastState,
+		WindowPosition = RemeberLastState,
 		Docked = AlwaysDocked,
 		Tabbed = AlwaysDocked,
 		ShowInDocumentPane = AlwaysDocked,
