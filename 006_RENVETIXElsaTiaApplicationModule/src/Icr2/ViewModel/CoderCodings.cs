@@ -6,6 +6,7 @@ using System.Linq;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
 
+using Range = RENVETIX.ElsaTia.Common.Range;
 using System.Windows;
 using System.Windows.Input;
 

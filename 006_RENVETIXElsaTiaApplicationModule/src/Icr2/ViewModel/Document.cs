@@ -14,6 +14,8 @@ using RENVETIX.ElsaTia.UI.Resources;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
 
+using ExportMainModel = RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr2.ExportMainModel;
+using ExportDocumentModel = RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr2.ExportDocumentModel;
 /// <summary>
 /// View model for one analysed document. It gathers the coded passages that match the selected
 /// codes and coders, and exports this document's metrics.

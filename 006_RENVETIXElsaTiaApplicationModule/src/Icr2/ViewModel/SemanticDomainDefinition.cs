@@ -2,6 +2,7 @@ using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel
 {
+	using SecureClipboard = RENVETIX.ElsaTia.UI.DragAndDrop.SecureClipboard;
     using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;

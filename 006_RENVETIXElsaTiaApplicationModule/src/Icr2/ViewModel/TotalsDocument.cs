@@ -1,5 +1,7 @@
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel
 {
+	using ExportMainModel = RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr2.ExportMainModel;
+	using ExportDocumentModel = RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr2.ExportDocumentModel;
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -10,7 +10,7 @@ using RENVETIX.ElsaTia.BusinessFramework.Analysis.Krippendorff;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using Document = RENVETIX.ElsaTia.BusinessFramework.Analysis.Document;
+using TempMatrix = RENVETIX.ElsaTia.BusinessFramework.Analysis.Krippendorff.Internals.Matrix;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel.Calculations;
 
@@ -244,7 +244,7 @@ internal sealed class KrippendorffAlphaCalculation : CalculationBase
 	/// off-diagonal cell stays zero. Example: observed rows summing to 6 and 4 give diagonal 6 and
 	/// 4, so the total stays 10, the same as the observed matrix.
 	/// </summary>
-	static IMatrix GetPerfectAgreementMatrix(IMatrix observedCoincidences)
+	static BusinessFramework.Analysis.Krippendorff.IMatrix GetPerfectAgreementMatrix(BusinessFramework.Analysis.Krippendorff.IMatrix observedCoincidences)
 	{
 		TempMatrix matrix = new(observedCoincidences.Dimension);
 
