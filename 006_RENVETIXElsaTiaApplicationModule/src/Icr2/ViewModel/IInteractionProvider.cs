@@ -15,7 +15,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel
 		IBasicUiService UiService { get; }
 
 		List<User> AskUsers(IEnumerable<User> availableUsers, FrameworkElement button);
-		List<Document> AskDocuments(IEnumerable<Document> filteredDocument, IEnumerable<Document> allDocuments, FrameworkElement button);
+		List<RENVETIX.ElsaTia.Model.CoreModel.Document> AskDocuments(IEnumerable<RENVETIX.ElsaTia.Model.CoreModel.Document> filteredDocument, IEnumerable<RENVETIX.ElsaTia.Model.CoreModel.Document> allDocuments, FrameworkElement button);
 		List<Tag> AskCodes(IEnumerable<Tag> filteredTags, IEnumerable<Tag> allTags, FrameworkElement button);
 		/// <summary>
 		/// Asks the user for a new domain name, given the current one.

@@ -29,7 +29,7 @@ using static System.Environment;
 using static RENVETIX.ElsaTia.I18N.UiStrings;
 
 using Page = System.Windows.Controls.Page;
-using UserControl = RENVETIX.ElsaTia.UI.UserControl;
+using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views;
 
