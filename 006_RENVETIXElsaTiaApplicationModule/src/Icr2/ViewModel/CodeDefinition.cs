@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
 using System.Collections.Generic;
 using System.Windows;

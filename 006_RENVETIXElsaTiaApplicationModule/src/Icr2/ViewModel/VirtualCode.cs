@@ -13,7 +13,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel
         public abstract string Name { get; }
 
         protected abstract IEnumerable<Code> GetContinuumCodes(Continuum continuum);
-        public Codings[] AllContinuumCodings { get; private set; }
+        public BusinessFramework.Analysis.Codings[] AllContinuumCodings { get; private set; }
 
         /// <summary>
         /// A null observer clears the codings, so callers must not expect an empty array here.

@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Markup;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views;
 
