@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel
 {
 	using SecureClipboard = RENVETIX.ElsaTia.UI.DragAndDrop.SecureClipboard;
+	using HatchStyle = System.Drawing.Drawing2D.HatchStyle;
     using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
@@ -155,9 +156,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel
             var     hatchStyle = (HatchStyle)(Hcb % num);
             if (Hcb % (num * 2) < num)
             {
-                return hatchStyle.CreateHatchBrush(color, Colors.White);
+                return HatchBrushExtension.CreateHatchBrush(hatchStyle, color, Colors.White);
             }
-            return hatchStyle.CreateHatchBrush(Colors.White, color);
+            return HatchBrushExtension.CreateHatchBrush(hatchStyle, Colors.White, color);
         }
 
         public void SetBrush()

@@ -30,6 +30,7 @@ using static RENVETIX.ElsaTia.I18N.UiStrings;
 
 using Page = System.Windows.Controls.Page;
 using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
+using HatchStyle = System.Drawing.Drawing2D.HatchStyle;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views;
 
