@@ -151,7 +151,7 @@ public sealed class CoderCodings : ModelBase, ISelectableItem
     {
         MainModel.SelectItem(this);
 
-        CodingsView? view = e.Source as CodingsView;
+        CoderCodingsView? view = e.Source as CoderCodingsView;
         if (view == null)
         {
             return;

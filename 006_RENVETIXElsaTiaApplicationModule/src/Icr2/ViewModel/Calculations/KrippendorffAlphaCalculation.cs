@@ -58,7 +58,7 @@ internal sealed class KrippendorffAlphaCalculation : CalculationBase
 			((metric.Document as Document)?.WrappedDocument?.Name ?? UiStrings.Global__All_Documents.UiString()).UiString(),
 			segmentedContinuum => segmentedContinuum.CalculateKrippendorffAlphaBinary(),
 			GetRelevanceMatrices,
-			calculation => SetTexts(calculation, "Ø|Su".NlsNeutral(), conflict));
+			calculation => SetTexts(calculation, "Ø|Su".NlsNeutral().UiString(), conflict));
 	}
 
 	/// <summary>
@@ -87,7 +87,7 @@ internal sealed class KrippendorffAlphaCalculation : CalculationBase
 			((metric.Document as Document)?.WrappedDocument?.Name ?? UiStrings.Global__All_Documents.UiString()).UiString(),
 			segmentedContinuum => segmentedContinuum.CalculateKrippendorffAlphaSu(coordinator.GetSemanticDomainCode),
 			GetAllDomainsMatrices,
-			calculation => SetTexts(calculation, "Su".NlsNeutral(), conflict));
+			calculation => SetTexts(calculation, "Su".NlsNeutral().UiString(), conflict));
 	}
 
 	static IMatrix[] GetAllDomainsMatrices(Alpha<Code> alpha)
@@ -123,7 +123,7 @@ internal sealed class KrippendorffAlphaCalculation : CalculationBase
 			metric, Users, GetSemanticDomainProgressText(metric),
 			segmentedContinuum => segmentedContinuum.CalculateKrippendorffAlphaSsu(coordinator.GetSemanticDomainCode, sematicDomainCode),
 			alpha => GetIdentificationMatrices(alpha, metric.SemanticDomain.Definition),
-			calculation => SetTexts(calculation, "(s)u".NlsNeutral(), conflict));
+			calculation => SetTexts(calculation, "(s)u".NlsNeutral().UiString(), conflict));
 	}
 
 	/// <summary>
@@ -165,7 +165,7 @@ internal sealed class KrippendorffAlphaCalculation : CalculationBase
 			metric, Users, GetSemanticDomainProgressText(metric),
 			segmentedContinuum => null,
 			alpha => GetCodingMatrices(alpha, metric.SemanticDomain.Definition),
-			calculation => SetTexts(calculation, "csu".NlsNeutral(), conflict));
+			calculation => SetTexts(calculation, "csu".NlsNeutral().UiString(), conflict));
 	}
 
 	static IMatrix[] GetCodingMatrices(Alpha<Code> alpha, SemanticDomainDefinition semanticDomain)
