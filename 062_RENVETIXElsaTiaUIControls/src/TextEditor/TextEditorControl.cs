@@ -16,7 +16,6 @@ using System.Windows.Threading;
 using NLog;
 
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.CopyPresenter;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
@@ -1555,7 +1554,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
 				return FlowDocumentDestination.CreateEmptyDocument(uiFont);
 			}
 
-			ISource? textDocumentSource = content.Session.GetTextDocumentSource(content.Medium, mayBeNull: true);
+			ISource? textDocumentSource = content.Session.GetTextDocumentSource(content.Medium);
 			if (textDocumentSource == null)
 			{
 				return FlowDocumentDestination.CreateEmptyDocument(uiFont);

@@ -432,6 +432,11 @@ namespace RENVETIX.ElsaTia.UI.Services.TextEditing
             IgnoreExistingIfReadOnly = 8,
 
             /// <summary>
+            /// Shows the editor under a contextual tab group of the ribbon (see RibbonContextualTabGroupHeading).
+            /// </summary>
+            ContextualTabGroup = 16,
+
+            /// <summary>
             /// The flag names the memo editors give: Editing returns an existing editor, Creating opens a new one
             /// and Copying activates it.
             /// </summary>
