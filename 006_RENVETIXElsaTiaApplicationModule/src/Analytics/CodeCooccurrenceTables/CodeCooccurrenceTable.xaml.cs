@@ -14,26 +14,19 @@ using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.ViewModels;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.Views;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Properties;
 using RENVETIX.ElsaTia.ApplicationModules.Common;
-using RENVETIX.ElsaTia.ApplicationModules.Common.ApplicationSettings;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs;
-using RENVETIX.ElsaTia.ApplicationModules.Common.ExplorerView;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Internal;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
-using RENVETIX.ElsaTia.ApplicationModules.Common.QuickAccessToolBar.Views;
 using RENVETIX.ElsaTia.ApplicationModules.Common.ViewModels;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModels;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.Views;
 using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey;
 using RENVETIX.ElsaTia.BusinessFramework.Analysis;
-using RENVETIX.ElsaTia.BusinessFramework.ExportImport.Excel.Export;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Logging;
 using RENVETIX.ElsaTia.Common.Settings;
 using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
-using RENVETIX.ElsaTia.Core.Common.MetaInformation;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.Model.BusinessModel.Settings;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Settings;
@@ -42,11 +35,8 @@ using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Diagrams.Views;
 using RENVETIX.ElsaTia.UI.Controls.ForceDirectedGraph;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
-using RENVETIX.ElsaTia.UI.Controls.Toolkit.Windows.Dialogs;
-using RENVETIX.ElsaTia.UI.Resources.ExplorerView;
-using RENVETIX.ElsaTia.UI.Web;
 using WpfApplication = System.Windows.Application;
-using WpfPageOrientation = System.Windows.Controls.PageOrientation;
+using WindowOpenOption = RENVETIX.ElsaTia.UI.WindowOpenOption;
 using CommentaryControl = RENVETIX.ElsaTia.UI.Controls.CommentaryControl;
 using System.Windows.Media.Imaging;
 using System.ComponentModel;
@@ -108,7 +98,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.CodeCooccurrenc
 		{
 			// The telemetry event and MetaData are set only by this constructor. The
 			// single-argument constructor leaves MetaData null.
-			Container.Telemetry.TrackEvent("Feature.Analysis.CodeCodeTable");
+			ITelemetry.TrackEvent("Feature.Analysis.CodeCodeTable");
 			RestoreTagListExpandedState = restoreTagListExpandedState;
 			MetaData = new TableMetaData(ResultDataGrid)
 			{

@@ -9,18 +9,15 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
-using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.Logic;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.Views;
 using RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers;
 using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey;
-using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.Model.Extensions;
 using RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.ViewModel;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Core.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.Enums;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Diagrams;
@@ -332,13 +329,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.ViewModels
             // DiagramViewModel must be set when this is called.
             switch (DiagramViewModel.LinkColoringMode)
             {
-                case LinkColoringMode.None:
+                case LinkColoringMode.Gray:
                     IsLineColorModeNone = true;
                     break;
-                case LinkColoringMode.Source:
+                case LinkColoringMode.SourceNode:
                     IsLineColorModeSource = true;
                     break;
-                case LinkColoringMode.Target:
+                case LinkColoringMode.TargetNode:
                     IsLineColorModeTarget = true;
                     break;
                 case LinkColoringMode.Both:

@@ -6,6 +6,7 @@ using System.Linq;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
 
+using Range = RENVETIX.ElsaTia.Common.Range;
 using System.Windows;
 using System.Windows.Input;
 
@@ -150,7 +151,7 @@ public sealed class CoderCodings : ModelBase, ISelectableItem
     {
         MainModel.SelectItem(this);
 
-        CodingsView? view = e.Source as CodingsView;
+        CoderCodingsView? view = e.Source as CoderCodingsView;
         if (view == null)
         {
             return;

@@ -15,25 +15,22 @@ using Fluent;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.Views;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel.Calculations;
-using RENVETIX.ElsaTia.ApplicationModules.Managers.Search;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Content;
-using RENVETIX.ElsaTia.Common.Log;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Custom;
-using RENVETIX.ElsaTia.UI.Controls.Ribbon;
-using RENVETIX.ElsaTia.UI.ViewModel;
 
 
 using static System.Environment;
 using static RENVETIX.ElsaTia.I18N.UiStrings;
 
 using Page = System.Windows.Controls.Page;
-using UserControl = RENVETIX.ElsaTia.UI.UserControl;
+using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
+using HatchStyle = System.Drawing.Drawing2D.HatchStyle;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.Views;
 

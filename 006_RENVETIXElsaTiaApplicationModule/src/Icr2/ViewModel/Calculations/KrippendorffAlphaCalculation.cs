@@ -10,7 +10,7 @@ using RENVETIX.ElsaTia.BusinessFramework.Analysis.Krippendorff;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using Document = RENVETIX.ElsaTia.BusinessFramework.Analysis.Document;
+using TempMatrix = RENVETIX.ElsaTia.BusinessFramework.Analysis.Krippendorff.Internals.Matrix;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel.Calculations;
 
@@ -58,7 +58,7 @@ internal sealed class KrippendorffAlphaCalculation : CalculationBase
 			((metric.Document as Document)?.WrappedDocument?.Name ?? UiStrings.Global__All_Documents.UiString()).UiString(),
 			segmentedContinuum => segmentedContinuum.CalculateKrippendorffAlphaBinary(),
 			GetRelevanceMatrices,
-			calculation => SetTexts(calculation, "Ø|Su".NlsNeutral(), conflict));
+			calculation => SetTexts(calculation, "Ø|Su".NlsNeutral().UiString(), conflict));
 	}
 
 	/// <summary>
@@ -87,7 +87,7 @@ internal sealed class KrippendorffAlphaCalculation : CalculationBase
 			((metric.Document as Document)?.WrappedDocument?.Name ?? UiStrings.Global__All_Documents.UiString()).UiString(),
 			segmentedContinuum => segmentedContinuum.CalculateKrippendorffAlphaSu(coordinator.GetSemanticDomainCode),
 			GetAllDomainsMatrices,
-			calculation => SetTexts(calculation, "Su".NlsNeutral(), conflict));
+			calculation => SetTexts(calculation, "Su".NlsNeutral().UiString(), conflict));
 	}
 
 	static IMatrix[] GetAllDomainsMatrices(Alpha<Code> alpha)
@@ -123,7 +123,7 @@ internal sealed class KrippendorffAlphaCalculation : CalculationBase
 			metric, Users, GetSemanticDomainProgressText(metric),
 			segmentedContinuum => segmentedContinuum.CalculateKrippendorffAlphaSsu(coordinator.GetSemanticDomainCode, sematicDomainCode),
 			alpha => GetIdentificationMatrices(alpha, metric.SemanticDomain.Definition),
-			calculation => SetTexts(calculation, "(s)u".NlsNeutral(), conflict));
+			calculation => SetTexts(calculation, "(s)u".NlsNeutral().UiString(), conflict));
 	}
 
 	/// <summary>
@@ -165,7 +165,7 @@ internal sealed class KrippendorffAlphaCalculation : CalculationBase
 			metric, Users, GetSemanticDomainProgressText(metric),
 			segmentedContinuum => null,
 			alpha => GetCodingMatrices(alpha, metric.SemanticDomain.Definition),
-			calculation => SetTexts(calculation, "csu".NlsNeutral(), conflict));
+			calculation => SetTexts(calculation, "csu".NlsNeutral().UiString(), conflict));
 	}
 
 	static IMatrix[] GetCodingMatrices(Alpha<Code> alpha, SemanticDomainDefinition semanticDomain)
@@ -244,7 +244,7 @@ internal sealed class KrippendorffAlphaCalculation : CalculationBase
 	/// off-diagonal cell stays zero. Example: observed rows summing to 6 and 4 give diagonal 6 and
 	/// 4, so the total stays 10, the same as the observed matrix.
 	/// </summary>
-	static IMatrix GetPerfectAgreementMatrix(IMatrix observedCoincidences)
+	static BusinessFramework.Analysis.Krippendorff.IMatrix GetPerfectAgreementMatrix(BusinessFramework.Analysis.Krippendorff.IMatrix observedCoincidences)
 	{
 		TempMatrix matrix = new(observedCoincidences.Dimension);
 
