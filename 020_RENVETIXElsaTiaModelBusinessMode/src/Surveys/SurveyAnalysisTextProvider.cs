@@ -78,7 +78,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Surveys
 		/// The survey location a canonical text range maps to, or <c>null</c> when the range does not
 		/// yield a survey caret.
 		/// </summary>
-		public static RENVETIX.ElsaTia.Model.QuotationLocation.ILocation ToLocation(SurveyAnalysisText analysisText, Range textRange)
+		public static RENVETIX.ElsaTia.Model.QuotationLocation.ILocation ToLocation(this SurveyAnalysisText analysisText, Range textRange)
 		{
 			if (analysisText is null)
 				return null;

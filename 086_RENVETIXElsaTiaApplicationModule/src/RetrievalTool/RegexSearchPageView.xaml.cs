@@ -8,6 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using RENVETIX.ElsaTia.UI.Controls;
+using SecureClipboard = RENVETIX.ElsaTia.UI.DragAndDrop.SecureClipboard;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
 {

@@ -20,6 +20,7 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
 using Application = System.Windows.Application;
 using Brushes = System.Windows.Media.Brushes;
+using TextRange = System.Windows.Documents.TextRange;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
 {

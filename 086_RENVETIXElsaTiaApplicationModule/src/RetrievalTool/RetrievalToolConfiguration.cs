@@ -13,6 +13,7 @@ using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.UI.Services;
 using Label = RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices.Label;
+using TextBlock = System.Windows.Controls.TextBlock;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
 {

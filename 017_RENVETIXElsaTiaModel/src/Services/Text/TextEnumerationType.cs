@@ -43,5 +43,6 @@ namespace RENVETIX.ElsaTia.Model.Services.Text
 		Paragraphs = Paragraph,
 		AllMatches = Character,
 		Normal = Character,
+		EstimatedRegexTraverser = EnumerateAllSegments,
 	}
 }

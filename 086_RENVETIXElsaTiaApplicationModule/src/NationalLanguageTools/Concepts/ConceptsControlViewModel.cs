@@ -39,6 +39,7 @@ using System.Windows;
 using System;
 using System.Collections.Generic;
 using RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Concepts;
+using SecureClipboard = RENVETIX.ElsaTia.UI.DragAndDrop.SecureClipboard;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Concepts
 {

@@ -101,7 +101,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Intern
             var textEnumParameters = new RENVETIX.ElsaTia.Model.Services.Text.TextEnumerationService.Parameters
             {
                 Medium = medium,
-                EnumerationType = RENVETIX.ElsaTia.Common.Text.TextEnumerationType.EnumerateAllSegments
+                EnumerationType = RENVETIX.ElsaTia.Model.Services.Text.TextEnumerationType.EnumerateAllSegments
             };
 
             var service = RENVETIX.ElsaTia.Model.Services.Text.TextEnumerationService.Execute(session, textEnumParameters);

@@ -29,7 +29,7 @@ public class OpinionMiningViewModel : DependencyObject
         nameof(SentimentOfWord),
         typeof(Sentiment),
         typeof(OpinionMiningViewModel),
-        new PropertyMetadata(Sentiment.NEUTRAL));
+        new PropertyMetadata(Sentiment.Neutral));
 
     public static readonly DependencyProperty MaxNumberOfMatchesInAffectionProperty = DependencyProperty.Register(
         nameof(MaxNumberOfMatchesInAffection),
@@ -127,7 +127,7 @@ public class OpinionMiningViewModel : DependencyObject
         Word = string.Empty;
         IsNoun = true;
         IsVerb = false;
-        SentimentOfWord = Sentiment.NEUTRAL;
+        SentimentOfWord = Sentiment.Neutral;
         Significance = 0f;
         Affections = [];
         // False marks this instance as the empty placeholder rather than a mined word.

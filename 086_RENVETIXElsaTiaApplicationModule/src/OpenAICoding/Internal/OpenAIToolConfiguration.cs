@@ -47,6 +47,7 @@ using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Services;
 using Range = RENVETIX.ElsaTia.Common.Range;
 using System.Diagnostics.CodeAnalysis;
+using ContentExtent = RENVETIX.ElsaTia.Common.Text.ContentExtent;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal;
 

@@ -27,6 +27,7 @@ using RENVETIX.ElsaTia.Model.Text;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using RENVETIX.ElsaTia.UI.Services;
+using TextRange = System.Windows.Documents.TextRange;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels;
 

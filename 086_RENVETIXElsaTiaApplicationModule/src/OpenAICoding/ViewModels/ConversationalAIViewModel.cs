@@ -35,6 +35,7 @@ using static RENVETIX.ElsaTia.I18N.UiStrings;
 using Size = RENVETIX.ElsaTia.UI.Resources.Size;
 using Range = RENVETIX.ElsaTia.Common.Range;
 using AskChatbot = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model.TextAnalysisReply.Types.AskChatbot;
+using TextRange = System.Windows.Documents.TextRange;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels;
 
