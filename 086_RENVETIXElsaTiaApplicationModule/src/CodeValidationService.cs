@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Model.CoreModel.Search;
 using RENVETIX.ElsaTia.ApplicationModules.Tools.SplitCodes;
 using System.Linq;
 using System;

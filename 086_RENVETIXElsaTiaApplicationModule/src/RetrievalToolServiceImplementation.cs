@@ -11,7 +11,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools
     using RENVETIX.ElsaTia.Model.CoreModel.Groups;
     using RENVETIX.ElsaTia.UI;
     using RENVETIX.ElsaTia.UI.Services;
-    using RENVETIX.ElsaTia.UI.Services.ProjectExplorer;
 
     using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
 

@@ -24,6 +24,10 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices
         /// <summary>
         /// Miscellaneous
         /// </summary>
-        Miscellaneous = 4
+        Miscellaneous = 4,
+        /// <summary>
+        /// Names callers use: People for Person; Other and O (outside any entity) for Unspecified.
+        /// </summary>
+        People = Person, Other = Unspecified, O = Unspecified
     }
 }

@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Controls.Wizard;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.Managers.CoreModel.MemoManagers;
 using RENVETIX.ElsaTia.UI;
 using System.ComponentModel;
 using System.Linq;

@@ -13,6 +13,7 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.PDF;
 using RENVETIX.ElsaTia.Model.BusinessModel.Surveys;
+using RENVETIX.ElsaTia.Model.BusinessModel.Text;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
@@ -77,6 +78,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
         /// The user interface service of the wizard's window.
         /// </summary>
         public IUiService Service => Wizard.UiService;
+
+        /// <summary>
+        /// The summary of the selected scope that the wizard shows; null until the wizard has set up
+        /// its scope model.
+        /// </summary>
+        public ScopeControlViewModel SelectedScopeViewModel => Wizard.ScopeViewModel;
 
         /// <summary>
         /// True when the last query was canceled by the user.
@@ -473,6 +480,23 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
                     ("Used Languages".NlsNeutral(), languages));
 
                 Configuration.MetricGuid = queryGuid;
+            }
+            catch (Exception)
+            {
+                // telemetry never stops a search
+            }
+        }
+
+        /// <summary>
+        /// Reports that a query of this page could not run, and why.
+        /// </summary>
+        protected void ReportFailureMetric(string reason)
+        {
+            try
+            {
+                ITelemetry.TrackEvent("Retrieval Tool - Failure".NlsNeutral(),
+                    ("Page".NlsNeutral(), GetType().Name),
+                    ("Reason".NlsNeutral(), reason));
             }
             catch (Exception)
             {

@@ -276,7 +276,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
             SizeInformation = string.Format(titlePattern, ModelSize);
         }
 
-        SizeInformation = string.Format(titlePattern, ModelSize.ToReadableSizeString());
+        SizeInformation = string.Format(titlePattern, ModelSize.ToHumanReadableByteSize());
         // The temp name is stamped to the second, for example temp_20240131154502.zip, so each
         // dialog instance gets its own file in the models folder. Two instances created in the
         // same second would share one path.
@@ -301,7 +301,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
             ShowUninstallButton = false;
             ShowSizeInformation = false;
           var titlePattern = DownloadModelViewModel__〳0〵〳Colon〵_Downloading_Advanced_Model_〳ParenOpen〵〳1〵〳ParenClose〵.UiString();
-            Title = string.Format(titlePattern, GetLanguage(), ModelSize.ToReadableSizeString());
+            Title = string.Format(titlePattern, GetLanguage(), ModelSize.ToHumanReadableByteSize());
 
             DownloadModel();
         }
@@ -327,7 +327,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
             DeleteAdvancedModel();
             DownLoadStarted = false;
           var titlePattern = Global__The_advanced_model_requires_〳0〵_of_disk_space〳Period〵.UiString();
-            SizeInformation = string.Format(titlePattern, ModelSize.ToReadableSizeString());
+            SizeInformation = string.Format(titlePattern, ModelSize.ToHumanReadableByteSize());
             ShowSizeInformation = true;
             ShowUninstallButton = false;
             ShowInstallButton = true;
@@ -408,7 +408,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
         {
             var errorTitle = Global__Download_failed.UiString();
             var errorMessage = DownloadModelViewModel__Downloading_the_large_〳0〵_Model_failed〳Period〵_Please_check_your.UiString();
-            errorMessage = string.Format(errorMessage, GetLanguage());
+            errorMessage = string.Format(errorMessage, GetLanguage()).UiString();
             UiService.Error(errorMessage, errorTitle);
 
             DeleteAdvancedModel();
@@ -432,7 +432,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
         {
             var errorTitle = Global__Download_failed.UiString();
             var errorMessage = DownloadModelViewModel__Renaming_the_downloaded_file_to_the_model_file_failed〳Period〵〳Newline〵You.UiString();
-            errorMessage = string.Format(errorMessage, TempPath, DownloadPath);
+            errorMessage = string.Format(errorMessage, TempPath, DownloadPath).UiString();
             UiService.Error(errorMessage, errorTitle);
 
             ModelType = ModelType.Normal;
@@ -444,7 +444,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
 
         // DownloadClient is cleared last, so Stop and window close do nothing once the download
         // has finished.
-        SizeInformation = string.Format(titlePattern, ModelSize.ToReadableSizeString());
+        SizeInformation = string.Format(titlePattern, ModelSize.ToHumanReadableByteSize());
 
         titlePattern = "{0}: {1}".NlsNeutral();
         Title = string.Format(titlePattern, GetLanguage(), GetModelTerm());

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.ApplicationModules.Common.ListPages;
 using RENVETIX.ElsaTia.Common;
 using System.Windows;
 using System.Windows.Controls;

@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.TextAnalysis;
 using RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
-using RENVETIX.ElsaTia.Common.Utilities;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using RENVETIX.ElsaTia.Model.Core;

@@ -28,7 +28,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
             : base(wizard)
         {
             this.SearchListItems = new List<PhraseSearchListItem>();
-            this.SearchListItems.Add(new PhraseSearchListItem(parent: this, isFirst: true));
+            this.SearchListItems.Add(new PhraseSearchListItem(parent: this, isFirstLine: true));
             this.SelectedRetrievalContextType = Configuration.IsDocumentScope ? RetrievalContextType.Paragraph : RetrievalContextType.Quotation;
             this.ComputeSearchDescription();
             this.CreateCommands();
@@ -157,7 +157,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
             {
                 tempCol.Add(item);
             }
-            var newItem = new PhraseSearchListItem(parent: this, isFirst: false);
+            var newItem = new PhraseSearchListItem(parent: this, isFirstLine: false);
             tempCol.Add(newItem);
             this.SearchListItems = tempCol;
             this.SelectedSearchListItem = newItem;
@@ -189,7 +189,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
         internal void ComputeSearchDescription()
         {
             List<PhraseSearchListItem> searchListItems = this.SearchListItems.Where(i => !string.IsNullOrEmpty(i.SearchTerm)).ToList();
-            var builder = new SearchDescriptionBuilder(SearchDescriptionTargetType.TextSearch, searchListItems, this.SelectedRetrievalContextType, this.IsLemmataChecked,QueryMatchCount: 0);
+            var builder = new SearchDescriptionBuilder(SearchDescriptionTargetType.TextSearch, searchListItems, this.SelectedRetrievalContextType, this.IsLemmataChecked,hits: 0);
             this.SearchTermDescription = builder.BuildSearchDescription();
             this.SearchDescriptionHeader = builder.BuildContentDescription();
 
@@ -355,9 +355,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
                 SelectedRetrievalContextType = RetrievalContextType.Quotation;
             }
             ContextSelector = new RetrievalContextSelector(category: RENVETIX.ElsaTia.UI.Services.RetrievalCategory.Search,
-                                                           initialSelection: this.SelectedRetrievalContextType,
-                                                           beginningOfSentence: Global__Find_〳BracketOpen〵menu〳BracketClose〵.UiString(),
-                                                           endOfSentence: Global__〳BracketOpen〵menu〳BracketClose〵_that_contain_the_following〳Colon〵.UiString(),
+                                                           selected: this.SelectedRetrievalContextType,
+                                                           left: Global__Find_〳BracketOpen〵menu〳BracketClose〵.UiString(),
+                                                           right: Global__〳BracketOpen〵menu〳BracketClose〵_that_contain_the_following〳Colon〵.UiString(),
                                                            Configuration.IsDocumentScope);
             ContextSelector.RetrievalContextChanged += ContextSelector_RetrievalContextChanged;
             ComputeSearchDescription();

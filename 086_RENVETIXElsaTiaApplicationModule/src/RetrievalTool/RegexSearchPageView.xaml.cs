@@ -1,6 +1,4 @@
-using RENVETIX.ElsaTia.ApplicationModules.Common.ListPages;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.TextAnalysis.Antlr4.Server;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using System.Linq;
 using System.Windows;

@@ -1,8 +1,6 @@
-using RENVETIX.ElsaTia.ApplicationModules.Tools.ToolsResources;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.UI.Support;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;

@@ -26,6 +26,7 @@ using System.Windows.Media.Imaging;
 using ContextHelpHelper = RENVETIX.ElsaTia.UI.ContextHelpHelper;
 using CommentaryControl = RENVETIX.ElsaTia.UI.Controls.CommentaryControl;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
+using ActionReply = RENVETIX.ElsaTia.Common.MachineLearning.ActionReply;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
 {
@@ -243,7 +244,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
                         // When the file already exists locally, the server is still asked, so
                         // availability stays current. longLength then serves only as a fallback
                         // size if the local file can't be read.
-                        info.IsAvailableOnServer = WebDownloadHelper.IsModelOnServer(info.DownloadURL, ref longLength);
+                        info.IsAvailableOnServer = WebDownloadHelper.IsModelOnServer(info.DownloadURL, out longLength);
                      }
                      catch (Exception)
                      {
@@ -268,7 +269,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
                   {
                      try
                      {
-                        info.IsAvailableOnServer = WebDownloadHelper.IsModelOnServer(info.DownloadURL, ref longLength);
+                        info.IsAvailableOnServer = WebDownloadHelper.IsModelOnServer(info.DownloadURL, out longLength);
                      }
                      catch (Exception)
                      {
@@ -286,7 +287,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
 
                   try
                   {
-                     info.IsAvailableOnServer = WebDownloadHelper.IsModelOnServer(info.DownloadURL, ref longLength);
+                     info.IsAvailableOnServer = WebDownloadHelper.IsModelOnServer(info.DownloadURL, out longLength);
                   }
                   catch (Exception)
                   {

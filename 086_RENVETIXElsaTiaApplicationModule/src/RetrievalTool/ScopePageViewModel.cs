@@ -11,7 +11,6 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.Filters.Global;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Interfaces.UiContracts;
 using RENVETIX.ElsaTia.Common.Pdf.Model;
 using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
 using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
@@ -39,6 +38,7 @@ using RENVETIX.ElsaTia.UI.Filters.Global;
 using RENVETIX.ElsaTia.UI.Filters.Standard;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.ViewModels;
+using TextEnumerationType = RENVETIX.ElsaTia.Model.Services.Text.TextEnumerationType;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
 {

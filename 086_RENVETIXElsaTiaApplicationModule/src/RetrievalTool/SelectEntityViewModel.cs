@@ -4,50 +4,21 @@ using System.ComponentModel;
 using System.Linq;
 using System.Text;
 using System.Windows;
-using RENVETIX.ElsaTia.Api.Interfaces.Common;
-using RENVETIX.ElsaTia.Api.Interfaces.Common.Analytics;
 using RENVETIX.ElsaTia.ApplicationModules.Common;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Factories;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Extensions;
-using RENVETIX.ElsaTia.Common.Geo.Data;
-using RENVETIX.ElsaTia.Common.I18N.Ilse;
 using RENVETIX.ElsaTia.Common.Interfaces;
-using RENVETIX.ElsaTia.Common.Media;
-using RENVETIX.ElsaTia.Common.Pdf.Extensions;
 using RENVETIX.ElsaTia.Common.Pdf.Model;
 using RENVETIX.ElsaTia.Common.Text.Analytics;
-using RENVETIX.ElsaTia.Common.Text.ContentPolicies;
-using RENVETIX.ElsaTia.Common.Tools;
-using RENVETIX.ElsaTia.Common.UserManagement;
-using RENVETIX.ElsaTia.Common.ViewModels.Common;
-using RENVETIX.ElsaTia.Common.ViewModels.Tools;
-using RENVETIX.ElsaTia.Common.ViewModels.UserManagement;
-using RENVETIX.ElsaTia.CoreFramework.UserManagement;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using RENVETIX.ElsaTia.Model.BusinessModel.DocumentModel.Surveys;
-using RENVETIX.ElsaTia.Model.BusinessModel.Geo.NamedEntities.Locations;
-using RENVETIX.ElsaTia.Model.BusinessModel.Hermeneutic;
 using RENVETIX.ElsaTia.Model.BusinessModel.Text;
-using RENVETIX.ElsaTia.Model.BusinessModel.Text.QualitativeAnalysis.v1;
-using RENVETIX.ElsaTia.Model.BusinessModel.Text.TextDocument;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
-using RENVETIX.ElsaTia.Model.Query.BusinessModel;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Pdf;
-using RENVETIX.ElsaTia.UI.Support;
 using RENVETIX.ElsaTia.UI.ViewModels;
-using RENVETIX.ElsaTia.UI.ViewModels.Hermeneutic;
-using RENVETIX.ElsaTia.UI.ViewModels.Pdf.Support;
-using RENVETIX.ElsaTia.UI.ViewModels.Reports;
-using RENVETIX.ElsaTia.UI.ViewModels.Support;
-using RENVETIX.ElsaTia.UI.ViewModels.Text.Rtf.Table;
-using RENVETIX.ElsaTia.UI.ViewModels.Text.Rtf.Table.Sorting;
 using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
 {
@@ -739,16 +710,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
                 switch (category)
                 {
                     case RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices.Label.Person:
-                        cats.Add(I18N.UiStrings.Global__Person.UiString());
+                        cats.Add(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Person.UiString());
                         break;
                     case RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices.Label.Location:
-                        cats.Add(I18N.UiStrings.Global__Location.UiString());
+                        cats.Add(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Location.UiString());
                         break;
                     case RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices.Label.Organization:
-                        cats.Add(I18N.UiStrings.Global__Organization.UiString());
+                        cats.Add(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Organization.UiString());
                         break;
                     case RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices.Label.Miscellaneous:
-                        cats.Add(I18N.UiStrings.Global__Miscellaneous.UiString());
+                        cats.Add(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Miscellaneous.UiString());
                         break;
                 }
             }

@@ -2,14 +2,11 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Common.Diagnostics;
 using RENVETIX.ElsaTia.Common.Text;
-using RENVETIX.ElsaTia.Common.Text.LanguageServices.Languages.Languages;
 using RENVETIX.ElsaTia.Common.TextAnalysis;
 using RENVETIX.ElsaTia.Common.TextAnalysis.SentimentServices;
 using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
-using RENVETIX.ElsaTia.Common.Types;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.Language;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
@@ -21,8 +18,6 @@ using System.Runtime.InteropServices.ComTypes;
 using System.Text;
 using System.Windows;
 using static RENVETIX.ElsaTia.I18N.UiStrings;
-using SearchDescriptionBuilder = RENVETIX.ElsaTia.CrossPlatform.Common.SearchDescriptionBuilder;
-using SearchDescriptionTargetType = RENVETIX.ElsaTia.CrossPlatform.Common.SearchDescriptionTargetType;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool;
 

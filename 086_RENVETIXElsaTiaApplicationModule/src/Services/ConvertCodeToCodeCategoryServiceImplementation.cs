@@ -5,14 +5,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.Services
     using RENVETIX.ElsaTia.Common;
     using RENVETIX.ElsaTia.Common.Services;
     using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
-    using RENVETIX.ElsaTia.Model.Common;
     using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
     using RENVETIX.ElsaTia.Model.Core;
     using RENVETIX.ElsaTia.UI;
     using RENVETIX.ElsaTia.UI.Controls;
     using RENVETIX.ElsaTia.UI.Services;
 
-    using UiStrings = I18N.UiStrings;
+    using UiStrings = global::RENVETIX.ElsaTia.I18N.UiStrings;
 
     public class ConvertCodeToCodeCategoryServiceImplementation : ConvertCodeToCodeCategoryService
     {

@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.Common.ExtensionMethods;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.Services
 {
@@ -12,7 +11,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.Services
     using RENVETIX.ElsaTia.UI.Controls;
     using RENVETIX.ElsaTia.UI.Services;
     
-    using UiStrings = I18N.UiStrings;
+    using UiStrings = global::RENVETIX.ElsaTia.I18N.UiStrings;
 
     internal class InsertQuotationServiceImplementation : InsertQuotationService
     {

@@ -1,7 +1,5 @@
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Controls.ColorPicker;
-using RENVETIX.ElsaTia.UI.Controls.CustomControls;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -17,4 +17,10 @@ public enum SystemPrincipalKind
 
     /// <summary>Same as <see cref="AiViaMcp"/>: the system principal the MCP server acts as.</summary>
     System = AiViaMcp,
+
+    /// <summary>The administrator principal, which the entity and sentiment retrieval results act as.</summary>
+    Admin,
+
+    /// <summary>No system principal is named.</summary>
+    Undefined,
 }

@@ -20,7 +20,6 @@ using System.Windows.Media.Imaging;
 
 using RENVETIX.ElsaTia.ApplicationModules.Common;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Filters.EntityFilter;
 using RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
@@ -29,29 +28,20 @@ using RENVETIX.ElsaTia.Common.Text.MemoGeneration;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel;
-using RENVETIX.ElsaTia.Model.BusinessModel.Annotations;
-using RENVETIX.ElsaTia.Model.BusinessModel.HistoryTracking;
-using RENVETIX.ElsaTia.Model.BusinessModel.HistoryTracking.UndoRedo.NET;
 using RENVETIX.ElsaTia.Model.BusinessModel.Management.Users;
 using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
 using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 using RENVETIX.ElsaTia.Model.BusinessModel.Text;
-using RENVETIX.ElsaTia.Model.BusinessModel.Utilities;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Core.WorkUnit;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.Model.Text;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Accessibility;
-using RENVETIX.ElsaTia.UI.Commands;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.WordCloud.Control;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.ViewModels;
-using RENVETIX.ElsaTia.UI.ViewModels.Filter;
-using RENVETIX.ElsaTia.UI.ViewModels.InPlaceEditor;
-using RENVETIX.ElsaTia.UI.ViewModels.Readers;
 using Cydavio.Api.Schema.Client.Configuration;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Concepts

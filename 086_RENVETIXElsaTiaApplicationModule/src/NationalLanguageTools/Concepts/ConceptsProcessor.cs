@@ -6,7 +6,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Concep
     using System;
     using RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices;
     using RENVETIX.ElsaTia.Model.CoreModel;
-    using I18N;
+    using RENVETIX.ElsaTia.I18N;
     using RENVETIX.ElsaTia.Common;
     using RENVETIX.ElsaTia.Model.Core;
     using RENVETIX.ElsaTia.Model.CoreModel.Groups;

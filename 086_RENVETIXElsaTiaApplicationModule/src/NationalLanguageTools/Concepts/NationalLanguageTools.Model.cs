@@ -3,7 +3,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Concep
     using RENVETIX.ElsaTia.Common;
     using RENVETIX.ElsaTia.Common.TextAnalysis;
     using RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices;
-    using I18N;
+    using RENVETIX.ElsaTia.I18N;
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -27,7 +27,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Intern
                 matchCount += m.MatchCount;
             }
             MatchCount = matchCount;
-            DisplayName = string.Format(I18N.UiStrings.SummaryMatchesViewModel__All_〳ParenOpen〵〳0〵〳ParenClose〵.UiString(), MatchCount);
+            DisplayName = string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.SummaryMatchesViewModel__All_〳ParenOpen〵〳0〵〳ParenClose〵.UiString(), MatchCount);
             ProposedCodeNames = new List<string>();
         }
 

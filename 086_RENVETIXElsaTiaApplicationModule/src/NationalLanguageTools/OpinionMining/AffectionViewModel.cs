@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Media;
 using RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Internals;
-using RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.OperationsResult;
 using System.Collections.Generic;
 using System.Linq;
 using System;

@@ -20,7 +20,6 @@ using RENVETIX.ElsaTia.Common.Text.Analytics;
 using RENVETIX.ElsaTia.Common.TextAnalysis;
 using RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices;
 using RENVETIX.ElsaTia.ApplicationModules.Tools.Properties;
-using RENVETIX.ElsaTia.Common.WorkTransactionless;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.PDF;

@@ -4,7 +4,6 @@ using RENVETIX.ElsaTia.UI;
 using System.Windows;
 using System.Windows.Input;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Logging;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.OpinionMining
 {

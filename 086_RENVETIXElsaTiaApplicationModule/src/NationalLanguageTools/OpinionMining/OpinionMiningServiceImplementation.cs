@@ -5,9 +5,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.AspNetAdapter;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.UI.Services.TagClusters;
 using static RENVETIX.ElsaTia.Common.Services.ServiceMerit;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.OpinionMining

@@ -14,7 +14,6 @@ using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.ViewModels;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
 {

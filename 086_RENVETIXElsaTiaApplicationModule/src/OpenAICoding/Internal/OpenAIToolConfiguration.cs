@@ -14,7 +14,6 @@ using RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
 using RENVETIX.ElsaTia.BusinessFramework.Text;
-using RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Extensions;
 using RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 using RENVETIX.ElsaTia.Common;
@@ -48,6 +47,7 @@ using RENVETIX.ElsaTia.UI.Services;
 using Range = RENVETIX.ElsaTia.Common.Range;
 using System.Diagnostics.CodeAnalysis;
 using ContentExtent = RENVETIX.ElsaTia.Common.Text.ContentExtent;
+using TextEnumerationType = RENVETIX.ElsaTia.Model.Services.Text.TextEnumerationType;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal;
 

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Base;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using RENVETIX.ElsaTia.UI.ViewModels;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists;

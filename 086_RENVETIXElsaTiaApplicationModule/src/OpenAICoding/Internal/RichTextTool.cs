@@ -6,10 +6,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Debugger;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.UI.Text;
-using RENVETIX.ElsaTia.UI.Utility;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
 {
@@ -283,7 +281,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
          {
             // The space keeps the new link from running into the preceding text.
             paragraph.Inlines.Add(new Run(" "));
-            Hyperlink link = new(new Run(I18N.UiStrings.RichTextTool__Code_all_references.UiString()))
+            Hyperlink link = new(new Run(global::RENVETIX.ElsaTia.I18N.UiStrings.RichTextTool__Code_all_references.UiString()))
             {
                Command = CodeAllReferencesCommandDescription.Command,
                CommandParameter = new CodeAllReferencesCommandDescription(references, messageIndex),

@@ -21,6 +21,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Range = RENVETIX.ElsaTia.Common.Range;
 using Region = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common.ActionRequest.Types.CloudContext.Types.Region;
+using Strings = RENVETIX.ElsaTia.I18N.UiStrings;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels
 {
