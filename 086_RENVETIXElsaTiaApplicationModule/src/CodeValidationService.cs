@@ -99,7 +99,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools
             OriginalCodeName = name;
         }
 
-        public override UiString DefaultErrorText => string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__It_is_not_allowed_to_choose_a_name__0_.UiString(), OriginalCodeName);
+        public override UiString DefaultErrorText => string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__It_is_not_allowed_to_choose_a_name__0_.UiString(), OriginalCodeName).UiString();
     }
 
     public class DuplicateSplitCodeTagNameError : ValidationError
@@ -111,7 +111,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools
             CodeName = name;
         }
 
-        public override UiString DefaultErrorText => String.Format(UiStrings.Global__It_is_not_allowed_to_add_a_code_name.UiString(), CodeName);
+        public override UiString DefaultErrorText => String.Format(UiStrings.Global__It_is_not_allowed_to_add_a_code_name.UiString(), CodeName).UiString();
     }
 
     public class UndecidedSplitCodeTagNameError : ValidationError
@@ -122,7 +122,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools
             CodeName = name;
         }
 
-        public override UiString DefaultErrorText => string.Format(String.Format(UiStrings.SplitCodeNewCodesValidationService_InvalidSplitCodeTagNameError_DuplicateSplitCodeTagNameError_UndecidedSplitCodeTagNameError__The_name_〳QuotOpen〵〳0〵〳QuotClose〵_is_reserved_and_cannot_be_used, CodeName), CodeName);
+        public override UiString DefaultErrorText => string.Format(String.Format(UiStrings.SplitCodeNewCodesValidationService_InvalidSplitCodeTagNameError_DuplicateSplitCodeTagNameError_UndecidedSplitCodeTagNameError__The_name_〳QuotOpen〵〳0〵〳QuotClose〵_is_reserved_and_cannot_be_used, CodeName), CodeName).UiString();
 
     }
 
@@ -135,6 +135,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools
             CodeName = name;
         }
 
-        public override UiString DefaultErrorText => string.Format(String.Format("The smart code \"{0}\" cannot be used as a target of a code split operation", CodeName), CodeName);
+        public override UiString DefaultErrorText => string.Format(String.Format("The smart code \"{0}\" cannot be used as a target of a code split operation", CodeName), CodeName).UiString();
     }
 }

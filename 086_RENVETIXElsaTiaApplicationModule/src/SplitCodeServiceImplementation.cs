@@ -56,19 +56,19 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools
             switch (operation)
             {
                 case SplitOperation.DoNotSplit:
-                    titleString = String.Format(RENVETIX.ElsaTia.I18N.UiStrings.Global__Split_Code〳Colon〵_〳0〵, originalTag.LocalName);
+                    titleString = String.Format(RENVETIX.ElsaTia.I18N.UiStrings.Global__Split_Code〳Colon〵_〳0〵, originalTag.LocalName).UiString();
                     break;
 
                 case SplitOperation.SplitByConditions:
-                    titleString = String.Format(RENVETIX.ElsaTia.I18N.UiStrings.Global__Split_Code〳Colon〵_〳0〵, originalTag.LocalName);
+                    titleString = String.Format(RENVETIX.ElsaTia.I18N.UiStrings.Global__Split_Code〳Colon〵_〳0〵, originalTag.LocalName).UiString();
                     break;
 
                 case SplitOperation.SplitIntoSubTags:
-                    titleString = String.Format(RENVETIX.ElsaTia.I18N.UiStrings.Global__Split_Code_〳0〵_into_Subcodes, originalTag.LocalName);
+                    titleString = String.Format(RENVETIX.ElsaTia.I18N.UiStrings.Global__Split_Code_〳0〵_into_Subcodes, originalTag.LocalName).UiString();
                     break;
 
                 default:
-                    titleString = String.Format(RENVETIX.ElsaTia.I18N.UiStrings.Global__Split_Code〳Colon〵_〳0〵, originalTag.LocalName);
+                    titleString = String.Format(RENVETIX.ElsaTia.I18N.UiStrings.Global__Split_Code〳Colon〵_〳0〵, originalTag.LocalName).UiString();
                     break;
             }
 
@@ -145,12 +145,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools
                 // the count instead.
                 if (quotationsToDelete.Count == 1)
                 {
-                    questionText = string.Format(SplitCodeServiceImplementation__Quotation_〳0〵_has_no_remaining_codings〳Period〵_Would_you_like, quotationsToDelete[0].FullDisplayName);
+                    questionText = string.Format(SplitCodeServiceImplementation__Quotation_〳0〵_has_no_remaining_codings〳Period〵_Would_you_like, quotationsToDelete[0].FullDisplayName).UiString();
                 }
 
                 else
                 {
-                    questionText = string.Format(SplitCodeServiceImplementation__〳0〵_quotations_have_no_remaining_codings〳Period〵_Would_you_like, quotationsToDelete.Count);
+                    questionText = string.Format(SplitCodeServiceImplementation__〳0〵_quotations_have_no_remaining_codings〳Period〵_Would_you_like, quotationsToDelete.Count).UiString();
                 }
 
                 if (service.Ask(questionText, Global__Delete_Orphaned_Quotations.UiString(), MessageButtons.YesNo) == MessageResult.Yes)

@@ -12,6 +12,10 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices
         /// <summary>
         /// OR conditions
         /// </summary>
-        LogicalOr 
+        LogicalOr,
+        /// <summary>
+        /// Names callers use for the two conditions above.
+        /// </summary>
+        And = LogicalAnd, Or = LogicalOr
     }
 }

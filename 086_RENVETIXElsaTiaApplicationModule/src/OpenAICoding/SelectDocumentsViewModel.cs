@@ -195,7 +195,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding
 
             //-------- documents ----------
 
-            var docs = (ProjectUiSession.Project.Documents.ToList().DetermineSearchableDocuments() ?? new List<Document>())
+            var docs = (CommonCommands.DetermineSearchableDocuments(ProjectUiSession.Project.Documents.ToList()) ?? new List<Document>())
                     .OrderBy(static g => g.Number)
                     .ToList();
 
@@ -203,7 +203,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding
 
             //-------- groups ----------
 
-            var groups = (ProjectUiSession.Project.DocumentGroups.ToList().DetermineSearchableDocumentGroups() ?? new List<DocumentGroup>())
+            var groups = (CommonCommands.DetermineSearchableDocumentGroups(ProjectUiSession.Project.DocumentGroups.ToList()) ?? new List<DocumentGroup>())
                 .OrderBy(static g => g.Name)
                 .ToList();
 
@@ -257,7 +257,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding
 
             //-------- codes ----------
 
-            var codes = (ProjectUiSession.Project.Tags.ToList().DetermineTagsWithTextQuotations(true) ?? new List<Tag>())
+            var codes = (CommonCommands.DetermineTagsWithTextQuotations(ProjectUiSession.Project.Tags.ToList(), true) ?? new List<Tag>())
                .OrderBy(static g => g.Name)
                .ToList();
 
@@ -265,7 +265,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding
 
             //-------- groups ----------
 
-            var groups = (ProjectUiSession.Project.TagGroups.ToList().DetermineTagGroupsWithTextQuotations(true) ?? new List<TagGroup>())
+            var groups = (CommonCommands.DetermineTagGroupsWithTextQuotations(ProjectUiSession.Project.TagGroups.ToList(), true) ?? new List<TagGroup>())
                .OrderBy(static g => g.Name)
                .ToList();
 
@@ -1119,7 +1119,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding
             // The project is queried again and diffed against the existing view models, so view
             // models of documents that stay keep their checked state and only added documents get
             // new view models.
-            var newDocs = (ProjectUiSession.Project.Documents.ToList().DetermineSearchableDocuments() ?? new List<Document>()).OrderBy(g => g.Number);
+            var newDocs = (CommonCommands.DetermineSearchableDocuments(ProjectUiSession.Project.Documents.ToList()) ?? new List<Document>()).OrderBy(g => g.Number);
             var currDocList = AllDocumentViewModels.Select(m => m.Document);
 
             // Both sides are lazy queries. They are evaluated at RemoveWhere and UnionWith, after
@@ -1146,7 +1146,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding
 
         private void UpdateAllDocumentGroupViewModelsWorker()
         {
-            var newGroups = (ProjectUiSession.Project.DocumentGroups.ToList().DetermineSearchableDocumentGroups() ?? new List<DocumentGroup>())
+            var newGroups = (CommonCommands.DetermineSearchableDocumentGroups(ProjectUiSession.Project.DocumentGroups.ToList()) ?? new List<DocumentGroup>())
                 .OrderBy(static g => g.Name)
                 .ToList();
             var currGroupsList = AllDocumentGroupViewModels.Select(m => m.Group);
@@ -1237,7 +1237,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding
             // The project is queried again and diffed against the existing view models, so view
             // models of codes that stay keep their checked state and only added codes get new view
             // models.
-            var newTags = (ProjectUiSession.Project.Tags.ToList().DetermineTagsWithTextQuotations(true) ?? new List<Tag>())
+            var newTags = (CommonCommands.DetermineTagsWithTextQuotations(ProjectUiSession.Project.Tags.ToList(), true) ?? new List<Tag>())
                 .OrderBy(static g => g.Name)
                 .ToList();
             var currTagList = AllCodeViewModels.Select(m => m.Tag);
@@ -1262,7 +1262,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding
 
         private void UpdateAllCodeGroupViewModelsWorker()
         {
-            var newGroups = (ProjectUiSession.Project.TagGroups.ToList().DetermineTagGroupsWithTextQuotations(true) ?? new List<TagGroup>())
+            var newGroups = (CommonCommands.DetermineTagGroupsWithTextQuotations(ProjectUiSession.Project.TagGroups.ToList(), true) ?? new List<TagGroup>())
                 .OrderBy(static g => g.Name)
                 .ToList();
             var currGroupsList = AllCodeGroupViewModels.Select(m => m.Group);

@@ -397,7 +397,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
 
             // The result and the cancel state are captured by the closure and read after the call
             // returns.
-            this.Service.ExecuteWorkTransactionless(allowCancel: true, title, workAction: worker =>
+            this.Service.ExecuteWorkTransactionless(isCancelable: true, title, action: worker =>
             {
                 worker.AsyncClient.IsCancelEnabled = true;
                 worker.AsyncClient.IsProgressVisible = true;

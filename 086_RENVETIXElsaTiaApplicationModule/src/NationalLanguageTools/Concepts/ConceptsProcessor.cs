@@ -12,6 +12,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Concep
     using RENVETIX.ElsaTia.Model.CoreModel.Groups;
     using RENVETIX.ElsaTia.UI;
     using RENVETIX.ElsaTia.UI.Services;
+    using ConceptService = RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices.ConceptService;
 
     /// <summary>
     /// Collects the readable content of the entities of one scope classification, keyed by entity

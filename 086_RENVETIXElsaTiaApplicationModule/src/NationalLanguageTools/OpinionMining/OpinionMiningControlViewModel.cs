@@ -33,6 +33,7 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Services;
 using AppSettings = RENVETIX.ElsaTia.ApplicationModules.Tools.Properties.Settings;
+using Affection = RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices.Affection;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.OpinionMining
 {
@@ -287,14 +288,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Opinio
                     return;
                 }
 
-                IReadOnlyCollection<Entity> resolvedEntities = ScopeEntities.ResolveEntities();
+                IReadOnlyCollection<Entity> resolvedEntities = FolderEntityHelper.ResolveEntities<Entity>(ScopeEntities);
                 var processor = new OpinionMiningProcessor(session, scope, resolvedEntities);
 
                 IReadOnlyCollection<OpinionMiningResult> results = null;
 
                 // The processor runs inside the work unit with cancel enabled. A cancel is
                 // detected afterwards through processor.Canceled, not through the return value.
-                UiService.ExecuteWorkTransactionless(true, UiStrings.OpinionMiningControlViewModel__Determine_Opinion_Mining, wu =>
+                UiService.ExecuteWorkTransactionless(true, UiStrings.OpinionMiningControlViewModel__Determine_Opinion_Mining.UiString(), wu =>
                 {
                     wu.AsyncClient.IsCancelEnabled = true;
                     wu.AsyncClient.IsProgressVisible = true;
@@ -719,7 +720,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Opinio
             if (contextList != null)
             {
                 OpinionMiningQuotationReaderViewModel.ContextList = contextList;
-                OpinionMiningQuotationReaderViewModel.Caption = string.Format(UiStrings.Global__Results〳Colon〵_〳0〵, contextList.Count);
+                OpinionMiningQuotationReaderViewModel.Caption = string.Format(UiStrings.Global__Results〳Colon〵_〳0〵, contextList.Count).UiString();
 
                 // The reader counts as showing content only when at least one location was
                 // created. The menu is refreshed because the suggested codings depend on the
@@ -742,12 +743,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Opinio
 
             var viewModels = new List<IMatchesViewModel>();
             var sortedViewModels = new List<IMatchesViewModel>();
-            string sentiment = UiStrings.OpinionMiningControlViewModel__Sentiment〳Colon〵_〳0〵.UiFormat(selectedVM.SentimentOfWord.ToString());
+            string sentiment = UiStrings.OpinionMiningControlViewModel__Sentiment〳Colon〵_〳0〵.UiString(selectedVM.SentimentOfWord.ToString());
             string word = string.Empty;
 
             foreach (var affection in selectedVM.Affections)
             {
-                word = UiStrings.OpinionMiningControlViewModel__Opinion_Mining〳Colon〵_〳0〵.UiFormat(selectedVM.Word);
+                word = UiStrings.OpinionMiningControlViewModel__Opinion_Mining〳Colon〵_〳0〵.UiString(selectedVM.Word);
                 var matchesViewModel = new MatchesViewModel(word, sentiment, affection.AdverbOrAdjective, affection.Matches);
                 viewModels.Add(matchesViewModel);
             }
@@ -757,8 +758,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Opinio
 
             foreach (var affection in selectedVM.Affections)
             {
-                word = UiStrings.OpinionMiningControlViewModel__Opinion_Mining〳Colon〵_〳0〵.UiFormat(selectedVM.Word);
-                var matchesViewModel = new MatchesViewModel(UiStrings.OpinionMiningControlViewModel__Opinion_Mining〳Colon〵_〳0〵.UiFormat(affection.AdverbOrAdjective), sentiment, affection.AdverbOrAdjective, affection.Matches);
+                word = UiStrings.OpinionMiningControlViewModel__Opinion_Mining〳Colon〵_〳0〵.UiString(selectedVM.Word);
+                var matchesViewModel = new MatchesViewModel(UiStrings.OpinionMiningControlViewModel__Opinion_Mining〳Colon〵_〳0〵.UiString(affection.AdverbOrAdjective), sentiment, affection.AdverbOrAdjective, affection.Matches);
                 matchesViewModel.ProposedCodeNames.Add(word);
                 sortedViewModels.Add(matchesViewModel);
             }

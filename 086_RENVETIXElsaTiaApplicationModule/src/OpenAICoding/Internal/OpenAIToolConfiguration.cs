@@ -225,15 +225,14 @@ public abstract class OpenAIToolConfiguration
             return;
         }
 
-        var aggregatedDocs = SelectedFolders
-            .Where(f => f.ContentType == EntityType.Document)
-            .CollectEntities<Document>();
+        var aggregatedDocs = FolderEntityHelper.CollectEntities<Document>(SelectedFolders
+            .Where(f => f.ContentType == EntityType.Document));
 
         foreach (var doc in aggregatedDocs)
         {
             // Folder contents are filtered to searchable documents. Documents selected directly
             // are taken as they are.
-            if (doc.IsSearchableDocument() && !AllDocuments.ContainsKey(doc.Id))
+            if (CommonCommands.IsSearchableDocument(doc) && !AllDocuments.ContainsKey(doc.Id))
             {
                 AllDocuments[doc.Id] = doc;
             }
@@ -279,9 +278,8 @@ public abstract class OpenAIToolConfiguration
             return;
         }
 
-        var aggregatedCodes = SelectedFolders
-            .Where(f => f.ContentType == EntityType.Tag)
-            .CollectEntities<Tag>();
+        var aggregatedCodes = FolderEntityHelper.CollectEntities<Tag>(SelectedFolders
+            .Where(f => f.ContentType == EntityType.Tag));
 
         foreach (var code in aggregatedCodes)
         {
@@ -703,7 +701,7 @@ public abstract class OpenAIToolConfiguration
             {
                 foreach (var document in group.AllEntries)
                 {
-                    if (document.IsSearchableDocument() && !allDocsList.Contains(document))
+                    if (CommonCommands.IsSearchableDocument(document) && !allDocsList.Contains(document))
                     {
                         allDocsList.Add(document);
                     }
@@ -721,9 +719,9 @@ public abstract class OpenAIToolConfiguration
             {
                 scopeList.Add(new SelectedScopeItem(folder));
 
-                foreach (var doc in folder.CollectEntities<Document>())
+                foreach (var doc in FolderEntityHelper.CollectEntities<Document>(folder))
                 {
-                    if (doc.IsSearchableDocument() && !allDocsList.Contains(doc))
+                    if (CommonCommands.IsSearchableDocument(doc) && !allDocsList.Contains(doc))
                     {
                         allDocsList.Add(doc);
                     }
@@ -744,7 +742,7 @@ public abstract class OpenAIToolConfiguration
             List<DocumentGroup> allGroupsList = [];
             // Groups without a single searchable document are left out of both the scope and
             // AllDocumentGroups.
-            allGroupsList.AddRange(SelectedDocumentGroups.Where(group => group.AllEntries.Any(doc => doc.IsSearchableDocument())));
+            allGroupsList.AddRange(SelectedDocumentGroups.Where(group => group.AllEntries.Any(doc => CommonCommands.IsSearchableDocument(doc))));
 
             var docs = new List<Document>(allDocsList);
 
@@ -752,9 +750,9 @@ public abstract class OpenAIToolConfiguration
             {
                 scopeList.Add(new SelectedScopeItem(folder));
 
-                foreach (var doc in folder.CollectEntities<Document>())
+                foreach (var doc in FolderEntityHelper.CollectEntities<Document>(folder))
                 {
-                    if (doc.IsSearchableDocument() && !allDocsList.Contains(doc))
+                    if (CommonCommands.IsSearchableDocument(doc) && !allDocsList.Contains(doc))
                     {
                         allDocsList.Add(doc);
                     }
@@ -779,7 +777,7 @@ public abstract class OpenAIToolConfiguration
             AllTagGroups = new();
             List<TagGroup> allGroupsList = [];
             // A code group counts only if at least one of its codes has a searchable quotation.
-            allGroupsList.AddRange(SelectedCodeGroups.Where(group => group.AllEntries.Any(code => code.AllQueryElements.Any(quot => quot.IsSearchableQuotation()))));
+            allGroupsList.AddRange(SelectedCodeGroups.Where(group => group.AllEntries.Any(code => code.AllQueryElements.Any(quot => CommonCommands.IsSearchableQuotation(quot)))));
 
             var codes = new List<Tag>(allCodesList);
 
@@ -789,7 +787,7 @@ public abstract class OpenAIToolConfiguration
                 // filter.
                 scopeList.Add(new SelectedScopeItem(folder, false));
 
-                foreach (var code in folder.CollectEntities<Tag>())
+                foreach (var code in FolderEntityHelper.CollectEntities<Tag>(folder))
                 {
                     if (!allCodesList.Contains(code))
                     {
@@ -1128,7 +1126,7 @@ public abstract class OpenAIToolConfiguration
         var texts = new List<string>();
         foreach (var quotation in tag.AllQueryElements)
         {
-            if (quotation.IsSearchableQuotation())
+            if (CommonCommands.IsSearchableQuotation(quotation))
             {
                 var text = GetQuotationText(quotation);
 

@@ -64,6 +64,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
     /// <remarks>The content of this page step is type-safe</remarks>
     internal class AIToolPageStep : AIToolStep
     {
+        /// <summary>
+        /// A step that shows the given page, on the page's configuration.
+        /// </summary>
+        public AIToolPageStep(OpenAIBasePageViewModel page) : base(page.Configuration)
+        {
+            Page = page;
+        }
+
         public OpenAIBasePageViewModel Page { get; }
 
         public override object Content => Page;
