@@ -7,7 +7,7 @@ namespace RENVETIX.ElsaTia.UI.Preferences
     /// preferences and, unless marked with <see cref="NotVisibleOnProjectBackstageProperty"/>, on
     /// a project's backstage too.
     /// </summary>
-    public class ApplicationPreferences : PreferencesBase
+    public partial class ApplicationPreferences : PreferencesBase
     {
         /// <summary>
         /// Attached to a category, group, item or separator: true keeps it out of the preferences

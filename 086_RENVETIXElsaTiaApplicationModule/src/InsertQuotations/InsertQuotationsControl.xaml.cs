@@ -36,7 +36,7 @@ public partial class InsertQuotationsControl : DialogContentUserControl, IUiServ
 
 		InitializeComponent();
 
-		ScopeViewModel = new ScopeListControlViewModel(classification, session, new List<Entity>(), ScopeListParentType.ScopeControl, service, false, Scope, true);
+		ScopeViewModel = new ScopeListControlViewModel(classification, session, new List<Entity>(), ScopeListParentType.InsertQuotations, service, false, Scope, true);
 		Scope.DataContext = ScopeViewModel;
 		// Subscribes to scope selection changes; ButtonPresssed removes this handler, so every
 		// dialog close path must reach it.

@@ -356,7 +356,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
             }
             ContextSelector = new RetrievalContextSelector(category: RENVETIX.ElsaTia.UI.Services.RetrievalCategory.Search,
                                                            selected: this.SelectedRetrievalContextType,
-                                                           left: Global__Find_〳BracketOpen〵menu〳BracketClose〵.UiString(),
+                                                           left: Global__Find__BracketOpen_menu_BracketClose_.UiString(),
                                                            right: Global__〳BracketOpen〵menu〳BracketClose〵_that_contain_the_following〳Colon〵.UiString(),
                                                            Configuration.IsDocumentScope);
             ContextSelector.RetrievalContextChanged += ContextSelector_RetrievalContextChanged;

@@ -28,10 +28,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
                         valueAsString = UiStrings.Global__Regular_Expression_Search.UiString();
                         break;
                     case RetrievalCategory.ML:
-                        valueAsString = UiStrings.PDFDocumentToolbarTemplates__Named_Entity_Recognition__AI_.UiString();
+                        valueAsString = UiStrings.PDFDocumentToolbarTemplates__Named_Entity_Recognition_〳ParenOpen〵AI〳ParenClose〵.UiString();
                         break;
                     case RetrievalCategory.Sentiment:
-                        valueAsString = UiStrings.PDFDocumentToolbarTemplates__Sentiment_Analysis__AI_.UiString();
+                        valueAsString = UiStrings.PDFDocumentToolbarTemplates__Sentiment_Analysis_〳ParenOpen〵AI〳ParenClose〵.UiString();
                         break;
                     default:
                         break;

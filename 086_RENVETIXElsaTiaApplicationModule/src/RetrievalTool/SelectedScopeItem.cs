@@ -106,7 +106,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
 		{
 			// Medium may be null, so a null media type is passed through to the converter.
 			return IsDocumentScope ? DocIconConverter.GetImageName(Document.Medium?.MediaType, Document.HasComments, Document.IsTranscript)
-				: TagIconConverter.GetImageName(Tag);
+				: TagIconConverter.GetImageName(new object[] { Tag });
 		}
 
 		private string GetGroupImageName()

@@ -454,7 +454,7 @@ public class SentimentAnalysisViewModel
         ContextSelector = new RetrievalContextSelector(
             RetrievalCategory.Sematic,
             SelectedRetrievalContextType,
-            Global__Find_〳BracketOpen〵menu〳BracketClose〵.UiString(),
+            Global__Find__BracketOpen_menu_BracketClose_.UiString(),
             Global__〳BracketOpen〵menu〳BracketClose〵_that_contain_the_following〳Colon〵.UiString(),            
             Configuration.IsDocumentScope
         );

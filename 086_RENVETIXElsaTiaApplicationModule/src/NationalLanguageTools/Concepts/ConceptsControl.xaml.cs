@@ -107,7 +107,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Concep
 
             // The entities are copied into a new list, so the scope view model never works on the
             // collection passed to the constructor.
-            ScopeViewModel = new ScopeListControlViewModel(Classification, Session, new List<Entity>(Entities), ScopeListParentType.TopLevelEntities, UiService, true, Scope, false);
+            ScopeViewModel = new ScopeListControlViewModel(Classification, Session, new List<Entity>(Entities), ScopeListParentType.Concepts, UiService, true, Scope, false);
             Scope.DataContext = ScopeViewModel;
 
             // Events are registered after both view models exist and before the data context is

@@ -58,7 +58,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Opinio
             // The view model is created before the scope view model, and events are registered
             // before the first UpdateOpinionMinings so the initial scope changes reach it.
             this.DataContext = OpinionMiningControlViewModel;
-            this.ScopeViewModel = new ScopeListControlViewModel(this.Classification, this.Session, new List<Entity>(this.Entities), ScopeListParentType.Document,  this.UiService, true, Scope);            
+            this.ScopeViewModel = new ScopeListControlViewModel(this.Classification, this.Session, new List<Entity>(this.Entities), ScopeListParentType.OpinionMining,  this.UiService, true, Scope);            
             this.ItemListControl.DataContext = this.OpinionMiningControlViewModel;
             this.OpinionMiningControlViewModel.RegisterEvents(this.ScopeViewModel);
             this.Scope.DataContext = this.ScopeViewModel;

@@ -587,7 +587,7 @@ public class ConversationalAIViewModel : OpenAIBasePageViewModel, IItemWithHelp
                 // A short delay before the greeting appears.
                 await Task.Delay(500);
 
-                return Global__Hello_〳username〵〳Exclamation〵_I〳SglQuotClose〵m_a_conversational_AI_designed_to_let.UiString();
+                return Global__Hello__username__Exclamation__I_SglQuotClose_m_a_conversational_AI_designed_to_let.UiString();
             });
 
         vm.Message = (string)message;

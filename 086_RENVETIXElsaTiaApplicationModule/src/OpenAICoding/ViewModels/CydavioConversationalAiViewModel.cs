@@ -127,13 +127,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels
 		public async Task<CydavioComponentConfig> PrepareAsync (CancellationToken cancellationToken = default)
 		{
 			if (_tokenService == null)
-				throw new CydavioTokenException (Strings.CydavioConversationalAiViewModel__You_must_be_signed_in_to_use_Conversational_AI);
+				throw new CydavioTokenException (Strings.CydavioConversationalAiViewModel__You_must_be_signed_in_to_use_Conversational_AI〳Period〵);
 			// Contents are refreshed before the documents are read, so the upload reflects the
 			// current project state.
 			Configuration.UpdateDocumentContents ();
 			List<CydavioCloudDriveDocument> documents = BuildDocuments ();
 			if (documents.Count == 0)
-				throw new CydavioCloudDriveException (Strings.CydavioConversationalAiViewModel__No_documents_are_available_for_Conversational_AI);
+				throw new CydavioCloudDriveException (Strings.CydavioConversationalAiViewModel__No_documents_are_available_for_Conversational_AI〳Period〵);
 			// The same region is used for the token, the upload and the snippet; mixing regions
 			// across these calls is not supported by this flow.
 			CydavioServerRegion region = ResolveServerRegion ();
@@ -162,7 +162,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels
 			// Entries can be empty even when documents were sent, so this is checked separately
 			// from the document count.
 			if (documentNamesByEntryId.Count == 0)
-				throw new CydavioCloudDriveException (Strings.CydavioConversationalAiViewModel__No_documents_could_be_prepared_for_Conversational_AI);
+				throw new CydavioCloudDriveException (Strings.CydavioConversationalAiViewModel__No_documents_could_be_prepared_for_Conversational_AI〳Period〵);
 			string embedSnippet =
 				await CydavioConversationalAiSnippet.BuildEmbedSnippetAsync (token, _backendStage, region, documentNamesByEntryId, cancellationToken: cancellationToken).ConfigureAwait (false);
 			return new CydavioComponentConfig (embedSnippet, documentNames);
