@@ -13,6 +13,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI;
+using static RENVETIX.ElsaTia.UI.ObserverCommandExtensions;
 using Question = RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices.IntentionalCodingQuestions.Question;
 
 #endregion

@@ -31,7 +31,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
         public override string ToolName => "OpenAIWizard_ConversationalAI";
 
         public override UiString Title => UiStrings.Global__Conversational_AI.UiString();
-        public override UiString? HelpText => UiStrings.TEMP__Learn_more_about_Conversational_AI.UiString();
+        public override UiString HelpText => UiStrings.TEMP__Learn_more_about_Conversational_AI.UiString();
         public override string TelemetryKey => "Feature.Analysis.ConversationalAI.OpenWizard";
 
         public override string UploadConfirmationMessage => BuildUploadConfirmationMessage();

@@ -43,7 +43,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
         public override UiString StartButtonTextForConfirmation => UiStrings.IntentionalCodingQuestionsList__Start_Coding.UiString();
 
         public override string HelpId => HelpIdHelper.AICodingIntentionalPageId;
-        public override UiString? HelpText => UiStrings.IntentionalCodingIntent__Learn_more_about_Intentional_AI_Coding.UiString();
+        public override UiString HelpText => UiStrings.IntentionalCodingIntent__Learn_more_about_Intentional_AI_Coding.UiString();
         public override bool IsForCoding => true;
         public override bool IsForSummary => false;
 

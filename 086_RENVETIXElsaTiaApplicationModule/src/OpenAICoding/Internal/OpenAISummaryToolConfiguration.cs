@@ -47,7 +47,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
         public override string IconPath => "UI/Commands/Documents/AISummaryWhite";
         public override UiString StartButtonTextForSelectDocuments => UiStrings.SelectDocumentsViewModel__Summarize.UiString();
         public override UiString StartButtonTextForConfirmation => UiStrings.SelectDocumentsViewModel__Summarize.UiString();
-        public override UiString? HelpText => UiStrings.SelectDocumentsViewModel__Learn_more_about_AI_Summarization.UiString();
+        public override UiString HelpText => UiStrings.SelectDocumentsViewModel__Learn_more_about_AI_Summarization.UiString();
         public override string HelpId => HelpIdHelper.AISummaryPageId;
         public override bool IsForCoding => false;
         public override bool IsForSummary => true;

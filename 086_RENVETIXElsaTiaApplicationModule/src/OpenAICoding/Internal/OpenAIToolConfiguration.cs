@@ -567,7 +567,7 @@ public abstract class OpenAIToolConfiguration
             : null;
     }
 
-    protected abstract Task<(uint, uint)?> EstimateAsync(
+    protected abstract Task<(uint tokenCount, uint quotaCount)?> EstimateAsync(
         IAuthorizedBackend authorizedBackend);
 
     public bool RequestConfirmation(IUiService service)
@@ -617,7 +617,7 @@ public abstract class OpenAIToolConfiguration
         return service.ShowDialog(atlasDialog) ?? false;
     }
 
-    public (uint, uint)? GetEstimationResult(IUiService service, bool updateContent = true)
+    public (uint tokenCount, uint duration)? GetEstimationResult(IUiService service, bool updateContent = true)
     {
         (uint, uint)? estimateResult = null;
         EstimatedTokenCount = 0;
