@@ -113,7 +113,7 @@ public class IntentionalCodingIntentViewModel : OpenAIBasePageViewModel, IItemWi
         bool canceled = false;
         Exception error = null;
 
-        UiService.ExecuteWorkTransactionless(true, UiStrings.IntentionalCodingIntentViewModel__Extracting_questions.UiString(), wu =>
+        UiService.ExecuteWorkTransactionless(true, UiStrings.IntentionalCodingIntentViewModel__Extracting_questions〳Ellipsis〵.UiString(), wu =>
         {
             wu.AsyncClient.IsCancelEnabled = true;
             try
@@ -146,7 +146,7 @@ public class IntentionalCodingIntentViewModel : OpenAIBasePageViewModel, IItemWi
 
         if (!generated)
         {
-            UiService.Error(UiStrings.IntentionalCodingIntentViewModel__An_error_occurred_while_generating_intentional_coding_questions.UiString(), Configuration.Title);
+            UiService.Error(UiStrings.IntentionalCodingIntentViewModel__An_error_occurred_while_generating_intentional_coding_questions〳Period〵.UiString(), Configuration.Title);
             return;
         }
 

@@ -13,7 +13,6 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI;
-using static RENVETIX.ElsaTia.UI.ObserverCommandExtensions;
 using Question = RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices.IntentionalCodingQuestions.Question;
 
 #endregion
@@ -147,7 +146,7 @@ public class IntentionalCodingQuestionsViewModel : OpenAIBasePageViewModel, IIte
         HelpCommand = new GenericCommand(HelpCommand_Execute);
         // The add command re-evaluates whenever TotalNumberOfQuestions changes. This keeps the
         // limit of ten in effect.
-        AddQuestionCommand = CreatePropertyObserverCommand(this, AddQuestionCommand_CanExecute, AddQuestionCommand_Execute, subject => subject.TotalNumberOfQuestions);
+        AddQuestionCommand = this.CreatePropertyObserverCommand(AddQuestionCommand_CanExecute, AddQuestionCommand_Execute, subject => subject.TotalNumberOfQuestions);
     }
 
     #region HelpCommand

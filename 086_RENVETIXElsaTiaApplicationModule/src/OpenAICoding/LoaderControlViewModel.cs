@@ -13,7 +13,9 @@ using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Interfaces;
 using RENVETIX.ElsaTia.Common.Pdf.Model;
+using RENVETIX.ElsaTia.Common.Licensing;
 using RENVETIX.ElsaTia.Common.TextAnalysis;
+using RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
 using RENVETIX.ElsaTia.Model.BusinessModel.Text;
@@ -198,12 +200,12 @@ public class LoaderControlViewModel : OpenAIBasePageViewModel
     private bool SaveSummaries(SummaryServiceResult? summaryResult)
     {
         var items = new List<AiSummaryItem>();
-        foreach (var (id, summary) in summaryResult?.Guid2Summary ?? new Dictionary<Guid, string>())
+        foreach (KeyValuePair<Guid, string> pair in summaryResult?.Guid2Summary ?? new Dictionary<Guid, string>())
         {
-            var entity = FindSummarizedEntity(id);
-            if (entity != null && !string.IsNullOrWhiteSpace(summary))
+            var entity = FindSummarizedEntity(pair.Key);
+            if (entity != null && !string.IsNullOrWhiteSpace(pair.Value))
             {
-                items.Add(new AiSummaryItem(entity, summary));
+                items.Add(new AiSummaryItem(entity, pair.Value));
             }
         }
 

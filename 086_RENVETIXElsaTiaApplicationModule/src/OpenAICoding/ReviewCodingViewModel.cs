@@ -38,6 +38,7 @@ using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Filters.Standard;
 using System.Windows.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Loader;
+using Settings = RENVETIX.ElsaTia.ApplicationModules.Tools.Properties.Settings;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding
 {

@@ -73,7 +73,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
             metrics[StringExtensions.NlsNeutral("NumberOfCodedQuotations")] = numberOfCodedQuotations;
 
             ITelemetry.TrackEvent(
-                eventName: eventKey,
+                key: eventKey,
                 properties: properties,
                 metrics: metrics);
         }

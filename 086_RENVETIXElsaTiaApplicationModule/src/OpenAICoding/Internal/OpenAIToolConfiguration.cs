@@ -717,7 +717,7 @@ public abstract class OpenAIToolConfiguration
             // number.
             foreach (var folder in SelectedFolders.Where(f => f.ContentType == EntityType.Document).OrderBy(f => f.Name))
             {
-                scopeList.Add(new SelectedScopeItem(folder));
+                scopeList.Add(new SelectedScopeItem(folder, true));
 
                 foreach (var doc in FolderEntityHelper.CollectEntities<Document>(folder))
                 {
@@ -748,7 +748,7 @@ public abstract class OpenAIToolConfiguration
 
             foreach (var folder in SelectedFolders.Where(f => f.ContentType == EntityType.Document).OrderBy(f => f.Name))
             {
-                scopeList.Add(new SelectedScopeItem(folder));
+                scopeList.Add(new SelectedScopeItem(folder, true));
 
                 foreach (var doc in FolderEntityHelper.CollectEntities<Document>(folder))
                 {
@@ -909,7 +909,7 @@ public abstract class OpenAIToolConfiguration
         {
             // The total is one step per document plus one per group, so a group advances the bar
             // once however many members it has.
-            client.SetProgress(0, DocumentsForQuery.Count + DocumentGroupsForQuery.Count);
+            client.SetProgress(0, DocumentsForQuery.Count + DocumentGroupsForQuery.Count, 0);
             foreach (var document in DocumentsForQuery)
             {
                 if (client.IsCanceled)
@@ -964,7 +964,7 @@ public abstract class OpenAIToolConfiguration
         }
         else
         {
-            client.SetProgress(0, CodesForQuery.Count + CodeGroupsForQuery.Count);
+            client.SetProgress(0, CodesForQuery.Count + CodeGroupsForQuery.Count, 0);
             foreach (var code in CodesForQuery)
             {
                 if (client.IsCanceled)

@@ -28,6 +28,7 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using RENVETIX.ElsaTia.UI.Services;
 using TextRange = System.Windows.Documents.TextRange;
+using RENVETIX.ElsaTia.ApplicationModules.Common.DragAndDrop;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels;
 
@@ -212,7 +213,7 @@ public class ChatMessageViewModel : INotifyPropertyChanged
         WriteQuestionAndAnswerTo(combinedDocument);
 
         var text = RichTextTool.ExtractText(combinedDocument);
-        ProjectUiSession.CopyToClipboard(combinedDocument, text);
+        ClipboardHelper.CopyToClipboard(combinedDocument, text, ProjectUiSession);
     }
 
     private void ExecuteCreateMemoCommand()

@@ -10,7 +10,7 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using NLog;
 using RENVETIX.ElsaTia.ApplicationModules.Common;
-using RENVETIX.ElsaTia.ApplicationModules.Common.TextAnalysisExceptions;
+using static RENVETIX.ElsaTia.ApplicationModules.Common.TextAnalysisExceptions;
 using RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model;
 using RENVETIX.ElsaTia.Common;
@@ -36,6 +36,7 @@ using Size = RENVETIX.ElsaTia.UI.Resources.Size;
 using Range = RENVETIX.ElsaTia.Common.Range;
 using AskChatbot = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model.TextAnalysisReply.Types.AskChatbot;
 using TextRange = System.Windows.Documents.TextRange;
+using RENVETIX.ElsaTia.ApplicationModules.Common.DragAndDrop;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels;
 
@@ -305,7 +306,7 @@ public class ConversationalAIViewModel : OpenAIBasePageViewModel, IItemWithHelp
                 message.WriteQuestionAndAnswerTo(document);
         }
 
-        ProjectUiSession.CopyToClipboard(document, RichTextTool.ExtractText(document));
+        ClipboardHelper.CopyToClipboard(document, RichTextTool.ExtractText(document), ProjectUiSession);
     }
 
     private void SendMessage_ExecuteHandler(object sender, ObserverCommand.ExecuteEventArgs e)
@@ -329,7 +330,7 @@ public class ConversationalAIViewModel : OpenAIBasePageViewModel, IItemWithHelp
         if (IsClosed)
             return;
 
-        ProjectUiSession.CopyToClipboard(text);
+        ClipboardHelper.CopyToClipboard(text, ProjectUiSession);
     }
 
     /// <summary>
@@ -346,7 +347,7 @@ public class ConversationalAIViewModel : OpenAIBasePageViewModel, IItemWithHelp
         // plain-text version added alongside.
         var document = RichTextTool.RewriteHyperLinks(RichTextTool.CopyTextRange(range));
         var plainText = RichTextTool.ExtractText(document);
-        ProjectUiSession.CopyToClipboard(document, plainText);
+        ClipboardHelper.CopyToClipboard(document, plainText, ProjectUiSession);
     }
     
     #endregion
