@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
+using RENVETIX.ElsaTia.ApplicationModules.Common;
 using RENVETIX.ElsaTia.ApplicationModules.Common.OpenAI;
 using RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal;
 using RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels;
