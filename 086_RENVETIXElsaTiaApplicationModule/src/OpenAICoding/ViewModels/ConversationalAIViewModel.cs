@@ -786,7 +786,7 @@ public class ConversationalAIViewModel : OpenAIBasePageViewModel, IItemWithHelp
             ProjectUiSession,
             new ShowLocationActionService.Parameters
             {
-                Document = context.Document,
+                Source = context.Document,
                 Location = context.Location,
                 Activate = true,
                 WasMouseInitiated = true

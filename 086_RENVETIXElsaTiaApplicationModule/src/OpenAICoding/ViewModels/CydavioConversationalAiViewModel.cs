@@ -141,7 +141,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels
 				await _tokenService.GetApiTokenAsync (region: region, cancellationToken: cancellationToken).ConfigureAwait (false);
 			string token = apiToken.Token;
 			IReadOnlyList<CydavioCloudDriveEntry> entries =
-				await _cloudDriveClient.UploadDocumentsAsync (documents: documents, token: token, backendStage: _backendStage, region: region, cancellationToken: cancellationToken).ConfigureAwait (false);
+				await _cloudDriveClient.UploadDocumentsAsync (documents: documents, apiToken: token, stage: _backendStage, region: region, cancellationToken: cancellationToken).ConfigureAwait (false);
 			//  Each entry is named after its source document; every document is listed once.
 			Dictionary<Guid, string> documentNamesBySourceId = new Dictionary<Guid, string>();
 			foreach (CydavioCloudDriveDocument document in documents)
@@ -242,7 +242,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels
 			// Links are empty because answers arrive without their citations.
 			ConventionalAiChatMemoSource source = new ConventionalAiChatMemoSource (
 				ScopeEntityClassification.Document,
-				messages, Array.Empty<string>(), summaryLength: 3, keyPointCount: 8, useKeyPoints: true, useConclusion: true)
+				messages, Array.Empty<string>(), 3, 8, true, true)
 			{
 				NumberOfScopeItems = Configuration.DocumentsForQuery.Count
 			};
@@ -355,7 +355,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels
 				// that no documents are available.
 				if (string.IsNullOrEmpty (text))
 					continue;
-				documents.Add (new CydavioCloudDriveDocument (sourceId: document.Id, name: document.Name, text: text));
+				documents.Add (new CydavioCloudDriveDocument (document.Id, document.Name, text));
 			}
 			return documents;
 		}
@@ -376,8 +376,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels
 			    // Empty cells are not sent, so citations can only name cells that had text.
 			    if (string.IsNullOrEmpty(cell.Text))
 			        continue;
-			    documents.Add(new CydavioCloudDriveDocument(sourceId: document.Id, name: document.Name,
-			                                                 text: cell.Text, partKey: SurveyCellReference.PartKeyFor(cell.Row, cell.Column)));
+			    documents.Add(new CydavioCloudDriveDocument(SourceId: document.Id, Name: document.Name,
+			                                                 Text: cell.Text, PartKey: SurveyCellReference.PartKeyFor(cell.Row, cell.Column)));
 			}
 			return documents;
 		}
