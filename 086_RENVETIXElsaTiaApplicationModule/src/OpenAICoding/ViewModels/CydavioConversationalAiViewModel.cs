@@ -333,7 +333,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels
 		private static CydavioServerRegion ResolveServerRegion ()
 		{
 			// Same region as the AI server.
-			return CloudHelper.GetAIServerRegion() == Region.Us
+			return CloudHelper.GetAIServerRegion() == Cydavio.Api.Schema.Client.Region.UnitedStates
 				? CydavioServerRegion.Us
 				: CydavioServerRegion.Eu;
 		}

@@ -40,7 +40,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Views
 
             // No initial URL: the view first prepares the component configuration through the view
             // model and only then navigates to the host page.
-            _webView = new WebViewBrowser(initialUrl: null!, UserDataSubFolderName)
+            _webView = new WebViewBrowser(null!, UserDataSubFolderName)
             {
                 HorizontalAlignment = HorizontalAlignment.Stretch,
                 VerticalAlignment = VerticalAlignment.Stretch
