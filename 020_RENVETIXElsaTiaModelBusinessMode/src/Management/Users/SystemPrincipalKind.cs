@@ -18,11 +18,8 @@ public enum SystemPrincipalKind
     /// <summary>Same as <see cref="AiViaMcp"/>: the system principal the MCP server acts as.</summary>
     System = AiViaMcp,
 
-    /// <summary>The administrator principal, which the entity and sentiment retrieval results act as.</summary>
-    Admin,
-
-    /// <summary>No system principal is named.</summary>
-    Undefined,
+    /// <summary>Same as <see cref="Ai"/>: the principal that the machine-learning retrieval results (entities, sentiments) are coded as.</summary>
+    Admin = Ai,
 
     /// <summary>Same as <see cref="Ai"/>: the principal that the conversational AI's memos and codings are made as.</summary>
     SystemUser = Ai,

@@ -213,7 +213,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Opinio
             var settingsMapper = new QuotationReaderSettingsMapper(AppSettings.Default, nameof(AppSettings.OpinionMiningQuotationReaderMargin), nameof(AppSettings.OpinionMiningQuotationReaderComment), nameof(AppSettings.OpinionMiningQuotationReaderItemSize));
             OpinionMiningQuotationReaderViewModel = new QuotationReaderViewModel(this, Session, UiService, settingsMapper, true, true, false, false) { IsResultList = true };
             OpinionMiningQuotationReaderViewModel.ListViewModel.ShowUnresolvedContext = true;
-            OpinionMiningQuotationReaderViewModel.ListViewModel.ActingPrincipal = SystemPrincipalKind.Undefined;
+            OpinionMiningQuotationReaderViewModel.ListViewModel.ActingPrincipal = null;
         }
 
         private void CreateCommands()
