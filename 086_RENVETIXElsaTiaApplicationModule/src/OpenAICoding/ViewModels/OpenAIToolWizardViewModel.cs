@@ -13,6 +13,7 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Resources;
 using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
+using RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels
 {
