@@ -256,9 +256,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels
 			// repeated chat title gets a distinct name.
 			string memoName = namingRule.EnsureNameToBeUnique();
 			Memo createdMemo = null;
-			UiService.ExecuteWork (isIndeterminate: false, title: Strings.Global__Create_Memo,
-				startStatus: Strings.Global__Create_Memo, endStatus: Strings.ConceptsControlViewModel__Memo_Created,
-				action: workUnit =>
+			UiService.ExecuteWork (false, Strings.Global__Create_Memo.UiString(),
+				Strings.Global__Create_Memo.UiString(), Strings.ConceptsControlViewModel__Memo_Created.UiString(),
+				workUnit =>
 				{
 					// The memo is created as the system user, not as the signed-in user.
 					using (ProjectUiSession.ActingAs (SystemPrincipalKind.SystemUser))
