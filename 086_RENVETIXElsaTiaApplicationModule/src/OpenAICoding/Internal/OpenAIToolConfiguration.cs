@@ -46,7 +46,7 @@ using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Services;
 using Range = RENVETIX.ElsaTia.Common.Range;
 using System.Diagnostics.CodeAnalysis;
-using ContentExtent = RENVETIX.ElsaTia.Common.Text.ContentExtent;
+using ContentExtent = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.ContentExtent;
 using TextEnumerationType = RENVETIX.ElsaTia.Model.Services.Text.TextEnumerationType;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal;
