@@ -2,6 +2,7 @@ using NLog;
 using RENVETIX.ElsaTia.ApplicationModules.Common;
 using RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal;
 using RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal;
+using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Licensing;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.MemoGeneration;
