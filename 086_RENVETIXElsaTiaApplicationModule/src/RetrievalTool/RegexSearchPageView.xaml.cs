@@ -1,6 +1,4 @@
-using RENVETIX.ElsaTia.ApplicationModules.Common.ListPages;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.TextAnalysis.Antlr4.Server;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
 using System.Linq;
 using System.Windows;
@@ -8,6 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using RENVETIX.ElsaTia.UI.Controls;
+using SecureClipboard = RENVETIX.ElsaTia.UI.DragAndDrop.SecureClipboard;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
 {

@@ -51,5 +51,6 @@ namespace RENVETIX.ElsaTia.Model.Services.Text
 		/// </summary>
 		FixedLength = Occurrence,
 		SearchTermLength = Word,
+		EstimatedRegexTraverser = EnumerateAllSegments,
 	}
 }

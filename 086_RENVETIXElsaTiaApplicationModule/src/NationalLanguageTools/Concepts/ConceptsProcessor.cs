@@ -6,12 +6,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Concep
     using System;
     using RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices;
     using RENVETIX.ElsaTia.Model.CoreModel;
-    using I18N;
+    using RENVETIX.ElsaTia.I18N;
     using RENVETIX.ElsaTia.Common;
     using RENVETIX.ElsaTia.Model.Core;
     using RENVETIX.ElsaTia.Model.CoreModel.Groups;
     using RENVETIX.ElsaTia.UI;
     using RENVETIX.ElsaTia.UI.Services;
+    using ConceptService = RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices.ConceptService;
 
     /// <summary>
     /// Collects the readable content of the entities of one scope classification, keyed by entity

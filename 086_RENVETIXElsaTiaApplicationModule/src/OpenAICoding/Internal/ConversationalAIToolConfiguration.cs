@@ -14,7 +14,6 @@ using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.ViewModels;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
 {
@@ -32,7 +31,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
         public override string ToolName => "OpenAIWizard_ConversationalAI";
 
         public override UiString Title => UiStrings.Global__Conversational_AI.UiString();
-        public override UiString? HelpText => UiStrings.TEMP__Learn_more_about_Conversational_AI.UiString();
+        public override UiString HelpText => UiStrings.TEMP__Learn_more_about_Conversational_AI.UiString();
         public override string TelemetryKey => "Feature.Analysis.ConversationalAI.OpenWizard";
 
         public override string UploadConfirmationMessage => BuildUploadConfirmationMessage();

@@ -13,12 +13,10 @@ using RENVETIX.ElsaTia.Common.TextAnalysis;
 using RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.EntityList;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.ViewModels;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
 {
@@ -45,7 +43,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
         public override UiString StartButtonTextForConfirmation => UiStrings.IntentionalCodingQuestionsList__Start_Coding.UiString();
 
         public override string HelpId => HelpIdHelper.AICodingIntentionalPageId;
-        public override UiString? HelpText => UiStrings.IntentionalCodingIntent__Learn_more_about_Intentional_AI_Coding.UiString();
+        public override UiString HelpText => UiStrings.IntentionalCodingIntent__Learn_more_about_Intentional_AI_Coding.UiString();
         public override bool IsForCoding => true;
         public override bool IsForSummary => false;
 

@@ -8,12 +8,10 @@ using RENVETIX.ElsaTia.Common.Licensing;
 using RENVETIX.ElsaTia.Common.TextAnalysis;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.EntityList;
 using RENVETIX.ElsaTia.Model.CoreModel.Folders;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.ViewModels;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
 {
@@ -49,7 +47,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
         public override string IconPath => "UI/Commands/Documents/AISummaryWhite";
         public override UiString StartButtonTextForSelectDocuments => UiStrings.SelectDocumentsViewModel__Summarize.UiString();
         public override UiString StartButtonTextForConfirmation => UiStrings.SelectDocumentsViewModel__Summarize.UiString();
-        public override UiString? HelpText => UiStrings.SelectDocumentsViewModel__Learn_more_about_AI_Summarization.UiString();
+        public override UiString HelpText => UiStrings.SelectDocumentsViewModel__Learn_more_about_AI_Summarization.UiString();
         public override string HelpId => HelpIdHelper.AISummaryPageId;
         public override bool IsForCoding => false;
         public override bool IsForSummary => true;

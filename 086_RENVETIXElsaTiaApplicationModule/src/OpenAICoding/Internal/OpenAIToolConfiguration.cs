@@ -14,7 +14,6 @@ using RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
 using RENVETIX.ElsaTia.BusinessFramework.Text;
-using RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Extensions;
 using RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 using RENVETIX.ElsaTia.Common;
@@ -47,6 +46,8 @@ using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Services;
 using Range = RENVETIX.ElsaTia.Common.Range;
 using System.Diagnostics.CodeAnalysis;
+using ContentExtent = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model.ContentExtent;
+using TextEnumerationType = RENVETIX.ElsaTia.Model.Services.Text.TextEnumerationType;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal;
 
@@ -224,15 +225,14 @@ public abstract class OpenAIToolConfiguration
             return;
         }
 
-        var aggregatedDocs = SelectedFolders
-            .Where(f => f.ContentType == EntityType.Document)
-            .CollectEntities<Document>();
+        var aggregatedDocs = FolderEntityHelper.CollectEntities<Document>(SelectedFolders
+            .Where(f => f.ContentType == EntityType.Document));
 
         foreach (var doc in aggregatedDocs)
         {
             // Folder contents are filtered to searchable documents. Documents selected directly
             // are taken as they are.
-            if (doc.IsSearchableDocument() && !AllDocuments.ContainsKey(doc.Id))
+            if (CommonCommands.IsSearchableDocument(doc) && !AllDocuments.ContainsKey(doc.Id))
             {
                 AllDocuments[doc.Id] = doc;
             }
@@ -278,9 +278,8 @@ public abstract class OpenAIToolConfiguration
             return;
         }
 
-        var aggregatedCodes = SelectedFolders
-            .Where(f => f.ContentType == EntityType.Tag)
-            .CollectEntities<Tag>();
+        var aggregatedCodes = FolderEntityHelper.CollectEntities<Tag>(SelectedFolders
+            .Where(f => f.ContentType == EntityType.Tag));
 
         foreach (var code in aggregatedCodes)
         {
@@ -568,7 +567,7 @@ public abstract class OpenAIToolConfiguration
             : null;
     }
 
-    protected abstract Task<(uint, uint)?> EstimateAsync(
+    protected abstract Task<(uint tokenCount, uint quotaCount)?> EstimateAsync(
         IAuthorizedBackend authorizedBackend);
 
     public bool RequestConfirmation(IUiService service)
@@ -618,7 +617,7 @@ public abstract class OpenAIToolConfiguration
         return service.ShowDialog(atlasDialog) ?? false;
     }
 
-    public (uint, uint)? GetEstimationResult(IUiService service, bool updateContent = true)
+    public (uint tokenCount, uint duration)? GetEstimationResult(IUiService service, bool updateContent = true)
     {
         (uint, uint)? estimateResult = null;
         EstimatedTokenCount = 0;
@@ -702,7 +701,7 @@ public abstract class OpenAIToolConfiguration
             {
                 foreach (var document in group.AllEntries)
                 {
-                    if (document.IsSearchableDocument() && !allDocsList.Contains(document))
+                    if (CommonCommands.IsSearchableDocument(document) && !allDocsList.Contains(document))
                     {
                         allDocsList.Add(document);
                     }
@@ -718,11 +717,11 @@ public abstract class OpenAIToolConfiguration
             // number.
             foreach (var folder in SelectedFolders.Where(f => f.ContentType == EntityType.Document).OrderBy(f => f.Name))
             {
-                scopeList.Add(new SelectedScopeItem(folder));
+                scopeList.Add(new SelectedScopeItem(folder, true));
 
-                foreach (var doc in folder.CollectEntities<Document>())
+                foreach (var doc in FolderEntityHelper.CollectEntities<Document>(folder))
                 {
-                    if (doc.IsSearchableDocument() && !allDocsList.Contains(doc))
+                    if (CommonCommands.IsSearchableDocument(doc) && !allDocsList.Contains(doc))
                     {
                         allDocsList.Add(doc);
                     }
@@ -743,17 +742,17 @@ public abstract class OpenAIToolConfiguration
             List<DocumentGroup> allGroupsList = [];
             // Groups without a single searchable document are left out of both the scope and
             // AllDocumentGroups.
-            allGroupsList.AddRange(SelectedDocumentGroups.Where(group => group.AllEntries.Any(doc => doc.IsSearchableDocument())));
+            allGroupsList.AddRange(SelectedDocumentGroups.Where(group => group.AllEntries.Any(doc => CommonCommands.IsSearchableDocument(doc))));
 
             var docs = new List<Document>(allDocsList);
 
             foreach (var folder in SelectedFolders.Where(f => f.ContentType == EntityType.Document).OrderBy(f => f.Name))
             {
-                scopeList.Add(new SelectedScopeItem(folder));
+                scopeList.Add(new SelectedScopeItem(folder, true));
 
-                foreach (var doc in folder.CollectEntities<Document>())
+                foreach (var doc in FolderEntityHelper.CollectEntities<Document>(folder))
                 {
-                    if (doc.IsSearchableDocument() && !allDocsList.Contains(doc))
+                    if (CommonCommands.IsSearchableDocument(doc) && !allDocsList.Contains(doc))
                     {
                         allDocsList.Add(doc);
                     }
@@ -778,7 +777,7 @@ public abstract class OpenAIToolConfiguration
             AllTagGroups = new();
             List<TagGroup> allGroupsList = [];
             // A code group counts only if at least one of its codes has a searchable quotation.
-            allGroupsList.AddRange(SelectedCodeGroups.Where(group => group.AllEntries.Any(code => code.AllQueryElements.Any(quot => quot.IsSearchableQuotation()))));
+            allGroupsList.AddRange(SelectedCodeGroups.Where(group => group.AllEntries.Any(code => code.AllQueryElements.Any(quot => CommonCommands.IsSearchableQuotation(quot)))));
 
             var codes = new List<Tag>(allCodesList);
 
@@ -788,7 +787,7 @@ public abstract class OpenAIToolConfiguration
                 // filter.
                 scopeList.Add(new SelectedScopeItem(folder, false));
 
-                foreach (var code in folder.CollectEntities<Tag>())
+                foreach (var code in FolderEntityHelper.CollectEntities<Tag>(folder))
                 {
                     if (!allCodesList.Contains(code))
                     {
@@ -910,7 +909,7 @@ public abstract class OpenAIToolConfiguration
         {
             // The total is one step per document plus one per group, so a group advances the bar
             // once however many members it has.
-            client.SetProgress(0, DocumentsForQuery.Count + DocumentGroupsForQuery.Count);
+            client.SetProgress(0, DocumentsForQuery.Count + DocumentGroupsForQuery.Count, 0);
             foreach (var document in DocumentsForQuery)
             {
                 if (client.IsCanceled)
@@ -965,7 +964,7 @@ public abstract class OpenAIToolConfiguration
         }
         else
         {
-            client.SetProgress(0, CodesForQuery.Count + CodeGroupsForQuery.Count);
+            client.SetProgress(0, CodesForQuery.Count + CodeGroupsForQuery.Count, 0);
             foreach (var code in CodesForQuery)
             {
                 if (client.IsCanceled)
@@ -1127,7 +1126,7 @@ public abstract class OpenAIToolConfiguration
         var texts = new List<string>();
         foreach (var quotation in tag.AllQueryElements)
         {
-            if (quotation.IsSearchableQuotation())
+            if (CommonCommands.IsSearchableQuotation(quotation))
             {
                 var text = GetQuotationText(quotation);
 

@@ -10,7 +10,7 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using NLog;
 using RENVETIX.ElsaTia.ApplicationModules.Common;
-using RENVETIX.ElsaTia.ApplicationModules.Common.TextAnalysisExceptions;
+using static RENVETIX.ElsaTia.ApplicationModules.Common.TextAnalysisExceptions;
 using RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model;
 using RENVETIX.ElsaTia.Common;
@@ -35,6 +35,8 @@ using static RENVETIX.ElsaTia.I18N.UiStrings;
 using Size = RENVETIX.ElsaTia.UI.Resources.Size;
 using Range = RENVETIX.ElsaTia.Common.Range;
 using AskChatbot = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model.TextAnalysisReply.Types.AskChatbot;
+using TextRange = System.Windows.Documents.TextRange;
+using RENVETIX.ElsaTia.ApplicationModules.Common.DragAndDrop;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels;
 
@@ -304,7 +306,7 @@ public class ConversationalAIViewModel : OpenAIBasePageViewModel, IItemWithHelp
                 message.WriteQuestionAndAnswerTo(document);
         }
 
-        ProjectUiSession.CopyToClipboard(document, RichTextTool.ExtractText(document));
+        ClipboardHelper.CopyToClipboard(document, RichTextTool.ExtractText(document), ProjectUiSession);
     }
 
     private void SendMessage_ExecuteHandler(object sender, ObserverCommand.ExecuteEventArgs e)
@@ -328,7 +330,7 @@ public class ConversationalAIViewModel : OpenAIBasePageViewModel, IItemWithHelp
         if (IsClosed)
             return;
 
-        ProjectUiSession.CopyToClipboard(text);
+        ClipboardHelper.CopyToClipboard(text, ProjectUiSession);
     }
 
     /// <summary>
@@ -345,7 +347,7 @@ public class ConversationalAIViewModel : OpenAIBasePageViewModel, IItemWithHelp
         // plain-text version added alongside.
         var document = RichTextTool.RewriteHyperLinks(RichTextTool.CopyTextRange(range));
         var plainText = RichTextTool.ExtractText(document);
-        ProjectUiSession.CopyToClipboard(document, plainText);
+        ClipboardHelper.CopyToClipboard(document, plainText, ProjectUiSession);
     }
     
     #endregion
@@ -586,7 +588,7 @@ public class ConversationalAIViewModel : OpenAIBasePageViewModel, IItemWithHelp
                 // A short delay before the greeting appears.
                 await Task.Delay(500);
 
-                return Global__Hello_〳username〵〳Exclamation〵_I〳SglQuotClose〵m_a_conversational_AI_designed_to_let.UiString();
+                return Global__Hello__username__Exclamation__I_SglQuotClose_m_a_conversational_AI_designed_to_let.UiString();
             });
 
         vm.Message = (string)message;
@@ -784,7 +786,7 @@ public class ConversationalAIViewModel : OpenAIBasePageViewModel, IItemWithHelp
             ProjectUiSession,
             new ShowLocationActionService.Parameters
             {
-                Document = context.Document,
+                Source = context.Document,
                 Location = context.Location,
                 Activate = true,
                 WasMouseInitiated = true

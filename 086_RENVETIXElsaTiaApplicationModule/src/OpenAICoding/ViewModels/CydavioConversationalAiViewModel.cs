@@ -2,6 +2,7 @@ using NLog;
 using RENVETIX.ElsaTia.ApplicationModules.Common;
 using RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal;
 using RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal;
+using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Licensing;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.MemoGeneration;
@@ -21,6 +22,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Range = RENVETIX.ElsaTia.Common.Range;
 using Region = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common.ActionRequest.Types.CloudContext.Types.Region;
+using Strings = RENVETIX.ElsaTia.I18N.UiStrings;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels
 {
@@ -126,13 +128,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels
 		public async Task<CydavioComponentConfig> PrepareAsync (CancellationToken cancellationToken = default)
 		{
 			if (_tokenService == null)
-				throw new CydavioTokenException (Strings.CydavioConversationalAiViewModel__You_must_be_signed_in_to_use_Conversational_AI);
+				throw new CydavioTokenException (Strings.CydavioConversationalAiViewModel__You_must_be_signed_in_to_use_Conversational_AI〳Period〵);
 			// Contents are refreshed before the documents are read, so the upload reflects the
 			// current project state.
 			Configuration.UpdateDocumentContents ();
 			List<CydavioCloudDriveDocument> documents = BuildDocuments ();
 			if (documents.Count == 0)
-				throw new CydavioCloudDriveException (Strings.CydavioConversationalAiViewModel__No_documents_are_available_for_Conversational_AI);
+				throw new CydavioCloudDriveException (Strings.CydavioConversationalAiViewModel__No_documents_are_available_for_Conversational_AI〳Period〵);
 			// The same region is used for the token, the upload and the snippet; mixing regions
 			// across these calls is not supported by this flow.
 			CydavioServerRegion region = ResolveServerRegion ();
@@ -140,7 +142,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels
 				await _tokenService.GetApiTokenAsync (region: region, cancellationToken: cancellationToken).ConfigureAwait (false);
 			string token = apiToken.Token;
 			IReadOnlyList<CydavioCloudDriveEntry> entries =
-				await _cloudDriveClient.UploadDocumentsAsync (documents: documents, token: token, backendStage: _backendStage, region: region, cancellationToken: cancellationToken).ConfigureAwait (false);
+				await _cloudDriveClient.UploadDocumentsAsync (documents: documents, apiToken: token, stage: _backendStage, region: region, cancellationToken: cancellationToken).ConfigureAwait (false);
 			//  Each entry is named after its source document; every document is listed once.
 			Dictionary<Guid, string> documentNamesBySourceId = new Dictionary<Guid, string>();
 			foreach (CydavioCloudDriveDocument document in documents)
@@ -161,7 +163,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels
 			// Entries can be empty even when documents were sent, so this is checked separately
 			// from the document count.
 			if (documentNamesByEntryId.Count == 0)
-				throw new CydavioCloudDriveException (Strings.CydavioConversationalAiViewModel__No_documents_could_be_prepared_for_Conversational_AI);
+				throw new CydavioCloudDriveException (Strings.CydavioConversationalAiViewModel__No_documents_could_be_prepared_for_Conversational_AI〳Period〵);
 			string embedSnippet =
 				await CydavioConversationalAiSnippet.BuildEmbedSnippetAsync (token, _backendStage, region, documentNamesByEntryId, cancellationToken: cancellationToken).ConfigureAwait (false);
 			return new CydavioComponentConfig (embedSnippet, documentNames);
@@ -241,7 +243,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels
 			// Links are empty because answers arrive without their citations.
 			ConventionalAiChatMemoSource source = new ConventionalAiChatMemoSource (
 				ScopeEntityClassification.Document,
-				messages, Array.Empty<string>(), summaryLength: 3, keyPointCount: 8, useKeyPoints: true, useConclusion: true)
+				messages, Array.Empty<string>(), 3, 8, true, true)
 			{
 				NumberOfScopeItems = Configuration.DocumentsForQuery.Count
 			};
@@ -255,9 +257,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels
 			// repeated chat title gets a distinct name.
 			string memoName = namingRule.EnsureNameToBeUnique();
 			Memo createdMemo = null;
-			UiService.ExecuteWork (isIndeterminate: false, title: Strings.Global__Create_Memo,
-				startStatus: Strings.Global__Create_Memo, endStatus: Strings.ConceptsControlViewModel__Memo_Created,
-				action: workUnit =>
+			UiService.ExecuteWork (false, Strings.Global__Create_Memo.UiString(),
+				Strings.Global__Create_Memo.UiString(), Strings.ConceptsControlViewModel__Memo_Created.UiString(),
+				workUnit =>
 				{
 					// The memo is created as the system user, not as the signed-in user.
 					using (ProjectUiSession.ActingAs (SystemPrincipalKind.SystemUser))
@@ -332,7 +334,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels
 		private static CydavioServerRegion ResolveServerRegion ()
 		{
 			// Same region as the AI server.
-			return CloudHelper.GetAIServerRegion() == Region.Us
+			return CloudHelper.GetAIServerRegion() == Cydavio.Api.Schema.Client.Region.UnitedStates
 				? CydavioServerRegion.Us
 				: CydavioServerRegion.Eu;
 		}
@@ -354,7 +356,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels
 				// that no documents are available.
 				if (string.IsNullOrEmpty (text))
 					continue;
-				documents.Add (new CydavioCloudDriveDocument (sourceId: document.Id, name: document.Name, text: text));
+				documents.Add (new CydavioCloudDriveDocument (document.Id, document.Name, text));
 			}
 			return documents;
 		}
@@ -375,8 +377,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels
 			    // Empty cells are not sent, so citations can only name cells that had text.
 			    if (string.IsNullOrEmpty(cell.Text))
 			        continue;
-			    documents.Add(new CydavioCloudDriveDocument(sourceId: document.Id, name: document.Name,
-			                                                 text: cell.Text, partKey: SurveyCellReference.PartKeyFor(cell.Row, cell.Column)));
+			    documents.Add(new CydavioCloudDriveDocument(SourceId: document.Id, Name: document.Name,
+			                                                 Text: cell.Text, PartKey: SurveyCellReference.PartKeyFor(cell.Row, cell.Column)));
 			}
 			return documents;
 		}
