@@ -232,9 +232,44 @@ namespace RENVETIX.ElsaTia.UI.Controls
 
         /// <summary>
         /// Opens the full editor straight from an entity, with no embedded control;
-        /// useLastWindowPosition false opens it with no remembered position.
+        /// useLastWindowPosition false opens it with no remembered position. logEvent records the
+        /// opening as a telemetry event; readonlyDisplay opens the comment for reading only.
         /// </summary>
-        public static void EditComment(Entity entity, ProjectUiSession session, IUiService uiService, bool useLastWindowPosition = true, InitParametersDelegate initParameters = null)
+        public static void EditComment(Entity entity, ProjectUiSession session, IUiService uiService, bool useLastWindowPosition = true, InitParametersDelegate initParameters = null, bool logEvent = false, bool readonlyDisplay = false)
+        {
+            Contract.RequiresNotNull(entity, "entity");
+            Contract.RequiresNotNull(session, "session");
+            Contract.RequiresNotNull(uiService, "uiService");
+
+            if (logEvent)
+                RENVETIX.ElsaTia.Common.Telemetry.Interfaces.ITelemetry.TrackEvent("Feature.EditComment".NlsNeutral(), ("EntityType".NlsNeutral(), entity.EntityType.ToString()));
+
+            if (readonlyDisplay)
+            {
+                InitParametersDelegate callerInitParameters = initParameters;
+                initParameters = (ref EditTextService.Parameters parameters) =>
+                {
+                    parameters.OpenReadOnly = true;
+                    callerInitParameters?.Invoke(ref parameters);
+                };
+            }
+
+            TextEditorCommentContent content = TextEditorCommentContent.FromEntity(session, entity);
+            UiString caption = string.Format
+            (
+                UiStrings.Global__Comment_of_〳0〵.UiString(),
+                GetEditCaption(entity)
+            ).UiString();
+
+            OpenFullEditor(content, session, uiService, caption, useLastWindowPosition ? LastWindowPosition : null, initParameters);
+        }
+
+        /// <summary>
+        /// Opens the full editor for an entity's comment as a floating window (initialVisible) or
+        /// docked, with its ribbon expanded (initialExpanded) or collapsed, remembering the window
+        /// position in the given setting (none when null).
+        /// </summary>
+        public static void EditComment(Entity entity, bool initialVisible, bool initialExpanded, ProjectUiSession session, IUiService uiService, InitParametersDelegate initParameters = null, ProjectSetting<SimpleValueDictionary> lastWindowPositionSettings = null)
         {
             Contract.RequiresNotNull(entity, "entity");
             Contract.RequiresNotNull(session, "session");
@@ -247,7 +282,12 @@ namespace RENVETIX.ElsaTia.UI.Controls
                 GetEditCaption(entity)
             ).UiString();
 
-            OpenFullEditor(content, session, uiService, caption, useLastWindowPosition ? LastWindowPosition : null, initParameters);
+            OpenFullEditor(content, session, uiService, caption, lastWindowPositionSettings, (ref EditTextService.Parameters parameters) =>
+            {
+                parameters.Floating = initialVisible;
+                parameters.OpenFloatingWithCollapsedRibbon = !initialExpanded;
+                initParameters?.Invoke(ref parameters);
+            });
         }
 
         protected override void SaveContentsOverride(TextEditorContent content, ITextContents textContents, bool isDirty)
