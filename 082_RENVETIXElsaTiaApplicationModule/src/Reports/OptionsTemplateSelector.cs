@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using RENVETIX.ElsaTia.ElraVan.ReportOptions;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Reports
 {
