@@ -231,6 +231,8 @@ namespace RENVETIX.ElsaTia.ElraVan
 			
 			if (!string.IsNullOrEmpty(groupDescription.SubTitle))
 				XHtmlGenerator.WithSubtitleDo(groupDescription.SubTitle, action);
+			else
+				action();
 
 			EntityLevel--;
 

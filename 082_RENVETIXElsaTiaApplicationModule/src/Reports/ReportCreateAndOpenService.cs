@@ -273,8 +273,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Reports
 			}
 
 			/// <summary>
-			/// The links of an entity that an option entry lists: to codes, to quotations, or the
-			/// hyperlinks of a quotation.
+			/// The links of an entity that an option entry lists: its relations to codes or to
+			/// quotations, or the hyperlinks of a quotation.
 			/// </summary>
 			private static IReadOnlyCollection<Link> CollectLinks(Entity entity, ReportOptionId id)
 			{
@@ -285,9 +285,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Reports
 						: new List<Link>();
 				}
 
+				// Only links with a relation count as linked; codings carry none.
 				EntityType linkedType = id == ReportOptionId.LinkedTags ? EntityType.Tag : EntityType.Quotation;
-				return entity.OutgoingLinks.Where(l => l.Target?.EntityType == linkedType)
-					.Concat(entity.IncomingLinks.Where(l => l.Source?.EntityType == linkedType))
+				return entity.OutgoingLinks.Where(l => l.RelationType != null && l.Target?.EntityType == linkedType)
+					.Concat(entity.IncomingLinks.Where(l => l.RelationType != null && l.Source?.EntityType == linkedType))
 					.ToList();
 			}
 
