@@ -17,6 +17,14 @@ namespace RENVETIX.ElsaTia.Model.Data
         CheckedOut = 7,
         CheckedIn = 8,
         Offline = 9,
-        Error = 11
+        Error = 11,
+
+        // The project list and its commands name the same states another way.
+        Unset = None,
+        NotMigrated = LocalOnly, LocalCopyOnly = LocalOnly,
+        Online = CloudOnly, CloudCopyOnly = CloudOnly,
+        Upload = LocalAndCloudWithDiffSaveIDLatestLocal, InCloudButLocalIsNewer = LocalAndCloudWithDiffSaveIDLatestLocal,
+        Adopting = LocalAndCloudWithDiffSaveIDLatestCloud, InCloudOnly = LocalAndCloudWithDiffSaveIDLatestCloud,
+        NotRegistered = LocalAndCloudWithSameSaveID, Sync = LocalAndCloudWithSameSaveID
     }
 }

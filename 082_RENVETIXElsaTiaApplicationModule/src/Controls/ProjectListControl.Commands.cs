@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle;
 using RENVETIX.ElsaTia.Model.BusinessModel.Projects;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Data;
-using RENVETIX.ElsaTia.Model.Model;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.Security;
 using RENVETIX.ElsaTia.UI;
@@ -17,15 +16,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using RENVETIX.ElsaTia.BusinessFramework.ProjectTransfer;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using AtlasDialog = RENVETIX.ElsaTia.UI.Controls.AtlasDialog;
-using RENVETIX.ElsaTia.Common.Client;
-using RENVETIX.ElsaTia.BusinessFramework.Share.Cloud;
-using RENVETIX.ElsaTia.ProjectTransfer.Client;
 using RENVETIX.ElsaTia.Common.Telemetry;
-using RENVETIX.ElsaTia.Common.Exceptions;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
 {
@@ -231,7 +225,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
                     // first and opened when the download succeeds, even in merge mode.
                     if (projectItem.ProjectInfo.CloudStatus == CloudStatusType.CloudCopyOnly)
                     {
-                        this.ViewModel.DownloadProjectItemExecute(projectItem, signOutOnFailure: false, openOnSuccess: true);
+                        this.ViewModel.DownloadProjectItemExecute(projectItem, warning: false, openProject: true);
                         return;
                     }
 
@@ -320,13 +314,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
         private void UploadProject_Execute(Object sender, ExecutedRoutedEventArgs e)
         {
             if (ViewModel is not null)
-                ViewModel.UploadProjectItemExecute(e.Parameter as ProjectWelcomeWindowItem, signOutOnFailure: false, openOnSuccess: false);
+                ViewModel.UploadProjectItemExecute(e.Parameter as ProjectWelcomeWindowItem, excludeMissingDocuments: false, openProject: false);
         }
 
         private void DownloadProject_Execute(Object sender, ExecutedRoutedEventArgs e)
         {
             if (ViewModel != null)
-                ViewModel.DownloadProjectItemExecute(e.Parameter as ProjectWelcomeWindowItem, signOutOnFailure: false, openOnSuccess: false);
+                ViewModel.DownloadProjectItemExecute(e.Parameter as ProjectWelcomeWindowItem, warning: false, openProject: false);
         }
 
         /// <summary>
@@ -444,7 +438,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
                     // There are cases (such as a char being deleted from the database), where a local copy can be invalid.
                     // Here we need to download another copy of the project from the cloud.
                     else if (projectItem.ProjectInfo.CloudStatus == CloudStatusType.CloudCopyOnly)
-                        ViewModel.DownloadProjectItemExecute(projectItem, signOutOnFailure: false, openOnSuccess: true);
+                        ViewModel.DownloadProjectItemExecute(projectItem, warning: false, openProject: true);
                 }
                 else
                 {
@@ -452,7 +446,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
                         return;
 
                     if (projectItem.ProjectInfo.CloudStatus == CloudStatusType.CloudCopyOnly)
-                        ViewModel.DownloadProjectItemExecute(projectItem, signOutOnFailure: false, openOnSuccess: true);
+                        ViewModel.DownloadProjectItemExecute(projectItem, warning: false, openProject: true);
                     else
                         ViewModel.OpenProjectItemExecute(projectItem);
                 }

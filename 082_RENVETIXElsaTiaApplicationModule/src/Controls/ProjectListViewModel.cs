@@ -1029,7 +1029,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
         /// <param name="parameters"></param>
         protected void EmptyStatesHelp_Execute( object[] parameters )
         {
-            EmptyStatesHelpExecute( parameters );
+            HelpIdHelper.PerformRequestHelpWith( parameters, ( mainTopic, subTopic ) => ContextHelpHelper.RequestHelp( Session, mainTopic, subTopic ) );
         }
         #endregion
 
