@@ -73,6 +73,15 @@ namespace RENVETIX.ElsaTia.UI.Documents
 		public static readonly DependencyProperty RightSupplementaryContentProperty = DependencyProperty.Register(nameof(RightSupplementaryContent), typeof(object), typeof(DocumentViewerHost),
 			new PropertyMetadata(null, (d, e) => ((DocumentViewerHost)d).RightPresenter.Content = e.NewValue));
 
+		public static readonly DependencyProperty LeftSupplementaryContentWidthProperty = DependencyProperty.Register(nameof(LeftSupplementaryContentWidth), typeof(double), typeof(DocumentViewerHost),
+			new PropertyMetadata(0.0, (d, e) => ((DocumentViewerHost)d).UpdateLeftColumn()));
+
+		public static readonly DependencyProperty LeftSupplementaryContentColumnTypeProperty = DependencyProperty.Register(nameof(LeftSupplementaryContentColumnType), typeof(GridUnitType), typeof(DocumentViewerHost),
+			new PropertyMetadata(GridUnitType.Auto, (d, e) => ((DocumentViewerHost)d).UpdateLeftColumn()));
+
+		public static readonly DependencyProperty LeftSupplementaryContentSplitterVisibilityProperty = DependencyProperty.Register(nameof(LeftSupplementaryContentSplitterVisibility), typeof(Visibility), typeof(DocumentViewerHost),
+			new PropertyMetadata(Visibility.Collapsed, (d, e) => ((DocumentViewerHost)d).LeftSplitter.Visibility = (Visibility)e.NewValue));
+
 		public static readonly DependencyProperty RightSupplementaryContentWidthProperty = DependencyProperty.Register(nameof(RightSupplementaryContentWidth), typeof(double), typeof(DocumentViewerHost),
 			new PropertyMetadata(0.0, (d, e) => ((DocumentViewerHost)d).UpdateRightColumn()));
 
@@ -92,6 +101,8 @@ namespace RENVETIX.ElsaTia.UI.Documents
 		private readonly Grid LayoutRoot = new Grid();
 		private readonly ContentPresenter FilterPresenter = new ContentPresenter();
 		private readonly ContentPresenter LeftPresenter = new ContentPresenter();
+		private readonly ColumnDefinition LeftColumn = new ColumnDefinition { Width = GridLength.Auto };
+		private readonly GridSplitter LeftSplitter = new GridSplitter { Width = 5, HorizontalAlignment = HorizontalAlignment.Stretch, Visibility = Visibility.Collapsed };
 		private readonly Grid ViewerArea = new Grid { ClipToBounds = true };
 		private readonly ContentPresenter MarginPresenter = new ContentPresenter();
 		private readonly GridSplitter RightSplitter = new GridSplitter { Width = 5, HorizontalAlignment = HorizontalAlignment.Stretch, Visibility = Visibility.Collapsed };
@@ -130,25 +141,27 @@ namespace RENVETIX.ElsaTia.UI.Documents
 		}
 
 		/// <summary>
-		/// Rows: filter content above the rest. Columns: left content, viewer with overlay, margin,
-		/// splitter, right content.
+		/// Rows: filter content above the rest. Columns: left content, splitter, viewer with overlay,
+		/// margin, splitter, right content.
 		/// </summary>
 		private void BuildLayout()
 		{
 			LayoutRoot.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
 			LayoutRoot.RowDefinitions.Add(new RowDefinition { Height = new GridLength(1, GridUnitType.Star) });
+			LayoutRoot.ColumnDefinitions.Add(LeftColumn);
 			LayoutRoot.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
 			LayoutRoot.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
 			LayoutRoot.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
 			LayoutRoot.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
 			LayoutRoot.ColumnDefinitions.Add(RightColumn);
 
-			AddToLayout(FilterPresenter, 0, 0, 5);
+			AddToLayout(FilterPresenter, 0, 0, 6);
 			AddToLayout(LeftPresenter, 1, 0, 1);
-			AddToLayout(ViewerArea, 1, 1, 1);
-			AddToLayout(MarginPresenter, 1, 2, 1);
-			AddToLayout(RightSplitter, 1, 3, 1);
-			AddToLayout(RightPresenter, 1, 4, 1);
+			AddToLayout(LeftSplitter, 1, 1, 1);
+			AddToLayout(ViewerArea, 1, 2, 1);
+			AddToLayout(MarginPresenter, 1, 3, 1);
+			AddToLayout(RightSplitter, 1, 4, 1);
+			AddToLayout(RightPresenter, 1, 5, 1);
 
 			ViewerArea.SizeChanged += (sender, e) => ScrollAndZoomManager?.InvalidateScrollInfo();
 
@@ -363,6 +376,38 @@ namespace RENVETIX.ElsaTia.UI.Documents
 		{
 			get => GetValue(RightSupplementaryContentProperty);
 			set => SetValue(RightSupplementaryContentProperty, value);
+		}
+
+		/// <summary>
+		/// Width of the left content's column, in the unit of <see cref="LeftSupplementaryContentColumnType"/>.
+		/// </summary>
+		public double LeftSupplementaryContentWidth
+		{
+			get => (double)GetValue(LeftSupplementaryContentWidthProperty);
+			set => SetValue(LeftSupplementaryContentWidthProperty, value);
+		}
+
+		/// <summary>
+		/// Unit of <see cref="LeftSupplementaryContentWidth"/>.
+		/// </summary>
+		public GridUnitType LeftSupplementaryContentColumnType
+		{
+			get => (GridUnitType)GetValue(LeftSupplementaryContentColumnTypeProperty);
+			set => SetValue(LeftSupplementaryContentColumnTypeProperty, value);
+		}
+
+		/// <summary>
+		/// Visibility of the splitter right of the left content.
+		/// </summary>
+		public Visibility LeftSupplementaryContentSplitterVisibility
+		{
+			get => (Visibility)GetValue(LeftSupplementaryContentSplitterVisibilityProperty);
+			set => SetValue(LeftSupplementaryContentSplitterVisibilityProperty, value);
+		}
+
+		private void UpdateLeftColumn()
+		{
+			LeftColumn.Width = new GridLength(Math.Max(LeftSupplementaryContentWidth, 0), LeftSupplementaryContentColumnType);
 		}
 
 		/// <summary>

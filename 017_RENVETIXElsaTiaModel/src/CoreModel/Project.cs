@@ -81,11 +81,12 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 
             /// <summary>
             /// More names callers use for the intercoder reliability project (several codings of one
-            /// quotation with the same code allowed, as a transfer bundle records it).
+            /// quotation with the same code allowed, as a transfer bundle records it; the PDF printing calls it team mode).
             /// </summary>
             is_intercoderMode = AllowMultipleCodingsPerQuotationForTheSameCode,
             AllowDuplicateCodings = AllowMultipleCodingsPerQuotationForTheSameCode,
             AllowDuplicateNaming = AllowMultipleCodingsPerQuotationForTheSameCode,
+            TeamMode = AllowMultipleCodingsPerQuotationForTheSameCode,
 
             /// <summary>
             /// Flags that callers name without saying which of the above they are; each has a bit of

@@ -29,7 +29,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF.Services
 			// Without a session, tag annotations are built as if team mode were off.
 			var teamServerMode = false;
 			if(session != null)
-				teamServerMode = (session.Project.ProjectFlags & Model.MetaModel.ProjectFlags.TeamMode) != 0;
+				teamServerMode = (session.Project.ProjectFlags & Model.CoreModel.Project.ProjectFlagsEnum.TeamMode) != 0;
 
             foreach (QuotationAnnotationGroup qgroup in annotationManager.AnnotationGroups.OfType<QuotationAnnotationGroup>())
 			{
