@@ -409,7 +409,7 @@ public class PDFDocumentBusinessLogic : StandardDocumentBusinessLogic, StandardD
                 {
                     if(string.IsNullOrEmpty(selectedText))
                     {
-                        dialog.ActivateSearchDialog(performImmediaseSearch: false);
+                        dialog.ActivateSearchDialog(performImmediateSearch: false);
                     }
                     else
                     {

@@ -4,7 +4,9 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using RENVETIX.ElsaTia.BusinessFramework.FoxitPdfControls;
+using System.Text;
+using RENVETIX.ElsaTia.BusinessFramework.PdfControls;
+using RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.PDF;
 using RENVETIX.ElsaTia.Model.Core;
@@ -12,42 +14,76 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.PDF;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
-using RENVETIX.ElsaTia.PDF;
+using RENVETIX.ElsaTia.Common.Pdf;
+using RENVETIX.ElsaTia.Common.Pdf.Model.PageModel;
+using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
 using RENVETIX.ElsaTia.UI.Documents.Viewer;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.Controls;
-using RENVETIX.ElsaTia.Common.Text.Analytics;
 using RENVETIX.ElsaTia.Common.Pdf.Model;
+using Point = RENVETIX.ElsaTia.Common.Geometry.Point;
+using Rect = RENVETIX.ElsaTia.Common.Geometry.Rect;
+using PointConverter = RENVETIX.ElsaTia.Common.Geometry.PointConverter;
+using RectConverter = RENVETIX.ElsaTia.Common.Geometry.RectConverter;
+using SizeConverter = RENVETIX.ElsaTia.Common.Geometry.SizeConverter;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
 {
     /// <summary>
-    ///   Interaction logic for FoxitPdfDocumentViewer.xaml
+    ///   The PDF viewer: shows the pages through a <see cref="PdfDocumentControl"/> and maps
+    ///   between the host's logical coordinates, the pages and PDF locations.
     /// </summary>
-    public partial class FoxitPDFDocumentViewer : UserControl, IDocumentViewer, INotifyPropertyChanged, IPDFDocumentViewer, IKeyboardNavigable,
+    public partial class PDFDocumentViewer : UserControl, IDocumentViewer, INotifyPropertyChanged, IPDFDocumentViewer, IKeyboardNavigable,
         ITextMatchViewer
     {
+        /// <summary>
+        /// Whether the bookmark pane is shown when a PDF document opens.
+        /// </summary>
+        internal static readonly ProjectSetting<bool> ShowBookmarkSetting =
+            new UserProjectSetting<bool>(new BooleanSettingDefinition(new Guid("{F77541DC-B030-4214-A67A-EBB9EE670180}".NlsNeutral()), defaultValue: false));
+
+        /// <summary>
+        /// The star width of the viewer's column, kept across sessions.
+        /// </summary>
+        public static readonly ApplicationSetting<double> DocumentViewerWidthSetting =
+            new(new DoubleSettingDefinition(new Guid("{96373842-4FB9-44E1-955C-20E659B69BC0}".NlsNeutral()), defaultValue: 1.0));
+
+        internal static readonly ApplicationSetting<bool> ShowAllQuotationsPDFSetting =
+            new(new BooleanSettingDefinition(new Guid("{E641E846-5B33-4546-A7D6-295D4EC38858}".NlsNeutral()), defaultValue: false));
+
+        public static readonly DependencyProperty ShowBookmarkControlProperty = DependencyProperty.Register(
+            nameof(ShowBookmarkControl), typeof(bool), typeof(PDFDocumentViewer),
+            new PropertyMetadata(false, (d, e) => ((PDFDocumentViewer)d).ShowBookmarkControlChanged()));
+
+        public static readonly DependencyProperty ShowSearchDialogProperty = DependencyProperty.Register(
+            nameof(ShowSearchDialog), typeof(bool), typeof(PDFDocumentViewer),
+            new PropertyMetadata(false, (d, e) => ((PDFDocumentViewer)d).ShowSearchDialogChanged()));
+
+        public static readonly DependencyProperty ShowAllQuotationsProperty = DependencyProperty.Register(
+            nameof(ShowAllQuotations), typeof(bool), typeof(PDFDocumentViewer),
+            new PropertyMetadata(false, (d, e) => ((PDFDocumentViewer)d).OnShowAllQuotationsChanged((bool)e.NewValue)));
+
         /// <summary>
         /// The extent is stored in logical, unzoomed units and is only written by
         /// SetDocumentExtent.
         /// </summary>
         public static readonly DependencyProperty DocumentExtentProperty = DependencyProperty.Register(
-            "DocumentExtent", typeof (Size), typeof (FoxitPDFDocumentViewer),
+            "DocumentExtent", typeof (Size), typeof (PDFDocumentViewer),
             new PropertyMetadata(default(Size)));
 
         public static readonly DependencyProperty DefaultWidthProperty = DependencyProperty.Register(
-            "DefaultWidth", typeof (GridLength), typeof (FoxitPDFDocumentViewer),
-            new PropertyMetadata(new GridLength(1, GridUnitType.Star)));
+            "DefaultWidth", typeof (GridLength), typeof (PDFDocumentViewer),
+            new PropertyMetadata(new GridLength(1, GridUnitType.Star), OnDefaultWidthChanged));
 
         private Document Document;
 
-        public FoxitPDFDocumentViewer()
+        public PDFDocumentViewer()
         {
             CreateCommands();
-            Loaded += FoxitPDFDocumentViewer_Loaded;
+            Loaded += PDFDocumentViewer_Loaded;
             InitializeComponent();
             // PDFControl is only assigned by InitializeComponent, so this setting must come after
             // it.
@@ -55,7 +91,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
         }
 
         internal FoxitPDFLayoutModel           DocumentViewLayoutModel { get; set; }
-        public   CompactPdfDocument            DocumentModel           { get; private set; }
+        public   CompactPdfDocumentWithLocations DocumentModel         { get; private set; }
         public   DocumentViewerHost            DocumentViewerHost      { get; private set; }
         public   GenericCommand                NextPageCommand         { get; private set; }
         public   GenericCommand                PreviousPageCommand     { get; private set; }
@@ -82,10 +118,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
         private bool ShowSelectedAnnotationGroupWhenLoaded = false;
 
      
-        private void FoxitPDFDocumentViewer_Loaded(object sender, RoutedEventArgs e)
+        private void PDFDocumentViewer_Loaded(object sender, RoutedEventArgs e)
         {
             // The handler detaches itself so the deferred scroll runs at most once per instance.
-            Loaded -= FoxitPDFDocumentViewer_Loaded;
+            Loaded -= PDFDocumentViewer_Loaded;
             if (ShowSelectedAnnotationGroupWhenLoaded)
             {
                 MakeSelectedAnnotationGroupVisible();
@@ -147,7 +183,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             }
         }
 
-        private Page FindCurrentPage()
+        private PdfModelPage FindCurrentPage()
         {
             // The method returns null until the document model, layout model and host all exist.
             if (DocumentModel == null || DocumentViewLayoutModel == null || DocumentViewerHost == null) return null;
@@ -255,12 +291,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
         /// </summary>
         public event EventHandler<AnnotationBoundsChangedEventArgs> AnnotationBoundsChanged;
 
-        bool IDocumentViewer.CanLoadDocument(Document document)
+        bool IBasicDocumentViewer.CanLoadDocument(Source source)
         {
             return true;
         }
 
-        bool IDocumentViewer.CanUnloadDocument()
+        bool IBasicDocumentViewer.CanUnloadDocument()
         {
             return true;
         }
@@ -273,13 +309,21 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
         /// </summary>
         /// <param name="location">The quotation location.</param>
         /// <returns></returns>
-        public AnnotationBounds GetAnnotationBounds(Location location)
+        public AnnotationBounds GetAnnotationBounds(ILocation location, AnnotationRefreshAndLayoutContext context)
+        {
+            return GetAnnotationBounds(location);
+        }
+
+        /// <summary>
+        /// Returns the annotation bounds for the given quotation location.
+        /// </summary>
+        public AnnotationBounds GetAnnotationBounds(ILocation location)
         {
             // Without a loaded document, or for a non-PDF location, the result is
             // AnnotationBounds.Invalid rather than an exception.
             if (!PDFControl.IsDocumentLoaded()) return AnnotationBounds.Invalid;
 
-            var pdfLocation = location as PDFLocation;
+            var pdfLocation = location as IPDFLocation;
             return pdfLocation != null ? ((IPDFDocumentViewer)this).GetAnnotationBounds(pdfLocation) : AnnotationBounds.Invalid;
         }
 
@@ -294,24 +338,28 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
         /// Loads the document
         /// </summary>
         /// <param name="document"></param>
-        void IDocumentViewer.LoadDocument(Document document, IEnumerable<Layer> layers)
+        void IBasicDocumentViewer.LoadDocument(Source source, IEnumerable<Layer> layers)
         {
-            Contract.RequiresNotNull(document, "document");
-            Document = document;
+            Contract.RequiresNotNull(source, "source");
+            Document = (Document)source;
 
             // DocumentViewerHost must be set before loading, since its Session supplies the
             // content.
             var mediaAccess = DocumentViewerHost.Session.GetContentReadAccess(Document.Medium);
-            var pdfFactory  = PdfFactory.Currrent;
+            var pdfFactory  = PdfFactory.Current;
             var pdfDocument = pdfFactory.LoadDocument(mediaAccess.GetContentFileName());
 
             // Unfortunately, it is not required that this will be the exact same instance as the one used for this document below,
             // so we give the pdf document to the control separately:
+            PDFControl.Session  = DocumentViewerHost.Session;
             PDFControl.Document = pdfDocument;
 
-            var loadDocumentModel = new LoadPDFDocumentModel(new MediaAccessor(DocumentViewerHost.Session, Document.Medium),
-                                                             DocumentViewerHost.Session);
-            DocumentModel = loadDocumentModel.Execute(WorkUnit.FromAmbientTransaction());
+            // The opening service has normally built the model already (InitializeDocumentModel).
+            if (DocumentModel == null && !InitializeDocumentModel(DocumentViewerHost.Session, Document))
+            {
+                return;
+            }
+            PDFControl.PdfDocumentWithLocations = DocumentModel;
 
             // The layout model needs both the page model and the control that holds the document.
             // It must exist before SetDocumentExtent and every coordinate conversion.
@@ -324,13 +372,33 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             // Set the document extent
             SetDocumentExtent();
 
+            UpdateBookmarkControl(pdfDocument);
+            IsDocumentLoaded = true;
+            IsDocumentViewerReadyChanged?.Invoke(this, EventArgs.Empty);
+            OnPropertyChanged(nameof(IBasicDocumentViewer.IsDocumentFullyLoaded));
+        }
+
+        /// <summary>
+        /// Builds the page model of <paramref name="document"/> (text, characters and locations of
+        /// every page); false when the document's medium gives no PDF model.
+        /// </summary>
+        public bool InitializeDocumentModel(ProjectUiSession session, Document document)
+        {
+            if (session == null || document?.Medium == null)
+            {
+                return false;
+            }
+
+            var loadDocumentModel = new LoadPDFDocumentModelAction(new MediaAccessor(session, document.Medium), session);
+            DocumentModel = loadDocumentModel.Execute(WorkUnit.FromAmbientTransaction()) as CompactPdfDocumentWithLocations;
+            return DocumentModel != null;
         }
 
         /// <summary>
         /// Sets the document viewer host.
         /// </summary>
         /// <param name="host">The host.</param>
-        void IDocumentViewer.SetDocumentViewerHost(DocumentViewerHost host)
+        void IBasicDocumentViewer.SetDocumentViewerHost(DocumentViewerHost host)
         {
             // Handlers on the previous host are removed first, so a replaced host neither keeps
             // this viewer alive nor drives it.
@@ -347,16 +415,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
                 DocumentViewerHost.ScrollOffsetChanged += DocumentScrollOffsetChanged;
                 DocumentViewerHost.ZoomFactorChanged   += DocumentZoomFactorChanged;
 
-                // The status bar and its items bind to this viewer, so CurrentPageNumber and
-                // NumberOfPages show there.
-                DocumentViewerHost.StatusBar.DataContext = this;
-                foreach (var child in DocumentViewerHost.StatusBar.Items)
-                {
-                    var fe = child as FrameworkElement;
-                    if (fe != null) fe.DataContext = this;
-                }
-
                 CurrentPageNumber = 1;
+                ShowAllQuotations = DocumentViewerHost.Session?.ApplicationSession?.GetSetting(ShowAllQuotationsPDFSetting) ?? false;
             }
         }
 
@@ -417,16 +477,17 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
         /// <summary>
         /// Unloads the document
         /// </summary>
-        void IDocumentViewer.UnloadDocument(bool forceUnload)
+        void IBasicDocumentViewer.UnloadDocument(bool forceUnload)
         {
             if (PDFControl != null) PDFControl.CloseDocument();
+            IsDocumentLoaded = false;
         }
 
         /// <summary>
         /// Shows the specified location.
         /// </summary>
         /// <param name="location">The location.</param>
-        void IDocumentViewer.ShowLocation(Location location)
+        void IDocumentViewer.ShowLocation(ILocation location)
         {
             if (PDFControl.IsDocumentLoaded())
             {
@@ -443,19 +504,34 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
         /// </summary>
         /// <param name="location">The quotation location which the hypertext link references to.</param>
         /// <param name="centerAlways">if set to <c>true</c> the location will be visualized in the middle of the viewing pane, rather than before or behind the location.</param>
-        void IDocumentViewer.IndicateLocation(Location location, bool centerAlways)
+        public void IndicateLocation(ILocation location, bool centerAlways)
         {
         }
 
         /// <summary>
-        /// Readiness never changes, so subscriptions to the change event are ignored.
+        /// The viewer is ready once a document is loaded; IsDocumentViewerReadyChanged is raised
+        /// at the end of LoadDocument.
         /// </summary>
-        bool IDocumentViewer.IsDocumentViewerReady { get { return true; } }
-        event EventHandler IDocumentViewer.IsDocumentViewerReadyChanged
+        bool IBasicDocumentViewer.IsDocumentViewerReady => IsDocumentLoaded;
+        public event EventHandler IsDocumentViewerReadyChanged;
+
+        bool IBasicDocumentViewer.IsDocumentFullyLoaded => IsDocumentLoaded;
+
+        private bool IsDocumentLoaded;
+
+        /// <summary>
+        /// A new medium of the shown document is new content: the document is loaded again.
+        /// </summary>
+        void IBasicDocumentViewer.DocumentMediumChanged(Source source, Medium oldMedium, Medium newMedium)
         {
-            add {  }
-            remove {  }
+            ((IBasicDocumentViewer)this).UnloadDocument(true);
+            DocumentModel = null;
+            ((IBasicDocumentViewer)this).LoadDocument(source, null);
         }
+
+        public bool RestrictViewerHeight => false;
+
+        public bool ShowDummyMarginGridSplitter => false;
         #endregion
 
         public Thickness DocumentPadding { get { return new Thickness(); } }
@@ -468,38 +544,40 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
 
         #region IKeyboardNavigable Members
 
-        public void MoveCaretRight(Location location)
+        public ILocation MoveCaretRight(ILocation location, ILocation selectionToBeExtended)
         {
             // Graphic locations have no text caret, so they are ignored.
-            if (!(location is PDFTextLocation)) return;
+            if (!(location is IPDFTextLocation)) return null;
 
-            var newLocation = DocumentModel.GetLocationRight((PDFTextLocation)location);
+            var newLocation = DocumentModel.GetLocationRight((IPDFTextLocation)location);
             if (newLocation != null)
             {
                 MakeLocationVisible(newLocation);
-                SetCaret(location as PDFTextLocation, newLocation);
+                SetCaret(location as IPDFTextLocation, newLocation);
             }
+            return SelectionAfterCaretMove(newLocation, selectionToBeExtended);
         }
 
-        public void MoveCaretLeft(Location location)
+        public ILocation MoveCaretLeft(ILocation location, ILocation selectionToBeExtended)
         {
-            if (!(location is PDFTextLocation)) return;
+            if (!(location is IPDFTextLocation)) return null;
 
-            var newLocation = DocumentModel.GetLocationLeft((PDFTextLocation)location);
+            var newLocation = DocumentModel.GetLocationLeft((IPDFTextLocation)location);
             if (newLocation != null)
             {
                 MakeLocationVisible(newLocation);
-                SetCaret(location as PDFTextLocation, newLocation);
+                SetCaret(location as IPDFTextLocation, newLocation);
             }
+            return SelectionAfterCaretMove(newLocation, selectionToBeExtended);
         }
 
-        public void MoveCaretUp(Location location)
+        public ILocation MoveCaretUp(ILocation location, ILocation selectionToBeExtended)
         {
-            if (!(location is PDFTextLocation)) return;
+            if (!(location is IPDFTextLocation)) return null;
 
             // HorizontalCaratPosition is not updated on vertical moves, so the column survives
             // passing through shorter lines.
-            var newLocation = DocumentModel.GetLocationAbove((PDFTextLocation)location, HorizontalCaratPosition);
+            var newLocation = DocumentModel.GetLocationAbove((IPDFTextLocation)location, HorizontalCaratPosition);
             if (newLocation != null)
             {
                 MakeLocationVisible(newLocation);
@@ -507,13 +585,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
                 VerticalCaretPosition = newBounds.Top;
                 DocumentViewerHost.SetCaret(newLocation);
             }
+            return SelectionAfterCaretMove(newLocation, selectionToBeExtended);
         }
 
-        public void MoveCaretDown(Location location)
+        public ILocation MoveCaretDown(ILocation location, ILocation selectionToBeExtended)
         {
-            if (!(location is PDFTextLocation)) return;
+            if (!(location is IPDFTextLocation)) return null;
 
-            var newLocation = DocumentModel.GetLocationUnderneath((PDFTextLocation)location, HorizontalCaratPosition);
+            var newLocation = DocumentModel.GetLocationUnderneath((IPDFTextLocation)location, HorizontalCaratPosition);
             if (newLocation != null)
             {
                 MakeLocationVisible(newLocation);
@@ -522,9 +601,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
                 DocumentViewerHost.SetCaret(newLocation);
 
             }
+            return SelectionAfterCaretMove(newLocation, selectionToBeExtended);
         }
 
-        public void MoveCaretPageUp(Location location)
+        public ILocation MoveCaretPageUp(ILocation location, ILocation selectionToBeExtended)
         {
             // remember the current page number and the current vertical caret position
             var currentPage     = FindCurrentPage();
@@ -537,7 +617,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             var newVerticalCaretPosition = DocumentViewerHost.VerticalScrollOffset + currentLocation;
 
             currentPage = FindCurrentPage();
-            if (currentPage == null) return;
+            if (currentPage == null) return null;
             var rectForNewPage = DocumentViewLayoutModel.LogicalRectangleForPage(currentPage.Number);
 
             // The target is clamped to the top of the page now at the viewport top, so the search
@@ -546,18 +626,20 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             var winPdfPoint = DocumentViewLayoutModel.ConvertLogicalToWinPDF(new Point(HorizontalCaratPosition, newVerticalCaretPosition), currentPage.Number);
             // The search runs in WinPDF page coordinates at the remembered caret column. If no
             // index is found, the caret and caret positions stay as they were.
-            var indexAdequate = currentPage.GetIndex(winPdfPoint.X, winPdfPoint.Y, 200.0);
+            var indexAdequate = currentPage.GetIndex(winPdfPoint.X, winPdfPoint.Y, 200.0, out _);
+            IPDFTextLocation newLocation = null;
             if (indexAdequate.HasValue)
             {
-                var newLocation = new PDFTextLocation(currentPage.Number, indexAdequate.Value, currentPage.Number, indexAdequate.Value);
+                newLocation = DocumentModel.CreateTextCaretLocation(currentPage.Number, indexAdequate.Value);
                 var newBounds   = GetAnnotationBounds(newLocation);
                 VerticalCaretPosition = newBounds.Top;
                 DocumentViewerHost.SetCaret(newLocation);
 
             }
+            return SelectionAfterCaretMove(newLocation, selectionToBeExtended);
         }
 
-        public void MoveCaretPageDown(Location location)
+        public ILocation MoveCaretPageDown(ILocation location, ILocation selectionToBeExtended)
         {
 
             // remember the current page number and the current vertical caret position
@@ -567,58 +649,63 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             var newVerticalCaretPosition = DocumentViewerHost.VerticalScrollOffset + currentLocation;
 
             currentPage = FindCurrentPage();
-            if (currentPage == null) return;
+            if (currentPage == null) return null;
             var rectForNewPage = DocumentViewLayoutModel.LogicalRectangleForPage(currentPage.Number);
 
             // The target is clamped to the bottom of the page now at the viewport top.
             if (newVerticalCaretPosition > rectForNewPage.Bottom) newVerticalCaretPosition = rectForNewPage.Bottom;
             var clipToThisPoint  = new Point(HorizontalCaratPosition, newVerticalCaretPosition);
             var winPdfPoint      = DocumentViewLayoutModel.ConvertLogicalToWinPDF(clipToThisPoint, currentPage.Number);
-            var indexAdequate    = currentPage.GetIndex(winPdfPoint.X, winPdfPoint.Y, 200.0);
+            var indexAdequate    = currentPage.GetIndex(winPdfPoint.X, winPdfPoint.Y, 200.0, out _);
+            IPDFTextLocation newLocation = null;
             if (indexAdequate.HasValue)
             {
-                var newLocation = new PDFTextLocation(currentPage.Number, indexAdequate.Value, currentPage.Number, indexAdequate.Value);
+                newLocation = DocumentModel.CreateTextCaretLocation(currentPage.Number, indexAdequate.Value);
                 var newBounds   = GetAnnotationBounds(newLocation);
                 VerticalCaretPosition = newBounds.Top;
                 DocumentViewerHost.SetCaret(newLocation);
             }
+            return SelectionAfterCaretMove(newLocation, selectionToBeExtended);
         }
 
-        public void MoveCaretCtrlRight(Location location)
+        public ILocation MoveCaretCtrlRight(ILocation location, ILocation selectionToBeExtended)
         {
             // The location must be a PDFTextLocation, because the direct cast throws for any other
             // kind. The same holds for the other Ctrl, line and document moves below.
-            var newLocation = DocumentModel.GetLocationNextWord((PDFTextLocation)location);
+            var newLocation = DocumentModel.GetLocationNextWord((IPDFTextLocation)location);
             if (newLocation != null)
             {
                 MakeLocationVisible(newLocation);
                   SetCaret(newLocation);
             }
+            return SelectionAfterCaretMove(newLocation, selectionToBeExtended);
         }
 
-        public void MoveCaretCtrlLeft(Location location)
+        public ILocation MoveCaretCtrlLeft(ILocation location, ILocation selectionToBeExtended)
         {
-            var newLocation = DocumentModel.GetLocationPreviousWord((PDFTextLocation)location);
+            var newLocation = DocumentModel.GetLocationPreviousWord((IPDFTextLocation)location);
             if (newLocation != null)
             {
                 MakeLocationVisible(newLocation);
                 SetCaret(newLocation);
             }
+            return SelectionAfterCaretMove(newLocation, selectionToBeExtended);
         }
 
-        public void MoveCaretEndOfLine(Location caretLocation)
+        public ILocation MoveCaretToEndOfLine(ILocation caretLocation, ILocation selectionToBeExtended)
         {
-            var newLocation = DocumentModel.GetLocationEndLine((PDFTextLocation) caretLocation);
+            var newLocation = DocumentModel.GetLocationEndLine((IPDFTextLocation) caretLocation);
             if (newLocation != null)
             {
                 MakeLocationVisible(newLocation);
                 SetCaret(newLocation);
             }
+            return SelectionAfterCaretMove(newLocation, selectionToBeExtended);
         }
 
-        public void MoveCaretEndOfDocument(Location caretLocation)
+        public ILocation MoveCaretToEndOfDocument(ILocation caretLocation, ILocation selectionToBeExtended)
         {
-            var newLocation   = DocumentModel.GetLocationEndOfDocument((PDFTextLocation) caretLocation);
+            var newLocation   = DocumentModel.GetLocationEndOfDocument((IPDFTextLocation) caretLocation);
             var rect          = DocumentViewLayoutModel.GetLastLogicalRectangle();
             var viewportSize  = Viewport.Height;
             // This scrolls so the bottom of the last page meets the viewport bottom. For example,
@@ -630,28 +717,105 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             {
                 SetCaret(newLocation);
             }
+            return SelectionAfterCaretMove(newLocation, selectionToBeExtended);
         }
 
-        public void MoveCaretBeginOfLine(Location caretLocation)
+        public ILocation MoveCaretToBeginOfLine(ILocation caretLocation, ILocation selectionToBeExtended)
         {
-            var newLocation = DocumentModel.GetLocationBeginOfLine((PDFTextLocation)caretLocation);
+            var newLocation = DocumentModel.GetLocationBeginOfLine((IPDFTextLocation)caretLocation);
             // The horizontal scroll resets to the left edge whether or not a line start is found.
             DocumentViewerHost.ScrollAndZoomManager.SetHorizontalOffset(0);
             if (newLocation != null)
             {
               SetCaret(newLocation);
             }
+            return SelectionAfterCaretMove(newLocation, selectionToBeExtended);
         }
 
-        public void MoveCaretBeginOfDocument(Location caretLocation)
+        public ILocation MoveCaretToBeginOfDocument(ILocation caretLocation, ILocation selectionToBeExtended)
         {
-            var newLocation = DocumentModel.GetLocationBeginOfDocument((PDFTextLocation)caretLocation);
+            var newLocation = DocumentModel.GetLocationBeginOfDocument((IPDFTextLocation)caretLocation);
             if (newLocation != null)
             {
                 MakeLocationVisible(newLocation);
                 SetCaret(newLocation);
             }
+            return SelectionAfterCaretMove(newLocation, selectionToBeExtended);
         }
+
+        public ILocation MoveCaretCtrlUp(ILocation caretLocation, ILocation selectionToBeExtended)
+        {
+            if (!(caretLocation is IPDFTextLocation)) return null;
+
+            // Ctrl+Up goes to the begin of the paragraph, or of the previous one when the caret
+            // already stands there.
+            var textLocation = (IPDFTextLocation)caretLocation;
+            var newLocation  = DocumentModel.GetLocationBeginSameParagraph(textLocation);
+            if (newLocation == null || newLocation.Equals(textLocation))
+                newLocation = DocumentModel.GetLocationBeginPreviousParagraph(textLocation);
+            if (newLocation != null)
+            {
+                MakeLocationVisible(newLocation);
+                SetCaret(newLocation);
+            }
+            return SelectionAfterCaretMove(newLocation, selectionToBeExtended);
+        }
+
+        public ILocation MoveCaretCtrlDown(ILocation caretLocation, ILocation selectionToBeExtended)
+        {
+            if (!(caretLocation is IPDFTextLocation)) return null;
+
+            var newLocation = DocumentModel.GetLocationBeginNextParagraph((IPDFTextLocation)caretLocation);
+            if (newLocation != null)
+            {
+                MakeLocationVisible(newLocation);
+                SetCaret(newLocation);
+            }
+            return SelectionAfterCaretMove(newLocation, selectionToBeExtended);
+        }
+
+        public ILocation MoveCaretCtrlPageUp(ILocation caretLocation, ILocation selectionToBeExtended)
+        {
+            if (!(caretLocation is IPDFTextLocation)) return null;
+
+            var newLocation = DocumentModel.GetLocationBeginPreviousPage((IPDFTextLocation)caretLocation);
+            if (newLocation != null)
+            {
+                ShowPageTop(newLocation.FirstPage);
+                SetCaret(newLocation);
+            }
+            return SelectionAfterCaretMove(newLocation, selectionToBeExtended);
+        }
+
+        public ILocation MoveCaretCtrlPageDown(ILocation caretLocation, ILocation selectionToBeExtended)
+        {
+            if (!(caretLocation is IPDFTextLocation)) return null;
+
+            var newLocation = DocumentModel.GetLocationBeginNextPage((IPDFTextLocation)caretLocation);
+            if (newLocation != null)
+            {
+                ShowPageTop(newLocation.FirstPage);
+                SetCaret(newLocation);
+            }
+            return SelectionAfterCaretMove(newLocation, selectionToBeExtended);
+        }
+
+        public ILocation GetLocationToSelectAll()
+        {
+            return DocumentModel?.GetLocationToSelectAll();
+        }
+
+        /// <summary>
+        /// The keyboard select session takes the returned location as its new bounds: the span from
+        /// the selection being extended to the new caret. Without such a selection (or when the
+        /// caret did not move) there is nothing to select.
+        /// </summary>
+        private ILocation SelectionAfterCaretMove(IPDFTextLocation newCaret, ILocation selectionToBeExtended)
+        {
+            if (newCaret == null || !(selectionToBeExtended is IPDFLocation start)) return null;
+            return DocumentModel.GetBoundingLocationFor(start, newCaret);
+        }
+
         #endregion
 
         /// <summary>
@@ -663,7 +827,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             {
                 var extent = DocumentViewerHost.ScrollAndZoomManager.ViewportExtent;
                 var offset = new Point(DocumentViewerHost.HorizontalScrollOffset, DocumentViewerHost.VerticalScrollOffset);
-                return new Rect(offset, extent);
+                return new Rect(offset, SizeConverter.Convert(extent));
             }
         }
 
@@ -672,7 +836,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             PDFControl.SetAnnotationVisibility(show);
         }
 
-        public bool IsLocationVisible(PDFLocation location)
+        public bool IsLocationVisible(IPDFLocation location)
         {
             var offsetY = DocumentViewerHost.VerticalScrollOffset   * DocumentViewerHost.ZoomFactor;
             var offsetX = DocumentViewerHost.HorizontalScrollOffset * DocumentViewerHost.ZoomFactor;
@@ -693,7 +857,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             return bounds.IsVisibleInViewbox(leftViewport, rightViewport, topViewport, bottomViewport);
         }
 
-        public void MakeLocationVisible(PDFLocation location)
+        public void MakeLocationVisible(IPDFLocation location)
         {
             var offsetY = DocumentViewerHost.VerticalScrollOffset   * DocumentViewerHost.ZoomFactor;
             var offsetX = DocumentViewerHost.HorizontalScrollOffset * DocumentViewerHost.ZoomFactor;
@@ -754,7 +918,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
            
         }
 
-        public void SetCaret(PDFLocation oldLocation, PDFLocation newLocation)
+        public void SetCaret(IPDFTextLocation oldLocation, IPDFTextLocation newLocation)
         {
             var oldBounds = GetAnnotationBounds(oldLocation);
             MakeLocationVisible(newLocation);
@@ -766,9 +930,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             SetCaret(newLocation);
         }
 
-        public void SetCaret(PDFLocation location)
+        public void SetCaret(IPDFTextLocation location)
         {
-            var pdfLocation = location as PDFTextLocation;
+            var pdfLocation = location as IPDFTextLocation;
             if (pdfLocation == null) return;
 
             var bounds = GetAnnotationBounds(pdfLocation);
@@ -786,7 +950,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
         /// </summary>
         /// <param name="location">The PDF Location which translates to the text.</param>
         /// <returns>The annotation bounds.</returns>
-        AnnotationBounds IPDFDocumentViewer.GetAnnotationBounds(PDFLocation location)
+        AnnotationBounds IPDFDocumentViewer.GetAnnotationBounds(IPDFLocation location)
         {
             Contract.RequiresNotNull(location, "location");
             var rectCollection = new List<Rect>();
@@ -794,12 +958,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             Rect[] rects;
             double pageTop, pageBottom;
             AnnotationBounds result;
-            if (location is PDFGraphicLocation)
+            if (location is IPDFGraphicLocation)
             {
                 // A graphic location yields exactly one rectangle, converted on its first page.
                 // Its end point is converted using the last page.
-                var pdfGraphicLocation = DocumentModel.Normalize(location as PDFGraphicLocation);
-                var rectmed = pdfGraphicLocation.Rectangle;
+                var pdfGraphicLocation = DocumentModel.Normalize(location as IPDFGraphicLocation);
+                var rectmed = new Rect(new Point(pdfGraphicLocation.X1, pdfGraphicLocation.Y1), new Point(pdfGraphicLocation.X2, pdfGraphicLocation.Y2));
 
                 rectCollection.AddRange(DocumentViewLayoutModel.ConvertWinPDFToLogical(new Rect[] { rectmed }, location.FirstPage));
                 firstPagePoint = DocumentViewLayoutModel.ConvertWinPDFToLogical(rectmed.TopLeft, location.FirstPage);
@@ -808,7 +972,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             }
             else // PDFTextLocation
             {
-                var pdfTextLocation = DocumentModel.Normalize(location as PDFTextLocation);
+                var pdfTextLocation = DocumentModel.Normalize(location as IPDFTextLocation);
                 var firstPage = DocumentModel.GetPage(location.FirstPage);
                 var lastPage = DocumentModel.GetPage(location.LastPage);
                 var firstIndex = pdfTextLocation.FirstIndex;
@@ -852,8 +1016,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
                 pageTop = rect.Top.AtMost(pageTop);
                 pageBottom = rect.Bottom.AtLeast(pageBottom);
             }
-            result = new AnnotationBounds(AnnotationBounds.AnnotationBoundsKind.Valid, firstPagePoint, lastPagePoint, pageTop, pageBottom,
-                                          rects);
+            result = new AnnotationBounds(AnnotationBounds.AnnotationBoundsKind.Valid, PointConverter.Convert(firstPagePoint), PointConverter.Convert(lastPagePoint), pageTop, pageBottom,
+                                          RectConverter.Convert(rects));
             return result;
         }
 
@@ -862,12 +1026,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             return DocumentViewLayoutModel.LogicalRectangleForPage(pn);
         }
 
-        PDFLocation IPDFDocumentViewer.GetGraphicLocationClippedToPageFromLogicalPoint(int? pageNumberToRestrictTo, Point point)
+        IPDFLocation IPDFDocumentViewer.GetGraphicLocationClippedToPageFromLogicalPoint(int? pageNumberToRestrictTo, Point point)
         {
             return DocumentViewLayoutModel.GetGraphicLocationClippedToPageFromLogicalPoint(pageNumberToRestrictTo, point);
         }
 
-        PDFGraphicLocation IPDFDocumentViewer.GetGraphicLocationFromLogicalPoint(Point point)
+        IPDFGraphicLocation IPDFDocumentViewer.GetGraphicLocationFromLogicalPoint(Point point)
         {
             var pn = PDFControl.GetPageNumber(point);
             // A page number below 1 means the point is not on any page, and this method returns
@@ -876,26 +1040,26 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             { 
                 return null; 
             }
-            var pagePoint = PDFControl.CanvasToPage(point, pn);
+            var pagePoint = PDFControl.CanvasToPage(point, pn, 1d);
             
             return new PDFGraphicLocation(pn, pagePoint);
         }
 
-        PDFLocation IPDFDocumentViewer.GetBoundingLocationFor(PDFLocation startLocation, PDFLocation currentLocation)
+        IPDFLocation IPDFDocumentViewer.GetBoundingLocationFor(IPDFLocation startLocation, IPDFLocation currentLocation)
         {
             return DocumentModel.GetBoundingLocationFor(startLocation, currentLocation);
         }
 
-        PDFLocation IPDFDocumentViewer.FindAdequateLocation(PDFLocation referenceLocation, Point point)
+        IPDFLocation IPDFDocumentViewer.FindAdequateLocation(IPDFLocation referenceLocation, Point point)
         {
             // With no reference location, a text location is preferred when the hit can be
             // converted, and the graphic hit is the fallback.
             if (referenceLocation == null)
             {
-                var currentLocation = ((IPDFDocumentViewer)this).GetGraphicLocationFromLogicalPoint(point);
+                IPDFLocation currentLocation = ((IPDFDocumentViewer)this).GetGraphicLocationFromLogicalPoint(point);
                 if (currentLocation != null)
                 {
-                    var convertedLocation = DocumentModel?.GetTextLocationFromGraphicLocation((PDFGraphicLocation)currentLocation);
+                    var convertedLocation = DocumentModel?.GetTextLocationFromGraphicLocation((IPDFGraphicLocation)currentLocation);
                     if (convertedLocation != null) currentLocation = convertedLocation;
                 }
                 return currentLocation;
@@ -905,16 +1069,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
                 // A graphic reference keeps the result on its own first page and leaves it
                 // graphic. Any other reference converts the result to text. The null-conditionals
                 // return null when no document model or layout model exists.
-                var pageNumberToRestrictTo = referenceLocation is PDFGraphicLocation
-                                                                        ? (int?)((PDFGraphicLocation)referenceLocation).FirstPage
+                var pageNumberToRestrictTo = referenceLocation is IPDFGraphicLocation
+                                                                        ? (int?)((IPDFGraphicLocation)referenceLocation).FirstPage
                                                                         : null;
 
                 var currentLocation = DocumentViewLayoutModel?.GetGraphicLocationClippedToPageFromLogicalPoint(pageNumberToRestrictTo, point);
                 if (currentLocation != null)
                 {
-                    if (!(referenceLocation is PDFGraphicLocation))
+                    if (!(referenceLocation is IPDFGraphicLocation))
                     {
-                        currentLocation = DocumentModel?.GetTextLocationFromGraphicLocation((PDFGraphicLocation)currentLocation);
+                        currentLocation = DocumentModel?.GetTextLocationFromGraphicLocation((IPDFGraphicLocation)currentLocation);
                     }
                 }
                 return currentLocation;
@@ -922,11 +1086,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             }
         }
 
-        string IPDFDocumentViewer.GetText(PDFLocation location)
+        string IPDFDocumentViewer.GetText(IPDFLocation location)
         {
-            if (location is PDFTextLocation)
+            if (location is IPDFTextLocation)
             {
-                return DocumentModel.GetText(location as PDFTextLocation);
+                return DocumentModel.GetText(location as IPDFTextLocation);
             }
             else
             {
@@ -965,18 +1129,66 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             return new Rect(topLeft, bottomRight);
         }
 
+        AnnotationBounds IPDFDocumentViewer.GetCaretBounds(IPDFTextLocation location)
+        {
+            // An empty (caret) location gives the rectangle of the character at its index.
+            return ((IPDFDocumentViewer)this).GetAnnotationBounds(location);
+        }
+
+        void IPDFDocumentViewer.SetCaret(IPDFTextLocation location, bool makeVisible, bool rememberPositionOnly)
+        {
+            if (location == null) return;
+
+            if (makeVisible) MakeLocationVisible(location);
+            var bounds = GetAnnotationBounds(location);
+            HorizontalCaratPosition = bounds.Left;
+            VerticalCaretPosition   = bounds.Top;
+            DocumentViewerHost.InputOperationsManager?.SetCaret(location, rememberPositionOnly);
+        }
+
+        /// <summary>
+        /// Shift+click extends the free selection when there is one, otherwise the span from the
+        /// caret.
+        /// </summary>
+        ILocation IPDFDocumentViewer.LocationToBeExpandedOnShift()
+        {
+            return DocumentViewerHost?.AnnotationManager.FreeSelection?.Location
+                ?? DocumentViewerHost?.InputOperationsManager?.CaretLocation;
+        }
+
+        /// <summary>
+        /// Scrolls the bookmark's page to the top of the view.
+        /// </summary>
+        public void BookmarkControl_BookmarkSelected(PdfBookmark bookmark)
+        {
+            if (bookmark == null || DocumentModel == null) return;
+            ShowPageTop(bookmark.Page);
+        }
+
         #endregion
 
         #region ITextMatchViewer Members
 
-        void ITextMatchViewer.ShowTextMatch(Location location)
+        void ITextMatchViewer.ShowTextMatch(ILocation location)
         {
             // Only text matches are selected, and other location kinds are ignored.
-            var pdfLocation = location as PDFTextLocation;
+            var pdfLocation = location as IPDFTextLocation;
             if (pdfLocation != null)
             {
+                MakeLocationVisible(pdfLocation);
                 DocumentViewerHost.SelectLocation(location);
 
+            }
+        }
+
+        /// <summary>
+        /// Clears the shown match (the free selection that ShowTextMatch made).
+        /// </summary>
+        public void ClearSelection()
+        {
+            if (DocumentViewerHost?.AnnotationManager.FreeSelection != null)
+            {
+                DocumentViewerHost.AnnotationManager.FreeSelection = null;
             }
         }
 
@@ -1008,7 +1220,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             }
             var zoomFactor = DocumentViewerHost.ZoomFactor;
  
-            var extent = PDFControl.GetDocumentExtent();
+            var extent = SizeConverter.Convert(PDFControl.GetDocumentExtent());
 
             if (extent.IsEmpty)
             {
@@ -1022,7 +1234,267 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             DocumentExtent       = extent;
         }
 
-        double IDocumentViewer.MinWidth { get => this.MinWidth; set => this.MinWidth = value; }
-        double IDocumentViewer.MaxWidth { get => this.MaxWidth; set => this.MaxWidth = value; }
+        private static void OnDefaultWidthChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var viewer = (PDFDocumentViewer)d;
+            if (viewer.DocumentViewerHost != null)
+            {
+                DocumentViewerWidthSetting.SetValue(viewer.DocumentViewerHost.Session.ApplicationSession, ((GridLength)e.NewValue).Value);
+            }
+        }
+
+        #region IPopoverInfo
+
+        /// <summary>
+        /// Converts a rectangle in document coordinates to viewer coordinates, then asks for a
+        /// popover position beside the right edge of the viewer.
+        /// </summary>
+        FloatingPosition? IPopoverInfo.GetFloatingPositionForPopover(Size desiredSize, System.Windows.Rect relativeToRectangle)
+        {
+            if (relativeToRectangle.Y.IsInfinityOrNan())
+            {
+                relativeToRectangle = new System.Windows.Rect(ActualWidth, 0, 10, 10);
+            }
+            else
+            {
+                relativeToRectangle.Offset(-DocumentViewerHost.HorizontalScrollOffset,
+                    -DocumentViewerHost.VerticalScrollOffset);
+
+                relativeToRectangle.Scale(DocumentViewerHost.ZoomFactor, DocumentViewerHost.ZoomFactor);
+            }
+
+            if (relativeToRectangle.X.IsInfinityOrNan())
+            {
+                relativeToRectangle = new System.Windows.Rect(ActualWidth, relativeToRectangle.Y, 10, 10);
+            }
+
+            relativeToRectangle.Y = relativeToRectangle.Y.AtLeast(0).AtMost(RenderSize.Height);
+            relativeToRectangle.X = relativeToRectangle.X.AtLeast(ActualWidth).AtMost(RenderSize.Width);
+
+            // If positioning throws, the result is null, which means no floating position.
+            try
+            {
+                return FloatingPosition.GetPositionForRelativeWindow(this, relativeToRectangle, desiredSize, 5);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        #endregion
+
+        #region Supplementary panes (bookmarks, search)
+
+        /// <summary>
+        /// Whether the bookmark pane left of the document is shown.
+        /// </summary>
+        public bool ShowBookmarkControl
+        {
+            get { return (bool)GetValue(ShowBookmarkControlProperty); }
+            set { SetValue(ShowBookmarkControlProperty, value); }
+        }
+
+        private void ShowBookmarkControlChanged()
+        {
+            if (DocumentViewerHost == null) return;
+
+            // The bookmark pane uses a fixed 220-pixel column while shown and collapses to a
+            // zero-width star column when hidden.
+            if (ShowBookmarkControl)
+            {
+                UpdateBookmarkControl(PDFControl.Document);
+                DocumentViewerHost.LeftSupplementaryContentWidth = 220;
+                DocumentViewerHost.LeftSupplementaryContentColumnType = GridUnitType.Pixel;
+                DocumentViewerHost.LeftSupplementaryContentSplitterVisibility = Visibility.Visible;
+            }
+            else
+            {
+                DocumentViewerHost.LeftSupplementaryContentWidth = 0;
+                DocumentViewerHost.LeftSupplementaryContentColumnType = GridUnitType.Star;
+                DocumentViewerHost.LeftSupplementaryContentSplitterVisibility = Visibility.Collapsed;
+            }
+        }
+
+        private PDFBookmarkControl ConnectedBookmarkControl;
+
+        /// <summary>
+        /// Gives the document's bookmarks to the host's bookmark pane and follows its selection.
+        /// </summary>
+        private void UpdateBookmarkControl(IPdfNativeDocument pdfDocument)
+        {
+            if (!(DocumentViewerHost?.LeftSupplementaryContent is PDFBookmarkControl bookmarkControl)) return;
+
+            if (ConnectedBookmarkControl != bookmarkControl)
+            {
+                if (ConnectedBookmarkControl != null) ConnectedBookmarkControl.BookmarkSelected -= BookmarkControl_BookmarkSelected;
+                bookmarkControl.BookmarkSelected += BookmarkControl_BookmarkSelected;
+                ConnectedBookmarkControl = bookmarkControl;
+            }
+
+            if (pdfDocument != null)
+            {
+                bookmarkControl.UpdateBookmarks(pdfDocument.GetBookmarks());
+            }
+
+            // Applies a ShowBookmarkControl set before the host was known.
+            if (ShowBookmarkControl && DocumentViewerHost.LeftSupplementaryContentWidth <= 0)
+            {
+                ShowBookmarkControlChanged();
+            }
+        }
+
+        /// <summary>
+        /// Whether the search pane right of the document is shown.
+        /// </summary>
+        public bool ShowSearchDialog
+        {
+            get { return (bool)GetValue(ShowSearchDialogProperty); }
+            set { SetValue(ShowSearchDialogProperty, value); }
+        }
+
+        private void ShowSearchDialogChanged()
+        {
+            if (DocumentViewerHost == null) return;
+
+            if (ShowSearchDialog)
+            {
+                if (DocumentViewerHost.RightSupplementaryContent is TextSearchDialog searchDialog)
+                {
+                    if (searchDialog.UiService == null)
+                    {
+                        searchDialog.UiService = DocumentViewerHost.UiService;
+                    }
+
+                    // Attached each time the pane is shown and detached when it is hidden.
+                    searchDialog.OnHideDialog += SearchDialog_Hide;
+                }
+
+                // The search pane uses a fixed 285-pixel column while shown and collapses to a
+                // zero-width star column when hidden.
+                DocumentViewerHost.RightSupplementaryContentWidth = 285;
+                DocumentViewerHost.RightSupplementaryContentColumnType = GridUnitType.Pixel;
+                DocumentViewerHost.RightSupplementaryContentSplitterVisibility = Visibility.Visible;
+            }
+            else
+            {
+                if (DocumentViewerHost.RightSupplementaryContent is TextSearchDialog searchDialog)
+                {
+                    searchDialog.OnHideDialog -= SearchDialog_Hide;
+
+                    // The current match's highlight does not outlive the pane.
+                    var currentHit = searchDialog.CurrentHit;
+                    if (currentHit != null && DocumentViewerHost.AnnotationManager.FreeSelection != null && currentHit.Location == DocumentViewerHost.AnnotationManager.FreeSelection.Location)
+                    {
+                        ClearSelection();
+                    }
+                }
+
+                DocumentViewerHost.RightSupplementaryContentWidth = 0;
+                DocumentViewerHost.RightSupplementaryContentColumnType = GridUnitType.Star;
+                DocumentViewerHost.RightSupplementaryContentSplitterVisibility = Visibility.Collapsed;
+            }
+        }
+
+        private void SearchDialog_Hide()
+        {
+            ShowSearchDialog = false;
+        }
+
+        /// <summary>
+        /// Tells the search pane that the selection changed (after a mouse selection).
+        /// </summary>
+        public void OnSearchSelectionChanged()
+        {
+            if (DocumentViewerHost?.RightSupplementaryContent is TextSearchDialog searchDialog)
+            {
+                searchDialog.OnSelectionChanged();
+            }
+        }
+
+        #endregion
+
+        #region Show all quotations and debug overlays
+
+        /// <summary>
+        /// Whether every quotation of the document is highlighted; kept as an application setting.
+        /// </summary>
+        public bool ShowAllQuotations
+        {
+            get { return (bool)GetValue(ShowAllQuotationsProperty); }
+            set { SetValue(ShowAllQuotationsProperty, value); }
+        }
+
+        private void OnShowAllQuotationsChanged(bool showAllQuotations)
+        {
+            if (DocumentViewerHost == null)
+                return;
+
+            DocumentViewerHost.Session.ApplicationSession.SetSetting(ShowAllQuotationsPDFSetting, showAllQuotations);
+            DocumentViewerHost.AnnotationManager.ShowAllQuotations = showAllQuotations;
+        }
+
+        private bool _ShowAllCharacterRectangles;
+        private bool _ShowAllLinebreakRectangles;
+        private bool _ShowAllParagraphs;
+
+        /// <summary>
+        /// Debug overlay: the rectangle of every character of the pages.
+        /// </summary>
+        public bool ShowAllCharacterRectangles
+        {
+            get { return _ShowAllCharacterRectangles; }
+            set { _ShowAllCharacterRectangles = value; UpdateDebugOverlays(); OnPropertyChanged(nameof(ShowAllCharacterRectangles)); }
+        }
+
+        /// <summary>
+        /// Debug overlay: the line breaks the page model found.
+        /// </summary>
+        public bool ShowAllLinebreakRectangles
+        {
+            get { return _ShowAllLinebreakRectangles; }
+            set { _ShowAllLinebreakRectangles = value; UpdateDebugOverlays(); OnPropertyChanged(nameof(ShowAllLinebreakRectangles)); }
+        }
+
+        /// <summary>
+        /// Debug overlay: the paragraphs the page model found.
+        /// </summary>
+        public bool ShowAllParagraphs
+        {
+            get { return _ShowAllParagraphs; }
+            set { _ShowAllParagraphs = value; UpdateDebugOverlays(); OnPropertyChanged(nameof(ShowAllParagraphs)); }
+        }
+
+        /// <summary>
+        /// The page elements draw the overlays; they are told the flags and redrawn.
+        /// </summary>
+        private void UpdateDebugOverlays()
+        {
+            foreach (var element in PDFControl.Elements)
+            {
+                element.ShowAllCharacterRectangles = ShowAllCharacterRectangles;
+                element.ShowAllLinebreakRectangles = ShowAllLinebreakRectangles;
+                element.ShowAllParagraphs          = ShowAllParagraphs;
+                element.InvalidateVisual();
+            }
+        }
+
+        /// <summary>
+        /// The text clusters (lines, words) the page model found, page by page; null without a
+        /// document.
+        /// </summary>
+        public string Debug_GetTextClusterReport()
+        {
+            if (DocumentModel == null) return null;
+
+            var sb = new StringBuilder();
+            foreach (var page in DocumentModel.Pages)
+            {
+                page.Debug_GetClusterReport(sb);
+            }
+            return sb.ToString();
+        }
+
+        #endregion
     }
 }
