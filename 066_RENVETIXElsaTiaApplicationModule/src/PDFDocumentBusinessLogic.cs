@@ -409,7 +409,7 @@ public class PDFDocumentBusinessLogic : StandardDocumentBusinessLogic, StandardD
                 {
                     if(string.IsNullOrEmpty(selectedText))
                     {
-                        dialog.ActivateSearchDialog(performImmediateSearch: false);
+                        dialog.ActivateSearchDialog(performImmediaseSearch: false);
                     }
                     else
                     {

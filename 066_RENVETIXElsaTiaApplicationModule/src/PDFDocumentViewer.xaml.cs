@@ -1157,12 +1157,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
         }
 
         /// <summary>
-        /// Scrolls the bookmark's page to the top of the view.
+        /// Scrolls the bookmark's page to the top of the view. The bookmark holds the zero-based
+        /// page index (-1 when its destination is unresolved, which ShowPageTop ignores).
         /// </summary>
         public void BookmarkControl_BookmarkSelected(PdfBookmark bookmark)
         {
             if (bookmark == null || DocumentModel == null) return;
-            ShowPageTop(bookmark.Page);
+            ShowPageTop(bookmark.Page + 1);
         }
 
         #endregion
@@ -1206,6 +1207,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             // This requires the host's scroll and zoom manager to be a PDFScrollAndZoomManager,
             // since the cast throws otherwise.
             PDFControl.EnableElementsInViewport(new Rect(offsetX, offsetY, width, height));
+            // The host has its panes now: the bookmark pane gets the document's bookmarks.
+            UpdateBookmarkControl(PDFControl.Document);
             ((PDFScrollAndZoomManager)DocumentViewerHost.ScrollAndZoomManager).ZoomFitToWidth();
         }
 
@@ -1303,10 +1306,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             // zero-width star column when hidden.
             if (ShowBookmarkControl)
             {
-                UpdateBookmarkControl(PDFControl.Document);
                 DocumentViewerHost.LeftSupplementaryContentWidth = 220;
                 DocumentViewerHost.LeftSupplementaryContentColumnType = GridUnitType.Pixel;
                 DocumentViewerHost.LeftSupplementaryContentSplitterVisibility = Visibility.Visible;
+                UpdateBookmarkControl(PDFControl.Document);
             }
             else
             {

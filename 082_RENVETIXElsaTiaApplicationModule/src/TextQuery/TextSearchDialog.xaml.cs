@@ -195,13 +195,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery
 		// - API ------------------------------------------------------------------------------------
 
 		/// <summary>
-		/// Focuses the search box; with <paramref name="performImmediateSearch"/> the term in it is
-		/// searched at once, otherwise the current match (if any) is shown again.
+		/// Focuses the search box; with <paramref name="performImmediaseSearch"/> the term in it is
+		/// searched at once, otherwise the current match (if any) is shown again. (The parameter
+		/// keeps the name its callers give it.)
 		/// </summary>
-		public void ActivateSearchDialog(bool performImmediateSearch)
+		public void ActivateSearchDialog(bool performImmediaseSearch)
 		{
 			FocusSearchBox();
-			if (performImmediateSearch && !string.IsNullOrEmpty(Configuration.SearchTerm))
+			if (performImmediaseSearch && !string.IsNullOrEmpty(Configuration.SearchTerm))
 			{
 				PerformSearch();
 			}
@@ -240,7 +241,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery
 		}
 
 		/// <summary>
-		/// Shows or hides the replace row (only where replacing is allowed).
+		/// Shows or hides the replace row (only where replacing is allowed); the viewer calls it when
+		/// its edit mode changes while the pane is open.
 		/// </summary>
 		public void EnableReplace(bool enable)
 		{
@@ -436,12 +438,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery
 
 		// - Replace --------------------------------------------------------------------------------
 
+		/// <summary>
+		/// The replace row shows while the viewer edits a document that may be changed.
+		/// </summary>
 		private void UpdateReplaceState()
 		{
-			if (!IsReplaceAllowed)
-			{
-				IsReplaceVisible = false;
-			}
+			IsReplaceVisible = IsReplaceAllowed && IsViewerInEditMode;
 			OnPropertyChanged(nameof(CanReplace));
 		}
 
