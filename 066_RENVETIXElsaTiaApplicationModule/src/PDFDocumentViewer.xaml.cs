@@ -323,7 +323,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             // AnnotationBounds.Invalid rather than an exception.
             if (!PDFControl.IsDocumentLoaded()) return AnnotationBounds.Invalid;
 
-            var pdfLocation = location as IPDFLocation;
+            var pdfLocation = location as PDFLocation;
             return pdfLocation != null ? ((IPDFDocumentViewer)this).GetAnnotationBounds(pdfLocation) : AnnotationBounds.Invalid;
         }
 
@@ -549,7 +549,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             // Graphic locations have no text caret, so they are ignored.
             if (!(location is IPDFTextLocation)) return null;
 
-            var newLocation = DocumentModel.GetLocationRight((IPDFTextLocation)location);
+            var newLocation = DocumentModel.GetLocationRight((PDFTextLocation)location);
             if (newLocation != null)
             {
                 MakeLocationVisible(newLocation);
@@ -562,7 +562,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
         {
             if (!(location is IPDFTextLocation)) return null;
 
-            var newLocation = DocumentModel.GetLocationLeft((IPDFTextLocation)location);
+            var newLocation = DocumentModel.GetLocationLeft((PDFTextLocation)location);
             if (newLocation != null)
             {
                 MakeLocationVisible(newLocation);
@@ -577,7 +577,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
 
             // HorizontalCaratPosition is not updated on vertical moves, so the column survives
             // passing through shorter lines.
-            var newLocation = DocumentModel.GetLocationAbove((IPDFTextLocation)location, HorizontalCaratPosition);
+            var newLocation = DocumentModel.GetLocationAbove((PDFTextLocation)location, HorizontalCaratPosition);
             if (newLocation != null)
             {
                 MakeLocationVisible(newLocation);
@@ -592,7 +592,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
         {
             if (!(location is IPDFTextLocation)) return null;
 
-            var newLocation = DocumentModel.GetLocationUnderneath((IPDFTextLocation)location, HorizontalCaratPosition);
+            var newLocation = DocumentModel.GetLocationUnderneath((PDFTextLocation)location, HorizontalCaratPosition);
             if (newLocation != null)
             {
                 MakeLocationVisible(newLocation);
@@ -672,7 +672,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
         {
             // The location must be a PDFTextLocation, because the direct cast throws for any other
             // kind. The same holds for the other Ctrl, line and document moves below.
-            var newLocation = DocumentModel.GetLocationNextWord((IPDFTextLocation)location);
+            var newLocation = DocumentModel.GetLocationNextWord((PDFTextLocation)location);
             if (newLocation != null)
             {
                 MakeLocationVisible(newLocation);
@@ -683,7 +683,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
 
         public ILocation MoveCaretCtrlLeft(ILocation location, ILocation selectionToBeExtended)
         {
-            var newLocation = DocumentModel.GetLocationPreviousWord((IPDFTextLocation)location);
+            var newLocation = DocumentModel.GetLocationPreviousWord((PDFTextLocation)location);
             if (newLocation != null)
             {
                 MakeLocationVisible(newLocation);
@@ -694,7 +694,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
 
         public ILocation MoveCaretToEndOfLine(ILocation caretLocation, ILocation selectionToBeExtended)
         {
-            var newLocation = DocumentModel.GetLocationEndLine((IPDFTextLocation) caretLocation);
+            var newLocation = DocumentModel.GetLocationEndLine((PDFTextLocation) caretLocation);
             if (newLocation != null)
             {
                 MakeLocationVisible(newLocation);
@@ -705,7 +705,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
 
         public ILocation MoveCaretToEndOfDocument(ILocation caretLocation, ILocation selectionToBeExtended)
         {
-            var newLocation   = DocumentModel.GetLocationEndOfDocument((IPDFTextLocation) caretLocation);
+            var newLocation   = DocumentModel.GetLocationEndOfDocument((PDFTextLocation) caretLocation);
             var rect          = DocumentViewLayoutModel.GetLastLogicalRectangle();
             var viewportSize  = Viewport.Height;
             // This scrolls so the bottom of the last page meets the viewport bottom. For example,
@@ -722,7 +722,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
 
         public ILocation MoveCaretToBeginOfLine(ILocation caretLocation, ILocation selectionToBeExtended)
         {
-            var newLocation = DocumentModel.GetLocationBeginOfLine((IPDFTextLocation)caretLocation);
+            var newLocation = DocumentModel.GetLocationBeginOfLine((PDFTextLocation)caretLocation);
             // The horizontal scroll resets to the left edge whether or not a line start is found.
             DocumentViewerHost.ScrollAndZoomManager.SetHorizontalOffset(0);
             if (newLocation != null)
@@ -734,7 +734,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
 
         public ILocation MoveCaretToBeginOfDocument(ILocation caretLocation, ILocation selectionToBeExtended)
         {
-            var newLocation = DocumentModel.GetLocationBeginOfDocument((IPDFTextLocation)caretLocation);
+            var newLocation = DocumentModel.GetLocationBeginOfDocument((PDFTextLocation)caretLocation);
             if (newLocation != null)
             {
                 MakeLocationVisible(newLocation);
@@ -932,7 +932,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
 
         public void SetCaret(IPDFTextLocation location)
         {
-            var pdfLocation = location as IPDFTextLocation;
+            var pdfLocation = location as PDFTextLocation;
             if (pdfLocation == null) return;
 
             var bounds = GetAnnotationBounds(pdfLocation);
@@ -958,11 +958,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             Rect[] rects;
             double pageTop, pageBottom;
             AnnotationBounds result;
-            if (location is IPDFGraphicLocation)
+            if (location is PDFGraphicLocation)
             {
                 // A graphic location yields exactly one rectangle, converted on its first page.
                 // Its end point is converted using the last page.
-                var pdfGraphicLocation = DocumentModel.Normalize(location as IPDFGraphicLocation);
+                var pdfGraphicLocation = DocumentModel.Normalize(location as PDFGraphicLocation);
                 var rectmed = new Rect(new Point(pdfGraphicLocation.X1, pdfGraphicLocation.Y1), new Point(pdfGraphicLocation.X2, pdfGraphicLocation.Y2));
 
                 rectCollection.AddRange(DocumentViewLayoutModel.ConvertWinPDFToLogical(new Rect[] { rectmed }, location.FirstPage));
@@ -972,7 +972,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             }
             else // PDFTextLocation
             {
-                var pdfTextLocation = DocumentModel.Normalize(location as IPDFTextLocation);
+                var pdfTextLocation = DocumentModel.Normalize(location as PDFTextLocation);
                 var firstPage = DocumentModel.GetPage(location.FirstPage);
                 var lastPage = DocumentModel.GetPage(location.LastPage);
                 var firstIndex = pdfTextLocation.FirstIndex;
@@ -1059,7 +1059,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
                 IPDFLocation currentLocation = ((IPDFDocumentViewer)this).GetGraphicLocationFromLogicalPoint(point);
                 if (currentLocation != null)
                 {
-                    var convertedLocation = DocumentModel?.GetTextLocationFromGraphicLocation((IPDFGraphicLocation)currentLocation);
+                    var convertedLocation = DocumentModel?.GetTextLocationFromGraphicLocation((PDFGraphicLocation)currentLocation);
                     if (convertedLocation != null) currentLocation = convertedLocation;
                 }
                 return currentLocation;
@@ -1069,16 +1069,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
                 // A graphic reference keeps the result on its own first page and leaves it
                 // graphic. Any other reference converts the result to text. The null-conditionals
                 // return null when no document model or layout model exists.
-                var pageNumberToRestrictTo = referenceLocation is IPDFGraphicLocation
-                                                                        ? (int?)((IPDFGraphicLocation)referenceLocation).FirstPage
+                var pageNumberToRestrictTo = referenceLocation is PDFGraphicLocation
+                                                                        ? (int?)((PDFGraphicLocation)referenceLocation).FirstPage
                                                                         : null;
 
                 var currentLocation = DocumentViewLayoutModel?.GetGraphicLocationClippedToPageFromLogicalPoint(pageNumberToRestrictTo, point);
                 if (currentLocation != null)
                 {
-                    if (!(referenceLocation is IPDFGraphicLocation))
+                    if (!(referenceLocation is PDFGraphicLocation))
                     {
-                        currentLocation = DocumentModel?.GetTextLocationFromGraphicLocation((IPDFGraphicLocation)currentLocation);
+                        currentLocation = DocumentModel?.GetTextLocationFromGraphicLocation((PDFGraphicLocation)currentLocation);
                     }
                 }
                 return currentLocation;
@@ -1088,9 +1088,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
 
         string IPDFDocumentViewer.GetText(IPDFLocation location)
         {
-            if (location is IPDFTextLocation)
+            if (location is PDFTextLocation)
             {
-                return DocumentModel.GetText(location as IPDFTextLocation);
+                return DocumentModel.GetText(location as PDFTextLocation);
             }
             else
             {
@@ -1173,7 +1173,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
         void ITextMatchViewer.ShowTextMatch(ILocation location)
         {
             // Only text matches are selected, and other location kinds are ignored.
-            var pdfLocation = location as IPDFTextLocation;
+            var pdfLocation = location as PDFTextLocation;
             if (pdfLocation != null)
             {
                 MakeLocationVisible(pdfLocation);
