@@ -61,6 +61,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery
 			DataContext = this;
 			CreateCommands();
 			InitializeComponent();
+			TextSearchBox.ToolTip = RENVETIX.ElsaTia.I18N.UiStrings.TextSearchDialog__Enter_Search_Expression〳Colon〵.UiString();
 		}
 
 		private void CreateCommands()
