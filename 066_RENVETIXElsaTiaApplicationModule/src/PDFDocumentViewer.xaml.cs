@@ -343,6 +343,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             Contract.RequiresNotNull(source, "source");
             Document = (Document)source;
 
+            // The opening service has normally built the model already (InitializeDocumentModel).
+            // The control reads its pages when the document is given to it, so it comes first.
+            if (DocumentModel == null && !InitializeDocumentModel(DocumentViewerHost.Session, Document))
+            {
+                return;
+            }
+            PDFControl.PdfDocumentWithLocations = DocumentModel;
+
             // DocumentViewerHost must be set before loading, since its Session supplies the
             // content.
             var mediaAccess = DocumentViewerHost.Session.GetContentReadAccess(Document.Medium);
@@ -353,13 +361,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             // so we give the pdf document to the control separately:
             PDFControl.Session  = DocumentViewerHost.Session;
             PDFControl.Document = pdfDocument;
-
-            // The opening service has normally built the model already (InitializeDocumentModel).
-            if (DocumentModel == null && !InitializeDocumentModel(DocumentViewerHost.Session, Document))
-            {
-                return;
-            }
-            PDFControl.PdfDocumentWithLocations = DocumentModel;
 
             // The layout model needs both the page model and the control that holds the document.
             // It must exist before SetDocumentExtent and every coordinate conversion.
@@ -1475,6 +1476,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
         {
             foreach (var element in PDFControl.Elements)
             {
+                // The overlays are computed from the element's page model.
+                element.PdfPage ??= DocumentModel?.GetPage(element.PageNumber);
                 element.ShowAllCharacterRectangles = ShowAllCharacterRectangles;
                 element.ShowAllLinebreakRectangles = ShowAllLinebreakRectangles;
                 element.ShowAllParagraphs          = ShowAllParagraphs;
