@@ -214,7 +214,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia
             if (unboxedBaseValue < 0)
                 return 0L;
 
-            var timelineSize = (long)Math.Max( content.TimelineSize, content.ViewportSize ).Floor();
+            var timelineSize = (long)Math.Floor( Math.Max( content.TimelineSize, content.ViewportSize ) );
             var marginAnnotationsSize = (long)content.MarginAnnotationsSize;
             // For example, DocumentLength 500, TimelineSize 812.6, ViewportSize 640 and
             // MarginAnnotationsSize 300 give 812.

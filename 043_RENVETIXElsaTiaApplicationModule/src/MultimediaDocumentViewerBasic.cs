@@ -6,13 +6,11 @@ using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Coordinatio
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Internals;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.MediaKit;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Players;
-using RENVETIX.ElsaTia.Business.Settings;
 using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Construction;
 using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Descriptions;
 using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Preview;
 using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Preview.Audio;
 using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Preview.Video;
-using RENVETIX.ElsaTia.Cnt.CommandGroups;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.CoreFramework;
@@ -36,8 +34,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Threading;
-using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Controls.Timeline;
-using RENVETIX.ElsaTia.Model.Core.SessionAttributes;
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia;
 #region ShellMMDocumentViewer
 #endregion
@@ -611,6 +607,10 @@ public abstract partial class MultimediaDocumentViewerBasic : Control, IBasicDoc
     AutoScroll(MultimediaContent.SeekPosition);
   }
   private void OnLoaded(object sender, RoutedEventArgs e) => SetFocus();
+  /// <summary>
+  /// Takes the keyboard focus, so the player's key bindings reach this viewer.
+  /// </summary>
+  private void SetFocus() => Focus();
   protected override void OnMouseDown(MouseButtonEventArgs e) {
     base.OnMouseDown(e);
     if (e.Handled == false) SetFocus();
@@ -640,7 +640,7 @@ public abstract partial class MultimediaDocumentViewerBasic : Control, IBasicDoc
   private void OnContentContainerMouseDown(object sender, MouseButtonEventArgs e) {
     // A left click that nothing else handled toggles pause and play.
     if(e.Handled || e.ChangedButton!=MouseButton.Left) return;
-    PlayerBusinessLogic.PausePlayCommand.Execute(null);
+    ((ICommand)PlayerBusinessLogic.PausePlayCommand).Execute(null);
   }
 
   #endregion Overrides

@@ -6,7 +6,6 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Controls;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Players;
-using RENVETIX.ElsaTia.BusinessFramework.Miscellaneous;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.Settings;
@@ -80,10 +79,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Interna
 		{
 			// Property observer commands re-check CanExecute when Player or its State changes, so
 			// the buttons follow play, pause and stop.
-			PausePlayCommand = this.CreatePropertyObserverCommand(source => source.Player, PausePlay_CanExecute, PausePlay_Execute, subject => subject.State);
-			StopCommand = this.CreatePropertyObserverCommand(source => source.Player, Stop_CanExecute, Stop_Execute, subject => subject.State);
-			PlayCommand = this.CreatePropertyObserverCommand(source => source.Player, Play_CanExecute, Play_Execute, subject => subject.State);
-			PauseCommand = this.CreatePropertyObserverCommand(source => source.Player, Pause_CanExecute, Pause_Execute, subject => subject.State);
+			PausePlayCommand = this.CreatePropertyObserverCommand(PausePlay_CanExecute, PausePlay_Execute, source => source.Player, subject => subject.State);
+			StopCommand = this.CreatePropertyObserverCommand(Stop_CanExecute, Stop_Execute, source => source.Player, subject => subject.State);
+			PlayCommand = this.CreatePropertyObserverCommand(Play_CanExecute, Play_Execute, source => source.Player, subject => subject.State);
+			PauseCommand = this.CreatePropertyObserverCommand(Pause_CanExecute, Pause_Execute, source => source.Player, subject => subject.State);
 
 			// Re-evaluated when player state or media length change, since the jump target depends
 			// on both.
@@ -98,9 +97,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Interna
 
 			FastForwardNumberCommand = this.CreateBindingObserverCommand(FastForwardNumber_CanExecute, FastForwardNumber_Execute, source => source.Player.State, source => source.MultimediaContent.DocumentLength);
 
-			MuteUnmuteCommand = this.CreatePropertyObserverCommand(source => source.Player, MuteUnmute_CanExecute, MuteUnmute_Execute, subject => subject.State);
+			MuteUnmuteCommand = this.CreatePropertyObserverCommand(MuteUnmute_CanExecute, MuteUnmute_Execute, source => source.Player, subject => subject.State);
 
-			PlaybackRateNormalCommand = this.CreatePropertyObserverCommand(source => source.Player, PlaybackRateNormal_CanExecute, PlaybackRateNormal_Execute, subject => subject.SupportsPlaybackRate);
+			PlaybackRateNormalCommand = this.CreatePropertyObserverCommand(PlaybackRateNormal_CanExecute, PlaybackRateNormal_Execute, source => source.Player, subject => subject.SupportsPlaybackRate);
 			PlaybackRateUpCommand = this.CreateBindingObserverCommand(PlaybackRateUp_CanExecute, PlaybackRateUp_Execute, source => source.Player.SupportsPlaybackRate, source => source.Player.FastestSupportedPlaybackRate);
 			PlaybackRateDownCommand = this.CreateBindingObserverCommand(PlaybackRateDown_CanExecute, PlaybackRateDown_Execute, source => source.Player.SupportsPlaybackRate, source => source.Player.SlowestSupportedPlaybackRate);
 		}

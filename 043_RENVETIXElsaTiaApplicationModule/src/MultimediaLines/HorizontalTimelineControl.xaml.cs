@@ -119,7 +119,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Multime
                 // 40 wide, the offset is 100 - 20 - 0.6 = 79.4.
                 PositionIndicatorPopup.HorizontalOffset = mousePoint.X - positionIndicator.ActualWidth / 2 - 0.6;
                 PositionIndicatorPopup.VerticalOffset = ContainerGrid.ActualHeight - 4;
-                positionIndicator.Position = positionAtMouse;
+                positionIndicator.Position = (int)positionAtMouse;
             }
         }
 

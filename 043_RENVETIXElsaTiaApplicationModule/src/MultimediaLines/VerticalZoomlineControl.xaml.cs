@@ -88,7 +88,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Multime
             {
                 // The popup moves only vertically, 6 units above the pointer.
                 PositionIndicatorPopup.VerticalOffset = mousePoint.Y - 6;
-                positionIndicator.Position = positionAtMouse;
+                positionIndicator.Position = (int)positionAtMouse;
             }
 
             // While the left mouse button is pressed, close the popup after the first move

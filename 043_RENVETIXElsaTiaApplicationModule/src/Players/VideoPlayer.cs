@@ -6,6 +6,8 @@ using MediaFoundation.EVR.Interfaces;
 using MediaFoundation.Multimedia;
 using WPFEVRPresenter;
 using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.MediaKit;
+using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Construction;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Players
 {
@@ -125,6 +127,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Players
             CustomAllocator.NewAllocatorFrame -= OnCustomAllocatorNewAllocatorFrame;
             CustomAllocator.NewAllocatorSurface -= OnCustomAllocatorNewAllocatorSurface;
             CustomAllocator = null;
+        }
+
+        /// <summary>
+        /// Audio and video branches; the video branch renders through this player's presenter.
+        /// </summary>
+        protected override TopologyBuilder CreateTopologyBuilder()
+        {
+            return new TopologyBuilder(new AudioStreamTopologyBuilder(), new CustomPresenterVideoStreamTopologyBuilder(IntPtr.Zero, this));
         }
 
         /// <summary>

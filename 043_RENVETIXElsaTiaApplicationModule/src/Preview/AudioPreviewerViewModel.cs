@@ -52,7 +52,7 @@ internal class AudioPreviewerViewModel : PreviewerViewModel
     /// </summary>
     protected override PlayerViewModel
             CreatePlayer(MultimediaContentHandle content)
-            => new AudioPlayerViewModel(Player.CreatePlayer<AudioPlayer>(), content);
+            => new AudioPlayerViewModel(Players.Player.CreatePlayer<AudioPlayer>(), content);
 
     /// <summary>
     /// Gets the audio player view model.

@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Documents.Viewer;
 using RENVETIX.ElsaTia.UI.Ribbons;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.UI.Viewer;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Services
 {
