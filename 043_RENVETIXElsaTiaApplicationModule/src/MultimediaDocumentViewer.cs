@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Controls;
 using RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Internals;
 using RENVETIX.ElsaTia.Common;
@@ -29,6 +31,21 @@ public abstract class MultimediaDocumentViewer : ContentControl, IDocumentViewer
     BasicViewer = basicViewer ?? throw new ArgumentNullException(nameof(basicViewer));
     Content = basicViewer;
     BasicViewer.PropertyChanged += OnBasicViewerPropertyChanged;
+    Resources["MultiMediaStatusBar".NlsNeutral()] = CreateStatusBar();
+  }
+
+  /// <summary>
+  /// The status bar that the document window takes from this viewer's resources: the elapsed
+  /// (or remaining) time and the length of the medium.
+  /// </summary>
+  private Fluent.StatusBar CreateStatusBar() {
+    var statusBar = new Fluent.StatusBar();
+    foreach (var path in new[] { "PlayerBusinessLogic.ElapsedOrRemainingPosition".NlsNeutral(), "PlayerBusinessLogic.Duration".NlsNeutral() }) {
+      var text = new TextBlock();
+      text.SetBinding(TextBlock.TextProperty, new Binding(path) { Source = BasicViewer });
+      statusBar.Items.Add(new StatusBarItem { Content = text });
+    }
+    return statusBar;
   }
 
   /// <summary>

@@ -38,6 +38,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia;
 #region ShellMMDocumentViewer
 #endregion
 #region MultimediaDocumentViewerBasic
+[System.Windows.Markup.ContentProperty("Content")]
 public abstract partial class MultimediaDocumentViewerBasic : Control, IBasicDocumentViewer, INotifyPropertyChanged, ITranscriptMultimediaSupport, ITranscriptSupport {
   public MultimediaDocumentViewerBasic() {
     DataContext = this;
