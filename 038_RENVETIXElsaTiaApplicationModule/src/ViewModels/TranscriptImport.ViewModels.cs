@@ -40,6 +40,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.ViewModels
       Host.PropertyChanged += Host_PropertyChanged;
     }
 
+    public DocumentViewerHostExtensionViewModel( DocumentViewerHost host, ITranscriptImportUiServiceProvider uiServiceProvider, UI.TranscriptNavigation.TranscriptNavigator navigator )
+      : base( host.Session, uiServiceProvider, navigator )
+    {
+      Host = host;
+      Host.PropertyChanged += Host_PropertyChanged;
+    }
+
     /// <summary>
     /// Only Source changes are handled. Document, derived state and the import command are
     /// refreshed together on the dispatcher thread. A Source that is not a Document sets Document

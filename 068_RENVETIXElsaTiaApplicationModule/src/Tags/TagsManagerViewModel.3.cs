@@ -233,6 +233,49 @@ public partial class TagsManagerViewModel : ManagerViewModel<Tag, TagGroup, Tags
     }
 
     /// <summary>
+    /// Tells the user why codes cannot be merged: smart codes depend on them. With one error the
+    /// message names that smart code and that code; with several, each name list is deduplicated
+    /// and joined one name per line. Errors of any other type are left out.
+    /// </summary>
+    private void ShowValidationErrors(IEnumerable<RENVETIX.ElsaTia.Model.BusinessModel.ValidationResult> results)
+    {
+        UiString text = UiString.Null;
+
+        if (results.Count() == 1)
+        {
+            if (results.First() is TagUsedInQueryError result)
+            {
+                text = UiStrings.TagContextMenu__The_smart_code_〳0〵_depends_on_the_code_〳1〵.UiString();
+                text = string.Format(text, result.SuperCodeName, result.CodeName).UiString();
+            }
+        }
+        else
+        {
+            var supers = new List<string>();
+            var subs = new List<string>();
+
+            foreach (var result in results)
+            {
+                if (result is TagUsedInQueryError r)
+                {
+                    if (!supers.Contains(r.SuperCodeName))
+                        supers.Add(r.SuperCodeName);
+
+                    if (!subs.Contains(r.CodeName))
+                        subs.Add(r.CodeName);
+                }
+            }
+
+            string superCodeList = string.Join(Environment.NewLine, supers);
+            string codeList = string.Join(Environment.NewLine, subs);
+            text = UiStrings.TagContextMenu__The_smart_codes_〳0〵_depend_on_the_code_〳1〵.UiString();
+            text = string.Format(text, superCodeList, codeList).UiString();
+        }
+
+        InteractionService.UiService.Inform(text, UiStrings.Global__Merge_Conflict_Detected.UiString());
+    }
+
+    /// <summary>
     /// Gets or sets the command used for merging codings.
     /// </summary>
     public ObserverCommand MergeCodingsCommand

@@ -55,6 +55,25 @@ public class CodingItem : INotifyPropertyChanged, IDisposable
     }
 
     /// <summary>
+    /// An existing code of the coding tool's list, applied to the coded locations or not, indented
+    /// by its level below folders and categories.
+    /// </summary>
+    public CodingItem(Tag tag, bool isLinked, int level, bool isReadonly, ProjectUiSession session, IUiService uiService)
+    {
+        Session = session;
+        UiService = uiService;
+        IsReadonly = isReadonly;
+        Tag = tag;
+        IsLinked = isLinked && tag != null;
+        Level = level;
+        _Title = tag?.Name;
+        _TruncatedTitle = _Title;
+
+        if (Tag != null)
+            PropertyChangedEventManager.AddHandler(Tag, Tag_PropertyChanged, string.Empty);
+    }
+
+    /// <summary>
     /// A suggested code that no applied code of the quotation matches by name.
     /// </summary>
     public CodingItem(SuggestedTag suggested) : this(suggested, null, false)
