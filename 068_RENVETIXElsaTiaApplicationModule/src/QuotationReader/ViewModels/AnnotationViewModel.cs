@@ -351,7 +351,7 @@ public class AnnotationViewModel : ViewModelBase, IDisposable
 	public void EditComment(Tag tag)
 	{
 		var session = this.Session as ProjectUiSession;
-		CommentaryControl.EditComment(tag, session, this.UiService, readonlyDisplay: true);
+		CommentaryControl.EditComment(tag, session, this.UiService, initParameters: (ref RENVETIX.ElsaTia.UI.Services.TextEditing.EditTextService.Parameters parameters) => parameters.OpenReadOnly = true);
 	}
 	#endregion Helper Methods
 

@@ -318,8 +318,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModel
       if (pSession == null || pSession.State == SessionState.ShuttingDown) { return; }
 
       this.UiService.ExecuteWork(
-        unitTitle: I18N.I18N.UiStrings.MarginViewModel__LinkTo__Execute_undoTitle.UiString(),
-        work: (wu) =>
+        false,
+        I18N.I18N.UiStrings.MarginViewModel__LinkTo__Execute_undoTitle.UiString(),
+        (wu) =>
         {
           var quotation = this.Context.Quotation;
           if (quotation == null)
@@ -343,7 +344,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModel
           var quotations = new List<Model.CoreModel.Quotation> { this.Context.Quotation };
 
           var action2 =
-            new CreateQuotationCodingAction(this.Session as ProjectSession, quotations, names);
+            new CreateQuotationCodingAction(this.Session as ProjectSession, quotations, names, false);
           action2.Execute(wu);
           return WorkUnit.WorkOutcome.Committed;
         });
@@ -377,7 +378,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModel
 
       var quotations = new List<Model.CoreModel.Quotation> { this.Context.Quotation };
 
-      var action2 = new CreateQuotationCodingAction(this.Session as ProjectSession, quotations, codenames);
+      var action2 = new CreateQuotationCodingAction(this.Session as ProjectSession, quotations, codenames, false);
       action2.Execute(wu);
     }
 
@@ -426,7 +427,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModel
 
         if (group == null)
         {
-          var action1 = new CreateNormalTagGroupAction(project: pSession);
+          var action1 = new CreateNormalTagGroupAction(pSession);
           action1.Name = groupName;
           group = action1.Execute(wu);
         }
@@ -504,8 +505,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModel
       LinkingInProgress = true;
 
       this.UiService.ExecuteWork(
-        unitTitle: I18N.I18N.UiStrings.MarginViewModel__Unlink__Execute_undoTitle.UiString(),
-        work: (wu) =>
+        false,
+        I18N.I18N.UiStrings.MarginViewModel__Unlink__Execute_undoTitle.UiString(),
+        (wu) =>
         {
           var action = new DeleteLinksAction(this.Session as ProjectSession, links);
           if (action.IsValid(wu))
@@ -532,8 +534,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModel
       LinkingInProgress = true;
 
       this.UiService.ExecuteWork(
-        unitTitle: I18N.I18N.UiStrings.MarginViewModel__Unlink__Execute_undoTitle2.UiString(),
-        work: (wu) =>
+        false,
+        I18N.I18N.UiStrings.MarginViewModel__Unlink__Execute_undoTitle2.UiString(),
+        (wu) =>
         {
           var action = new DeleteLinksAction(this.Session as ProjectSession, links);
           if (action.IsValid(wu))

@@ -321,7 +321,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.Views
             }
         }
 
-        private void AdvancedFilterModel_Refresh(object sender, RefreshEventArgs e)
+        private void AdvancedFilterModel_Refresh(object sender, RENVETIX.ElsaTia.UI.Filters.FilterViewModel.RefreshEventArgs e)
         {
             if (DataContext != null && DataContext is QuotationReaderListViewModel)
             {
