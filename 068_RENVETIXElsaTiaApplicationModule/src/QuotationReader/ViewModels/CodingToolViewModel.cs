@@ -418,7 +418,7 @@ internal sealed class CodingToolViewModel : INotifyPropertyChanged, IDisposable,
             return;
         }
 
-        AfterCoding(code ?? tag);
+        AfterCoding(code);
         UpdateSelectedItem = true;
     }
 
