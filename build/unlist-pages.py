@@ -17,6 +17,6 @@ def own_tag(line):
 
 path = os.path.join(os.path.dirname(os.path.abspath(__file__)), "excluded-files.txt")
 lines = [l for l in open(path, encoding="utf-8").read().split("\n") if l.strip()]
-kept = [l for l in lines if not (l.split("  #")[0].endswith(".xaml") and l.partition("  # ")[2].startswith(("CS", "MC3050")) or own_tag(l))]
+kept = [l for l in lines if not (l.split("  #")[0].endswith(".xaml") and (l.partition("  # ")[2].startswith("CS") or l.partition("  # ")[2].startswith("MC3050: its code-behind")) or own_tag(l))]
 open(path, "w", encoding="utf-8").write("\n".join(kept) + "\n")
 print(f"{len(lines) - len(kept)} page lines dropped")
