@@ -449,6 +449,15 @@ namespace RENVETIX.ElsaTia.I18N {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Add CO-OCCURS Operator to Smart Code Term.
+        /// </summary>
+        public static string QueryToolViewModel__Add_CO_OCCURS_Operator_to_Smart_Code_Term {
+            get {
+                return ResourceManager.GetString("QueryToolViewModel__Add_CO_OCCURS_Operator_to_Smart_Code_Term", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Add ENCLOSES Operator to Smart Code Term.
         /// </summary>
         public static string QueryToolViewModel__Add_ENCLOSES_Operator_to_Smart_Code_Term {

@@ -27,6 +27,16 @@ public class CloudViewControl : System.Windows.Controls.Control
     /// </summary>
     public event ItemDoubleClickedEventHandler ItemDoubleClicked;
 
+    /// <summary>
+    /// Handler of <see cref="CurrentItemChanged"/>.
+    /// </summary>
+    public delegate void CurrentItemChangedEventHandler(CloudItem item);
+
+    /// <summary>
+    /// Raised when a click selects a word, with that word, or with null when empty space is clicked.
+    /// </summary>
+    public event CurrentItemChangedEventHandler CurrentItemChanged;
+
     private static readonly Color[] DefaultPalette =
     {
         Color.FromRgb(0x1F, 0x4E, 0x79), Color.FromRgb(0x2E, 0x75, 0xB6), Color.FromRgb(0x54, 0x82, 0x35),
@@ -150,6 +160,15 @@ public class CloudViewControl : System.Windows.Controls.Control
         {
             HoveredItem = null;
             InvalidateVisual();
+        }
+    }
+
+    protected override void OnMouseLeftButtonDown(MouseButtonEventArgs e)
+    {
+        base.OnMouseLeftButtonDown(e);
+        if (e.ClickCount == 1)
+        {
+            CurrentItemChanged?.Invoke(CurrentItem);
         }
     }
 

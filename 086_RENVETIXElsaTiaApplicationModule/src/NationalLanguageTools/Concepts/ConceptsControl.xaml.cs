@@ -49,7 +49,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Concep
     /// <summary>
     /// Interaction logic for ConceptsControl.xaml
     /// </summary>
-    public partial class ConceptsControl : IConceptsViewModelInteractionService, IItemWithHelp, IRemembersLastWindowPosition
+    public partial class ConceptsControl : PrimaryContentUserControl, IConceptsViewModelInteractionService, IItemWithHelp, IRemembersLastWindowPosition
     {
         /// <summary>
         /// Stores and reflects the given concept list sorting.

@@ -334,7 +334,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.ViewModels
 		private static CydavioServerRegion ResolveServerRegion ()
 		{
 			// Same region as the AI server.
-			return CloudHelper.GetAIServerRegion() == Cydavio.Api.Schema.Client.Region.UnitedStates
+			return CloudHelper.GetAIServerRegion() == Region.UnitedStates
 				? CydavioServerRegion.Us
 				: CydavioServerRegion.Eu;
 		}

@@ -16,7 +16,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Views
   using UI;
   using MdXaml;
 
-  public partial class ConversationalAI : IChatUiService
+  public partial class ConversationalAI : System.Windows.Controls.UserControl, IChatUiService
   {
     /// <summary>
     /// Smooth scrolling runs on a timer ticking at this rate, so ScrollSpeed is measured in pixels

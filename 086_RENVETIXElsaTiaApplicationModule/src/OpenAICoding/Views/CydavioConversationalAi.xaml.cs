@@ -16,7 +16,7 @@ using System.Windows.Threading;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Views
 {
-    public partial class CydavioConversationalAi
+    public partial class CydavioConversationalAi : System.Windows.Controls.UserControl
     {
         private static readonly Logger Log = LogManager.GetCurrentClassLogger();
 
