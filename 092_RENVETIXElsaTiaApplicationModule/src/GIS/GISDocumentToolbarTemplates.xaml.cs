@@ -2,7 +2,6 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Documents.BusinessLogic;
-using RENVETIX.ElsaTia.UI.Documents.GenericDocuments;
 using System.Windows;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.GIS

@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Contexts.Documents.Toolbars;
 using RENVETIX.ElsaTia.UI.Controls.Converters;
 using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;

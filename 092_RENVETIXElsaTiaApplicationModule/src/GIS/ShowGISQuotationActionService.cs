@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.UI.Services.GeocodingActionServices;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.GIS
 {
