@@ -391,7 +391,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Concep
                     {
                         // The memo is created under the administrator principal, so creation does
                         // not depend on the current user's rights.
-                        using (Session.ActingAs(SystemPrincipalKind.Administrator))
+                        using (Session.ActingAs(SystemPrincipalKind.Admin))
                         {
                             var action = new CreateMemoAction(memoName, Session, type, content);
                             memo = action.Execute(workUnit);
