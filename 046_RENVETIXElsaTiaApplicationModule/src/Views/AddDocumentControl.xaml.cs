@@ -13,7 +13,7 @@ using RENVETIX.ElsaTia.UI.ViewModels;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Views
 {
-    public partial class AddDocumentControl : IDoubleClickConsumer, IKeyboardClickConsumer, IProjectUiSessionAwareItem
+    public partial class AddDocumentControl : System.Windows.Controls.UserControl, IDoubleClickConsumer, IKeyboardClickConsumer, IProjectUiSessionAwareItem
 	{
 		UI.ProjectUiSession IProjectUiSessionAwareItem.Session => UiSession;
 		UI.ProjectUiSession UiSession { get; }

@@ -17,7 +17,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Views
 	/// <summary>
 	/// Interaction logic for AddDocumentGroupControl.xaml
 	/// </summary>
-	public partial class AddDocumentGroupControl : IDoubleClickConsumer, IKeyboardClickConsumer, IProjectUiSessionAwareItem
+	public partial class AddDocumentGroupControl : System.Windows.Controls.UserControl, IDoubleClickConsumer, IKeyboardClickConsumer, IProjectUiSessionAwareItem
 	{
 		UI.ProjectUiSession IProjectUiSessionAwareItem.Session => UiSession;
 		UI.ProjectUiSession UiSession { get; }

@@ -17,7 +17,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Views
 	/// <summary>
 	/// Interaction logic for AddMemoControl.xaml
 	/// </summary>
-	public partial class AddMemoControl : IDoubleClickConsumer, IKeyboardClickConsumer, IProjectUiSessionAwareItem
+	public partial class AddMemoControl : System.Windows.Controls.UserControl, IDoubleClickConsumer, IKeyboardClickConsumer, IProjectUiSessionAwareItem
 	{
 
 		UI.ProjectUiSession IProjectUiSessionAwareItem.Session => UiSession;

@@ -17,7 +17,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Views
 	/// <summary>
 	/// Interaction logic for AddMemoGroupControl.xaml
 	/// </summary>
-	public partial class AddMemoGroupControl : IDoubleClickConsumer, IKeyboardClickConsumer, IProjectUiSessionAwareItem
+	public partial class AddMemoGroupControl : System.Windows.Controls.UserControl, IDoubleClickConsumer, IKeyboardClickConsumer, IProjectUiSessionAwareItem
 	{
 		/// <summary>
 		/// The per-user project setting for this list's details view. It has its own GUID, so it
