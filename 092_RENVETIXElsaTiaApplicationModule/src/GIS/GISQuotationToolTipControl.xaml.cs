@@ -175,7 +175,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.GIS
                     var location = new CameraLocation((float)Longitude, (float)Latitude, 0, AltitudeMode.Unknown);
                     LongitudeDMS = location.LongitudeDMS;
                     LatitudeDMS = location.LatitudeDMS;
-                    LatLon = location.LatLonDMS();
+                    LatLon = location.LatLonDMS;
                 }
             }
             else
