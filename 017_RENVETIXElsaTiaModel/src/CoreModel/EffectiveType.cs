@@ -84,5 +84,11 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         /// A plain code as the code lists name it, and a code that stands for an emoji.
         /// </summary>
         Standard = Independent, Emoji = 11,
+
+        /// <summary>
+        /// Names the code tree's rules give: a folder groups codes and takes any change of the
+        /// hierarchy; a code with subcodes takes it only while it holds no quotations of its own.
+        /// </summary>
+        Grouping = Folder, All = Folder, YesWithExceptions = Category,
     }
 }

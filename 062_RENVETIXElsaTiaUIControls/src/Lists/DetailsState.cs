@@ -5,6 +5,10 @@ namespace RENVETIX.ElsaTia.UI.Controls.Lists
         NoDetails,
         Diagram,
         Preview,
-        Comment
+        Comment,
+        Visible = Preview, // the quotation preview is shown
+        Large = Preview,
+        Right = Comment, // the comment panel beside the list
+        DetailsPanelOnly = Comment
     }
 }

@@ -9,5 +9,9 @@ public enum ListMode
   BarChart,
   Treemap,
   Hierarchical = Hierarchy,
-  Flat = Details
+  Flat = Details,
+  List = SingleColumn,
+  Network,
+  River,
+  Storyboard
 }

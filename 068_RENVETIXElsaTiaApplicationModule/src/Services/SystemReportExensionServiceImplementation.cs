@@ -75,7 +75,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Services
 
 			{
 				Parameters.Section section = new Parameters.Section("Open Managers".NlsNeutral());
-				section.AddItem(new Parameters.Item<ApplicationSetting<int>>("Document Manager".NlsNeutral(), DocumentsManager.AutoOpenOptionSetting, Parameters.ValueType.Enum));
+				section.AddItem(new Parameters.Item<ApplicationSetting<int>>("Document Manager".NlsNeutral(), DocumentsManager.OpenOptionSetting, Parameters.ValueType.Enum));
 				section.AddItem(new Parameters.Item<ApplicationSetting<int>>("Quotations Manager".NlsNeutral(), QuotationsManager.OpenOptionSetting, Parameters.ValueType.Enum));
 				section.AddItem(new Parameters.Item<ApplicationSetting<int>>("Codes Manager".NlsNeutral(), TagsManager.OpenOptionSetting, Parameters.ValueType.Enum));
 				section.AddItem(new Parameters.Item<ApplicationSetting<int>>("Memos Manager".NlsNeutral(), MemosManager.OpenOptionSetting, Parameters.ValueType.Enum));

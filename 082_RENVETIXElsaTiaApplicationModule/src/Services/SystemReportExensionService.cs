@@ -139,7 +139,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Services
                 /// <summary>
                 /// Launch Settings Gallary.
                 /// </summary>
-                LaunchSettings
+                LaunchSettings,
+
+                /// <summary>
+                /// The system report written as XML, which holds the launch settings gallery.
+                /// </summary>
+                XmlReport = LaunchSettings
             }
 
             /// <summary>
@@ -148,7 +153,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Services
             public enum ValueType
             {
                 OpenOption = 0,
-                AutoOpenOption
+                AutoOpenOption,
+
+                /// <summary>
+                /// Names the report's writers give: an open option is reported as an enum value,
+                /// an auto-open option as a plain number.
+                /// </summary>
+                Enum = OpenOption,
+                Numeric = AutoOpenOption
             }
         }
     }
