@@ -10,5 +10,10 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         UpDown,
         DownUp,
         Default = LeftRight,
+
+        /// <summary>
+        /// Names the relation type manager's converters give the four directions.
+        /// </summary>
+        Horizontal = LeftRight, HorizontalRightLeft = RightLeft, Vertical = UpDown, VerticalBottomTop = DownUp,
     }
 }

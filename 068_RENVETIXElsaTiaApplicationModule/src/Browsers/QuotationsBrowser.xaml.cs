@@ -65,7 +65,21 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
         public static readonly DependencyProperty SearchNameCriterionProperty =
             DependencyProperty.Register(nameof(SearchNameCriterion), typeof(FilterCriterionViewModel), typeof(QuotationsBrowser));
 
-        private Project Project;
+        /// <summary>
+        /// The project, code, memo or group whose quotations the browser lists.
+        /// </summary>
+        private Entity Project;
+
+        /// <summary>
+        /// The kind of entity whose quotations the browser lists; an open browser is reused for
+        /// the same kind.
+        /// </summary>
+        public QuotationBrowserContext SourceContext { get; private set; }
+
+        /// <summary>
+        /// The browser's title, as the opening service sets it.
+        /// </summary>
+        public string Title { get; set; }
 
         protected override string ItemsPath => nameof(Quotations);
 
@@ -117,6 +131,21 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Lists the quotations of the given entity (the project, a code, a memo or a group) instead
+        /// of the whole project's.
+        /// </summary>
+        public QuotationsBrowser(ProjectUiSession session, Entity source, QuotationBrowserContext context)
+            : this(session)
+        {
+            SourceContext = context;
+            if (source != null)
+            {
+                SetSource(source);
+                SetQuotations();
+            }
+        }
+
         private void InitializeFilters()
         {
             AdvancedFilterModel = new FilterViewModel();
@@ -152,7 +181,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
             ((IQueryContext<Quotation>)Project).AllQueryElements.CollectionChanged += SourceQuotations_CollectionChanged;
         }
 
-        private void UnregisterEvents()
+        internal void UnregisterEvents()
         {
             if (Session is null)
             {
@@ -242,7 +271,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
         /// Setting the same project again is a no-op, so the handler is never attached twice. For a
         /// different project the old handler is removed first.
         /// </summary>
-        internal void SetSource(Project project)
+        internal void SetSource(Entity project)
         {
             if (Project == project)
             {

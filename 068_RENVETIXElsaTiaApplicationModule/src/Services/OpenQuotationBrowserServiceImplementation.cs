@@ -205,7 +205,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Services
 			// Detach first so the handler runs once per panel, then stop the browser's event
 			// subscriptions.
 			item.Closed -= Item_Closed;
-			( item.Content as Browser ).UnregisterEvents();
+			( item.Content as QuotationsBrowser ).UnregisterEvents();
 		}
 
 		/// <summary>
@@ -248,7 +248,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Services
 					global::RENVETIX.ElsaTia.ApplicationModules.Common.I18N.UiStrings.OpenQuotationBrowserService__InternalExecute__item_Title,
 					browser.Quotations.Count(),
 					parameters.Entity.Name
-				);
+				).UiString();
 		}
 
 		private UiString Title( Parameters parameters ){

@@ -32,7 +32,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers
 		public HorizontalOrientation Orientation { get; }
 		public double Width { get; }
 
-		public ExcelExportColumnDefinition(string name, string displayName, Func<Entity, Object> dataFunction, DataFormat format, double width, HorizontalOrientation orientation)
+		/// <summary>
+		/// Without a width the column is 20 wide; without an orientation the value is left-aligned.
+		/// </summary>
+		public ExcelExportColumnDefinition(string name, string displayName, Func<Entity, Object> dataFunction, DataFormat format, double width = 20, HorizontalOrientation HorizontalOrientation = RENVETIX.ElsaTia.ApplicationModules.Common.Internal.HorizontalOrientation.Left)
 		{
 			Name = name;
 			DisplayName = displayName;
@@ -40,7 +43,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers
 			GetColorFunction = null;
 			Format = format;
 			Width = width;
-			Orientation = orientation;
+			Orientation = HorizontalOrientation;
 		}
 
 		/// <summary>

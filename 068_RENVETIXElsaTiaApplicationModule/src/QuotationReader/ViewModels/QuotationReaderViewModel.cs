@@ -247,6 +247,16 @@ public class QuotationReaderViewModel : ViewModelBase, IDisposable
     }
 
     /// <summary>
+    /// A result list whose items are commented only where <paramref name="canCommentItemContent"/>
+    /// is set; the reader resorts and drags its items as the default constructor does, and shows
+    /// notes lists and expandable content as it shows any list.
+    /// </summary>
+    public QuotationReaderViewModel(IQuotationReaderUserInterface userInterface, ISession session, IUiService service, QuotationReaderSettingsMapper settingsMapper, bool isNotesList, bool canExpandItemContent, bool canCommentItemContent)
+        : this(userInterface, session, service, settingsMapper, isReadOnly: !canCommentItemContent)
+    {
+    }
+
+    /// <summary>
     /// Used where no window hosts the reader; closing and comment editing then do nothing.
     /// </summary>
     public QuotationReaderViewModel(ISession session, IUiService service, QuotationReaderSettingsMapper settingsMapper, bool autoResort = true, bool useDragAndDrop = true)

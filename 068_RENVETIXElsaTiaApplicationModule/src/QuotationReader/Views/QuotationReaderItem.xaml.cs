@@ -14,7 +14,7 @@ using RENVETIX.ElsaTia.UI.Services.DragDrop;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.Views
 {
-    public partial class QuotationReaderItem : IDropClient
+    public partial class QuotationReaderItem : UserControl, IDropClient
     {
         /// <summary>
         /// Default true; when it turns false the margin column collapses to zero width and the last
