@@ -100,6 +100,11 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
             IsAtlasProject = 0x8000,
             MediaPortal = 0x10000,
 
+            /// <summary>
+            /// The name the codes manager gives the flag under which codes are not duplicated.
+            /// </summary>
+            ReadOnly = IsAtlasProject,
+
             AllFixes = Fix7016 | Fix7016WordLists | Fix13717BrokenAText3Images | Fix13787FallbackOwnerIssue
                 | FixQuotationLocationDuplicates | FixMemoTypeDuplicates
         }

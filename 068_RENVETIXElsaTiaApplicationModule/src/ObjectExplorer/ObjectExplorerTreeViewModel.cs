@@ -1298,7 +1298,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
             }
 
             var viewModel = new Common.Controls.FocusGroupdataAutoCoding.ViewModels.FocusGroupdataAutoCodingViewModel(Commands.Session, Commands.UiService) { Documents = documents };
-            Commands.UiService.ShowDialog(new Common.Controls.FocusGroupdataAutoCoding.Views.FocusGroupdataAutoCodingDialog(viewModel));
+            Commands.UiService.ShowDialog(RENVETIX.ElsaTia.UI.Controls.AtlasDialog.ContentDefinedDialog(new Common.Controls.FocusGroupdataAutoCoding.Views.FocusGroupdataAutoCodingDialog(viewModel), UiStrings.Global__Focus_Group_Coding.UiString()));
          };
          menu.Items.Add(item);
       }

@@ -26,6 +26,7 @@ using System.Collections.Generic;
 using System.Windows.Threading;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
 using RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels;
+using ATProjectFlags = RENVETIX.ElsaTia.Model.CoreModel.Project.ProjectFlagsEnum;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
 {
