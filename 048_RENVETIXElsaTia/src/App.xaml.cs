@@ -640,6 +640,12 @@ namespace RENVETIX.ElsaTia
             ApplicationUiSession = (window.Content as IMainWindowContent)?.ApplicationUiSession;
             MainWindow = window;
             window.Show();
+
+            // A server enabled in the preferences runs again from the start, serving this session.
+            if (RegistryHelper.McpEnabled)
+            {
+                _ = McpServerController.SetEnabledAsync(true, ApplicationUiSession, Dispatcher, message => Log?.Info(message), window.UiService);
+            }
         }
 
         // invoked when a second ElsaTia process is used to (successfully) connect to this ElsaTia process

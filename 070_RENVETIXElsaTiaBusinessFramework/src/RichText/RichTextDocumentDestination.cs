@@ -20,7 +20,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText;
 public sealed class RichTextDocumentDestination(Document document) : IDestination
 {
    private static readonly Logger             Log             = LogManager.GetCurrentClassLogger();
-   private readonly        Document           Document        = Contract.RequiresNotNull(document);
+   private readonly        Document           Document        = document.RequiresNotNull();
    private readonly        Aspose.Words.DocumentBuilder DocumentBuilder = new Aspose.Words.DocumentBuilder(document);
    private readonly        List<RichTextDocumentTable> TableStack = [];
    private                 string?            ActiveHyperlink;

@@ -136,7 +136,14 @@ namespace Aspose.Words
 		}
 
 		/// <summary>Writes a hyperlink field with the text; a bookmark link points inside the document.</summary>
-		public Field InsertHyperlink(string displayText, string urlOrBookmark, bool isBookmark)
+		public Field InsertHyperlink(string displayText, string urlOrBookmark, bool isBookmark) => InsertHyperlink(displayText, urlOrBookmark, isBookmark, addHyperlinkStyle: true);
+
+		/// <summary>
+		/// Writes a hyperlink field with the text; a bookmark link points inside the document. With
+		/// <paramref name="addHyperlinkStyle"/> false the text keeps the builder's font instead of the
+		/// hyperlink look (blue, underlined).
+		/// </summary>
+		public Field InsertHyperlink(string displayText, string urlOrBookmark, bool isBookmark = false, bool addHyperlinkStyle = true)
 		{
 			var start = new FieldStart(Document, FieldType.FieldHyperlink);
 			CurrentParagraph.AppendChild(start);
@@ -144,9 +151,9 @@ namespace Aspose.Words
 			CurrentParagraph.AppendChild(NewRun(code));
 			CurrentParagraph.AppendChild(new FieldSeparator(Document, FieldType.FieldHyperlink));
 			var result = NewRun(displayText);
-			if (!result.Font.HasOwn(nameof(Font.Color)))
+			if (addHyperlinkStyle && !result.Font.HasOwn(nameof(Font.Color)))
 				result.Font.Color = System.Drawing.Color.Blue;
-			if (!result.Font.HasOwn(nameof(Font.Underline)))
+			if (addHyperlinkStyle && !result.Font.HasOwn(nameof(Font.Underline)))
 				result.Font.Underline = Underline.Single;
 			CurrentParagraph.AppendChild(result);
 			CurrentParagraph.AppendChild(new FieldEnd(Document, FieldType.FieldHyperlink));
@@ -174,6 +181,14 @@ namespace Aspose.Words
 			using var memory = new MemoryStream();
 			stream.CopyTo(memory);
 			return InsertImage(memory.ToArray());
+		}
+
+		/// <summary>Inserts an inline picture from a stream at the size in points (a negative size keeps the picture's own).</summary>
+		public Shape InsertImage(Stream stream, double width, double height)
+		{
+			using var memory = new MemoryStream();
+			stream.CopyTo(memory);
+			return InsertImage(memory.ToArray(), width, height);
 		}
 
 		/// <summary>Inserts an inline picture from a file at its own size.</summary>
