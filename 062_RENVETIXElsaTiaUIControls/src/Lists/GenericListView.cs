@@ -121,6 +121,24 @@ public class GenericListView : ListView, IReportSource, IDragClient, IDragSource
     }
 
     /// <summary>
+    /// How the list is searched; with <see cref="Lists.SearchMode.None"/> a list that supports it is
+    /// searched through an outside search control.
+    /// </summary>
+    public SearchMode SearchMode
+    {
+        get => (SearchMode)GetValue(SearchModeProperty);
+        set => SetValue(SearchModeProperty, value);
+    }
+
+    public static readonly DependencyProperty SearchModeProperty =
+        DependencyProperty.Register(nameof(SearchMode), typeof(SearchMode), typeof(GenericListView), new PropertyMetadata(SearchMode.None));
+
+    /// <summary>
+    /// A filter of the caller's that the list combines with its search; null when there is none.
+    /// </summary>
+    public Predicate<object> Filter { get; set; }
+
+    /// <summary>
     /// The type of the items that the list shows.
     /// </summary>
     public virtual Type ItemType => typeof(object);

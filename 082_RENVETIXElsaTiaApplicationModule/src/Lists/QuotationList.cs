@@ -81,7 +81,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
         /// Adds plain and rich text on top of the base drag data so the selection can be dropped
         /// into text editors. Nothing is added when the base returns null.
         /// </summary>
-        protected override System.Windows.DataObject GetDragDataObject(System.Collections.Generic.IEnumerable<object> selection, System.Windows.DataObject dataObject, DragAndDrop.DragDropData data)
+        protected override System.Windows.DataObject GetDragDataObject(System.Collections.Generic.IEnumerable<object> selection, System.Windows.DataObject dataObject, UI.DragAndDrop.DragDropData data)
         {
             var dataObjectBase = base.GetDragDataObject(selection, dataObject, data);
 
@@ -106,7 +106,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
                 if (!string.IsNullOrWhiteSpace(rtfText))
                 {
                     dataObjectBase.SetData(System.Windows.DataFormats.Rtf, rtfText);
-                    dataObjectBase.SetData(DragAndDrop.DragDropFormats.QuotationData, true);
+                    dataObjectBase.SetData(UI.DragAndDrop.DragDropFormats.QuotationData, true);
                 }
             }
 
@@ -158,7 +158,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
             }
         }
 
-        public Controls.SearchControl ExternalSearchControl { get; set; }
+        public RENVETIX.ElsaTia.UI.Controls.SearchControl ExternalSearchControl { get; set; }
 
         void ExternalSearchControl_Search(object sender, System.Windows.RoutedEventArgs e)
         {

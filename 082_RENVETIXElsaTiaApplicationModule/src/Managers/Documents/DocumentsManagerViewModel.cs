@@ -385,8 +385,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Documents
 				// Documents without a medium get an empty media type cell instead of an error.
 				if (doc == null || doc.Medium == null) return string.Empty;
 
-				DocumentMediaTypeConverter converter = new DocumentMediaTypeConverter();
-				return converter.Convert(doc.Medium, typeof(Document), null, CultureInfo.InvariantCulture);
+				return DocumentMediaTypeConverter.GetMediumType(doc);
 			};
 			def = new ExcelExportColumnDefinition("MediaType".NlsNeutral(), DocumentsManagerViewModel__GetExcelExportDefinitions__definition__ctor_ExcelExportColumnDefinition.UiString(), definition, DataFormat.Text, 12, HorizontalOrientation.Left);
 			definitions.Add(def);
@@ -399,8 +398,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Documents
 
 				if (doc == null || doc.Medium == null) return string.Empty;
 
-				DocumentMediaLocationConverter converter = new DocumentMediaLocationConverter();
-				return converter.Convert(doc.Medium, typeof(Document), null, CultureInfo.InvariantCulture);
+				return DocumentMediaLocationConverter.Location(doc);
 			};
 			def = new ExcelExportColumnDefinition("Location".NlsNeutral(), DocumentsManagerViewModel__GetExcelExportDefinitions__definition__ctor_ExcelExportColumnDefinition2.UiString(), definition, DataFormat.Text, 20, HorizontalOrientation.Left);
 			definitions.Add(def);
