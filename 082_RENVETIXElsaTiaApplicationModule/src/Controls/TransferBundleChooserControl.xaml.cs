@@ -633,13 +633,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
                         newBundleProjectInfo.SetIntegrityToUnsupprtedVersion();
                         switch (bundleVersionType)
                         {
-                            case BundleVersionType.MandatoryDowngradeMacV1:
+                            case BundleVersionType.CurrentMacWithAHtml1:
                                 errorMessage = (string)UiStrings.TransferBundleChooserControl__This_Mac_bundle_contains_unsupported_contents〳Period〵.UiString();
                                 break;
-                            case BundleVersionType.SupportedDowngradeMacV2:
+                            case BundleVersionType.A7WithAHtml2:
                                 errorMessage = (string)UiStrings.TransferBundleChooserControl__To_import_this_bundle〳Comma〵_you_will_need_to_update.UiString();
                                 break;
-                            case BundleVersionType.MacAncient_ppqr:
+                            case BundleVersionType.OlderMacVersion:
                                 errorMessage = (string)UiStrings.TransferBundleChooserControl__The_version_of_this_Mac_bundle_is_too_old.UiString();
                                 break;
                             default:
