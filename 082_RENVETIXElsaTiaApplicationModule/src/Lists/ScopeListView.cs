@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
+using RENVETIX.ElsaTia.UI.Controls.Lists;
+using RENVETIX.ElsaTia.UI.ViewModels;
+
+namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
+{
+    /// <summary>
+    /// The scope list of the word cruncher: the scope's entities (with their folders) as rows that
+    /// the user checks. Every check or uncheck of a row's check box raises
+    /// <see cref="CheckedItemsChanged"/> with all checked rows.
+    /// </summary>
+    public class ScopeListView : GenericListView
+    {
+        /// <summary>
+        /// Raised with <see cref="CheckedItemsEventArgs"/> holding every checked row.
+        /// </summary>
+        public event EventHandler CheckedItemsChanged;
+
+        public ScopeListView()
+        {
+            AddHandler(ToggleButton.CheckedEvent, new RoutedEventHandler(Row_CheckedChanged));
+            AddHandler(ToggleButton.UncheckedEvent, new RoutedEventHandler(Row_CheckedChanged));
+        }
+
+        public override Type ItemType => typeof(ScopeListItem);
+
+        /// <summary>
+        /// Folder rows stand among the ScopeListItem rows, so they count as items too.
+        /// </summary>
+        protected override bool IsOfItemType(object value) => value is FolderViewModel || base.IsOfItemType(value);
+
+        /// <summary>
+        /// Focuses the first selected row, or the list when no row is selected or shown.
+        /// </summary>
+        public void SetFocus()
+        {
+            var container = SelectedItem == null ? null : ItemContainerGenerator.ContainerFromItem(SelectedItem) as UIElement;
+            if (container == null || !container.Focus())
+            {
+                Focus();
+            }
+        }
+
+        /// <summary>
+        /// Selects exactly the given rows (those the list shows) and scrolls the first into view.
+        /// </summary>
+        public void SetSelectedScopeItems(List<IEntityViewModel> items)
+        {
+            SelectedItems.Clear();
+            foreach (var item in items.Where(item => Items.Contains(item)))
+            {
+                SelectedItems.Add(item);
+            }
+
+            if (SelectedItem != null)
+            {
+                ScrollIntoView(SelectedItem);
+            }
+        }
+
+        /// <summary>
+        /// Expands or collapses the row of a hierarchical item.
+        /// </summary>
+        public void ExpandCollapseItem(IHierarchicalItem item, bool expand)
+        {
+            item.IsExpanded = expand;
+        }
+
+        private void Row_CheckedChanged(object sender, RoutedEventArgs e)
+        {
+            if (e.OriginalSource is not FrameworkElement { DataContext: ICheckableItem })
+            {
+                return;
+            }
+
+            var checkedItems = Items.OfType<IEntityViewModel>().Where(item => item is ICheckableItem { IsChecked: true }).ToList();
+            CheckedItemsChanged?.Invoke(this, new CheckedItemsEventArgs(checkedItems));
+        }
+    }
+}
