@@ -11,6 +11,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using RENVETIX.ElsaTia.BusinessFramework.Text.AsposeHtmlConverter;
+using Rtf2HtmlConversionService = RENVETIX.ElsaTia.BusinessFramework.Text.Rtf2Html.ConversionService;
 
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.ProjectImport
@@ -164,7 +165,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.ProjectImport
 					File.Copy(sourceFileName, targetFileName);
 				}
 
-				using (var converter = new ConversionService(tempPath, Parameters.UseVersion3RichEditControl))
+				using (var converter = new Rtf2HtmlConversionService(tempPath, Parameters.UseVersion3RichEditControl))
 				{
 					ConverterInputFileName = targetFileName;
 					var result = converter.Convert(targetFileName);

@@ -7,8 +7,9 @@ using System.Diagnostics;
 using System.IO;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Legacy;
-using RENVETIX.ElsaTia.Legacy.ProjectModel;
-using RENVETIX.ElsaTia.Legacy.ProjectXmlModel;
+using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Common;
+using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import;
+using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import.ProjectReader;
 using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle;
 using RENVETIX.ElsaTia.Model.BusinessModel.Codes;
 using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
@@ -17,7 +18,6 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.SpecialModel;
-using AtlasSchema = RENVETIX.ElsaTia.ProjectXSD.SchemaProject.A7Project;
 using RENVETIX.ElsaTia.Model.BusinessModel.Projects;
 
 #endregion using
@@ -165,8 +165,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel {
   /// ReleaseResources therefore disposes nothing that the migrate action now uses. Call this after
   /// a successful validation: a null reader makes the constructor's null check fail.
   /// </summary>
-  public MigrateLegacyProjectAction CreateMigrateAction(ISegmentedTextLocationConverter segmentedTextLocationConverter) {
-    var migrateAction = new MigrateLegacyProjectAction(Session, ProjectReader, TempLibrary, segmentedTextLocationConverter);
+  public MigrateLegacyProjectAction CreateMigrateAction() {
+    var migrateAction = new MigrateLegacyProjectAction(Session, ProjectReader, TempLibrary);
     ProjectReader = null;
     TempLibrary = null;
     // The project objects are cleared without being disposed, because the handed-over reader may
@@ -187,6 +187,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel {
   }
 }
 
+#if LEGACY_MIGRATE_ACTION_110 // duplicate: MigrateLegacyProjectAction built from 019_RENVETIXElsaTia/src/ProjectTransfer/Legacy/Import/MigrateLegacyProjectAction.cs
 /// <summary>
 /// Builds a current-format project from a reader that already passed validation. Failures are
 /// recorded in the public Failed fields instead of being thrown.
@@ -271,5 +272,6 @@ public class MigrateLegacyProjectAction : ApplicationBusinessAction<ProjectSessi
     }
   }
 }
+#endif
 
 }

@@ -32,7 +32,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import
 				if (!size.HasValue)
 					return null;
 
-				return new ContentIdentifier(size.Value);
+				return new ContentIdentifier(size.Value, (byte[])null);
 			}
 		}
 

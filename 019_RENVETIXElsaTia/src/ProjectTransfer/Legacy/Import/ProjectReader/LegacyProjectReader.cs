@@ -20,13 +20,14 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.Content.FolderManager;
+using static RENVETIX.ElsaTia.Common.Content.FolderManager;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Query;
 using System.Xml.Linq;
 using static RENVETIX.ElsaTia.Common.Contract;
 using RENVETIX.ElsaTia.Common.Text.Ahtml.Generation;
+using Quotation = RENVETIX.ElsaTia.Model.CoreModel.Quotation;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import.ProjectReader;
 
@@ -1357,7 +1358,7 @@ public class LegacyProjectReader : IDataSourceDocumentMapper
 
     private static string? ResolvedManagedPath(string incommingPath)
     {
-        incommingPath = incommingPath.ExpandSpecialPathName();
+        incommingPath = RENVETIX.ElsaTia.Common.Content.FolderManager.Legacy.ExpandSpecialPathName(incommingPath);
         if (string.IsNullOrEmpty(incommingPath))
         {
             return null;
@@ -1428,7 +1429,7 @@ public class LegacyProjectReader : IDataSourceDocumentMapper
     {
         RequiresNotNull(linkedRef, nameof(linkedRef));
         var specialResource = linkedRef.SpecialPathResource;
-        var resourceRelativePath = linkedRef.FilePath.ExtractSpecialPath(out var subPath);
+        var resourceRelativePath = ExtractSpecialPath(linkedRef.FilePath, out var subPath);
         // A path without a special prefix is used as it stands. A prefixed path needs its
         // matching, validated resource, or it resolves to null.
         if (resourceRelativePath is null)
@@ -1461,7 +1462,7 @@ public class LegacyProjectReader : IDataSourceDocumentMapper
         {
             return null;
         }
-        return registeredPath.Combine(subPath);
+        return Combine(registeredPath, subPath);
     }
 
     private bool ExistsLinkedDocumentContent(LinkedDataSourceReference linkedRef)

@@ -35,7 +35,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import.RevisionLog {
 
       // creation
       public RevisionLogReader(FileInfo file) {
-         "file".RequiresNotNull(file);
+         file.RequiresNotNull(nameof(file));
          using (var stream = file.OpenRead()) {
             InitWith(stream);
          }
