@@ -11,13 +11,11 @@ using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Common;
 using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import;
 using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import.ProjectReader;
 using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle;
-using RENVETIX.ElsaTia.Model.BusinessModel.Codes;
 using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Model.MediaModel;
-using RENVETIX.ElsaTia.Model.SpecialModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Projects;
 
 #endregion using
