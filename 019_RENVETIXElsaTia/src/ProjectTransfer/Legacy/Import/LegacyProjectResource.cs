@@ -11,7 +11,12 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import
 			Absent,
 			Invalid,
 			IncompleteContent,
-			Ok
+			Ok,
+			// The names the import dialog uses for the same states.
+			IsValid = Ok,
+			IsMissing = Absent,
+			IsInvalid = Invalid,
+			IsMismatch = IncompleteContent
 		}
 		/// <summary>
 		/// Orders states by their declared position, so the enum order from Unknown up to Ok is
@@ -65,6 +70,10 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.Legacy.Import
 			SharedManaged = Managed | 1 << 2 | 1 << 1 | 1 << 0,
 
 			ProjectManaged = Managed | 1 << 3,
+
+			// The names the import dialog uses for the managed libraries.
+			PrivateLibrary = LocalManaged,
+			TeamLibrary = SharedManaged,
 		}
 
 		public string SpecialPathDefault;
