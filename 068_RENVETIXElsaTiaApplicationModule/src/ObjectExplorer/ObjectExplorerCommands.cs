@@ -3,16 +3,22 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus;
+using RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
+using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments;
 using RENVETIX.ElsaTia.Model.BusinessModel.Filter;
+using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
 using RENVETIX.ElsaTia.Model.Query;
 using RENVETIX.ElsaTia.UI;
+using RENVETIX.ElsaTia.UI.Documents.BusinessLogic;
 using RENVETIX.ElsaTia.UI.Services;
+using CommonStrings = RENVETIX.ElsaTia.ApplicationModules.Common.I18N.UiStrings;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 {
@@ -48,6 +54,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
             SetGlobalFilterCommand = new RelayCommand(SetGlobalFilter, () => SelectedEntities.OfType<Group>().Any());
             ClearGlobalFilterCommand = new RelayCommand(ClearGlobalFilter, () => SelectedEntities.OfType<Group>().Any());
             ConvertToDocumentCommand = new RelayCommand(ConvertToDocuments, () => SelectedMemos.Any());
+            DeleteAssociationCommand = new RelayCommand(DeleteAssociations, () => SelectedAssociations.Any());
+            OpenCodingCommand = new RelayCommand(OpenCoding, () => SelectedQuotations.Any());
+            ListCodingCommand = new RelayCommand(ListCoding, () => SelectedQuotations.Any());
+            EditSmartCodeCommand = new RelayCommand(EditSmartCode, () => SelectedEntities.Count == 1 && SelectedEntities[0] is Tag);
+            CreateSmartCodeCommand = new RelayCommand(CreateSmartCode, () => SelectedEntities.OfType<Tag>().Any());
+            EditMemoCommand = new RelayCommand(EditMemo, () => SelectedEntities.Count == 1 && SelectedEntities[0] is Memo);
         }
 
         #region Context
@@ -154,6 +166,36 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
         /// Adds the selected memos, or the memos of the selected memo groups, as documents.
         /// </summary>
         public ICommand ConvertToDocumentCommand { get; }
+
+        /// <summary>
+        /// Deletes the associations between the selected transcripts and their multimedia documents.
+        /// </summary>
+        public ICommand DeleteAssociationCommand { get; }
+
+        /// <summary>
+        /// Codes the selected quotations with new codes whose names the user enters.
+        /// </summary>
+        public ICommand OpenCodingCommand { get; }
+
+        /// <summary>
+        /// Codes the selected quotations with codes that the user picks from the project's codes.
+        /// </summary>
+        public ICommand ListCodingCommand { get; }
+
+        /// <summary>
+        /// Opens the smart code editor for the selected code.
+        /// </summary>
+        public ICommand EditSmartCodeCommand { get; }
+
+        /// <summary>
+        /// Creates a smart code from the selected codes.
+        /// </summary>
+        public ICommand CreateSmartCodeCommand { get; }
+
+        /// <summary>
+        /// Opens the selected memo for editing.
+        /// </summary>
+        public ICommand EditMemoCommand { get; }
 
         #endregion
 
@@ -268,6 +310,68 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
         {
             foreach (var (multimedia, transcript) in SelectedAssociations)
                 OpenAssociatedDocuments(multimedia, transcript);
+        }
+
+        private void DeleteAssociations()
+        {
+            var associations = SelectedAssociations
+                .SelectMany(pair => pair.Multimedia.LocationTables.Where(table => table.Transcript == pair.Transcript))
+                .Distinct().ToList();
+            if (!associations.Any())
+                return;
+
+            UiService.ExecuteWork(false, UiStrings.Global__Delete.UiString(), workUnit =>
+            {
+                new DeleteDocumentAssociationsAction(Session, associations).Execute(workUnit);
+                return WorkUnit.WorkOutcome.Completed;
+            });
+        }
+
+        private void OpenCoding()
+        {
+            var quotations = SelectedQuotations;
+            var names = CreateFreeCodesDialog.PromptCodes(UiService, new CreateOpenCodesValidationService(Session, quotations));
+            if (names == null || names.Length == 0)
+                return;
+
+            ExecuteCoding(CommonStrings.ObjectExplorerCommands__OpenCoding.UiString(),
+                CreateCodingAction.CodingAction(Session, new CreateCodingParameters(quotations, TextIteratorPromise.NullIterator), names));
+        }
+
+        private void ListCoding()
+        {
+            var quotations = SelectedQuotations;
+            var tags = CreateListCodesDialog.PromptCodes(Session, UiService, Session.Project.Tags.ToList());
+            if (tags == null || tags.Count == 0)
+                return;
+
+            ExecuteCoding(CommonStrings.ObjectExplorerCommands__ListCoding.UiString(),
+                CreateCodingAction.CodingAction(Session, new CreateCodingParameters(quotations, TextIteratorPromise.NullIterator), tags.Cast<Entity>().ToList()));
+        }
+
+        private void ExecuteCoding(UiString title, CreateCodingAction action)
+        {
+            UiService.ExecuteWork(false, title, workUnit =>
+            {
+                if (action.IsValid(workUnit))
+                    action.Execute(workUnit);
+                return WorkUnit.WorkOutcome.Completed;
+            });
+        }
+
+        private void EditSmartCode()
+        {
+            DefaultOpenSmartCodeEditorService.Execute(Session, new DefaultOpenSmartCodeEditorService.Parameters { SmartCode = (Tag)SelectedEntities.Single() });
+        }
+
+        private void CreateSmartCode()
+        {
+            CreateSmartTagService.Execute(Session, new CreateSmartTagService.Parameters { Tags = SelectedEntities.OfType<Tag>().ToList(), UiService = UiService });
+        }
+
+        private void EditMemo()
+        {
+            EditMemoService.Execute(Session, new EditMemoService.Parameters { Memo = (Memo)SelectedEntities.Single(), UiService = UiService });
         }
 
         private void UnlinkSelected()

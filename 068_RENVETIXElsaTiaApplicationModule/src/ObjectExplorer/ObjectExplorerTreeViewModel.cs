@@ -572,6 +572,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
       } 
 
       /// <summary>
+      /// For the openers that take the session and an initializer of the parameters, as the
+      /// ManagerHelper methods do; the manager is opened on this node's entity.
+      /// </summary>
+      protected void OpenManager(Action<ProjectUiSession, Action<Parameters>> open)
+      {
+         open(GetSession(), param => param.Entities = new List<Entity> { Entity });
+      }
+
+      /// <summary>
       /// Setting IsExpanded loads the children first, so HasChildren reflects real children here.
       /// For example, Expand(2) expands this node and each of its children, and Expand(1) or lower
       /// expands only this node. Leaves never recurse.
@@ -654,7 +663,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
       /// Shows or hides a cached child model by whether its entity is among the visible ones; as
       /// for IsVisibleItem, an empty set means that no filter is active.
       /// </summary>
-      protected void ApplyFilter(ObjectExplorerTreeViewModel model, HashSet<Entity> visibleEntities)
+      protected static void ApplyFilter(ObjectExplorerTreeViewModel model, HashSet<Entity> visibleEntities)
       {
          model.IsVisible = !visibleEntities.Any() || visibleEntities.Contains(model.Entity);
       }

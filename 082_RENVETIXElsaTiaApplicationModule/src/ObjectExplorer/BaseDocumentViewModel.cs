@@ -7,7 +7,6 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.Managers;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Documents;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.DocumentGroups;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Groups;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.OpenManagerService;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
 using RENVETIX.ElsaTia.Model.Core;
@@ -29,7 +28,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
     public abstract class BaseDocumentViewModel : ObjectExplorerTreeViewModel
     {
         public BaseDocumentViewModel(ObjectExplorerTreeViewModel parent, Entity enity)
-        : base(parent, enity, alsoAddFromLibraryCoreManager: false)
+        : base(parent, enity, false)
         {
             Level = 2;
             ChildrenCount = 0;
@@ -312,8 +311,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
         {
             // A quotation is kept only if it is both in VisibleQuotations and coded by at least
             // one tag in VisibleTags; an empty input or no match yields an empty set, never null.
-            IEnumerable<Quotation> filtered = all.Intersect(VisibleQuotations);
-            IEnumerable<Tag> filteredTags = VisibleTags;
+            IEnumerable<Quotation> filtered = all.Intersect(VisibleQuotations.OfType<Quotation>());
+            IEnumerable<Tag> filteredTags = VisibleTags.OfType<Tag>();
             var filteredEntities = new HashSet<Quotation>();
 
             foreach (var quotation in filtered)

@@ -257,7 +257,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 					return this.Entity == null ? UiStrings.BaseQuotationTreeViewModel__get_IdNameTag.UiString() : this.Entity.Name.UiString();
 				}
 
-				return quotation.FullDisplayName;
+				return (UiString)quotation.FullDisplayName;
 			}
 		}
 

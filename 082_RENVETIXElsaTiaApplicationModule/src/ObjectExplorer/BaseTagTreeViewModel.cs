@@ -11,8 +11,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
     using Common;
     using Common.I18N;
     using Common.Managers;
-    using Common.ParseableTextViewer;
     using Internal;
+    using WindowOpenOption = RENVETIX.ElsaTia.UI.WindowOpenOption;
     using Managers;
     using Managers.Groups;
     using Managers.Tags;

@@ -29,7 +29,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 		private List<DocumentViewModel> DocumentsInGroup;
 
 		public DocumentGroupModel(ObjectExplorerTreeViewModel parent, Entity enity)
-			: base(parent, enity, isCollection: true)
+			: base(parent, enity, true)
 		{
 		}
 
@@ -71,12 +71,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 			MenuItem menuItem = new MenuItem();
 			((HeaderedItemsControl)menuItem).Header = (object)UiStrings.DocumentGroupModel__CreateContextMenu__item_Header;
 			menuItem.Command = Commands.SetGlobalFilterCommand;
-			((FrameworkElement)menuItem).SetIcon(ImageLoader.Load("Images/Small/Documents/Manager/SetGlobalDocFilter.png".NlsNeutral()));
+			menuItem.SetIcon(ImageLoader.Load("Images/Small/Documents/Manager/SetGlobalDocFilter.png".NlsNeutral()));
 			((ItemsControl)titledContextMenu).Items.Add((object)menuItem);
 			menuItem = new MenuItem();
 			((HeaderedItemsControl)menuItem).Header = (object)UiStrings.DocumentGroupModel__CreateContextMenu__item_Header2;
 			menuItem.Command = Commands.ClearGlobalFilterCommand;
-			((FrameworkElement)menuItem).SetIcon(ImageLoader.Load("Images/Small/Documents/Manager/ClearGlobalDocFilter.png".NlsNeutral()));
+			menuItem.SetIcon(ImageLoader.Load("Images/Small/Documents/Manager/ClearGlobalDocFilter.png".NlsNeutral()));
 			((ItemsControl)titledContextMenu).Items.Add((object)menuItem);
 			((ItemsControl)titledContextMenu).Items.Add((object)new Separator());
 			AddEditCommentCommand(titledContextMenu, UiStrings.DocumentGroupModel__CreateContextMenu4);
@@ -113,13 +113,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 			MenuItem menuItem = new MenuItem();
 			((HeaderedItemsControl)menuItem).Header = (object)UiStrings.DocumentGroupModel__CreateMultiSelectionContextMenu__item_Header;
 			menuItem.Command = Commands.SetGlobalFilterCommand;
-			((FrameworkElement)menuItem).SetIcon(ImageLoader.Load("Images/Small/Documents/Manager/SetGlobalDocFilter.png".NlsNeutral()));
+			menuItem.SetIcon(ImageLoader.Load("Images/Small/Documents/Manager/SetGlobalDocFilter.png".NlsNeutral()));
 			((ItemsControl)titledContextMenu).Items.Add((object)menuItem);
 			((ItemsControl)titledContextMenu).Items.Add((object)new Separator());
 			menuItem = new MenuItem();
 			((HeaderedItemsControl)menuItem).Header = (object)UiStrings.DocumentGroupModel__CreateMultiSelectionContextMenu__item_Header2;
 			menuItem.Command = Commands.ClearGlobalFilterCommand;
-			((FrameworkElement)menuItem).SetIcon(ImageLoader.Load("Images/Small/Documents/Manager/ClearGlobalDocFilter.png".NlsNeutral()));
+			menuItem.SetIcon(ImageLoader.Load("Images/Small/Documents/Manager/ClearGlobalDocFilter.png".NlsNeutral()));
 			((ItemsControl)titledContextMenu).Items.Add((object)menuItem);
 			((ItemsControl)titledContextMenu).Items.Add((object)new Separator());
 			AddDeleteEntitiesCommand(titledContextMenu, UiStrings.DocumentGroupModel__CreateContextMenu6);

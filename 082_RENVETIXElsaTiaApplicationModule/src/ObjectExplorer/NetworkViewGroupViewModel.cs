@@ -4,7 +4,6 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Controls;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Commands;
 using RENVETIX.ElsaTia.ApplicationModules.Common.I18N;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.NetworkViewGroups;
@@ -28,7 +27,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
         private List<NetworkViewViewModel> NetworksInGroup;
 
         public NetworkViewGroupViewModel(ObjectExplorerTreeViewModel parent, Entity enity)
-            : base(parent, enity, virtualGroup: true)
+            : base(parent, enity, true)
         {
         }
 
@@ -455,7 +454,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
             UpdateNetworkList(networkViews);
             foreach (var net in NetworksInGroup)
             {
-                ObjectExplorerTreeViewModel.ApplyFilter(net,VisibleMemos);
+                ApplyFilter(net,VisibleNetworks);
             }
 
             

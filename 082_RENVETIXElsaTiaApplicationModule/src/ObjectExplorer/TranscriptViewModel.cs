@@ -12,9 +12,9 @@ using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.UI.Utilities;
-using RENVETIX.ElsaTia.UI.Interfaces;
 using RENVETIX.ElsaTia.ApplicationModules.Common.I18N;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
+using MediaModel = RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.UI.Resources;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
@@ -160,8 +160,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 
       foreach (var table in tables)
       {
-        // Only the first document with time-range or linear media in each table is considered, so
-        // a table contributes at most one new child here.
+        // Only the first text document in each table is considered, so a table contributes at
+        // most one new child here.
         Document transcript = table.RelatedDocuments.FirstOrDefault(d => IsTranscriptDocument(d));
         if (transcript != null)
         {
@@ -211,8 +211,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
     {
       if (document == null || document.Medium == null) return false;
 
-      return document.Medium.MediaType == MediaModel.MediaContentType.TimeRange ||
-        document.Medium.MediaType == MediaModel.MediaContentType.Linear;
+      // A transcript is a text document, as LocationTable.Transcript takes it.
+      return document.Medium.MediaType == MediaModel.MediaContentType.AText30;
     }
 
     private LocationTable GetLocationTable(List<LocationTable> tables, Document transcript)
