@@ -88,12 +88,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
         private List<Quotation> SelectedQuotations => SelectedEntities.OfType<Quotation>().ToList();
 
         /// <summary>
-        /// The selected transcripts shown under their multimedia document, with that document.
+        /// The selected transcripts shown under their multimedia document, with that document. The
+        /// multimedia node is either version of the transcript node (this part's or 082's).
         /// </summary>
         private List<(Document Multimedia, Document Transcript)> SelectedAssociations =>
             SelectedNodes
-                .Where(node => node.Entity is Document && node.Parent is TranscriptViewModel)
-                .Select(node => (((TranscriptViewModel)node.Parent).Document, (Document)node.Entity))
+                .Where(node => node.Entity is Document && node.Parent?.Entity is Document
+                    && (node.Parent is TranscriptViewModel || node.Parent is Common.ObjectExplorer.TranscriptViewModel))
+                .Select(node => ((Document)node.Parent.Entity, (Document)node.Entity))
                 .ToList();
 
         /// <summary>

@@ -1307,7 +1307,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
             }
 
             var viewModel = new Common.Controls.FocusGroupdataAutoCoding.ViewModels.FocusGroupdataAutoCodingViewModel(Commands.Session, Commands.UiService) { Documents = documents };
-            Commands.UiService.ShowDialog(new Common.Controls.FocusGroupdataAutoCoding.Views.FocusGroupdataAutoCodingDialog(viewModel));
+            var content = new Common.Controls.FocusGroupdataAutoCoding.Views.FocusGroupdataAutoCodingDialog(viewModel);
+            Commands.UiService.ShowDialog(RENVETIX.ElsaTia.UI.Controls.AtlasDialog.ModalDialog(content, header, MessageButtons.OKCancel));
          };
          menu.Items.Add(item);
       }
