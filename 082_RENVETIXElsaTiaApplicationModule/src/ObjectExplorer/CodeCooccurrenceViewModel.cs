@@ -33,7 +33,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
         {
             // The project view has editing turned off, so the explorer stays read-only. The cast
             // throws if Session is not a ProjectSession.
-            var project = new ProjectViewModel(Session, this, Commands, ((ProjectSession)Session).Project, editEnabled: false);
+            var project = new ProjectViewModel(Session, this, Commands, ((ProjectSession)Session).Project, false);
             project.IsExpanded = true;
 
             DocumentRootModel = new CooccurrenceDocumentsTreeViewModel(project);

@@ -47,7 +47,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
             foreach (Link link in tag.OutgoingLinks.Where(l => l.TargetType == EntityType.Quotation))
             {
                 Quotation quotation = link.Target as Quotation;
-                if (IsVisibleItem(quotation, VisibleQuotations))
+                if (IsVisibleItem(quotation, VisibleQuotations.OfType<Quotation>()))
                 {
                     // Quotations of other documents are skipped, so a tag used elsewhere but not
                     // here reports no children.
@@ -126,7 +126,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
             // Link changes may be raised off the UI thread, so the update is dispatched before
             // touching bound collections.
             if (!CheckAccess())
-                InvokeAsync(() =>
+                DispatcherObject.InvokeAsync(() =>
                 {
                     UpdateQuotationList();
                 });

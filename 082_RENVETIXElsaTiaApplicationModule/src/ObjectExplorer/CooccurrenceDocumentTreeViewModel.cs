@@ -141,7 +141,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
                 // Dispatches to the UI thread when the link change was raised elsewhere, as the
                 // update rewrites bound collections.
                 if (!CheckAccess())
-                    InvokeAsync(() =>
+                    DispatcherObject.InvokeAsync(() =>
                     {
                         UpdateTagsInCodings(doc);
                     });

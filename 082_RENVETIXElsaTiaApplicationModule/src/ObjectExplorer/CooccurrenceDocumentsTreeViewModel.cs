@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.ApplicationModules.Common.Controller;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
@@ -10,10 +9,8 @@ using System.Collections.Generic;
 using RENVETIX.ElsaTia.ApplicationModules.Common.I18N;
 using System.Windows;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Model.CoreModelDetails;
 using System;
 using System.Linq.Expressions;
-using RENVETIX.ElsaTia.Common.Internals.Hermeneutics;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
@@ -145,7 +142,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
                 // Collection changes can be raised off the UI thread; the rebuild touches bound
                 // collections and so is marshalled to this node's dispatcher.
                 if (!CheckAccess())
-                    InvokeAsync(() =>
+                    DispatcherObject.InvokeAsync(() =>
                     {
                         UpdateDoucmentList();
                     });

@@ -6,7 +6,6 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.I18N;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.Utilities.StringEncoding;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer;
 
