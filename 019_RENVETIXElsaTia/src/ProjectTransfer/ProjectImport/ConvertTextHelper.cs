@@ -19,6 +19,7 @@ using Gs = RENVETIX.ElsaTia.Common.StringExtensions;
 using AsposeConversionService = RENVETIX.ElsaTia.BusinessFramework.Text.AsposeHtmlConverter.ConversionService;
 using Rtf2HtmlConversionService = RENVETIX.ElsaTia.BusinessFramework.Text.Rtf2Html.ConversionService;
 using RENVETIX.ElsaTia.BusinessFramework.Text;
+using TextLookupTableServices = RENVETIX.ElsaTia.Model.Text.TextLookupTableServices;
 
 namespace RENVETIX.ElsaTia.ProjectTransfer.ProjectImport
 {
