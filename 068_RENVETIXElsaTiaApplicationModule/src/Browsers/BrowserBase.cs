@@ -149,6 +149,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
 
         protected abstract Entity GetSelectedEntity();
 
+        /// <summary>
+        /// Detaches the browser from the project's events when its item closes; browsers that
+        /// listen to the project override it.
+        /// </summary>
+        internal virtual void UnregisterEvents()
+        {
+        }
+
         protected abstract IReadOnlyCollection<Entity> GetSelectedEntities();
 
         /// <summary>

@@ -181,7 +181,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
             ((IQueryContext<Quotation>)Project).AllQueryElements.CollectionChanged += SourceQuotations_CollectionChanged;
         }
 
-        internal void UnregisterEvents()
+        internal override void UnregisterEvents()
         {
             if (Session is null)
             {

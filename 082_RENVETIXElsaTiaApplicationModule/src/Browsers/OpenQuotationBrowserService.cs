@@ -211,7 +211,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Browsers
             item.Title = itemTitle;
         }
 
-        private void ShowQuotation(Quotation quotation)
+        protected void ShowQuotation(Quotation quotation)
         {
             DefaultQuotationActionService.Execute(Session, new DefaultQuotationActionService.Parameters
             {
@@ -273,7 +273,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Browsers
 
         }
 
-        private bool IsSessionVaild()
+        protected bool IsSessionVaild()
         {
             return Session != null
                 && Session.State == SessionState.Started

@@ -6,16 +6,15 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.I18N;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Model.BusinessModel.MasterData;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.CoreModel.Library;
 using RENVETIX.ElsaTia.Model.Filters;
 using RENVETIX.ElsaTia.Model.Settings;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Filters;
 using RENVETIX.ElsaTia.UI.Filters.Global;
+using RENVETIX.ElsaTia.UI.ViewModels;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs
 {
@@ -79,6 +78,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs
 			InitializeComponent();
 			TagList.CanProcessDoubleClick = false;
 			TagList.Consumer = this;
+			CreateButton.Content = buttonLabel;
+			Title.Text = title;
+			Description.Text = description;
 		}
 
 		private void SetupFilter(ProjectSession session)
@@ -213,7 +215,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs
 		/// Returns only the double-clicked code, ignoring any checks. If the entity is not a Tag,
 		/// SelectedTags is left unchanged, but the dialog still closes as confirmed.
 		/// </summary>
-		public void DoubleClickedOnto(EntityViewModel model)
+		public void DoubleClickedOnto(IEntityViewModel model)
 		{
 			var tag = model.Entity as Tag;
 			if (tag != null) {

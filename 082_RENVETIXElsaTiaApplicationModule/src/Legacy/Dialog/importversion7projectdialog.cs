@@ -235,7 +235,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Legacy.Dialog
         /// <returns>Path to the chosen directory, null on cancel.</returns>
         public string BrowseExistingFolder(string title, string startPath)
         {
-            return UiService.BrowserFolder(title, startPath: startPath);
+            return FileDialogHelper.BrowserFolder(UiService, title, defaultPath: startPath);
         }
 
         public bool ChangePasswordResource(LegacyProjectPasswordResource resource)
