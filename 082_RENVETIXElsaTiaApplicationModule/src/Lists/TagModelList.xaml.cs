@@ -37,6 +37,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
 
         #endregion
 
+        #region Properties
+
+        /// <summary>
+        /// Gets or sets the action that shows newly created entities (first list) and the entities to
+        /// select (second list, may be null) in the hosting window, as handed on to context menus.
+        /// </summary>
+        public Action<IReadOnlyList<Entity>, IReadOnlyList<Entity>> ShowEntities { get; set; }
+
+        #endregion
+
         #region CheckableListView
 
         public override Type ItemType
