@@ -150,11 +150,15 @@ public class GenericListView : ListView, IReportSource, IDragClient, IDragSource
 
     /// <summary>
     /// The items of the list, filtered out or not; with sorted, in the list's sort order, else in
-    /// the order of its source.
+    /// the order of its source; with filterByGlobalSearchText, only those that pass the list's search.
     /// </summary>
-    public IEnumerable<TItem> GetAllItems<TItem>(bool sorted = false) where TItem : class
+    public IEnumerable<TItem> GetAllItems<TItem>(bool sorted = false, bool filterByGlobalSearchText = false) where TItem : class
     {
         var source = (ItemsSource ?? Items).Cast<object>().ToList();
+        if (filterByGlobalSearchText && Items.Filter != null)
+        {
+            source = source.Where(Items.Filter.Invoke).ToList();
+        }
         if (!sorted || Items.SortDescriptions.Count == 0)
         {
             return source.OfType<TItem>().ToList();
@@ -169,9 +173,10 @@ public class GenericListView : ListView, IReportSource, IDragClient, IDragSource
 
     /// <summary>
     /// The items that the list shows (that pass its filter); with sorted, in the order shown, else
-    /// in the order of its source.
+    /// in the order of its source. The shown items have passed the list's search already, with
+    /// filterByGlobalSearchText or not.
     /// </summary>
-    public IEnumerable<TItem> GetFilteredItems<TItem>(bool sorted = false) where TItem : class
+    public IEnumerable<TItem> GetFilteredItems<TItem>(bool sorted = false, bool filterByGlobalSearchText = false) where TItem : class
     {
         var shown = Items.Cast<object>().ToList();
         if (sorted)
@@ -183,9 +188,10 @@ public class GenericListView : ListView, IReportSource, IDragClient, IDragSource
     }
 
     /// <summary>
-    /// The selected items; with sorted, in the order shown, else in the order of selecting.
+    /// The selected items; with sorted, in the order shown, else in the order of selecting. Only shown
+    /// items are selected, so they have passed the list's search, with filterByGlobalSearchText or not.
     /// </summary>
-    public IEnumerable<TItem> GetSelectedItems<TItem>(bool sorted = false) where TItem : class
+    public IEnumerable<TItem> GetSelectedItems<TItem>(bool sorted = false, bool filterByGlobalSearchText = false) where TItem : class
     {
         if (!sorted)
         {
@@ -194,6 +200,12 @@ public class GenericListView : ListView, IReportSource, IDragClient, IDragSource
         var selected = new HashSet<object>(SelectedItems.Cast<object>());
         return Items.Cast<object>().Where(selected.Contains).OfType<TItem>().ToList();
     }
+
+    IEnumerable<TItem> IReportSource.GetAllItems<TItem>(bool sorted) => GetAllItems<TItem>(sorted);
+
+    IEnumerable<TItem> IReportSource.GetFilteredItems<TItem>(bool sorted) => GetFilteredItems<TItem>(sorted);
+
+    IEnumerable<TItem> IReportSource.GetSelectedItems<TItem>(bool sorted) => GetSelectedItems<TItem>(sorted);
 
     /// <summary>
     /// Holds back the refreshing of the shown items until the returned object is disposed.

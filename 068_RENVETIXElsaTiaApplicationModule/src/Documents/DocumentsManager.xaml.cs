@@ -1,4 +1,5 @@
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Documents;
+using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Export;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.ViewModels;
 
@@ -702,7 +703,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Documents
                 var groupedSupportedTypes = Helper.GroupFilters(supportedTypes);
                 // A null initial extension falls back to the filter's default extension, but an
                 // empty one is passed on as it is.
-                var filterTerm = Helper.CreateFilterTerm(groupedSupportedTypes, noFirstIncludeAllSupported: true, out var defaultExtension);
+                var filterTerm = Helper.CreateFilterTerm(groupedSupportedTypes, all: false, out var defaultExtension);
 
                 var parameters = new OpenFilennameParameters
                 {

@@ -10,6 +10,7 @@ using RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Documents;
+using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Export;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
