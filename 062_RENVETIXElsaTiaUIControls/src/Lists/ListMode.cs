@@ -13,5 +13,7 @@ public enum ListMode
   List = SingleColumn,
   Network,
   River,
-  Storyboard
+  Storyboard,
+  DescendantsList,
+  Selection
 }

@@ -9,7 +9,6 @@ using System.Linq;
 
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
-using RENVETIX.ElsaTia.UI.Infrastructure;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Services.DragDrop;
 using RENVETIX.ElsaTia.UI.ViewModels;
@@ -89,14 +88,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
             var viewModel = item as DocumentGroupViewModel;
             // A non-view-model item passes a null group to the service. The service's nullable
             // effect is returned unchanged, so the drop may be undetermined.
-            var result = DocumentGroupDragDropService.Execute(Session, new DragDropService<DocumentGroup>.Parameters(UiService, viewModel?.Group, e, isQueryMode: true, target: this));
+            var result = DocumentGroupDragDropService.Execute(Session, new DragDropService<DocumentGroup>.Parameters(UiService, viewModel?.Group, e, validateOnly: true, dropTarget: this));
             return result.Result;
         }
 
         protected override DragDropEffects DefaultOnPerformDrop(DragEventArgs e, int itemIndex, object item)
         {
             var viewModel = item as DocumentGroupViewModel;
-            var result = DocumentGroupDragDropService.Execute(Session, new DragDropService<DocumentGroup>.Parameters(UiService, viewModel?.Group, e, isQueryMode: false, target: this));
+            var result = DocumentGroupDragDropService.Execute(Session, new DragDropService<DocumentGroup>.Parameters(UiService, viewModel?.Group, e, validateOnly: false, dropTarget: this));
             // A null service result becomes DragDropEffects.None (0).
             return result.Result.GetValueOrDefault();
         }

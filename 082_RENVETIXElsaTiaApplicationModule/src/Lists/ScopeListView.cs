@@ -13,21 +13,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
     /// <summary>
     /// The scope list of the word cruncher: the scope's entities (with their folders) as rows that
     /// the user checks. Every check or uncheck of a row's check box raises
-    /// <see cref="CheckedItemsChanged"/> with all checked rows.
+    /// <see cref="CheckableListView.CheckedItemsChanged"/> with all checked rows.
     /// </summary>
-    public class ScopeListView : GenericListView
+    public class ScopeListView : CheckableListView
     {
-        /// <summary>
-        /// Raised with <see cref="CheckedItemsEventArgs"/> holding every checked row.
-        /// </summary>
-        public event EventHandler CheckedItemsChanged;
-
-        public ScopeListView()
-        {
-            AddHandler(ToggleButton.CheckedEvent, new RoutedEventHandler(Row_CheckedChanged));
-            AddHandler(ToggleButton.UncheckedEvent, new RoutedEventHandler(Row_CheckedChanged));
-        }
-
         public override Type ItemType => typeof(ScopeListItem);
 
         /// <summary>
@@ -70,17 +59,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
         public void ExpandCollapseItem(IHierarchicalItem item, bool expand)
         {
             item.IsExpanded = expand;
-        }
-
-        private void Row_CheckedChanged(object sender, RoutedEventArgs e)
-        {
-            if (e.OriginalSource is not FrameworkElement { DataContext: ICheckableItem })
-            {
-                return;
-            }
-
-            var checkedItems = Items.OfType<IEntityViewModel>().Where(item => item is ICheckableItem { IsChecked: true }).ToList();
-            CheckedItemsChanged?.Invoke(this, new CheckedItemsEventArgs(checkedItems));
         }
     }
 }

@@ -97,7 +97,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
             // services.
             var tagGroup = (item as TagGroupViewModel)?.Group;
             var executeEventArgs = TagGroupDragDropService.Execute(this.Session,
-                new DragDropService<TagGroup>.Parameters(this.UiService, tagGroup, e, queryOnly: true, dropTarget: this));
+                new DragDropService<TagGroup>.Parameters(this.UiService, tagGroup, e, validateOnly: true, dropTarget: this));
             return NewGroupService<TagGroup, Tag>.QueryDrop(e, tagGroup, this.Session, executeEventArgs.Result);
         }
 
@@ -105,7 +105,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
         {
             var tagGroup = (item as TagGroupViewModel)?.Group;
             var executeEventArgs = TagGroupDragDropService.Execute(this.Session,
-                new DragDropService<TagGroup>.Parameters(this.UiService, tagGroup, e, queryOnly: false, dropTarget: this));
+                new DragDropService<TagGroup>.Parameters(this.UiService, tagGroup, e, validateOnly: false, dropTarget: this));
             return NewGroupService<TagGroup, Tag>.PerformDrop(e, tagGroup, this.Session, this.UiService, executeEventArgs.Result);
         }
 

@@ -11,7 +11,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
     using RENVETIX.ElsaTia.I18N;
     using RENVETIX.ElsaTia.Model.CoreModel;
     using RENVETIX.ElsaTia.Model.CoreModel.Folders;
-    using RENVETIX.ElsaTia.Model.CoreModel.Temporary;
     using RENVETIX.ElsaTia.UI;
     using RENVETIX.ElsaTia.UI.Controls.Lists;
     using RENVETIX.ElsaTia.UI.DragAndDrop;
