@@ -14,6 +14,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 
+// The notification weaving (FodyWeavers.xml) asks for this class only.
+[assembly: FilterType("RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus.QuotationLocationContextMenu")]
+
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
 {
     /// <summary>
