@@ -329,6 +329,30 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
 			EndParagraphNumber = paragraphRange.End;
 		}
 
+		/// <summary>
+		/// A location in an AHTML document: the element ids are stored as they are (not
+		/// complemented, so the location does not describe a Text3 location), and an element
+		/// position is stored as -1 (at start) or -2 (at end), the inverse of
+		/// <see cref="GetHtmlRange"/>. Paragraph numbers are not known here and keep their default.
+		/// </summary>
+		public TextLocation(HtmlRange htmlRange, RENVETIX.ElsaTia.Common.Range naturalRange)
+			: base(InstantiationReason.Creation, Guid.NewGuid())
+		{
+			StartElementId = htmlRange.Start.ElementId;
+			StartOffset = ConvertHtmlLocationToOffset(htmlRange.Start);
+			EndElementId = htmlRange.End.ElementId;
+			EndOffset = ConvertHtmlLocationToOffset(htmlRange.End);
+			Interval = new Interval(naturalRange.Start, naturalRange.End);
+		}
+
+		private static int ConvertHtmlLocationToOffset(HtmlLocation location)
+		{
+			if (location.IsText)
+				return location.TextOffset;
+
+			return ConvertRelativePositionToInt32(location.IsAtElementStart ? RelativePosition.AtStart : RelativePosition.AtEnd);
+		}
+
 		private TextLocation(int startElementId, int startOffset, int endElementId, int endOffset, int intervalFirstIndex, int intervalLastIndex, int startParagraph, int endParagraph)
 			: base(InstantiationReason.Creation, Guid.NewGuid())
 		{

@@ -169,7 +169,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 			return Extensions.CreateAndSaveTextLookupTable(medium, lookupTable, session, workUnit);
 		}
 
-        [ResourceConsumption(ResourceScope.Machine | ResourceScope.Local, ResourceScope.Machine)]
+        [ResourceConsumption(ResourceScope.Machine | ResourceScope.Private, ResourceScope.Machine)]
 		private Medium SaveDocument(
             [NotNull] ProjectSession session,
 			[NotNull] WorkUnit workUnit,
@@ -231,7 +231,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 			return mediaAccessor.Medium;
 		}
 
-		[ResourceConsumption(ResourceScope.Machine | ResourceScope.Local, ResourceScope.Local)]
+		[ResourceConsumption(ResourceScope.Machine | ResourceScope.Private, ResourceScope.Private)]
 		private void ValidateDocument([CanBeNull] IHtmlDocument htmlDocument)
 		{
 			DocumentValidationError[] validationErrors = null;
@@ -324,14 +324,14 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 				Images = images;
 			}
 
-			[ResourceConsumption(ResourceScope.Local)]
+			[ResourceConsumption(ResourceScope.Private)]
 			public void SetCancelationTest(CancelationTest cancelationTest)
 			{
 				foreach (DocumentImage docImage in Images)
 					docImage.CancelationTest = cancelationTest;
 			}
 
-			[ResourceConsumption(ResourceScope.Machine, ResourceScope.Local)]
+			[ResourceConsumption(ResourceScope.Machine, ResourceScope.Private)]
 			public void PatchDocument()
 			{
 				// Collected once and shared by every image, which searches it by its temporary
@@ -360,7 +360,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 				MediaImportComponent = new MediaImportComponent(Import, Extension);
 			}
 
-			[ResourceConsumption(ResourceScope.External, ResourceScope.External)]
+			[ResourceConsumption(ResourceScope.Machine, ResourceScope.Machine)]
 			private void Import(Stream outputStream)
 			{
 				// Import may run with no test set; then it neither checks cancellation nor reports

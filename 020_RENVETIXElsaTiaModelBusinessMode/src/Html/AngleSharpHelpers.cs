@@ -24,7 +24,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
         /// <returns>
         /// The document loaded with the CSS and images async.
         /// </returns>
-        [ResourceConsumption(ResourceScope.Machine, ResourceScope.External)]
+        [ResourceConsumption(ResourceScope.Machine, ResourceScope.Machine)]
         public static IHtmlDocument LoadDocumentQuick(
             [NotNull] IDocumentContentAccessor documentAccessor
         )
@@ -50,7 +50,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
             return htmlParser.ParseDocument(htmlStream);
         }
 
-        [ResourceConsumption(ResourceScope.Machine, ResourceScope.External)]
+        [ResourceConsumption(ResourceScope.Machine, ResourceScope.Machine)]
 		public static void SaveDocument(
 			[NotNull] this IHtmlDocument document,
 			[NotNull] Stream htmlStream
@@ -82,7 +82,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 		}
 
 
-        [ResourceConsumption(ResourceScope.Local)]
+        [ResourceConsumption(ResourceScope.Private)]
         internal static void EnsureUtf8Charset(
             [NotNull] IHtmlDocument document
         )
@@ -108,7 +108,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
             document.Head.InsertBefore(metaCharSetTag, document.Head.FirstChild);
         }
 
-        [ResourceConsumption(ResourceScope.Local)]
+        [ResourceConsumption(ResourceScope.Private)]
         internal static void EnsureElementIds(
             [NotNull] IHtmlDocument document
         )

@@ -37,7 +37,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 
 		#region Construction
 
-        [ResourceConsumption(ResourceScope.Local)]
+        [ResourceConsumption(ResourceScope.Private)]
 		public CreateTextLookupTableAction(
 			[NotNull] ProjectSession projectSession,
 			[NotNull] MediaAccessor mediaAccessor
@@ -47,7 +47,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 			MediaAccessor = mediaAccessor;
 		}
 
-        [ResourceConsumption(ResourceScope.Local)]
+        [ResourceConsumption(ResourceScope.Private)]
 		public CreateTextLookupTableAction(
 			[NotNull] ProjectSession projectSession,
 			[NotNull] Medium medium
@@ -65,7 +65,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Html
 			get { return TransactionRequirementEnum.Requires; }
 		}
 
-        [ResourceConsumption(ResourceScope.Machine | ResourceScope.Local, ResourceScope.Local)]
+        [ResourceConsumption(ResourceScope.Machine | ResourceScope.Private, ResourceScope.Private)]
 		protected override void InternalCheckRules()
 		{
 			base.InternalCheckRules();

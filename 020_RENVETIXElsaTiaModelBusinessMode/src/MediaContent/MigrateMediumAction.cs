@@ -574,6 +574,38 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.MediaContent
 				mainComponent, preferredMediaName, addChildComponents);
 		}
 
+		/// <summary>
+		/// Migrates an AHTML text medium: the child components (images and other resources of the
+		/// document) are imported first, so their <see cref="MediaImportComponent.ReadAccessor"/> is
+		/// set when <paramref name="patchMainComponent"/> runs; the main component (the document) is
+		/// written after that, so it is saved with the patched references.
+		/// </summary>
+		/// <param name="projectSession"></param>
+		/// <param name="workUnit"></param>
+		/// <param name="usedForDocument">Passed as the useLocalLibrary flag.</param>
+		/// <param name="mainComponent">Writes the document.</param>
+		/// <param name="preferredMediaName">The displayed name for the Medium</param>
+		/// <param name="childComponents">The resources of the document; null for none.</param>
+		/// <param name="patchMainComponent">Called once the children are imported; null for none.</param>
+		public static MediaAccessor MigrateTextMediumFor(ProjectSession projectSession, WorkUnit workUnit, bool usedForDocument,
+			MediaImportComponent mainComponent, [CanBeNull] string preferredMediaName = null,
+			[CanBeNull] MediaImportComponent[] childComponents = null, [CanBeNull] Action patchMainComponent = null)
+		{
+			Action<IMediumMigration> addChildComponents = null;
+			if (childComponents != null || patchMainComponent != null)
+			{
+				addChildComponents = migration =>
+				{
+					foreach (MediaImportComponent childComponent in childComponents ?? new MediaImportComponent[0])
+						migration.AddChildComponent(childComponent);
+					patchMainComponent?.Invoke();
+				};
+			}
+
+			return MigrateFor(projectSession, workUnit, MediaContentType.AHtml1, "ahtml".NlsNeutral(), usedForDocument,
+				mainComponent, preferredMediaName, addChildComponents);
+		}
+
 		public static Medium GetGeoMedium(ProjectSession projectSession, string name = null)
 		{
 			// Every call creates a medium with a new id and a default creation date. No content

@@ -148,7 +148,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects
                 if (!result.WasExecuted || result.Merit.Merit <= Common.Services.ServiceMerit.Fallback.Merit)
                     continue;
 
-                var thumbnail = result.Result;
+                var thumbnail = result.Result?.Bitmap;
                 // Zero-sized images are dropped because DrawDocument divides by width or height.
                 if (thumbnail == null || thumbnail.Width < 1 || thumbnail.Height < 1)
                     continue;

@@ -152,7 +152,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport
                 return;
             }
             ImportHelper importHelper = new ImportHelper();
-            foreach (RENVETIX.ElsaTia.BusinessFramework.Text.Surveys.Interchange.Link link in surveyCase.Links)
+            foreach (RENVETIX.ElsaTia.BusinessFramework.Text.Interchange.Link link in surveyCase.Links)
             {
                string codeName = link.Code.Name;
                if (!string.IsNullOrEmpty(codeName))
@@ -234,7 +234,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport
             // Replaced for every case because text ranges are only meaningful within the current
             // document. CreateCodings reads this dictionary.
             Quotations = new Dictionary<TextRange, Quotation>();
-            foreach (RENVETIX.ElsaTia.BusinessFramework.Text.Surveys.Interchange.Link link in surveyCase.Links)
+            foreach (RENVETIX.ElsaTia.BusinessFramework.Text.Interchange.Link link in surveyCase.Links)
             {
                 TextRange textRange = link.Quotation.TextRange;
                 string textContent = link.Quotation.TextContent;
@@ -298,7 +298,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport
                 return;
             }
             Project curProject = Session.Project;
-            foreach (RENVETIX.ElsaTia.BusinessFramework.Text.Surveys.Interchange.Link link in surveyCase.Links)
+            foreach (RENVETIX.ElsaTia.BusinessFramework.Text.Interchange.Link link in surveyCase.Links)
             {
                 // A coding is created only when both the question's tag and the quotation for its
                 // range exist for this case.
