@@ -37,6 +37,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text
 			session.RegisterService(typeof(TextualContentIteratorService), new Services.TextMediumTextualContentIteratorService(session));
 			session.RegisterService(typeof(MediaContentExtractionQueryFormatsService), new Services.TextMediaContentExtractionQueryFormatsService(session));
 			session.RegisterService(typeof(MediaContentExtractionService), new Services.TextMediaContentExtractionService(session));
+			session.RegisterService(typeof(CreateAssociatedInformationService), new Services.CreateTextAssociatedInformationService(session));
 			session.RegisterService(typeof(BusinessFramework.Analysis.Services.DocumentAnalysisProviderService), new Services.TextDocumentAnalysisProviderService());
 			session.RegisterService(typeof(GenerateProjectMigrationPlanService), new GenerateProjectDocumentsMigrationPlanService());
 			// Seven migration planners are registered under the same service type,
