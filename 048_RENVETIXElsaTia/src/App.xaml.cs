@@ -638,6 +638,14 @@ namespace RENVETIX.ElsaTia
             }
 
             ApplicationUiSession = (window.Content as IMainWindowContent)?.ApplicationUiSession;
+            // A link that started the application (first argument) is handed to the welcome page,
+            // which opens it once it is loaded, as SignalExternalCommandLineArgs does for a later one.
+            if (e.Args.Length > 0)
+            {
+                if (e.Args[0].IsInvitationURL()) ApplicationUiSession.SetCustomProperty("InvitationLinkURL", e.Args[0]);
+                else if (DeepReference.TryCreate(e.Args[0], out var reference)) ApplicationUiSession.SetCustomProperty("DeepLink", reference);
+            }
+
             MainWindow = window;
             window.Show();
 
