@@ -153,7 +153,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs
 		/// OK stays enabled while at least one code is checked. A check enables it directly; an
 		/// uncheck rescans the whole list.
 		/// </summary>
-		private void TagSelected(EntityViewModel selected)
+		private void TagSelected(IEntityViewModel selected)
 		{
 			if (selected.IsChecked)
 			{

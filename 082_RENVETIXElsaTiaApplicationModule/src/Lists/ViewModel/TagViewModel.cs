@@ -27,7 +27,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel
 
 		public const bool IsDefaultExpanded = false;
 
-		public TagViewModel(ProjectSession session, Tag tag) : base(tag)
+		public TagViewModel(ProjectSession session, Tag tag) : this(session, tag, null)
+		{
+		}
+
+		/// <summary>
+		/// Wraps the code with a handler that is called when the user checks or unchecks it.
+		/// </summary>
+		public TagViewModel(ProjectSession session, Tag tag, Action<IEntityViewModel> action) : base(tag, action)
 		{
 			Session = session;
 
