@@ -218,6 +218,32 @@ public class GenericListView : ListView, IReportSource, IDragClient, IDragSource
     public void Resort() => Items.Refresh();
 
     /// <summary>
+    /// Expands or collapses the row of a hierarchical item. With <paramref name="refresh"/> the list
+    /// shows the change at once; callers that expand several items pass false and refresh the list
+    /// once at the end.
+    /// </summary>
+    public void ExpandCollapseItem(IHierarchicalItem item, bool expand, bool refresh = false)
+    {
+        item.IsExpanded = expand;
+        if (refresh)
+        {
+            Items.Refresh();
+        }
+    }
+
+    /// <summary>
+    /// Focuses the first selected row, or the list when no row is selected or shown.
+    /// </summary>
+    public void SetFocus()
+    {
+        var container = SelectedItem == null ? null : ItemContainerGenerator.ContainerFromItem(SelectedItem) as UIElement;
+        if (container == null || !container.Focus())
+        {
+            Focus();
+        }
+    }
+
+    /// <summary>
     /// The property that the list is sorted by first; null while it is not sorted.
     /// </summary>
     public string ActiveSortPropertyName => Items.SortDescriptions.Count > 0 ? Items.SortDescriptions[0].PropertyName : null;

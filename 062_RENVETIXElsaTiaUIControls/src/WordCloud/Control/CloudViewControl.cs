@@ -43,6 +43,13 @@ public class CloudViewControl : System.Windows.Controls.Control
         Color.FromRgb(0xC5, 0x5A, 0x11), Color.FromRgb(0x7F, 0x60, 0x00), Color.FromRgb(0x70, 0x30, 0xA0)
     };
 
+    /// <summary>
+    /// The dependency property of <see cref="WeightedItems"/>, so that the words can be bound.
+    /// </summary>
+    public static readonly DependencyProperty WeightedItemsProperty =
+        DependencyProperty.Register(nameof(WeightedItems), typeof(IEnumerable<CloudItem>), typeof(CloudViewControl),
+            new PropertyMetadata(null, OnWeightedItemsChanged));
+
     private IEnumerable<CloudItem> _WeightedItems = new List<CloudItem>();
 
     private ILayout Layout;
@@ -87,12 +94,15 @@ public class CloudViewControl : System.Windows.Controls.Control
     public IEnumerable<CloudItem> WeightedItems
     {
         get => _WeightedItems;
-        set
-        {
-            _WeightedItems = value ?? new List<CloudItem>();
-            HoveredItem = null;
-            ArrangeWords();
-        }
+        set => SetValue(WeightedItemsProperty, value);
+    }
+
+    private static void OnWeightedItemsChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+    {
+        var control = (CloudViewControl)d;
+        control._WeightedItems = (IEnumerable<CloudItem>)e.NewValue ?? new List<CloudItem>();
+        control.HoveredItem = null;
+        control.ArrangeWords();
     }
 
     /// <summary>
@@ -104,6 +114,14 @@ public class CloudViewControl : System.Windows.Controls.Control
     /// Arranges the words once the view holding the control is loaded and has its size.
     /// </summary>
     public void WordCloudLoaded()
+    {
+        ArrangeWords();
+    }
+
+    /// <summary>
+    /// Arranges the words anew for the control's current size.
+    /// </summary>
+    public void Refresh()
     {
         ArrangeWords();
     }
