@@ -232,6 +232,14 @@ public class GenericListView : ListView, IReportSource, IDragClient, IDragSource
     }
 
     /// <summary>
+    /// Runs the action with the list's project session.
+    /// </summary>
+    protected void ExecuteActionWithProjectUiSession(Action<ProjectUiSession> action)
+    {
+        action(Session);
+    }
+
+    /// <summary>
     /// Focuses the first selected row, or the list when no row is selected or shown.
     /// </summary>
     public void SetFocus()

@@ -62,29 +62,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
             return wasMouseInitiated && !CanProcessDoubleClick;
         }
 
-        /// <summary>
-        /// Runs the action with the list's project session.
-        /// </summary>
-        protected void ExecuteActionWithProjectUiSession(Action<ProjectUiSession> action)
-        {
-            action(Session);
-        }
-
-        /// <summary>
-        /// Runs the action, then selects again the rows that were selected before it and are still
-        /// in the list.
-        /// </summary>
-        public void KeepSelection(Action action)
-        {
-            var selected = SelectedItems.Cast<object>().ToList();
-            action();
-            SelectedItems.Clear();
-            foreach (var item in selected.Where(Items.Contains))
-            {
-                SelectedItems.Add(item);
-            }
-        }
-
         private void Row_CheckedChanged(object sender, RoutedEventArgs e)
         {
             if (e.OriginalSource is not FrameworkElement { DataContext: ICheckableItem })

@@ -25,18 +25,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
         protected override bool IsOfItemType(object value) => value is FolderViewModel || base.IsOfItemType(value);
 
         /// <summary>
-        /// Focuses the first selected row, or the list when no row is selected or shown.
-        /// </summary>
-        public void SetFocus()
-        {
-            var container = SelectedItem == null ? null : ItemContainerGenerator.ContainerFromItem(SelectedItem) as UIElement;
-            if (container == null || !container.Focus())
-            {
-                Focus();
-            }
-        }
-
-        /// <summary>
         /// Selects exactly the given rows (those the list shows) and scrolls the first into view.
         /// </summary>
         public void SetSelectedScopeItems(List<IEntityViewModel> items)
@@ -51,14 +39,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
             {
                 ScrollIntoView(SelectedItem);
             }
-        }
-
-        /// <summary>
-        /// Expands or collapses the row of a hierarchical item.
-        /// </summary>
-        public void ExpandCollapseItem(IHierarchicalItem item, bool expand)
-        {
-            item.IsExpanded = expand;
         }
     }
 }
