@@ -265,6 +265,31 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text {
         Viewer.DocumentControl?.Redo();
       }
 
+      /// <summary>
+      /// Called when the editor's undo reaches a barrier: undoes the project's undo group that the
+      /// barrier stands for. Returns false when the barrier holds no group that the project can
+      /// still undo, so that the editor steps past it.
+      /// </summary>
+      internal bool UndoBarrier(Internals.Editing.UndoRedoBarrier barrier) {
+        var undoGroup = barrier.GetUndoGroup();
+        var undoRedoManager = Viewer.Session?.UndoRedoManager;
+        if (undoGroup == null || undoRedoManager == null || !undoRedoManager.UndoStack.Contains(undoGroup))
+          return false;
+        return undoRedoManager.Undo(undoGroup) != null;
+      }
+
+      /// <summary>
+      /// Called when the editor's redo reaches a barrier: redoes the project's redo group that the
+      /// barrier holds, if the project can still redo it.
+      /// </summary>
+      internal void RedoBarrier(Internals.Editing.UndoRedoBarrier barrier) {
+        var redoGroup = barrier.GetRedoGroup();
+        var undoRedoManager = Viewer.Session?.UndoRedoManager;
+        if (redoGroup == null || undoRedoManager == null || !undoRedoManager.RedoStack.Contains(redoGroup))
+          return;
+        undoRedoManager.Redo(redoGroup);
+      }
+
       #endregion
 
       private void ResetDocumentRelatedCommands() {

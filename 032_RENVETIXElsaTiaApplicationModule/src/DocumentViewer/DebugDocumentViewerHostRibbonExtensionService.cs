@@ -17,8 +17,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentViewer {
             // Shared debug templates and tabs are added for every document before any
             // media-specific tabs.
             parameters.AddRibonItems(
-                ribbonTemplates: new DebugDocumentViewerHostRibbonTemplates(
-                    documentViewerHost: parameters.DocumentViewerHost),
+                templates: new DebugDocumentViewerHostRibbonTemplates(
+                    host: parameters.DocumentViewerHost),
                 ribbonTabs: new DebugDocumentViewerHostRibbonTabs());
 
             // When the document or its medium is null, the media type is null and matches none of

@@ -53,7 +53,7 @@ public partial class ExecutionStatistics : IPrimaryStatusBarClient
         StatisticsList.Items.SortDescriptions.Add(new SortDescription(field, direction));
     }
 
-    StatusBar IPrimaryStatusBarClient.StatusBar => StatusBar;
+    Fluent.StatusBar IPrimaryStatusBarClient.StatusBar => StatusBar;
 
     /// <summary>
     /// Null means this view offers no zoom.

@@ -37,7 +37,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Internal {
     public void SetItems() {
       var items = new ReadOnlyViewModelCollection<Medium, MediumViewModel>(((ProjectSession)Session).CurrentLibrary.Media.ToArray(),
                                                                            medium => new MediumViewModel(Session, medium),
-                                                                           (vm, medium) => vm.Medium == medium);
+                                                                           (vm, medium) => vm.Medium == medium,
+                                                                           null);
       Items = items;
 
       // A null filter shows every item; one is only built when a box differs from its default.
@@ -92,7 +93,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Internal {
       if (items.Length == 0) return;
       
       UiService.ExecuteWork(true, "Re-Generate Lookup Tables".NlsNeutral().UiString(), "Re-Generating Lookup Tables".NlsNeutral().UiString(), wu => {
-        wu.AsyncClient.SetProgress(0, items.Length);
+        wu.AsyncClient.SetProgress(0, items.Length, 0);
         wu.AsyncClient.IsCancelEnabled = true;
         wu.AsyncClient.IsProgressVisible = true;
         for (var i = 0; i < items.Length; i++) {

@@ -13,6 +13,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Edi
         TextDocumentViewer3.CommandsImplementation Commands { get; }
         DocumentViewerHost DocumentViewerHost { get; }
         TextDocumentViewer3 Viewer { get; }
+        Model.Core.ProjectSession Session { get; }
         #endregion
     }
 }

@@ -70,7 +70,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Edi
                     owner: client.Commands,
                     viewer: client.Viewer,
                     undoRedoBarrierReference: undoRedoBarrierReference,
-                    undoRedoGroup: (TUndoRedoGroup) reg.UndoRedoGroup));
+                    undoRedoGroup: (TUndoRedoGroup) reg.UndoRedoItem));
         }
         #endregion
 

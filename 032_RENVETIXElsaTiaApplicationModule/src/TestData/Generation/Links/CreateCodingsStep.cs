@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using LinkRules = RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules;
 
 using System.Collections.Generic;
 using System.Linq;
@@ -114,7 +115,7 @@ internal class CreateCodingsStep : PipelineStep<CreateCodingsStep.EntityData>
         {
             var codingParameters = pipelineInstance.Parameters.DataParameters.Codings;
             var codes = (codingParameters.OnlyCreatedCodes
-                ? result.Codes
+                ? (IEnumerable<Tag>) result.Codes
                 : result.Project.Tags).UniformSampleRespectSize(codingParameters.NumberOfCodings).ToArray();
             codes.UniformShuffle();
 

@@ -61,7 +61,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Medi
 
             return new Stream[]
             {
-                new AacAudioStream(48000, channelCount, AacAudioStream.BitRate.Rate16000, new AudioSampleGenerator(audioGenerator.GenerateAudio)),
+                new AacAudioStream(48000, channelCount, AacAudioStream.BitRate.Kbps128, new AudioSampleGenerator(audioGenerator.GenerateAudio)),
             };
         }
 

@@ -9,6 +9,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Medi
 
     using Common;
     using CoreFramework.WorkflowPipeline;
+    using Model.CoreModel;
     using Model.MediaModel;
     using static DataParameters;
 

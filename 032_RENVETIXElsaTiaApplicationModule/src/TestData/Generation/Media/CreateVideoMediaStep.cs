@@ -53,7 +53,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Medi
                 // A fresh generator per stream keeps its sample positions from carrying over
                 // between files.
                 TestAudioGenerator audioTrack = new TestAudioGenerator();
-                return new Stream[] {ourVideoStream, new AacAudioStream(48000, channels, AacAudioStream.BitRate._128, audioTrack.GenerateAudio)};//48khz mono/stereo 128kbps
+                return new Stream[] {ourVideoStream, new AacAudioStream(48000, channels, AacAudioStream.BitRate.Kbps128, audioTrack.GenerateAudio)};//48khz mono/stereo 128kbps
             }
             else
                 return new Stream[] {ourVideoStream};
