@@ -6,6 +6,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
+using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Ribbons;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Documents;
 
@@ -13,7 +14,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentManagerExtension
 {
    public partial class DocumentManagerRibbonTemplates : RibbonTemplateCollection
    {
-      public static readonly DependencyProperty MergeDocumentCommandProperty = DependencyProperty.Register(nameof(MergeDocumentCommandProperty), typeof(ObserverCommand), typeof(DocumentManagerRibbonTemplates), new PropertyMetadata(default));
+      public static readonly DependencyProperty MergeDocumentCommandProperty = DependencyProperty.Register(nameof(MergeDocumentCommand), typeof(ObserverCommand), typeof(DocumentManagerRibbonTemplates), new PropertyMetadata(default));
 
       /// <summary>
       /// Parameterless constructor for XAML and designer use. ViewModel and MergeDocumentCommand
@@ -87,7 +88,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentManagerExtension
          // The source is excluded from the candidate list, so a document can never be merged into
          // itself. A project with only one document gives an empty list.
          var dialog = new GetMergeTargetDialog(ViewModel.Session.Project.Documents.Where(d => d != document).ToList());
-         var result = UiService.ShowDialog(dialog);
+         var result = UiService.ShowDialog(AtlasDialog.ModalDialog(dialog, "Merge Documents".NlsNeutral(), MessageButtons.OKCancel));
 
          // A null or false dialog result, meaning closed or cancelled, is treated the same as no
          // selection.
