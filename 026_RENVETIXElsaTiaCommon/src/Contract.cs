@@ -21,6 +21,13 @@ namespace RENVETIX.ElsaTia.Common
 
         // ------------------------------
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
+        public static void RequiresNot<TException>(bool condition, string message)
+            where TException : Exception
+        {
+        }
+
+        // ------------------------------
+        [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public static void RequiresNull<TValue>(TValue value, string name)
         {
         }
