@@ -564,6 +564,7 @@ namespace RENVETIX.ElsaTia.Legacy
         {
             Contract.RequiresNotNull(entityProperties, nameof(entityProperties));
             PrepareProperties(entityProperties, CurrentProject.Tags);
+            var legacyName = entityProperties.TextualId;
             entityProperties.TextualId = NameValidator.ValidateCodeName(entityProperties.TextualId);
             var tag = ProjectImportHelper.Recreate<Tag>(entityProperties);
             if (colorValue.IsValid())
@@ -571,7 +572,7 @@ namespace RENVETIX.ElsaTia.Legacy
                 tag.ColorDefinition = ProjectImportHelper.AddColor(CurrentProject, colorValue, entityProperties.Creator, entityProperties.Created);
             }
             CurrentProject.AddTag(tag);
-            Register(Tags, entityProperties, tag);
+            Register(Tags, entityProperties, tag, legacyName);
             return tag;
         }
 
@@ -695,12 +696,13 @@ namespace RENVETIX.ElsaTia.Legacy
             var memoType = ProjectImportHelper.GetOrCreateMemoType(CurrentProject, memoTypeProperties);
 
             PrepareProperties(entityProperties, CurrentProject.Memos);
+            var legacyName = entityProperties.TextualId;
             entityProperties.TextualId = NameValidator.ValidateMemoName(entityProperties.TextualId);
             var memo = ProjectImportHelper.Recreate<Memo>(entityProperties, memoType);
             memo.Medium = medium;
             CurrentProject.AddMemo(memo);
             var refId = RefIdOf(entityProperties, memo);
-            Memos[refId] = memo;
+            Register(Memos, entityProperties, memo, legacyName);
             if (sourceAccess != null)
                 MemoContents[refId] = sourceAccess;
             return memo;
@@ -712,11 +714,18 @@ namespace RENVETIX.ElsaTia.Legacy
 
         /// <summary>
         /// A relation type of the category, defined by a legacy relation card: typeId is its legacy
-        /// id, label its name. A double-headed relation is symmetric.
+        /// id, label its name. A double-headed relation is symmetric. A relation type of the new
+        /// project with the same name and category is taken instead of a second one.
         /// </summary>
         public RelationType GenericAddRelation(RelationCategory category, string typeId, string label, string[] menuTexts, RgbColorValue color, int? thickness, bool doubleHeaded, string labelPositionKey)
         {
             var name = !string.IsNullOrWhiteSpace(label) ? label : string.Join(" ", menuTexts ?? []);
+            var existing = CurrentProject.RelationTypes.FirstOrDefault(r => r.Category == category && string.Equals(r.Name, name, StringComparison.Ordinal));
+            if (existing != null)
+            {
+                RelationTypes[RelationKey(category, typeId)] = existing;
+                return existing;
+            }
             var properties = NewEntityProperties();
             ProjectImportHelper.ValidateCreationAttributes(CurrentProject, properties);
             var naming = new RelationTypeNamingRule(CurrentProject, category) { Name = name };
@@ -872,9 +881,15 @@ namespace RENVETIX.ElsaTia.Legacy
             return !string.IsNullOrEmpty(entityProperties.RefId) ? entityProperties.RefId : entity.Name;
         }
 
-        private static void Register<T>(Dictionary<string, T> table, ProjectImportEntityProperties entityProperties, T entity) where T : Entity
+        /// <summary>
+        /// Registers the entity under its reference id and, where the cards may name it by the
+        /// name it had in the legacy project, under that name too (a reference id wins).
+        /// </summary>
+        private static void Register<T>(Dictionary<string, T> table, ProjectImportEntityProperties entityProperties, T entity, string legacyName = null) where T : Entity
         {
             table[RefIdOf(entityProperties, entity)] = entity;
+            if (!string.IsNullOrEmpty(legacyName))
+                table.TryAdd(legacyName, entity);
         }
 
         /// <summary>
