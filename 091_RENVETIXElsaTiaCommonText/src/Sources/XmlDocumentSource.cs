@@ -25,7 +25,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Sources
       {
          // The schema is loaded once per process from an embedded resource, so every reader and
          // validator shares the same schema object.
-         using var xsdStream = typeof( XmlDocumentSource ).Assembly.GetManifestResourceStream( "RENVETIX.ATLASti.Common.Text.Internal.XmlDocumentSchema.xsd".NlsNeutral() );
+         using var xsdStream = typeof( XmlDocumentSource ).Assembly.GetManifestResourceStream( "RENVETIX.ElsaTia.Common.Text.Internal.XmlDocumentSchema.xsd".NlsNeutral() );
          using var xsdReader = new XmlTextReader( xsdStream );
          XmlDocumentSchema = XmlSchema.Read( xsdReader, null );
       }
@@ -277,7 +277,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Sources
          XmlNamespaceManager nsm = new( document.OwnerDocument!.NameTable );
          // The prefix "a" is the one the selection helpers are expected to use for the document
          // namespace.
-         nsm.AddNamespace( "a", "http://net.atlasti.com/Schemas/atlastext3" );
+         nsm.AddNamespace( "a", XmlDocumentConstants.XmlSchemaUri );
 
          // A missing or malformed version attribute makes XmlConvert throw, so loading fails
          // instead of producing an empty id.
@@ -401,7 +401,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Sources
 
          // The reader's name table is used, which the XmlDocument loaded from that reader shares.
          XmlNamespaceManager nsm = new( xmlReader.NameTable );
-         nsm.AddNamespace( "a", "http://net.atlasti.com/Schemas/atlastext3" );
+         nsm.AddNamespace( "a", XmlDocumentConstants.XmlSchemaUri );
 
          return document.SelectSingleElement( nsm, "/{0}".NlsNeutral(), "Document" );
       }
