@@ -120,7 +120,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Destinations
 			// The section order written below (styles, hyperlinks, bookmarks, then content) is
 			// fixed here, not by the order the generator reported things in, so content always
 			// comes last even though it is collected alongside the rest.
-			Writer.WriteStartElement("Document", "http://schemas.example/Schemas/documenttext3");
+			Writer.WriteStartElement("Document", XmlDocumentConstants.XmlSchemaUri);
 			Writer.WriteAttribute("id", 0);
 			Writer.WriteAttribute("version", XmlConvert.ToString(document.VersionId));
 			Writer.WriteAttribute("creator", CreatorString);
