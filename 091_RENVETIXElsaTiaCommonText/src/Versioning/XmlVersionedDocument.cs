@@ -23,7 +23,7 @@ public class XmlVersionedDocument : VersionedDocument {
     /// all validation calls.
     /// </summary>
     static XmlVersionedDocument() {
-        using (var s = typeof(XmlDocumentSource).Assembly.GetManifestResourceStream(StringExtensions.NlsNeutral("RENVETIX.ATLASti.Common.Text.Internal.XmlVersionedDocumentSchema.xsd"))) {
+        using (var s = typeof(XmlDocumentSource).Assembly.GetManifestResourceStream(StringExtensions.NlsNeutral("RENVETIX.ElsaTia.Common.Text.Internal.XmlVersionedDocumentSchema.xsd"))) {
             using (var c = new XmlTextReader(s)) {
                 XmlVersionedDocumentSchema = XmlSchema.Read(c, null)!;
             }
