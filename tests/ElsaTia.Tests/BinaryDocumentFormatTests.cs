@@ -71,13 +71,26 @@ public class BinaryDocumentFormatTests
 		Assert.Contains(">Ann<", actual);
 	}
 
-	/// <summary>A plain text loads as a source: one paragraph a line.</summary>
+	/// <summary>A plain text loads as a source, one paragraph a line; its XML, and the XML of a styled
+	/// document, load again as an XML document source; an XML that breaks the schema is refused.</summary>
 	[Fact]
-	public void PlainTextSourceLoads()
+	public void PlainTextAndXmlSourcesLoad()
 	{
 		var plain = AsXml(new PlainTextSource("First line\nSecond line").Emit);
 		Assert.Contains(">First line<", plain);
 		Assert.Contains(">Second line<", plain);
+
+		var source = XmlDocumentSource.FromXml(plain, NullImageLoader.NoImages);
+		Assert.Equal(plain, AsXml(source.Emit));
+
+		// The document of the binary test (meta information, styles, a second paragraph) loads
+		// again from its XML the same way.
+		var styled = AsXml(WriteDocument);
+		Assert.Equal(styled, AsXml(XmlDocumentSource.FromXml(styled, NullImageLoader.NoImages).Emit));
+
+		// An XML that breaks the schema (a run's id under another name) is refused by the schema
+		// check, before the reader fails on the missing id.
+		Assert.Throws<ArgumentException>(() => XmlDocumentSource.FromXml(plain.Replace("<Text id=", "<Text ident="), NullImageLoader.NoImages));
 	}
 
 	/// <summary>A stream of another format is not taken for a document (the source is null).</summary>
