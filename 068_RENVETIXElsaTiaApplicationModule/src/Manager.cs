@@ -35,6 +35,7 @@ using RENVETIX.ElsaTia.UI.Services;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Managers
 {
+    [System.Windows.Markup.ContentProperty(nameof(ItemsList))]
     public abstract class Manager : PrimaryContentControl, IReportableEntityCollection, IManagerViewModelInteractionService
     {
         public static readonly DependencyProperty ItemsListProperty = DependencyProperty.Register("ItemsList", typeof(GenericListView), typeof(Manager), new PropertyMetadata(null, new PropertyChangedCallback(ItemsListChanged)));
