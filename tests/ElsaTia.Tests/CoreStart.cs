@@ -1,7 +1,5 @@
 using System;
 using System.Data.Entity;
-using System.Data.Entity.Core.Common;
-using System.Data.SQLite.EF6;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -48,21 +46,10 @@ public sealed class CoreStart : IDisposable
 		Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(home, ".local", "share"));
 	}
 
-	/// <summary>Program.DbConfig: SQLite for EF6 under both provider names.</summary>
-	private sealed class DbConfig : DbConfiguration
-	{
-		public DbConfig()
-		{
-			SetDefaultConnectionFactory(new CustomConnectionFactory());
-			SetProviderFactory("System.Data.SQLite", System.Data.SQLite.SQLiteFactory.Instance);
-			SetProviderFactory("System.Data.SQLite.EF6", SQLiteProviderFactory.Instance);
-			SetProviderServices("System.Data.SQLite", (DbProviderServices)SQLiteProviderFactory.Instance.GetService(typeof(DbProviderServices)));
-		}
-	}
-
 	static CoreStart()
 	{
-		DbConfiguration.SetConfiguration(new DbConfig());
+		// The start's own EF configuration (Program.DbConfig: SQLite under both provider names), as Program.Main sets it.
+		DbConfiguration.SetConfiguration((DbConfiguration)Activator.CreateInstance(typeof(Program).GetNestedType("DbConfig", BindingFlags.NonPublic), true));
 	}
 
 	public string Folder { get; } = Path.Combine(Path.GetTempPath(), "elsatia-tests-" + Guid.NewGuid().ToString("N"));
