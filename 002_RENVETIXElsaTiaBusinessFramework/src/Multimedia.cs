@@ -51,6 +51,20 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia
 		}
 
 		/// <summary>
+		/// Runs the action on a thread of the multithreaded apartment, as <see cref="ExecuteMtaThreaded{T}"/> runs a function.
+		/// </summary>
+		public static void ExecuteMtaThreaded(Action action)
+		{
+			if (action == null)
+				throw new ArgumentNullException(nameof(action));
+			ExecuteMtaThreaded<object>(() =>
+			{
+				action();
+				return null;
+			});
+		}
+
+		/// <summary>
 		/// Whether the exception is one of the Media Foundation errors that mean the content has a
 		/// format that can't be read or decoded (not a fault): an unsupported byte stream type, an
 		/// invalid media type, a missing codec, incomplete parsing. A sample reader's exception is

@@ -82,6 +82,11 @@ namespace System
         /// </summary>
         public static double RoundUp(this double value) => Math.Ceiling(value);
 
+        /// <summary>
+        /// The largest integer not above the value: 2.9.RoundDown() gives 2.
+        /// </summary>
+        public static double RoundDown(this double value) => Math.Floor(value);
+
         public static bool IsNaN(this double value) => double.IsNaN(value);
 
         /// <summary>
