@@ -30,7 +30,12 @@ namespace RENVETIX.ElsaTia.Common.NetworkEditor
         /// <summary>
         /// An orthogonal layout, compared against by the network editor's routing choice.
         /// </summary>
-        Orthogonal = 6
+        Orthogonal = 6,
+        /// <summary>
+        /// The layouts that the network editor's action processor names for its requests; the
+        /// layout runs none of them itself (nodes keep their places), as for <see cref="None"/>.
+        /// </summary>
+        ForceDirected, MinimimalSpanningTree, Partition, Radial, Rectangle, InternalProcessing
     }
 
     public enum RouteType
@@ -50,7 +55,11 @@ namespace RENVETIX.ElsaTia.Common.NetworkEditor
     public enum RenderPlatform
     {
         Windows,
-        Mac
+        Mac,
+        /// <summary>
+        /// The web client of the network editor's action processor; laid out as on Windows.
+        /// </summary>
+        Web
     }
 
     public class NetworkEditorLayout

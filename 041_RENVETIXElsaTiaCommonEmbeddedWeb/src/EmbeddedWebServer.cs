@@ -61,6 +61,9 @@ public static class EmbeddedWebServer
         builder.WebHost.UseKestrel(options => options.Listen(IPAddress.Loopback, 0));
         builder.Services.AddScoped<StaticNavigationManager>();
         builder.Services.AddScoped<NavigationManager>(services => services.GetRequiredService<StaticNavigationManager>());
+        // The server-side Blazor services: the browser storage that the maintenance page injects
+        // (its history of popup values; read only once the page runs in a browser).
+        builder.Services.AddServerSideBlazor();
 
         var newApp = builder.Build();
         foreach (var (route, pageType) in Pages())

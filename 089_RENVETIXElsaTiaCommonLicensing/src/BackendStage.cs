@@ -21,7 +21,13 @@ public enum BackendStage
     Beta = Staging,
     Dev = Development,
     Internal = FromLease, // the processing cloud's buckets follow the backend's own stage
-    SameAsBackend = FromLeaseDevForTesting // as FromLease, the testing backend using the "dev" buckets
+    SameAsBackend = FromLeaseDevForTesting, // as FromLease, the testing backend using the "dev" buckets
+
+    // The licence manager stages of the licence requests: online is the live licence server, the
+    // shadow server is the staging copy of it; offline reaches no licence server (so no lease).
+    Online = Production,
+    Shadow = Staging,
+    Offline = 6
 }
 
 
