@@ -59,11 +59,12 @@ public static class EmbeddedWebServer
         var builder = WebApplication.CreateSlimBuilder();
         builder.Logging.ClearProviders();
         builder.WebHost.UseKestrel(options => options.Listen(IPAddress.Loopback, 0));
+        // The server-side Blazor services: the browser storage that the maintenance page injects
+        // (its history of popup values; read only once the page runs in a browser); the
+        // page address below takes the place of its navigation manager.
+        builder.Services.AddServerSideBlazor();
         builder.Services.AddScoped<StaticNavigationManager>();
         builder.Services.AddScoped<NavigationManager>(services => services.GetRequiredService<StaticNavigationManager>());
-        // The server-side Blazor services: the browser storage that the maintenance page injects
-        // (its history of popup values; read only once the page runs in a browser).
-        builder.Services.AddServerSideBlazor();
 
         var newApp = builder.Build();
         foreach (var (route, pageType) in Pages())
