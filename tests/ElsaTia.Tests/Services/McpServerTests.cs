@@ -3,36 +3,31 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
-using System.Reflection;
 using System.Threading.Tasks;
 using ModelContextProtocol.Client;
+using ModelContextProtocol.Protocol;
 using RENVETIX.ElsaTia.Mcp;
 using Xunit;
 
 namespace RENVETIX.ElsaTia.Tests.Services;
 
 /// <summary>
-/// The MCP server (part 045) as the program starts it (McpHttpHost on a localhost port): an MCP
-/// client that sends the host's token gets the list of tools; a request without the token is
-/// refused. The program's context (AtlasMCPContext) needs the core's project model, which is not
-/// built yet: the tool listing and the refusal don't ask the context, so a context whose every
-/// call fails stands in for it here, and no tool is called.
+/// The MCP server (part 045) as the program starts it (McpHttpHost on a localhost port, serving the
+/// program's AtlasMCPContext): an MCP client that sends the host's token gets the list of tools; a
+/// request without the token is refused. Every tool call passes the licence gate first: the test
+/// run holds no licence (and the context's UI session, which needs the desktop framework, can't be
+/// made here: the context serves none), so a tool call is answered with the no-licence error and
+/// reads no project data.
 /// </summary>
 [Collection("Services")]
 public class McpServerTests
 {
-	/// <summary>A context whose calls all fail; its licence check answers unlicensed, so the licence stays in force.</summary>
-	public class UnavailableContext : DispatchProxy
-	{
-		protected override object Invoke(MethodInfo targetMethod, object[] args)
-			=> targetMethod.Name == "get_IsLicensed" ? false : throw new NotSupportedException("No project session in this test.");
-	}
-
 	[Fact]
-	public async Task ListsItsToolsToAClientWithTheTokenAndRefusesOneWithout()
+	public async Task ListsItsToolsToAClientWithTheTokenRefusesOneWithoutAndRefusesToolCallsWithoutALicence()
 	{
 		var port = LocalProcesses.FreePort();
-		var context = DispatchProxy.Create<IAtlasMCPContext, UnavailableContext>();
+		var context = new AtlasMCPContext(null, System.Windows.Threading.Dispatcher.CurrentDispatcher);
+		Assert.False(context.IsLicensed);
 		await McpHttpHost.StartAsync(context, port);
 		try
 		{
@@ -52,6 +47,11 @@ public class McpServerTests
 				Assert.Contains("list_projects", names);
 				Assert.Contains("get_document", names);
 				Assert.True(names.Count > 40, $"only {names.Count} tools listed");
+
+				var refused = await client.CallToolAsync("list_projects", new Dictionary<string, object>());
+				Assert.True(refused.IsError);
+				var text = string.Concat(refused.Content.OfType<TextContentBlock>().Select(c => c.Text));
+				Assert.Contains(McpLicenseGate.NoLicenseCode, text);
 			}
 
 			using var http = new HttpClient();
