@@ -26,7 +26,11 @@ public class McpServerTests
 	public async Task ListsItsToolsToAClientWithTheTokenRefusesOneWithoutAndRefusesToolCallsWithoutALicence()
 	{
 		var port = LocalProcesses.FreePort();
-		var context = new AtlasMCPContext(null, System.Windows.Threading.Dispatcher.CurrentDispatcher);
+		// The context's UI thread is the test's (its dispatcher type is named through the constructor:
+		// the tests compile without the desktop framework's assemblies).
+		var constructor = typeof(AtlasMCPContext).GetConstructors().Single();
+		var dispatcher = constructor.GetParameters()[1].ParameterType.GetProperty("CurrentDispatcher")!.GetValue(null);
+		var context = (AtlasMCPContext)constructor.Invoke(new[] { null, dispatcher, null });
 		Assert.False(context.IsLicensed);
 		await McpHttpHost.StartAsync(context, port);
 		try
