@@ -141,7 +141,7 @@ public class ModuleViewJobTests
 		// One node a code; the pair counted both ways is one link, and no link for self or zero counts.
 		Assert.Equal(3, diagram.GetNodes().Count());
 		var link = Assert.Single(diagram.GetLinks());
-		Assert.Equal((rain, sun, 1.0), (link.Source.Tag, link.Target.Tag, link.Value));
+		Assert.Equal((rain, sun, 1.0), ((Tag)link.Source.Tag, (Tag)link.Target.Tag, link.Value));
 
 		Start.Work(wu => new LinkAction(session, new Entity[] { rain }, sun).Execute(wu));
 		var view = Start.Work(wu =>
@@ -154,7 +154,7 @@ public class ModuleViewJobTests
 			return made;
 		});
 		var nodes = view.Entities().ToHashSet();
-		Assert.Equal(new Entity[] { rain, sun, wind }.ToHashSet(), nodes);
+		Assert.Equal(new[] { "Rain", "Sun", "Wind" }, nodes.Select(node => node.Name).OrderBy(n => n));
 		var edge = Assert.Single(nodes.SelectMany(node => node.OutgoingLinks).Where(l => nodes.Contains(l.Target)));
 		Assert.Equal((rain, sun), ((Tag)edge.Source, (Tag)edge.Target));
 	}
