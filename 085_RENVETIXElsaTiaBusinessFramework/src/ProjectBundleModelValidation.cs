@@ -84,7 +84,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.ImportExport
                 }
                 else
                 {
-                    return new ProjectBundleValidationResult { WasValidated = true, IsValid = false, ValidationErrorMessage = "No version attribute in element storedHU." };
+                    return new ProjectBundleValidationResult { WasValidated = true, IsValid = false, ValidationErrorMessage = "No creator attribute in element storedHU." };
                 }
                 var creVer = subject.GetAttribute("creatorVersion");
                 if (creVer != null)
@@ -93,7 +93,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.ImportExport
                 }
                 else
                 {
-                    return new ProjectBundleValidationResult { WasValidated = true, IsValid = false, ValidationErrorMessage = "No version attribute in element storedHU." };
+                    return new ProjectBundleValidationResult { WasValidated = true, IsValid = false, ValidationErrorMessage = "No creatorVersion attribute in element storedHU." };
                 }
             }
             else

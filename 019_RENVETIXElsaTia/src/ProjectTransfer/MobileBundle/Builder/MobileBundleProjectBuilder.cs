@@ -726,7 +726,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Builder
                                 }
                                 readStream.CopyTo(writeStream);
                             });
-                    }), temporaryTxtLibrary, false, MediaContentType.PlainText,
+                    }), temporaryTxtLibrary, false, MediaContentType.LinkedText,
                     Encoding.Unicode, false);
                 targetMediaAccessor = converter.Convert();
                 
