@@ -349,6 +349,9 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.I18N {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Geo Document.
+        /// </summary>
         internal static string CreateNewGISDocumentAction__InternalExecute__action__ctor_CreateDocumentAction {
             get {
                 return ResourceManager.GetString("CreateNewGISDocumentAction__InternalExecute__action__ctor_CreateDocumentAction", resourceCulture);
