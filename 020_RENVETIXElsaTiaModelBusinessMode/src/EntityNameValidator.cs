@@ -72,7 +72,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel
         /// <summary>
         /// The project's name conformed (projects are not compared here).
         /// </summary>
-        public string ValidateProjectName(string name)
+        public static string ValidateProjectName(string name)
         {
             var validName = Strings.EntityNameValidator__ValidateProjectName__validName;
             var rule = new ProjectNamingRule { Name = string.IsNullOrWhiteSpace(name) ? validName : name };

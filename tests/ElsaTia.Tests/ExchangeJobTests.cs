@@ -75,7 +75,7 @@ public class ExchangeJobTests
 	internal const string MobileProjectNameFault = "MobileBundleProjectBuilder.AddProject validates the project's name through "
 		+ "EntityNameValidator before it makes the validator (it needs the project that AddProject only then creates): NullReferenceException.";
 
-	[Fact(Skip = MobileProjectNameFault)]
+	[Fact]
 	public void MobileBundleIsMigratedIntoAProject()
 	{
 		// The zip layout that ZipBasedMobileTransferProject reads: the model (.hprx) and the contents under documents/, texts in UTF-16.
