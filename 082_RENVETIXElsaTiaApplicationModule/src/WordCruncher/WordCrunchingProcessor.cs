@@ -324,11 +324,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 			{
 				return false;
 			}
-			// Returns true only when the run was canceled during list building; a completed run
-			// returns false here, the same value as the null and cancel exits above, so callers
-			// cannot use the result alone to tell success from failure.
+			// A run canceled during list building returns false, as the null and cancel exits above.
 			CreateWordLists();
-			return ProgressCanceled;
+			return !ProgressCanceled;
 		}
 
 		private void CreateWordLists()

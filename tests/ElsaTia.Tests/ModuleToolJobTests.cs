@@ -1,0 +1,202 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher;
+using RENVETIX.ElsaTia.Common.Async;
+using RENVETIX.ElsaTia.Common.Text;
+using RENVETIX.ElsaTia.Common.TextAnalysis;
+using RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices;
+using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Word_Count.StopGoList;
+using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
+using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
+using RENVETIX.ElsaTia.Model.BusinessModel.Terms;
+using RENVETIX.ElsaTia.Model.BusinessModel.Text;
+using RENVETIX.ElsaTia.Model.BusinessModel.TextQuery;
+using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo;
+using RENVETIX.ElsaTia.Model.Query;
+using RENVETIX.ElsaTia.Model.QuotationLocation;
+using RENVETIX.ElsaTia.Model.Services.Documents;
+using RENVETIX.ElsaTia.Model.Services.Text;
+using RENVETIX.ElsaTia.UI.Documents.BusinessLogic;
+using Xunit;
+using static RENVETIX.ElsaTia.Tests.ProjectJobTests;
+using StopWord = RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo.Word;
+using TextEnumerationType = RENVETIX.ElsaTia.Model.Services.Text.TextEnumerationType;
+using WordSearchCriterion = RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria.WordSearchCriterion;
+
+namespace RENVETIX.ElsaTia.Tests;
+
+/// <summary>
+/// The tools of the modules 082, 086 and 074 on a project made by the test. The word cruncher runs
+/// through its own processor; the retrieval tool's pages, the text search dialog's engine, the query
+/// tool and the split-code dialog are WPF objects (dependency objects, WPF visibility on the hits),
+/// so their tests take the path under them: the services, actions and criteria that they call, with
+/// the values that they hand on.
+/// </summary>
+[Collection(CoreCollection.Name)]
+public class ModuleToolJobTests
+{
+	private readonly CoreStart Start;
+
+	static ModuleToolJobTests() => AssemblyInitializer.Load();
+
+	public ModuleToolJobTests(CoreStart start) => Start = start;
+
+	/// <summary>A work unit with a work client, as the program's background work hands one to the word cruncher.</summary>
+	private AsyncWorkUnit AsyncUnit() =>
+		(AsyncWorkUnit)typeof(AsyncWorkUnit).GetConstructors(BindingFlags.Instance | BindingFlags.NonPublic)[0]
+			.Invoke(new object[] { null, false, new NullWorkClient(), null, Start.App, false, null });
+
+	private static Quotation QuoteLocation(CoreStart start, ProjectSession session, Document document, ILocation location)
+	{
+		var iterator = TextualContentIteratorService.Execute(session, new TextualContentIteratorService.Parameters { Medium = document.Medium, LimitingLocation = location }).Result;
+		return start.Work(wu => new CreateQuotationAction(session, document.DefaultLayer(), location, iterator).Execute(wu));
+	}
+
+	[Fact]
+	public void WordCruncherCountsTheDocumentsWordsWithoutTheStopListsWords()
+	{
+		using var session = Start.Open(Start.CreateProject("Words"));
+		var first = AddTextDocument(Start, session, "One", "The rain and the sun.");
+		var second = AddTextDocument(Start, session, "Two", "The rain stays.");
+		// WordCruncherControlViewModel.ProcessWordCount: the scope's entities, then the documents' count action.
+		var processor = new WordCrunchingProcessor(Start.App);
+		processor.SetEntities(new Entity[] { second, first });
+		var action = new DocumentWordCountAction(new[] { first, second }, session, processor.WordCruncherSettings.AsWordCountSettings());
+		Assert.True(processor.Execute(action, AsyncUnit()));
+
+		int Count(string word) => processor.VisibleWords.SingleOrDefault(w => w.Text == word)?.Weight ?? 0;
+		// Case is ignored by default: "The" and "the" are one word.
+		Assert.Equal((3, 2, 1), (Count("the"), Count("rain"), Count("stays")));
+		var rain = processor.WordTable.Rows.Cast<DataRow>().Single(r => (string)r["word"] == "rain");
+		Assert.Equal((2, 1, 1), ((int)rain["count"], (int)rain["e1"], (int)rain["e2"]));
+
+		var stopList = Start.Work(wu =>
+		{
+			var list = new CreateWordListAction(session, "Stop words", WordListType.Stop, null).Execute(wu);
+			list.Contents.Add(new StopWord("the"));
+			return list;
+		});
+		processor.WordCruncherSettings.CurrentWordList = stopList;
+		Assert.Equal((0, 2, 1), (Count("the"), Count("rain"), Count("stays")));
+	}
+
+	[Fact]
+	public void RetrievalToolFindsThePassageThatHoldsTheSearchTerm()
+	{
+		using var session = Start.Open(Start.CreateProject("Retrieval"));
+		var document = AddTextDocument(Start, session, "Notes", "It rained all day. The garden was wet. We stayed in.");
+		// ScopePageViewModel.GetDocumentsTextContent: the document's text as the estimated regex traverser gives it.
+		var content = TextEnumerationService.Execute(session, new TextEnumerationService.Parameters
+		{
+			Medium = document.Medium,
+			EnumerationType = TextEnumerationType.EstimatedRegexTraverser
+		}).Result.First().Text;
+		// PhraseSearchViewModel.ExecuteQuery with one search line and sentences as the context.
+		var root = SearchCriteriaFactory.CreateSearchTreeItem(ContentExtent.Sentence, "garden", false);
+		var criterion = SearchCriteriaFactory.CreateSearchCriterion(ContentExtent.Sentence, false, root);
+		var result = SearchService.Execute(new TextSearchParameter(ContentExtent.Sentence, new Dictionary<Guid, string> { [document.Id] = content }, criterion));
+
+		// BasePageViewModel.CreateMatches: the sentence and the match located in the document; coding a
+		// result quotes that location.
+		var container = Assert.Single(result.DocumentsAndMatches[document.Id]);
+		var textDocument = session.GetTextDocument(document);
+		var passage = QuoteLocation(Start, session, document, textDocument.TextLocationCodeUnitRange(container.AbsoluteRange));
+		Assert.Equal("The garden was wet.", passage.PlainText.Trim());
+		var match = Assert.Single(container.MatchLocations);
+		var range = RENVETIX.ElsaTia.Common.Range.StartLength(container.AbsoluteRange.Start + match.RangeInsideContainer.Start, match.RangeInsideContainer.Length);
+		Assert.Equal("garden", QuoteLocation(Start, session, document, textDocument.TextLocationCodeUnitRange(range)).PlainText);
+	}
+
+	[Fact]
+	public void TextSearchFindsEachWordHitAndTheQuotationThatHoldsIt()
+	{
+		using var session = Start.Open(Start.CreateProject("Text search"));
+		var document = AddTextDocument(Start, session, "Notes", "The garden was wet. Our gardens and the garden gate.");
+		var quotation = Quote(Start, session, document, 20, 52);
+		// EntityTextSearchEngine.SearchContent with "Whole words" on and no wildcard.
+		var action = new TextSearchAction(session, document.Medium, new WordSearchCriterion("garden")) { EnumerationType = TextEnumerationType.FixedLength };
+		var hits = Start.Work(wu => action.Execute(wu)).ToList();
+
+		Assert.Equal(new[] { "garden", "garden" }, hits.Select(h => h.HitText.Hit));
+		// SearchQuotationContent: a hit counts for the quotation whose location encloses it.
+		Assert.Equal(new[] { false, true }, hits.Select(h => quotation.Location.Encloses(h.Location.ToLibraryLocation())));
+	}
+
+	[Fact]
+	public void QueryToolRunsACodeQueryOverTheProject()
+	{
+		using var session = Start.Open(Start.CreateProject("Query tool"));
+		var document = AddTextDocument(Start, session, "Interview");
+		var codes = Codes(Start, session, "Rain", "Sun", "Wind");
+		var rain = Quote(Start, session, document, 21, 47);
+		var sun = Quote(Start, session, document, 34, 38);
+		var wind = Quote(Start, session, document, 0, 20);
+		Code(Start, session, rain, codes[0]);
+		Code(Start, session, sun, codes[1]);
+		Code(Start, session, wind, codes[2]);
+
+		// The query tool's working code (QueryToolViewModelBase.CreateQueryToolTag), then its
+		// Co-occur command on a code term with a second code (ExchangeTermAction), then its
+		// result list (TermComponentViewModel.EvaluateQuery).
+		var queryTag = Start.Work(wu => new CreateQueryToolTagAction(session).Execute(wu));
+		var term = AtomicTerm<Quotation>.NewElementsTerm(codes[0]);
+		Start.Work(wu => new ExchangeTermAction<Quotation, CooccurOperator<Quotation>>(session, queryTag, term, new ProjectLibraryObject[] { codes[1] }).Execute(wu));
+		Assert.Equal(new[] { rain }, new QueryProcessor<Quotation>().Evaluate(queryTag.GetTerm()));
+
+		Start.Work(wu => new ExchangeTermAction<Quotation, UnionOperator<Quotation>>(session, queryTag, queryTag.GetTerm(), new ProjectLibraryObject[] { codes[2] }).Execute(wu));
+		Assert.Equal(new[] { rain, wind }.ToHashSet(), new QueryProcessor<Quotation>().Evaluate(queryTag.GetTerm()));
+	}
+
+	[Fact]
+	public void SplittingACodeMovesItsQuotationsToTheNamedCodes()
+	{
+		using var session = Start.Open(Start.CreateProject("Split"));
+		var document = AddTextDocument(Start, session, "Interview");
+		var weather = Codes(Start, session, "Weather")[0];
+		var first = Quote(Start, session, document, 0, 20);
+		var second = Quote(Start, session, document, 21, 47);
+		Code(Start, session, first, weather);
+		Code(Start, session, second, weather);
+
+		// SplitCodeViewModel.CreateConfiguration: every listed quotation with the names ticked for
+		// it; the original's name keeps its coding.
+		var configuration = new SplitTagConfiguration(weather, new List<Quotation> { first, second }, SplitOperation.MoveToNewCodes, false, false);
+		configuration.QuotationTagMapping[first] = new List<string> { "Mood" };
+		configuration.QuotationTagMapping[second] = new List<string> { "Weather", "Sun" };
+		var split = new SplitCodeAction(session, configuration);
+		Assert.True(split.IsValid());
+		Start.Work(wu => split.Execute(wu));
+
+		string[] CodesOf(Quotation q) => session.Project.Tags.Where(t => t.OutgoingQuotations.Contains(q)).Select(t => t.Name).OrderBy(n => n).ToArray();
+		Assert.Equal(new[] { "Mood" }, CodesOf(first));
+		Assert.Equal(new[] { "Sun", "Weather" }, CodesOf(second));
+		Assert.False(new SplitCodeAction(session, new SplitTagConfiguration(weather, new List<Quotation>(), SplitOperation.MoveToNewCodes, false, false)).IsValid());
+	}
+
+	[Fact]
+	public void CodesFromAListAreCreatedAndATakenNameIsRefused()
+	{
+		using var session = Start.Open(Start.CreateProject("Code list"));
+		Codes(Start, session, "Rain");
+		// CreateFreeCodesServiceImplementation: the dialog's names are checked by the validation
+		// service over the action that then creates them.
+		var create = new CreateFreeCodesAction(session);
+		var validation = new CreateFreeCodesValidationService(create);
+
+		var refused = validation.ValidateCodes(new[] { "Sun", "Rain" });
+		Assert.False(refused.IsValid);
+		Assert.True(string.IsNullOrEmpty((string)refused.CodeNameResults[0]));
+		Assert.False(string.IsNullOrEmpty((string)refused.CodeNameResults[1]));
+
+		Assert.True(validation.ValidateCodes(new[] { "Sun", "Wind" }).IsValid);
+		Start.Work(wu => create.Execute(wu));
+		Assert.Equal(new[] { "Rain", "Sun", "Wind" }, session.Project.Tags.Select(t => t.Name).OrderBy(n => n));
+	}
+}
