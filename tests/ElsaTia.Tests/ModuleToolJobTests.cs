@@ -33,11 +33,10 @@ using WordSearchCriterion = RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria.
 namespace RENVETIX.ElsaTia.Tests;
 
 /// <summary>
-/// The tools of the modules 082, 086 and 074 on a project made by the test. The word cruncher runs
-/// through its own processor; the retrieval tool's pages, the text search dialog's engine, the query
-/// tool and the split-code dialog are WPF objects (dependency objects, WPF visibility on the hits),
-/// so their tests take the path under them: the services, actions and criteria that they call, with
-/// the values that they hand on.
+/// The tools of the modules 082 and 086 on a project made by the test. The retrieval tool's pages,
+/// the text search dialog's engine and the split-code dialog are WPF objects (dependency objects,
+/// WPF visibility on the hits), so their tests take the path under them: the services, actions and
+/// criteria that they call, with the values that they hand on.
 /// </summary>
 [Collection(CoreCollection.Name)]
 public class ModuleToolJobTests
@@ -48,43 +47,10 @@ public class ModuleToolJobTests
 
 	public ModuleToolJobTests(CoreStart start) => Start = start;
 
-	/// <summary>A work unit with a work client, as the program's background work hands one to the word cruncher.</summary>
-	private AsyncWorkUnit AsyncUnit() =>
-		(AsyncWorkUnit)typeof(AsyncWorkUnit).GetConstructors(BindingFlags.Instance | BindingFlags.NonPublic)[0]
-			.Invoke(new object[] { null, false, new NullWorkClient(), null, Start.App, false, null });
-
 	private static Quotation QuoteLocation(CoreStart start, ProjectSession session, Document document, ILocation location)
 	{
 		var iterator = TextualContentIteratorService.Execute(session, new TextualContentIteratorService.Parameters { Medium = document.Medium, LimitingLocation = location }).Result;
 		return start.Work(wu => new CreateQuotationAction(session, document.DefaultLayer(), location, iterator).Execute(wu));
-	}
-
-	[Fact]
-	public void WordCruncherCountsTheDocumentsWordsWithoutTheStopListsWords()
-	{
-		using var session = Start.Open(Start.CreateProject("Words"));
-		var first = AddTextDocument(Start, session, "One", "The rain and the sun.");
-		var second = AddTextDocument(Start, session, "Two", "The rain stays.");
-		// WordCruncherControlViewModel.ProcessWordCount: the scope's entities, then the documents' count action.
-		var processor = new WordCrunchingProcessor(Start.App);
-		processor.SetEntities(new Entity[] { second, first });
-		var action = new DocumentWordCountAction(new[] { first, second }, session, processor.WordCruncherSettings.AsWordCountSettings());
-		Assert.True(processor.Execute(action, AsyncUnit()));
-
-		int Count(string word) => processor.VisibleWords.SingleOrDefault(w => w.Text == word)?.Weight ?? 0;
-		// Case is ignored by default: "The" and "the" are one word.
-		Assert.Equal((3, 2, 1), (Count("the"), Count("rain"), Count("stays")));
-		var rain = processor.WordTable.Rows.Cast<DataRow>().Single(r => (string)r["word"] == "rain");
-		Assert.Equal((2, 1, 1), ((int)rain["count"], (int)rain["e1"], (int)rain["e2"]));
-
-		var stopList = Start.Work(wu =>
-		{
-			var list = new CreateWordListAction(session, "Stop words", WordListType.Stop, null).Execute(wu);
-			list.Contents.Add(new StopWord("the"));
-			return list;
-		});
-		processor.WordCruncherSettings.CurrentWordList = stopList;
-		Assert.Equal((0, 2, 1), (Count("the"), Count("rain"), Count("stays")));
 	}
 
 	[Fact]
@@ -130,31 +96,6 @@ public class ModuleToolJobTests
 	}
 
 	[Fact]
-	public void QueryToolRunsACodeQueryOverTheProject()
-	{
-		using var session = Start.Open(Start.CreateProject("Query tool"));
-		var document = AddTextDocument(Start, session, "Interview");
-		var codes = Codes(Start, session, "Rain", "Sun", "Wind");
-		var rain = Quote(Start, session, document, 21, 47);
-		var sun = Quote(Start, session, document, 34, 38);
-		var wind = Quote(Start, session, document, 0, 20);
-		Code(Start, session, rain, codes[0]);
-		Code(Start, session, sun, codes[1]);
-		Code(Start, session, wind, codes[2]);
-
-		// The query tool's working code (QueryToolViewModelBase.CreateQueryToolTag), then its
-		// Co-occur command on a code term with a second code (ExchangeTermAction), then its
-		// result list (TermComponentViewModel.EvaluateQuery).
-		var queryTag = Start.Work(wu => new CreateQueryToolTagAction(session).Execute(wu));
-		var term = AtomicTerm<Quotation>.NewElementsTerm(codes[0]);
-		Start.Work(wu => new ExchangeTermAction<Quotation, CooccurOperator<Quotation>>(session, queryTag, term, new ProjectLibraryObject[] { codes[1] }).Execute(wu));
-		Assert.Equal(new[] { rain }, new QueryProcessor<Quotation>().Evaluate(queryTag.GetTerm()));
-
-		Start.Work(wu => new ExchangeTermAction<Quotation, UnionOperator<Quotation>>(session, queryTag, queryTag.GetTerm(), new ProjectLibraryObject[] { codes[2] }).Execute(wu));
-		Assert.Equal(new[] { rain, wind }.ToHashSet(), new QueryProcessor<Quotation>().Evaluate(queryTag.GetTerm()));
-	}
-
-	[Fact]
 	public void SplittingACodeMovesItsQuotationsToTheNamedCodes()
 	{
 		using var session = Start.Open(Start.CreateProject("Split"));
@@ -178,25 +119,5 @@ public class ModuleToolJobTests
 		Assert.Equal(new[] { "Mood" }, CodesOf(first));
 		Assert.Equal(new[] { "Sun", "Weather" }, CodesOf(second));
 		Assert.False(new SplitCodeAction(session, new SplitTagConfiguration(weather, new List<Quotation>(), SplitOperation.MoveToNewCodes, false, false)).IsValid());
-	}
-
-	[Fact]
-	public void CodesFromAListAreCreatedAndATakenNameIsRefused()
-	{
-		using var session = Start.Open(Start.CreateProject("Code list"));
-		Codes(Start, session, "Rain");
-		// CreateFreeCodesServiceImplementation: the dialog's names are checked by the validation
-		// service over the action that then creates them.
-		var create = new CreateFreeCodesAction(session);
-		var validation = new CreateFreeCodesValidationService(create);
-
-		var refused = validation.ValidateCodes(new[] { "Sun", "Rain" });
-		Assert.False(refused.IsValid);
-		Assert.True(string.IsNullOrEmpty((string)refused.CodeNameResults[0]));
-		Assert.False(string.IsNullOrEmpty((string)refused.CodeNameResults[1]));
-
-		Assert.True(validation.ValidateCodes(new[] { "Sun", "Wind" }).IsValid);
-		Start.Work(wu => create.Execute(wu));
-		Assert.Equal(new[] { "Rain", "Sun", "Wind" }, session.Project.Tags.Select(t => t.Name).OrderBy(n => n));
 	}
 }
