@@ -1,0 +1,123 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher;
+using RENVETIX.ElsaTia.Common.Async;
+using RENVETIX.ElsaTia.Common.Text;
+using RENVETIX.ElsaTia.Common.TextAnalysis;
+using RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices;
+using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Word_Count.StopGoList;
+using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
+using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
+using RENVETIX.ElsaTia.Model.BusinessModel.Terms;
+using RENVETIX.ElsaTia.Model.BusinessModel.Text;
+using RENVETIX.ElsaTia.Model.BusinessModel.TextQuery;
+using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo;
+using RENVETIX.ElsaTia.Model.Query;
+using RENVETIX.ElsaTia.Model.QuotationLocation;
+using RENVETIX.ElsaTia.Model.Services.Documents;
+using RENVETIX.ElsaTia.Model.Services.Text;
+using RENVETIX.ElsaTia.UI.Documents.BusinessLogic;
+using Xunit;
+using static RENVETIX.ElsaTia.Tests.ProjectJobTests;
+using StopWord = RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo.Word;
+using TextEnumerationType = RENVETIX.ElsaTia.Model.Services.Text.TextEnumerationType;
+using WordSearchCriterion = RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria.WordSearchCriterion;
+
+namespace RENVETIX.ElsaTia.Tests;
+
+/// <summary>
+/// The tools of the modules 082 and 086 on a project made by the test. The retrieval tool's pages,
+/// the text search dialog's engine and the split-code dialog are WPF objects (dependency objects,
+/// WPF visibility on the hits), so their tests take the path under them: the services, actions and
+/// criteria that they call, with the values that they hand on.
+/// </summary>
+[Collection(CoreCollection.Name)]
+public class ModuleToolJobTests
+{
+	private readonly CoreStart Start;
+
+	static ModuleToolJobTests() => AssemblyInitializer.Load();
+
+	public ModuleToolJobTests(CoreStart start) => Start = start;
+
+	private static Quotation QuoteLocation(CoreStart start, ProjectSession session, Document document, ILocation location)
+	{
+		var iterator = TextualContentIteratorService.Execute(session, new TextualContentIteratorService.Parameters { Medium = document.Medium, LimitingLocation = location }).Result;
+		return start.Work(wu => new CreateQuotationAction(session, document.DefaultLayer(), location, iterator).Execute(wu));
+	}
+
+	[Fact]
+	public void RetrievalToolFindsThePassageThatHoldsTheSearchTerm()
+	{
+		using var session = Start.Open(Start.CreateProject("Retrieval"));
+		var document = AddTextDocument(Start, session, "Notes", "It rained all day. The garden was wet. We stayed in.");
+		// ScopePageViewModel.GetDocumentsTextContent: the document's text as the estimated regex traverser gives it.
+		var content = TextEnumerationService.Execute(session, new TextEnumerationService.Parameters
+		{
+			Medium = document.Medium,
+			EnumerationType = TextEnumerationType.EstimatedRegexTraverser
+		}).Result.First().Text;
+		// PhraseSearchViewModel.ExecuteQuery with one search line and sentences as the context.
+		var root = SearchCriteriaFactory.CreateSearchTreeItem(ContentExtent.Sentence, "garden", false);
+		var criterion = SearchCriteriaFactory.CreateSearchCriterion(ContentExtent.Sentence, false, root);
+		var result = SearchService.Execute(new TextSearchParameter(ContentExtent.Sentence, new Dictionary<Guid, string> { [document.Id] = content }, criterion));
+
+		// BasePageViewModel.CreateMatches: the sentence and the match located in the document; coding a
+		// result quotes that location.
+		var container = Assert.Single(result.DocumentsAndMatches[document.Id]);
+		var textDocument = session.GetTextDocument(document);
+		var passage = QuoteLocation(Start, session, document, textDocument.TextLocationCodeUnitRange(container.AbsoluteRange));
+		Assert.Equal("The garden was wet.", passage.PlainText.Trim());
+		var match = Assert.Single(container.MatchLocations);
+		var range = RENVETIX.ElsaTia.Common.Range.StartLength(container.AbsoluteRange.Start + match.RangeInsideContainer.Start, match.RangeInsideContainer.Length);
+		Assert.Equal("garden", QuoteLocation(Start, session, document, textDocument.TextLocationCodeUnitRange(range)).PlainText);
+	}
+
+	[Fact]
+	public void TextSearchFindsEachWordHitAndTheQuotationThatHoldsIt()
+	{
+		using var session = Start.Open(Start.CreateProject("Text search"));
+		var document = AddTextDocument(Start, session, "Notes", "The garden was wet. Our gardens and the garden gate.");
+		var quotation = Quote(Start, session, document, 20, 52);
+		// EntityTextSearchEngine.SearchContent with "Whole words" on and no wildcard.
+		var action = new TextSearchAction(session, document.Medium, new WordSearchCriterion("garden")) { EnumerationType = TextEnumerationType.FixedLength };
+		var hits = Start.Work(wu => action.Execute(wu)).ToList();
+
+		Assert.Equal(new[] { "garden", "garden" }, hits.Select(h => h.HitText.Hit));
+		// SearchQuotationContent: a hit counts for the quotation whose location encloses it.
+		Assert.Equal(new[] { false, true }, hits.Select(h => quotation.Location.Encloses(h.Location.ToLibraryLocation())));
+	}
+
+	[Fact]
+	public void SplittingACodeMovesItsQuotationsToTheNamedCodes()
+	{
+		using var session = Start.Open(Start.CreateProject("Split"));
+		var document = AddTextDocument(Start, session, "Interview");
+		var weather = Codes(Start, session, "Weather")[0];
+		var first = Quote(Start, session, document, 0, 20);
+		var second = Quote(Start, session, document, 21, 47);
+		Code(Start, session, first, weather);
+		Code(Start, session, second, weather);
+
+		// SplitCodeViewModel.CreateConfiguration: every listed quotation with the names ticked for
+		// it; the original's name keeps its coding.
+		var configuration = new SplitTagConfiguration(weather, new List<Quotation> { first, second }, SplitOperation.MoveToNewCodes, false, false);
+		configuration.QuotationTagMapping[first] = new List<string> { "Mood" };
+		configuration.QuotationTagMapping[second] = new List<string> { "Weather", "Sun" };
+		var split = new SplitCodeAction(session, configuration);
+		Assert.True(split.IsValid());
+		Start.Work(wu => split.Execute(wu));
+
+		string[] CodesOf(Quotation q) => session.Project.Tags.Where(t => t.OutgoingQuotations.Contains(q)).Select(t => t.Name).OrderBy(n => n).ToArray();
+		Assert.Equal(new[] { "Mood" }, CodesOf(first));
+		Assert.Equal(new[] { "Sun", "Weather" }, CodesOf(second));
+		Assert.False(new SplitCodeAction(session, new SplitTagConfiguration(weather, new List<Quotation>(), SplitOperation.MoveToNewCodes, false, false)).IsValid());
+	}
+}
