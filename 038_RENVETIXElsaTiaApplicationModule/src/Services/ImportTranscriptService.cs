@@ -35,14 +35,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Services
       {
         return;
       }
-      var pipelineSteps = GetTranscriptImportPipelineStepsService.GetTranscriptSteps( Session );
-      var pipeline = PipelineDefinition<AddDocumentsParameters, LocationWorkItem, SingleDocumentWorkItem>.CreateDefinition( pipelineSteps );
-      PipelineInstance<AddDocumentsParameters, LocationWorkItem, SingleDocumentWorkItem>? pipelineResult = null;
-
-      // The pipeline takes a list of locations. Here it holds exactly one file.
-      var items = new List<LocationWorkItem>();
-
-      items.Add( new FileWorkItem( filename!, null ) );
+      // The multimedia document's medium receives the transcript's timestamp anchors.
+      var multimediaMedium = parameters.MultimediaDocument.Medium;
 
       UiService.ExecuteWork( true, UiStrings.Global__Transcript_Import.UiString(), UiStrings.Global__Transcript_Import.UiString(), UiStrings.Global__Importing_Transcript.UiString(), UiStrings.Global__Transcript_Import_Completed.UiString(), UiStrings.Global__Transcript_Import_Cancelled.UiString(),
           UiStrings.Global__Transcript_Import_Failed.UiString(), ( wu ) =>
@@ -50,11 +44,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Services
             // Lets the user cancel while the pipeline runs.
             wu.AsyncClient.IsCancelEnabled = true;
 
-            // Runs on the work unit. An aborted pipeline is reported as Failed, and any other
-            // result as Completed.
-            pipelineResult = pipeline.Execute( new AddDocumentsParameters( Session, wu, null ), wu.AsyncClient, items );
+            // Runs the transcript import pipeline on the file (as a transcript file item, the only
+            // location its resolve step takes) and links the anchors to the medium. No document
+            // (an aborted or failed pipeline) is reported as Failed, and any other result as
+            // Completed.
+            var (transcript, _) = ImportTranscriptForMediumService.Execute( Session, wu, multimediaMedium, filename!, 0, false, null );
 
-            return pipelineResult.IsAborted
+            return transcript == null
                  ? WorkUnit.WorkOutcome.Failed
                  : WorkUnit.WorkOutcome.Completed;
           } );
