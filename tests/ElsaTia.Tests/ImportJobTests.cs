@@ -15,6 +15,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SocialMediaCommentIm
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Tags;
+using RENVETIX.ElsaTia.Model.BusinessModel.MediaContent;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using RENVETIX.ElsaTia.Model.BusinessModel.Text;
 using RENVETIX.ElsaTia.Model.Core;
