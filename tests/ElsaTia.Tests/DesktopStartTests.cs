@@ -1,6 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
+using RENVETIX.ElsaTia;
+using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Common.Licensing.Model;
+using RENVETIX.ElsaTia.Common.Licensing;
+using RENVETIX.ElsaTia.Model.BusinessModel;
+using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Licensing;
+using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.SingleAppInstance;
 using Xunit;
 
@@ -41,6 +52,60 @@ namespace ElsaTia.Tests
             // Once the first instance has given it up, a new start is first again.
             Assert.True(SingleInstance.InitializeAsFirstInstance(name, Array.Empty<string>(), _ => { }));
             SingleInstance.Cleanup();
+        }
+
+        /// <summary>The start's action (048 Internals.StartupUiAction, internal) and its worker.</summary>
+        private static readonly Type StartupUiAction = typeof(Program).Assembly.GetType("RENVETIX.ElsaTia.Internals.StartupUiAction");
+        private static readonly Type StartupActionWorker = StartupUiAction.GetNestedType("StartupActionWorker", BindingFlags.NonPublic);
+
+        [Fact]
+        public void BusinessPluginsThatTheStartListsAreAllCreated()
+        {
+            var listed = (Type[])StartupActionWorker.GetMethod("GetBusinessPluginTypes", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+
+            // Program.StartupApplication sets the plugins loading; the session takes them from this task.
+            StartupUiAction.GetMethod("AsyncLoadPlugins", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            var loaded = ((Task<object[]>)StartupActionWorker.GetField("BusinessPluginsTask", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Result;
+
+            Assert.All(loaded, plugin => Assert.False(plugin is Tuple<Exception, string> failed, (plugin as Tuple<Exception, string>)?.Item2));
+            Assert.Equal(listed, loaded.Select(plugin => plugin.GetType()));
+            Assert.All(loaded, plugin => Assert.IsAssignableFrom<IBusinessPlugin>(plugin));
+        }
+
+        /// <summary>A user who signs in to nothing and asks for no offline lease.</summary>
+        private sealed class NoUser : ILicensingUserInterface
+        {
+            public bool SignInResourceOwnerPasswordFlow(LicenseManager licenseManager) => false;
+            public Uri SignInCodeFlowPkce(LicenseManager licenseManager, Uri authenticationUri) => null;
+            public void ShowSignInFailed(LicenseManager licenseManager) { }
+            public LicensePool SelectLicensPool(LicenseManager licenseManager, IList<LicensePool> licensePools) => null;
+            public Lease RequestOfflineLease(LicenseManager licenseManager) => null;
+            public void ShowLicenseExpiring(LicenseManager licenseManager, UiString title, UiString message, JoinPoolResponse joinPoolResponse) { }
+            public void ShowLicenseExpiredGrace(LicenseManager licenseManager, UiString title, UiString message, JoinPoolResponse joinPoolResponse) { }
+            public void ShowLicenseExpiredFinal(LicenseManager licenseManager, UiString title, UiString message, JoinPoolResponse joinPoolResponse) { }
+            public void ShowNoLicense(LicenseManager licenseManager, UiString title, UiString message, LeaseResponseCode? responseCode, JoinPoolResponse joinPoolResponse) { }
+            public void ShowThankYou(LicenseManager licenseManager) { }
+        }
+
+        [Fact]
+        public void SessionIsNotCreatedWithoutALease()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "elsatia-start-" + Guid.NewGuid().ToString("N"));
+            // The sign-in and licence servers named on this machine's loopback, where nothing answers.
+            var servers = new StageParameters { AuthenticationUrl = "http://127.0.0.1:9", ClientId = "tests", LicenseServiceUrl = "http://127.0.0.1:9" };
+            var settings = LicenseService.GetSettings(Path.Combine(folder, "roaming"), Path.Combine(folder, "local"), "test-machine", stageParameters: servers);
+            // As WelcomeControl.Startup creates it (its window and application are WPF's, left aside here).
+            var action = (BusinessAction)Activator.CreateInstance(StartupUiAction,
+                new object[] { null, null, new NoUser(), false, settings, Path.Combine(folder, "data"), null });
+
+            // The licence check comes first and refuses; the library checks behind it don't run.
+            var errors = action.GetValidationErrors().ToList();
+            Assert.NotEmpty(errors);
+            Assert.False(Directory.Exists(Path.Combine(folder, "data")));
+
+            // Executing the start then creates no session: it stops at the check's errors.
+            using var workUnit = WorkUnit.CreateTransactionless();
+            Assert.Throws<BusinessActionValidationException>(() => ((IBusinessAction)action).Execute(workUnit));
         }
     }
 }
