@@ -5,11 +5,11 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
-using RENVETIX.ElsaTia;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Common.Licensing.Model;
 using RENVETIX.ElsaTia.Common.Licensing;
 using RENVETIX.ElsaTia.Model.BusinessModel;
+using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle;
 using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Licensing;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.SingleAppInstance;
@@ -55,7 +55,7 @@ namespace ElsaTia.Tests
         }
 
         /// <summary>The start's action (048 Internals.StartupUiAction, internal) and its worker.</summary>
-        private static readonly Type StartupUiAction = typeof(Program).Assembly.GetType("RENVETIX.ElsaTia.Internals.StartupUiAction");
+        private static readonly Type StartupUiAction = typeof(RENVETIX.ElsaTia.Program).Assembly.GetType("RENVETIX.ElsaTia.Internals.StartupUiAction");
         private static readonly Type StartupActionWorker = StartupUiAction.GetNestedType("StartupActionWorker", BindingFlags.NonPublic);
 
         [Fact]
@@ -94,9 +94,9 @@ namespace ElsaTia.Tests
             // The sign-in and licence servers named on this machine's loopback, where nothing answers.
             var servers = new StageParameters { AuthenticationUrl = "http://127.0.0.1:9", ClientId = "tests", LicenseServiceUrl = "http://127.0.0.1:9" };
             var settings = LicenseService.GetSettings(Path.Combine(folder, "roaming"), Path.Combine(folder, "local"), "test-machine", stageParameters: servers);
-            // As WelcomeControl.Startup creates it (its window and application are WPF's, left aside here).
-            var action = (BusinessAction)Activator.CreateInstance(StartupUiAction,
-                new object[] { null, null, new NoUser(), false, settings, Path.Combine(folder, "data"), null });
+            // StartupUiAction's worker runs this check unchanged (StartupAction.InternalCheckRules); the UI action itself
+            // takes WelcomeControl.Startup's window and application, WPF types that the test run doesn't load.
+            BusinessAction action = new StartupAction(new NoUser(), settings, Path.Combine(folder, "data"));
 
             // The licence check comes first and refuses; the library checks behind it don't run.
             var errors = action.GetValidationErrors().ToList();
