@@ -51,5 +51,32 @@ namespace RENVETIX.ElsaTia.UI.I18N.I18N {
                 return ResourceManager.GetString("FlowDocumentDestination__SetToolTip__ctor_Run", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Choose a file.
+        /// </summary>
+        public static string GetOpenFileNameService__SetDefaults__parameters_DialogTitle {
+            get {
+                return ResourceManager.GetString("GetOpenFileNameService__SetDefaults__parameters_DialogTitle", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to All files (*.*)|*.*.
+        /// </summary>
+        public static string GetOpenFileNameService__SetDefaults__parameters_FileTypeFilter {
+            get {
+                return ResourceManager.GetString("GetOpenFileNameService__SetDefaults__parameters_FileTypeFilter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The requested file path is too long and cannot be loaded into ElsaTia..
+        /// </summary>
+        public static string GetOpenFileNameService__SetDefaults__parameters_PathTooLongErrorMessage {
+            get {
+                return ResourceManager.GetString("GetOpenFileNameService__SetDefaults__parameters_PathTooLongErrorMessage", resourceCulture);
+            }
+        }
     }
 }

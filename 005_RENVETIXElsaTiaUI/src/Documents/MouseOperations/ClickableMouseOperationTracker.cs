@@ -1,6 +1,8 @@
+using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
+using RENVETIX.ElsaTia.Native;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
 using RENVETIX.ElsaTia.UI.Documents.Overlay;
 
@@ -22,6 +24,14 @@ namespace RENVETIX.ElsaTia.UI.Documents.MouseOperations
         public ClickableMouseOperationTracker(DocumentOverlay overlay, Point? mouseDownPosition)
             : base(overlay, mouseDownPosition)
         {
+        }
+
+        /// <summary>
+        /// The system's double-click time: a second press within it makes a double click.
+        /// </summary>
+        public static TimeSpan DoubleClickInterval
+        {
+            get { return TimeSpan.FromMilliseconds(NativeApi.GetDoubleClickTime()); }
         }
 
         /// <summary>
