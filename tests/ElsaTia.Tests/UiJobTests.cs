@@ -80,7 +80,7 @@ public class UiJobTests
 		// As the viewer's AtlasExtensions.LoadDocument loads a source into its document server.
 		var program = typeof(Program).Assembly;
 		var server = (RichEditDocumentServer)Activator.CreateInstance(program.GetType("RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Overrides.AtlasRichEditDocumentServer"), true);
-		var importer = (IImporter<DocumentFormat, bool>)Activator.CreateInstance(
+		var importer = (IImporter<DevExpress.XtraRichEdit.DocumentFormat, bool>)Activator.CreateInstance(
 			program.GetType("RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.ImportExport.AtlasDocumentImporter"),
 			BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { source, null }, null);
 		server.GetService<IDocumentImportManagerService>().RegisterImporter(importer);
