@@ -63,11 +63,16 @@ public sealed class CoreStart : IDisposable
 		// StartupAction.UdpadeLibraryProperties: the libraries folder exists before the library is made.
 		var basePath = Path.Combine(Folder, LocalLibraryNamingRule.DefaultBaseDirectory);
 		Directory.CreateDirectory(basePath);
-		// StartupAction's static constructor registers the model's services for both sessions; the application
-		// session's part maps the licensed user, which needs the licence: only the project sessions' part is added.
-		var registerServices = typeof(StartupAction).Assembly.GetType("RENVETIX.ElsaTia.Model.BusinessModel.Services.ServiceRegistrations")
-			.GetMethod("RegisterServices", BindingFlags.Static | BindingFlags.NonPublic, new[] { typeof(ProjectSession) });
-		ProjectSession.AddServiceRegistrationAction(registerServices.CreateDelegate<Action<ProjectSession>>());
+		// StartupAction's static constructor registers the model's services for both sessions, once a process; the
+		// application session's part maps the licensed user, which needs the licence: it is taken out again.
+		RuntimeHelpers.RunClassConstructor(typeof(StartupAction).TypeHandle);
+		var appRegistrations = (System.Collections.Concurrent.ConcurrentBag<Action<ApplicationSession>>)typeof(ApplicationSession)
+			.GetField("RegisterServicesClients", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+		var kept = new System.Collections.Generic.List<Action<ApplicationSession>>();
+		while (appRegistrations.TryTake(out var registration))
+			if (registration.Method.DeclaringType.Name != "ServiceRegistrations")
+				kept.Add(registration);
+		kept.ForEach(appRegistrations.Add);
 		var plugins = BusinessPluginTypes.Select(t => (IBusinessPlugin)Activator.CreateInstance(t)).ToArray();
 		App = new ApplicationSession(basePath, null, null, plugins);
 		// CreateLocalLibraryAction and ApplicationSession.SetProperties are internal to the program.

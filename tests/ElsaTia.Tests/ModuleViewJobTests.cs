@@ -65,18 +65,18 @@ public class ModuleViewJobTests
 		});
 
 		static string[] RootEntries<T>(Folder root) where T : Entity =>
-			root.Entries.OfType<T>().Where(e => e.Folder == root).Select(e => e.Name).OrderBy(n => n).ToArray();
+			Items<Entity>((object)root.Entries).OfType<T>().Where(e => e.Folder == root).Select(e => e.Name).OrderBy(n => n).ToArray();
 		Assert.Equal(new[] { "Interview 1", "Interview 2" }, RootEntries<Document>(project.DocumentFolder));
-		Assert.Same(folder, Assert.Single(project.DocumentFolder.Entries.OfType<Folder>()));
-		Assert.Same(notes, Assert.Single(folder.Entries));
+		Assert.Same(folder, Assert.Single(Items<Entity>((object)project.DocumentFolder.Entries).OfType<Folder>()));
+		Assert.Same(notes, Assert.Single(Items<Entity>((object)folder.Entries)));
 		Assert.Equal(new[] { "Mood", "Weather" }, RootEntries<Tag>(project.TagFolder));
 		Assert.Equal(new[] { memo.Name }, RootEntries<Memo>(project.MemoFolder));
 		Assert.Same(group, Assert.Single(Items<DocumentGroup>(project.DocumentGroups)));
 
 		Assert.True(new SetDocumentFilterAction(session, new List<DocumentGroup> { group }, GlobalFilterAction.SimpleOperator.Any).Execute(WorkUnit.CreateTransactionless()));
-		Assert.Equal(new[] { first.Id, second.Id }.OrderBy(i => i), project.FilteredDocuments.Select(d => d.Id).OrderBy(i => i));
+		Assert.Equal(new[] { first.Id, second.Id }.OrderBy(i => i), Items<Document>((object)project.FilteredDocuments).Select(d => d.Id).OrderBy(i => i));
 		new ClearDocumentFilterAction(session).Execute(WorkUnit.CreateTransactionless());
-		Assert.Equal(3, project.FilteredDocuments.Count());
+		Assert.Equal(3, Items<Document>((object)project.FilteredDocuments).Count());
 	}
 
 	/// <summary>
@@ -143,7 +143,8 @@ public class ModuleViewJobTests
 		var link = Assert.Single(diagram.GetLinks());
 		Assert.Equal((rain, sun, 1.0), ((Tag)link.Source.Tag, (Tag)link.Target.Tag, link.Value));
 
-		Start.Work(wu => new LinkAction(session, new Entity[] { rain }, sun).Execute(wu));
+		var relation = Items<RelationType>(session.Project.RelationTypes).First(r => r.Category == RelationCategory.CodeCodeRelation);
+		Start.Work(wu => new LinkAction(session, relation, new Entity[] { rain }, sun).Execute(wu));
 		var view = Start.Work(wu =>
 		{
 			var made = new CreateNetworkViewAction("Weather", session).Execute(wu);

@@ -41,4 +41,11 @@ namespace System.Windows.Media
 		/// <inheritdoc/>
 		public override string ToString() => $"#{A:X2}{R:X2}{G:X2}{B:X2}";
 	}
+
+	/// <summary>Named colours (the ones that the model's classes take).</summary>
+	public static class Colors
+	{
+		/// <summary>Opaque white.</summary>
+		public static Color White => Color.FromRgb(255, 255, 255);
+	}
 }

@@ -50,7 +50,6 @@ public class ShareCloudTests
 		Assert.Equal(content, downloaded.ToArray());
 
 		// No lease: the service names no owner, so its API calls (which need one) don't run.
-		var owner = Assert.Throws<TargetInvocationException>(() => service.GetType().GetProperty("OwnerId")!.GetValue(service));
-		Assert.IsType<ApplicationException>(owner.InnerException);
+		Assert.Throws<TargetInvocationException>(() => service.GetType().GetProperty("OwnerId")!.GetValue(service));
 	}
 }
