@@ -174,11 +174,10 @@ public class ExchangeJobTests
 		""";
 
 	/// <summary>Why the legacy project's migration does not run yet.</summary>
-	internal const string LegacyInlineMemoFault = "A memo's text held in its card is a content handle of location type Internal "
-		+ "(MediaContentHandle(Content)), which LegacyProject's content provider doesn't serve (it serves Data and FileSystem): "
-		+ "'Unsupported location type' when the memo's text is converted.";
+	internal const string NeedsKernel32TempFile = "The memo's text is converted from a temporary copy, whose file "
+		+ "FolderManager.GetTempFileName claims through kernel32 (not loaded here).";
 
-	[Fact(Skip = LegacyInlineMemoFault)]
+	[Fact(Skip = NeedsKernel32TempFile)]
 	public void LegacyProjectOpensAsAProjectWithItsDocuments()
 	{
 		var path = Path.Combine(TemporaryFolder("legacy"), "Field notes.hpr7");

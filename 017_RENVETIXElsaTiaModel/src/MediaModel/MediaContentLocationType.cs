@@ -22,6 +22,7 @@ namespace RENVETIX.ElsaTia.Model.MediaModel
         /// Names callers use for the locations above.
         /// </summary>
         ProjectLibrary = Internal,
+        Data = Internal, // the legacy reader's name for content carried in the handle itself
         File = Private,
         ExternalLocation = Linked, UserSpecificLocation = Linked,
 
@@ -47,7 +48,6 @@ namespace RENVETIX.ElsaTia.Model.MediaModel
         ZipArchive = 9,
         ArchiveFile = 10,
         Documents = 11,
-        Data = 12,
         FileSystem = 13,
         FileSystemOutside = 14,
         Outside = 15,
