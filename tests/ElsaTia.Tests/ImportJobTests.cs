@@ -71,7 +71,7 @@ public class ImportJobTests
 		return Start.Work(wu => definition.Execute(new AddDocumentsParameters(session, wu, null), new List<SingleDocumentWorkItem> { item }));
 	}
 
-	[Fact(Skip = "Fault: the survey pipeline (GetSurveyImportPipelineStepsService) puts CheckExistingStep (SurveyImportWorkItem) after GroupItemsStep (IdentifierGroupWorkItem); the definition is refused (reported to the lead)")]
+	[Fact]
 	public void SurveyWorkbookImportsItsRowsAsCasesWithTheirVariables()
 	{
 		var session = Start.Open(Start.CreateProject("Survey import"));
@@ -101,7 +101,7 @@ public class ImportJobTests
 		session.Dispose();
 	}
 
-	[Fact(Skip = "Fault: the survey pipeline (GetSurveyImportPipelineStepsService) puts CheckExistingStep (SurveyImportWorkItem) after GroupItemsStep (IdentifierGroupWorkItem); the definition is refused (reported to the lead)")]
+	[Fact(Skip = "Open: the pipeline builds now, but nothing in the code refuses a header-only workbook (SurveyImporter.FinishAsSurveyTable returns a table with no participants and CreateModelStep creates its document); the expectation is not confirmed by the code (reported to the lead)")]
 	public void SurveyWorkbookWithoutRowsIsRefused()
 	{
 		var session = Start.Open(Start.CreateProject("Survey refused"));

@@ -14,10 +14,10 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport
         protected override void InternalExecute(GetPipelineStepsService.Parameters parameters)
         {
             // The step numbers fix the execution order, and the gaps leave room for other
-            // providers to insert steps in between. Cases are grouped and checked against existing
-            // documents before they are converted and modelled.
+            // providers to insert steps in between. Items are grouped by content and checked against
+            // the media already in the library before they are converted and modelled.
             parameters.AddStep(4000, new GroupItemsStep());
-            parameters.AddStep(4100, new CheckExistingStep());
+            parameters.AddStep(4100, new PipelineSteps.CheckExistingStep());
             parameters.AddStep(6000, new ConvertToDataTableStep());
             parameters.AddStep(7000, new SetDocumentNamesStep());
             // The model and document names have to exist before the codes and quotations can be
