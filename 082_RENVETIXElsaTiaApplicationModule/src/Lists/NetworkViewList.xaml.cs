@@ -5,10 +5,10 @@ using System.Windows.Input;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
-using RENVETIX.ElsaTia.UI.Managers;
+using RENVETIX.ElsaTia.ApplicationModules.Managers;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.Services.DragDrop;
-using CommonCommands = RENVETIX.ElsaTia.UI.CommonCommands;
+using CommonCommands = RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus.CommonCommands;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists

@@ -1,13 +1,13 @@
 using System;
 using System.Windows;
 
-using RENVETIX.ElsaTia.Common.Extensions;
+using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
-using RENVETIX.ElsaTia.UI.Managers;
+using RENVETIX.ElsaTia.ApplicationModules.Managers;
 using RENVETIX.ElsaTia.UI.Services.DragDrop;
-using CommonCommands = RENVETIX.ElsaTia.UI.CommonCommands;
+using CommonCommands = RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus.CommonCommands;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists

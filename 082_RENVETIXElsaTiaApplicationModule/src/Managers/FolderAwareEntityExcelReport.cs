@@ -94,7 +94,7 @@ public class FolderAwareEntityExcelReport : EntityExcelReport
 
             // Folder rows have no entity, so the status falls back to the folder name.
             string entityName = nameDefinition.Entity?.Name ?? nameDefinition.Folder?.Name ?? string.Empty;
-            client.StatusText = string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Export__0_.UiString(), entityName);
+            client.StatusText = (UiString)string.Format(global::RENVETIX.ElsaTia.I18N.UiStrings.Global__Export__0_.UiString(), entityName);
 
             Row dataRow = CurrentWorkSheet.NewRow();
             WriteEntityName(dataRow, nameDefinition);

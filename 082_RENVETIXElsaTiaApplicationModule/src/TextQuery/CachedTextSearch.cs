@@ -11,12 +11,12 @@ internal class CachedTextSearch
 
     internal Entity Entity { get; }
 
-    internal List<Model.Ahtml.HtmlHit> Hits { get; }
+    internal List<HtmlHit> Hits { get; }
 
     /// <summary>
     /// Hits is kept as given, not copied; HitIndex is the position within it.
     /// </summary>
-    public CachedTextSearch(int index, Entity entity, List<Model.Ahtml.HtmlHit> hits)
+    public CachedTextSearch(int index, Entity entity, List<HtmlHit> hits)
     {
         HitIndex = index;
         Entity = entity;
