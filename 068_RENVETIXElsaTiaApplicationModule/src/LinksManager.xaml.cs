@@ -33,7 +33,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
             {
                 // Document number, then quotation number, then the name; a quotation 7 in document
                 // 3 shows as "[3:7] Name".
-                return $"[{quotation.Layer.Document.Number}:{quotation.Number}] {quotation.DisplayName}".NlsNeutral();
+                return $"[{quotation.Document.Number}:{quotation.Number}] {quotation.DisplayName}".NlsNeutral();
             }
             else if (value is Entity entity)
             {

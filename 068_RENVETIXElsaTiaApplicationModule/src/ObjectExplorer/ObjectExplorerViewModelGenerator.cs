@@ -198,7 +198,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
             return new ObservableCollection<ObjectExplorerTreeViewModel>(QuotationViewModels);
         }
 
-        private bool IsVisibleItem(Quotation quotation, IEnumerable<Quotation> filteredQuotations)
+        private bool IsVisibleItem(Quotation quotation, IEnumerable<Entity> filteredQuotations)
         {
             // An empty filter means no quotation filter is active, so every quotation counts as
             // visible.
@@ -218,7 +218,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
             Level = 2;
             LoadChildren();
             Loaded = true;
-            ChildrenCount = Children.Count;
+            RefreshChildrenCount();
         }
 
         #region ITreeViewItemModel Members
@@ -246,7 +246,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
             {
                 LoadTagModels();
                 var models = FilteredTagModels();
-                ChildrenCount = models.Count();
+                RefreshChildrenCount();
                 PopulateChildren(models);
             }
         }
@@ -322,7 +322,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
         {
             LoadTagModels();
             var models = FilteredTagModels();
-            ChildrenCount = models.Count();
+            RefreshChildrenCount();
             UpdateModels(models);
             // Layers and ChildrenCount are raised explicitly because they are derived values with
             // no setter that notifies.

@@ -1,6 +1,6 @@
 using RENVETIX.ElsaTia.Model.Settings;
 using System.Windows;
-using RENVETIX.ElsaTia.UI.Preferences.DropDownPreference;
+using static RENVETIX.ElsaTia.UI.Preferences.DropDownPreference;
 using RENVETIX.ElsaTia.Model.Core;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Internal
