@@ -1,6 +1,9 @@
 using System;
 using System.Globalization;
+using System.Reflection;
+using Microsoft.Win32;
 using NLog;
+using RENVETIX.ElsaTia.Com.Ole;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Diagnostics
 {
@@ -22,6 +25,32 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Diagnostics
     public static void Trace( string format, params object[] args )
     {
       Log.Trace( CultureInfo.InvariantCulture, format, args );
+    }
+
+    /// <summary>
+    /// The name under which Windows registers the interface of this IID, else the IID in braces.
+    /// </summary>
+    public static string GetInterfaceName( Guid iid )
+    {
+      string key = "Interface\\" + iid.ToString( "B" );
+      using (RegistryKey interfaceKey = Registry.ClassesRoot.OpenSubKey( key ))
+      {
+        string name = interfaceKey?.GetValue( null ) as string;
+        return string.IsNullOrEmpty( name ) ? iid.ToString( "B" ) : name;
+      }
+    }
+
+    /// <summary>
+    /// The name of a known DISPID constant, else the number.
+    /// </summary>
+    public static string GetDispIdName( int dispId )
+    {
+      foreach (FieldInfo field in typeof( DISPID ).GetFields( BindingFlags.Public | BindingFlags.Static ))
+      {
+        if (field.IsLiteral && (int)field.GetRawConstantValue() == dispId)
+          return field.Name;
+      }
+      return dispId.ToString( CultureInfo.InvariantCulture );
     }
   }
 }
