@@ -4,6 +4,7 @@ using System.Reflection;
 using Microsoft.Win32;
 using NLog;
 using RENVETIX.ElsaTia.Com.Ole;
+using RENVETIX.ElsaTia.MsHtml;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Diagnostics
 {
@@ -51,6 +52,16 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Diagnostics
           return field.Name;
       }
       return dispId.ToString( CultureInfo.InvariantCulture );
+    }
+
+    /// <summary>
+    /// The type of an HTML event and its key code, for the trace of the document events.
+    /// </summary>
+    public static string GetEventInfo( IHTMLEventObj evt )
+    {
+      if (evt == null)
+        return "null";
+      return string.Format( CultureInfo.InvariantCulture, "type: {0}, keyCode: {1}", evt.type, evt.keyCode );
     }
   }
 }
