@@ -273,6 +273,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 
             var v = Marshal.PtrToStructure<Variant>(pVariant);
             const VarEnum VT_ARRAY = VarEnum.VT_ARRAY;
+            const VarEnum VT_TYPEMASK = (VarEnum)0x0FFF;
             // Only a bare VT_ARRAY with no element type needs patching.
             if (v.VariantType != VT_ARRAY)
             {
@@ -298,7 +299,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 
             // Masking keeps just the base element type, so VT_ARRAY can be combined with it
             // cleanly.
-            vt &= VarEnum.VT_TYPEMASK;
+            vt &= VT_TYPEMASK;
 
             // Extend the SafeArray type back into a usable VARIANT.
             v.TypeUnion.VarType = (ushort)(vt | VT_ARRAY);

@@ -11,7 +11,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Implementation
     using Diagnostics;
     using MsHtml;
     
-    using static StringExtensions;
+    using static RENVETIX.ElsaTia.Common.StringExtensions;
 
     /// <summary>
     /// Implements events interface for the document object.
@@ -149,7 +149,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Implementation
                 Interface.HTMLDocumentEvents2,
                 nameof(HTMLDocumentEvents2.onclick),
                 () => string.Format("evt: {0}".NlsNeutral(), Diagnostic.GetEventInfo(pEvtObj)),
-                () => OwnerReference.Access<bool>(true, owner => owner.OnHtmlClick(pEvtObj)));
+                () => OwnerReference.Access(true, owner => owner.OnHtmlClick(pEvtObj)));
         }
 
         /// <summary>
