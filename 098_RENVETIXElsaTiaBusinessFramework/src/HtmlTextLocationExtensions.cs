@@ -104,7 +104,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
                 int charactersMoved = location.TextOffset;
                 // On return charactersMoved holds how many characters were actually passed; fewer
                 // than requested means the text is shorter than the offset.
-                markupPointer.right(1, out type, out element, ref charactersMoved, (StringBuilder)null);
+                markupPointer.right(1, out type, out element, ref charactersMoved, (char[])null);
                 // For example, offset 10 in an element holding 6 characters moves only 6 and fails
                 // here.
                 if (charactersMoved < location.TextOffset)
@@ -152,12 +152,12 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
             // Passing -1 lets the left probe count all characters up to the previous tag; 0 is
             // used on the right only to learn the context type and scope.
             int charsLeft = -1;
-            markupPointer.left(0, out leftScopeType, out leftScope, ref charsLeft, (StringBuilder)null);
+            markupPointer.left(0, out leftScopeType, out leftScope, ref charsLeft, (char[])null);
 
             _MARKUP_CONTEXT_TYPE rightScopeType;
             IHTMLElement rightScope;
             int charsRight = 0;
-            markupPointer.right(0, out rightScopeType, out rightScope, ref charsRight, (StringBuilder)null);
+            markupPointer.right(0, out rightScopeType, out rightScope, ref charsRight, (char[])null);
 
             // Text immediately to the left means the pointer sits inside text, and charsLeft is
             // the offset from the start of that text.

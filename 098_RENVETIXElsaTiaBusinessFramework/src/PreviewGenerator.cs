@@ -122,7 +122,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 
             DrawOnMemoryBitmap(document, logicalWidth, logicalHeight, bitmapWidth, bitmapHeight, bitmapPPIX, bitmapPPIY,
                                aspect,
-                               (viewObject, hdc) => viewObject.Draw(aspect, -1, IntPtr.Zero, null, IntPtr.Zero, hdc,
+                               (viewObject, hdc) => viewObject.Draw((DVASPECT2)aspect, -1, IntPtr.Zero, null, IntPtr.Zero, hdc,
                                                                     new COMRECT(0, 0, logicalWidth, logicalHeight), null,
                                                                     IntPtr.Zero, 0).Succeeded,
                                bitmap =>
@@ -210,7 +210,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
                     // code, keeping it consistent with the HIMETRIC extent.
                     memoryBitmap.SetResolution(bitmapPPIX, bitmapPPIY);
 
-                    using (var graphics = Graphics.FromImage(memoryBitmap))
+                    using (var graphics = System.Drawing.Graphics.FromImage(memoryBitmap))
                     {
                         // GDI+ forbids using the Graphics object while the HDC is held, so the HDC
                         // must be released before any other drawing or before the bitmap is read.
@@ -265,7 +265,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
                     // Keeps the source pixel format so the alpha channel survives scaling.
                     using (var memoryBitmap = new Bitmap(width, height, image.PixelFormat))
                     {
-                        using (var graphics = Graphics.FromImage(memoryBitmap))
+                        using (var graphics = System.Drawing.Graphics.FromImage(memoryBitmap))
                         {
                             // Clearing to transparent with SourceOver blending keeps transparent
                             // source areas transparent instead of turning them black.

@@ -5,7 +5,6 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Implementation
     using System.Windows;
     using System.Windows.Controls;
     using RENVETIX.ElsaTia.MsHtml;
-    using View = RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Implementation.HtmlView;
 
     #endregion Using Directives
 
