@@ -26,6 +26,7 @@ using HRESULT = RENVETIX.ElsaTia.Com.HRESULT;
 using IConnectionPointContainer = RENVETIX.ElsaTia.Com.Com.IConnectionPointContainer;
 using IDataObject = System.Runtime.InteropServices.ComTypes.IDataObject;
 using IStream = System.Runtime.InteropServices.ComTypes.IStream;
+using NotNull = JetBrains.Annotations.NotNullAttribute;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 {
