@@ -24,5 +24,10 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
         /// A transfer bundle's location that keeps its altitude without saying relative to what.
         /// </summary>
         , Unspecified = 5
+
+        /// <summary>
+        /// A point with no altitude information, as the GIS tooltip makes it from its coordinates.
+        /// </summary>
+        , Unknown = Unspecified
     }
 }

@@ -198,6 +198,13 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
         }
 
         /// <summary>
+        /// A viewpoint without azimuth, range and tilt (all 0).
+        /// </summary>
+        public CameraLocation(float longitude, float latitude, float altitude, AltitudeMode mode) : this(longitude, latitude, altitude, mode, 0, 0, 0)
+        {
+        }
+
+        /// <summary>
         /// Any missing optional value becomes 0, so the stored location cannot tell "not given"
         /// apart from zero.
         /// </summary>
