@@ -24,6 +24,14 @@ public enum LicenseManagerState
     ///     This is the state we are in when everything is okay
     /// </summary>
     Leased,
+    /// <summary>
+    ///     Working with the live licence server (the manager's Online stage)
+    /// </summary>
+    Online,
+    /// <summary>
+    ///     Working with the shadow (staging) licence server (the manager's Shadow stage)
+    /// </summary>
+    Shadow,
 
     // The names of the steps the licence service takes in each state; each names the same value.
     /// <summary>No valid tokens: the user must sign in.</summary>

@@ -13,10 +13,25 @@ public enum LeaseResponseCode {
     LeaseGranted, LeaseRenewed, LicenseExpired,
     MultipleLicensePoolsAvailable, BadRequest, Unauthorized,
     NoMatchingLicense, NoFreeSeats, LicenseRemoved,
+    /// <summary>The server rejected the client nonce of the request.</summary>
+    InvalidClientNonce,
+    /// <summary>The client nonce of the request was already used or is too old.</summary>
+    OldClientNonce,
+    /// <summary>The network the request comes from may not use the licence.</summary>
+    InsufficientNetworkPermission,
+    /// <summary>Concurrent lease requests for the same seat contradict each other.</summary>
+    ConcurrencyConfusion,
     /// <summary>No answer from the server.</summary>
     NoResponse = Offline,
     /// <summary>A lease was granted.</summary>
     Ok = LeaseGranted,
+    Success = LeaseGranted,
+    LeaseApproved = LeaseGranted,
+    Undefined = Unknown,
+    InvalidToken = Unauthorized,
+    InsufficientLicense = NoMatchingLicense,
+    AllLicensesInUse = NoFreeSeats,
+    LeaseRequirementsNotMet = MultipleLicensePoolsAvailable,
     Expired = LicenseExpired,
     /// <summary>The server answered with a status that no outcome stands for.</summary>
     InternalServerError = Unknown,
@@ -47,6 +62,10 @@ public enum LeaseValidity
     /// A notification that is not to be shown; the licence manager does not raise it.
     /// </summary>
     Inactive,
+    /// <summary>
+    /// A validity that no other value stands for.
+    /// </summary>
+    Unknown,
     // The names the licence service uses; each names the same value.
     Valid = EverythingIsFine,
     Expiring = WillExpireSoon,

@@ -10,6 +10,8 @@ public enum LicenseType
 {
 #pragma warning disable CS1591
     Commercial, Educational, Student, Government, Campus, Trial, Training, Beta,
+    // The licence models that the core server's licence messages name.
+    Stand, Small, Company, Multi, Solo, Enterprise, ElsatiaUpgrade,
     Education = Educational,
     TrialVersion = Trial,
     TrialInstallationLicense = Trial,
@@ -20,7 +22,7 @@ public enum LicenseType
 public enum LicenseClass
 {
 #pragma warning disable CS1591
-    Unknown, Permanent, Subscription, Trial
+    Unknown, Permanent, Subscription, Trial, Test, Demonstration, Commercial
 #pragma warning restore CS1591
 }
 
@@ -32,6 +34,10 @@ public enum LeaseOperatingMode
 {
     Unlimited,
     AiBlocked,
+    /// <summary>The lease names no operating mode that this version knows.</summary>
+    Unknown,
+    /// <summary>The lease is held for a client that reaches the licence server through a proxy.</summary>
+    ProxyClient,
     LimitedUI = AiBlocked,
     Restricted = AiBlocked
 }

@@ -35,5 +35,15 @@ namespace RENVETIX.ElsaTia.Common.Licensing.Model
         ///     number of remaining trial days.
         /// </summary>
         public Int32 RemainingTrialDays { get; set; }
+
+        /// <summary>
+        ///     number of seats of the licence.
+        /// </summary>
+        public Int32 Seats { get; set; }
+
+        /// <summary>
+        ///     whether several users share the licence.
+        /// </summary>
+        public Boolean MultiUser { get; set; }
     }
 }
