@@ -25,10 +25,10 @@ namespace RENVETIX.ElsaTia.Tests;
 /// </summary>
 public sealed class CoreStart : IDisposable
 {
-	/// <summary>The business plugins of StartupUiAction.GetBusinessPluginTypes that are built and run here (the Graphics
-	/// plugin's image metadata goes through WPF imaging, which the test run's desktop stand-in doesn't hold).</summary>
+	/// <summary>The business plugins of StartupUiAction.GetBusinessPluginTypes that are built and run here.</summary>
 	private static readonly Type[] BusinessPluginTypes =
 	{
+		typeof(BusinessFramework.Graphics.Plugin),
 		typeof(BusinessFramework.PDF.Plugin),
 		typeof(BusinessFramework.Text.Plugin),
 		typeof(BusinessFramework.Analysis.Plugin),

@@ -168,14 +168,14 @@ public partial class DocumentKindsTests
 		session.Dispose();
 	}
 
-	/// <summary>A 1 x 1 PNG.</summary>
+	/// <summary>A 3 x 2 PNG.</summary>
 	private static readonly byte[] Png = Convert.FromBase64String(
-		"iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg==");
+		"iVBORw0KGgoAAAANSUhEUgAAAAMAAAACCAIAAAASFvFNAAAAEElEQVR42mP4z8AAQQxwFgBB0gX7b/EWxwAAAABJRU5ErkJggg==");
 
 	/// <summary>
 	/// An image added as ConvertGraphicFilesStep adds it (the requested file is the content, the medium
-	/// a graphic); the graphics plugin's services that read the picture decode it with WPF imaging, which
-	/// does not run here, so only the document and its content are checked.
+	/// a graphic); the migration of its medium has the graphics plugin's CreateGraphicsAssociatedInformationService
+	/// store the picture's pixel size in the medium's metadata, which the reopened project keeps.
 	/// </summary>
 	[Fact]
 	public void ImageDocumentKeepsItsPictureAfterReopen()
@@ -198,6 +198,8 @@ public partial class DocumentKindsTests
 			content = copy.ToArray();
 		});
 		Assert.Equal(Png, content);
+		IMediaBitmapMetaData size = MediaMetaDataService.GetMediaMetaData(reopened, session);
+		Assert.Equal((3, 2), (size.GetOriginalPixelWidth(), size.GetOriginalPixelHeight()));
 		session.Dispose();
 	}
 
