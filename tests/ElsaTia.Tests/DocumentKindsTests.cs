@@ -198,7 +198,10 @@ public partial class DocumentKindsTests
 			content = copy.ToArray();
 		});
 		Assert.Equal(Png, content);
-		IMediaBitmapMetaData size = MediaMetaDataService.GetMediaMetaData(reopened, session);
+		// Read where SaveMediaMetaDataAction writes it: the attachment bridge of the medium's content.
+		IMediaBitmapMetaData size = null;
+		session.GetMediaAttachmentBridge(reopened.Medium.CurrentContentHandle, MediaMetaDataService.AttachmentDescriptor)
+			.WithContentReadStreamDo(stream => size = MediaMetaData.LoadFrom(stream));
 		Assert.Equal((3, 2), (size.GetOriginalPixelWidth(), size.GetOriginalPixelHeight()));
 		session.Dispose();
 	}
@@ -212,7 +215,7 @@ public partial class DocumentKindsTests
 	public void GraphicsQualityStepGoesByTheFileSignature()
 	{
 		var session = Start.Open(Start.CreateProject("Graphics check"));
-		var check = QualityStep<CheckGrahicsFileQualityStep>(session, "RENVETIX.ElsaTia.BusinessFramework.Graphics.AddDocuments.GetGraphicsPipelineStepsService");
+		var check = Assert.Single(GetPipelineStepsService.Execute(session).OfType<CheckGrahicsFileQualityStep>());
 
 		var notPng = Path.Combine(Start.Folder, "text.png");
 		File.WriteAllText(notPng, "Only text, no picture.");
