@@ -198,10 +198,7 @@ public partial class DocumentKindsTests
 			content = copy.ToArray();
 		});
 		Assert.Equal(Png, content);
-		// Read where SaveMediaMetaDataAction writes it: the attachment bridge of the medium's content.
-		IMediaBitmapMetaData size = null;
-		session.GetMediaAttachmentBridge(reopened.Medium.CurrentContentHandle, MediaMetaDataService.AttachmentDescriptor)
-			.WithContentReadStreamDo(stream => size = MediaMetaData.LoadFrom(stream));
+		IMediaBitmapMetaData size = MediaMetaDataService.GetMediaMetaData(reopened, session);
 		Assert.Equal((3, 2), (size.GetOriginalPixelWidth(), size.GetOriginalPixelHeight()));
 		session.Dispose();
 	}

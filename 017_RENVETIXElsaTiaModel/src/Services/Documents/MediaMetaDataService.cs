@@ -79,9 +79,9 @@ namespace RENVETIX.ElsaTia.Model.Services.Documents
         return cached.MediaMetaData;
 
       MediaMetaData data = null;
-      mediaAccessor.WithAccessToAttachmentDo(
-        AttachmentDescriptor,
-        attachmentAccessor => attachmentAccessor.WithContentReadStreamDo(str => { data = MediaMetaData.LoadFrom(str); }));
+      // Read where SaveMediaMetaDataAction writes it: the attachment bridge of the current content.
+      projectSession.GetMediaAttachmentBridge(medium.CurrentContentHandle, AttachmentDescriptor)
+        .WithContentReadStreamDo(str => { data = MediaMetaData.LoadFrom(str); });
       data ??= new MediaMetaData();
 
       medium.CacheSetItem(CachedMediaMetaData.Key, new CachedMediaMetaData(data, medium));
