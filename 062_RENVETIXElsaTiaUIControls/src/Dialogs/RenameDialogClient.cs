@@ -5,6 +5,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using I18N;
 
 using Common;
+using System.Windows.Media;
 
 #endregion
 
@@ -32,6 +33,48 @@ public abstract class RenameDialogClient : GenericDialogClient
 	///     name.
 	/// </summary>
 	public abstract string CurrentName { get; }
+
+	#endregion
+
+	#region NewNameHeading :: UiString
+
+	private UiString _NewNameHeading;
+
+	/// <summary>
+	///     The heading shown above the new name.
+	/// </summary>
+	public UiString NewNameHeading
+	{
+		get => _NewNameHeading;
+		set
+		{
+			var hasChanged = _NewNameHeading != value;
+			_NewNameHeading = value;
+			if (hasChanged)
+				OnPropertyChanged(nameof(NewNameHeading));
+		}
+	}
+
+	#endregion
+
+	#region Image :: ImageSource
+
+	private ImageSource _Image;
+
+	/// <summary>
+	///     The icon of the entity being renamed.
+	/// </summary>
+	public ImageSource Image
+	{
+		get => _Image;
+		set
+		{
+			var hasChanged = _Image != value;
+			_Image = value;
+			if (hasChanged)
+				OnPropertyChanged(nameof(Image));
+		}
+	}
 
 	#endregion
 

@@ -101,6 +101,11 @@ public class GenericListView : ListView, IReportSource, IDragClient, IDragSource
     }
 
     /// <summary>
+    /// The primary item (window or tab) that shows this list, taken from the inherited attached property.
+    /// </summary>
+    public PrimaryItem PrimaryItem => PrimaryItem.GetPrimaryItem(this);
+
+    /// <summary>
     /// The project session of the entities shown.
     /// </summary>
     public ProjectUiSession Session

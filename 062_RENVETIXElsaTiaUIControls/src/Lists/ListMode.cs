@@ -15,5 +15,12 @@ public enum ListMode
   River,
   Storyboard,
   DescendantsList,
-  Selection
+  Selection,
+
+  /// <summary>
+  /// The scope list's modes: a filter text applies on the hierarchy, and in the second one it
+  /// also keeps the siblings of a matching item's hierarchy parent.
+  /// </summary>
+  ApplyFilterTextOnHierarchy,
+  ApplyFilterTextOnHierarchyParentSiblings
 }

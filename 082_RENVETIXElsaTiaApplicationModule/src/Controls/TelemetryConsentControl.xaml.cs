@@ -18,7 +18,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
         {
             // Set before InitializeComponent and before the data context, so the first binding
             // pass already reads the text instead of the empty default.
-            ConsentText = Resources.TelemetryConsent;
+            ConsentText = Properties.Resources.TelemetryConsent;
             DataContext = this;
             InitializeComponent();
         }

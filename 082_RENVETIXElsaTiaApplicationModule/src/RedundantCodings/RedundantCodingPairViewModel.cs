@@ -114,9 +114,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.RedundantCodings
             IReadOnlyCollection<Link> hyperlinks = quotation.IncomingHyperlinks.Concat(quotation.OutgoingHyperlinks).ToArray();
             IReadOnlyCollection<Link> memolinks = quotation.IncomingLinks.Where(l => l.RelationType.Category == RelationCategory.MemoLink).ToArray();
 
-            sb.AppendLine(string.Format(UiStrings.RedundantCodingPairViewModel__Codings, codings.Count));
-            sb.AppendLine(string.Format(UiStrings.RedundantCodingPairViewModel__Hyperlinks, hyperlinks.Count));
-            sb.Append(string.Format(UiStrings.RedundantCodingPairViewModel__Memo_Links, memolinks.Count));
+            sb.AppendLine(string.Format(UiStrings.RedundantCodingPairViewModel__Codings〳Colon〵_〳0〵, codings.Count));
+            sb.AppendLine(string.Format(UiStrings.RedundantCodingPairViewModel__Hyperlinks〳Colon〵_〳0〵, hyperlinks.Count));
+            sb.Append(string.Format(UiStrings.RedundantCodingPairViewModel__Memo_Links〳Colon〵_〳0〵, memolinks.Count));
 
             return sb.ToString();
         }

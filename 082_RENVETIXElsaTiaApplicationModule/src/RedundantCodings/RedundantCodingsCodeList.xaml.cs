@@ -1,5 +1,4 @@
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Groups;
-using RENVETIX.ElsaTia.ApplicationModules.QuotationManager.Groups;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI.Controls.Lists;
 using System;

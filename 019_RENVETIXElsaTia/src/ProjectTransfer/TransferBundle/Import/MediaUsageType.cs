@@ -14,6 +14,13 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Import
         /// linked multimedia medium its sibling.
         /// </summary>
         Ancestor = Document,
-        Sibling = Transcript
+        Sibling = Transcript,
+
+        /// <summary>
+        /// Names the media usage label converter uses: recent history is the arbitrary medium (no label).
+        /// </summary>
+        RECENTHISTORY = Arbitrary,
+        DOCUMENT = Document,
+        TRANSCRIPT = Transcript
     }
 }
