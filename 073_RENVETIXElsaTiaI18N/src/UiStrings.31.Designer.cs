@@ -138,5 +138,59 @@ namespace RENVETIX.ElsaTia.I18N {
                 return ResourceManager.GetString("XMLReportGenerator2__Agreement_Metric", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Version:.
+        /// </summary>
+        public static string InformationPageView__Version {
+            get {
+                return ResourceManager.GetString("InformationPageView__Version", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Software License.
+        /// </summary>
+        public static string InformationPageView__SoftwareLicense {
+            get {
+                return ResourceManager.GetString("InformationPageView__SoftwareLicense", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The terms under which you may use this program..
+        /// </summary>
+        public static string InformationPageView__SoftwareLicenceDescription {
+            get {
+                return ResourceManager.GetString("InformationPageView__SoftwareLicenceDescription", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Sentence.
+        /// </summary>
+        public static string TextEnumrationTestControls__Sentence {
+            get {
+                return ResourceManager.GetString("TextEnumrationTestControls__Sentence", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Multi-Paragraph.
+        /// </summary>
+        public static string TextEnumrationTestControls__Multi_Paragraph {
+            get {
+                return ResourceManager.GetString("TextEnumrationTestControls__Multi_Paragraph", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Index.
+        /// </summary>
+        public static string TextEnumrationTestControls__Index {
+            get {
+                return ResourceManager.GetString("TextEnumrationTestControls__Index", resourceCulture);
+            }
+        }
     }
 }

@@ -109,41 +109,41 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
 
                 style.AddSelector("li", new CssStyle("text-align", "left".NlsNeutral()));
 
-                style.AddClass("reportTitle", new CssStyle("color", fontColorLight), new CssStyle("font-weight", "bold".NlsNeutral()),
+                style.AddSelector(null, "reportTitle", new CssStyle("color", fontColorLight), new CssStyle("font-weight", "bold".NlsNeutral()),
                         new CssStyle("display", "inline-block".NlsNeutral()),
                         new CssStyle("margin-top", "8px".NlsNeutral()), new CssStyle("margin-Bottom", "8px".NlsNeutral()));
 
                 // The merge classes mark the items that were merged in the darker, bold colour;
                 // the nomerge classes use the paler colour for the items that were not.
-                style.AddClass("mergeLeft", new CssStyle("color", mergeLeftColorLight), new CssStyle("text-align", "left".NlsNeutral()),
+                style.AddSelector(null, "mergeLeft", new CssStyle("color", mergeLeftColorLight), new CssStyle("text-align", "left".NlsNeutral()),
                       new CssStyle("font-weight", "bold".NlsNeutral()));
 
-                style.AddClass("nomergeLeft", new CssStyle("color", noMergeLeftColorLight), new CssStyle("text-align", "left".NlsNeutral()));
+                style.AddSelector(null, "nomergeLeft", new CssStyle("color", noMergeLeftColorLight), new CssStyle("text-align", "left".NlsNeutral()));
 
                 // The same pair as mergeLeft and nomergeLeft, centred, for short values in narrow
                 // columns.
-                style.AddClass("mergeCenter", new CssStyle("color", mergeLeftColorLight), new CssStyle("text-align", "center".NlsNeutral()),
+                style.AddSelector(null, "mergeCenter", new CssStyle("color", mergeLeftColorLight), new CssStyle("text-align", "center".NlsNeutral()),
                       new CssStyle("font-weight", "bold".NlsNeutral()));
 
-                style.AddClass("nomergeCenter", new CssStyle("color", noMergeLeftColorLight), new CssStyle("text-align", "center".NlsNeutral()));
+                style.AddSelector(null, "nomergeCenter", new CssStyle("color", noMergeLeftColorLight), new CssStyle("text-align", "center".NlsNeutral()));
 
 
-                style.AddClass("center", new CssStyle("text-align", "center".NlsNeutral()));
+                style.AddSelector(null, "center", new CssStyle("text-align", "center".NlsNeutral()));
 
-                style.AddClass("bold", new CssStyle("font-weight", "bold".NlsNeutral()));
+                style.AddSelector(null, "bold", new CssStyle("font-weight", "bold".NlsNeutral()));
 
-                style.AddClass("noBorder", new CssStyle("border", "none".NlsNeutral()),new CssStyle("text-align", "left".NlsNeutral()),
+                style.AddSelector(null, "noBorder", new CssStyle("border", "none".NlsNeutral()),new CssStyle("text-align", "left".NlsNeutral()),
                        new CssStyle("padding", "5".NlsNeutral()));
 
                 // Borderless cells with a fixed 14px height and hidden overflow keep each row one
                 // line high; longer text is cut off rather than wrapped.
-                style.AddClass("tdNoBorder",new CssStyle("border", "none".NlsNeutral()), new CssStyle("text-align", "left".NlsNeutral()),
+                style.AddSelector(null, "tdNoBorder",new CssStyle("border", "none".NlsNeutral()), new CssStyle("text-align", "left".NlsNeutral()),
                     new CssStyle("color", fontColorLight), new CssStyle("height","14px".NlsNeutral()), new CssStyle("padding", "5".NlsNeutral()),
                     new CssStyle("overflow", "hidden".NlsNeutral()));
 
                 // The bold variant also fixes the width at 120px, so it suits a label column
                 // beside tdNoBorder values.
-                style.AddClass("tdNoBorderBold", new CssStyle("border", "none".NlsNeutral()), new CssStyle("text-align", "left".NlsNeutral()),
+                style.AddSelector(null, "tdNoBorderBold", new CssStyle("border", "none".NlsNeutral()), new CssStyle("text-align", "left".NlsNeutral()),
                     new CssStyle("color", fontColorLight), new CssStyle("padding", "5".NlsNeutral()),new CssStyle("font-weight", "bold".NlsNeutral()),
                     new CssStyle("width", "120px".NlsNeutral()), new CssStyle("height", "14px".NlsNeutral()),new CssStyle("overflow", "hidden".NlsNeutral()));
 

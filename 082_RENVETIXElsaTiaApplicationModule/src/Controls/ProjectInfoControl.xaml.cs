@@ -13,6 +13,7 @@ using RENVETIX.ElsaTia.Common.Diagnostics;
 using RENVETIX.ElsaTia.Security;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Backstage.LibraryCleanup;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.I18N;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
 {
@@ -65,7 +66,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
         public ProjectInfoControl()
         {
             InitializeComponent();
-            IsInDevMode = Developer.ShowDeveloperTools;
+            IsInDevMode = RENVETIX.ElsaTia.Common.Diagnostics.Developer.ShowDeveloperTools;
         }
 
         #endregion Constructor

@@ -311,10 +311,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
             Guid duplicateId = Guid.Empty;
 
             Session.MainWindow.UiService.ExecuteWorkTransactionless(false,
-                UiString(UiStrings.Global__Save_project_under_a_new_name),
-                UiString(UiStrings.Global__Project_Successfully_Saved),
-                UiString(UiStrings.Global__Project_Save_Aborted),
-                UiString(UiStrings.Global__Project_Save_Failed),
+                UiStrings.Global__Save_project_under_a_new_name.UiString(),
+                UiStrings.Global__Project_Successfully_Saved.UiString(),
+                UiStrings.Global__Project_Save_Aborted.UiString(),
+                UiStrings.Global__Project_Save_Failed.UiString(),
                 wu =>
                 {
                     duplicateId = DuplicateAction.Execute(wu);
@@ -338,14 +338,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
         /// Tries the logical tree first, then the visual tree, since backstage content can be
         /// hosted where only one of the two leads to the Backstage. Returns null if neither does.
         /// </summary>
-        private Backstage GetBackstage()
+        private Fluent.Backstage GetBackstage()
         {
             DependencyObject obj = this;
             while (obj != null)
             {
-                if (obj is Backstage)
+                if (obj is Fluent.Backstage)
                 {
-                    return (Backstage)obj;
+                    return (Fluent.Backstage)obj;
                 }
 
                 obj = LogicalTreeHelper.GetParent(obj);
@@ -354,9 +354,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
             obj = this;
             while (obj != null)
             {
-                if (obj is Backstage)
+                if (obj is Fluent.Backstage)
                 {
-                    return (Backstage)obj;
+                    return (Fluent.Backstage)obj;
                 }
 
                 obj = VisualTreeHelper.GetParent(obj);

@@ -10,6 +10,7 @@ using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Services.Documents;
 using RENVETIX.ElsaTia.Model.Services.Text;
 using Document = RENVETIX.ElsaTia.Model.CoreModel.Document;
+using TextEnumerationType = RENVETIX.ElsaTia.Model.Services.Text.TextEnumerationType;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Development
 {

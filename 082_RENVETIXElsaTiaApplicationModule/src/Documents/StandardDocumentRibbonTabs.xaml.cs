@@ -1,4 +1,3 @@
-using RENVETIX.ElsaTia.ApplicationModules.Core;
 using RENVETIX.ElsaTia.UI.Framework;
 using RENVETIX.ElsaTia.UI.Ribbons;
 

@@ -1,14 +1,11 @@
 using System.Linq;
 using System.Windows;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.Common.WPF;
 using RENVETIX.ElsaTia.I18N;
-using RENVETIX.ElsaTia.Model.BusinessModel.Management.Database;
 using RENVETIX.ElsaTia.Model.Core;
-using RENVETIX.ElsaTia.Model.Internals.ProjectLibraryAnalysis;
+using static RENVETIX.ElsaTia.Model.Internals.ProjectLibraryAnalysis;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Controls;
-using RENVETIX.ElsaTia.UI.WPF.Controls;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Backstage.LibraryCleanup;
 

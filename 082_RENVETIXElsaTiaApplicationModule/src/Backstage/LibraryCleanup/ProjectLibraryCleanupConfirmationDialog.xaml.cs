@@ -1,6 +1,5 @@
 using System.Windows;
-using RENVETIX.ElsaTia.Common.WPF;
-using RENVETIX.ElsaTia.Model.Internals.ProjectLibraryAnalysis;
+using static RENVETIX.ElsaTia.Model.Internals.ProjectLibraryAnalysis;
 using RENVETIX.ElsaTia.UI.Controls;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Backstage.LibraryCleanup;
