@@ -2,6 +2,7 @@ using System.Linq;
 using System.Windows;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
+using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.Core;
 using static RENVETIX.ElsaTia.Model.Internals.ProjectLibraryAnalysis;
 using RENVETIX.ElsaTia.UI;
