@@ -3,33 +3,24 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
 using RENVETIX.ElsaTia.Common;
-using RENVETIX.ElsaTia.CrossPlatform.Common.Text.Ahtml;
 using RENVETIX.ElsaTia.Model;
-using RENVETIX.ElsaTia.Model.Api;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
-using RENVETIX.ElsaTia.Model.BusinessModel.Descriptions;
 using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.CoreModel.Groups;
-using RENVETIX.ElsaTia.Model.CoreModel.Querying;
 using RENVETIX.ElsaTia.Model.Query;
-using RENVETIX.ElsaTia.Model.Services.Coding;
 using RENVETIX.ElsaTia.Model.Services.Documents;
 using RENVETIX.ElsaTia.UI;
-using RENVETIX.ElsaTia.UI.Commands;
 using RENVETIX.ElsaTia.UI.Controls;
 using RENVETIX.ElsaTia.UI.Controls.Dialogs;
 using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Documents.AnnotationModel;
 using RENVETIX.ElsaTia.UI.Documents.DocumentAnnotations;
-using RENVETIX.ElsaTia.UI.Navigation;
-using RENVETIX.ElsaTia.UI.Navigation.Advanced;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments;
-using static RENVETIX.ElsaTia.ApplicationModules.I18N.I18N;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common
 {
@@ -163,9 +154,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
             var action = CreateCodingAction.CodingAction(Session, parameters, inVivotags);
             UiService.ExecuteWork(
                     false,
-                    I18N.I18N.UiStrings.ObjectExplorerCommands__CodeInVivo.UiString(),
-                    I18N.I18N.UiStrings.ObjectExplorerCommands__CodeInVivo.UiString(),
-                    I18N.I18N.UiStrings.CommonCommandsImplementation__CodeInVivo__Execute_savingChangesText.UiString(),
+                    ApplicationModules.I18N.I18N.UiStrings.ObjectExplorerCommands__CodeInVivo.UiString(),
+                    ApplicationModules.I18N.I18N.UiStrings.ObjectExplorerCommands__CodeInVivo.UiString(),
+                    ApplicationModules.I18N.I18N.UiStrings.CommonCommandsImplementation__CodeInVivo__Execute_savingChangesText.UiString(),
                     workUnit =>
                    {
                        action.Execute(workUnit);
@@ -184,9 +175,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
             // single undoable step.
             UiService.ExecuteWork(
                 false,
-                I18N.I18N.UiStrings.ObjectExplorerCommands__CodeInVivo.UiString(),
-                I18N.I18N.UiStrings.ObjectExplorerCommands__CodeInVivo.UiString(),
-                I18N.I18N.UiStrings.CommonCommandsImplementation__CodeInVivo__Execute_savingChangesText2.UiString(),
+                ApplicationModules.I18N.I18N.UiStrings.ObjectExplorerCommands__CodeInVivo.UiString(),
+                ApplicationModules.I18N.I18N.UiStrings.ObjectExplorerCommands__CodeInVivo.UiString(),
+                ApplicationModules.I18N.I18N.UiStrings.CommonCommandsImplementation__CodeInVivo__Execute_savingChangesText2.UiString(),
                 workUnit =>
                 {
                     foreach (var quotation in quotations)
@@ -240,9 +231,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
             ExecutCoding(
                 action, 
                 host, 
-                I18N.I18N.UiStrings.ObjectExplorerCommands__CodeInVivo.UiString(), 
-                I18N.I18N.UiStrings.ObjectExplorerCommands__CodeInVivo.UiString(),
-                I18N.I18N.UiStrings.CommonCommandsImplementation__CodeInVivo.UiString());
+                ApplicationModules.I18N.I18N.UiStrings.ObjectExplorerCommands__CodeInVivo.UiString(), 
+                ApplicationModules.I18N.I18N.UiStrings.ObjectExplorerCommands__CodeInVivo.UiString(),
+                ApplicationModules.I18N.I18N.UiStrings.CommonCommandsImplementation__CodeInVivo.UiString());
         }
         public void QuickCoding(List<Quotation> quotations)
         {
@@ -264,9 +255,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 
             UiService.ExecuteWork(
                 false,
-                I18N.I18N.UiStrings.ObjectExplorerCommands__QuickCoding.UiString(),
-                I18N.I18N.UiStrings.ObjectExplorerCommands__QuickCoding.UiString(),
-                I18N.I18N.UiStrings.CommonCommandsImplementation__QuickCoding__Execute_savingChangesText.UiString(),
+                ApplicationModules.I18N.I18N.UiStrings.ObjectExplorerCommands__QuickCoding.UiString(),
+                ApplicationModules.I18N.I18N.UiStrings.ObjectExplorerCommands__QuickCoding.UiString(),
+                ApplicationModules.I18N.I18N.UiStrings.CommonCommandsImplementation__QuickCoding__Execute_savingChangesText.UiString(),
                 workUnit =>
                 {
                     action.Execute(workUnit);
@@ -276,7 +267,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
         public void QuickCoding(SelectionAnnotationGroup selectionGroup, DocumentViewerHost host)
         {
             Layer layer = host.Document.ActiveLayer();
-            LocationString location = selectionGroup.Location;
+            Model.QuotationLocation.ILocation location = selectionGroup.Location;
             ILocationPromise locationPromise = host.DocumentBusinessLogic.GetLocationPromise(selectionGroup.Location);
             ITextIteratorPromise iteratorPromisse = host.DocumentBusinessLogic.GetTextualContentIteratorPromise(selectionGroup.Location);
             CreateCodingParameters parameters = new CreateCodingParameters(layer, locationPromise, iteratorPromisse);
@@ -291,9 +282,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
             ExecutCoding(
                 action,
                 host,
-                I18N.I18N.UiStrings.QuotationsManagerViewModel__QuickCodingCommand_Execute.UiString(),
-                I18N.I18N.UiStrings.QuotationsManagerViewModel__QuickCodingCommand_Execute.UiString(),
-                I18N.I18N.UiStrings.CommonCommandsImplementation__QuickCoding.UiString());
+                ApplicationModules.I18N.I18N.UiStrings.QuotationsManagerViewModel__QuickCodingCommand_Execute.UiString(),
+                ApplicationModules.I18N.I18N.UiStrings.QuotationsManagerViewModel__QuickCodingCommand_Execute.UiString(),
+                ApplicationModules.I18N.I18N.UiStrings.CommonCommandsImplementation__QuickCoding.UiString());
         }
 
         private void ExecutCoding(

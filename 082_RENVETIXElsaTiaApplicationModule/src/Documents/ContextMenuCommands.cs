@@ -221,7 +221,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Documents
                 if (createQuotationAction.IsValid())
                 {
                     UiService.ExecuteWork(false, UiStrings.ContextMenuCommands__CreateFreeQuotation_Execute__Execute_undoTitle.UiString(),
-                        workUnit => createQuotationAction.Execute(workUnit));
+                        workUnit => { createQuotationAction.Execute(workUnit); return WorkUnit.WorkOutcome.Success; });
                 }
             });
 
@@ -253,7 +253,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Documents
 
             // All matching links are removed in one work unit, so a single undo restores them
             // together.
-            UiService.ExecuteWork(false, UiStrings.ContextMenuCommands__CutLinksCommand_Execute__Execute_undoTitle.UiString(), workUnit => deleteLinksAction.Execute(workUnit));
+            UiService.ExecuteWork(false, UiStrings.ContextMenuCommands__CutLinksCommand_Execute__Execute_undoTitle.UiString(), workUnit => { deleteLinksAction.Execute(workUnit); return WorkUnit.WorkOutcome.Success; });
         }
 
         // CreateLinkSourceCommand
@@ -271,13 +271,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Documents
                 selectedQuotations.Add(q);
                 // Marking the quotation as a hyperlink source is run without a transaction; the
                 // four strings are the texts shown to the user for this step.
-                var action = new MarkAsHyperLinkAction(Session, selectedQuotations);
+                var action = new RememberHyperLinkSourcesAction(Session, selectedQuotations);
                 UiService.ExecuteWorkTransactionless(false, 
                     UiStrings.QuotationsManagerViewModel__HyperLinkStartCommand_Execute.UiString(),
                     UiStrings.QuotationsManagerViewModel__HyperLinkStartCommand_Execute2.UiString(),
                     UiStrings.QuotationsManagerViewModel__HyperLinkStartCommand_Execute3.UiString(),
                     UiStrings.QuotationsManagerViewModel__HyperLinkStartCommand_Execute4.UiString(),
-                    workUnit => action.Execute(workUnit));
+                    workUnit => { action.Execute(workUnit); return WorkUnit.WorkOutcome.Success; });
             }
 
             // For a plain selection a quotation is created first (as its own undoable step), then
@@ -294,7 +294,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Documents
                         {
                             UiService.ExecuteWork
                                 (false, UiStrings.ContextMenuCommands__CreateLinkSource_Execute__Execute_undoTitle.UiString(),
-                                    workUnit => createQuotationAction.Execute(workUnit));
+                                    workUnit => { createQuotationAction.Execute(workUnit); return WorkUnit.WorkOutcome.Success; });
                         }
                     });
 
@@ -305,12 +305,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Documents
 
                         var selectedQuotations = new List<Quotation>();
                         selectedQuotations.Add(newQuotation);
-                        var createAction = new MarkAsHyperLinkAction(Session, selectedQuotations);
+                        var createAction = new RememberHyperLinkSourcesAction(Session, selectedQuotations);
                         // The empty strings mean this marking step shows no texts of its own,
                         // unlike the marking of an existing quotation above.
                         UiService.ExecuteWorkTransactionless(false, UiString.Null, UiString.Null, 
                             UiString.Null, UiString.Null, 
-                            workUnit => createAction.Execute(workUnit));
+                            workUnit => { createAction.Execute(workUnit); return WorkUnit.WorkOutcome.Success; });
                     }
                 }
             } // end selection
@@ -362,7 +362,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Documents
                 var action = new CreateHyperlinkAction(Session, parameters.Relation, q);
                 // Unlike the other commands, this work is started with true as the first argument.
                 UiService.ExecuteWork(true, UiStrings.QuotationsManagerViewModel__SetRelationType_Execute.UiString(),
-                    workUnit => action.Execute(workUnit));
+                    workUnit => { action.Execute(workUnit); return WorkUnit.WorkOutcome.Success; });
             }
 
             var selectionAnnotationGroup = parameters.Group as SelectionAnnotationGroup;
@@ -396,6 +396,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Documents
                                             quotation);
                                         linkAction.Execute(workUnit);
                                     }
+
+                                    return WorkUnit.WorkOutcome.Success;
                                 }
                             );
                         }
@@ -431,9 +433,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Documents
 
             var q = annotationGroup.Quotation;
 
-            var addMemoDialog = new UI.Controls.Dialogs.RenameDialog(new Managers.Quotations.RenameQuotationRenameDialogClient(Session, q));
-
-            UiService.ShowDialog(addMemoDialog);
+            UI.Controls.Dialogs.RenameDialog.Rename(UiService, new Managers.Quotations.RenameQuotationRenameDialogClient(Session, q));
         }
 
         public GenericCommand<QuotationAnnotationGroup> DeleteQuotationCommand { get; private set; }
@@ -448,7 +448,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Documents
             var action = new DeleteQuotationsAction(Session, quotationList);
 
             UiService.ExecuteWork(false, UiStrings.QuotationsManagerViewModel__GetDeleteItemsExecuteWorkInfo__undoText.UiString(), 
-                workUnit => action.Execute(workUnit));    
+                workUnit => { action.Execute(workUnit); return WorkUnit.WorkOutcome.Success; });    
         }
 
         public GenericCommand<QuotationAnnotationGroup> OpenInNetworkViewCommand { get; private set; }
