@@ -213,7 +213,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AssociatedDocuments
                 var editor = new DocumentAssociationsEditor(projectSession, desiredTable);
                 // Opens floating at WPF position 100,100 and sized by the ratios 0.2 and 0.333.
                 var position = FloatingPosition.FromWpfCoordinatesAndRatio(100, 100, 0.2, 0.333);
-                var parameters = new AddPrimaryItemParameters(UiStrings.DocumentAssociationsEditor__OpenFloating.UiString(), editor, makeActive: true, position: position);
+                var parameters = new AddPrimaryItemParameters(UiStrings.DocumentAssociationsEditor__OpenFloating.UiString(), editor, floating: true, position: position);
                 projectSession.MainWindow.PrimaryContent.ActiveRegion.AddItem(parameters);
             }
         }
