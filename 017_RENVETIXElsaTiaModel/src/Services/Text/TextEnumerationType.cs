@@ -52,13 +52,5 @@ namespace RENVETIX.ElsaTia.Model.Services.Text
 		FixedLength = Occurrence,
 		SearchTermLength = Word,
 		EstimatedRegexTraverser = EnumerateAllSegments,
-
-		/// <summary>
-		/// Names the text enumeration test page uses: a chapter is a run of several paragraphs.
-		/// </summary>
-		FirstWord = Word,
-		FirstSentence = Sentence,
-		FirstParagraph = Paragraph,
-		MultipleParagraphs = Chapter,
 	}
 }
