@@ -71,22 +71,22 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Development
         {
             // This handler also handles Unchecked, so only the button that has just become checked
             // starts an enumeration.
-            if (((RadioButton)sender).IsChecked!.Value) GetTextSements(TextEnumerationType.MultipleParagraphs);
+            if (((RadioButton)sender).IsChecked!.Value) GetTextSements(TextEnumerationType.Chapter);
         }
 
         private void Paragraph_Checked(object sender, RoutedEventArgs e)
         {
-            if (((RadioButton)sender).IsChecked!.Value) GetTextSements(TextEnumerationType.FirstParagraph);
+            if (((RadioButton)sender).IsChecked!.Value) GetTextSements(TextEnumerationType.Paragraph);
         }
 
         private void Sentence_Checked(object sender, RoutedEventArgs e)
         {
-            if (((RadioButton)sender).IsChecked!.Value) GetTextSements(TextEnumerationType.FirstSentence);
+            if (((RadioButton)sender).IsChecked!.Value) GetTextSements(TextEnumerationType.Sentence);
         }
 
         private void Word_Checked(object sender, RoutedEventArgs e)
         {
-            if (((RadioButton)sender).IsChecked!.Value) GetTextSements(TextEnumerationType.FirstWord);
+            if (((RadioButton)sender).IsChecked!.Value) GetTextSements(TextEnumerationType.Word);
         }
 
         private void GetTextSements(TextEnumerationType type)
