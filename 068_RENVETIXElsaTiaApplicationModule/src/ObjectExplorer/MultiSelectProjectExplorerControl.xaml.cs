@@ -94,12 +94,38 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
         /// </summary>
         private void SetupTree()
         {
-            var objectExplorerViewModel = new ObjectExplorerViewModel(this.Session, UiService, Commands);
-            Model = objectExplorerViewModel;
+            switch (ExplorerType)
+            {
+                case ObjectExplorerTreeType.CodeForest:
+                    Model = new CodeForestViewModel(this.Session, UiService, Commands);
+                    break;
+                case ObjectExplorerTreeType.CodeTree:
+                    Model = new CodeTreeViewModel(this.Session, UiService, Commands, Tags);
+                    break;
+                case ObjectExplorerTreeType.CodeCooccurrence:
+                    Model = new CodeCooccurrenceViewModel(this.Session, UiService, Commands);
+                    break;
+                default:
+                    var objectExplorerViewModel = new ObjectExplorerViewModel(this.Session, UiService, Commands);
+                    Model = objectExplorerViewModel;
+                    break;
+            }
             this.DataContext = Model;
             ObjectExplorerTree.DataContext = Model;
             HookModelEvents();
             this.TypingStopwatch = new Stopwatch();
+        }
+
+        /// <summary>
+        /// Shows the given codes in a code tree; other tree types are left as they are.
+        /// </summary>
+        public void UpdateTree(IEnumerable<Tag> tags)
+        {
+            if (ExplorerType != ObjectExplorerTreeType.CodeTree)
+                return;
+
+            if (Model is CodeTreeViewModel model)
+                model.UpdateTree(tags);
         }
 
         public void SetService(IUiService service)

@@ -72,6 +72,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
             TreeControl.SetupKeyBindings();
         }
 
+        /// <summary>
+        /// Shows the given codes in the code tree.
+        /// </summary>
+        public void UpdateTree(IEnumerable<Tag> tags)
+        {
+            TreeControl.UpdateTree(tags);
+        }
+
         private void TreeSelectionChanged()
         {
             // The selection is copied once, so the count and the first node come from the same

@@ -86,8 +86,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Services
                     Session, Session.MainWindow.UiService,
                     parameters.Codes.OrderBy(t => t.Name)),
                 ContentArea.Content,
-                Floating: floating,
-                FloatingPosition: floatingPosition));
+                ContentLocation.TakeAll,
+                floating,
+                floatingPosition));
       }
       else
       {
