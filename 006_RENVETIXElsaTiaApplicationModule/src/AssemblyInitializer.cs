@@ -77,7 +77,7 @@ internal static class AssemblyInitializer
     /// </summary>
     private static void ReportStatistics()
     {
-        string name = "System.AppParameters".NlsNeutral().RemoveSpecialChars();
+        string name = SystemInformationGatherer.RemoveSpecialChars("System.AppParameters".NlsNeutral());
         var properties = new Dictionary<string, string>();
 
         properties.SetValue(
@@ -101,7 +101,7 @@ internal static class AssemblyInitializer
 
         ITelemetry.TrackTrace(name, SeverityLevel.Information, properties);
 
-        name = "System.NetParameters".NlsNeutral().RemoveSpecialChars();
+        name = SystemInformationGatherer.RemoveSpecialChars("System.NetParameters".NlsNeutral());
         properties = new Dictionary<string, string>();
 
         // Each host address becomes text and is joined with commas; a null address list gives an

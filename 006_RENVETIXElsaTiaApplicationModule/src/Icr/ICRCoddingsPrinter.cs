@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
+using Calculations = RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Calculations;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.Views;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;

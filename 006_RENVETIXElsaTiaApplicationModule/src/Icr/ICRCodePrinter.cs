@@ -7,6 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel;
+using Calculations = RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr.ViewModel.Calculations;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
 

@@ -137,7 +137,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr
         /// The document and domain labels can be repeated at the top of the new page so continued
         /// content keeps its context. The previous page is finished before the fields are reset.
         /// </summary>
-        protected void PageBreak(DocumentWithContinuum document, SemanticDomain domain, bool printDocument, bool printDomain)
+        protected void PageBreak(DocumentWithContinuum document, SemanticDomain domain, bool printDocument = false, bool printDomain = false)
         {
             FinishPage();
             CreateNewPage();

@@ -17,5 +17,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2
             // shared, so coders added or removed later show in the list.
             CodersList.ItemsSource = coders;
         }
+
+        /// <summary>
+        /// Lists the coders of the first agreement module.
+        /// </summary>
+        public CoderControl(ObservableCollection<Icr.ViewModel.Coder> coders)
+        {
+            InitializeComponent();
+            CodersList.ItemsSource = coders;
+        }
     }
 }

@@ -16,5 +16,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2
             // null coder throws here.
             UserIcon.Fill = coder.ColorBrush;
         }
+
+        /// <summary>
+        /// Shows a coder of the first agreement module.
+        /// </summary>
+        public CoderIconControl(Icr.ViewModel.Coder coder)
+        {
+            InitializeComponent();
+            UserIcon.Fill = coder.ColorBrush;
+        }
     }
 }

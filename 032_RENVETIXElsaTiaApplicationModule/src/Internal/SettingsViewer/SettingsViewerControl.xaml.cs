@@ -11,6 +11,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using RENVETIX.ElsaTia.UI.DragAndDrop;
+using SecureClipboard = RENVETIX.ElsaTia.UI.DragAndDrop.SecureClipboard;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Internal.SettingsViewer
 {
@@ -129,7 +130,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Internal.SettingsViewer
         /// </summary>
         private void Execute<TResult, TExecuteParams>(BusinessAction<TResult, TExecuteParams> action) where TExecuteParams: struct
         {
-            Control.UiService.ExecuteWork(false, "Removing Settings".NlsNeutral(), wu =>
+            Control.UiService.ExecuteWork(false, "Removing Settings".NlsNeutral().UiString(), wu =>
             {
                 action.Execute(wu);
                 return WorkUnit.WorkOutcome.Complete;
