@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 /// <summary>
 /// The document's dispatch interface (DispHTMLDocument). Declared as a pure dispinterface, so
-/// members are reached by DispId; only the script object is declared.
+/// members are reached by DispId; only the script object and the ready state are declared.
 /// </summary>
 [ComImport]
 [Guid("3050F55F-98B5-11CF-BB82-00AA00BDCE0B")]
@@ -15,4 +15,7 @@ public interface DispHTMLDocument
 {
     [DispId(1001)]
     object Script { [DispId(1001)][return: MarshalAs(UnmanagedType.IDispatch)] get; }
+
+    [DispId(1018)]
+    string readyState { [DispId(1018)][return: MarshalAs(UnmanagedType.BStr)] get; }
 }

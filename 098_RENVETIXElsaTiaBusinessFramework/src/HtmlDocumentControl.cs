@@ -29,6 +29,7 @@ using STGMEDIUM = System.Runtime.InteropServices.ComTypes.STGMEDIUM;
 using DVASPECT = System.Runtime.InteropServices.ComTypes.DVASPECT;
 using TYMED = System.Runtime.InteropServices.ComTypes.TYMED;
 using MSG = System.Windows.Interop.MSG;
+using ActiveXHost = RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Internals.ActiveXHost;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 {
@@ -724,7 +725,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 				// Pending input is processed before the selection is reset; the click clears the
 				// selection, so it is set back to an empty range at the body afterwards.
 				PumpMessages(Dispatcher);//pump
-				void D() => SetSelection(new HtmlRange(new HtmlLocation(BODY_ELEMENT_ID), new HtmlLocation(BODY_ELEMENT_ID)));
+				void D() => SetSelection(new HtmlRange(new HtmlLocation(BODY_ELEMENT_ID, 0), new HtmlLocation(BODY_ELEMENT_ID, 0)));
 				var op = Dispatcher.InvokeAsync(D, DispatcherPriority.Background);//mouse down and up will clear any selection
 			}
 			catch (Exception)

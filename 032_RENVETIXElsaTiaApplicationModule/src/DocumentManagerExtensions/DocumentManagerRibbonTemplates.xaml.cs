@@ -66,7 +66,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentManagerExtension
 
          // The merge runs as a work unit so progress and the "Documents Merged" result go through
          // the UI service.
-         UiService.ExecuteWork(false, "Merge Documents".NlsNeutral(), "Merge Documents".NlsNeutral(), RENVETIX.ElsaTia.Common.UiString.Empty, "Documents Merged".NlsNeutral(), RENVETIX.ElsaTia.Common.UiString.Empty, RENVETIX.ElsaTia.Common.UiString.Empty, ws =>
+         UiService.ExecuteWork(false, "Merge Documents".NlsNeutral().UiString(), "Merge Documents".NlsNeutral().UiString(), RENVETIX.ElsaTia.Common.UiString.Empty, "Documents Merged".NlsNeutral().UiString(), RENVETIX.ElsaTia.Common.UiString.Empty, RENVETIX.ElsaTia.Common.UiString.Empty, ws =>
          {
             var action = new MergeDocumentAction(ViewModel.Session, source, target);
             action.Execute(ws);

@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Reflection;
 using Microsoft.Win32;
 using NLog;
+using RENVETIX.ElsaTia.Com.Com;
 using RENVETIX.ElsaTia.Com.Ole;
 using RENVETIX.ElsaTia.MsHtml;
 
@@ -52,6 +53,39 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Diagnostics
           return field.Name;
       }
       return dispId.ToString( CultureInfo.InvariantCulture );
+    }
+
+    private static readonly Guid MsHtmlCommandGroup = new Guid( "DE4BA900-59CA-11CF-9592-444553540000" );
+
+    /// <summary>
+    /// The name of a command of a command group: the standard commands (no group) and those of
+    /// the HTML group by name, others as group and number.
+    /// </summary>
+    public static string GetCommandName( Guid group, int commandId )
+    {
+      if (group == Guid.Empty)
+        return ((OLECMDID)commandId).ToString();
+      if (group == MsHtmlCommandGroup)
+        return ((MsHtmlCommandId)commandId).ToString();
+      return string.Format( CultureInfo.InvariantCulture, "{0:B}:{1}", group, commandId );
+    }
+
+    /// <summary>
+    /// The name of a command of a command group given as the native GUID, which may be null.
+    /// </summary>
+    public static string GetCommandName( GUID group, int commandId )
+    {
+      return GetCommandName( group?.guid ?? Guid.Empty, commandId );
+    }
+
+    /// <summary>
+    /// The names of the commands, separated by commas.
+    /// </summary>
+    public static string GetCommandNames( GUID group, OLECMD[] commands )
+    {
+      if (commands == null)
+        return "null";
+      return string.Join( ", ", Array.ConvertAll( commands, command => GetCommandName( group, command.cmdID ) ) );
     }
 
     /// <summary>

@@ -16,8 +16,6 @@ using RENVETIX.ElsaTia.Com.Com;
 using RENVETIX.ElsaTia.Com.Ole;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Native;
-using RENVETIX.ElsaTia.Trace;
-using RENVETIX.Trace;
 using Variant = RENVETIX.ElsaTia.Com.Com.Variant;
 using IDataObject = System.Runtime.InteropServices.ComTypes.IDataObject;
 using IServiceProvider = RENVETIX.ElsaTia.Com.Com.IServiceProvider;
@@ -354,7 +352,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Implementation
                                           // When IUnknown itself is requested, the reference from
                                           // GetIUnknownForObject is handed out as is and not
                                           // released, so the caller takes ownership of it.
-                                          if ( iid == NativeMethods.IID_IUnknown )
+                                          if ( iid == RENVETIX.ElsaTia.Com.NativeMethods.IID_IUnknown )
                                           {
                                               result = HRESULT.S_OK;
                                           }

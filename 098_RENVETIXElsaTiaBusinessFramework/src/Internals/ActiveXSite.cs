@@ -8,7 +8,6 @@ using NativeCom = RENVETIX.ElsaTia.Com.Com;
 using NativeOle = RENVETIX.ElsaTia.Com.Ole;
 using HRESULT = RENVETIX.ElsaTia.Com.HRESULT;
 using RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Diagnostics;
-using RENVETIX.ElsaTia.CrossPlatform.Common;
 using RENVETIX.ElsaTia.Common;
 using System.Diagnostics;
 

@@ -58,7 +58,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Internals
 			for (int i = 0; i < len; i++)
 			{
 				HRESULT hr = HRESULT.S_OK;
-				hr = NativeMethods.VariantClear(mem + checked(VariantSize * i));
+				hr = RENVETIX.ElsaTia.Com.NativeMethods.VariantClear(mem + checked(VariantSize * i));
 				// The first failure is kept, but every variant is still cleared and the block is
 				// freed before it is thrown.
 				if (hrFail.Succeeded && hr.Failed)
