@@ -13,8 +13,6 @@ using System.Windows;
 using System.Windows.Interop;
 using System.Windows.Threading;
 using JetBrains.Annotations;
-using RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Interop;
-using RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Internals.Common;
 using RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Internals.Html;
 using RENVETIX.ElsaTia.Com;
 using RENVETIX.ElsaTia.Com.Com;

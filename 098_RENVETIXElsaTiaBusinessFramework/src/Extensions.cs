@@ -728,7 +728,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
         /// <param name="expression">The expression to be processed</param>
         /// <param name="args">Arguments for methods to be invoked</param>
         /// <returns>The result</returns>
-        public static object InvokeJavaScript(object receiver, ComIServiceProvider serviceProvider, string expression, params object[] args)
+        public static object InvokeJavaScript(this object receiver, ComIServiceProvider serviceProvider, string expression, params object[] args)
         {
             Contract.RequiresNotNull(receiver, nameof(receiver));
             Contract.RequiresNotEmptyOrWhiteSpace(expression, nameof(expression));

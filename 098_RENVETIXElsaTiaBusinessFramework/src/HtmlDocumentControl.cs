@@ -5,6 +5,7 @@ using RENVETIX.ElsaTia.Com.Ole;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.MsHtml;
 using RENVETIX.ElsaTia.Native;
+using RENVETIX.ElsaTia.UI.Utilities;
 using Microsoft.Win32;
 using System;
 using System.ComponentModel;

@@ -4,6 +4,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.AHTML
 	using System.IO;
 	using System.Linq;
 	using ElsaTia.Common;
+	using ElsaTia.Common.Content;
 
 	/// <summary>
 	/// Addresses of the program's own "elsatia8" scheme, under which the HTML controls load
