@@ -14,6 +14,7 @@ using RENVETIX.ElsaTia.I18N;
 using RENVETIX.ElsaTia.UI.Utilities;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr;
 using RENVETIX.ElsaTia.UI.Resources;
+using Size = System.Windows.Size;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2
 {
