@@ -638,6 +638,17 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 		}
 
 		/// <summary>
+		/// Selects the range in the document, in place of the current selection.
+		/// </summary>
+		public void SetSelection(HtmlRange range)
+		{
+			var sd = (IHTMLDocument7)Document;
+			var se = sd.getSelection();
+			se.removeAllRanges();
+			se.addRange(range.Decode(Document));
+		}
+
+		/// <summary>
 		/// Retrieves the location similar to pointToElement and moveToPoint using a IDisplayPointer and MarkupPointer.
 		/// </summary>
 		public HtmlLocation? GetHtmlLocationForPoint(Point point, ElementLocation preference)

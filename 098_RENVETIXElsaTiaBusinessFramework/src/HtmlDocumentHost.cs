@@ -9,7 +9,6 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 	using RENVETIX.ElsaTia.Com;
 	using RENVETIX.ElsaTia.Com.Ole;
 	using RENVETIX.ElsaTia.Common;
-	using RENVETIX.ElsaTia.Common.Text;
 	using RENVETIX.ElsaTia.MsHtml;
 	using ActiveXHost = RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Internals.ActiveXHost;
 
@@ -55,17 +54,6 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 		/// </summary>
 		protected virtual void ClearDirty()
 		{
-		}
-
-		/// <summary>
-		/// Selects the range in the document.
-		/// </summary>
-		public void SetSelection(HtmlRange range)
-		{
-			var document = Document;
-			dynamic selection = ((dynamic)document).getSelection();
-			selection.removeAllRanges();
-			selection.addRange(range.Decode(document));
 		}
 
 		#endregion
