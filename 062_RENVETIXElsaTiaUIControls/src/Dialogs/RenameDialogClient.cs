@@ -36,16 +36,6 @@ public abstract class RenameDialogClient : GenericDialogClient
 	#endregion
 
 	/// <summary>
-	///     Heading of the field that takes the new name.
-	/// </summary>
-	public UiString NewNameHeading { get; set; }
-
-	/// <summary>
-	///     Image of the entity being renamed.
-	/// </summary>
-	public System.Windows.Media.ImageSource Image { get; set; }
-
-	/// <summary>
 	/// Sets the default accept button text for renaming. A subclass constructor runs afterwards and
 	/// can change it.
 	/// </summary>
