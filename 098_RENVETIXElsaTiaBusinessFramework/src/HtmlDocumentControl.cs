@@ -5,6 +5,7 @@ using RENVETIX.ElsaTia.Com.Ole;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.MsHtml;
 using RENVETIX.ElsaTia.Native;
+using RENVETIX.ElsaTia.UI.Utilities;
 using Microsoft.Win32;
 using System;
 using System.ComponentModel;
@@ -29,6 +30,7 @@ using STGMEDIUM = System.Runtime.InteropServices.ComTypes.STGMEDIUM;
 using DVASPECT = System.Runtime.InteropServices.ComTypes.DVASPECT;
 using TYMED = System.Runtime.InteropServices.ComTypes.TYMED;
 using MSG = System.Windows.Interop.MSG;
+using ActiveXHost = RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Internals.ActiveXHost;
 
 namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 {
@@ -636,6 +638,17 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 		}
 
 		/// <summary>
+		/// Selects the range in the document, in place of the current selection.
+		/// </summary>
+		public void SetSelection(HtmlRange range)
+		{
+			var sd = (IHTMLDocument7)Document;
+			var se = sd.getSelection();
+			se.removeAllRanges();
+			se.addRange(range.Decode(Document));
+		}
+
+		/// <summary>
 		/// Retrieves the location similar to pointToElement and moveToPoint using a IDisplayPointer and MarkupPointer.
 		/// </summary>
 		public HtmlLocation? GetHtmlLocationForPoint(Point point, ElementLocation preference)
@@ -724,7 +737,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 				// Pending input is processed before the selection is reset; the click clears the
 				// selection, so it is set back to an empty range at the body afterwards.
 				PumpMessages(Dispatcher);//pump
-				void D() => SetSelection(new HtmlRange(new HtmlLocation(BODY_ELEMENT_ID), new HtmlLocation(BODY_ELEMENT_ID)));
+				void D() => SetSelection(new HtmlRange(new HtmlLocation(BODY_ELEMENT_ID, 0), new HtmlLocation(BODY_ELEMENT_ID, 0)));
 				var op = Dispatcher.InvokeAsync(D, DispatcherPriority.Background);//mouse down and up will clear any selection
 			}
 			catch (Exception)
