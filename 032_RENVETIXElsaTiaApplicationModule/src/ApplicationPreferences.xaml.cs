@@ -1057,7 +1057,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer
 		#endregion
 
         #region Licensing Context
-        private void CopyLicenseInfo_Click(object sender, GenericCommand.ExecuteEventArgs e)
+        private void CopyLicenseInfo_Click(object sender, RoutedEventArgs e)
         {
             // Without a session or license, an empty string is copied.
             string info = Session?.License?.DiagnosticString ?? string.Empty;
@@ -1066,13 +1066,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer
             Clipboard.SetText(info);
         }
 
-        private void CopyLicenseLog_Click(object sender, GenericCommand.ExecuteEventArgs e)
+        private void CopyLicenseLog_Click(object sender, RoutedEventArgs e)
         {
             Clipboard.Clear();
             Clipboard.SetText(DiagnosticLogger.GetCurrent().GetText());
         }
 
-        private void ClearLicenseLog_Click(object sender, GenericCommand.ExecuteEventArgs e)
+        private void ClearLicenseLog_Click(object sender, RoutedEventArgs e)
         {
             DiagnosticLogger.GetCurrent().Clear();
         }
