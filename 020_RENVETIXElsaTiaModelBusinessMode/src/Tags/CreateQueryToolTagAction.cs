@@ -4,11 +4,13 @@ using System.Runtime.CompilerServices;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Model.Query;
 
 namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 {
     /// <summary>
-    /// Creates the working code of a query tool: a code that holds the query being edited and is
+    /// Creates the working code of a query tool: a code that holds the query being edited (empty at
+    /// first, so that the term actions write the tool's query into it) and is
     /// not part of the project's codes until the user saves it as a smart code. The codes of the
     /// open query tools of a session are listed by <see cref="GetQueryToolTags"/>, so actions that
     /// delete or merge codes can see the queries that still use them.
@@ -32,6 +34,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
         protected override Tag InternalExecute(BusinessActionExecuteParameters executeParameters)
         {
             var tag = Tag.CreateTemporaryTag("Query Tool".NlsNeutral(), Author, Owner);
+            tag.SetTerm(new EmptyTerm<Quotation>());
             var tags = QueryToolTags.GetOrCreateValue(Session);
             lock (tags)
             {

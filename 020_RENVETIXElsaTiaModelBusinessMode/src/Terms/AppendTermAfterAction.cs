@@ -41,25 +41,25 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Terms
                         ValidationErrors.Add(new AppendToRootError());
                     else
                     {
-                        // NOT children are not counted against the parent's arity. Example: arity
-                        // 2, children A and NOT B, one item: 2 - 1 + 1 = 2 is allowed.
-                        numNot = parent.Children.Count(t => t.Type == QueryTermType.Complement);
+                        // Empty placeholders are not counted against the parent's arity. Example:
+                        // arity 2, children A and an empty slot, one item: 2 - 1 + 1 = 2 is allowed.
+                        numNot = parent.Children.Count(t => t.Type == QueryTermType.EmptyTerm);
                         if (parent.Operator.HasStrictArity && parent.Children.Count - numNot + Items.Count > parent.Operator.Arity)
                             ValidationErrors.Add(new AppendArityError());
                     }
                     break;
 
-                case QueryTermType.Complement:
+                case QueryTermType.EmptyTerm:
                     if (parent == null)
                     {
-                        // A root NOT term accepts exactly one item, which replaces the whole query
+                        // An empty root accepts exactly one item, which replaces the whole query
                         // in InternalExecute.
                         if (Items.Count != 1)
                             ValidationErrors.Add(new AppendToRootError());
                     }
                     else
                     {
-                        numNot = parent.Children.Count(t => t.Type == QueryTermType.Complement);
+                        numNot = parent.Children.Count(t => t.Type == QueryTermType.EmptyTerm);
                         if (parent.Operator.HasStrictArity && parent.Children.Count - numNot + Items.Count > parent.Operator.Arity)
                             ValidationErrors.Add(new AppendArityError());
                     }
@@ -80,8 +80,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Terms
 
         protected override bool InternalExecute(BusinessActionExecuteParameters executeParameters)
         {
-            // A root NOT term with items is replaced by a single atomic term for the first item.
-            if (Term.Type == QueryTermType.Complement && Term.Parent == null && Items != null && Items.Any())
+            // An empty root with items is replaced by a single atomic term for the first item.
+            if (Term.Type == QueryTermType.EmptyTerm && Term.Parent == null && Items != null && Items.Any())
             {
                 UpdateEntity(CreateArgument(Items[0]));
                 return true;

@@ -516,7 +516,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels
             int cropWidth = 5;
             INode newNode = null;
             var node = new SimpleNode { Tag = tcvm };
-            if (tcvm.Term.Type == QueryTermType.And)
+            if (tcvm.Term.Type == QueryTermType.Term)
             {
                 var size = InteractionAdapter.GetPreferredTermNodeSize(node);
                 tcvm.Size = new Size(size.Width + cropWidth, size.Height);
@@ -679,8 +679,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels
         {
             if (RootTermComponentViewModel != null)
             {
-                // A quotation root has no term string; TermString is set to null.
-                if (RootTermComponentViewModel.TermType == QueryTermType.Quotation)
+                // An empty root has no term string; TermString is set to null.
+                if (RootTermComponentViewModel.TermType == QueryTermType.EmptyTerm)
                     TermString = null;
                 else
                     TermString = TermNameGenerator<T>.ToString(RootTermComponentViewModel.Term);
@@ -894,11 +894,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels
             if (component == null)
                 return appendTerm;
 
-            if (component.Type == QueryTermType.Atom || component.Type == QueryTermType.Quotation)
+            if (component.Type == QueryTermType.Atom || component.Type == QueryTermType.EmptyTerm)
             {
                 appendTerm = component;
             }
-            else if (component.Type == QueryTermType.And)
+            else if (component.Type == QueryTermType.Term)
             {
                 var term = (Term<T>)component;
 
@@ -923,9 +923,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels
             var node = NodeSelection.FirstOrDefault();
             if (node == null)
             {
-                // When nothing is selected, falls back to the first quotation-type node. Tags are
+                // When nothing is selected, falls back to the first empty node. Tags are
                 // read as view models of Quotation, not of T.
-                var nodesEmpty = Graph.Nodes.Where(n => (n.Tag as TermComponentViewModel<Quotation>).TermType == QueryTermType.Quotation);
+                var nodesEmpty = Graph.Nodes.Where(n => (n.Tag as TermComponentViewModel<Quotation>).TermType == QueryTermType.EmptyTerm);
                 var cntNodesEmpty = nodesEmpty.Count();
                 if (cntNodesEmpty == 1 || cntNodesEmpty > 1)
                 {
