@@ -551,6 +551,9 @@ namespace RENVETIX.ElsaTia.I18N {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to This name is already used. Please select a unique name..
+        /// </summary>
         public static string NameNotUniqueError__This_name_is_already_used〳Period〵_Please_select_a_unique {
             get {
                 return ResourceManager.GetString("NameNotUniqueError__This_name_is_already_used〳Period〵_Please_select_a_unique", resourceCulture);
