@@ -257,7 +257,7 @@ public class ImportJobTests
 		});
 	}
 
-	[Fact(Skip = "Open: the transcript pipeline gives no document for a plain-text transcript here (not yet traced; reported to the lead)")]
+	[Fact]
 	public void TranscriptImportsWithItsTimestampsOnTheMedium()
 	{
 		var session = Start.Open(Start.CreateProject("Transcript import"));

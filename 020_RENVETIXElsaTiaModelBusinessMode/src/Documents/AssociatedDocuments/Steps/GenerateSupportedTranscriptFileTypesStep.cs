@@ -16,7 +16,7 @@ public class GenerateSupportedTranscriptFileTypesStep : PipelineProcessStep<AddD
     {
         var supportedFileTypeList = new List<MediaContentType>()
         {
-            MediaContentType.Supplementary
+            MediaContentType.Text
         };
 
         // Dictionary.Add throws on a duplicate key, so this step can run only once per parameters
