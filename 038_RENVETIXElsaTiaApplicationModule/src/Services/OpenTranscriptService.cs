@@ -5,12 +5,10 @@ using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
-using RENVETIX.ElsaTia.Model.Queries;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Services;
-using RENVETIX.ElsaTia.UI.Explorer;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Services
 {
@@ -126,9 +124,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Services
                             // Uses an existing region below the transcript, or adds one, so the
                             // media sits under a docked transcript; a floating transcript leaves
                             // placement to the default.
-                            if (region.HasRegion(Located.Below))
+                            if (region.HasRegion(Located.ExactlyBelow))
                             {
-                                multimediaParameters.PreferredRegion = region.GetRegions(Located.Below).FirstOrDefault();
+                                multimediaParameters.PreferredRegion = region.GetRegions(Located.ExactlyBelow).FirstOrDefault();
                             } 
                             else
                             {
@@ -176,9 +174,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Services
                             IPrimaryRegion region = multimediaPrimaryItem.Region;
                             // Reuses or adds a region to the right of the media so the transcript
                             // sits beside it.
-                            if (region.HasRegion(Located.Right))
+                            if (region.HasRegion(Located.ExactlyRight))
                             {
-                                transcriptParameters.PreferredRegion = region.GetRegions(Located.Right).FirstOrDefault();
+                                transcriptParameters.PreferredRegion = region.GetRegions(Located.ExactlyRight).FirstOrDefault();
                             } 
                             else
                             {

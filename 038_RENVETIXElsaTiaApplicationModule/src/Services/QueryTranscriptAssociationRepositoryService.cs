@@ -5,7 +5,6 @@ using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
-using RENVETIX.ElsaTia.Model.Templating;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents;
 
@@ -13,6 +12,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Services
 {
     public partial class QueryTranscriptAssociationRepositoryService : ServiceBase<QueryTranscriptAssociationRepositoryService.Parameters, TranscriptAssociationStateRepository>
     {
+        /// <summary>
+        /// The service takes no parameters; callers pass the default value.
+        /// </summary>
+        public struct Parameters
+        {
+        }
+
         private readonly TranscriptAssociationStateRepository Repository;
 
         /// <summary>

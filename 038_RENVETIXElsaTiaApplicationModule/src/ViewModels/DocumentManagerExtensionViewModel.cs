@@ -1,18 +1,13 @@
 using System.ComponentModel;
 
-using RENVETIX.ElsaTia.ApplicationModules.Common.Editing.PropertyTools.Integration;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Documents;
 using RENVETIX.ElsaTia.BusinessFramework.Multimedia;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Toolwindows.Assistance;
-using RENVETIX.ElsaTia.CrossPlatform.Common;
 using RENVETIX.ElsaTia.UI.Ribbons;
 using System.Windows.Controls;
-using RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Utilities;
 using RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Views;
-using RENVETIX.ElsaTia.ApplicationModules.Common.AssistTeam;
 using RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.I18N;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Documents;
 
