@@ -1,29 +1,19 @@
 using System.Runtime;
 using System.Windows;
 
-using RENVETIX.ElsaTia.ApplicationModules.Common.AssistTeam;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Resources;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Views;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Documents;
 using RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Views;
 using RENVETIX.ElsaTia.Common.Services;
-using RENVETIX.ElsaTia.CrossPlatform.Common.FileService;
-using RENVETIX.ElsaTia.CrossPlatform.Common.IO;
-using RENVETIX.ElsaTia.CrossPlatform.Common.Text;
 using RENVETIX.ElsaTia.Model;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
-using RENVETIX.ElsaTia.Model.PdfModel;
-using RENVETIX.ElsaTia.Services.FileSystem;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Documents;
 using RENVETIX.ElsaTia.UI.Documents.BusinessLogic;
-using RENVETIX.ElsaTia.UI.Documents.Supervisors;
 using RENVETIX.ElsaTia.UI.Ribbons;
 using RENVETIX.ElsaTia.UI.Services;
 using RENVETIX.ElsaTia.UI.TranscriptNavigation;
-using AtlasModel;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Services
 {

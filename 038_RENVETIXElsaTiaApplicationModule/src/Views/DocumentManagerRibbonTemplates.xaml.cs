@@ -2,25 +2,12 @@ using System.Windows;
 using System.Windows.Markup;
 using System.Windows.Controls;
 using System.ComponentModel.DataAnnotations;
-using AtlasModel;
-using AtlasModel.BusinessLogic;
-using AtlasModel.Interfaces;
 using RENVETIX.ElsaTia;
 using RENVETIX.ElsaTia.ApplicationModules.Common;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Controls;
-using RENVETIX.ElsaTia.ApplicationModules.Common.DataTemplates;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Editing;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Skins.Controls;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Toolwindows.CodingManager;
-using RENVETIX.ElsaTia.ApplicationModules.Common.Views;
-using RENVETIX.ElsaTia.ApplicationModules.Controllers;
-using RENVETIX.ElsaTia.ApplicationModules.Controllers.Coding;
 using RENVETIX.ElsaTia.ApplicationModules.I18N;
 using RENVETIX.ElsaTia.ApplicationModules.Managers.Documents;
 using RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.ViewModels;
-using RENVETIX.ElsaTia.ApplicationModules.Utils;
-using RENVETIX.ElsaTia.CrossPlatform.Common;
-using RENVETIX.ElsaTia.Extensions;
 using RENVETIX.ElsaTia.UI;
 using RENVETIX.ElsaTia.UI.Ribbons;
 
@@ -44,7 +31,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Views
         /// Wires the ribbon to the document manager's view model and a transcript navigator. Both
         /// must be non-null, because viewModel.Session is read straight away.
         /// </summary>
-        public DocumentManagerRibbonTemplates(Managers.Documents.DocumentsManagerViewModel viewModel,
+        public DocumentManagerRibbonTemplates(Common.Managers.Documents.DocumentsManagerViewModel viewModel,
             UI.TranscriptNavigation.TranscriptNavigator navigator)
         {
             // The view model is created before InitializeComponent, so bindings in the XAML see it

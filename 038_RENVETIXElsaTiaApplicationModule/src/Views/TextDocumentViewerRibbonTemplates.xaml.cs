@@ -3,7 +3,6 @@ using System.Windows.Controls;
 
 using Fluent;
 
-using RENVETIX.ElsaTia.ApplicationModules.Common.Editing;
 using RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.ViewModels;
 using RENVETIX.ElsaTia.BusinessFramework.Multimedia;
 using RENVETIX.ElsaTia.Model.MediaModel;
