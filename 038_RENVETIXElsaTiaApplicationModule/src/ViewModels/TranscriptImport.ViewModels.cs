@@ -131,6 +131,26 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.ViewModels
       PrepareImportCommand();
     }
 
+    public MultimediaHostExtensionViewModel( DocumentViewerHost host, ITranscriptImportUiServiceProvider uiServiceProvider, UI.TranscriptNavigation.TranscriptNavigator navigator )
+      : base( host, uiServiceProvider, navigator )
+    {
+      PrepareImportCommand();
+    }
+
+    /// <summary>
+    /// Opens the transcript chosen in the ribbon's transcript gallery beside the recording. The
+    /// "no transcript" entry, or no entry, opens nothing.
+    /// </summary>
+    public void ChangeTranscript( TranscriptItemViewModel item )
+    {
+      if ( item?.Transcript == null || Document == null )
+      {
+        return;
+      }
+
+      UI.Services.DefaultOpenTranscriptService.Execute( Session, new UI.Services.DefaultOpenTranscriptService.Parameters( Document, item.Transcript ) );
+    }
+
     protected override void UpdateAfterDocumentChanged()
     {
       base.UpdateAfterDocumentChanged();
