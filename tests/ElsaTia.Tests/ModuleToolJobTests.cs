@@ -127,7 +127,7 @@ public class ModuleToolJobTests
 		Assert.Equal(new[] { false, true }, hits.Select(h => quotation.Location.Encloses(h.Location.ToLibraryLocation())));
 	}
 
-	[Fact(Skip = "The working code is outside the library: after each step's commit its query is read back from the packed term (Tag.Term, PackedTerm.GetTerm, 017) with no library to resolve the codes against, so the next step meets atoms without arguments")]
+	[Fact]
 	public void QueryToolRunsACodeQueryOverTheProject()
 	{
 		using var session = Start.Open(Start.CreateProject("Query tool"));

@@ -66,7 +66,9 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 				// after a PackedTerm change.
 				if (TermCache == null && PackedTerm != null)
 				{
-					TermCache = PackedTerm.GetTerm<Quotation>();
+					// A query tool's working code is in no library: its codes resolve against the
+					// library of its owner, the session's user.
+					TermCache = PackedTerm.GetTerm<Quotation>(Owner?.Library);
 				}
 				return TermCache;
 			}
@@ -86,9 +88,9 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 					throw new ArgumentOutOfRangeException(nameof(value), "Only Independent codes may have a query.".NlsNeutral());
 				}
 				PackedTerm = new PackedTerm(value);
-				// PackedTerm's Changed handler flushes TermCache first, so this only refills it
-				// with the term just assigned, avoiding a repack round trip.
-				TermCache ??= value;
+				// PackedTerm's Changed handler runs at the commit and flushes TermCache; until then
+				// the term just assigned is the cached one, avoiding a repack round trip.
+				TermCache = value;
 			}
 		}
 

@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Transactions;
 using RENVETIX.ElsaTia.Model.Core;
+using RENVETIX.ElsaTia.Model.Data;
 using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.Model.IntegrityCheck;
 using RENVETIX.ElsaTia.Core.Common;
@@ -59,14 +60,15 @@ namespace RENVETIX.ElsaTia.Model.Query
 		}
 
 		/// <summary>
-		/// The term with its references resolved against this object's library, or null when
-		/// nothing is stored.
+		/// The term with its references resolved against this object's library (or, for a packed
+		/// term in no library, against <paramref name="library"/>), or null when nothing is stored.
 		/// </summary>
-		public TermComponent<T> GetTerm<T>() where T : ProjectLibraryObject
+		public TermComponent<T> GetTerm<T>(ProjectLibrary library = null) where T : ProjectLibraryObject
 		{
 			var term = GetUnresolvedTerm() as TermComponent<T>;
-			if (term != null && Library != null)
-				term.ResolveReferences(Library);
+			library = Library ?? library;
+			if (term != null && library != null)
+				term.ResolveReferences(library);
 			return term;
 		}
 
