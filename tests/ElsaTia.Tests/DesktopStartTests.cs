@@ -20,6 +20,7 @@ namespace ElsaTia.Tests
     /// <summary>
     /// The desktop program's start (048 Program.Main), followed without its WPF parts.
     /// </summary>
+    [Collection("Licence")]
     public class DesktopStartTests
     {
         [Fact]

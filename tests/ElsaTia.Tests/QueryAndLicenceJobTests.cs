@@ -50,8 +50,10 @@ public class QueryJobTests
 }
 
 /// <summary>
-/// The licence service that the start asks for a lease: with no sign-in it gives none.
+/// The licence service that the start asks for a lease: with no sign-in it gives none. Its licence
+/// managers share one hasher (026 StringExtensions), so the classes that make them don't run at once.
 /// </summary>
+[Collection("Licence")]
 public class LicenceTests
 {
 	/// <summary>A user who signs in to nothing and asks for no offline lease.</summary>
