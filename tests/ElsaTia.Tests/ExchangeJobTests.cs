@@ -173,11 +173,11 @@ public class ExchangeJobTests
 		cq (C1, [1:1])
 		""";
 
-	/// <summary>Why the legacy project's migration does not run yet.</summary>
-	internal const string NeedsKernel32TempFile = "The memo's text is converted from a temporary copy, whose file "
-		+ "FolderManager.GetTempFileName claims through kernel32 (not loaded here).";
+	/// <summary>Why the legacy project's migration does not run yet (its temporary copies are claimed through the kernel32 stand-in).</summary>
+	internal const string NeedsRichEditControl = "The legacy texts (memos, documents) are converted through the legacy RTF converter, "
+		+ "which reads them with the RichEdit control of System.Windows.Forms (not on this runtime).";
 
-	[Fact(Skip = NeedsKernel32TempFile)]
+	[Fact(Skip = NeedsRichEditControl)]
 	public void LegacyProjectOpensAsAProjectWithItsDocuments()
 	{
 		var path = Path.Combine(TemporaryFolder("legacy"), "Field notes.hpr7");

@@ -27,9 +27,8 @@ public class TransferBundleTests
 	public TransferBundleTests(CoreStart start) => Start = start;
 
 	/// <summary>Why writing a bundle does not run yet.</summary>
-	internal const string NeedsBundleSchemaAndTempFile = "Writing the bundle's model needs the model schemas that "
-		+ "ProjectBundleModelValidation reads from the program's resources (bundle model schemas that no file of the repository holds), "
-		+ "and its temporary file comes from FolderManager.GetTempFileName, which claims the file through kernel32 (not loaded here).";
+	internal const string NeedsBundleSchema = "Writing the bundle's model needs the model schemas that "
+		+ "ProjectBundleModelValidation reads from the program's resources (bundle model schemas that no file of the repository holds).";
 
 	/// <summary>A project with two documents, two codes, a coded quotation and a memo, written as a bundle.</summary>
 	private string CreateSampleBundle(string name)
@@ -54,7 +53,7 @@ public class TransferBundleTests
 		return path;
 	}
 
-	[Fact(Skip = NeedsBundleSchemaAndTempFile)]
+	[Fact(Skip = NeedsBundleSchema)]
 	public void BundleOpensAsANewProjectWithTheSameEntities()
 	{
 		var path = CreateSampleBundle("Bundle source");
@@ -75,7 +74,7 @@ public class TransferBundleTests
 		session.Dispose();
 	}
 
-	[Fact(Skip = NeedsBundleSchemaAndTempFile)]
+	[Fact(Skip = NeedsBundleSchema)]
 	public void MergedBundleAddsItsEntitiesToTheOpenProject()
 	{
 		var path = CreateSampleBundle("Merge source");
