@@ -597,67 +597,60 @@ namespace RENVETIX.ElsaTia.Legacy
 
         public TagGroup AddCodeFamily(ProjectImportEntityProperties entityProperties, IEnumerable<string> codeIds)
         {
-            var group = NewGroup<TagGroup>(entityProperties, CurrentProject.TagGroups);
-            foreach (var id in codeIds)
-            {
-                if (Resolve(Tags, id) is Tag tag)
-                    group.ExplicitEntries.Add(tag);
-                else
-                    Log.Warn($"code \"{id}\" of code group \"{group.Name}\" is missing");
-            }
-            CurrentProject.TagGroups.Add(group);
-            Register(TagGroups, entityProperties, group);
-            return group;
+            return AddFamily(entityProperties, codeIds, CurrentProject.TagGroups, TagGroups, group => group.ExplicitEntries, id => Resolve(Tags, id), "code");
         }
 
         public TagGroup AddSuperCodeFamily(ProjectImportEntityProperties entityProperties, string term)
         {
-            var group = AddCodeFamily(entityProperties, []);
-            TagGroupTerms[RefIdOf(entityProperties, group)] = term;
-            return group;
+            return WithTerm(AddCodeFamily(entityProperties, []), TagGroupTerms, entityProperties, term);
         }
 
         public MemoGroup AddMemoFamily(ProjectImportEntityProperties entityProperties, IEnumerable<string> memoIds)
         {
-            var group = NewGroup<MemoGroup>(entityProperties, CurrentProject.MemoGroups);
-            foreach (var id in memoIds)
-            {
-                if (Resolve(Memos, id) is Memo memo)
-                    group.ExplicitEntries.Add(memo);
-                else
-                    Log.Warn($"memo \"{id}\" of memo group \"{group.Name}\" is missing");
-            }
-            CurrentProject.MemoGroups.Add(group);
-            Register(MemoGroups, entityProperties, group);
-            return group;
+            return AddFamily(entityProperties, memoIds, CurrentProject.MemoGroups, MemoGroups, group => group.ExplicitEntries, id => Resolve(Memos, id), "memo");
         }
 
         public MemoGroup AddSuperMemoFamily(ProjectImportEntityProperties entityProperties, string term)
         {
-            var group = AddMemoFamily(entityProperties, []);
-            MemoGroupTerms[RefIdOf(entityProperties, group)] = term;
-            return group;
+            return WithTerm(AddMemoFamily(entityProperties, []), MemoGroupTerms, entityProperties, term);
         }
 
         public DocumentGroup AddPrimDocFamily(ProjectImportEntityProperties entityProperties, IEnumerable<string> documentIds)
         {
-            var group = NewGroup<DocumentGroup>(entityProperties, CurrentProject.DocumentGroups);
-            foreach (var id in documentIds)
-            {
-                if (ResolveDocument(id) is Document document)
-                    group.ExplicitEntries.Add(document);
-                else
-                    Log.Warn($"document \"{id}\" of document group \"{group.Name}\" is missing");
-            }
-            CurrentProject.DocumentGroups.Add(group);
-            Register(DocumentGroups, entityProperties, group);
-            return group;
+            return AddFamily(entityProperties, documentIds, CurrentProject.DocumentGroups, DocumentGroups, group => group.ExplicitEntries, ResolveDocument, "document");
         }
 
         public DocumentGroup AddSuperPrimDocFamily(ProjectImportEntityProperties entityProperties, string term)
         {
-            var group = AddPrimDocFamily(entityProperties, []);
-            DocumentGroupTerms[RefIdOf(entityProperties, group)] = term;
+            return WithTerm(AddPrimDocFamily(entityProperties, []), DocumentGroupTerms, entityProperties, term);
+        }
+
+        /// <summary>
+        /// A group of the project with the members that the ids resolve to; a missing member is
+        /// logged and left out.
+        /// </summary>
+        private TGroup AddFamily<TGroup, TMember>(ProjectImportEntityProperties entityProperties, IEnumerable<string> memberIds, ICollection<TGroup> projectGroups,
+            Dictionary<string, TGroup> table, Func<TGroup, ICollection<TMember>> entries, Func<string, TMember> resolve, string kind) where TGroup : Entity where TMember : Entity
+        {
+            var group = NewGroup<TGroup>(entityProperties, projectGroups);
+            foreach (var id in memberIds)
+            {
+                if (resolve(id) is TMember member)
+                    entries(group).Add(member);
+                else
+                    Log.Warn($"{kind} \"{id}\" of {kind} group \"{group.Name}\" is missing");
+            }
+            projectGroups.Add(group);
+            Register(table, entityProperties, group);
+            return group;
+        }
+
+        /// <summary>
+        /// Keeps the smart group's term, read once every member exists.
+        /// </summary>
+        private static T WithTerm<T>(T group, Dictionary<string, string> terms, ProjectImportEntityProperties entityProperties, string term) where T : Entity
+        {
+            terms[RefIdOf(entityProperties, group)] = term;
             return group;
         }
 
