@@ -395,8 +395,12 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.Legacy.Common
 
         public void WithSynchroSequencesDo(Action<XElement> action)
         {
-            // Works only on compound files. For plain text OleFile is null and this throws
-            // NullReferenceException. Each stream in the storage is loaded as one XML element.
+            // Only compound files hold synchro sequences; a plain text project (OleFile null) has
+            // none. Each stream in the storage is loaded as one XML element.
+            if (OleFile == null)
+            {
+                return;
+            }
             OleFile.ChangeStorage("\\Repository\\SynchroSequences".NlsNeutral());
             // Note: opening the files decompressed, compression is done by the OleFile itself, not by the Gzipstrema level
             // and because we open the streams, the OleFiles has no chance to count before its the disposed
