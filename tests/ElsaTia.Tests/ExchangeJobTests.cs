@@ -175,7 +175,8 @@ public class ExchangeJobTests
 
 	/// <summary>Why the legacy project's migration does not run yet (its temporary copies are claimed through the kernel32 stand-in).</summary>
 	internal const string NeedsRichEditControl = "The legacy texts (memos, documents) are converted through the legacy RTF converter, "
-		+ "which reads them with the RichEdit control of System.Windows.Forms (not on this runtime).";
+		+ "which reads them with the RichEdit control of System.Windows.Forms (not on this runtime); the consolidation then also needs "
+		+ "System.Windows.Media.Matrix from the test-run WindowsBase stand-in.";
 
 	[Fact(Skip = NeedsRichEditControl)]
 	public void LegacyProjectOpensAsAProjectWithItsDocuments()
@@ -183,12 +184,12 @@ public class ExchangeJobTests
 		var path = Path.Combine(TemporaryFolder("legacy"), "Field notes.hpr7");
 		File.WriteAllText(path, LegacyProjectText + Environment.NewLine, new UTF8Encoding(false));
 
-		// As the legacy import dialog does: the project validated, then migrated by the action that the validation hands on.
+		// As the legacy import dialog and service do: the project validated, then migrated by the action that the validation hands on, each in a transactionless work unit.
 		var validate = new ValidateLegacyProjectAction(Start.App, path);
-		var results = WorkUnit.ExecuteWork(new WorkUnit.ExecuteParameters(Start.App), wu => validate.Execute(wu));
+		var results = WorkUnit.ExecuteWorkTransactionless(new WorkUnit.ExecuteParameters(Start.App), wu => validate.Execute(wu));
 		Assert.True(validate.IsProjectImportable, string.Join("; ", results.Select(r => r.ToString())));
 		var migrate = validate.CreateMigrateAction();
-		var session = WorkUnit.ExecuteWork(new WorkUnit.ExecuteParameters(Start.App), wu => migrate.Execute(wu));
+		var session = WorkUnit.ExecuteWorkTransactionless(new WorkUnit.ExecuteParameters(Start.App), wu => migrate.Execute(wu));
 		Assert.True(session != null, migrate.FailureMessage + Environment.NewLine + migrate.FailureStackTrace);
 		var project = session.Project;
 

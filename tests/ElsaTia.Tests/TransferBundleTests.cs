@@ -28,7 +28,9 @@ public class TransferBundleTests
 
 	/// <summary>Why writing a bundle does not run yet.</summary>
 	internal const string NeedsBundleSchema = "Writing the bundle's model needs the model schemas that "
-		+ "ProjectBundleModelValidation reads from the program's resources (bundle model schemas that no file of the repository holds).";
+		+ "ProjectBundleModelValidation reads from the program's resources (bundle model schemas that no file of the repository holds). "
+		+ "With the validation passed by hand, the opened bundle's documents come back without their text, and the merge stops in "
+		+ "MergeProjectAction.MergeDocuments (a document missing from the object cache).";
 
 	/// <summary>A project with two documents, two codes, a coded quotation and a memo, written as a bundle.</summary>
 	private string CreateSampleBundle(string name)
@@ -62,7 +64,7 @@ public class TransferBundleTests
 		{
 			DesiredProjectName = "Bundle opened",
 		};
-		var session = WorkUnit.ExecuteWork(new WorkUnit.ExecuteParameters(Start.App), wu => migrate.Execute(wu));
+		var session = WorkUnit.ExecuteWorkTransactionless(new WorkUnit.ExecuteParameters(Start.App), wu => migrate.Execute(wu));
 		var project = session.Project;
 
 		Assert.Equal(new[] { "Interview 1", "Interview 2" }, project.Documents.Select(d => d.Name).OrderBy(n => n));
@@ -85,6 +87,8 @@ public class TransferBundleTests
 		// Entities are matched by id: the bundle's entities are new to the master, so they are added beside its own.
 		using var merge = new MergeBundleToProjectAction(Start.App, master, path) { MergeStrategy = ResolveType.Keep };
 		Assert.True(merge.IsValid());
+		// The bundle is opened as a project first, in a transactionless work unit, as collecting the merge conflicts does.
+		Assert.NotNull(merge.GetImportProjectSession());
 		Assert.NotNull(WorkUnit.ExecuteWork(new WorkUnit.ExecuteParameters(Start.App), wu => merge.Execute(wu)));
 
 		var project = master.Project;

@@ -104,7 +104,7 @@ namespace RENVETIX.ElsaTia.Legacy
         /// </summary>
         private readonly List<(NetworkView Network, List<string> RefIds, List<Point> Positions, List<Size?> Sizes)> PendingNetworkNodes = [];
 
-        private readonly Dictionary<Medium, List<PendingLocationEntry>> PendingLocations = [];
+        private readonly Dictionary<Guid, List<PendingLocationEntry>> PendingLocations = [];
 
         #endregion
 
@@ -416,10 +416,10 @@ namespace RENVETIX.ElsaTia.Legacy
         private List<PendingLocationEntry> GetPendingLocations(Medium medium)
         {
             Contract.RequiresNotNull(medium, nameof(medium));
-            if (!PendingLocations.TryGetValue(medium, out var entries))
+            if (!PendingLocations.TryGetValue(medium.Id, out var entries))
             {
                 entries = [];
-                PendingLocations[medium] = entries;
+                PendingLocations[medium.Id] = entries;
             }
             return entries;
         }
@@ -446,7 +446,7 @@ namespace RENVETIX.ElsaTia.Legacy
             signalStartAction(PendingLocations.Count);
             foreach (var pair in PendingLocations)
             {
-                var medium = pair.Key;
+                var medium = ProjectLibrary.GetMedium(pair.Key);
                 if (medium.MediaType.IsKindOfNonPDFText())
                 {
                     // Legacy projects carry no product information of their own.
