@@ -87,6 +87,11 @@ public readonly struct HRESULT : IEquatable<HRESULT>
     public static readonly HRESULT DISP_E_UNKNOWNNAME = new HRESULT(unchecked((int)0x80020006));
 
     /// <summary>
+    /// IDispatch: the member raised an exception, described by the EXCEPINFO (0x80020009).
+    /// </summary>
+    public static readonly HRESULT DISP_E_EXCEPTION = new HRESULT(unchecked((int)0x80020009));
+
+    /// <summary>
     /// IOleCommandTarget: the command group or command is not supported (0x80040100).
     /// </summary>
     public static readonly HRESULT OLECMDERR_E_NOTSUPPORTED = new HRESULT(unchecked((int)0x80040100));
