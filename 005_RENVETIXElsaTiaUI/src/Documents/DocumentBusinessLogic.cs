@@ -315,6 +315,32 @@ namespace RENVETIX.ElsaTia.UI.Documents
         {
         }
 
+        private Association.DocumentAssociationHandler _ActiveAssociationHandler;
+
+        /// <summary>
+        /// Gets or sets the handler of the location table that this document is shown with, or null.
+        /// </summary>
+        public Association.DocumentAssociationHandler ActiveAssociationHandler
+        {
+            get { return _ActiveAssociationHandler; }
+            set
+            {
+                if (_ActiveAssociationHandler == value)
+                {
+                    return;
+                }
+                _ActiveAssociationHandler = value;
+                OnPropertyChanged(nameof(ActiveAssociationHandler));
+            }
+        }
+
+        /// <summary>
+        /// Called when the location tables of the project change.
+        /// </summary>
+        public virtual void OnDocumentAssociationsForProjectChanged()
+        {
+        }
+
         /// <summary>
         /// Unloads the current <see cref="Source"/> from the <see cref="DocumentViewerHost"/>.
         /// </summary>

@@ -190,6 +190,17 @@ public class ApplicationSession : Session
     }
 
     /// <summary>
+    /// Runs the action in a new work unit of this session on the calling thread; the action's
+    /// outcome decides whether the work is committed.
+    /// </summary>
+    public void ExecuteWorkSynchronously(Func<WorkUnit, WorkUnit.WorkOutcome> action)
+    {
+        Contract.RequiresNotNull(action, nameof(action));
+
+        WorkUnit.ExecuteWork(new WorkUnit.ExecuteParameters(this), action);
+    }
+
+    /// <summary>
     /// Runs the action on a background worker and reports exactly one outcome to the client.
     /// </summary>
     public IWorker ExecuteAsynchronously<TResult>(IExecuteAsynchronouslyClient<TResult> client, Func<IWorker, AsyncWorkEventArgs, TResult> action)

@@ -261,7 +261,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AssociatedDocuments
                 {
                     continue;
                 }
-                host.IndicateLocation(entry.Location, false);
+                host.ShowLocation(entry.Location);
             }
         }
     }

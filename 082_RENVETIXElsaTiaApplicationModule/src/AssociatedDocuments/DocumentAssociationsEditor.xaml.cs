@@ -52,7 +52,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AssociatedDocuments
         private void ExecuteUseTable()
         {
             var dialog = new SelectTableDialog(Session);
-            UiService.ShowDialog(dialog);
+            var atlasDialog = UI.Controls.AtlasDialog.ContentDefinedDialog(dialog, UiStrings.DocumentAssociationsEditor__Select_Table.UiString());
+            // The embedded dialog closes itself; its result closes the window that hosts it.
+            dialog.DialogClosed += (s, e) => atlasDialog.DialogResult = dialog.DialogResult;
+            UiService.ShowDialog(atlasDialog);
             // DialogResult is a nullable bool; only an explicit false returns here, so a null
             // result still reaches the SelectedTable check below.
             if (dialog.DialogResult == false) return;

@@ -669,6 +669,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.I18N {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Select Table.
+        /// </summary>
+        internal static string DocumentAssociationsEditor__Select_Table {
+            get {
+                return ResourceManager.GetString("DocumentAssociationsEditor__Select_Table", resourceCulture);
+            }
+        }
+        
         internal static string DocumentGroupErrorDialog__PrintErrors {
             get {
                 return ResourceManager.GetString("DocumentGroupErrorDialog__PrintErrors", resourceCulture);
