@@ -161,6 +161,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
             session.RegisterService(typeof(CreateContextMenuService), new CreateContextMenuServiceImplementation(session));
 
             session.RegisterService(typeof(DeleteEntityService), new DeleteEntityServiceImplementation(session));
+
+            AssociatedDocuments.AssociatedDocumentViewerManager.ProjectUiSessionReady(session);
         }
 
         
