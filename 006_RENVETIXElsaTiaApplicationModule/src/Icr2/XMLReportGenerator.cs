@@ -237,11 +237,11 @@ public class XMLReportGenerator
     }
 
     Row headerRow = sheet.NewRow();
-    headerRow.AddBoldCell(content: this.CellHeaders[0], width: 22, horizontalAlignment: HorizontalAlignment.Left);
-    headerRow.AddBoldCell(content: this.CellHeaders[1], horizontalAlignment: HorizontalAlignment.Left);
+    headerRow.AddBoldCell(content: this.CellHeaders[0], width: 22, alignment: HorizontalAlignment.Left);
+    headerRow.AddBoldCell(content: this.CellHeaders[1], alignment: HorizontalAlignment.Left);
     headerRow.AddBoldCell(content: UiStrings.Global__Semantic_Domain.UiString());
-    headerRow.AddBoldCell(content: this.CellHeaders[2], horizontalAlignment: HorizontalAlignment.Left);
-    headerRow.AddBoldCell(content: this.CellHeaders[3], horizontalAlignment: HorizontalAlignment.Left);
+    headerRow.AddBoldCell(content: this.CellHeaders[2], alignment: HorizontalAlignment.Left);
+    headerRow.AddBoldCell(content: this.CellHeaders[3], alignment: HorizontalAlignment.Left);
     headerRow.WriteData();
 
     var isFirstRow = true;
@@ -266,25 +266,25 @@ public class XMLReportGenerator
           // methods use a decimal fraction with radix 2.
           row.AddCell(content             : document.RelevanceMetric.Coefficient,
                       width               : 22,
-                      radix               : 3,
-                      cellFormat          : CellFormat.Percentage,
-                      horizontalAlignment : HorizontalAlignment.Left);
+                      decimals            : 3,
+                      format              : CellFormat.Percentage,
+                      alignment           : HorizontalAlignment.Left);
           row.AddCell(content             : document.DiversifyingMetric.Coefficient,
-                      radix               : 3,
-                      cellFormat          : CellFormat.Percentage,
-                      horizontalAlignment : HorizontalAlignment.Left);
+                      decimals            : 3,
+                      format              : CellFormat.Percentage,
+                      alignment           : HorizontalAlignment.Left);
         }
         else
         {
           row.AddCell(content             : document.RelevanceMetric.Coefficient,
                       width               : 22,
-                      radix               : 2,
-                      cellFormat          : CellFormat.DecimalFraction,
-                      horizontalAlignment : HorizontalAlignment.Left);
+                      decimals            : 2,
+                      format              : CellFormat.DecimalFraction,
+                      alignment           : HorizontalAlignment.Left);
           row.AddCell(content             : document.DiversifyingMetric.Coefficient,
-                      radix               : 2,
-                      cellFormat          : CellFormat.DecimalFraction,
-                      horizontalAlignment : HorizontalAlignment.Left);
+                      decimals            : 2,
+                      format              : CellFormat.DecimalFraction,
+                      alignment           : HorizontalAlignment.Left);
         }
 
         isFirstRow = false;
@@ -300,24 +300,24 @@ public class XMLReportGenerator
       if (this.CalculationMethod == CalculationMethod.KrippendorffAlpha)
       {
         row.AddCell(content             : domain.IdentificationMetric.Coefficient,
-                    radix               : 3,
-                    cellFormat          : CellFormat.Percentage,
-                    horizontalAlignment : HorizontalAlignment.Left);
+                    decimals            : 3,
+                    format              : CellFormat.Percentage,
+                    alignment           : HorizontalAlignment.Left);
         row.AddCell(content             : domain.CodingMetric.Coefficient,
-                    radix               : 3,
-                    cellFormat          : CellFormat.Percentage,
-                    horizontalAlignment : HorizontalAlignment.Left);
+                    decimals            : 3,
+                    format              : CellFormat.Percentage,
+                    alignment           : HorizontalAlignment.Left);
       }
       else
       {
         row.AddCell(content             : domain.IdentificationMetric.Coefficient,
-                    radix               : 2,
-                    cellFormat          : CellFormat.DecimalFraction,
-                    horizontalAlignment : HorizontalAlignment.Left);
+                    decimals            : 2,
+                    format              : CellFormat.DecimalFraction,
+                    alignment           : HorizontalAlignment.Left);
         row.AddCell(content             : domain.CodingMetric.Coefficient,
-                    radix               : 2,
-                    cellFormat          : CellFormat.DecimalFraction,
-                    horizontalAlignment : HorizontalAlignment.Left);
+                    decimals            : 2,
+                    format              : CellFormat.DecimalFraction,
+                    alignment           : HorizontalAlignment.Left);
       }
 
       row.WriteData();
@@ -550,14 +550,14 @@ public class XMLReportGenerator
         // The row and column arguments are swapped on purpose, so spreadsheet row rowIndex shows
         // matrix column rowIndex. For example, with Sum 40 and a value of 10 at (2, 1), the
         // spreadsheet shows 25 in row 1, column 2.
-        var value = m.Get(row: j, col: rowIndex);
+        var value = m.Get(c: j, k: rowIndex);
         var perc  = value / sum * 100;
 
         // A share of zero or below is left blank off the diagonal, which keeps sparse matrices
         // readable. A NaN result, as from a Sum of 0, also fails this test.
         if (perc > 0)
         {
-          cell = row.NewCell(value     : perc, width: 3, cellFormat: CellFormat.Percentage);
+          cell = row.NewCell(content   : perc, decimals: 3, format: CellFormat.Percentage);
           cell.HorizontalAlignment = HorizontalAlignment.Center;
           cell.VerticalAlignment   = VerticalAlignment.Center;
 
@@ -779,7 +779,7 @@ public class XMLReportGenerator
 
       for (var j = 0; j < matrix.Size; j++)
       {
-        var value = m.Get(row: j, col: rowIndex);
+        var value = m.Get(c: j, k: rowIndex);
         var perc  = value / sum * 100;
         // A cell is marked as a coding failure when its row header or its column header holds more
         // than one object. Such cells get a pink background, even when the cell itself is empty.
@@ -787,7 +787,7 @@ public class XMLReportGenerator
 
         if (perc > 0)
         {
-          cell = row.NewCell(value     : perc, width: 3, cellFormat: CellFormat.Percentage);
+          cell = row.NewCell(content   : perc, decimals: 3, format: CellFormat.Percentage);
           cell.HorizontalAlignment = HorizontalAlignment.Center;
           cell.VerticalAlignment   = VerticalAlignment.Center;
 
@@ -849,7 +849,7 @@ public class XMLReportGenerator
   private void WriteLegendHeader(WorkSheet sheet, string content)
   {
     Row row = sheet.NewRow();
-    row.AddBoldSpannedCell(content: content, colspan: 3);
+    row.AddBoldSpannedCell(content: content, span: 3);
     row.WriteData();
   }
 
@@ -857,7 +857,7 @@ public class XMLReportGenerator
   {
     Row row = sheet.NewRow();
     row.AddEmptyCell(width : 5);
-    row.AddSpannedCell(content: content, colspan: 2);
+    row.AddSpannedCell(content: content, span: 2);
     row.WriteData();
   }
 
@@ -919,7 +919,7 @@ public class XMLReportGenerator
     // A width of 0 lets the title spill over the cells next to it.
     row.AddBoldCell(content             : UiStrings.XMLReportGenerator__〳Percent〵_Perfect_Agreement.UiString(),
                     width               : 0,
-                    horizontalAlignment : HorizontalAlignment.Left);
+                    alignment           : HorizontalAlignment.Left);
 
     for (var i = 0; i < emptyColumns; i++)
     {
@@ -936,7 +936,7 @@ public class XMLReportGenerator
 
     row.AddBoldCell(content             : UiStrings.XMLReportGenerator__〳Percent〵_Observed_Agreement_Disagreement.UiString(),
                     width               : 0,
-                    horizontalAlignment : HorizontalAlignment.Left);
+                    alignment           : HorizontalAlignment.Left);
 
     for (var i = 0; i < emptyColumns; i++)
     {
@@ -954,7 +954,7 @@ public class XMLReportGenerator
 
     row.AddBoldCell(content             : UiStrings.XMLReportGenerator__〳Percent〵_Expected_Agreement_Disagreement.UiString(),
                     width               : 0,
-                    horizontalAlignment : HorizontalAlignment.Left);
+                    alignment           : HorizontalAlignment.Left);
 
     row.WriteData();
   }
@@ -1043,12 +1043,12 @@ public class XMLReportGenerator
 
       // The same transposed access as in the larger matrices: row rowIndex shows column rowIndex
       // of the matrix.
-      var value1 = m.Get(row: 0, col: rowIndex);
+      var value1 = m.Get(c: 0, k: rowIndex);
       var perc1  = value1 / sum * 100;
 
       if (perc1 > 0)
       {
-        Cell cell = row.NewCell(value     : perc1, width: 3, cellFormat: CellFormat.Percentage);
+        Cell cell = row.NewCell(content   : perc1, decimals: 3, format: CellFormat.Percentage);
         cell.HorizontalAlignment = HorizontalAlignment.Center;
         cell.VerticalAlignment   = VerticalAlignment.Center;
 
@@ -1083,12 +1083,12 @@ public class XMLReportGenerator
         }
       }
 
-      var value2 = m.Get(row: 1, col: rowIndex);
+      var value2 = m.Get(c: 1, k: rowIndex);
       var perc2  = value2 / sum * 100;
 
       if (perc2 > 0)
       {
-        Cell cell = row.NewCell(value     : perc2, width: 3, cellFormat: CellFormat.Percentage);
+        Cell cell = row.NewCell(content   : perc2, decimals: 3, format: CellFormat.Percentage);
         cell.HorizontalAlignment = HorizontalAlignment.Center;
         cell.VerticalAlignment   = VerticalAlignment.Center;
 
@@ -1319,7 +1319,7 @@ public class XMLReportGenerator
       }
 
       ICRSemantiDomainColorExportModel relatedModel = ColorMap[domainDefinition];
-      ICRCodeColorExportModel          model        = relatedModel.GetCodeModel(codeDefinition: codeDefinition);
+      ICRCodeColorExportModel          model        = relatedModel.GetCodeModel(code: codeDefinition);
 
       if (model == null)
       {
@@ -1368,7 +1368,7 @@ public class XMLReportGenerator
       if (this.ColorMap.ContainsKey(key: domainDefinition))
       {
         var                     relatedModel = ColorMap[domainDefinition];
-        ICRCodeColorExportModel model        = relatedModel.GetCodeModel(codeDefinition: codeDefinition);
+        ICRCodeColorExportModel model        = relatedModel.GetCodeModel(code: codeDefinition);
 
         if (model != null)
         {

@@ -164,6 +164,10 @@ namespace RENVETIX.ElsaTia.Common.ExcelExport {
             this.AddBoldCell(content, width, HorizontalAlignment.Left);
         }
 
+        public void AddBoldCell(string content, HorizontalAlignment alignment) {
+            this.AddBoldCell(content, 0, alignment);
+        }
+
         /// <summary>
         /// Vertical alignment is not set here, so the cell keeps its default.
         /// </summary>
