@@ -8,8 +8,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.AHTML
 
 	/// <summary>
 	/// Addresses of the program's own "elsatia8" scheme, under which the HTML controls load
-	/// documents: <c>elsatia8://atlas.ti/File/&lt;path&gt;</c> for a local file and
-	/// <c>elsatia8://atlas.ti/Content/&lt;project&gt;/&lt;medium&gt;</c> for a document's content.
+	/// documents: <c>elsatia8://local/File/&lt;path&gt;</c> for a local file and
+	/// <c>elsatia8://local/Content/&lt;project&gt;/&lt;medium&gt;</c> for a document's content.
 	/// </summary>
 	public class Url
 	{
@@ -21,7 +21,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.AHTML
 		/// <summary>
 		/// The start of every address of the scheme.
 		/// </summary>
-		public const string Root = "elsatia8://atlas.ti/";
+		public const string Root = "elsatia8://local/";
 
 		/// <summary>
 		/// The start of the addresses of local files.
@@ -36,7 +36,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.AHTML
 		/// <summary>
 		/// The one security identity that all addresses of the scheme share.
 		/// </summary>
-		public const string SecurityId = "elsatia8:atlas.ti";
+		public const string SecurityId = "elsatia8:local";
 
 		/// <summary>
 		/// The address of a document's content.

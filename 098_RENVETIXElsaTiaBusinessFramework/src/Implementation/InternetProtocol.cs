@@ -264,7 +264,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Implementation
                     // including other elsatia8 addresses, is left to the browser's default
                     // combining.
                     if (Url.IsAtlasUrl(pwzBaseUrl) &&
-                        pwzBaseUrl.StartsWith("elsatia8://atlas.ti/File/", StringComparison.Ordinal))
+                        pwzBaseUrl.StartsWith(Url.FileRoot, StringComparison.Ordinal))
                     {
 #pragma warning disable CA1062 // Validate arguments of public methods
                         // The elsatia8 base is turned into a local path and then into a file URL,
@@ -324,7 +324,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Implementation
                                     return "elsatia8";
                                 case ParseAction.Domain: return "atlas.ti";
                                 case ParseAction.SecurityUrl:
-                                case ParseAction.SecurityDomain: return "elsatia8:atlas.ti";
+                                case ParseAction.SecurityDomain: return Url.SecurityId;
                                 default: return null;
                             }
                         })();
