@@ -245,9 +245,10 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
 		private ProjectLibraryObject GetCachedObject(ProjectLibraryObject import)
 		{
 			var repository = MasterSession.CurrentLibrary.Repository;
-			var cache = repository.GetCache(import.GetType());
-			// Types without a cache give null, which callers treat as nothing deleted to restore.
-			return (cache == null) ? null : cache.GetItem(import.Id);
+			var cache = repository.GetCache(import.GetType(), false);
+			// Types without a cache, and ids that no cached object holds, give null, which callers
+			// treat as nothing deleted to restore.
+			return (cache == null) ? null : cache.GetItem(import.Id, false);
 		}
 
 		private MergeResult GetMergeResult(MergeEntityType type)
