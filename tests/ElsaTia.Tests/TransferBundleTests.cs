@@ -28,9 +28,7 @@ public class TransferBundleTests
 
 	/// <summary>Why writing a bundle does not run yet.</summary>
 	internal const string NeedsBundleSchema = "Writing the bundle's model needs the model schemas that "
-		+ "ProjectBundleModelValidation reads from the program's resources (bundle model schemas that no file of the repository holds). "
-		+ "With the validation passed by hand, the opened bundle's documents come back without their text, and the merge stops in "
-		+ "MergeProjectAction.MergeDocuments (a document missing from the object cache).";
+		+ "ProjectBundleModelValidation reads from the program's resources (bundle model schemas that no file of the repository holds).";
 
 	/// <summary>A project with two documents, two codes, a coded quotation and a memo, written as a bundle.</summary>
 	private string CreateSampleBundle(string name)

@@ -1408,14 +1408,14 @@ namespace RENVETIX.ElsaTia.TransferBundle
         }
 
         /// <summary>
-        /// Changes the source medium in place. A missing media type is treated as plain text, and
-        /// attachments are kept only for PDF media.
+        /// Changes the source medium in place. A missing media type is treated as AHTML text (the
+        /// bundle's "text" type), and attachments are kept only for PDF media.
         /// </summary>
         public void ValidateMediaContentStructure(MediaAccessor mediaAccessor)
         {
             if (mediaAccessor.Medium.MediaType == MediaContentType.None)
             {
-                mediaAccessor.Medium.MediaType = MediaContentType.PlainText;
+                mediaAccessor.Medium.MediaType = MediaContentType.AHtml2Text;
             }
 
             if (mediaAccessor.Medium.MediaType != MediaContentType.PDF && mediaAccessor.Medium.Attachments.Any())
@@ -1452,7 +1452,7 @@ namespace RENVETIX.ElsaTia.TransferBundle
                 }
             }
 
-            if (sourceMedium.MediaType == MediaContentType.PlainText)
+            if (sourceMedium.MediaType == MediaContentType.AHtml2Text)
                 return MigrateAHtmlTextMedium(sourceMediaAccessor, rule, MigrateTextContentsParameters.ForNonDocumentUsage());
 
             var migrateMediaAction = new MigrateMediumAction(
@@ -1550,7 +1550,7 @@ namespace RENVETIX.ElsaTia.TransferBundle
                 return new MediaAccessor(ProjectLibrary, medium);
             }
 
-            if (sourceMedium.MediaType == MediaContentType.PlainText)
+            if (sourceMedium.MediaType == MediaContentType.AHtml2Text)
                 return MigrateAHtmlTextMedium(sourceMediaAccessor, LinkedMediaSupportRule.DefaultForNotLinked(), MigrateTextContentsParameters.ForNonDocumentUsage());
 
             var migrateMediaAction = new MigrateMediumAction(ProjectSession, sourceMediaAccessor, useLocalLibrary, true, null);
