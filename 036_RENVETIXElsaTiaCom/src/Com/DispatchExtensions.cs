@@ -1,7 +1,9 @@
 using System;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using System.Threading;
+using RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Internals;
 using RENVETIX.ElsaTia.Common;
 
 namespace RENVETIX.ElsaTia.Com.Com;
@@ -128,16 +130,11 @@ public static class DispatchExtensions
     var pParams = IntPtr.Zero;
     var pResult = IntPtr.Zero;
     var pExcepInfo = IntPtr.Zero;
-    var converted = 0;
     try
     {
+      // DISPPARAMS hold the arguments last to first.
       if (count > 0)
-      {
-        pArgs = Marshal.AllocCoTaskMem(checked(count * VariantSize));
-        // DISPPARAMS hold the arguments last to first.
-        for (; converted < count; converted++)
-          Marshal.GetNativeVariantForObject(args[count - 1 - converted], pArgs + checked(converted * VariantSize));
-      }
+        pArgs = ArrayToVARIANTHelper.ArrayToVARIANTVector(args.Reverse().ToArray());
 
       pParams = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(DISPPARAMS)));
       Marshal.StructureToPtr(new DISPPARAMS { rgvarg = pArgs, cArgs = count }, pParams, false);
@@ -186,11 +183,7 @@ public static class DispatchExtensions
         Marshal.FreeCoTaskMem(pResult);
       }
       if (pParams != IntPtr.Zero) Marshal.FreeCoTaskMem(pParams);
-      if (pArgs != IntPtr.Zero)
-      {
-        for (var i = 0; i < converted; i++) NativeMethods.VariantClear(pArgs + i * VariantSize);
-        Marshal.FreeCoTaskMem(pArgs);
-      }
+      if (pArgs != IntPtr.Zero) ArrayToVARIANTHelper.FreeVARIANTVector(pArgs, count);
     }
   }
 }
