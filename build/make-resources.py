@@ -11,10 +11,11 @@ For every class of the compiled files whose ResourceManager is made with a liter
 with one entry per property that calls ResourceManager.GetString/GetObject/GetStream: the entry's
 name is the literal that the property passes, its text is what the property's generated comment
 holds ("Looks up a localized string similar to …." and the same sentence in the generator's other
-languages), a cut-short comment keeps what it holds, and a property without such a comment gets an
-empty text. An entry that is not a string (GetObject/GetStream) gets a blank placeholder of its
-type. Pieces of one class (namespace + class name) over several files make one resource; classes
-whose ResourceManagers name the same resource share it (the first entry of a name is kept).
+languages), a cut-short comment keeps what it holds, and a property without such a comment gets the
+text that the entry's name spells (spelled_text). An entry that is not a string (GetObject/GetStream)
+gets a blank placeholder of its type. Pieces of one class (namespace + class name) over several
+files make one resource; classes whose ResourceManagers name the same resource share it (the first
+entry of a name is kept).
 
 It also writes `resources.txt` into the output folder, one line per .resx: `file|logical name`,
 the logical name being the ResourceManager's name + ".resources" (what the build embeds it as).
@@ -195,6 +196,34 @@ def value_from_comment(lines):
     return None
 
 
+# What each 〳Word〵 of an entry's name stands for, learnt from the entries that have both a name and
+# a comment. A token that is not in this table is a placeholder: 〳0〵 is {0}, 〳username〵 is {username},
+# 〳0〳Colon〵N0〵 is {0:N0}, 〳〵 is {}.
+NAME_WORDS = {
+    "Period": ".", "Colon": ":", "Comma": ",", "Question": "?", "Exclamation": "!", "Hyphen": "-",
+    "EnDash": "\u2013", "Ellipsis": "\u2026", "Asterisk": "*", "Astersk": "*", "Percent": "%", "Equals": "=",
+    "Plus": "+", "ParenOpen": "(", "ParenClose": ")", "BracketOpen": "[", "BracketClose": "]",
+    "SqrBracketOpen": "[", "SqrBracketClose": "]", "LessThan": "<", "GreaterThan": ">", "Quot": '"',
+    "QuotOpen": '"', "QuotClose": '"', "Apos": "'", "SglQuotOpen": "\u2018", "SglQuotClose": "'",
+    "Newline": "\r\n", "U2009": "\u2009",
+}
+NAME_TOKEN = re.compile(r"〳([^〳〵]*)〵")
+NAME_TEXT = re.compile(r"^(?:.*__)?([^_].*)$", re.S)
+
+
+def spelled_text(name):
+    """The text that an entry's name spells: its part after the last `__` that text follows (the
+    whole name where there is none), `_` read as a space, each 〳Word〵 as what it stands for (inner
+    tokens first)."""
+    m = NAME_TEXT.match(name)
+    text = (m.group(1) if m else name).replace("_", " ")
+    while True:
+        done = NAME_TOKEN.sub(lambda t: NAME_WORDS.get(t.group(1), "{%s}" % t.group(1)), text)
+        if done == text:
+            return text
+        text = done
+
+
 NAMESPACE = re.compile(r"\bnamespace\s+([\w.]+)\s*([{;])")
 CLASS = re.compile(r"\b(?:class|struct)\s+@?(\w+)[^{;]*\{")
 NEW_MANAGER = re.compile(r"new\s+(?:global::)?(?:System\.Resources\.)?ResourceManager\s*\(")
@@ -263,6 +292,8 @@ def scan_file(path, classes, notes):
                 notes.append("%s: %s is of type %s, which gets no placeholder" % (path, prop, typ))
                 continue
             value = value_from_comment(comment) if kind == "string" else None
+            if kind == "string" and value is None:
+                value = spelled_text(name)
             cls["entries"].append((name, kind, value, prop))
 
 
@@ -354,7 +385,7 @@ def main(argv):
             os.remove(os.path.join(out_dir, stale))
     total = sum(len(e) for e in resources.values())
     empty = sum(1 for e in resources.values() for k, v in e.values() if k == "string" and not v)
-    print("make-resources: %d resources, %d entries (%d strings without text in their comment)" % (len(resources), total, empty))
+    print("make-resources: %d resources, %d entries (%d strings empty)" % (len(resources), total, empty))
     for n in notes if report else []:
         print("note: " + n)
     return 0
