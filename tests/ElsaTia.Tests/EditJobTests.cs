@@ -50,6 +50,22 @@ public class EditJobTests : System.IDisposable
 	}
 
 	[Fact]
+	public void CodesCreatedWithTheUiUndoTitleAreUndoneAndRedone()
+	{
+		// The undo title that the codes manager passes with its create-codes work (TagsManagerViewModel.CreateFreeCode).
+		var title = (string)typeof(Program).Assembly.GetType("RENVETIX.ElsaTia.ApplicationModules.Common.I18N.UiStrings", true)
+			.GetProperty("TagsManagerViewModel__CreateFreeCode", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+		var undoRedo = CoreStart.UndoRedo(Session);
+
+		Start.Work(wu => new CreateFreeCodesAction(Session) { CodeNames = new[] { "Rain", "Sun" } }.Execute(wu), title);
+		Assert.Equal(2, Session.Project.Tags.Count);
+		undoRedo.Undo();
+		Assert.Empty(Session.Project.Tags);
+		undoRedo.Redo();
+		Assert.Equal(new[] { "Rain", "Sun" }, Session.Project.Tags.Select(t => t.Name).OrderBy(n => n));
+	}
+
+	[Fact]
 	public void NamesThatBreakTheRuleAreRefused()
 	{
 		Codes(Start, Session, "Weather");

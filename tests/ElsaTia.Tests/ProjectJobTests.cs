@@ -59,6 +59,15 @@ public class ProjectJobTests
 	internal static IEnumerable<T> Items<T>(object set) => (IEnumerable<T>)set;
 
 	[Fact]
+	public void EmptyProjectNameIsRefusedWithAMessage()
+	{
+		var create = new Model.BusinessModel.Projects.CreateProjectAction("", Start.App);
+		Assert.False(create.IsValid());
+		var error = Assert.Single(create.GetValidationErrors().OfType<Model.BusinessModel.InvalidNameError>());
+		Assert.False(string.IsNullOrWhiteSpace(error.DefaultErrorText.ToString()));
+	}
+
+	[Fact]
 	public void TextDocumentKeepsItsTextOverSaveAndReopen()
 	{
 		var libraryId = Start.CreateProject("Interviews");

@@ -102,6 +102,7 @@ public class RefiQdaExchangeTests
 
 		var import = new MigrateQDAProjectExchangeBundleAction(Start.App, path) { DesiredProjectName = "Broken imported" };
 		Assert.False(import.IsValid());
-		Assert.Contains(import.GetValidationErrors(), e => e is SchemaValidationFailed);
+		var error = Assert.Single(import.GetValidationErrors().OfType<SchemaValidationFailed>());
+		Assert.False(string.IsNullOrWhiteSpace(error.DefaultErrorText.ToString()));
 	}
 }

@@ -21,6 +21,13 @@ public class ResourceTests
 	}
 
 	[Fact]
+	public void EntryWithoutCommentFormatsWithItsArgument()
+	{
+		// The text that the entry's name spells; the report generator puts the project's name into it.
+		Assert.Equal("Project: Interviews", string.Format(I18N.UiStrings.Global__Project〳Colon〵_〳0〵, "Interviews"));
+	}
+
+	[Fact]
 	public void CultureClassEntryReadsBackInItsLanguage()
 	{
 		Assert.Equal("Dokumentgruppe", I18N.I18N.UiStrings_de.EntityNameValidator__ValidateDocumentGroupName);
