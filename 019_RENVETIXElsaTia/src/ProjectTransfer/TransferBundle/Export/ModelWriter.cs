@@ -250,7 +250,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Export {
             return new XElement(ModelNamespace + elementName, content);
         }
 
-        static XNamespace ModelNamespace = XNamespace.Get(StringExtensions.NlsNeutral("http://www.elsatia.com/hu/desktop/ns2015"));
+        static XNamespace ModelNamespace = XNamespace.Get(StringExtensions.NlsNeutral("http://schemas.example/hu/desktop/ns2015"));
 
         /// <summary>
         /// Writes the root element and its attributes, runs the section writers, and then closes
