@@ -139,6 +139,15 @@ public class ExchangeJobTests
 		Assert.False(refused.PassedValidation);
 		Assert.Contains("No creator attribute", refused.ValidationError);
 		Assert.Equal(string.Empty, refused.NormalizedModelDescription);
+		// Without its creator version, likewise refused, with its own message.
+		refused = await ValidateAndNormalize("<storedHU version=\"26.2.100\" creator=\"Desktop\"><hermUnit name=\"Study\" /></storedHU>");
+		Assert.False(refused.PassedValidation);
+		Assert.Equal("No creatorVersion attribute in element storedHU.", refused.ValidationError);
+		// A version with a schema is checked against it: a part that the bundle model doesn't have is refused.
+		refused = await ValidateAndNormalize("<storedHU xmlns=\"http://schemas.example/hu/desktop/ns2015\" version=\"26.2.100\" creator=\"Desktop\" creatorVersion=\"26.2\"><notes /></storedHU>");
+		Assert.True(refused.WasValidated);
+		Assert.False(refused.PassedValidation);
+		Assert.Contains("invalid child element 'notes'", refused.ValidationError);
 
 		// A mobile bundle's model (a version without a schema of its own) passes unvalidated and comes back normalised:
 		// the root's parts in the bundle's order, the parts that the order doesn't name first, as they stood.

@@ -26,10 +26,6 @@ public class TransferBundleTests
 
 	public TransferBundleTests(CoreStart start) => Start = start;
 
-	/// <summary>Why writing a bundle does not run yet.</summary>
-	internal const string NeedsBundleSchema = "Writing the bundle's model needs the model schemas that "
-		+ "ProjectBundleModelValidation reads from the program's resources (bundle model schemas that no file of the repository holds).";
-
 	/// <summary>A project with two documents, two codes, a coded quotation and a memo, written as a bundle.</summary>
 	private string CreateSampleBundle(string name)
 	{
@@ -53,7 +49,7 @@ public class TransferBundleTests
 		return path;
 	}
 
-	[Fact(Skip = NeedsBundleSchema)]
+	[Fact]
 	public void BundleOpensAsANewProjectWithTheSameEntities()
 	{
 		var path = CreateSampleBundle("Bundle source");
@@ -74,7 +70,7 @@ public class TransferBundleTests
 		session.Dispose();
 	}
 
-	[Fact(Skip = NeedsBundleSchema)]
+	[Fact]
 	public void MergedBundleAddsItsEntitiesToTheOpenProject()
 	{
 		var path = CreateSampleBundle("Merge source");
