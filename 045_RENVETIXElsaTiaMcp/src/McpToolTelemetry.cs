@@ -109,24 +109,28 @@ public static class McpToolTelemetry
 }
 
 /// <summary>
-/// Lets tool calls through only while the program is licensed.
+/// Lets tool calls through only while the program is licensed; the status tool answers always, so
+/// that a client learns the licence state (its description tells the client so).
 /// </summary>
 public static class McpLicenseGate
 {
-    /// <summary>The error code of a refused call.</summary>
-    public const string NoLicenseCode = "no_license";
+    /// <summary>The error code of a refused call, as the status tool's description names it.</summary>
+    public const string NoLicenseCode = "license_required";
+
+    /// <summary>The tool that answers without a licence (it reports is_licensed).</summary>
+    public const string StatusTool = "get_status";
 
     /// <summary>
-    /// A tool call filter that asks <paramref name="isLicensed"/> on each call and, when it says no,
-    /// answers with an error result (and reports the refusal to <paramref name="sink"/>) instead
-    /// of running the tool.
+    /// A tool call filter that asks <paramref name="isLicensed"/> on each call of a tool other than
+    /// <see cref="StatusTool"/> and, when it says no, answers with an error result (and reports the
+    /// refusal to <paramref name="sink"/>) instead of running the tool.
     /// </summary>
     public static McpRequestFilter<CallToolRequestParams, CallToolResult> CreateFilter(
         Func<bool> isLicensed,
         Action<string, IReadOnlyDictionary<string, string>> sink)
         => next => async (request, cancellationToken) =>
         {
-            if (isLicensed())
+            if (request.Params?.Name == StatusTool || isLicensed())
                 return await next(request, cancellationToken);
 
             sink(McpToolTelemetry.ToolCallEvent, new Dictionary<string, string>

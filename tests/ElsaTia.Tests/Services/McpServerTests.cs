@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Reflection;
 using System.Threading.Tasks;
 using ModelContextProtocol.Client;
 using ModelContextProtocol.Protocol;
@@ -15,15 +16,27 @@ namespace RENVETIX.ElsaTia.Tests.Services;
 /// The MCP server (part 045) as the program starts it (McpHttpHost on a localhost port, serving the
 /// program's AtlasMCPContext): an MCP client that sends the host's token gets the list of tools; a
 /// request without the token is refused. Every tool call passes the licence gate first: the test
-/// run holds no licence (and the context's UI session, which needs the desktop framework, can't be
-/// made here: the context serves none), so a tool call is answered with the no-licence error and
-/// reads no project data.
+/// run holds no licence, so get_status answers (reporting is_licensed false) and every other tool
+/// call is answered with license_required and reads no project data. The context's UI session,
+/// which needs the desktop framework, can't be made here (the context serves none): the status,
+/// whose other fields come from that session, holds only the context's licence state.
 /// </summary>
 [Collection("Services")]
 public class McpServerTests
 {
+	/// <summary>The program's context, with a status that holds only its licence state.</summary>
+	public class StatusWithoutSession : DispatchProxy
+	{
+		internal AtlasMCPContext Context;
+
+		protected override object Invoke(MethodInfo method, object[] args)
+			=> method.Name == nameof(IAtlasMCPContext.GetStatusAsync)
+				? Task.FromResult(new AppStatusDto { IsLicensed = Context.IsLicensed, IsTrial = Context.IsTrialLicense })
+				: method.Invoke(Context, args);
+	}
+
 	[Fact]
-	public async Task ListsItsToolsToAClientWithTheTokenRefusesOneWithoutAndRefusesToolCallsWithoutALicence()
+	public async Task ListsItsToolsToAClientWithTheTokenRefusesOneWithoutAndWithoutALicenceAnswersOnlyTheStatus()
 	{
 		var port = LocalProcesses.FreePort();
 		// The context's UI thread is the test's (its dispatcher type is named through the constructor:
@@ -32,7 +45,9 @@ public class McpServerTests
 		var dispatcher = constructor.GetParameters()[1].ParameterType.GetProperty("CurrentDispatcher")!.GetValue(null);
 		var context = (AtlasMCPContext)constructor.Invoke(new[] { null, dispatcher, null });
 		Assert.False(context.IsLicensed);
-		await McpHttpHost.StartAsync(context, port);
+		var served = DispatchProxy.Create<IAtlasMCPContext, StatusWithoutSession>();
+		((StatusWithoutSession)(object)served).Context = context;
+		await McpHttpHost.StartAsync(served, port);
 		try
 		{
 			Assert.True(McpHttpHost.IsRunning);
@@ -55,7 +70,11 @@ public class McpServerTests
 				var refused = await client.CallToolAsync("list_projects", new Dictionary<string, object>());
 				Assert.True(refused.IsError);
 				var text = string.Concat(refused.Content.OfType<TextContentBlock>().Select(c => c.Text));
-				Assert.Contains(McpLicenseGate.NoLicenseCode, text);
+				Assert.Contains("\"license_required\"", text);
+
+				var status = await client.CallToolAsync("get_status", new Dictionary<string, object>());
+				Assert.NotEqual(true, status.IsError);
+				Assert.Contains("\"is_licensed\":false", string.Concat(status.Content.OfType<TextContentBlock>().Select(c => c.Text)));
 			}
 
 			using var http = new HttpClient();
