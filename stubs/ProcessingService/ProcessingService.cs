@@ -4,9 +4,12 @@
 // has an action processor for is turned into the program's own ActionRequest and handed to that
 // processor; its progress goes back as Processing replies and its reply as Success (or Failure
 // with the processor's error). A request that no processor handles fails with HANDLER_MISSING.
+// The processor sends a [CloudNative] method on to the cloud (outside a test run); this service is
+// that cloud, so it runs such a method here, through the processor's own run in place.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using Google.Protobuf;
@@ -67,6 +70,13 @@ public sealed class ProcessingService : Cydavio.Api.Schema.Server.ProcessingServ
 
     private static IReadOnlyList<IAsyncActionProcessor> Processors => LazyProcessors.Value;
 
+    /// <summary>
+    /// The processor's run of a method in place (what it does with a [CloudNative] method in a test
+    /// run, and with every other method that returns an action).
+    /// </summary>
+    private static readonly MethodInfo LocalMethodCall = typeof(AsyncActionProcessor)
+        .GetMethod("LocalMethodCallAsync", BindingFlags.NonPublic | BindingFlags.Static)!;
+
     public override async Task Request(CloudRequest request, IServerStreamWriter<CloudReply> responseStream, ServerCallContext context)
     {
         var actionRequest = ToActionRequest(request);
@@ -102,7 +112,9 @@ public sealed class ProcessingService : Cydavio.Api.Schema.Server.ProcessingServ
             }
         });
 
-        var reply = await processor.ProcessAsync(actionRequest, request.RequestId, progress, context.CancellationToken);
+        var reply = CloudNativeMethod(processor, actionRequest) is { } cloudNative
+            ? await (Task<ActionReply>)LocalMethodCall.Invoke(null, new object[] { actionRequest, request.RequestId, cloudNative, context.CancellationToken })!
+            : await processor.ProcessAsync(actionRequest, request.RequestId, progress, context.CancellationToken);
         Log.Info("Request {RequestId} handled by {Processor}", request.RequestId, processor.GetType().Name);
 
         await writeLock.WaitAsync();
@@ -125,6 +137,18 @@ public sealed class ProcessingService : Cydavio.Api.Schema.Server.ProcessingServ
         {
             writeLock.Release();
         }
+    }
+
+    /// <summary>
+    /// The processor's method for the request (named as the processor finds it: the request case of
+    /// the category that the processor's name gives) when it is a [CloudNative] action, else null.
+    /// </summary>
+    private static MethodInfo? CloudNativeMethod(IAsyncActionProcessor processor, ActionRequest actionRequest)
+    {
+        var category = actionRequest.GetType().GetProperty(processor.GetType().Name[..^"ActionProcessor".Length])?.GetValue(actionRequest);
+        var requestCase = category?.GetType().GetProperty("RequestCase")?.GetValue(category)?.ToString();
+        var method = requestCase is null ? null : processor.GetType().GetMethod(requestCase);
+        return method?.ReturnType == typeof(Func<AsyncActionContext, Task>) && method.IsDefined(typeof(CloudNativeAttribute), false) ? method : null;
     }
 
     /// <summary>

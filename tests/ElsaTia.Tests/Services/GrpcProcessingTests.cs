@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -19,6 +20,8 @@ namespace RENVETIX.ElsaTia.Tests.Services;
 /// the processing service's replacement (stubs/ProcessingService), hosted by the program's
 /// GrpcServer&lt;T&gt; (part 015) on a localhost port that ASPNETCORE_URLS names; the reply is the
 /// one that the program's action processor computed, and the server's interceptor logs the call.
+/// Started as a server of its own (dotnet ProcessingService.dll, no test runner loaded), the
+/// replacement runs the processor's [CloudNative] echo itself, as the cloud does.
 /// </summary>
 [Collection("Services")]
 public class GrpcProcessingTests
@@ -96,5 +99,52 @@ public class GrpcProcessingTests
 
 		Assert.Contains(memory.Logs, line => line.Contains("Before gRPC call") && line.Contains("ProcessingService/Request"));
 		Assert.Contains(memory.Logs, line => line.Contains("After gRPC call") && line.Contains("ProcessingService/Request"));
+	}
+
+	[Fact]
+	public async Task EchoIsAnsweredByTheReplacementStartedAsAServerOfItsOwn()
+	{
+		var port = LocalProcesses.FreePort();
+		var start = new ProcessStartInfo("dotnet", $"\"{typeof(ProcessingService).Assembly.Location}\"")
+		{
+			RedirectStandardOutput = true,
+			RedirectStandardError = true,
+			UseShellExecute = false
+		};
+		start.Environment["ASPNETCORE_URLS"] = $"http://localhost:{port}";
+		start.Environment.Remove("RENVETIX_GRPC_UNIX_DOMAIN_SOCKET_FILE");
+		using var server = Process.Start(start)!;
+		try
+		{
+			using var started = new ManualResetEventSlim();
+			server.OutputDataReceived += (_, line) => { if (line.Data?.Contains(" started") == true) started.Set(); };
+			server.ErrorDataReceived += (_, _) => { };
+			server.BeginOutputReadLine();
+			server.BeginErrorReadLine();
+			Assert.True(started.Wait(TimeSpan.FromSeconds(60)), "the processing service did not start");
+
+			using var api = new LocalCydavioApi("lp_local_test", $"http://localhost:{port}");
+			var reply = await api.DispatchAsync(new ActionRequest
+			{
+				RequestId = "echo-" + Guid.NewGuid(),
+				CloudContext = new ActionRequest.Types.CloudContext { ApiToken = "lp_local_test" },
+				Services = new RequestServices
+				{
+					MonitorRequest = new RequestServices.Types.MonitorRequest
+					{
+						SimpleEcho = new RequestServices.Types.MonitorRequest.Types.SimpleEcho { Hello = "Hello from another process" }
+					}
+				}
+			});
+
+			Assert.True(reply.ResultCase == ActionReply.ResultOneofCase.Success, reply.ToString());
+			Assert.Equal("Hello from another process", reply.Success.Services.MonitorReply.SimpleEcho.World);
+		}
+		finally
+		{
+			if (!server.HasExited)
+				server.Kill();
+			server.WaitForExit(5000);
+		}
 	}
 }
