@@ -6,7 +6,8 @@ namespace RENVETIX.ElsaTia.Common
 {
     /// <summary>
     /// The application's settings in the Windows registry, one node per major version
-    /// (Software\RENVETIX\ATLASti.{major} under the chosen hive). Entries are values of that node
+    /// (Software\RENVETIX\{product}.{major} under the chosen hive; the product as the deep links'
+    /// scheme spells it: registry names ignore case). Entries are values of that node
     /// or of a sub key below it. Reading a missing entry gives null; the node is created on the
     /// first write.
     /// </summary>
@@ -40,7 +41,7 @@ namespace RENVETIX.ElsaTia.Common
 
         private AtlasRegistry(int majorVersion)
         {
-            RootKeyPath = $@"Software\RENVETIX\ATLASti.{majorVersion}";
+            RootKeyPath = $@"Software\RENVETIX\{RENVETIX.ElsaTia.Model.DeepReference.AtlasTiScheme}.{majorVersion}";
         }
 
         public object ReadAtlasEntry(string valueName) => ReadAtlasEntry(RegistryType.CurrentUser, null, valueName);

@@ -110,8 +110,8 @@ namespace RENVETIX.ElsaTia.Common
                 new FileSignature("504B0304", FileType.ZipCompressed, MediaFileType.Archive, "zip", "qdpx"),
                 new FileSignature("504B0304", FileType.MicrosoftOffice2010, MediaFileType.Text, "docx", "odt"),
                 new FileSignature("504B0304", FileType.Zip, MediaFileType.WorkSheet, "xlsx", "ods"),
-                // The transfer bundles' extensions (RENVETIXProjectBundleSpecification, the MCP import, the temporary export)
-                new FileSignature("504B0304", FileType.ElsaTiaProjectBundle, MediaFileType.Archive, "elsatia", "atlproj", "atlpac", "atlproj9", "atlproj22", "atlproj23", "atlasti"),
+                // The transfer bundles' extensions (RENVETIXProjectBundleSpecification, the MCP import, the temporary export, spelled as the deep links' scheme)
+                new FileSignature("504B0304", FileType.ElsaTiaProjectBundle, MediaFileType.Archive, "elsatia", "atlproj", "atlpac", "atlproj9", "atlproj22", "atlproj23", RENVETIX.ElsaTia.Model.DeepReference.AtlasTiScheme),
                 new FileSignature("504B0304", FileType.MicrosoftOffice2010, MediaFileType.Binary, "pptx"),
                 new FileSignature("474946383761", FileType.GIFGraphic87A, MediaFileType.Graphic, "gif"),
                 new FileSignature("474946383961", FileType.GIFGraphic89A, MediaFileType.Graphic, "gif"),

@@ -100,9 +100,16 @@ switch (mode)
         var comp = CSharpCompilation.Create("ElsaTia", inFiles.Concat(generated).Select(Tree), refs, options);
         var diags = comp.GetDiagnostics().Where(d => d.Id == "CS0117" && FileOf(d) != null && !Path.IsPathRooted(FileOf(d))).ToList();
         var holders = new Dictionary<(string, string), List<INamedTypeSymbol>>();
-        // Names that differ only in how punctuation is spelled (〳Period〵 / _Period) or in the product's old name.
+        // Names that differ only in how punctuation is spelled (〳Period〵 / _Period) or in the product's old name
+        // (as 017 DeepReference's older deep-link scheme spells it).
         var near = new Dictionary<(string, string), List<(INamedTypeSymbol Type, string Member)>>();
-        string Norm(string name) => Regex.Replace(name, "[^A-Za-z0-9]", "").ToLowerInvariant().Replace("atlasti", "elsatia");
+        var oldName = comp.GetTypeByMetadataName("RENVETIX.ElsaTia.Model.DeepReference")?.GetMembers("AtlasTiScheme").FirstOrDefault()?.DeclaringSyntaxReferences
+            .FirstOrDefault()?.GetSyntax().DescendantTokens().FirstOrDefault(t => t.IsKind(SyntaxKind.StringLiteralToken)).ValueText;
+        string Norm(string name)
+        {
+            var norm = Regex.Replace(name, "[^A-Za-z0-9]", "").ToLowerInvariant();
+            return string.IsNullOrEmpty(oldName) ? norm : norm.Replace(oldName, "elsatia");
+        }
         void Collect(INamespaceSymbol ns)
         {
             foreach (var t in ns.GetTypeMembers().Where(t => t.Locations.Any(l => l.IsInSource) && t.Name is "UiStrings" or "XamlStrings" or "Resources"))
