@@ -1,3 +1,4 @@
+// Stand-in for the user32/shell32 functions that the Microsoft.Windows.CsWin32 source generator makes for the file dialogs.
 using global::System;
 using global::System.Runtime.InteropServices;
 using Windows.Win32.UI.Shell;

@@ -1,3 +1,4 @@
+// Stand-in for the common item dialog's COM interfaces, classes, structures and flags that the Microsoft.Windows.CsWin32 source generator makes.
 using global::System;
 using global::System.Runtime.InteropServices;
 

@@ -1,3 +1,4 @@
+// Stand-in for GMap.NET's WPF map control (namespace GMap.NET.WindowsPresentation): GMapControl and GMapMarker.
 namespace GMap.NET.WindowsPresentation
 {
     using System;

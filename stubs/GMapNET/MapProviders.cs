@@ -1,3 +1,4 @@
+// Stand-in for GMap.NET's map providers (namespace GMap.NET.MapProviders).
 namespace GMap.NET.MapProviders
 {
     /// <summary>

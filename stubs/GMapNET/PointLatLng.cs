@@ -1,3 +1,4 @@
+// Stand-in for GMap.NET's geographic point (namespace GMap.NET).
 namespace GMap.NET
 {
     /// <summary>

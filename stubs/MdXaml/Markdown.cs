@@ -1,3 +1,4 @@
+// Stand-in for MdXaml's Markdown (Markdown text to a WPF FlowDocument), parsing with the served Markdig.
 namespace MdXaml
 {
     using System.Linq;

@@ -1,3 +1,4 @@
+// Stand-in for MdXaml's MarkdownScrollViewer and ClickAction.
 namespace MdXaml
 {
     using System;

@@ -1,3 +1,4 @@
+// Stand-in for the TaskDialog interop library's TaskDialog (namespace TaskDialogInterop), shown as a plain WPF window.
 namespace TaskDialogInterop
 {
     using System.Linq;

@@ -1,3 +1,4 @@
+// Stand-in for the TaskDialog interop library's options and results (namespace TaskDialogInterop).
 namespace TaskDialogInterop
 {
     /// <summary>

@@ -1,3 +1,4 @@
+// Stand-in for the Simple MAPI wrapper's SimpleMapi (namespace Win32Mapi), handing the mail on as a mailto: URI.
 namespace Win32Mapi
 {
     using System;
