@@ -101,9 +101,9 @@ switch (mode)
         var diags = comp.GetDiagnostics().Where(d => d.Id == "CS0117" && FileOf(d) != null && !Path.IsPathRooted(FileOf(d))).ToList();
         var holders = new Dictionary<(string, string), List<INamedTypeSymbol>>();
         // Names that differ only in how punctuation is spelled (〳Period〵 / _Period) or in the product's old name
-        // (as 017 DeepReference's older deep-link scheme spells it).
+        // (as 017 DeepReference's older deep-link scheme, its one ...Scheme property, spells it).
         var near = new Dictionary<(string, string), List<(INamedTypeSymbol Type, string Member)>>();
-        var oldName = comp.GetTypeByMetadataName("RENVETIX.ElsaTia.Model.DeepReference")?.GetMembers("AtlasTiScheme").FirstOrDefault()?.DeclaringSyntaxReferences
+        var oldName = comp.GetTypeByMetadataName("RENVETIX.ElsaTia.Model.DeepReference")?.GetMembers().FirstOrDefault(m => m.Name.EndsWith("Scheme"))?.DeclaringSyntaxReferences
             .FirstOrDefault()?.GetSyntax().DescendantTokens().FirstOrDefault(t => t.IsKind(SyntaxKind.StringLiteralToken)).ValueText;
         string Norm(string name)
         {
