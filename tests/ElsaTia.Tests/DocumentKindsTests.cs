@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Xml.Linq;
 using RENVETIX.ElsaTia.BusinessFramework.Graphics.AddDocuments;
 using RENVETIX.ElsaTia.BusinessFramework.PDF.AddDocuments;
 using RENVETIX.ElsaTia.BusinessFramework.PDF.Services;
@@ -228,11 +227,10 @@ public partial class DocumentKindsTests
 	}
 
 	/// <summary>
-	/// The statistics export's data table (StatisticalExportGenerator, as the export ribbon runs it up to
-	/// the spreadsheet conversion) over a PDF quotation coded with a yes/no code and a valued code: a
-	/// column a code, the valued code's column named by the part before '%' and holding the value.
-	/// The conversion itself asks for the legacy .xls format, which no served package writes, so the
-	/// test reads the table that the generator hands to the converter.
+	/// The statistics export (StatisticalExportGenerator, as the export ribbon runs it, to the legacy
+	/// .xls format) over a PDF quotation coded with a yes/no code and a valued code: a column a code,
+	/// the valued code's column named by the part before '%' and holding the value. The .xls file is
+	/// read back by the survey import's spreadsheet reader.
 	/// </summary>
 	[Fact]
 	public void StatisticsExportTableHoldsTheCodesAsColumns()
@@ -253,12 +251,13 @@ public partial class DocumentKindsTests
 			});
 			ProjectJobTests.Code(Start, session, quotation, codes.ToArray());
 
-			var generator = new StatisticalExportGenerator(session.Project, Path.Combine(Start.Folder, "Survey.xlsx"));
+			var xls = Path.Combine(Start.Folder, "Survey.xls");
+			var generator = new StatisticalExportGenerator(session.Project, xls);
 			generator.CreateDataTable();
-			var xml = generator.ExportToXML();
-			var rows = XDocument.Load(xml).Descendants("col").GroupBy(cell => cell.Parent)
-				.Select(row => row.Select(cell => cell.Value).ToList()).ToList();
-			File.Delete(xml);
+			Assert.True(generator.ConvertToExcel(generator.ExportToXML()));
+			var parser = new BusinessFramework.Text.SpreadsheetParser(xls);
+			parser.Process();
+			var rows = parser.Cells[0].Select(row => row.Select(cell => cell.Text).ToList()).ToList();
 			var header = rows.Single(row => row.Contains("CASENO"));
 			var record = Assert.Single(rows.Skip(rows.IndexOf(header) + 1));
 			Assert.Equal("1", record[header.IndexOf("Weather")]);

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using ClosedXML.Excel;
+using NPOI.HSSF.UserModel;
 using RENVETIX.ElsaTia.BusinessFramework.Text.SocialNetworkComments;
 using RENVETIX.ElsaTia.BusinessFramework.Text.Surveys;
 using RENVETIX.ElsaTia.Common;
@@ -28,11 +29,11 @@ using Xunit;
 namespace RENVETIX.ElsaTia.Tests;
 
 /// <summary>
-/// Imports into a project as the program's commands run them: a survey workbook through the survey
-/// import pipeline (058's ribbon), a codebook workbook through ImportCodesAction (the codes manager),
-/// an exportcomments.com workbook through SocialMediaCommentImportAction (087's ribbon), an EndNote
-/// XML export through the reference-manager pipeline (012's ribbon) and a transcript through the
-/// transcript import service (038). Every file is made by the test.
+/// Imports into a project as the program's commands run them: a survey workbook (.xlsx or .xls)
+/// through the survey import pipeline (058's ribbon), a codebook workbook through ImportCodesAction
+/// (the codes manager), an exportcomments.com workbook through SocialMediaCommentImportAction (087's
+/// ribbon), an EndNote XML export through the reference-manager pipeline (012's ribbon) and a
+/// transcript through the transcript import service (038). Every file is made by the test.
 /// </summary>
 [Collection(CoreCollection.Name)]
 public class ImportJobTests
@@ -50,6 +51,18 @@ public class ImportJobTests
 
 	private static string Workbook(string path, params string[][] rows)
 	{
+		if (path.EndsWith(".xls"))
+		{
+			// The binary Excel 97-2003 format, written by NPOI.
+			using var xls = new HSSFWorkbook();
+			var xlsSheet = xls.CreateSheet("Sheet1");
+			for (var r = 0; r < rows.Length; r++)
+				for (var c = 0; c < rows[r].Length; c++)
+					(xlsSheet.GetRow(r) ?? xlsSheet.CreateRow(r)).CreateCell(c).SetCellValue(rows[r][c]);
+			using var file = File.Create(path);
+			xls.Write(file);
+			return path;
+		}
 		using var workbook = new XLWorkbook();
 		var sheet = workbook.AddWorksheet("Sheet1");
 		for (var r = 0; r < rows.Length; r++)
@@ -71,12 +84,14 @@ public class ImportJobTests
 		return Start.Work(wu => definition.Execute(new AddDocumentsParameters(session, wu, null), new List<SingleDocumentWorkItem> { item }));
 	}
 
-	[Fact]
-	public void SurveyWorkbookImportsItsRowsAsCasesWithTheirVariables()
+	[Theory]
+	[InlineData(".xlsx")]
+	[InlineData(".xls")]
+	public void SurveyWorkbookImportsItsRowsAsCasesWithTheirVariables(string extension)
 	{
-		var session = Start.Open(Start.CreateProject("Survey import"));
+		var session = Start.Open(Start.CreateProject("Survey import " + extension));
 		var folder = NewFolder("survey");
-		var path = Workbook(Path.Combine(folder, "City survey.xlsx"),
+		var path = Workbook(Path.Combine(folder, "City survey" + extension),
 			["!Name", ":Gender", "What do you like about the city?"],
 			["Anna", "female", "The old bridges and the river."],
 			["Ben", "male", "Quiet parks."],

@@ -1,8 +1,9 @@
 // Stand-in for the workbook and its sheet collection of the spreadsheet library (Aspose.Cells).
 // ClosedXML does the work: .xlsx files are read and written through it; CSV text is parsed into
 // and written from its cells; HTML and PDF copies are written from its cells (PDF through
-// PDFsharp). The binary .xls and the OpenDocument .ods formats are read and written by no served
-// package: the stand-in says so with a CellsException.
+// PDFsharp); binary .xls files are read and written by NPOI and copied from and into its cells.
+// The OpenDocument .ods format is read and written by no served package: the stand-in says so
+// with a CellsException.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -193,11 +194,20 @@ namespace Aspose.Cells
 					FileFormat = FileFormatType.Csv;
 					break;
 				case LoadFormat.Excel97To2003:
-					throw new CellsException("The spreadsheet stand-in reads .xlsx and CSV files only; no served package reads the binary .xls format.");
+					try
+					{
+						XL = Xls.Read(data);
+					}
+					catch (Exception e)
+					{
+						throw new CellsException("The file is not a readable .xls workbook: " + e.Message, e);
+					}
+					FileFormat = FileFormatType.Excel97To2003;
+					break;
 				case LoadFormat.Ods:
-					throw new CellsException("The spreadsheet stand-in reads .xlsx and CSV files only; no served package reads the OpenDocument .ods format.");
+					throw new CellsException("The spreadsheet stand-in reads .xlsx, .xls and CSV files only; no served package reads the OpenDocument .ods format.");
 				default:
-					throw new CellsException("The spreadsheet stand-in reads .xlsx and CSV files only; it can't read " + format + ".");
+					throw new CellsException("The spreadsheet stand-in reads .xlsx, .xls and CSV files only; it can't read " + format + ".");
 			}
 
 			if (XL.Worksheets.Count == 0)
@@ -425,7 +435,8 @@ namespace Aspose.Cells
 					WriteHtml(stream, html);
 					break;
 				case XlsSaveOptions:
-					throw new CellsException("The spreadsheet stand-in can't write the binary .xls format: no served package writes it.");
+					Xls.Write(XL, stream);
+					break;
 				default:
 					throw new CellsException("The spreadsheet stand-in can't write " + saveOptions?.SaveFormat + ".");
 			}

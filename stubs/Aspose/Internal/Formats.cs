@@ -28,7 +28,7 @@ namespace Aspose.Internal
 			{
 				if (Contains(data, Encoding.Unicode.GetBytes("EncryptionInfo")))
 					throw new IncorrectPasswordException("The document password is incorrect.");
-				throw new UnsupportedFileFormatException("The word-processing stand-in reads .docx, HTML and text files; no served package reads the binary .doc format.");
+				throw new UnsupportedFileFormatException("The word-processing stand-in reads .docx, RTF, HTML and text files; no served package reads the binary .doc format.");
 			}
 			string start = Encoding.UTF8.GetString(data, 0, Math.Min(data.Length, 4096)).TrimStart('\uFEFF', ' ', '\r', '\n', '\t');
 			if (start.StartsWith("{\\rtf", StringComparison.Ordinal))

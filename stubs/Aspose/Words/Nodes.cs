@@ -1,7 +1,8 @@
 // Stand-in for the node classes of the word-processing library (Aspose.Words): the document and
 // its sections, bodies, headers and footers, paragraphs, runs, comments, comment ranges and
 // bookmarks. Loading and saving is handed on to the stand-in's readers and writers
-// (DocumentFormat.OpenXml for .docx, HtmlAgilityPack for HTML, PDFsharp for PDF, plain text).
+// (DocumentFormat.OpenXml for .docx, HtmlAgilityPack for HTML, RtfPipe for RTF (read as HTML),
+// PDFsharp for PDF, plain text).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -110,8 +111,13 @@ namespace Aspose.Words
 				case LoadFormat.Markdown:
 					Internal.TextReader.Read(this, data, options);
 					break;
+				case LoadFormat.Rtf:
+					// RtfPipe turns the RTF into HTML; it decodes ANSI code pages through the code-pages provider.
+					Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+					Internal.HtmlReader.Read(this, Encoding.UTF8.GetBytes(RtfPipe.Rtf.ToHtml(new MemoryStream(data, false))), options);
+					break;
 				default:
-					throw new UnsupportedFileFormatException("The word-processing stand-in reads .docx, HTML and text files; no served package reads " + format + " documents.");
+					throw new UnsupportedFileFormatException("The word-processing stand-in reads .docx, RTF, HTML and text files; no served package reads " + format + " documents.");
 			}
 			if (Sections.Count == 0)
 			{
