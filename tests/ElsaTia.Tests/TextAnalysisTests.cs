@@ -97,18 +97,13 @@ public class TextAnalysisTests
 	}
 
 	[Theory]
-	[InlineData(English)]
-	[InlineData(German)]
-	public void LanguageDetectionAnswersThroughItsDetector(string text)
+	[InlineData(English, "eng")]
+	[InlineData(German, "deu")]
+	public void LanguageDetectionFindsTheTextsLanguage(string text, string language)
 	{
-		// The detector's stand-in finds no language, so the service answers with its fallback,
-		// the invariant culture; a detector that finds one answers with a supported language.
 		var culture = LanguageDetectionService.Execute(new LanguageDetectionService.Parameters { Text = text });
 
-		Assert.NotNull(culture);
-		Assert.True(culture.Equals(CultureInfo.InvariantCulture)
-			|| LanguageDetectionService.SupportedLanguages.Contains(culture.ThreeLetterISOLanguageName));
-		Assert.Contains("deu", LanguageDetectionService.SupportedLanguages);
-		Assert.Contains("eng", LanguageDetectionService.SupportedLanguages);
+		Assert.Equal(language, culture.ThreeLetterISOLanguageName);
+		Assert.True(culture.IsNeutralCulture);
 	}
 }
