@@ -53,6 +53,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer
             session.RegisterService(typeof(GetProjectPreferencesService), new GetProjectPreferencesServiceImplementation((ses, uiService) => new ProjectPreferences(ses, uiService)));
             // Each project session gets its own debug execution service bound to that session.
             session.RegisterService(typeof(DebugExecutionService), new Services.DebugExecutionServiceImplementation(session));
+            session.RegisterService(typeof(DocumentViewerHostRibbonExtensionService), new DocumentViewer.DebugDocumentViewerHostRibbonExtensionService());
+            session.RegisterService(typeof(Managers.Documents.DocumentsManagerRibbonExtensionService), new DocumentManagerExtensions.DocumentManagerRibbonExtensionServiceImplementation());
         }
     }
 }

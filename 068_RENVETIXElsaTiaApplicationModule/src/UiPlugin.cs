@@ -74,6 +74,7 @@ public class UiPlugin : UiPluginBase
 
       session.RegisterService(typeof(OpenMemoQuotationsService), new ApplicationModules.Managers.Browsers.OpenMemoQuotationsServiceImplementation(session));
       session.RegisterService(typeof(OpenTagQuotationsService), new ApplicationModules.Managers.Browsers.OpenTagQuotationsServiceImplementation(session));
+      session.RegisterService(typeof(Common.Browsers.OpenQuotationBrowserService), new Services.OpenQuotationBrowserServiceImplementation(session));
 
       session.RegisterService(typeof(CreateSmartGroupSnapshotService), new Managers.Services.CreateSmartGroupSnapshotServiceImplementation(session));
 

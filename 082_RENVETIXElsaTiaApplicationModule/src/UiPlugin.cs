@@ -162,6 +162,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 
             session.RegisterService(typeof(DeleteEntityService), new DeleteEntityServiceImplementation(session));
 
+            session.RegisterService(typeof(DocumentViewerHostRibbonExtensionService), new Documents.StandardDocumenViewerHostRibbonExtensionService());
+
             AssociatedDocuments.AssociatedDocumentViewerManager.ProjectUiSessionReady(session);
         }
 
