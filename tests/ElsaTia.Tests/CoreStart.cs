@@ -52,12 +52,30 @@ public sealed class CoreStart : IDisposable
 		DbConfiguration.SetConfiguration((DbConfiguration)Activator.CreateInstance(typeof(Program).GetNestedType("DbConfig", BindingFlags.NonPublic), true));
 	}
 
+	private static readonly Lazy<bool> Started = new(() =>
+	{
+		// Common's initializer stops at its unit-test guard (UnitTestDetector) in a test run, before its steps: the
+		// event bus that it registers outside a test run, which telemetry's initializer subscribes to, is registered here.
+		var eventBus = new Common.Events.EventBus();
+		Common.Services.ServiceRegistry.Global.RegisterSingletonService<Common.Interfaces.IEventPublisher>(eventBus);
+		Common.Services.ServiceRegistry.Global.RegisterSingletonService<Common.Interfaces.IEventSubscriber>(eventBus);
+		// The setting that turns telemetry's local log trace on (no Application Insights key is configured here).
+		Environment.SetEnvironmentVariable("RENVETIX_LOG_TRACE_ENABLED_PARAMETER", "true");
+		// Then, as Program.StartupApplication, the initializers that the program's assembly names (one a part).
+		Common.AssemblyInitializerAttribute.Activate();
+		return true;
+	});
+
+	/// <summary>Starts as the program does, once a process: after the EF configuration (the static constructor), the parts' initializers.</summary>
+	public static void StartAsProgram() => _ = Started.Value;
+
 	public string Folder { get; } = Path.Combine(Path.GetTempPath(), "elsatia-tests-" + Guid.NewGuid().ToString("N"));
 
 	public ApplicationSession App { get; }
 
 	public CoreStart()
 	{
+		StartAsProgram();
 		// The temporary folder's write check goes through kernel32, which doesn't load here: the folder is taken unchecked.
 		FolderManager.Current.SpecialFolderUserTemp(skipChecks: true);
 		// StartupAction.UdpadeLibraryProperties: the libraries folder exists before the library is made.

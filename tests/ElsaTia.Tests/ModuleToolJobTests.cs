@@ -44,14 +44,12 @@ public class ModuleToolJobTests
 {
 	private readonly CoreStart Start;
 
-	static ModuleToolJobTests() => AssemblyInitializer.Load();
-
 	public ModuleToolJobTests(CoreStart start) => Start = start;
 
 	/// <summary>A work unit with a work client, as the program's background work hands one to the word cruncher.</summary>
-	private AsyncWorkUnit AsyncUnit() =>
+	internal static AsyncWorkUnit AsyncUnit(CoreStart start) =>
 		(AsyncWorkUnit)typeof(AsyncWorkUnit).GetConstructors(BindingFlags.Instance | BindingFlags.NonPublic)[0]
-			.Invoke(new object[] { null, false, new NullWorkClient(), null, Start.App, false, null });
+			.Invoke(new object[] { null, false, new NullWorkClient(), null, start.App, false, null });
 
 	private static Quotation QuoteLocation(CoreStart start, ProjectSession session, Document document, ILocation location)
 	{
@@ -69,7 +67,7 @@ public class ModuleToolJobTests
 		// (its scope list, SetEntities, sorts through the quotation list's WPF control: left out here).
 		var processor = new WordCrunchingProcessor(Start.App);
 		var action = new DocumentWordCountAction(new[] { first, second }, session, processor.WordCruncherSettings.AsWordCountSettings());
-		Assert.True(processor.Execute(action, AsyncUnit()));
+		Assert.True(processor.Execute(action, AsyncUnit(Start)));
 
 		// The counts per document, as the word table's columns take them; case is ignored by default.
 		(int, int) Count(string word) => (processor.VisibleWordsPerEntity[first].GetValueOrDefault(word)?.Weight ?? 0, processor.VisibleWordsPerEntity[second].GetValueOrDefault(word)?.Weight ?? 0);

@@ -29,7 +29,7 @@ public class TextAnalysisTests
 		Directory.CreateDirectory(Path.Combine(baseDirectory, "MachineLearningModels", "en_core_web_sm"));
 		File.WriteAllText(Path.Combine(baseDirectory, "MachineLearningModels", "en_core_web_sm", "model.bin"), "12345");
 		TextAnalysisEnvironment.UserBaseDirectory = baseDirectory;
-		AssemblyInitializer.Load();
+		CoreStart.StartAsProgram();
 	}
 
 	[Theory]

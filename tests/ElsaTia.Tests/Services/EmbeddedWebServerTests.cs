@@ -34,14 +34,8 @@ public class EmbeddedWebServerTests
 			ServiceRegistry.Global.RegisterSingletonService((IMaintenanceService)Activator.CreateInstance(
 				typeof(IMaintenanceService).Assembly.GetType("RENVETIX.ElsaTia.Common.Diagnostics.Maintenance.MaintenanceService"), true));
 		LoggingHelper.SetupLogging();
-		if (ServiceRegistry.Global.GetSingletonService<IEventPublisher>() is null)
-		{
-			var eventBus = new EventBus();
-			ServiceRegistry.Global.RegisterSingletonService<IEventPublisher>(eventBus);
-			ServiceRegistry.Global.RegisterSingletonService<IEventSubscriber>(eventBus);
-		}
-		Environment.SetEnvironmentVariable("RENVETIX_LOG_TRACE_ENABLED_PARAMETER", "true");
-		RENVETIX.ElsaTia.Common.Telemetry.AssemblyInitializer.Load();
+		// The start: the parts' initializers (telemetry's among them, with its log trace setting on).
+		CoreStart.StartAsProgram();
 
 		// Program.OpenEmbeddedWebServer.
 		EmbeddedWebServer.StartInBackground();

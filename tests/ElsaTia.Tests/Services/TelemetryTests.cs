@@ -22,15 +22,8 @@ public class TelemetryTests
 	[Fact]
 	public void EventAndMetricReachTheLocalSink()
 	{
-		if (ServiceRegistry.Global.GetSingletonService<IEventPublisher>() is null)
-		{
-			var eventBus = new EventBus();
-			ServiceRegistry.Global.RegisterSingletonService<IEventPublisher>(eventBus);
-			ServiceRegistry.Global.RegisterSingletonService<IEventSubscriber>(eventBus);
-		}
-		Environment.SetEnvironmentVariable("RENVETIX_LOG_TRACE_ENABLED_PARAMETER", "true");
-
-		RENVETIX.ElsaTia.Common.Telemetry.AssemblyInitializer.Load();
+		// The start: telemetry's initializer (named by the program's assembly), with its log trace setting on.
+		CoreStart.StartAsProgram();
 
 		var eventName = "Application Startup " + Guid.NewGuid().ToString("N");
 		var metricName = "SystemInfo.ProcessorCount." + Guid.NewGuid().ToString("N");
