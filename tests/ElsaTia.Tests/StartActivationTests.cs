@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTables;
 using RENVETIX.ElsaTia.Common.Text;
@@ -49,7 +48,7 @@ public class StartActivationTests
 	public void RetrievalSearchFindsTheWordInBothDocumentsAndTheirLanguageIsDetected()
 	{
 		using var session = Start.Open(Start.CreateProject("Retrieval two"));
-		var documents = new[] { AddTextDocument(Start, session, "One", "It rained all day. The garden was wet."), AddTextDocument(Start, session, "Two", "A garden in the sun.") };
+		var documents = new[] { AddTextDocument(Start, session, "One", "It rained all day. The garden was wet."), AddTextDocument(Start, session, "Two", "A garden in the sun, where the children played all afternoon.") };
 		// ScopePageViewModel.GetDocumentsTextContent, then PhraseSearchViewModel.ExecuteQuery over both documents.
 		var contents = documents.ToDictionary(d => d.Id, d => TextEnumerationService.Execute(session, new TextEnumerationService.Parameters
 		{
@@ -59,8 +58,7 @@ public class StartActivationTests
 		var root = SearchCriteriaFactory.CreateSearchTreeItem(ContentExtent.Sentence, "garden", false);
 		var result = SearchService.Execute(new TextSearchParameter(ContentExtent.Sentence, contents, SearchCriteriaFactory.CreateSearchCriterion(ContentExtent.Sentence, false, root)));
 
-		Assert.Equal(new[] { "The garden was wet.", "A garden in the sun." }, documents.Select(d => Assert.Single(result.DocumentsAndMatches[d.Id]).Content.Trim()));
-		// The detector's stand-in finds no language: the service answers with its fallback, the invariant culture.
-		Assert.All(contents.Values, text => Assert.Equal(CultureInfo.InvariantCulture, LanguageDetectionService.Execute(new LanguageDetectionService.Parameters { Text = text })));
+		Assert.Equal(new[] { "The garden was wet.", "A garden in the sun, where the children played all afternoon." }, documents.Select(d => Assert.Single(result.DocumentsAndMatches[d.Id]).Content.Trim()));
+		Assert.All(contents.Values, text => Assert.Equal("eng", LanguageDetectionService.Execute(new LanguageDetectionService.Parameters { Text = text }).ThreeLetterISOLanguageName));
 	}
 }
