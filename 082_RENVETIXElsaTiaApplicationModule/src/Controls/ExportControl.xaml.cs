@@ -14,7 +14,6 @@ using RENVETIX.ElsaTia.ProjectTransfer.BundleManagement;
 using RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Export;
 using RENVETIX.ElsaTia.Model.BusinessModel.TransferBundle;
 using RENVETIX.ElsaTia.UI;
-using CommonUiStrings = RENVETIX.ElsaTia.ApplicationModules.Common.I18N.UiStrings;
 
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
 {
@@ -130,7 +129,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
         private void ExportQdpx_Click(object sender, RoutedEventArgs e)
         {
             var action = new CreateQDAProjectExchangeBundleAction(Session);
-            string fileName = SelectFilename(CommonUiStrings.ExportControl__SelectQDAFilename__fileDialog_Title, CommonUiStrings.ExportControl__SelectQDAFilename__fileDialog_Filter, action.ArchiveFileExtension);
+            // The part's own dialog entries (ExportControl__SelectQDAFilename__fileDialog_…) hold no
+            // English text; the filter is made as the project bundle's is.
+            string filter = string.Format("{0} (*{1})|*{1}".NlsNeutral(), UiStrings.ExportControl__QDPX_Project_Bundle, action.ArchiveFileExtension);
+            string fileName = SelectFilename(UiStrings.ExportControl__Export_QDPX_Project, filter, action.ArchiveFileExtension);
             if (string.IsNullOrEmpty(fileName))
             {
                 return;
