@@ -1,6 +1,6 @@
-// Test-run stand-in for PresentationFramework's ThemeInfo attribute (System.Windows): WPF control
-// libraries (the served WebView2 WPF assembly) mark their assembly with it, and the start's
-// AssemblyInitializerAttribute.Activate() reads every loaded assembly's attributes.
+// Test-run stand-in for PresentationFramework's ThemeInfo attribute (System.Windows): the program's
+// assembly says with it where its theme dictionaries are, the served WebView2 WPF assembly carries it
+// too, and the start's AssemblyInitializerAttribute.Activate() reads every loaded assembly's attributes.
 namespace System.Windows
 {
 	/// <summary>Where an assembly's theme and generic resource dictionaries are.</summary>
