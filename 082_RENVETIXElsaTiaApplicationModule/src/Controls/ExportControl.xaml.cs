@@ -129,8 +129,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
         private void ExportQdpx_Click(object sender, RoutedEventArgs e)
         {
             var action = new CreateQDAProjectExchangeBundleAction(Session);
-            // The part's own dialog entries (ExportControl__SelectQDAFilename__fileDialog_…) hold no
-            // English text; the filter is made as the project bundle's is.
+            // The part's own dialog entries (ExportControl__SelectQDAFilename__fileDialog_…) have no
+            // designer text, only a code key; the filter is made as the project bundle's is.
             string filter = string.Format("{0} (*{1})|*{1}".NlsNeutral(), UiStrings.ExportControl__QDPX_Project_Bundle, action.ArchiveFileExtension);
             string fileName = SelectFilename(UiStrings.ExportControl__Export_QDPX_Project, filter, action.ArchiveFileExtension);
             if (string.IsNullOrEmpty(fileName))
