@@ -4,7 +4,6 @@ using System.Linq;
 using RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTables;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.TextAnalysis;
-using RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices;
 using RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices;
 using RENVETIX.ElsaTia.Model.Services.Text;
 using Xunit;
@@ -18,7 +17,7 @@ namespace RENVETIX.ElsaTia.Tests;
 /// (AssemblyInitializerAttribute.Activate(), in <see cref="CoreStart"/> as in Program.StartupApplication):
 /// the text analysis part's services behind the code-document table's word counts and the retrieval
 /// search. The word cruncher's word list over two documents runs in <see cref="ModuleToolJobTests"/>,
-/// telemetry and the maintenance web server in the services' tests.
+/// language detection in <see cref="TextAnalysisTests"/>, telemetry and the maintenance web server in the services' tests.
 /// </summary>
 [Collection(CoreCollection.Name)]
 public class StartActivationTests
@@ -45,10 +44,10 @@ public class StartActivationTests
 	}
 
 	[Fact]
-	public void RetrievalSearchFindsTheWordInBothDocumentsAndTheirLanguageIsDetected()
+	public void RetrievalSearchFindsTheWordInBothDocuments()
 	{
 		using var session = Start.Open(Start.CreateProject("Retrieval two"));
-		var documents = new[] { AddTextDocument(Start, session, "One", "It rained all day. The garden was wet."), AddTextDocument(Start, session, "Two", "A garden in the sun, where the children played all afternoon.") };
+		var documents = new[] { AddTextDocument(Start, session, "One", "It rained all day. The garden was wet."), AddTextDocument(Start, session, "Two", "A garden in the sun.") };
 		// ScopePageViewModel.GetDocumentsTextContent, then PhraseSearchViewModel.ExecuteQuery over both documents.
 		var contents = documents.ToDictionary(d => d.Id, d => TextEnumerationService.Execute(session, new TextEnumerationService.Parameters
 		{
@@ -58,7 +57,6 @@ public class StartActivationTests
 		var root = SearchCriteriaFactory.CreateSearchTreeItem(ContentExtent.Sentence, "garden", false);
 		var result = SearchService.Execute(new TextSearchParameter(ContentExtent.Sentence, contents, SearchCriteriaFactory.CreateSearchCriterion(ContentExtent.Sentence, false, root)));
 
-		Assert.Equal(new[] { "The garden was wet.", "A garden in the sun, where the children played all afternoon." }, documents.Select(d => Assert.Single(result.DocumentsAndMatches[d.Id]).Content.Trim()));
-		Assert.All(contents.Values, text => Assert.Equal("eng", LanguageDetectionService.Execute(new LanguageDetectionService.Parameters { Text = text }).ThreeLetterISOLanguageName));
+		Assert.Equal(new[] { "The garden was wet.", "A garden in the sun." }, documents.Select(d => Assert.Single(result.DocumentsAndMatches[d.Id]).Content.Trim()));
 	}
 }
