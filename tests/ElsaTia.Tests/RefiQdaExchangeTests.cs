@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Import;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Tags;
 using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
 using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
+using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using RENVETIX.ElsaTia.Model.BusinessModel.Text;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
@@ -19,7 +20,7 @@ namespace RENVETIX.ElsaTia.Tests;
 
 /// <summary>
 /// The REFI-QDA project exchange (.qdpx): a project written by the export action and read into a
-/// new project by the import action.
+/// new project by the import action; and its codebook file (.qdc), written and read by the code manager.
 /// </summary>
 [Collection(CoreCollection.Name)]
 public class RefiQdaExchangeTests
@@ -82,6 +83,31 @@ public class RefiQdaExchangeTests
 		Assert.Equal("Climate", group.Name);
 		Assert.Equal(new[] { "Mood", "Weather" }, group.AllEntries.Select(t => t.Name).OrderBy(n => n));
 		session.Dispose();
+	}
+
+	/// <summary>
+	/// Two codes in a group exported as the code manager does (CodebookHelper.ExportCodebook: the chosen codes,
+	/// ExportCodebookAction outside a transaction, which checks the file against the codebook schema), then
+	/// imported into another project as CodebookHelper.ImportCodebook does.
+	/// </summary>
+	[Fact]
+	public void ExportedCodebookComesBackByImport()
+	{
+		var session = Start.Open(Start.CreateProject("Bakery"));
+		var codes = ProjectJobTests.Codes(Start, session, "Costs", "Customers");
+		Start.Work(wu => new AddTagsToTagGroupAction(session, new CreateNormalTagGroupAction(session) { Name = "Business" }.Execute(wu)) { Items = codes.ToList() }.Execute(wu));
+		var path = Path.Combine(TemporaryFolder(), "Bakery codebook.qdc");
+		var export = new ExportCodebookAction(session, new ExportCodebookParameters(codes) { ExportFilePath = path });
+		Assert.True(WorkUnit.ExecuteWorkTransactionless(new WorkUnit.ExecuteParameters(Start.App), wu => export.Execute(wu)));
+		session.Dispose();
+
+		var target = Start.Open(Start.CreateProject("Bakery 2"));
+		Start.Work(wu => new ImportCodebookAction(target, new ImportCodebookParameters(path)).Execute(wu));
+		Assert.Equal(new[] { "Costs", "Customers" }, target.Project.Tags.Select(t => t.Name).OrderBy(n => n));
+		var group = Assert.Single(ProjectJobTests.Items<TagGroup>(target.Project.TagGroups));
+		Assert.Equal("Business", group.Name);
+		Assert.Equal(new[] { "Costs", "Customers" }, group.AllEntries.Select(t => t.Name).OrderBy(n => n));
+		target.Dispose();
 	}
 
 	[Fact]
