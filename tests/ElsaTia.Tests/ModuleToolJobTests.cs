@@ -191,4 +191,14 @@ public class ModuleToolJobTests
 		Start.Work(wu => create.Execute(wu));
 		Assert.Equal(new[] { "Rain", "Sun", "Wind" }, session.Project.Tags.Select(t => t.Name).OrderBy(n => n));
 	}
+
+	[Fact]
+	public void ConversationalAiHostPageIsEmbeddedAndPutsTheViewsSnippetIntoItsBody()
+	{
+		// The page that the conversational AI view serves to its web view once the configuration is set.
+		var page = ApplicationModules.Tools.OpenAICoding.Views.CydavioConversationalAiHostPage.Html;
+		Assert.StartsWith("<!DOCTYPE html>", page);
+		Assert.Contains("createContextualFragment(config.embedSnippet)", page);
+		Assert.Contains("config.leadMessage", page);
+	}
 }

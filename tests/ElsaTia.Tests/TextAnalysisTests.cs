@@ -15,7 +15,8 @@ namespace RENVETIX.ElsaTia.Tests;
 /// <summary>
 /// Text analysis (parts 081/106 with 008's machine-learning client and the engine's stand-in) on a
 /// short English and a short German text: segmentation into sentences and words, lexemes, a text
-/// search and language detection, through the services that the text analysis part registers.
+/// search, language detection and English synonyms, through the services that the text analysis
+/// part registers.
 /// </summary>
 public class TextAnalysisTests
 {
@@ -105,5 +106,17 @@ public class TextAnalysisTests
 
 		Assert.Equal(language, culture.ThreeLetterISOLanguageName);
 		Assert.True(culture.IsNeutralCulture);
+	}
+
+	[Fact]
+	public void SynonymsOfAWordAreTheOtherWordsOfItsGroup()
+	{
+		IReadOnlyCollection<SynonymServiceResult> Synonyms(string word) =>
+			SynonymService.Execute(new SynonymService.Parameters { Word = word, CultureInfos = [new CultureInfo("en")] });
+
+		// The shipped list's group of "good" holds "fine"; the search is lowercased first.
+		Assert.Contains("fine", Assert.Single(Synonyms("good")).Synonyms);
+		Assert.Contains("good", Assert.Single(Synonyms("Fine")).Synonyms);
+		Assert.Empty(Synonyms("harbour"));
 	}
 }
