@@ -78,11 +78,14 @@ public class TransferBundleTests
 		ProjectJobTests.AddTextDocument(Start, master, "Field notes", "Notes of the day.");
 		ProjectJobTests.Codes(Start, master, "Place");
 
+		// As the merge page's bundle tab goes: the bundle's password hash on the action, the conflicts collected in a
+		// transactionless work unit (the bundle opened as a project), then the merge with the strategy the conflict window sets.
+		var bundle = new TransferBundleProject(path);
+		using var merge = new MergeBundleToProjectAction(Start.App, master, bundle) { BundlePasswordHash = bundle.PasswordInfo.PasswordHash };
 		// Entities are matched by id: the bundle's entities are new to the master, so they are added beside its own.
-		using var merge = new MergeBundleToProjectAction(Start.App, master, path) { MergeStrategy = ResolveType.Keep };
+		Assert.Empty(merge.GetProjectMergeConflicts(ModuleToolJobTests.AsyncUnit(Start)));
+		merge.MergeStrategy = ResolveType.Keep;
 		Assert.True(merge.IsValid());
-		// The bundle is opened as a project first, in a transactionless work unit, as collecting the merge conflicts does.
-		Assert.NotNull(merge.GetImportProjectSession());
 		Assert.NotNull(WorkUnit.ExecuteWork(new WorkUnit.ExecuteParameters(Start.App), wu => merge.Execute(wu)));
 
 		var project = master.Project;
