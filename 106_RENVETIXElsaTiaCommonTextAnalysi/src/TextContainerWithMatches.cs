@@ -6,11 +6,14 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis
     {
         #region Constructors
         /// <summary>
-        /// Without a range, the container covers the same range as its parent.
+        /// Without a range, the container covers the same range as the given container, beside it
+        /// in that container's parent as the search's containers are (inside it for a root), and
+        /// with its culture.
         /// </summary>
         public TextContainerWithMatches(ITextContainer parentContainer, IReadOnlyList<ITextMatch> matches)
-            : base(parentContainer, parentContainer.RangeInsideContainer)
+            : base(parentContainer.ParentContainer ?? parentContainer, parentContainer.RangeInsideContainer)
         {
+            CultureInfo = parentContainer.CultureInfo ?? CultureInfo;
             // Copies the matches so that later changes to the caller's list do not show up.
             MatchLocations = new List<ITextMatch>(matches);
         }

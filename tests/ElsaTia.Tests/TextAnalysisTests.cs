@@ -7,7 +7,10 @@ using RENVETIX.ElsaTia.Common.MachineLearning;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.TextAnalysis;
 using RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices;
+using RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 using RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices;
+using RENVETIX.ElsaTia.Common.TextAnalysis.SentimentServices;
+using Sentiment = RENVETIX.ElsaTia.Common.TextAnalysis.SentimentServices.Sentiment;
 using Xunit;
 
 namespace RENVETIX.ElsaTia.Tests;
@@ -94,6 +97,38 @@ public class TextAnalysisTests
 		Assert.Contains(term, container.Content);
 
 		Assert.False(Search(absentTerm).DocumentsAndMatches.TryGetValue(documentGuid, out var none) && none.Count > 0);
+	}
+
+	/// <summary>
+	/// Sentiments and entities of a text of four sentences, where the retrieval tool places them: the
+	/// container at its absolute range, a match at the container's start plus the match's range inside it.
+	/// </summary>
+	[Fact]
+	public void SentimentsAndEntitiesLandOnTheirOwnSentencesAndWords()
+	{
+		const string text = "The boats from Esbjerg came back late. Anna Larsen was glad about the catch. Prices in Hirtshals were bad this week. The crew of Peter Holm had a good day.";
+		var documentGuid = Guid.NewGuid();
+		var contents = new Dictionary<Guid, string> { [documentGuid] = text };
+		string At(Common.Range range) => text.Substring(range.Start, range.Length).Trim();
+		string Marked(ITextContainerWithMatches container, ITextMatch match) =>
+			At(Common.Range.StartLength(container.AbsoluteRange.Start + match.RangeInsideContainer.Start, match.RangeInsideContainer.Length));
+
+		var sentiments = SentimentAnalysisService.Execute(new SentimentAnalysisParameter(ContentExtent.Sentence, contents, new List<Sentiment> { Sentiment.Positive, Sentiment.Neutral, Sentiment.Negative }));
+		Assert.Equal(new[]
+			{
+				("The boats from Esbjerg came back late.", Sentiment.Neutral), ("Anna Larsen was glad about the catch.", Sentiment.Positive),
+				("Prices in Hirtshals were bad this week.", Sentiment.Negative), ("The crew of Peter Holm had a good day.", Sentiment.Positive),
+			},
+			sentiments.DocumentsAndMatches[documentGuid].Select(c => (At(c.AbsoluteRange), ((SentimentAnalysisTextMatch)Assert.Single(c.MatchLocations)).Sentiment)));
+		Assert.All(sentiments.DocumentsAndMatches[documentGuid], c => Assert.Equal(At(c.AbsoluteRange), Marked(c, c.MatchLocations[0])));
+
+		var entities = NamedEntityRecognitionService.Execute(new NamedEntityRecognitionParameter(ContentExtent.Sentence, contents, new List<Label> { Label.Miscellaneous }));
+		Assert.Equal(new[]
+			{
+				("The boats from Esbjerg came back late.", "Esbjerg"), ("Anna Larsen was glad about the catch.", "Anna Larsen"),
+				("Prices in Hirtshals were bad this week.", "Hirtshals"), ("The crew of Peter Holm had a good day.", "Peter Holm"),
+			},
+			entities.DocumentsAndMatches[documentGuid].Select(c => (At(c.AbsoluteRange), Marked(c, Assert.Single(c.MatchLocations)))));
 	}
 
 	[Theory]
