@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using RENVETIX.ElsaTia.Model.BusinessModel.Documents;
 using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
 using RENVETIX.ElsaTia.Model.BusinessModel.Projects;
 using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
@@ -76,6 +77,9 @@ public class TransferBundleTests
 		var path = CreateSampleBundle("Merge source");
 		var master = Start.Open(Start.CreateProject("Merge target"));
 		ProjectJobTests.AddTextDocument(Start, master, "Field notes", "Notes of the day.");
+		// The master holds D1 and has handed out D2: the bundle's D1 is taken, its D2 is free.
+		var draft = ProjectJobTests.AddTextDocument(Start, master, "Draft");
+		Start.Work(wu => new DeleteDocumentsAction(master, new[] { draft }).Execute(wu));
 		ProjectJobTests.Codes(Start, master, "Place");
 
 		// Entities are matched by id: the bundle's entities are new to the master, so they are added beside its own.
@@ -86,7 +90,8 @@ public class TransferBundleTests
 		Assert.NotNull(WorkUnit.ExecuteWork(new WorkUnit.ExecuteParameters(Start.App), wu => merge.Execute(wu)));
 
 		var project = master.Project;
-		Assert.Equal(new[] { "Field notes", "Interview 1", "Interview 2" }, project.Documents.Select(d => d.Name).OrderBy(n => n));
+		// A number in use is replaced by the next free one; a free number is kept.
+		Assert.Equal(new[] { ("Field notes", 1), ("Interview 1", 3), ("Interview 2", 2) }, project.Documents.Select(d => (d.Name, d.Number)).OrderBy(d => d.Name));
 		Assert.Equal(new[] { "Mood", "Place", "Weather" }, project.Tags.Select(t => t.Name).OrderBy(n => n));
 		var quotation = Assert.Single(ProjectJobTests.Items<Quotation>(project.Documents.Single(d => d.Name == "Interview 1").DefaultLayer().Quotations));
 		Assert.Equal(new[] { "Weather" }, project.Tags.Where(t => t.OutgoingQuotations.Contains(quotation)).Select(t => t.Name));

@@ -608,7 +608,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
 			// A number already in use, or an independent copy, gets the next free number;
 			// otherwise the import number is kept and the high-water mark raised so later
 			// auto-numbers stay above it.
-			if (makeIndepended || !DocumentNumberIsUsed(import))
+			if (makeIndepended || DocumentNumberIsUsed(import))
 				MasterProject.AutoNumberDocument(document);
 			else
 			{
