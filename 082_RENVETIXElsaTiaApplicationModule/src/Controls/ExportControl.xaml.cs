@@ -182,7 +182,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
                 return;
             }
 
-            CloseBackstage();
+            CloseBackstage(this, Session);
 
             bool exported = false;
             UiService.ExecuteWork(true, caption, caption, UiStrings.ExportControl__Collecting_Data_〳EnDash〵_Please_Wait〳Ellipsis〵.UiString(),
@@ -218,12 +218,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
         private IUiService UiService => Session.MainWindow.UiService;
 
         /// <summary>
-        /// Closes the backstage that holds this page (found in the logical, else the visual tree),
-        /// so that the export's progress shows; without one the main window is brought forward.
+        /// Closes the backstage that holds the page (found in the logical, else the visual tree),
+        /// so that the work's progress or window shows; without one the main window is brought forward.
         /// </summary>
-        private void CloseBackstage()
+        internal static void CloseBackstage(DependencyObject page, ProjectUiSession session)
         {
-            DependencyObject obj = this;
+            DependencyObject obj = page;
             while (obj != null && !(obj is Fluent.Backstage))
             {
                 obj = LogicalTreeHelper.GetParent(obj) ?? VisualTreeHelper.GetParent(obj);
@@ -234,7 +234,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
             }
             else
             {
-                Session.MainWindow.EnsureVisible();
+                session.MainWindow.EnsureVisible();
             }
         }
     }

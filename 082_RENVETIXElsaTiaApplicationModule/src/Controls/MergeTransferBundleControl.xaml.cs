@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media;
 using RENVETIX.ElsaTia.ApplicationModules.Common.Services;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
@@ -120,7 +119,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
                 return WorkUnit.WorkOutcome.Success;
             });
 
-            CloseBackstage();
+            ExportControl.CloseBackstage(this, Session);
             OpenMergeConflictControlService.Execute(Session, new OpenMergeConflictControlService.Parameters()
             {
                 Caption = caption,
@@ -134,26 +133,5 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
         }
 
         private IUiService UiService => Session.MainWindow.UiService;
-
-        /// <summary>
-        /// Closes the backstage that holds this page (found in the logical, else the visual tree),
-        /// so that the merge conflict window shows; without one the main window is brought forward.
-        /// </summary>
-        private void CloseBackstage()
-        {
-            DependencyObject obj = this;
-            while (obj != null && !(obj is Fluent.Backstage))
-            {
-                obj = LogicalTreeHelper.GetParent(obj) ?? VisualTreeHelper.GetParent(obj);
-            }
-            if (obj is Fluent.Backstage backstage)
-            {
-                backstage.IsOpen = false;
-            }
-            else
-            {
-                Session.MainWindow.EnsureVisible();
-            }
-        }
     }
 }
