@@ -200,5 +200,9 @@ public class ModuleToolJobTests
 		Assert.StartsWith("<!DOCTYPE html>", page);
 		Assert.Contains("createContextualFragment(config.embedSnippet)", page);
 		Assert.Contains("config.leadMessage", page);
+		// Every message type that the view's OnWebMessageReceived handles is forwarded.
+		foreach (var type in new[] { "\"citation-open\"", "\"code-references\"", "\"save-as-memo\"", "\"save-as-memo-all\"", "\"error\"" })
+			Assert.Contains(type, page);
+		Assert.Contains("window.chrome.webview.postMessage({ type: event.type, payload: event.detail })", page);
 	}
 }
