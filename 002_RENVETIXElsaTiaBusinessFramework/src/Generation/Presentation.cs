@@ -188,11 +188,16 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.Generation
                 // filled.
                 buffer.CurrentLength = bufferSize;
 
+                // A zero or negative duration signals the end of the stream; no sample is written.
+                if (sampleDuration <= Time.Zero)
+                {
+                    return sampleDuration;
+                }
+
                 using (MediaFoundation.Sample sample = MediaFoundation.Sample.Create())
                 {
                     sample.AddBuffer(buffer);
-                    // The sample is still written when the duration is zero, so the end-of-stream
-                    // call also reaches the sink writer with that zero duration.
+                    // Only a sample with a positive duration reaches the sink writer.
                     sample.SampleTime = time;
                     sample.SampleDuration = sampleDuration;
                     sink.WriteSample(stream.StreamId, sample);
