@@ -505,7 +505,7 @@ public sealed class CoreActionProcessor : AsyncActionProcessor
 
     public static Func<AsyncActionContext, Task> CrashTest(ActionRequest actionRequest)
     {
-        return async actionContext => { await Task.Run(() => ExceptionHandlingTest(actionRequest)); };
+        return async actionContext => { await Task.Run(() => ExceptionHandlingTest(actionRequest)(actionContext)); };
     }
 
     public static Func<AsyncActionContext, Task> TelemetryTrackEvent(ActionRequest actionRequest)
