@@ -131,7 +131,8 @@ public sealed class CodeUnitRangeMappingDestination:
             }
 
             int nextCodeUnitIndex = codeUnitIndex + 1;
-            CodeUnitIndexesToTextRangeBoundaries[nextCodeUnitIndex] = textRangeBoundary;
+            CodeUnitIndexesToTextRangeBoundaries[nextCodeUnitIndex] =
+                          new TextRangeBoundary { Preceding = textPosition, Subsequent = textPosition };
 
             if(Log.IsTraceEnabled && IsDetailedTraceEnabled)
             {
@@ -368,6 +369,8 @@ public sealed class CodeUnitRangeMappingDestination:
         }
 
         CodeUnitCount = LastCodeUnitIndex;
+
+        DidEndTableCellAfterLastParagraph = false;
     }
 
     /// <summary>
@@ -416,8 +419,8 @@ public sealed class CodeUnitRangeMappingDestination:
 
     void IDestination.EndTableCell(ITableCell cell)
     {
-        // Cleared again by EndParagraph, so it is true only when a table cell closed after the
-        // last paragraph.
+        // Cleared again by EndParagraph and EndListParagraph, so it is true only when a table cell
+        // closed after the last paragraph.
         DidEndTableCellAfterLastParagraph = true;
     }
 
