@@ -66,11 +66,12 @@ public class AttributedStringBuilder
     }
 
     /// <summary>
-    /// Adds the other string's substrings and tables as they are, without flushing pending text or
-    /// merging runs.
+    /// Adds the other string's substrings and tables as they are, after flushing pending text and
+    /// without merging runs.
     /// </summary>
     public void Append(AttributedString otherAttributedString)
     {
+        FlushIfNeeded();
         AttributedString.Substrings.AddRange(otherAttributedString.Substrings);
         AttributedString.TextTables.AddRange(otherAttributedString.TextTables);
     }
@@ -168,7 +169,10 @@ public class AttributedStringBuilder
             attributes = AttributedString.Substrings.Last().Attributes;
         }
 
-        attributedSubstringWithoutAttributes.Attributes.AddRange(attributes);
+        if(attributes is not null)
+        {
+            attributedSubstringWithoutAttributes.Attributes.AddRange(attributes);
+        }
         AttributedString.Substrings.Add(attributedSubstringWithoutAttributes);
     }
 
