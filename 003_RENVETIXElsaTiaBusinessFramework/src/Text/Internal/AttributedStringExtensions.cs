@@ -75,7 +75,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal
 
             // Overwrites any existing file. The method either returns true or throws, and never
             // returns false.
-            using (StreamWriter  writer = new StreamWriter(documentPath))
+            using (StreamWriter  writer = new StreamWriter(documentPath, false, System.Text.Encoding.Unicode))
             {
                 writer.Write(attributedString.ToXmlString());
 
@@ -314,7 +314,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal
             progress.Report(1);
 
             string?                        directory = Path.GetDirectoryName(documentPath);
-            FileStream                     stream    = File.OpenRead(documentPath);
+            using FileStream               stream    = File.OpenRead(documentPath);
             progress.Report(10);
             if (Log.IsTraceEnabled)
             {
@@ -347,7 +347,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal
                 progress.Report(value);
             }));
             // The stream must be rewound because the counting pass read it to the end. The stream
-            // is never disposed.
+            // is disposed when the method exits.
             stream.Seek(0, SeekOrigin.Begin);
 
             BinaryDocumentSource binaryDocumentSource = BinaryDocumentSource.FromStream(stream, new PathImageLoader(directory));
@@ -382,7 +382,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Internal
             Contract.RequiresNotEmpty(documentPath, nameof(documentPath));
 
             PathImageLoader                 pathImageLoader              = new PathImageLoader(Path.GetDirectoryName(documentPath));
-            BinaryDocumentSource            binaryDocumentSource         = BinaryDocumentSource.FromStream(new FileStream(documentPath, FileMode.Open, FileAccess.Read), pathImageLoader);
+            using FileStream                fileStream                   = new FileStream(documentPath, FileMode.Open, FileAccess.Read);
+            BinaryDocumentSource            binaryDocumentSource         = BinaryDocumentSource.FromStream(fileStream, pathImageLoader);
             CodeUnitRangeMappingDestination rangeMappingDestination      = new CodeUnitRangeMappingDestination();
             DocumentBuilder                 documentBuilder              = new DocumentBuilder(rangeMappingDestination, "Untitled");
 
