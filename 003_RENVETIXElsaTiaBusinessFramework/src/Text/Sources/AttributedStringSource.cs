@@ -74,9 +74,17 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources
         ProcessTextTableBlocksIfNeeded(OldTextTableBlocks, NewTextTableBlocks, documentBuilder);
 
         var hyperlink = substring.ExtractHyperlink();
-        // Only the change between having no link and having a link starts or ends one. If the next
-        // substring carries a different link while one is already active, the active link stays
-        // open.
+        // A change between having no link and having a link starts or ends one. If the next
+        // substring carries a different link while one is already active, the active link is
+        // ended and the new one started.
+        if (hyperlink != null && activeHyperlink != null && hyperlink != activeHyperlink)
+        {
+          if (Log.IsTraceEnabled) { Log.Trace($"EndHyperlink: '{activeHyperlink}'"); }
+
+          activeHyperlink = null;
+          documentBuilder.EndHyperlink();
+        }
+
         if (hyperlink != null && activeHyperlink == null)
         {
           if (Log.IsTraceEnabled) { Log.Trace($"StartHyperlink: '{hyperlink}'"); }
