@@ -126,7 +126,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Sources.Int
         /// </summary>
         private static int ParseRomanNumber(this string valueString)
         {
-            valueString = valueString.ToUpper();
+            valueString = valueString.ToUpperInvariant();
 
             int total = 0;
 
