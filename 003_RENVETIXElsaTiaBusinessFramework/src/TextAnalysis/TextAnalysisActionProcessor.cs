@@ -834,7 +834,7 @@ public sealed class TextAnalysisActionProcessor : AsyncActionProcessor
                                          .Cast<ITextContainer>()
                                          .ToList();
 
-            var textContainersB = request.TextContentsSetA
+            var textContainersB = request.TextContentsSetB
                                          .Select(documentContent => new TextContainer(new(documentContent.Guid), documentContent.Content))
                                          .Cast<ITextContainer>()
                                          .ToList();
