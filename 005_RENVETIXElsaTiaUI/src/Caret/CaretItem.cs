@@ -221,9 +221,8 @@ namespace RENVETIX.ElsaTia.UI.Caret
             // can cause data binding update notification to get lost
             EnsureAttachedToView();
 
-            // The flag is overwritten directly, so turning blinking off here does not stop a
-            // running clock.
-            IsBlinkEnabled = isBlinkingEnabled;
+            // Turning blinking off here also stops a running clock.
+            SetBlinking(isBlinkingEnabled);
 
             // A caret that turns visible must redraw even if its position is the same.
             bool forceInvalidateVisual = visible && !ShowCaret; 
