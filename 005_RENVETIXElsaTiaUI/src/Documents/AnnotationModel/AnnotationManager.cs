@@ -632,8 +632,9 @@ namespace RENVETIX.ElsaTia.UI.Documents.AnnotationModel
                     {
                         // Raised while holding the lock. Notices raised on the same thread
                         // re-enter it because Monitor locks are reentrant.
-                        CurrentEventCollector.RaiseEvents();
+                        var collector = CurrentEventCollector;
                         CurrentEventCollector = null;
+                        collector.RaiseEvents();
                     }
                 }
             }
