@@ -42,7 +42,7 @@ namespace RENVETIX.ElsaTia.UI.Documents.Association
 
     public class TextAssociationLocationIndicateParameters : AssociationLocationIndicateParameters
     {
-        public TextAssociationLocationHighlightMode HighlightMode { get; }
+        public TextAssociationLocationHighlightMode HighlightMode { get; set; }
     }
 
     public class DocumentAssociationInterpolationPoint
