@@ -65,7 +65,7 @@ namespace RENVETIX.ElsaTia.UI.Documents.BusinessLogic
 			{
 				
 				// super codes are not allowed
-				if (SuperTagNames.Contains(name.ToLower()))
+				if (SuperTagNames.Contains(name, StringComparer.CurrentCultureIgnoreCase))
 				{
 					errors.Add(new InvalidCodeNameError(name, InvalidCodeNameReason.SuperCode));
 				}
