@@ -34,8 +34,8 @@ public abstract partial class DocumentBusinessLogic : IDocumentMarginBusinessLog
         IEnumerable<RENVETIX.ElsaTia.UI.Documents.AnnotationModel.Annotation> documentAnnotations = this.DocumentViewerHost?.AnnotationManager?.SelectedAnnotationGroups?.SelectMany(g => g.Annotations).Where(a => a.Category.IsVisible);
         IEnumerable<SubAnnotation> subAnnotations = this.DocumentViewerHost?.AnnotationManager?.SelectedSubAnnotations;
         // A free text selection without any selected annotations still enables copying.
-        var selectionAnnotationGroup = this.DocumentViewerHost?.AnnotationManager.FreeSelection;
-        e.CanExecute = documentAnnotations.Any() || subAnnotations.Any() || selectionAnnotationGroup != null;
+        var selectionAnnotationGroup = this.DocumentViewerHost?.AnnotationManager?.FreeSelection;
+        e.CanExecute = (documentAnnotations?.Any() ?? false) || (subAnnotations?.Any() ?? false) || selectionAnnotationGroup != null;
     }
 
     public virtual void CopySelectionToClipboard_Execute(object sender, ObserverCommand.ExecuteEventArgs e)
