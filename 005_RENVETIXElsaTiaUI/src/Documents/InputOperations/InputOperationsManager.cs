@@ -430,7 +430,7 @@ namespace RENVETIX.ElsaTia.UI.Documents.InputOperations
         {
             var nextSelectionBounds = hasControl ? ctrlAction(InputManager.CaretLocation, selectionToBeExtended) : action(InputManager.CaretLocation, selectionToBeExtended);
             if (nextSelectionBounds != null)
-                SelectSession.UpdateCurrentBounds(nextSelectionBounds);
+                SelectSession?.UpdateCurrentBounds(nextSelectionBounds);
             else
                 CancelSelectSession();
 
