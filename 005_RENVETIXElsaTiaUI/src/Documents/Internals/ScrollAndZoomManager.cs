@@ -441,8 +441,8 @@ namespace RENVETIX.ElsaTia.UI.Documents.Internals
 
             // Viewport sizes in document units shrink or grow with the zoom. Existing offsets must
             // be re-coerced into the new valid range before listeners are told to refresh.
-            CoerceValue(VerticalOffsetProperty);
-            CoerceValue(HorizontalOffsetProperty);
+            SetVerticalOffset(VerticalOffset);
+            SetHorizontalOffset(HorizontalOffset);
             InvalidateScrollInfo();
         }
 
