@@ -74,12 +74,13 @@ namespace RENVETIX.ElsaTia.UI.Documents.Preview
 
         private void Quotation_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            // Only re-targets the location listener. Content is reloaded through
+            // Re-targets the location listener. Content is reloaded through
             // Location_PropertyChanged.
             if (e.PropertyName == nameof(Quotation.Location))
             {
                 var quotation = (Quotation)sender;
                 RegisterForLocationChanges(quotation.Location);
+                Location_PropertyChanged(sender, e);
             }
         }
 
