@@ -30,7 +30,9 @@ public static class ImageSourceExtensions
         encoder.Frames.Add(BitmapFrame.Create(source));
         encoder.Save(memoryStream);
         memoryStream.Flush();
+        memoryStream.Position = 0;
 
-        return new System.Drawing.Bitmap(memoryStream);
+        using System.Drawing.Bitmap decoded = new System.Drawing.Bitmap(memoryStream);
+        return new System.Drawing.Bitmap(decoded);
     }
 }
