@@ -202,9 +202,9 @@ public class PageLayout
         }
 
         // The margin takes whatever is left after the text and the gap, so shrinking the text
-        // through scaling widens the margin. This width is measured from the printable width and
-        // does not subtract the number column.
-        int marginAreaWidth = printableAreaWidth - documentWidth - numberMarginGap;
+        // through scaling widens the margin. This width is measured from the document area width,
+        // which already excludes the number column and its gap.
+        int marginAreaWidth = documentAreaWidth - documentWidth - numberMarginGap;
 
         PrintableAreaBounds = new Rectangle(
             new Point(printableAreaX, printableAreaY),
