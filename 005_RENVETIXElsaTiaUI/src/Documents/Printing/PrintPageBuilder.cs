@@ -195,13 +195,14 @@ namespace RENVETIX.ElsaTia.UI.Documents.Printing
       // Sub annotations
 
       Point subAnnotationAnchor = new(annotationBounds.Left + LayoutSettings.FullAnnotationLabelWidth + LayoutSettings.SubAnnotationMarginLeft, annotationBounds.Top);
+      Point itemLocation = group.GetLayoutItem(PageNumber).Bounds.Location;
       {
         int count = annotation.SubAnnotations.Count;
         for (int n = 0; n < count; n++)
         {
           // Stops once the next anchor falls outside the page's vertical range. Sub-annotations
           // not yet drawn stay unmarked, so a later page can still draw them.
-          if (!IsWithinMarginBounds(subAnnotationAnchor))
+          if (!IsWithinMarginBounds(new Point(subAnnotationAnchor.X + MarginBounds.X + itemLocation.X, subAnnotationAnchor.Y + MarginBounds.Y + itemLocation.Y)))
           {
             break;
           }
@@ -228,7 +229,7 @@ namespace RENVETIX.ElsaTia.UI.Documents.Printing
     protected abstract bool ExceedsPage(FullQuotationAnnotation annotation);
 
     /// <summary>
-    /// Checks only the vertical position. The point is in margin-translated coordinates but is
+    /// Checks only the vertical position. The point is in page coordinates and is
     /// compared with page bounds.
     /// </summary>
     private bool IsWithinMarginBounds(Point point)
