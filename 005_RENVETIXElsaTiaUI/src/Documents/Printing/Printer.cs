@@ -76,8 +76,8 @@ public class Printer : IDisposable
     {
         try
         {
-            // Merges against the queue's current user ticket, not the cached PrintTicket.
-            System.Printing.ValidationResult result = PrintQueue.MergeAndValidatePrintTicket(PrintQueue.UserPrintTicket, deltaTicket);
+            // Merges against the queue's current user ticket, or the cached PrintTicket when the queue has none.
+            System.Printing.ValidationResult result = PrintQueue.MergeAndValidatePrintTicket(PrintQueue.UserPrintTicket ?? PrintTicket, deltaTicket);
             // The cached ticket changes before the commit, so if Commit throws, the cache and the
             // queue can differ.
             PrintTicket = result.ValidatedPrintTicket;
