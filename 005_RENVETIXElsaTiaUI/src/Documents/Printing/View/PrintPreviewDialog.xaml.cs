@@ -220,11 +220,11 @@ namespace RENVETIX.ElsaTia.UI.Documents.Printing.View
         this.MinHeight = 560 * zoomFactor;
         this.MinWidth = 860 * zoomFactor;
       }
-      if (ActualHeight < MinHeight)
+      if ((IsLoaded ? ActualHeight : Height) < MinHeight)
       {
         Height = MinHeight;
       }
-      if (ActualWidth < MinWidth)
+      if ((IsLoaded ? ActualWidth : Width) < MinWidth)
       {
         Width = MinWidth;
       }
