@@ -808,7 +808,7 @@ namespace RENVETIX.ElsaTia.UI.DragAndDrop
                     var targetQuotation = action.TargetEntity as Quotation; // is null if target is CodeDoc
                     // 2. Can the quotation be merged with other quotations?
                     var mergeQuotations = action.SourceEntities.OfType<Quotation>()
-                        .Where(q => q.Document == targetQuotation.Document);
+                        .Where(q => targetQuotation != null && q.Document == targetQuotation.Document);
 
                     if (mergeQuotations.Any())
                     {
@@ -1010,6 +1010,7 @@ namespace RENVETIX.ElsaTia.UI.DragAndDrop
 
                 var action = actions.Single().Key;
                 var errors = actions.Single();
+                var parentAction = errors.First().Item1;
 
                 var variables = errors.Select(err => err.Item3.Variable).Distinct().ToArray();
                 var targets = errors.Select(err => ((LinkRuleValidationError)err.Item3).TargetItem).Distinct().ToArray();
@@ -1071,7 +1072,7 @@ namespace RENVETIX.ElsaTia.UI.DragAndDrop
 
                         // The prompted action runs together with the actions that were already
                         // valid. Other actions waiting for input are left out.
-                        ActionsCollection.Execute(uiService, act => act == action || ValidActions.Contains(act));
+                        ActionsCollection.Execute(uiService, act => act == parentAction || ValidActions.Contains(act));
                     };
                 }
 
