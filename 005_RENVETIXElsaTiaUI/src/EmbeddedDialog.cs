@@ -103,7 +103,7 @@ public class EmbeddedDialog : EmbeddedDialogBase
 
     private void ChildButton_Click(object sender, RoutedEventArgs e)
     {
-        var button = sender as Button;
+        var button = e.OriginalSource as Button;
 
         if (e.Handled || null == button)
         {
