@@ -180,8 +180,9 @@ namespace RENVETIX.ElsaTia.UI
                 return;
             }
 
-            self.SetValue(property, property.GetMetadata(self.GetType()).DefaultValue);
-            self.ClearValue(property);
+            var binding_base = binding_expression.ParentBindingBase;
+            BindingOperations.ClearBinding(self, property);
+            BindingOperations.SetBinding(self, property, binding_base);
         }
 
         public static void SetIcon(this System.Windows.Controls.MenuItem self, ImageSource icon)
