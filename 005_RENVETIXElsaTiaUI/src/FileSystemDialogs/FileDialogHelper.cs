@@ -85,6 +85,7 @@ namespace RENVETIX.ElsaTia.UI.FileSystemDialogs
             }
             catch (Exception ex)
             {
+                result = false;
                 HandleIOError(uiService, ex, "Selecting a directory cased a problem. Please try again", "Access Error");
             }
 
@@ -109,10 +110,11 @@ namespace RENVETIX.ElsaTia.UI.FileSystemDialogs
             {                
                 result = uiService is not null
                     ? uiService.ShowNativeDialog(owner => dialog.BrowseFile(null), false)
-                    : dialog.BrowseFolder(IntPtr.Zero);
+                    : dialog.BrowseFile(null);
             }
             catch (Exception ex)
             {
+                result = false;
                 HandleIOError(uiService, ex, "Selecting a directory cased a problem. Please try again", "Access Error");
             }
 
@@ -147,6 +149,7 @@ namespace RENVETIX.ElsaTia.UI.FileSystemDialogs
             }
             catch (Exception ex)
             {
+                result = false;
                 HandleIOError(uiService, ex, "Selecting a directory cased a problem. Please try again", "Access Error");
             }
 
@@ -172,6 +175,12 @@ namespace RENVETIX.ElsaTia.UI.FileSystemDialogs
                 DialogTitle = (UiString)title,
                 AccessType = AccessType.Read
             };
+
+            if (uiService is null)
+            {
+                MessageBox.Show(message, title, MessageBoxButton.OK, MessageBoxImage.Error);
+                return;
+            }
 
             if (uiService.HandleIOExceptions(ex, info))
                 return;
