@@ -12,7 +12,7 @@ namespace RENVETIX.ElsaTia.UI.FileSystemDialogs
         {
         }
 
-        protected override ModeX Mode => ModeX.Open;
+        protected override ModeX Mode => ModeX.Save;
 
         internal override IFileDialog BuildDialogInterface()
         {
