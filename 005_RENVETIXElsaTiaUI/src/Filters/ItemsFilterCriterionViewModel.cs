@@ -173,9 +173,14 @@ namespace RENVETIX.ElsaTia.UI.Filters
 		}
 		private void FilterSetOperationChanged(Model.Filters.FilterSetOperation oldValue, Model.Filters.FilterSetOperation newValue)
 		{ 
-			// First throws when Options holds no entry for the new operation. That can happen when
-			// HasFilterOptions is false, because Options then holds a single entry.
-			SelectedOption = Options?.First(opt => opt.Option == newValue);
+			// Options may hold no entry for the new operation. That can happen when
+			// HasFilterOptions is false, because Options then holds a single entry; the options are
+			// then rebuilt for the new operation.
+			var option = Options?.FirstOrDefault(opt => opt.Option == newValue);
+			if (option is null && Options is not null)
+				GenerateText();
+			else
+				SelectedOption = option;
 			RequestRefresh();
 		}
 
