@@ -115,7 +115,7 @@ namespace RENVETIX.ElsaTia.UI.Internals
 			}
 			// A requested default whose button is not shown for the chosen set falls back to Yes
 			// or OK, so there is always a visible default button.
-			if ((DefaultButton == null) || !DefaultButton.IsVisible)
+			if ((DefaultButton == null) || (DefaultButton.Visibility != Visibility.Visible))
 			{
 				switch (buttons)
 				{
