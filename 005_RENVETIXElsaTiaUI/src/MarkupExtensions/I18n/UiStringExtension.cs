@@ -74,7 +74,14 @@ namespace RENVETIX.ElsaTia.UI.MarkupExtensions.I18n
             if (resourceManager == null)            
                 return defaultText;
 
-            return resourceManager.GetString(key) ?? defaultText;
+            try
+            {
+                return resourceManager.GetString(key) ?? defaultText;
+            }
+            catch (MissingManifestResourceException)
+            {
+                return defaultText;
+            }
         }
 
         /// <summary>
