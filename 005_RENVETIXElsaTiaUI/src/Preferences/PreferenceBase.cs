@@ -273,7 +273,8 @@ public abstract class PreferenceBase : DependencyObject, INotifyPropertyChanged
             newBinding.Path = existingBinding.Path;
             if (existingBinding.RelativeSource is not null)
                 newBinding.RelativeSource = existingBinding.RelativeSource;
-            newBinding.Source = existingBinding.Source;
+            if (existingBinding.Source is not null)
+                newBinding.Source = existingBinding.Source;
             newBinding.UpdateSourceExceptionFilter = existingBinding.UpdateSourceExceptionFilter;
             newBinding.UpdateSourceTrigger = existingBinding.UpdateSourceTrigger;
             newBinding.ValidatesOnDataErrors = existingBinding.ValidatesOnDataErrors;
