@@ -53,7 +53,19 @@ public class RelayCommand: DependencyObject, ICommand
     private static void CommandChanged( DependencyObject d, DependencyPropertyChangedEventArgs e )
     {
         RelayCommand command = (RelayCommand)d;
+        command.innerCanExecuteChanged ??= command.InnerCanExecuteChanged;
+        if ( e.OldValue is ICommand oldCommand )
+            oldCommand.CanExecuteChanged -= command.innerCanExecuteChanged;
+        if ( e.NewValue is ICommand newCommand )
+            newCommand.CanExecuteChanged += command.innerCanExecuteChanged;
         command.CanExecuteChanged?.Invoke( command, EventArgs.Empty );
+    }
+
+    private EventHandler innerCanExecuteChanged;
+
+    private void InnerCanExecuteChanged( object sender, EventArgs e )
+    {
+        CanExecuteChanged?.Invoke( this, EventArgs.Empty );
     }
 
     public event EventHandler CanExecuteChanged;
