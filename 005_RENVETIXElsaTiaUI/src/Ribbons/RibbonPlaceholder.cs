@@ -119,8 +119,7 @@ namespace RENVETIX.ElsaTia.UI.Ribbons {
 		}
 
 		/// <summary>
-		/// Copies the placeholder values; SetDataContext is not among them, so a copy keeps the
-		/// default true.
+		/// Copies the placeholder values, including SetDataContext.
 		/// </summary>
 		protected void CopyFrom(RibbonPlaceholder source) {
 			Contract.RequiresNotNull(source, "source");
@@ -131,6 +130,7 @@ namespace RENVETIX.ElsaTia.UI.Ribbons {
 			NamePrefix = source.NamePrefix;
 			ResourceName = source.ResourceName;
 			ToolTip = source.ToolTip;
+			SetDataContext = source.SetDataContext;
 			ActualName = source.ActualName;
 		}
 	}
