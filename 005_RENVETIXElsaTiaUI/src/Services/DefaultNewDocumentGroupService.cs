@@ -12,7 +12,7 @@ namespace RENVETIX.ElsaTia.UI.Services;
 /// </summary>
 internal abstract class DefaultNewDocumentGroupService : ServiceBase<DefaultNewDocumentGroupService.Parameters, DocumentGroup>
 {
-    protected ProjectUiSession Session { get; }
+    protected ProjectUiSession Session { get; set; }
 
     /// <summary>
     /// UiService is required; Name is optional and may be null.
