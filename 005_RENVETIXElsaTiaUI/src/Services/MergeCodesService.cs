@@ -26,8 +26,7 @@ namespace RENVETIX.ElsaTia.UI.Services
         }
 
         /// <summary>
-        /// The UI service defaults to null, but the Parameters constructor requires it, so a call
-        /// without one fails there.
+        /// Without a UI service, the one of the session's main window is used.
         /// </summary>
         public static ServiceResult<MergeCodesService, bool> Execute(ProjectUiSession session,
             List<Tag> tags,
@@ -35,7 +34,7 @@ namespace RENVETIX.ElsaTia.UI.Services
         {
             Contract.RequiresNotNull(tags, nameof(tags));
 
-            var param = new MergeCodesService.Parameters(tags, uiService);
+            var param = new MergeCodesService.Parameters(tags, uiService ?? session.MainWindow.UiService);
 
             return session.ExecuteService<MergeCodesService, Parameters, bool>(param);
         }
