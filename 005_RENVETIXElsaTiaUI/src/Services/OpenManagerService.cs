@@ -113,7 +113,7 @@ public abstract class OpenManagerService : ServiceBase<OpenManagerService.Parame
 
         // If Entities is null, the manager only opens. ShowSelection runs only for a reused
         // window, because a new one has just been filled with these entities.
-        if (parameters.Entities != null)
+        if (item != null && parameters.Entities != null)
         {
             ShowEntities(item, parameters.Entities);
             startupTimer.Completed(nameof(OpenManagerService), nameof(InternalExecute), "ShowEntities");
@@ -124,7 +124,7 @@ public abstract class OpenManagerService : ServiceBase<OpenManagerService.Parame
             }
         }
 
-        (startupTimer as TelemetryStartupTimer)?.SetManagerName(item.Content?.GetType()?.Name);
+        (startupTimer as TelemetryStartupTimer)?.SetManagerName(item?.Content?.GetType()?.Name);
 
         // Each callback is queued at a different dispatcher priority. The time it runs marks when
         // the UI thread got through that stage after opening, e.g. Render runs before Loaded, and
@@ -346,7 +346,7 @@ public abstract class OpenManagerService : ServiceBase<OpenManagerService.Parame
         });
         startupTimer.Completed(nameof(OpenDocumentService), nameof(OpenNewManager), "AddItem");
 
-        // Null is passed on to the caller, and InternalExecute dereferences it.
+        // Null is passed on to the caller, and InternalExecute then shows no entities.
         if (manager != null)
         {
             manager.MakeActive();
