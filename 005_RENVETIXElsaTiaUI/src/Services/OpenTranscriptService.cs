@@ -140,9 +140,9 @@ namespace RENVETIX.ElsaTia.UI.Services
             Session.Dispatcher.InvokeAsync(new Action(() =>
             {
                 if (focusToTranscript)
-                    transcriptPrimaryItem.MakeActive();
+                    transcriptPrimaryItem?.MakeActive();
                 else
-                    multimediaPrimaryItem.MakeActive();
+                    multimediaPrimaryItem?.MakeActive();
 
                 var navSrv = TranscriptNavigationService.Execute(Session);
 
