@@ -134,19 +134,20 @@ public class PrinterService : ServiceBase<PrinterService.Parameters>
                 CurrentPrinter.UpdatePrintTicket(requestResult.PrintTicket);
 
                 // CreatePrinter returns an existing entry with this name when there is one. In
-                // that case this removes the entry that became CurrentPrinter from the list, and
-                // it stays current without being listed.
-                if (printDialogPrinter != null)
+                // that case the entry that became CurrentPrinter stays listed.
+                if (printDialogPrinter != null && printDialogPrinter != CurrentPrinter)
                 {
                     InternalPrinters.Remove(printDialogPrinter);
                 }
             }
             catch (Exception)
             {
-                // On failure, the previous printer and its ticket are restored. This dereferences
-                // CurrentPrinter, so it expects one to have been set before.
+                // On failure, the previous printer and its ticket are restored. Without a previous
+                // printer, no print is requested.
                 CurrentPrinter = printer;
-                requestResult = new PrinterRequestResult(printResult ?? false, CurrentPrinter.PrintQueue, CurrentPrinter.PrintTicket, dialog.PageRangeSelection, dialog.PageRange);
+                requestResult = CurrentPrinter != null
+                    ? new PrinterRequestResult(printResult ?? false, CurrentPrinter.PrintQueue, CurrentPrinter.PrintTicket, dialog.PageRangeSelection, dialog.PageRange)
+                    : new PrinterRequestResult(false, dialog.PrintQueue, dialog.PrintTicket, dialog.PageRangeSelection, dialog.PageRange);
             }
         }
 
