@@ -45,7 +45,7 @@ namespace RENVETIX.ElsaTia.UI.Services
 
         /// <summary>
         /// Joins the extensions of all primary formats. If no primary format has any extension, the
-        /// buffer is empty and removing the last character throws.
+        /// buffer is empty and no last character is removed.
         /// </summary>
         private string GetMainFilter()
         {
@@ -56,7 +56,8 @@ namespace RENVETIX.ElsaTia.UI.Services
                 // would throw.
                 sb.AppendFormat(item.GetExtensions());
             }
-            sb.Remove(sb.Length - 1, 1);
+            if (sb.Length > 0)
+                sb.Remove(sb.Length - 1, 1);
             string exts = sb.ToString();
             return string.Format("{0} ({1})|{1}".NlsNeutral(), UiStrings.ProjectImportFormat_QueryProjectImportFormatServiceResult__All_Project_Files, exts);
         }
