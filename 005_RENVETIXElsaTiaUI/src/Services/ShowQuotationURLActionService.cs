@@ -243,8 +243,10 @@ internal class ShowQuotationURLActionService : DefaultQuotationURLActionService
             viewer.AllowDocumentViewerToTakeFocus = savedFlag;
         }
 
-        // This message is returned even after the document opened, so opening the document instead
-        // of the quotation or location is still reported to the user as an error.
+        // A link that names only the document is fully served here; otherwise opening the document
+        // instead of the quotation or location is still reported to the user as an error.
+        if (QuotationId == Guid.Empty && TextRange == Range.Empty)
+            return UiString.Empty;
         return UiStrings.ShowQuotationURLActionService__The_quotation_could_not_be_found〳Period〵.UiString();
     }
 
