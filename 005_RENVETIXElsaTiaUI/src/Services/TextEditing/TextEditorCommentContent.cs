@@ -21,6 +21,11 @@ namespace RENVETIX.ElsaTia.UI.Services.TextEditing
         private readonly ChangeTracker CurrentChangeTracker;
 
         /// <summary>
+        /// Removes the handlers added by <see cref="RegisterDeleteEvents"/>.
+        /// </summary>
+        private Action RemoveDeleteEvents;
+
+        /// <summary>
         /// The entity the comment is associated with.
         /// </summary>
         public Entity Entity
@@ -142,6 +147,8 @@ namespace RENVETIX.ElsaTia.UI.Services.TextEditing
             base.Dispose(disposing);
             // The tracker removes its handlers itself; it runs after base disposal.
             CurrentChangeTracker?.Dispose();
+            RemoveDeleteEvents?.Invoke();
+            RemoveDeleteEvents = null;
         }
 
         /// <summary>
@@ -150,31 +157,37 @@ namespace RENVETIX.ElsaTia.UI.Services.TextEditing
         /// </summary>
         public override void RegisterDeleteEvents()
         {
-            // These handlers are never removed in the code shown, so the content stays reachable
-            // from the entity and the project collections.
+            // These handlers are removed when the content is disposed.
             Entity.PropertyChanged += Entity_PropertyChanged;
+            RemoveDeleteEvents += () => { Entity.PropertyChanged -= Entity_PropertyChanged; };
             var project = Session.Project;
             switch (Entity.EntityType)
             {
                 case EntityType.Document:
                     project.Documents.CollectionChanged += ModelsCollection_CollectionChanged;
+                    RemoveDeleteEvents += () => { project.Documents.CollectionChanged -= ModelsCollection_CollectionChanged; };
                     break;
                 case EntityType.Memo:
                     project.Memos.CollectionChanged += ModelsCollection_CollectionChanged;
+                    RemoveDeleteEvents += () => { project.Memos.CollectionChanged -= ModelsCollection_CollectionChanged; };
                     break;
                 case EntityType.Tag:
                     project.Tags.CollectionChanged += ModelsCollection_CollectionChanged;
+                    RemoveDeleteEvents += () => { project.Tags.CollectionChanged -= ModelsCollection_CollectionChanged; };
                     break;
                 case EntityType.NetworkView:
                     project.NetworkViews.CollectionChanged += ModelsCollection_CollectionChanged;
+                    RemoveDeleteEvents += () => { project.NetworkViews.CollectionChanged -= ModelsCollection_CollectionChanged; };
                     break;
                 case EntityType.Family:
                     // Family entities listen to the Documents collection, not to a collection of
                     // their own.
                     project.Documents.CollectionChanged += ModelsCollection_CollectionChanged;
+                    RemoveDeleteEvents += () => { project.Documents.CollectionChanged -= ModelsCollection_CollectionChanged; };
                     break;
                 case EntityType.Link:
                     project.Links.CollectionChanged += ModelsCollection_CollectionChanged;
+                    RemoveDeleteEvents += () => { project.Links.CollectionChanged -= ModelsCollection_CollectionChanged; };
                     break;
                 case EntityType.Quotation:
                     var quotation = Entity as Quotation;
@@ -185,6 +198,7 @@ namespace RENVETIX.ElsaTia.UI.Services.TextEditing
                     if (layer != null)
                     {
                         layer.Quotations.CollectionChanged += ModelsCollection_CollectionChanged;
+                        RemoveDeleteEvents += () => { layer.Quotations.CollectionChanged -= ModelsCollection_CollectionChanged; };
                     }
                     break;
                 case EntityType.Object:
@@ -200,15 +214,19 @@ namespace RENVETIX.ElsaTia.UI.Services.TextEditing
                         {
                             case EntityType.Document:
                                 project.DocumentGroups.CollectionChanged += ModelsCollection_CollectionChanged;
+                                RemoveDeleteEvents += () => { project.DocumentGroups.CollectionChanged -= ModelsCollection_CollectionChanged; };
                                 break;
                             case EntityType.Memo:
                                 project.MemoGroups.CollectionChanged += ModelsCollection_CollectionChanged;
+                                RemoveDeleteEvents += () => { project.MemoGroups.CollectionChanged -= ModelsCollection_CollectionChanged; };
                                 break;
                             case EntityType.Tag:
                                 project.TagGroups.CollectionChanged += ModelsCollection_CollectionChanged;
+                                RemoveDeleteEvents += () => { project.TagGroups.CollectionChanged -= ModelsCollection_CollectionChanged; };
                                 break;
                             case EntityType.NetworkView:
                                 project.NetworkViewGroups.CollectionChanged += ModelsCollection_CollectionChanged;
+                                RemoveDeleteEvents += () => { project.NetworkViewGroups.CollectionChanged -= ModelsCollection_CollectionChanged; };
                                 break;
                         }
                     }
