@@ -82,12 +82,16 @@ namespace RENVETIX.ElsaTia.UI.Services.TextEditing {
         } // IsAffectedByUndoOrRedoOverride
 
         protected override void Dispose(bool disposing) {
+            if (RegisteredMemos != null) RegisteredMemos.CollectionChanged -= Memos_CollectionChanged;
             base.Dispose(disposing);
             CurrentChangeTracker?.Dispose();
         } // Dispose
 
+        private INotifyCollectionChanged RegisteredMemos;
+
         public override void RegisterDeleteEvents() {
-            Session.Project.Memos.CollectionChanged += Memos_CollectionChanged;
+            RegisteredMemos = Session.Project.Memos;
+            RegisteredMemos.CollectionChanged += Memos_CollectionChanged;
         } // RegisterDeleteEvents
 
         private void Memos_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e) {
