@@ -446,7 +446,9 @@ namespace RENVETIX.ElsaTia.UI
             public SortDirection Sort(ItemsControl owner, DependencyObject column)
             {
                 Contract.RequiresNotNull(owner, "owner");
-                return Sort(owner, column, CollectionViewSource.GetDefaultView(owner.ItemsSource));
+                ICollectionView collectionView = CollectionViewSource.GetDefaultView(owner.ItemsSource);
+                if (collectionView == null) return SortDirection.None;
+                return Sort(owner, column, collectionView);
             }
 
             /// <summary>
