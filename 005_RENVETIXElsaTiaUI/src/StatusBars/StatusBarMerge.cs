@@ -314,7 +314,7 @@ namespace RENVETIX.ElsaTia.UI.StatusBars
                 }
                 return (int)(item.GetValue(InternalMergeIndexProperty) ?? 0);
             }).ToArray();
-            foreach (object item in itemsToMove)
+            foreach (object item in sortedCol.Where(itemsToMove.Contains))
             {
                 MergeSortedItem(target, item, sortedCol);
             }
