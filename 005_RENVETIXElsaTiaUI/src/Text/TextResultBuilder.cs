@@ -59,14 +59,13 @@ namespace RENVETIX.ElsaTia.UI.Text {
         public void BuildLocationContext(LocationContext context) {
             Contract.RequiresNotNull(context, "context");
 
-            InitializeHighlights(context);
-
             Common.Range textRange, currentHighlightRange, startEnv, endEnv;
             Run run;
 
             // A location that cannot be resolved replaces the whole preview with a message.
-            // Highlights are already initialised at this point.
+            // Highlights are initialised inside the same guard.
             try {
+                InitializeHighlights(context);
                 textRange = Source.ToRange(context.Location);
             }
             catch (InvalidRunIdException) {
@@ -99,10 +98,12 @@ namespace RENVETIX.ElsaTia.UI.Text {
             foreach (var highlight in Highlights) {
                 // A highlight that starts at or before the unwritten position is written with no
                 // plain gap before it. Highlights are sorted, so this only happens at the quote's
-                // start.
+                // start or when highlights overlap; only the part not yet written is added.
                 if (highlight.Start <= currentHighlightRange.Start) {
-                    AddRun(highlight, HighlightBrush);
-                    currentHighlightRange = Common.Range.StartEnd(highlight.End + 1, currentHighlightRange.End);
+                    if (highlight.End >= currentHighlightRange.Start) {
+                        AddRun(Common.Range.StartEnd(currentHighlightRange.Start, highlight.End), HighlightBrush);
+                        currentHighlightRange = Common.Range.StartEnd(highlight.End + 1, currentHighlightRange.End);
+                    }
                     continue;
                 }
                 var text = Common.Range.StartEnd(currentHighlightRange.Start, highlight.Start - 1);
@@ -271,10 +272,10 @@ namespace RENVETIX.ElsaTia.UI.Text {
                 var previous = current;
                 var j = i + 1;
                 for (var k = j; k < hits.Count; k++) {
-                    previous = hits[k];
-                    if (current.End != previous.Start) {
+                    if (previous.End != hits[k].Start) {
                         break;
                     }
+                    previous = hits[k];
                     // Moving i forward makes the outer loop skip ranges already absorbed.
                     i = k; //skip ok
                 }
@@ -325,7 +326,7 @@ namespace RENVETIX.ElsaTia.UI.Text {
             /// <summary>
             /// Null when the first block is not a Paragraph or the document is empty.
             /// </summary>
-            public override TextPointer ContentEnd { get { return (TextBox.Document.Blocks.FirstOrDefault() as Paragraph)?.Inlines.LastInline.ContentEnd; } }
+            public override TextPointer ContentEnd { get { return (TextBox.Document.Blocks.FirstOrDefault() as Paragraph)?.Inlines.LastInline?.ContentEnd; } }
 
             public override void AddRun(Run run) {
                 // Every run goes into the first paragraph, which is created on first use.
