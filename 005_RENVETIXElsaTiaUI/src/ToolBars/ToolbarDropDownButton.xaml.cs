@@ -96,10 +96,10 @@ namespace RENVETIX.ElsaTia.UI.ToolBars
             var binding = new Binding("Menu.IsOpen") { Source = this };
             SetBinding(ToggleButton.IsCheckedProperty, binding);
 
-            // One-way to source so IsMenuOpen reflects the menu without pushing a value back into
+            // One-way so IsMenuOpen reflects the menu without pushing a value back into
             // it.
             SetBinding(IsMenuOpenProperty,
-                new Binding("Menu.IsOpen") { Source = this, Mode = BindingMode.OneWayToSource });
+                new Binding("Menu.IsOpen") { Source = this, Mode = BindingMode.OneWay });
 
             // The context menu is not in the button's visual tree, so it does not inherit the
             // DataContext; it is copied here and when the menu changes.
