@@ -27,7 +27,7 @@ namespace RENVETIX.ElsaTia.UI.ViewModels
                                                                                                new PropertyMetadata(null, SourceChanged));
         /// <summary>
         /// Lock handed to WPF by CreateView so bound views can read the list under the same lock;
-        /// distinct from SyncRoot, which guards the changes made in SourceCollectionChanged.
+        /// when no SyncRoot is supplied, it also guards the changes made in SourceCollectionChanged.
         /// </summary>
         protected readonly object SyncLock = new object();
 
@@ -141,17 +141,23 @@ namespace RENVETIX.ElsaTia.UI.ViewModels
             NotifyCollectionChangedEventArgs?    args;
             NotifyCollectionChangedEventHandler? changed;
 
-            // Without a SyncRoot each call locks a fresh object, so the changes are not
-            // serialized.
-            lock (SyncRoot ?? new object())
+            TModel[]? resetModels = null;
+            // Every new model needs a view model, so each Add costs one dispatcher round trip per
+            // item; these are made before the lock is taken.
+            List<TViewModel>? createdItems = null;
+            if (e.Action == NotifyCollectionChangedAction.Add && e.NewItems != null)
+            {
+                createdItems = e.NewItems.Cast<TModel>().Select(ThreadSafeViewModelFactory).ToList();
+            }
+
+            // Without a SyncRoot, SyncLock serializes the changes.
+            lock (SyncRoot ?? SyncLock)
             {
                 switch (e.Action)
                 {
                 case NotifyCollectionChangedAction.Add:
                     Contract.RequiresNotNull(e.NewItems, nameof(e.NewItems));
-                    // Every new model needs a view model, so each Add costs one dispatcher round
-                    // trip per item.
-                    var addedItems = e.NewItems.Cast<TModel>().Select(ThreadSafeViewModelFactory).ToList();
+                    var addedItems = createdItems!;
                     // A negative NewStartingIndex means no position was given, so the items are
                     // appended.
                     if (e.NewStartingIndex >= 0)
@@ -248,20 +254,25 @@ namespace RENVETIX.ElsaTia.UI.ViewModels
 
                 case NotifyCollectionChangedAction.Reset:
                 default:
-                    // The snapshot is taken under the lock, but the rebuild is queued to the UI
-                    // thread and runs later, after this lock is released.
-                    var items = source?.OfType<TModel>().ToArray() ?? Array.Empty<TModel>();
-                    // Returns early so that no Reset is raised here; ResetContents raises it once
-                    // the rebuild is done.
-                    Dispatcher.InvokeAsync(() => ResetContents(items));
-                    return;
+                    // The snapshot is taken under the lock; the rebuild runs on the UI thread once
+                    // this lock is released, before this method returns.
+                    resetModels = source?.OfType<TModel>().ToArray() ?? Array.Empty<TModel>();
+                    // No Reset is raised here; ResetContents raises it once the rebuild is done.
+                    args = null;
+                    break;
                 }
                 // Handlers run inside the lock, on the thread that raised the source event.
                 changed = CollectionChanged;
-                if (changed != null)
+                if (changed != null && args != null)
                 {
                     changed(this, args);
                 }
+            }
+
+            if (resetModels != null)
+            {
+                TModel[] models = resetModels;
+                Dispatcher.Invoke(() => ResetContents(models));
             }
         }
 
@@ -269,7 +280,7 @@ namespace RENVETIX.ElsaTia.UI.ViewModels
         {
             // Throws if not on the dispatcher thread; only the dispatcher should call this method.
             Dispatcher.VerifyAccess();
-            lock (SyncRoot ?? new object())
+            lock (SyncRoot ?? SyncLock)
             {
                 // the models we were given represent the new set of contents
                 Contents.Clear();
@@ -414,7 +425,7 @@ namespace RENVETIX.ElsaTia.UI.ViewModels
             // Synchronization is enabled once per instance, the first time WPF asks for a view.
             if (!IsCollectionSynchronizationEnabled)
             {
-                BindingOperations.EnableCollectionSynchronization(this, SyncLock);
+                BindingOperations.EnableCollectionSynchronization(this, SyncRoot ?? SyncLock);
                 IsCollectionSynchronizationEnabled = true;
             }
             return new SafeListCollectionView(this);
