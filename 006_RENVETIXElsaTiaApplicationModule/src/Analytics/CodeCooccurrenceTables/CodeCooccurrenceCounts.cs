@@ -47,6 +47,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.CodeCooccurrenc
         {
             // Starting at zero means an empty table reports a maximum of 0.
             MaxDataValue = 0;
+            this.ColumnTotals.Clear();
             foreach (KeyValuePair<Entity, Dictionary<Entity, CooccurrenceValueViewModel>> keyValuePair in Data)
             {
                 Int32 rowTotal = 0;
