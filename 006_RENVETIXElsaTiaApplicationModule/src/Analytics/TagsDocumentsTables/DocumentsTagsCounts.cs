@@ -139,9 +139,8 @@ public class DocumentsTagsCounts
         foreach (KeyValuePair<Entity, Dictionary<Entity, Count>> datum in Data)
         {
             Entity key = datum.Key;
-            // The indexer on the inner map throws KeyNotFoundException if some document has no
-            // cell for this tag.
-            if (Data.ContainsKey(key) && Data[key][tagOrGroup].Value > 0)
+            // Documents with no cell for this tag are skipped.
+            if (Data.ContainsKey(key) && Data[key].TryGetValue(tagOrGroup, out Count cell) && cell.Value > 0)
             {
                 set.UnionWith(GetQuotations(key, tagOrGroup));
             }
@@ -251,11 +250,12 @@ public class DocumentsTagsCounts
         {
             foreach (Entity key4 in Data[key3].Keys)
             {
-                // Overwrites each cell's normalized value; document, tag and table totals keep
-                // their earlier sums until CalculateTotals runs again.
+                // Overwrites each cell's normalized value; totals are recalculated below.
                 Data[key3][key4].Normalize(NormalizationWeights[key3]);
             }
         }
+
+        CalculateTotals();
     }
 
     /// <summary>
