@@ -691,10 +691,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTa
                 return;
             }
 
-            // A totals row is assumed when the row count differs from codes plus code groups. Code
-            // folders are not counted here, so a table that has code folder rows is also treated
-            // as having a totals row, and its last row is updated as totals.
-            var hasTotals = (CalculationParameters.Tags.Count + CalculationParameters.TagGroups.Count != table.Rows.Count);
+            // A totals row is assumed when the row count differs from codes plus code groups plus
+            // code folders, and its last row is updated as totals.
+            var hasTotals = (CalculationParameters.Tags.Count + CalculationParameters.TagGroups.Count + CalculationParameters.TagFolders.Count() != table.Rows.Count);
             // When totals are present, the last row is excluded here and refreshed separately
             // through UpdateTotalsRow.
             var rowCount = hasTotals ? table.Rows.Count - 1 : table.Rows.Count;
@@ -725,10 +724,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTa
 
         private void UpdateDocumentTagTable(DataTable table)
         {
-            // Same inference for document rows: documents plus document groups, without document
+            // Same inference for document rows: documents plus document groups plus document
             // folders, compared with the row count. A mismatch makes the last row be treated as
             // the totals row.
-            var hasTotals = (CalculationParameters.Documents.Count + CalculationParameters.DocumentGroups.Count != table.Rows.Count);
+            var hasTotals = (CalculationParameters.Documents.Count + CalculationParameters.DocumentGroups.Count + CalculationParameters.DocumentFolders.Count() != table.Rows.Count);
             var rowCount = hasTotals ? table.Rows.Count - 1 : table.Rows.Count;
 
             foreach (DataColumn column in table.Columns) {
