@@ -92,7 +92,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTa
                 // Quotations are ordered by document number first and then by quotation number,
                 // with the pair wrapped in a Version so that comparison is numeric per part. For
                 // example, 2.10 sorts after 2.9, whereas plain string order would put it first.
-                sorted = quotations.OrderBy(each => new Version(each.Document.Number, each.Number)).ToList();
+                sorted = quotations.OrderBy(each => each.Document == null ? null : new Version(each.Document.Number, each.Number)).ToList();
             }
             
             Predicate<Quotation> predicate = ResultFilterViewModel.GetPredicate();
@@ -127,8 +127,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTa
             Entity caption2 = null;
 
             // This check does not stop the method, since the branches below still assign
-            // quotations. With a selected cell and no calculation, the Counts accesses below are
-            // still reached.
+            // quotations. With a selected cell and no calculation, the list stays empty.
             if (CurrentCalculation == null || CurrentCalculation.Counts == null)
             {
                 quotations = null;
@@ -156,7 +155,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTa
                     }
                 }
             }
-            else
+            else if (CurrentCalculation != null && CurrentCalculation.Counts != null)
             {
                 // On a total cell only one side is set, so the document side wins if both are
                 // present. If neither side is set, the cell is the grand total and its caption
