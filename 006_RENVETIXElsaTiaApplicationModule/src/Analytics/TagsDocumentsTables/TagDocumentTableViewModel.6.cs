@@ -411,7 +411,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTa
 
         bool CountCodingsCommand_CanExecute()
         {
-            return true;
+            return CurrentParameters != null;
         }
 
         /// <summary>
@@ -427,7 +427,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTa
 
         bool CountWordsCommand_CanExecute()
         {
-            return true;
+            return CurrentParameters != null;
         }
 
         void CountWordsCommand_Execute()
@@ -597,11 +597,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTa
         }
 
         /// <summary>
-        /// A null filter returns CachedEntities as is; any other filter yields a new list holding
-        /// only the entities that pass it.
+        /// With no cached entities an empty list is returned. Otherwise a null filter returns
+        /// CachedEntities as is; any other filter yields a new list holding only the entities that
+        /// pass it.
         /// </summary>
         protected IEnumerable<Entity> GetFilteredEntities(Predicate<Object> filter)
         {
+            if (CachedEntities == null)
+            {
+                return new List<Entity>();
+            }
             if (filter == null)
             {
                 return CachedEntities;
