@@ -130,8 +130,8 @@ public static class Extensions
 	public static String PrintHierarchy(this Object self)
 	{
 		var result = new StringBuilder();
-		// Only DependencyObject instances advance to a parent; for any other object the loop stops
-		// only if it is null, so non-visual input keeps appending the same line.
+		// Only DependencyObject instances advance to a parent; any other object ends the walk after
+		// its own line.
 		while (self is not null)
 		{
 			result.AppendFormat("{0} - ".NlsNeutral(), self.GetType().FullName);
@@ -141,6 +141,10 @@ public static class Extensions
 				// type name.
 				result.Append((self as FrameworkElement)?.Name);
 				self = VisualTreeHelper.GetParent(visual);
+			}
+			else
+			{
+				self = null;
 			}
 
 			result.AppendLine();
