@@ -25,6 +25,8 @@ public class ICRCoddingsPrinter : ICRPrinter
 {
     private bool ShowCodingsStatistics;
 
+    private int CodesCount;
+
     public ICRCoddingsPrinter(Main model, string term, Calculations.CalculationMethod method,
         bool showCodingsStatistics)
         : base(model, term, method)
@@ -84,6 +86,7 @@ public class ICRCoddingsPrinter : ICRPrinter
                         // Every code is assumed to have one coding per coder, so the block height
                         // is the coder count times 21, e.g. 3 coders give 63.
                         heigth = MainModel.Coders.Count;
+                        CodesCount = semanticDomaim.Codes.Count;
                         CodingBlockHeight = heigth * 21;
                         // Keeps the domain heading together with its first code block.
                         if (Top + 24 + RequiredHeight(heigth) > PrintableHeight)
@@ -228,9 +231,8 @@ public class ICRCoddingsPrinter : ICRPrinter
     private int RequiredHeight(int codingsCount)
     {
         var result = 0;
-        // codingsCount is the coder count, so this compares a code index against the number of
-        // coders, not the number of codes.
-        if (CodeIndex + 1 == codingsCount)
+        // Compares the code index against the number of codes in the current semantic domain.
+        if (CodeIndex + 1 == CodesCount)
         {
             result += 32;
         }
