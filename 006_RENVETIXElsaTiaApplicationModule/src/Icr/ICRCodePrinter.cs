@@ -60,9 +60,9 @@ public class ICRCodePrinter : ICRPrinter
                 foreach (var document in DetermineDocuments())
                 {
                     // The document header is kept on the same page as its first domain. A document
-                    // with no domains passes null to MeasureDomain.
+                    // with no domains reserves the same space as a header on its own.
                     var firstDomain = document.SemanticDomains.FirstOrDefault();
-                    var heigth = MeasureDomain(firstDomain);
+                    var heigth = firstDomain == null ? 24 : MeasureDomain(firstDomain);
                     if (Top + heigth > PrintableHeight)
                     {
                         PageBreak(document, lastSemanticDomaim);
