@@ -197,8 +197,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2
                     FinishPage();
                     printDialog.PrintDocument(CurrentPrintDocument.DocumentPaginator, UiStrings.Global__Intercoder_Result.UiString());
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
@@ -515,8 +516,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2
         }
 
         /// <summary>
-        /// Lays out the two coder sections: relevance and coding for a document, or identification
-        /// and all-domains for a domain. The optional control is placed above them as a heading.
+        /// Lays out the two coder sections: relevance and all-domains for a document, or identification
+        /// and coding for a domain. The optional control is placed above them as a heading.
         /// </summary>
         private Grid CreateCoderCodings(Metric relevanceMetric, Metric diversifyingMetric, bool isDocument, Grid control)
         {
@@ -567,10 +568,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2
             }
 
             grid.RowDefinitions.Add(NormalRow());
-            prefix = UiStrings.Global__All_Semantic_Domains;
+            prefix = UiStrings.Global__Coding;
             if (isDocument)
             {
-                prefix = UiStrings.Global__Coding;
+                prefix = UiStrings.Global__All_Semantic_Domains;
             }
 
             textBlock = CreateTextBlock(prefix.UiString(), true, 12, new Thickness(20, 8, 0, 4));
@@ -630,6 +631,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2
             if (Top + height > PrintableHeight)
             {
                 this.AddPageBreak();
+                Top = height;
                 if (control != null)
                 {
                     control.ContinuationText.Visibility = Visibility.Visible;
