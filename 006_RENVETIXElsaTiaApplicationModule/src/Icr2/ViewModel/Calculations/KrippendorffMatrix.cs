@@ -59,8 +59,9 @@ internal class KrippendorffMatrix : IMatrix, RENVETIX.ElsaTia.BusinessFramework.
     if (ShowAs != ShowMatrixValuesAs.RawCount)
     {
       // The row-sum path goes through the explicit interface, so the display row is mapped via
-      // RowHeaders before summing; any mode other than PercentOfTotal divides by the row sum.
-      var sum = ShowAs == ShowMatrixValuesAs.PercentOfTotal ? Matrix.Sum : ((RENVETIX.ElsaTia.BusinessFramework.Analysis.Krippendorff.IMatrix)this).GetRowSum(row);
+      // RowHeaders before summing; any mode other than PercentOfTotal divides by the row sum, and the
+      // totals row, whose row sum is the grand total, divides by Matrix.Sum.
+      var sum = ShowAs == ShowMatrixValuesAs.PercentOfTotal || (HasTotals && row == Matrix.Dimension) ? Matrix.Sum : ((RENVETIX.ElsaTia.BusinessFramework.Analysis.Krippendorff.IMatrix)this).GetRowSum(row);
       // Zero sums and zero cells both render as blank rather than 0 or a division result.
       if (sum == 0d)
       {
