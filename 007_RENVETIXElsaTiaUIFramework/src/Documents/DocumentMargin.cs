@@ -1037,18 +1037,19 @@ namespace RENVETIX.ElsaTia.UI.Framework.Documents
 
 		private void AnnotationManager_Layouted(object sender, EventArgs e)
 		{
-			// The layout completion may arrive off the UI thread. The extent is a dependency
-			// property, so it is then set through the dispatcher. Dividing by the zoom gives the
-			// height in document units.
+			if ( !CheckAccess() )
+			{
+				Dispatcher.InvokeAsync(() =>
+				{
+					if ( this.AnnotationManager != null )
+						AnnotationManager_Layouted(sender, e);
+				});
+				return;
+			}
+			// The layout completion may arrive off the UI thread; the whole update then runs
+			// through the dispatcher. Dividing by the zoom gives the height in document units.
 			double height = this.AnnotationManager.AnnotationGroups.SelectMany(ag => ag.Annotations).Aggregate(0.0, (h, ann) => Math.Max(h, ann.Bounds.Bottom));
-			if ( CheckAccess() )
-			{
-				this.AnnotationsExtent = height / this.DocumentViewerHost.ZoomFactor;
-			}
-			else
-			{
-				Dispatcher.InvokeAsync(() => AnnotationsExtent = height / this.DocumentViewerHost.ZoomFactor);
-			}
+			this.AnnotationsExtent = height / this.DocumentViewerHost.ZoomFactor;
 
 			if ( this.ItemsHost == null )
 				return;
