@@ -66,6 +66,10 @@ namespace RENVETIX.ElsaTia.UI.Framework.Documents
 		/// </summary>
 		private void OpenPreviewer(object sender, EventArgs e)
 		{
+			if (OpenTimer != null)
+			{
+				OpenTimer.Stop();
+			}
 			OpenTimer = new DispatcherTimer(DispatcherPriority.Input);
 			// The timer fires only once. If the mouse is captured by then, such as during a drag,
 			// the preview is dropped instead of shown.
