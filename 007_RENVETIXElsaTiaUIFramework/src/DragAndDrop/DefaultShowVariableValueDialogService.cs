@@ -26,9 +26,9 @@ internal sealed class DefaultShowVariableValueDialogService : ShowVariableValueD
         var theBox = AtlasDialog.ModalDialog(theDialog, theDialog.Heading.UiString(), MessageButtons.OKCancel, MessageResult.OK);
         bool? result = parameters.UiService.ShowDialog(theBox);
 
-        // Any value from ShowDialog, true or false, returns the entry holders; only a null result
+        // Only a true result from ShowDialog returns the entry holders; false or null
         // yields null.
-        return result.HasValue ? theDialog.EntryHolders : null;
+        return result == true ? theDialog.EntryHolders : null;
     }
 
     protected override ServiceMerit InternalQueryMerit(Parameters parameters) => ServiceMerit.Normal;
