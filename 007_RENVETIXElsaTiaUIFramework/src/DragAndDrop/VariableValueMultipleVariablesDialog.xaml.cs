@@ -58,7 +58,7 @@ public partial class VariableValueMultipleVariablesDialog
     /// </summary>
     public override void ButtonPresssed(MessageResult result)
     {
-        if (result == MessageResult.OK)
+        if (result == MessageResult.OK && EntryHolders != null)
         {
             foreach (EntryHolder entry in EntryHolders)
             {
