@@ -224,8 +224,7 @@ namespace RENVETIX.ElsaTia.UI.Framework.Internal
                     Size constraintClone = new Size(double.PositiveInfinity, constraint.Height);
                     child.Measure(constraintClone);
 
-                    var margin = (Thickness)child.GetValue(FrameworkElement.MarginProperty);
-                    var childDesiredSize = child.DesiredSize.IncludeMargins(margin);
+                    var childDesiredSize = child.DesiredSize;
                     if (RowHeight < childDesiredSize.Height)
                         RowHeight = childDesiredSize.Height;
 
