@@ -118,6 +118,8 @@ internal class PrimaryAreaPanel : Control
             return;
 
         var grid = MainGrid;
+        if (grid == null)
+            return;
 
         UpdateMainGrid(content, content.VisibleRegions, grid);
 
@@ -187,7 +189,17 @@ internal class PrimaryAreaPanel : Control
 
         // Remove grids that where not used.
         foreach (var obj in oldElements)
+        {
+            if (obj is Grid oldGrid)
+            {
+                foreach (var tab in oldGrid.Children.OfType<PrimaryAreaTabControl>())
+                {
+                    content.EnsureItemVisible -= tab.EnsureItemVisible;
+                    content.ActiveDockedItemChanged -= tab.ActiveDockedItemChanged;
+                }
+            }
             grid.Children.Remove(obj);
+        }
 
         // Calculate relative height of new elements
 
@@ -329,6 +341,9 @@ internal class PrimaryAreaPanel : Control
             grid.ColumnDefinitions.Add(columnDefinition);
             g.SetValue(Grid.ColumnProperty, i);
         }
+
+        foreach (var oldSplitter in grid.Children.OfType<PrimaryAreaSplitter>().ToList())
+            grid.Children.Remove(oldSplitter);
 
         // Only tabs after the first get a left border and a column splitter. The bottom border is
         // drawn on every row except the last, which separates stacked rows.
