@@ -18,11 +18,10 @@ public class ToolbarContentControl : ContentControl
 
 	public PrimaryItem PrimaryItem
 	{
-		// Reads and writes a property registered on PrimaryItemContentsControl, not the
-		// PrimaryItemProperty declared above, so the change callback here follows that other
-		// registration.
-		get { return (PrimaryItem)GetValue(PrimaryItemContentsControl.PrimaryItemProperty); }
-		set { SetValue(PrimaryItemContentsControl.PrimaryItemProperty, value); }
+		// Reads and writes the PrimaryItemProperty declared above, so the change callback here
+		// follows this registration.
+		get { return (PrimaryItem)GetValue(PrimaryItemProperty); }
+		set { SetValue(PrimaryItemProperty, value); }
 	}
 
 	private static void PrimaryItemChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)

@@ -4,8 +4,7 @@ using System.Windows.Controls;
 namespace RENVETIX.ElsaTia.UI.Framework.Internal;
 
 /// <summary>
-/// Shows the visual content of a primary item. Its <see cref="PrimaryItemProperty"/> is also read
-/// and written by <see cref="ToolbarContentControl"/>.
+/// Shows the visual content of a primary item.
 /// </summary>
 internal class PrimaryItemContentsControl : ContentControl
 {
