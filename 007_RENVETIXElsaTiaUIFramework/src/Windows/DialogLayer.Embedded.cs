@@ -132,8 +132,8 @@ sealed class EmbeddedDialogLayer : EmbeddedDialogLayerBase<EmbeddedDialog> {
 	protected override void RepositionDialogs() {
 		var current = DialogStack.PeekOrNil();
 		foreach (var site in DialogStack) {
-			// Dialogs below the top one are disabled before they are repositioned.
-			if (site != current) site.Dialog.IsEnabled = false;
+			// Dialogs below the top one are disabled and the top one is enabled before they are repositioned.
+			site.Dialog.IsEnabled = site == current;
 		}
 		base.RepositionDialogs();
 	}
