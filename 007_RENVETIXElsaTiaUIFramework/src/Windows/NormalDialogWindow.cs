@@ -268,8 +268,10 @@ namespace RENVETIX.ElsaTia.UI.Framework.Windows {
             var savedSetting = session.GetSetting(setting) as SimpleValueDictionary;
             // Content that is not a NormalDialog gives a 0 x 0 default size. Convert.ToInt32
             // rounds to the nearest integer, with halves going to the even value.
-            var width = Convert.ToInt32((dlgWindow.Content is NormalDialog) ? (dlgWindow.Content as NormalDialog).DefaultDialogWidth : 0);
-            var height = Convert.ToInt32((dlgWindow.Content is NormalDialog) ? (dlgWindow.Content as NormalDialog).DefaultDialogHeight : 0);
+            var dialogWidth = (dlgWindow.Content is NormalDialog) ? (dlgWindow.Content as NormalDialog).DefaultDialogWidth : 0;
+            var dialogHeight = (dlgWindow.Content is NormalDialog) ? (dlgWindow.Content as NormalDialog).DefaultDialogHeight : 0;
+            var width = Convert.ToInt32(double.IsNaN(dialogWidth) ? 0 : dialogWidth);
+            var height = Convert.ToInt32(double.IsNaN(dialogHeight) ? 0 : dialogHeight);
             var defaultDialogPosition = FloatingPosition.FromWpfSize(width, height);
             // The saved setting may be absent, and then the default size built above is passed in
             // its place.
