@@ -18,6 +18,7 @@ namespace RENVETIX.ElsaTia.UI.Framework.Windows
 		private AtlasProgressDialog CurrentProgressDialog;
 		private AtlasDialogBase CurrentDialog;
 		private bool HideCurrentProgress = false;
+		private EventHandler DelayedShowHandler;
 		private ProjectUiSession Session { get; set; }
 		private Action OnClosingAction { get; set; }
 		public Action<RENVETIX.ElsaTia.Common.Async.IWorker, Model.Core.WorkUnit> OnSuccessAction { get; set; }
@@ -54,10 +55,11 @@ namespace RENVETIX.ElsaTia.UI.Framework.Windows
 			if (enableWindows) progressDialog.Closing += ProgressDialog_Closing;
 			progressDialog.Closed += ProgressDialog_Closed;
 
-			// Removing before adding keeps the shared timer from holding a second handler for this
-			// progress dialog; a handler left from an earlier call stays attached.
-			Timer.Tick -= DelayedDialogShow;
-			Timer.Tick += DelayedDialogShow;
+			// Removing the earlier call's handler before adding keeps the shared timer from holding
+			// more than one handler.
+			if (DelayedShowHandler != null) Timer.Tick -= DelayedShowHandler;
+			DelayedShowHandler = DelayedDialogShow;
+			Timer.Tick += DelayedShowHandler;
 			Timer.Start();
 
 			void DelayedDialogShow(object sender, EventArgs e)
