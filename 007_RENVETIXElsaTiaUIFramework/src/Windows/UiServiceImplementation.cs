@@ -360,7 +360,7 @@ namespace RENVETIX.ElsaTia.UI.Framework.Windows
             action.RequiresNotNull("action");
 
             // A null Window gives a zero handle, so the Windows Forms dialog gets no real owner.
-            return action(new Win32WindowWrapper((new WindowInteropHelper(Window)).Handle));
+            return action(new Win32WindowWrapper(Window == null ? IntPtr.Zero : (new WindowInteropHelper(Window)).Handle));
         }
 
         #endregion
@@ -372,7 +372,7 @@ namespace RENVETIX.ElsaTia.UI.Framework.Windows
         {
             action.RequiresNotNull("action");
 
-            action(new Win32WindowWrapper((new WindowInteropHelper(Window)).Handle));
+            action(new Win32WindowWrapper(Window == null ? IntPtr.Zero : (new WindowInteropHelper(Window)).Handle));
         }
 
         #endregion
