@@ -155,7 +155,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Rtf2Html
 							var frame = new DispatcherFrame();
 							var timer = new DispatcherTimer();
 							timer.Interval = TimeSpan.FromMilliseconds(10);
-							timer.Tick += (sender, e) => { frame.Continue = false; };
+							timer.Tick += (sender, e) => { timer.Stop(); frame.Continue = false; };
 							timer.IsEnabled = true;
 							Dispatcher.PushFrame(frame);
 						}
