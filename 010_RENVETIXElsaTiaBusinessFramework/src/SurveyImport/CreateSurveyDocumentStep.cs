@@ -32,6 +32,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.SurveyImport
             // target.
             var sourceAccessor = CreateSourceMediaAccessor(pipelineInstance, item);
             var targetAccessor = CreateTargetMediaAccessor(sourceAccessor, pipelineInstance);
+            RegisterMediaSource(targetAccessor, pipelineInstance, item);
             CreateDocument(targetAccessor, pipelineInstance, item);
         }
 
