@@ -84,7 +84,7 @@ internal sealed class TextLookupTable : TextLookupTableBase, RENVETIX.ElsaTia.Mo
   /// </summary>
   public HtmlRange HtmlRangeForCodeUnitIndex(int index)
   {
-    return HtmlRangeForCodeUnitRange(index.RangeTo(index));
+    return HtmlRangeForCodeUnitRange(index.RangeWithLength(0));
   }
 
   /// <summary>
