@@ -20,7 +20,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Graphics
 
 		public static double Area(this Rect rect)
 		{
-			if (rect.IsInvalid())
+			if (rect.IsInvalid() || rect.IsEmpty)
 			{
 				return 0;
 			}
