@@ -75,7 +75,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.EndnoteImport
             });
             var control = new EndnoteImportControl(Session, UiService);
             var dialog = AtlasDialog.ModalDialog(control, UiStrings.MainRibbon__Reference_Manager_Import.UiString(), bvm);
-            if (!UiService.ShowDialog(dialog).HasValue)
+            if (UiService.ShowDialog(dialog) != true)
             {
                 return;
             }
