@@ -105,8 +105,9 @@ public class LabelStage : LayoutStageBase
 
     /// <summary>
     /// Centres the label across the flow and offsets it along the flow by TEXT_OFFSET plus the
-    /// label size. Example: node X=100, label width 40. Earlier layers give x = 100 - 10 - 40 = 50,
-    /// so the right edge is at 90. The last layer gives x = 100 + 10 + 40 = 150.
+    /// label size, or for the last layer by the node size plus TEXT_OFFSET. Example: node X=100,
+    /// width 20, label width 40. Earlier layers give x = 100 - 10 - 40 = 50, so the right edge is
+    /// at 90. The last layer gives x = 100 + 20 + 10 = 130.
     /// </summary>
     private YOrientedRectangle GetRect(INodeLayout nodeBounds,
         INodeLabelLayout labelLayout, bool isLastLayer)
@@ -117,7 +118,7 @@ public class LabelStage : LayoutStageBase
         {
             y = nodeBounds.Y + (nodeBounds.Height / 2) - labelLayout.BoundingBox.Height / 2;
             if (isLastLayer)
-                x = nodeBounds.X + TEXT_OFFSET + labelLayout.BoundingBox.Width;
+                x = nodeBounds.X + nodeBounds.Width + TEXT_OFFSET;
             else
                 x = nodeBounds.X - TEXT_OFFSET - labelLayout.BoundingBox.Width;
         }
@@ -125,7 +126,7 @@ public class LabelStage : LayoutStageBase
         {
             x = nodeBounds.X + (nodeBounds.Width / 2) - labelLayout.BoundingBox.Width / 2;
             if (isLastLayer)
-                y = nodeBounds.Y + TEXT_OFFSET + labelLayout.BoundingBox.Height;
+                y = nodeBounds.Y + nodeBounds.Height + TEXT_OFFSET;
             else
                 y = nodeBounds.Y - TEXT_OFFSET - labelLayout.BoundingBox.Height;
         }
