@@ -97,9 +97,9 @@ public class Diagram : IDiagram
 
   public Node GetNode(object tag)
   {
-    // Tags are compared with ==, which is reference equality on object. Equal but distinct
-    // objects, such as two boxed numbers, do not match.
-    return Nodes.FirstOrDefault(each => each.Tag == tag);
+    // Tags are compared with object.Equals, so equal but distinct
+    // objects, such as two boxed numbers, match.
+    return Nodes.FirstOrDefault(each => Equals(each.Tag, tag));
   }
 
   public Link GetLink(object tag)
