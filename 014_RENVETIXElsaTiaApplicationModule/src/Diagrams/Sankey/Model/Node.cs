@@ -28,7 +28,7 @@ public class Node
     get
     {
       // Sums the values of all incoming links, for example 1.5 and 2.25 give 3.75.
-      return Incoming.Select(each => each.Value).Aggregate((a, b) => b += a);
+      return Incoming.Select(each => each.Value).Aggregate(0.0, (a, b) => a + b);
     }
   }
 
@@ -37,7 +37,7 @@ public class Node
     get
     {
       // Sums the values of all outgoing links, in the same way as TotalIncomingValue.
-      return Outgoing.Select(each => each.Value).Aggregate((a, b) => b += a);
+      return Outgoing.Select(each => each.Value).Aggregate(0.0, (a, b) => a + b);
     }
   }
 
