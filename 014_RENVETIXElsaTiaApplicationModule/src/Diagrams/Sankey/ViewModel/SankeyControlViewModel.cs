@@ -448,9 +448,25 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.View
 
         internal void UpdateDiagram()
         {
-            // A new set is created without disposing the old view models, and RootViewModels is
-            // left as it was.
+            // A new set is created without disposing the old view models.
             EntityViewModels = new HashSet<EntityNodeViewModel>();
+            RootViewModels = new HashSet<EntityNodeViewModel>();
+            foreach (var rootNode in Diagram.GetRoots().OrderBy(node => (node.Tag as INamedObject).Name))
+            {
+                EntityNodeViewModel rootViewModel = CreateEntityViewModel(rootNode);
+                RootViewModels.Add(rootViewModel);
+                EntityViewModels.Add(rootViewModel);
+
+                foreach (Link link in rootViewModel.Node.Outgoing.OrderBy(l => (l.Target.Tag as INamedObject).Name))
+                {
+                    if (link.Value > 0)
+                    {
+                        EntityNodeViewModel nodeViewModel = CreateEntityViewModel(link.Target);
+                        EntityViewModels.Add(nodeViewModel);
+                        rootViewModel.OutgoingLinks.Add(new LinkViewModel(rootViewModel, nodeViewModel, link));
+                    }
+                }
+            }
             foreach (Node node in Diagram.GetNodes())
             {
                 var viewModel = CreateEntityViewModel(node);
@@ -641,27 +657,26 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.View
         {
             // The selection is cleared even when no matching link is found, so a failed lookup
             // leaves nothing selected.
-            UserInterfaceProvider.ClearLinkSelection();
+            UserInterfaceProvider?.ClearLinkSelection();
 
-            // The provider is used before this check, so it must not be null even for null
-            // entities.
+            // The selection is cleared before this check, even for null entities.
             if (firstEntity == null || secondeEntity == null) return;
 
             LinkViewModel foundLink = FindLinkViewModel(firstEntity, secondeEntity);
             if (foundLink != null)
             {
-                UserInterfaceProvider.SetLinkSelection(foundLink);
+                UserInterfaceProvider?.SetLinkSelection(foundLink);
             }
         }
 
         public void UpdateSelection(Entity entity)
         {
-            UserInterfaceProvider.ClearLinkSelection();
+            UserInterfaceProvider?.ClearLinkSelection();
 
             EntityNodeViewModel foundViewmodel = FindCodeViewModel(entity);
             if (foundViewmodel != null)
             {
-                UserInterfaceProvider.SetNodeSelection(foundViewmodel);
+                UserInterfaceProvider?.SetNodeSelection(foundViewmodel);
             }
         }
 
