@@ -47,7 +47,8 @@ namespace RENVETIX.ElsaTia.Common.ActiveServerPages
         private static void SetupHttpPortListener(WebApplicationBuilder builder, string connectString)
         {
             // Use the port number in the URL string set by ASPNETCORE_URLS
-            var uri = new Uri(connectString);
+            string firstUrl = connectString.Split(';', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)[0];
+            var uri = new Uri(firstUrl.Replace("://*", "://localhost").Replace("://+", "://localhost"));
             int localGrpcPort = uri.Port;
 
             builder.WebHost.UseKestrel(options =>
