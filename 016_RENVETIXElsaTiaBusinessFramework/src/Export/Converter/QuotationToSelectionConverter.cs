@@ -39,9 +39,9 @@ namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Export.Converter
 
             StartingConvertion();
 
-            // Select is lazy, so GetSelection only runs when the result is enumerated, which is
-            // after ConvertionFinished has already been called.
-            var result = list.Select((quotation) => GetSelection(quotation));
+            // The selections are materialized here, so GetSelection runs before
+            // ConvertionFinished is called.
+            var result = list.Select((quotation) => GetSelection(quotation)).ToList();
 
             ConvertionFinished();
             
