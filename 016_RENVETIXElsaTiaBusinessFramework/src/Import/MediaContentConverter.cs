@@ -336,6 +336,10 @@ namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Import
         private Medium MigrateDocumentMediumFromPlainTextFile(FileInfo encodedPlainTextFile, bool deleteOrigialFile = true, bool prepareForDocumentUsage = true)
         {
             Medium medium = null;
+            if (encodedPlainTextFile == null)
+            {
+                return null;
+            }
 
             // The whole file is read into memory before migration, so the text exists on disk and
             // in memory at the same time.
