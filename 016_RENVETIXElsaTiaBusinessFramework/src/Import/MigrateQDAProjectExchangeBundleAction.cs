@@ -123,9 +123,11 @@ namespace RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Import
           return;
         }
         ProjectInfo.ExternalContentPath=value;
-        // Called without an old value, so the same bundle is not aborted; the mapper is rebuilt
+        // The same bundle is not aborted and the desired name is kept; the mapper is rebuilt
         // and validation results cleared so the content check sees the new search path.
-        OnProjectInfoChanged();
+        BundleModelMapper = new BundleModelMapper(ProjectInfo);
+        MyClearValidationResults();
+        ValidatedDesiredProjectName();
       }
     }
 
