@@ -38,13 +38,16 @@ namespace RENVETIX.ElsaTia.Model.Cooccurrence
             {
                 return 1;
             }
-            // Anything that does not start before y is placed after it, so the result is never 0
-            // for two non-null quotations.
+            // Two non-null quotations that start at the same position compare equal.
             if (x.Location.StartsBefore(y.Location))
             {
                 return -1;
             }
-            return 1;
+            if (y.Location.StartsBefore(x.Location))
+            {
+                return 1;
+            }
+            return 0;
         }
 
         /// <summary>
