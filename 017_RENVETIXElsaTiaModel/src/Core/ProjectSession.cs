@@ -205,7 +205,7 @@ public class ProjectSession : Session, ISession
         if ((State == SessionState.Disposing) || (State == SessionState.Disposed))
             return;
 
-        if (State == SessionState.Active)
+        if (disposing && State == SessionState.Active)
         {
             // Closing on dispose cannot be cancelled, so the close events still fire before
             // teardown.
@@ -442,6 +442,7 @@ public class ProjectSession : Session, ISession
     }
 
     private IDictionary<Guid, ProjectSettingValue> _UserSettingValues;
+    private Guid _UserSettingValuesUserId;
     internal IDictionary<Guid, ProjectSettingValue> UserSettingValues
     {
         get
@@ -451,10 +452,12 @@ public class ProjectSession : Session, ISession
                 return result;
             // Keyed by the id of CurrentUser at first access. Changing CurrentUser later does not
             // reload these values.
-            AllSettingValues.TryGetValue(CurrentUser.Id, out result);
+            var userId = CurrentUser.Id;
+            AllSettingValues.TryGetValue(userId, out result);
             if (result == null)
                 result = new ConcurrentDictionary<Guid, ProjectSettingValue>();
-            Interlocked.CompareExchange(ref _UserSettingValues, result, null);
+            if (Interlocked.CompareExchange(ref _UserSettingValues, result, null) == null)
+                _UserSettingValuesUserId = userId;
             return Volatile.Read(ref _UserSettingValues);
         }
     }
@@ -488,7 +491,7 @@ public class ProjectSession : Session, ISession
         if (shared != null)
             values[Guid.Empty] = shared;
         if (user != null)
-            values[CurrentUser.Id] = user;
+            values[_UserSettingValuesUserId] = user;
         ApplicationSession.LocalLibrary.SaveProjectSettingValues(CurrentLibrary.Uuid, values);
     }
 
