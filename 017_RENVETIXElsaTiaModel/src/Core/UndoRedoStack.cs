@@ -435,7 +435,7 @@ namespace RENVETIX.ElsaTia.Model.Core
 		IEnumerator IEnumerable.GetEnumerator()
 		{
 			lock (SyncLock) {
-				return List.GetEnumerator();
+				return List.ToArray().GetEnumerator();
 			}
 		}
 
