@@ -28,6 +28,8 @@ namespace RENVETIX.ElsaTia.Model.Core
 
         private Dictionary<object, WeakReference<object>> Contents;
 
+        private readonly object ContentsLock = new();
+
 
 
         /// <summary>
@@ -63,7 +65,10 @@ namespace RENVETIX.ElsaTia.Model.Core
                 // With no enclosing view, this starts from a copy of the committed contents.
                 // Writes inside the transaction never touch the shared dictionary before
                 // CommitFinal.
-                return new TransactionalData(cache.Contents, cache, false);
+                lock (cache.ContentsLock)
+                {
+                    return new TransactionalData(cache.Contents, cache, false);
+                }
             }
 
             /// <summary>
@@ -296,7 +301,7 @@ namespace RENVETIX.ElsaTia.Model.Core
                         .GetItem(key);
             }
 
-            lock (Contents)
+            lock (ContentsLock)
             {
                 Contents.TryGetValue(key, out var reference);
 
@@ -327,7 +332,7 @@ namespace RENVETIX.ElsaTia.Model.Core
                 return data.GetOrCreateItem(key, factory);
             }
 
-            lock (Contents)
+            lock (ContentsLock)
             {
                 Contents.TryGetValue(key, out var reference);
                 if (reference != null)
@@ -364,7 +369,7 @@ namespace RENVETIX.ElsaTia.Model.Core
             }
             else
             {
-                lock (Contents)
+                lock (ContentsLock)
                 {
                     Contents[key] = new WeakReference<object>(value, trackResurrection: true);
                     PurgeCache();
@@ -381,7 +386,7 @@ namespace RENVETIX.ElsaTia.Model.Core
                 return data.RemoveItem(key);
             }
 
-            lock (Contents)
+            lock (ContentsLock)
             {
                 bool result = Contents.Remove(key);
                 // Purges even when nothing was removed.
@@ -395,12 +400,12 @@ namespace RENVETIX.ElsaTia.Model.Core
 
         /// <summary>
         /// Removes every entry whose target has been reclaimed. Keys are collected in a first pass
-        /// and removed only after the enumeration has finished. Called while Contents is already
-        /// locked; the lock is re-entrant on the same thread.
+        /// and removed only after the enumeration has finished. Called while ContentsLock is already
+        /// held; the lock is re-entrant on the same thread.
         /// </summary>
         private void PurgeCache()
         {
-            lock (Contents)
+            lock (ContentsLock)
             {
                 // Stays null in the common case where nothing died, so no list is allocated.
                 List<object> collection = null;
@@ -427,9 +432,9 @@ namespace RENVETIX.ElsaTia.Model.Core
 
         private void SetContents(Transaction transaction, Dictionary<object, WeakReference<object>> contents)
         {
-            lock (Contents)
+            lock (ContentsLock)
             {
-                // Replaces the dictionary reference; later callers lock the new dictionary.
+                // Replaces the dictionary reference; the lock object stays the same.
                 Contents = contents;
                 PurgeCache();
             }
