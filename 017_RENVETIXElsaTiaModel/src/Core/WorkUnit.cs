@@ -435,7 +435,7 @@ namespace RENVETIX.ElsaTia.Model.Core
 			}
 
 			public AsyncExecuteParameters(ApplicationSession appSession, UiString undoName, IAsyncExecutionClient asyncClient)
-				: base(appSession, undoName)
+				: base(appSession, undoName, null)
 			{
 				Contract.RequiresNotNull(asyncClient, nameof(asyncClient));
 
