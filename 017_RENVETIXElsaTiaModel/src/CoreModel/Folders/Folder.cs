@@ -177,12 +177,17 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Folders
        QueryCollection<Quotation> QuotationCache;
 
        /// <summary>
-       /// Takes the visited set from the caller and hands it on to nested folders without checking
-       /// or adding to it here.
+       /// Takes the visited set from the caller, adds this folder to it or returns nothing if it
+       /// is already there, hands it on to nested folders and takes this folder out again after,
+       /// so only a cycle is cut and a folder reached again in a sibling branch still counts.
        /// </summary>
        public ISet<Quotation> GetElementsWithRecursionCheck(HashSet<Guid> visited)
        {
           var result = new HashSet<Quotation>();
+          if (!visited.Add(Id))
+          {
+             return result;
+          }
 
           foreach (var entry in Entries)
           {
@@ -195,6 +200,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Folders
                 result.UnionWith(nonrecursive.AllQueryElements);
              }
           }
+          visited.Remove(Id);
           
           return result;
        }
