@@ -264,9 +264,9 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
 					}
 				}
 
-				// Re-evaluate when any document's PackedTermId property changes, which covers
+				// Re-evaluate when any document group's PackedTermId property changes, which covers
 				// edits to nested query definitions.
-				tracker.AddChangedProjectLibraryObjectTest<Document>((tag, resource) => resource.HasPropertyChanged(DocumentGroup.Properties.PackedTermIdProperty));
+				tracker.AddChangedProjectLibraryObjectTest<DocumentGroup>((tag, resource) => resource.HasPropertyChanged(DocumentGroup.Properties.PackedTermIdProperty));
 			}
 			else
 			{
