@@ -455,7 +455,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
                 // arguments contribute no nested tracking.
                 foreach (IEntityTree argument in Term.AllArguments())
                 {
-                    if (argument is IRecursiveQueryContext<Tag> context)
+                    if (argument is IRecursiveQueryContext<Memo> context)
                     {
                         context.TrackChanges(tracker, visited);
                     }
