@@ -64,7 +64,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
 				{
 					PackedTerm = new PackedTerm(value);
 					//we already have the term, so we can skip the deserialization
-					TermCache = TermCache ?? value;
+					TermCache = value;
 				}
 			}
 		}
