@@ -91,14 +91,14 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         }
 
         /// <summary>
-        /// Checks the pair in reversed order (target first, then source), the same way Flip does,
-        /// and then stores it unreversed. The category comes from the current RelationType, not
-        /// from relation. If the check fails, nothing is assigned and the method returns false.
+        /// Checks the pair in its stored order (source, then target) and then stores it. The
+        /// category comes from relation. If the check fails, nothing is assigned and the method
+        /// returns false.
         /// </summary>
         public bool RestoreDeletedProperties(Entity source, Entity target, RelationType relation)
         {
-            if (CheckLinking(Project, target, source, relation, Author, Owner, RelationType?.Category ?? RelationCategory.VirtualRelation) is not null ||
-                GetCreateLinkAction(target, source) is null)
+            if (CheckLinking(Project, source, target, relation, Author, Owner, relation?.Category ?? RelationCategory.VirtualRelation) is not null ||
+                GetCreateLinkAction(source, target) is null)
             {
                 return false;
             }
