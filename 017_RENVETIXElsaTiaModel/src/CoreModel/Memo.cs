@@ -478,13 +478,14 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 		#region RemovedLinkFrom...
 
 		/// <summary>
-		/// Removal takes the memo out of both the incoming and the Linked set in one step, keeping
-		/// the two in step with LinkedFromMemo.
+		/// Removal takes the memo out of the incoming set, and out of the Linked set unless an
+		/// outgoing link to it remains.
 		/// </summary>
 		internal void RemovedLinkFromMemo(Memo source)
 		{
 			_IncomingMemos.Remove(source);
-			_LinkedMemos.Remove(source);
+			if (!_OutgoingMemos.Contains(source))
+				_LinkedMemos.Remove(source);
 		}
 
 		internal void RemovedLinkFromCode(Tag source)
@@ -498,12 +499,14 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 		#region RemovedLinkTo...
 
 		/// <summary>
-		/// Mirrors LinkedToMemo: the outgoing and Linked sets are updated together.
+		/// Removal takes the memo out of the outgoing set, and out of the Linked set unless an
+		/// incoming link from it remains.
 		/// </summary>
 		internal void RemovedLinkToMemo(Memo target)
 		{
 			_OutgoingMemos.Remove(target);
-			_LinkedMemos.Remove(target);
+			if (!_IncomingMemos.Contains(target))
+				_LinkedMemos.Remove(target);
 		}
 
 		internal void RemovedLinkToQuotation(Quotation target)
