@@ -192,8 +192,8 @@ public partial class MemoType : Entity
     {
         get
         {
-            // Cached on first read. A later rename does not change a cached DisplayName, so a user
-            // type keeps showing the name it had when first displayed.
+            // A built-in type caches its localized name on first read; a user type always shows
+            // its current Name.
             if (_DisplayName is null)
             {
                 var specification = InternalTypeSpecifications
@@ -204,7 +204,7 @@ public partial class MemoType : Entity
                 }
                 else
                 {
-                    _DisplayName = Name;
+                    return Name;
                 }
             }
             return _DisplayName;
