@@ -127,7 +127,7 @@ public partial class NetworkView : Entity
 
 	/// <inheritdoc />
 	public override IEnumerable<Group> Groups() => 
-		this.Project.NetworkViewGroups.Where(g => g.AllEntries.Contains(this));
+		this.Project?.NetworkViewGroups.Where(g => g.AllEntries.Contains(this)) ?? Enumerable.Empty<NetworkViewGroup>();
 
 	/// <summary>
 	///     Initializes a new instance of the <see cref="NetworkView" /> class.
@@ -233,9 +233,9 @@ public partial class NetworkView : Entity
 		neighbors.UnionWith(Nodes.Where(each => exclude.Contains(each.Entity.EntityType) == false)
 			.Select(each => each.Entity));
 
-		// Groups are looked up through Project, so this step assumes a regular project whenever
-		// Group is not excluded.
-		if (exclude.Contains(EntityType.Group) == false)
+		// Groups are looked up through Project, so this step is skipped for networks without a
+		// regular project.
+		if (exclude.Contains(EntityType.Group) == false && Project != null)
 		{
 			// The null-conditional comparison treats a group with no query elements as not
 			// containing this network instead of throwing.
