@@ -75,7 +75,9 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
         return 1;
 
       // ...and y is not null, compare the start positions of the locations.
-      return ((x.Location.StartsBefore(y.Location)) ? -1 : 1);
+      if (x.Location.StartsBefore(y.Location))
+        return -1;
+      return (y.Location.StartsBefore(x.Location)) ? 1 : 0;
     }
 
     public static int QuotationNumberComparison(Quotation x, Quotation y)
@@ -100,8 +102,8 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
       // System.Version compares its first part and then its second, so this orders by document
       // number and then by quotation number. For example, 2:9 sorts before 2:10 and before 3:1.
       // The Version constructor throws ArgumentOutOfRangeException if either number is negative.
-      var vx = new Version(x.Document.Number, x.Number);
-      var vy = new Version(y.Document.Number, y.Number);
+      var vx = new Version(x.DocumentNumber, x.Number);
+      var vy = new Version(y.DocumentNumber, y.Number);
       return vx.CompareTo(vy);
     }
 
