@@ -403,14 +403,14 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 			{
 				throw new ArgumentOutOfRangeException(nameof(newParent), "Smart codes cannot have a tag parent.".NlsNeutral());
 			}
-			// Switching between Independent and Category changes whether quotations come from
+			// Switching between Independent and Category or Variable changes whether quotations come from
 			// links or children, so the cached collection built for the old mode must be dropped.
-			if (EffectiveType == EffectiveType.Independent && effectiveType == EffectiveType.Category)
+			if (EffectiveType == EffectiveType.Independent && (effectiveType == EffectiveType.Category || effectiveType == EffectiveType.Variable))
 			{
 				QuotationCache = null;
 			}
 
-			if (EffectiveType == EffectiveType.Category && effectiveType == EffectiveType.Independent)
+			if ((EffectiveType == EffectiveType.Category || EffectiveType == EffectiveType.Variable) && effectiveType == EffectiveType.Independent)
 			{
 				QuotationCache = null;
 			}
