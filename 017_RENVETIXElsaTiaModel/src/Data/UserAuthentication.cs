@@ -53,7 +53,7 @@ namespace RENVETIX.ElsaTia.Model.Data
         {
             // Translates the stored SID to a domain\name account; this throws if the SID cannot be
             // mapped.
-            var account = new SecurityIdentifier(ExternalAuthenticationId).Translate(Type.GetType(@"System.Security.Principal.NTAccount".NlsNeutral()));
+            var account = new SecurityIdentifier(ExternalAuthenticationId).Translate(typeof(NTAccount));
             return (NTAccount)account;
         }
 
