@@ -71,7 +71,7 @@ public record DeepReference(Guid LibraryId, DeepLinkEntityType EntityType, Guid 
         // The https form must be absolute and on the deep link host, compared in lower case; the
         // older atlasti scheme is accepted on scheme alone, case-insensitively, with no host
         // check.
-        return (uri.IsAbsoluteUri && uri.Scheme == Uri.UriSchemeHttps && uri.Host.ToLowerInvariant() == Domain) || uri.Scheme.Equals(AtlasTiScheme, StringComparison.InvariantCultureIgnoreCase);
+        return uri.IsAbsoluteUri && ((uri.Scheme == Uri.UriSchemeHttps && uri.Host.ToLowerInvariant() == Domain) || uri.Scheme.Equals(AtlasTiScheme, StringComparison.InvariantCultureIgnoreCase));
     }
 
     /// <summary>
