@@ -56,12 +56,14 @@ namespace RENVETIX.ElsaTia.Model
                 // Without a parent the result is an empty string.
                 if (tag.Parent != null)
                 {
-                    // This walk goes from the innermost folder outward and is not reversed, so the
-                    // folders appear innermost first, unlike the other paths.
+                    // This walk goes from the innermost folder outward and is then reversed, so the
+                    // folders appear outermost first, like the other paths.
                     for (Folder folder = tag.Parent.Folder; folder != null && !IsTechnicalRootFolder(folder); folder = folder.Folder)
                     {
                         segments.Add(EscapePathSegment(folder.Name, escapeSlash));
                     }
+
+                    segments.Reverse();
 
                     var escapedParentName = EscapePathSegment(tag.Parent.Name, escapeSlash);
                     var escapedLocalName = EscapePathSegment(tag.LocalName, escapeSlash);
