@@ -93,9 +93,9 @@ namespace RENVETIX.ElsaTia.Model.Internals
         private void SetContents(Transaction transaction, HashSet<TItem> contents)
         {
             bool countChanged;
-            // The lock is static, so it serializes commits across every instance of this item
-            // type, not just this one.
-            lock (SharedSyncLock)
+            // The lock is the one registered for collection synchronization, so views reading
+            // from other threads do not see the swap half done.
+            lock (SyncLock)
             {
                 if (ReferenceEquals(Contents, contents))
                     return;
@@ -698,8 +698,8 @@ namespace RENVETIX.ElsaTia.Model.Internals
 
             private TransactionalData Clone()
             {
-                // Copy made without a comparer, so it uses the item type's default equality.
-                return new TransactionalData(new HashSet<TItem>(ContentsForRead), Set, Transaction, Modified);
+                // Copy keeps the identity comparer of the source set.
+                return new TransactionalData(new HashSet<TItem>(ContentsForRead, IdentityComparer<TItem>.Default), Set, Transaction, Modified);
             }
 
             public bool Add(TItem item)
