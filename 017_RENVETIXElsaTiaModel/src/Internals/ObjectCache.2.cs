@@ -507,7 +507,8 @@ namespace RENVETIX.ElsaTia.Model.Internals
                 /// <summary>
                 /// Combines this change (the outer, earlier one) with a newer change (inner). The
                 /// newer entity state wins if it set one; otherwise the older state is kept. Add
-                /// and remove flags come only from the newer change, so a later Remove cancels an
+                /// and remove flags come from the newer change when it has any, otherwise the older
+                /// ones are kept, so a later Remove cancels an
                 /// earlier Add and the other way round. For example, an earlier
                 /// AddToObjects|AddToDb followed by RemoveFromObjects gives
                 /// RemoveFromObjects|RemoveFromDb. The Db flag carries over from either side only
@@ -549,6 +550,10 @@ namespace RENVETIX.ElsaTia.Model.Internals
                         {
                             result.Changed |= ChangedEnum.RemoveFromDb;
                         }
+                    }
+                    else
+                    {
+                        result.Changed |= Changed & (ChangedEnum.AddToObjects | ChangedEnum.AddToDb | ChangedEnum.RemoveFromObjects | ChangedEnum.RemoveFromDb);
                     }
 
                     return result;
