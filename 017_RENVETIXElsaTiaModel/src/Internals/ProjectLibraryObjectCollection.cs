@@ -530,11 +530,10 @@ namespace RENVETIX.ElsaTia.Model.Internals
             else
             {
                 // The size check only applies to ICollection. Other sequences may repeat items,
-                // and the final count check below catches a missing element only when other has no
-                // duplicates.
+                // so they are reduced to distinct elements before the final count check below.
                 if (other is ICollection<TItem> otherCollection && otherCollection.Count != count)
                     return false;
-                entries = other;
+                entries = other.Distinct(Comparer);
             }
             int uniqueFoundCount = 0;
             foreach (TItem element in entries)
@@ -1121,9 +1120,8 @@ namespace RENVETIX.ElsaTia.Model.Internals
             {
                 // The clone copies the parent transaction's set into a new HashSet, so edits in a
                 // nested transaction stay invisible to the outer one until CommitToOuter
-                // re-enlists them. The copy uses the default comparer rather than the comparer of
-                // Contents.
-                return new CompleteTransactionalData(new HashSet<TItem>(Contents), Set, Transaction);
+                // re-enlists them. The copy uses the comparer of Contents.
+                return new CompleteTransactionalData(new HashSet<TItem>(Contents, Contents.Comparer), Set, Transaction);
             }
 
             protected override bool Prepare(Transaction transaction, UndoContext undoContext)
