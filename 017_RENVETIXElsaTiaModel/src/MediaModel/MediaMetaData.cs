@@ -83,7 +83,6 @@ namespace RENVETIX.ElsaTia.Model.MediaModel
 			if (entry == null)
 			{
 				entry = new MediaMetaDataEntry(requestedId, requestedType);
-				Entries[requestedId] = entry;
 			}
 			// The first write fixes an id's type; writing another type later throws unless the
 			// entry is a string.
@@ -99,7 +98,6 @@ namespace RENVETIX.ElsaTia.Model.MediaModel
 			if (entry == null)
 			{
 				entry = new MediaMetaDataEntry((int)requestedId, requestedType);
-				Entries[(int)requestedId] = entry;
 			}
 			if (entry.Type != requestedType) { throw new System.Exception("Unexpected type on meta data".NlsNeutral()); }
 			return entry;
@@ -110,13 +108,17 @@ namespace RENVETIX.ElsaTia.Model.MediaModel
 			ValueType type = TranslateType<T>();
 			// TranslateType never returns Unknown, so this check cannot fail as the code stands.
 			Validate(type).IsNot(ValueType.Unknown).OrThrow(nex => new System.Exception("Unsupported type of meta data".NlsNeutral()));
-			GetEntry(requestedId, type).SetValue(value);
+			var entry = GetEntry(requestedId, type);
+			entry.SetValue(value);
+			Entries[requestedId] = entry;
 		}
 
 		public void SetValue<T>(Id requestedId, T value)
 		{
 			Validate(TranslateType<T>()).IsNot(ValueType.Unknown).OrThrow(nex => new System.Exception("Unsupported type of meta data".NlsNeutral()));
-			GetEntry(requestedId).SetValue(value);
+			var entry = GetEntry(requestedId);
+			entry.SetValue(value);
+			Entries[(int)requestedId] = entry;
 		}
 
 		public int? GetIntValue(int requestedId)
