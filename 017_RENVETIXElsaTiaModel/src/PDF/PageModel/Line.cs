@@ -147,6 +147,7 @@ namespace RENVETIX.ElsaTia.Model.PDF.PageModel
                 // works along X and width.
                 if (LineLayoutBuilder.HasMinumumHeightForCharacter(charRect))
                 {
+                    charRect.Y = Bounds.Y;
                     charRect.Height = Bounds.Height;
 
                     Rectangles[i] = charRect;
