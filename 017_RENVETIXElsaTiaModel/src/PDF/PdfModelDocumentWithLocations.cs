@@ -160,14 +160,14 @@ namespace RENVETIX.ElsaTia.Model.PDF
 
             int newLineLength = Environment.NewLine.Length;
             int textOffsetStart = 0;
-            // The newline is counted after every text page, the last one included, so the length
+            // The newline is counted between text pages only, as in the joined text, so the length
             // matches the offsets that the end-of-range resolver accepts.
             for (int each = firstPage.Number; each <= lastPage.Number; each++)
             {
                 textOffsetStart += GetPage(each).TextLength + newLineLength;
             }
 
-            return textOffsetStart;
+            return textOffsetStart - newLineLength;
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace RENVETIX.ElsaTia.Model.PDF
             int newLineLength = Environment.NewLine.Length;
             // Each page contributes its text length plus one Environment.NewLine, for example with
             // pages of 10 and 5 characters and a two-character newline, page two starts at offset
-            // 12 and the content length is 19.
+            // 12 and the content length is 17.
             int textOffsetStart = 0;
             int lastPageWithTextNumber = 0;
             for (int each = firstPage.Number; each <= lastPage.Number; each++)
@@ -227,8 +227,7 @@ namespace RENVETIX.ElsaTia.Model.PDF
                 }
             }
 
-            // Offsets at or past the content length fail, including the position right after the
-            // trailing newline of the last text page.
+            // Offsets past the newline that follows the last text page fail.
             return false;
         }
 
