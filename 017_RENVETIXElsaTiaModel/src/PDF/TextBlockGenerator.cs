@@ -145,6 +145,12 @@ public class TextBlockGenerator : IDisposable {
                 ret = 1;
             }
 
+            // Blocks with the same top Y are ordered left to right.
+            if (x.Bounding.Y == y.Bounding.Y)
+            {
+                ret = x.Bounding.X.CompareTo(y.Bounding.X);
+            }
+
             // Blocks at the same origin compare equal, which keeps the comparer consistent for
             // List.Sort.
             if (x.Bounding.X == y.Bounding.X)
