@@ -271,7 +271,7 @@ namespace RENVETIX.ElsaTia.Model.PDF
             }
 
             // The rest of the page text after the last missing key is appended.
-            if(lastValue != page.Text.Length - 1)
+            if(lastValue < page.Text.Length)
             {
                 strBuilder.Append(page.GetText(lastValue + 1, page.Text.Length));
             }
@@ -316,6 +316,10 @@ namespace RENVETIX.ElsaTia.Model.PDF
         private IEnumerable<KeyValuePair<int, System.Windows.Rect>> GetItemsInRange(int startKey, int endKey, TextBlock linebreakTextBlock)
         {
             // Both bounds are exclusive, so the neighbours themselves are never duplicated.
+            if (linebreakTextBlock == null)
+            {
+                return Enumerable.Empty<KeyValuePair<int, System.Windows.Rect>>();
+            }
             return linebreakTextBlock.CharacterRectanglesWithIndices
                 .Where(kv => kv.Key > startKey && kv.Key < endKey);
         }
