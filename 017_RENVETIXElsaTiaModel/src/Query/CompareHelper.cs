@@ -96,16 +96,15 @@ namespace RENVETIX.ElsaTia.Model.Query
 
             if (sourceTerm.Operator is FollowsOperator<T>)
             {
-                return otherTerm.Operator is FollowsOperator<T> && CompareOperands(sourceTerm, otherTerm);
+                return otherTerm.Operator is FollowsOperator<T> && CompareFollowsOperands(sourceTerm, otherTerm);
             }
 
             if (sourceTerm.Operator is PrecedesOperator<T>)
             {
-                return otherTerm.Operator is PrecedesOperator<T> && CompareOperands(sourceTerm, otherTerm);
+                return otherTerm.Operator is PrecedesOperator<T> && ComparePrecedesOperands(sourceTerm, otherTerm);
             }
 
-            // Follows and precedes are matched here on operator type and operands only, so two
-            // terms that differ only in Distance compare equal.
+            // Follows and precedes are matched above on operator type, Distance and operands.
             return sourceTerm.Operator is CooccurOperator<T> && otherTerm.Operator is CooccurOperator<T> && CompareOperands(sourceTerm, otherTerm);
         }
 
