@@ -97,8 +97,7 @@ namespace RENVETIX.ElsaTia.Model.Query
         }
 
         /// <summary>
-        /// NetworkView is not handled in this switch even though MapReferenceType writes it as 10,
-        /// so a stored 10 reads back as typeof(object), the same as Undefined or any unknown value.
+        /// Undefined or any unknown value reads back as typeof(object).
         /// </summary>
         private static Type GetReferenceType(ObjectReferenceTypeIdentifyer typeIdentifyer)
         {
@@ -110,6 +109,8 @@ namespace RENVETIX.ElsaTia.Model.Query
                     return typeof(Document);
                 case ObjectReferenceTypeIdentifyer.Memo:
                     return typeof(Memo);
+                case ObjectReferenceTypeIdentifyer.NetworkView:
+                    return typeof(NetworkView);
                 case ObjectReferenceTypeIdentifyer.TagGroup:
                     return typeof(TagGroup);
                 case ObjectReferenceTypeIdentifyer.DocumentGroup:
