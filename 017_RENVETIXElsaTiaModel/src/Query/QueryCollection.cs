@@ -146,6 +146,7 @@ namespace RENVETIX.ElsaTia.Model.Query
             
             // UpdateLock serializes rebuilds so that only one thread calls ItemsFunction at a
             // time.
+            lock (this.SyncLock)
             lock(this.UpdateLock)
             {
                 //CachedList here accounts for a race condition that can occur if multiple threads get 
@@ -172,8 +173,6 @@ namespace RENVETIX.ElsaTia.Model.Query
                         this.ChangeTracker = null;
                     }
 
-                    IEnumerable<TItem> collection = this.ItemsFunction();
-
                     if (this.TrackAction != null)
                     {
                         if (this.ChangeTracker == null)
@@ -181,11 +180,13 @@ namespace RENVETIX.ElsaTia.Model.Query
                             this.ChangeTracker = new ChangeTracker();
                         }
 
-                        // Subscribes only after the items have been produced, so changes made
-                        // while building are not tracked for this snapshot.
+                        // Subscribes before the items are produced, so changes made
+                        // while building are tracked for this snapshot.
                         this.TrackAction(this.ChangeTracker);
                         this.ChangeTracker.Changed += this.Invalidate;   
                     }
+
+                    IEnumerable<TItem> collection = this.ItemsFunction();
 
                     // A null result becomes an empty array, so Count is 0 and not an exception.
                     cachedList = collection == null ? new TItem[] { } : collection.ToArray();
