@@ -48,7 +48,7 @@ namespace RENVETIX.ElsaTia.Model.Query
                 case QueryTermType.ElementsOperator:
                     return new ElementsOperator<T>(materializer);
                 case QueryTermType.QuotationsOperator:
-                    return new ElementsOperator<T>(materializer);
+                    return new QuotationsOperator<T>(materializer);
                 case QueryTermType.FollowsOperator:
                     return new FollowsOperator<T>(materializer);
                 case QueryTermType.PrecedesOperator:
