@@ -102,10 +102,11 @@ public record DeepReference(Guid ProjectId, Guid DocumentId, Guid QuotationId, R
                     try
                     {
                         // Convert.ToInt32 throws OverflowException for values beyond int, which is
-                        // not caught here and leaves the method.
+                        // caught here so no range is set.
                         range = Common.Range.Absolute(start: Convert.ToInt32(startPart), end: Convert.ToInt32(endPart));
                     }
                     catch (FormatException) { }
+                    catch (OverflowException) { }
                 }
             }
 
