@@ -26,7 +26,7 @@ public static class Extensions {
         TextRange tr = location.TextRange;
         if (tr.IsValid) { return tr; }
 
-        Range nr = self.NaturalRangeForTextLocation(location);
+        Range nr = location.NaturalRange;
         return self.TextRangeForNaturalRange(nr);
     }
 
