@@ -53,10 +53,10 @@ namespace RENVETIX.ElsaTia.Model.QuotationLocation
 
         internal static bool Encloses(PDFGraphicLocation location1, PDFGraphicLocation location2)
         {
-            // Unlike the instance check, this compares LastLibrary by reference rather than
-            // LastPage. Two areas on the same first page are therefore still unrelated when they
-            // belong to different LastLibrary instances.
-            if (location1.FirstPage != location2.FirstPage || !ReferenceEquals(location1.LastLibrary, location2.LastLibrary))
+            // Like the instance check, this compares FirstPage and LastPage, and it also compares
+            // LastLibrary by reference. Two areas on the same first page are therefore still
+            // unrelated when they belong to different LastLibrary instances.
+            if (location1.FirstPage != location2.FirstPage || location1.LastPage != location2.LastPage || !ReferenceEquals(location1.LastLibrary, location2.LastLibrary))
             {
                 return false;
             }
