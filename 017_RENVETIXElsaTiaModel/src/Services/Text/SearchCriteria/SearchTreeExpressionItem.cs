@@ -73,7 +73,7 @@ namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 
         // The next search resumes at the End of this range, so one character can be shared by two
         // consecutive matches.
-        nextStartIndex = range.End;
+        nextStartIndex = Math.Max(range.End, range.Start + 1);
 
         if (nextStartIndex >= text.Length)
           break;
@@ -135,6 +135,9 @@ namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
       // The length is fixed once, so every match of a "?" pattern is counted as long as the term
       // itself.
       int length = DetermineSearchTerm(text).Length;
+
+      if (length == 0)
+        return results;
 
       while (nextStartIndex < text.Length)
       {
