@@ -28,7 +28,7 @@ namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
       List<Range> matchRanges = new List<Range>();
 
       // A segment shorter than the phrase can never contain it, so the scan is skipped.
-      if (segmentText.Length < searchTermLength)
+      if (searchTermLength == 0 || segmentText.Length < searchTermLength)
         return matchRanges;
 
       int nextMatchStart = 0;
