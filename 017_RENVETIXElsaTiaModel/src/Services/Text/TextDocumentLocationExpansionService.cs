@@ -57,7 +57,7 @@ namespace RENVETIX.ElsaTia.Model.Services.Text
 			if (textEnumerationType.Value == TextEnumerationType.Document)
 			{
 				return RENVETIX.ElsaTia.Model.QuotationLocation.Extensions.TextLocationCodeUnitRange (parameters.TextDocument,
-					Range.StartLength (0, parameters.TextDocument.CodeUnitLength-1));
+					Range.StartLength (0, parameters.TextDocument.CodeUnitLength));
 			}
 			
 			var result = parameters.Location;
@@ -101,7 +101,7 @@ namespace RENVETIX.ElsaTia.Model.Services.Text
 
 			// A start and end of -1 signal that the location did not resolve to a range, so it is
 			// returned unchanged.
-			if (start == -1 && end == -1)
+			if (start == -1 && range.End == -1)
 			{
 				return parameters.Location;
 			}
