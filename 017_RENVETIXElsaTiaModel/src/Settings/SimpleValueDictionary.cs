@@ -282,7 +282,7 @@ namespace RENVETIX.ElsaTia.Model.Settings
 
 			// A null string is stored as the sentinel so it can be told apart from a missing key,
 			// which is stored as null.
-			if ((value is string) && ((object)value == null))
+			if ((typeof(TValue) == typeof(string)) && ((object)value == null))
 			{
 				Values[key] = NullString;
 				return;
