@@ -143,10 +143,9 @@ public sealed class LogTraceTelemetryService : ITelemetryService
         }
 
         /// <summary>
-        /// Same parsing as ForceInDevelopParameter: only the first letter matters, and an empty
-        /// value throws.
+        /// Only the first letter matters, and an empty value falls back to the default.
         /// </summary>
-        public override string ValidatedValue( string value ) => value.ToUpper()[..1] switch
+        public override string ValidatedValue( string value ) => ( value.Length > 0 ? value.ToUpper()[..1] : string.Empty ) switch
         {
             "T" => "true",
             "F" => "false",
