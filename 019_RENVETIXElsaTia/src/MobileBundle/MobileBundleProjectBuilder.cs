@@ -673,7 +673,7 @@ namespace RENVETIX.ElsaTia.MobileBundle
         // The same rule applies per document. Quotations numbered 1, 2 and 7 across its layers
         // with a mark of 0 give 7.
         if (document.QuotationHighwaterMark < quotationsCount)
-          document.QuotationHighwaterMark = document.Layers.Select(l => l.Quotations.Max(q => q.Number)).Max();
+          document.QuotationHighwaterMark = document.Layers.Select(l => l.Quotations.Select(q => q.Number).DefaultIfEmpty(0).Max()).Max();
       }
     }
 
