@@ -282,7 +282,7 @@ namespace RENVETIX.ElsaTia.ProjectImport
 																							{"bmp", "bmp"},
 																							{"ge", "geo/google earth"},
 																							{"mem", "text/rtf/memo/old-para"},
-																							{"pdf", "pdf"},
+																							{"pdf", "text/pdf"},
 																							{"rtf", "text/rtf"},
 																							{"snd", "snd"},
 																							{"txt", "text/plain/old-para"},
