@@ -38,8 +38,8 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.BundleManagement
                 {
                     return null;
                 }
-                // File.OpenWrite opens an existing file without truncating it.
-                return File.OpenWrite(filePath);
+                // File.Create truncates an existing file before writing.
+                return File.Create(filePath);
             }
 
             if (!File.Exists(filePath))
@@ -230,7 +230,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.BundleManagement
             {
                 readAccessor.WithContentReadStreamDo(readStream =>
                 {
-                    using (var targetContentStream = File.OpenWrite(targetFilePath))
+                    using (var targetContentStream = File.Create(targetFilePath))
                     {
                         // ReSharper disable once MethodSupportsCancellation
                         readStream.CopyTo(targetContentStream);
@@ -247,7 +247,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.BundleManagement
         {
             ValidateContentBasePath();
             var targetFilePath = Path.Combine(ContentBasePath, fileName);
-            using (var targetContentStream = File.OpenWrite(targetFilePath))
+            using (var targetContentStream = File.Create(targetFilePath))
             {
                 // ReSharper disable once MethodSupportsCancellation
                 readStream.CopyTo(targetContentStream);
