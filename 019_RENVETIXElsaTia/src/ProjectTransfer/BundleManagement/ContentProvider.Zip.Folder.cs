@@ -71,32 +71,32 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.BundleManagement
             // open archive, then directory
             ArchiveBasedProvider.WithContentEntriesDo(action);
             // Archive entries are reported before folder entries.
-            FolderBasedProvider.WithContentEntriesDo(action);
+            FolderBasedProvider?.WithContentEntriesDo(action);
         }
 
         internal override string RelativeFilePathFor(string fullFilePath)
         {
             // The archive provider always returns null, so only paths inside the folder yield a
             // result.
-            return FolderBasedProvider.RelativeFilePathFor(fullFilePath)
+            return FolderBasedProvider?.RelativeFilePathFor(fullFilePath)
                 ?? ArchiveBasedProvider.RelativeFilePathFor(fullFilePath);
         }
 
         internal override bool IsMainContentRelated(ContentEntry contentEntry)
         {
-            return FolderBasedProvider.IsMainContentRelated(contentEntry)
+            return (FolderBasedProvider?.IsMainContentRelated(contentEntry) ?? false)
                 || ArchiveBasedProvider.IsMainContentRelated(contentEntry);
         }
 
         internal override bool IsSubContentRelated(ContentEntry contentEntry)
         {
-            return FolderBasedProvider.IsSubContentRelated(contentEntry)
+            return (FolderBasedProvider?.IsSubContentRelated(contentEntry) ?? false)
                 || ArchiveBasedProvider.IsSubContentRelated(contentEntry);
         }
 
         internal override bool IsModelEntry(ContentEntry contentEntry)
         {
-            return FolderBasedProvider.IsModelEntry(contentEntry)
+            return (FolderBasedProvider?.IsModelEntry(contentEntry) ?? false)
                 || ArchiveBasedProvider.IsModelEntry(contentEntry);
         }
 
@@ -115,7 +115,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.BundleManagement
         {
             // The archive is prepared first; if that fails, the folder is not prepared.
             return ArchiveBasedProvider.PrepareBundleModelResources()
-                && FolderBasedProvider.PrepareBundleModelResources();
+                && (FolderBasedProvider?.PrepareBundleModelResources() ?? true);
         }
 
         internal override ContentEntry CreateModelEntry()
