@@ -60,6 +60,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.BundleManagement
         private string TemporaryBackupFileName { get; set; }
         private string TemporaryFileName { get; set; }
         public ZipArchive ZipArchive { get; private set; }
+        private Exception ZipArchiveDisposeError { get; set; }
 
         private bool OpenZipArchive()
         {
@@ -119,6 +120,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.BundleManagement
             // provider closed and a later OpenZipArchive opens afresh.
             var refZip = ZipArchive;
             ZipArchive = null;
+            ZipArchiveDisposeError = null;
             try
             {
                 // Disposing an archive opened in Create mode writes its remaining data, including
@@ -128,6 +130,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.BundleManagement
             catch (Exception e)
             {
                 NlogLogger.Warn(e, "Disposing zip archive failed");
+                ZipArchiveDisposeError = e;
             }
         }
 
@@ -144,9 +147,13 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.BundleManagement
             }
 
             var currentArchiveFile = string.IsNullOrEmpty(TemporaryFileName) ? null : new FileInfo(TemporaryFileName);
-            if (aborted)
+            if (aborted || ZipArchiveDisposeError != null)
             {
                 CleamupTemporaryArchiveFileOnAbort(currentArchiveFile);
+                if (!aborted)
+                {
+                    throw new ProjectBundleException("Failed to write archive file".NlsNeutral(), ZipArchiveDisposeError);
+                }
             }
             else
             {
