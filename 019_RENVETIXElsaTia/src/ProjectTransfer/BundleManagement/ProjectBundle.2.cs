@@ -227,6 +227,10 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.BundleManagement
             if (!Disposed)
             {
                 Disposed = true;
+                if (disposing && !OpenedForCreate)
+                {
+                    ReleaseResources();
+                }
             }
         }
 
