@@ -124,6 +124,7 @@ public class QDCExchangeProjectBundleSpecification : ProjectBundleSpecification
                 break;
             case "TextSource":
             case "Transcript":
+            case "Note":
                 attributeNames = ["richTextPath", "plainTextPath"];
                 break;
             case "PDFSource":
