@@ -66,9 +66,8 @@ namespace RENVETIX.ElsaTia.UI.Services
 		{
 			Contract.RequiresNotNull(sourceCode, "sourceCode");
 
-			// uiService may be null when passed through here, but the Parameters constructor
-			// rejects null, so callers must pass a service in practice.
-			var parameter = new Parameters(sourceCode, uiService);
+			// Without a UI service, the one of the session's main window is used.
+			var parameter = new Parameters(sourceCode, uiService ?? session.MainWindow.UiService);
 			// The result reports success as a bool from the concrete split implementation.
 			return session.ExecuteService<SplitCodeService, Parameters, bool>(parameter);
 		}
