@@ -561,7 +561,7 @@ namespace RENVETIX.ElsaTia.UI.Ribbons
             // inserted below; existing target items are never moved.
             Object[] sorted = allItems.OrderBy(obj => (Int32) ((obj as DependencyObject)?.GetValue(InternalMergeIndexProperty) ?? 0)).ToArray<Object>();
 
-            foreach (Object item in objectToMove)
+            foreach (Object item in sorted.Where(objectToMove.Contains))
             {
                 MergeSortedItem(target, item, sorted);
             }
