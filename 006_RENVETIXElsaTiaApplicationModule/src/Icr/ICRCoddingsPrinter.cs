@@ -45,8 +45,7 @@ public class ICRCoddingsPrinter : ICRPrinter
         var pd = new PrintDialog();
         if (pd.ShowDialog().GetValueOrDefault())
         {
-            // Any layout or print failure is swallowed, so a failed print ends silently without a
-            // message.
+            // Any layout or print failure is shown to the user in a message box.
             try
             {
                 SetupDocument(pd);
@@ -125,8 +124,9 @@ public class ICRCoddingsPrinter : ICRPrinter
                 pd.PrintDocument(CurrentPrintDocument.DocumentPaginator,
                     UiStrings.Global__Intercoder_Result.UiString());
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
     }
