@@ -94,8 +94,9 @@ public class ICRCodePrinter : ICRPrinter
                 pd.PrintDocument(CurrentPrintDocument.DocumentPaginator,
                     UiStrings.Global__Intercoder_Result.UiString());
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
     }
