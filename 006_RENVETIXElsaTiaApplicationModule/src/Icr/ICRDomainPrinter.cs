@@ -88,8 +88,9 @@ internal class ICRDomainPrinter : ICRPrinter
                 pd.PrintDocument(CurrentPrintDocument.DocumentPaginator,
                     UiStrings.Global__Intercoder_Result.UiString());
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
     }
