@@ -246,6 +246,7 @@ namespace RENVETIX.ElsaTia.Common.Pdf.Model.PageModel
 
                 if (info.Validity)
                 {
+                    rect.Y = this.Bounds.Y;
                     rect.Height = this.Bounds.Height;
                     this.UpdateCharacterRectangle(index, rect);
                     continue;
