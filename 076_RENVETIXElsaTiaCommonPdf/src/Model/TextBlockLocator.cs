@@ -247,7 +247,7 @@ namespace RENVETIX.ElsaTia.Common.Pdf.Model
             }
             // Appends the remaining page text after the last handled entry, so text beyond the
             // final missing entry is not lost.
-            if (lastEntryIndex != page.Text.Length - 1)
+            if (lastEntryIndex < page.Text.Length)
             {
                 sb.Append(page.GetText(lastEntryIndex + 1, page.Text.Length));
             }
