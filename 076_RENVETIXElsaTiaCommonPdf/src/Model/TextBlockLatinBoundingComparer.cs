@@ -54,6 +54,12 @@ namespace RENVETIX.ElsaTia.Common.Pdf.Model
                 }
             }
 
+            // Blocks with the same top Y are ordered left to right.
+            if (x.Bounding.Y == y.Bounding.Y)
+            {
+                returnValue = x.Bounding.X.CompareTo(y.Bounding.X);
+            }
+
             // Only blocks with the same top-left corner compare as equal.
             if (x.Bounding.X == y.Bounding.X)
             {
