@@ -28,6 +28,7 @@ using Xunit;
 using static RENVETIX.ElsaTia.Tests.ProjectJobTests;
 using StopWord = RENVETIX.ElsaTia.Model.NaturalLanguageProcessing.StopAndGo.Word;
 using TextEnumerationType = RENVETIX.ElsaTia.Model.Services.Text.TextEnumerationType;
+using ExpressionSearchCriterion = RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria.ExpressionSearchCriterion;
 using WordSearchCriterion = RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria.WordSearchCriterion;
 
 namespace RENVETIX.ElsaTia.Tests;
@@ -123,6 +124,23 @@ public class ModuleToolJobTests
 		Assert.Equal(new[] { "garden", "garden" }, hits.Select(h => h.HitText.Hit));
 		// SearchQuotationContent: a hit counts for the quotation whose location encloses it.
 		Assert.Equal(new[] { false, true }, hits.Select(h => quotation.Location.Encloses(h.Location.ToLibraryLocation())));
+	}
+
+	/// <summary>
+	/// EntityTextSearchEngine with a term of alternatives, one a wildcard whose two pieces are the same
+	/// letter: the engine's ExpressionSearchCriterion over segments of the term's length (as for any
+	/// wildcard) ends with the words that hold the letter.
+	/// </summary>
+	[Fact]
+	public void WildcardOfOneRepeatedLetterEndsWithItsHits()
+	{
+		using var session = Start.Open(Start.CreateProject("Wildcard search"));
+		var document = AddTextDocument(Start, session, "Notes", "The garden was wet.");
+		var action = new TextSearchAction(session, document.Medium, new ExpressionSearchCriterion("e*e|sun", false)) { EnumerationType = TextEnumerationType.SearchTermLength };
+		var search = System.Threading.Tasks.Task.Run(() => Start.Work(wu => action.Execute(wu)).ToList());
+
+		Assert.True(search.Wait(TimeSpan.FromSeconds(30)), "The search did not end.");
+		Assert.Equal(new[] { "The", "garden", "wet" }, search.Result.Select(h => h.HitText.Hit));
 	}
 
 	[Fact]
