@@ -143,6 +143,26 @@ public class ModuleToolJobTests
 		Assert.Equal(new[] { "The", "garden", "wet" }, search.Result.Select(h => h.HitText.Hit));
 	}
 
+	/// <summary>
+	/// A text location widened to the whole document by the location expansion service, as the text
+	/// viewer asks it (TextualLocationExpansionService): the widened location holds the document's whole text.
+	/// </summary>
+	[Fact]
+	public void LocationExpandedToTheDocumentHoldsItsWholeText()
+	{
+		using var session = Start.Open(Start.CreateProject("Expand"));
+		var document = AddTextDocument(Start, session, "Interview");
+		var textDocument = session.GetTextDocument(document);
+		var whole = TextualLocationExpansionService.Execute(session, new TextualLocationExpansionService.Parameters
+		{
+			Location = textDocument.TextLocationForNaturalRange(RENVETIX.ElsaTia.Common.Range.StartEnd(21, 47)),
+			Medium = document.Medium,
+			ExpansionType = ExpansionType.Document
+		}).Result;
+
+		Assert.Equal(textDocument.Text, textDocument.SubstringForTextLocation((ITextLocation)whole));
+	}
+
 	[Fact]
 	public void QueryToolRunsACodeQueryOverTheProject()
 	{
