@@ -80,6 +80,22 @@ public class ModuleViewJobTests
 	}
 
 	/// <summary>
+	/// A category value's full name (FolderExtensions.GetFullName, as reports and the code lists show it)
+	/// lists its category's folders outermost first, like any other path.
+	/// </summary>
+	[Fact]
+	public void CategoryValueFullNameListsItsFoldersOutermostFirst()
+	{
+		using var session = Start.Open(Start.CreateProject("Folder paths"));
+		var value = Assert.Single(Start.Work(wu => new GetOrCreateCodesAction(session, new[] { "Weather: Rain" }, true).Execute(wu)));
+		var outer = Start.Work(wu => new CreateFolderAction("Field", session, EntityType.Tag).Execute(wu));
+		var inner = Start.Work(wu => new CreateFolderAction("Spring", session, EntityType.Tag, outer).Execute(wu));
+		Start.Work(wu => new MoveEntitiesToFolderAction(session, new Entity[] { value.Parent }, inner).Execute(wu));
+
+		Assert.Equal("Field/Spring/Weather: Rain", Model.FolderExtensions.GetFullName(value));
+	}
+
+	/// <summary>
 	/// The AI service's reply for a text document (code proposals, as TextAnalysisExtensions turns them
 	/// into a TextAnalysisResult) is applied as the review page's Apply does (ReviewCodingViewModel.
 	/// BuildCodingRequests, then AiCodingApplyHelper.ApplyAsAi): a quotation on the proposed passage,
