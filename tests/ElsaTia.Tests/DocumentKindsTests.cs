@@ -111,6 +111,32 @@ public partial class DocumentKindsTests
 	}
 
 	/// <summary>
+	/// The PDF's page model as the quotation tools load it (LoadPDFDocumentModelAction, then the content
+	/// offsets): its content length is the length of the text joined over its pages, and an end offset
+	/// at that length resolves to the end of the last page.
+	/// </summary>
+	[Fact]
+	public void PdfContentLengthEndsWithTheLastPagesText()
+	{
+		var path = WriteTwoPagePdf();
+		try
+		{
+			using var session = Start.Open(Start.CreateProject("Paper offsets"));
+			var document = AddFileDocument(session, path, MediaContentType.PDF, "Paper 1");
+			var pages = Assert.IsType<CompactPdfDocumentWithLocations>(Start.Work(wu => new LoadPDFDocumentModelAction(new MediaAccessor(session, document.Medium), session).Execute(wu)));
+
+			int length = pages.GetContentLength();
+			Assert.True(pages.TryResolveContentEndOffset(length, out int page, out int index));
+			Assert.Equal((2, pages.GetPage(2).TextLength), (page, index));
+			Assert.Equal(length, pages.GetText(pages.CreateTextLocation(1, 1, 2, index)).Length);
+		}
+		finally
+		{
+			File.Delete(path);
+		}
+	}
+
+	/// <summary>
 	/// The quality step of type <typeparamref name="TStep"/> that the plugin's pipeline-steps service (an
 	/// internal class of the program, registered as the plugin registers it) adds to the add-documents
 	/// pipeline.
