@@ -47,6 +47,22 @@ public class QueryJobTests
 		Assert.Equal(new[] { second }.ToHashSet(), Evaluate(new CooccurOperator<Quotation>(), b, c));
 		Assert.Empty(Evaluate(new CooccurOperator<Quotation>(), a, c).Except(new[] { second }));
 	}
+
+	/// <summary>
+	/// Two follows queries over the same codes that differ in their distance are different queries, as
+	/// a project merge compares the queries of its entities (CollectProjectMergeConflictsAction).
+	/// </summary>
+	[Fact]
+	public void FollowsQueriesOfOtherDistancesDiffer()
+	{
+		using var session = Start.Open(Start.CreateProject("Query distance"));
+		var codes = Codes(Start, session, "A", "B");
+		Term<Quotation> Follows(int distance) =>
+			new Term<Quotation>(new FollowsOperator<Quotation>(distance), AtomicTerm<Quotation>.NewElementsTerm(codes[0]), AtomicTerm<Quotation>.NewElementsTerm(codes[1]));
+
+		Assert.True(CompareHelper.IsEqualTo(Follows(2), Follows(2)));
+		Assert.False(CompareHelper.IsEqualTo(Follows(2), Follows(5)));
+	}
 }
 
 /// <summary>
