@@ -8,6 +8,7 @@ using RENVETIX.ElsaTia.Common.Licensing.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle;
 using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Licensing;
+using RENVETIX.ElsaTia.Model.BusinessModel.NetworkViews;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Query;
@@ -62,6 +63,22 @@ public class QueryJobTests
 
 		Assert.True(CompareHelper.IsEqualTo(Follows(2), Follows(2)));
 		Assert.False(CompareHelper.IsEqualTo(Follows(2), Follows(5)));
+	}
+
+	/// <summary>
+	/// A query over a network view, stored and read back as a project stores its queries
+	/// (QueryTermSerializer, QueryTermMaterializer, then ResolveReferences), finds its network view again.
+	/// </summary>
+	[Fact]
+	public void StoredQueryFindsItsNetworkViewAgain()
+	{
+		using var session = Start.Open(Start.CreateProject("Query network view"));
+		var view = Start.Work(wu => new CreateNetworkViewAction("Weather", session).Execute(wu));
+		var stored = QueryTermSerializer.SerializeToBytes(AtomicTerm<NetworkView>.NewElementsTerm(view));
+
+		var term = Assert.IsType<AtomicTerm<NetworkView>>(QueryTermMaterializer.Materialize(stored));
+		term.ResolveReferences(session.CurrentLibrary);
+		Assert.Same(view, Assert.Single(term.Arguments));
 	}
 }
 
