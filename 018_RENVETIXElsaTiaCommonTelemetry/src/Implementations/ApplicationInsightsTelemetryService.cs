@@ -164,10 +164,10 @@ public sealed class ApplicationInsightsTelemetryService : ITelemetryService
         }
 
         /// <summary>
-        /// Only the first character counts, so "Yes" falls to the default; an empty value throws on
-        /// the range.
+        /// Only the first character counts, so "Yes" falls to the default, and so does an empty
+        /// value.
         /// </summary>
-        public override string ValidatedValue( string value ) => value.ToUpper()[..1] switch
+        public override string ValidatedValue( string value ) => ( value.Length > 0 ? value.ToUpper()[..1] : string.Empty ) switch
         {
             "T" => "true",
             "F" => "false",
