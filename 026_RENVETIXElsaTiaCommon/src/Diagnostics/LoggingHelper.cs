@@ -26,9 +26,8 @@ public static partial class LoggingHelper
         public override string ValidatedValue(string value)
         {
             // Only the first letter decides, case-insensitively, so "warning" becomes "Warn";
-            // anything unmatched goes to UseDefaultValue. An empty string throws on the range
-            // slice.
-            return value.ToUpper()[..1] switch
+            // anything unmatched, an empty string too, goes to UseDefaultValue.
+            return (value.Length > 0 ? value.ToUpper()[..1] : string.Empty) switch
             {
                 "T" => "Trace",
                 "D" => "Debug",
@@ -50,8 +49,8 @@ public static partial class LoggingHelper
         public override string ValidatedValue(string value)
         {
             // Any value starting with T or F is accepted, so "Tru" or "Foo" count as true or
-            // false; an empty string throws on the range slice.
-            return value.ToUpper()[..1] switch
+            // false; an empty string goes to UseDefaultValue.
+            return (value.Length > 0 ? value.ToUpper()[..1] : string.Empty) switch
             {
                 "T" => "true",
                 "F" => "false",
