@@ -42,13 +42,12 @@ namespace RENVETIX.ElsaTia.Common
 
             /// <summary>
             /// Keeps only the first letter, case-insensitively, so "Yes" falls to the default while
-            /// "t", "True" and "TRUE" all become "true"; empty or null input cannot reach the
-            /// switch without an exception from Substring or ToUpper.
+            /// "t", "True" and "TRUE" all become "true"; an empty value falls to the default too.
             /// </summary>
             public override string ValidatedValue(string? value)
             {
                 string? result;
-                switch (value.ToUpper().Substring(0, 1))
+                switch (value.Length > 0 ? value.ToUpper().Substring(0, 1) : string.Empty)
                 {
                     case "T":
                         result = "true";
