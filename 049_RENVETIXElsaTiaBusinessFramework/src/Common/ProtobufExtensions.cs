@@ -40,8 +40,8 @@ public static class ProtobufExtensions
         public override string ValidatedValue(string value)
         {
             // Only the first letter is checked, case-insensitively, so "beta" and "BETA" both give
-            // "Beta". An empty value makes Substring throw instead of falling back to the default.
-            return value.ToUpper().Substring(0, 1) switch
+            // "Beta". An empty value falls back to the default.
+            return (value.Length > 0 ? value.ToUpper().Substring(0, 1) : string.Empty) switch
             {
                 "T" => "Testing",
                 "B" => "Beta",
