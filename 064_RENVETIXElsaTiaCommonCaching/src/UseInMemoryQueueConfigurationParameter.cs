@@ -9,11 +9,11 @@ public sealed class UseInMemoryQueueConfigurationParameter() : ConfigurationPara
 	protected override string HelpInfo => "Valid values are: true, false";
 
 	/// <summary>
-	/// Only the first letter counts, so "Tomato" reads as true; an empty value makes Substring
-	/// throw.
+	/// Only the first letter counts, so "Tomato" reads as true; an empty value falls back to the
+	/// default.
 	/// </summary>
 	public override string ValidatedValue(string value) =>
-		value.ToUpper().Substring(0, 1) switch
+		(value.Length > 0 ? value.ToUpper().Substring(0, 1) : string.Empty) switch
 		{
 			"T" => "true",
 			"F" => "false",
