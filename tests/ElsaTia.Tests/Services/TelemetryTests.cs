@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using RENVETIX.ElsaTia.Common.Configuration;
 using RENVETIX.ElsaTia.Common.Events;
 using RENVETIX.ElsaTia.Common.Interfaces;
 using RENVETIX.ElsaTia.Common.Services;
@@ -19,6 +20,16 @@ namespace RENVETIX.ElsaTia.Tests.Services;
 [Collection("Services")]
 public class TelemetryTests
 {
+	[Fact]
+	public void EmptyLogTraceSettingFallsBackToItsDefault()
+	{
+		CoreStart.StartAsProgram();
+
+		ApplicationConfiguration.Set<LogTraceTelemetryService.LogTraceEnabledParameter>("");
+
+		Assert.Equal("false", ApplicationConfiguration.GetKey("LogTraceEnabledParameter"));
+	}
+
 	[Fact]
 	public void EventAndMetricReachTheLocalSink()
 	{
