@@ -1115,7 +1115,7 @@ namespace RENVETIX.ElsaTia.CoreFramework.Model
                 // A new set is allocated so that writes in the nested transaction cannot reach the
                 // outer transaction's set. Modified is carried over, so a nested view of an outer
                 // change still counts as changed.
-                return new TransactionalData(new HashSet<TItem>(ContentsForRead), Set, Transaction, Modified);
+                return new TransactionalData(new HashSet<TItem>(ContentsForRead, IdentityComparer<TItem>.Default), Set, Transaction, Modified);
             }
 
             public TItem[] GetListContents()
