@@ -876,7 +876,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Builder
                 if (document.QuotationHighwaterMark < quotationCount)
                 {
                     document.QuotationHighwaterMark =
-                        document.Layers.Select(l => l.Quotations.Max(q => q.Number)).Max();
+                        document.Layers.Select(l => l.Quotations.Select(q => q.Number).DefaultIfEmpty(0).Max()).Max();
                 }
             }
         }
