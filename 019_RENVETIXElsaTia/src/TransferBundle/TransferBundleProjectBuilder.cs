@@ -1745,7 +1745,7 @@ namespace RENVETIX.ElsaTia.TransferBundle
                 if (document.QuotationHighwaterMark < count)
                 {
                     document.QuotationHighwaterMark =
-                            document.Layers.Select(l => l.Quotations.Max(q => q.Number)).Max();
+                            document.Layers.Select(l => l.Quotations.Select(q => q.Number).DefaultIfEmpty(0).Max()).Max();
                 }
             }
         }
