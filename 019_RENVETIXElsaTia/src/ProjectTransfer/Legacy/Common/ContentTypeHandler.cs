@@ -60,7 +60,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.Legacy.Common
             {  RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral("bmp"),  RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral("bmp") },
             {  RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral("ge"),  RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral("geo/google earth") },
             {  RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral("mem"),  RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral("text/rtf/memo/old-para") },
-            {  RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral("pdf"),  RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral("pdf") },
+            {  RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral("pdf"),  RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral("text/pdf") },
             {  RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral("rtf"),  RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral("text/rtf") },
             {  RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral("snd"),  RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral("snd") },
             {  RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral("txt"),  RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral("text/plain/old-para") },
