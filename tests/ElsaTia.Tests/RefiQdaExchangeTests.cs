@@ -85,6 +85,21 @@ public class RefiQdaExchangeTests
 		session.Dispose();
 	}
 
+	/// <summary>The import closes the bundle it read, so the .qdpx file is free again afterwards.</summary>
+	[Fact]
+	public void ImportReleasesTheBundleFile()
+	{
+		var path = ExportSampleProject("Released");
+
+		var import = new MigrateQDAProjectExchangeBundleAction(Start.App, path) { DesiredProjectName = "Released imported" };
+		var session = WorkUnit.ExecuteWork(new WorkUnit.ExecuteParameters(Start.App), wu => import.Execute(wu));
+		session.Dispose();
+
+		using (File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+		{
+		}
+	}
+
 	/// <summary>
 	/// Two codes in a group exported as the code manager does (CodebookHelper.ExportCodebook: the chosen codes,
 	/// ExportCodebookAction outside a transaction, which checks the file against the codebook schema), then
