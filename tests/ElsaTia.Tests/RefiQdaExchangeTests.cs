@@ -100,6 +100,30 @@ public class RefiQdaExchangeTests
 		}
 	}
 
+	/// <summary>A note whose text file lies in the media folder next to the bundle is checked like a source: a missing file is reported.</summary>
+	[Fact]
+	public void NoteWhoseTextFileIsMissingIsReported()
+	{
+		var path = ExportSampleProject("Missing note");
+		using (var archive = ZipFile.Open(path, ZipArchiveMode.Update))
+		{
+			var entry = archive.Entries.Single(e => e.FullName.EndsWith(".qde", StringComparison.OrdinalIgnoreCase));
+			XDocument model;
+			using (var stream = entry.Open())
+				model = XDocument.Load(stream);
+			var note = model.Root.Descendants(model.Root.Name.Namespace + "Note").Single();
+			note.SetAttributeValue("plainTextPath", "relative://On weather.txt");
+			note.SetAttributeValue("richTextPath", null);
+			entry.Delete();
+			using var writer = archive.CreateEntry(entry.FullName).Open();
+			model.Save(writer);
+		}
+
+		var import = new MigrateQDAProjectExchangeBundleAction(Start.App, path) { DesiredProjectName = "Missing note imported" };
+		Assert.False(import.IsValid());
+		Assert.Single(import.GetValidationErrors().OfType<ExternalContentFileIsNotAvailable>());
+	}
+
 	/// <summary>
 	/// Two codes in a group exported as the code manager does (CodebookHelper.ExportCodebook: the chosen codes,
 	/// ExportCodebookAction outside a transaction, which checks the file against the codebook schema), then
