@@ -113,8 +113,10 @@ namespace RENVETIX.ElsaTia.UI.Documents
                                 var bitmapEncoder = new BmpBitmapEncoder();
                                 bitmapEncoder.Frames.Add(BitmapFrame.Create(contentResult.Bitmap));
                                 bitmapEncoder.Save(memoryStream);
+                                memoryStream.Position = 0;
 
-                                bitmap = new System.Drawing.Bitmap(memoryStream);
+                                using var decoded = new System.Drawing.Bitmap(memoryStream);
+                                bitmap = new System.Drawing.Bitmap(decoded);
                             }
                         }
                         catch (Exception)
