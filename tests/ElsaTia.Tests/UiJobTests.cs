@@ -13,6 +13,8 @@ using RENVETIX.ElsaTia.Model.BusinessModel.DragDrop;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.UI.Documents.Printing.Layout;
+using RENVETIX.ElsaTia.UI.Documents.Printing.Units;
 using Xunit;
 using yWorks.Geometry;
 using yWorks.Graph;
@@ -95,6 +97,17 @@ public class UiJobTests
 		Assert.Equal("all day", document.GetText(bold));
 		Assert.True(document.BeginUpdateCharacters(bold).Bold);
 		Assert.False(document.BeginUpdateCharacters(document.CreateRange(0, 9)).Bold);
+	}
+
+	[Fact]
+	public void PrintedPageWithParagraphNumbersKeepsItsMarginOnThePrintableArea()
+	{
+		// As the text print's TextDocumentBuilder lays out an A4 page: a paragraph-number column and the margin shown.
+		var settings = new PageLayoutSettings(DocumentUnitValue.For(20.0, Unit.DeviceIndependentPixel)) { IsMarginVisible = true, MarginRatio = 0.5 };
+		var layout = new PageLayout(settings, new SizeInDocumentUnits(210, 297, Unit.Millimeter), false, new DocumentUnitConverter());
+
+		Assert.True(layout.NumberAreaBounds.Width > 0);
+		Assert.Equal(layout.PrintableAreaBounds.Right, layout.MarginAreaBounds.Right);
 	}
 
 	[Fact]
