@@ -590,7 +590,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml
 
         public HtmlRange HtmlRangeForCodeUnitIndex(int index)
         {
-            return this.HtmlRangeForCodeUnitRange(RangeExtensions.RangeTo(index, index));
+            return this.HtmlRangeForCodeUnitRange(RangeExtensions.RangeWithLength(index, 0));
         }
 
         public HtmlRange HtmlRangeForCodeUnitRange(Range range)
