@@ -1,19 +1,23 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.ImportExport;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.ImportExport.Model;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
+using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text;
 using Xunit;
+using TextModel = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
 
 namespace RENVETIX.ElsaTia.Tests.Services;
 
 /// <summary>
 /// ActionRequests handled in process by the program's action processors (parts 003 and 049): a
 /// text (a project bundle's model description) normalized by the import/export processor, and a
-/// request that names no action, which comes back with the processor's error. (The text and core
-/// processors wait for enum values of other parts; see the report.)
+/// request that names no action, which comes back with the processor's error; and documents saved and
+/// loaded by the text processor.
 /// </summary>
 [Collection("Services")]
 public class ActionProcessorTests
@@ -47,6 +51,27 @@ public class ActionProcessorTests
 		var memos = normalized.IndexOf("<memos", StringComparison.Ordinal);
 		Assert.True(users >= 0 && users < documents && documents < memos, normalized);
 		Assert.Contains("Anna", normalized);
+	}
+
+	private static async Task<ActionReply> ProcessTextAsync(TextModel.TextRequest textRequest)
+	{
+		var request = new ActionRequest { RequestId = "text-" + Guid.NewGuid(), Text = textRequest };
+		var reply = await new TextActionProcessor().ProcessAsync(request, request.RequestId, new ProgressSync<ActionReply>(_ => { }));
+		Assert.Null(reply.ExceptionInfo);
+		return reply;
+	}
+
+	/// <summary>A document that the text processor saves as XML loads again from that file.</summary>
+	[Fact]
+	public async Task TextDocumentSavedAsXmlLoadsAgain()
+	{
+		var path = Path.Combine(Path.GetTempPath(), "text-" + Guid.NewGuid().ToString("N") + ".xml");
+		var document = new TextModel.AttributedString { Substrings = { new TextModel.AttributedSubstring { PlainText = "Rain in the morning." } } };
+
+		await ProcessTextAsync(new TextModel.TextRequest { SaveDocument = new() { DocumentPath = path, AttributedString = document } });
+		var loaded = await ProcessTextAsync(new TextModel.TextRequest { LoadDocument = new() { DocumentPath = path } });
+
+		Assert.StartsWith("Rain in the morning.", string.Concat(loaded.Text.LoadDocument.AttributedString.Substrings.Select(s => s.PlainText)));
 	}
 
 	[Fact]
