@@ -61,6 +61,9 @@ public class ActionProcessorTests
 		return reply;
 	}
 
+	private static TextModel.AttributedSubstring Linked(string text, string link) =>
+		new() { PlainText = text, Attributes = { new TextModel.Attribute { Link = link } } };
+
 	/// <summary>A document that the text processor saves as XML loads again from that file.</summary>
 	[Fact]
 	public async Task TextDocumentSavedAsXmlLoadsAgain()
@@ -72,6 +75,23 @@ public class ActionProcessorTests
 		var loaded = await ProcessTextAsync(new TextModel.TextRequest { LoadDocument = new() { DocumentPath = path } });
 
 		Assert.StartsWith("Rain in the morning.", string.Concat(loaded.Text.LoadDocument.AttributedString.Substrings.Select(s => s.PlainText)));
+	}
+
+	/// <summary>Two texts side by side that link to different targets keep each its own target through the
+	/// text processor's document file.</summary>
+	[Fact]
+	public async Task AdjacentLinksKeepTheirTargetsInTheSavedDocument()
+	{
+		var path = Path.Combine(Path.GetTempPath(), "text-" + Guid.NewGuid().ToString("N") + ".atext3");
+		var document = new TextModel.AttributedString { Substrings = { Linked("Rain", "https://rain.example/"), Linked("Sun", "https://sun.example/") } };
+
+		await ProcessTextAsync(new TextModel.TextRequest { SaveDocument = new() { DocumentPath = path, AttributedString = document } });
+		var loaded = await ProcessTextAsync(new TextModel.TextRequest { LoadDocument = new() { DocumentPath = path } });
+
+		var links = loaded.Text.LoadDocument.AttributedString.Substrings
+			.Where(s => s.Attributes.Any(a => a.PropertyCase == TextModel.Attribute.PropertyOneofCase.Link))
+			.Select(s => (s.PlainText, s.Attributes.First(a => a.PropertyCase == TextModel.Attribute.PropertyOneofCase.Link).Link));
+		Assert.Equal(new[] { ("Rain", "https://rain.example/"), ("Sun", "https://sun.example/") }, links);
 	}
 
 	[Fact]
