@@ -8,6 +8,9 @@ using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.ImportExport;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.ImportExport.Model;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common;
 using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text;
+using RENVETIX.ElsaTia.Common.Text;
+using RENVETIX.ElsaTia.Common.Text.Destinations;
+using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using Xunit;
 using TextModel = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.Text.Model;
 
@@ -92,6 +95,48 @@ public class ActionProcessorTests
 			.Where(s => s.Attributes.Any(a => a.PropertyCase == TextModel.Attribute.PropertyOneofCase.Link))
 			.Select(s => (s.PlainText, s.Attributes.First(a => a.PropertyCase == TextModel.Attribute.PropertyOneofCase.Link).Link));
 		Assert.Equal(new[] { ("Rain", "https://rain.example/"), ("Sun", "https://sun.example/") }, links);
+	}
+
+	/// <summary>The code units that the text processor counts for a document whose last paragraph, a list paragraph
+	/// or a plain one, follows a table or a paragraph.</summary>
+	private static async Task<int> CodeUnitCountAsync(bool afterTable, bool asList)
+	{
+		var path = Path.Combine(Path.GetTempPath(), "text-" + Guid.NewGuid().ToString("N") + ".atext3");
+		using (var stream = File.Create(path))
+		{
+			var builder = new DocumentBuilder(new BinaryDocumentDestination(stream, false));
+			builder.StartDocument();
+			builder.StartParagraph(ParagraphStyle.Default);
+			builder.EmitTextRun(CharacterStyle.Default, "Intro");
+			if (afterTable)
+			{
+				builder.StartTable(TableStyle.Default, new TableColumnDefinition(Twip.FromPoints(100)));
+				builder.StartTableRow();
+				builder.StartTableCell(TableCellStyle.DefaultSingleBorder);
+				builder.EmitTextRun(CharacterStyle.Default, "Cell");
+				builder.EndTable();
+			}
+			if (asList)
+				builder.StartListParagraph(ParagraphStyle.Default, UnorderedListItem.Bullet, CharacterStyle.Default);
+			else
+				builder.StartParagraph(ParagraphStyle.Default);
+			builder.EmitTextRun(CharacterStyle.Default, "Item");
+			builder.EndDocument();
+		}
+
+		var reply = await ProcessTextAsync(new TextModel.TextRequest { LoadDocumentRanges = new() { DocumentPath = path } });
+		return reply.Text.LoadDocumentRanges.CodeUnitAndTextRanges.CodeUnitCount;
+	}
+
+	/// <summary>A list paragraph that ends the document after a table loses its trailing paragraph break as it
+	/// does after a paragraph: it adds the same code units to the count as there.</summary>
+	[Fact]
+	public async Task ListParagraphAfterATableEndsTheDocumentsCodeUnits()
+	{
+		var listAfterParagraph = await CodeUnitCountAsync(false, true) - await CodeUnitCountAsync(false, false);
+		var listAfterTable = await CodeUnitCountAsync(true, true) - await CodeUnitCountAsync(true, false);
+
+		Assert.Equal(listAfterParagraph, listAfterTable);
 	}
 
 	[Fact]
