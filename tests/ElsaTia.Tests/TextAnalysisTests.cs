@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
+using RENVETIX.ElsaTia.BusinessFramework.CoreServer;
+using RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis;
 using RENVETIX.ElsaTia.Common.MachineLearning;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.TextAnalysis;
@@ -11,6 +14,9 @@ using RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices;
 using RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices;
 using RENVETIX.ElsaTia.Common.TextAnalysis.SentimentServices;
 using Sentiment = RENVETIX.ElsaTia.Common.TextAnalysis.SentimentServices.Sentiment;
+using TextAnalysisModel = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model;
+using ProcessingReply = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common.ActionReply;
+using ProcessingRequest = RENVETIX.ElsaTia.BusinessFramework.CoreServer.Common.ActionRequest;
 using Xunit;
 
 namespace RENVETIX.ElsaTia.Tests;
@@ -130,6 +136,27 @@ public class TextAnalysisTests
 				("Prices in Hirtshals were bad this week.", "Hirtshals"), ("The crew of Peter Holm had a good day.", "Peter Holm"),
 			},
 			entities.DocumentsAndMatches[documentGuid].Select(c => (At(c.AbsoluteRange), Marked(c, Assert.Single(c.MatchLocations)))));
+	}
+
+	/// <summary>The text analysis processor's distinctive words compare the texts of set A with those of set B: a
+	/// word found in set B is found in set B's text.</summary>
+	[Fact]
+	public async Task DistinctiveWordsCompareSetAWithSetB()
+	{
+		var textA = new TextAnalysisModel.DocumentContents { Guid = Guid.NewGuid().ToString().ToUpper(), Content = English };
+		var textB = new TextAnalysisModel.DocumentContents { Guid = Guid.NewGuid().ToString().ToUpper(), Content = "The young cat eats fish in the kitchen. Ben writes a long letter!" };
+		var request = new ProcessingRequest
+		{
+			RequestId = "distinctive-" + Guid.NewGuid(),
+			TextAnalysis = new TextAnalysisModel.TextAnalysisRequest { DistinctiveWords = new() { TextContentsSetA = { textA }, TextContentsSetB = { textB } } }
+		};
+
+		var reply = await new TextAnalysisActionProcessor().ProcessAsync(request, request.RequestId, new ProgressSync<ProcessingReply>(_ => { }));
+
+		Assert.Null(reply.ExceptionInfo);
+		var matchesB = reply.TextAnalysis.DistinctiveWords.DistinctiveWords_.SelectMany(w => w.MatchesB).ToList();
+		Assert.NotEmpty(matchesB);
+		Assert.All(matchesB, m => Assert.Equal(textB.Guid, m.DocumentGuid));
 	}
 
 	[Theory]
