@@ -124,6 +124,20 @@ public class RefiQdaExchangeTests
 		Assert.Single(import.GetValidationErrors().OfType<ExternalContentFileIsNotAvailable>());
 	}
 
+	/// <summary>The name chosen for the imported project stays when the folder to search for media is set afterwards.</summary>
+	[Fact]
+	public void ChosenProjectNameStaysWhenTheContentFolderIsSet()
+	{
+		var path = ExportSampleProject("Exchange folder");
+
+		var import = new MigrateQDAProjectExchangeBundleAction(Start.App, path) { DesiredProjectName = "Exchange chosen" };
+		import.ExternalContentPath = Path.GetDirectoryName(path);
+		var session = WorkUnit.ExecuteWork(new WorkUnit.ExecuteParameters(Start.App), wu => import.Execute(wu));
+
+		Assert.Equal("Exchange chosen", session.Project.Name);
+		session.Dispose();
+	}
+
 	/// <summary>
 	/// Two codes in a group exported as the code manager does (CodebookHelper.ExportCodebook: the chosen codes,
 	/// ExportCodebookAction outside a transaction, which checks the file against the codebook schema), then
