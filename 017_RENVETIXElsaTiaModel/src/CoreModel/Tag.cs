@@ -1113,7 +1113,8 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 		internal void RemovedLinkFromCode(Tag source)
 		{
 			_IncomingCodes.Remove(source);
-			_LinkedCodes.Remove(source);
+			if (!_OutgoingCodes.Contains(source))
+				_LinkedCodes.Remove(source);
 		}
 
 		internal void RemovedLinkToDocument(Document target)
@@ -1135,7 +1136,8 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 		internal void RemovedLinkToCode(Tag target)
 		{
 			_OutgoingCodes.Remove(target);
-			_LinkedCodes.Remove(target);
+			if (!_IncomingCodes.Contains(target))
+				_LinkedCodes.Remove(target);
 		}
 		#endregion
 
