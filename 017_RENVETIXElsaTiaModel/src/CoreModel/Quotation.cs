@@ -1018,9 +1018,10 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 
     internal void RemovedLinkFromQuotation(Quotation source)
     {
-      // Removing one direction also removes the quotation from LinkedQuotations.
+      // LinkedQuotations keeps the quotation while a link in the other direction remains.
       _IncomingQuotations.Remove(source);
-      _LinkedQuotations.Remove(source);
+      if (!_OutgoingQuotations.Contains(source))
+        _LinkedQuotations.Remove(source);
     }
 
     internal void RemovedLinkFromCode(Tag source)
@@ -1031,7 +1032,8 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
     internal void RemovedLinkToQuotation(Quotation target)
     {
       _OutgoingQuotations.Remove(target);
-      _LinkedQuotations.Remove(target);
+      if (!_IncomingQuotations.Contains(target))
+        _LinkedQuotations.Remove(target);
     }
   }
 }
