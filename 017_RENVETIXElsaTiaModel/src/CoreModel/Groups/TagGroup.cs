@@ -235,9 +235,9 @@ public partial class TagGroup :
                     recursiveQueryContext.TrackChanges(tracker, visited);
                 }
             }
-            // Any tag whose packed term id changes triggers a refresh, because a changed nested
+            // Any tag group whose packed term id changes triggers a refresh, because a changed nested
             // term can change this group's result.
-            tracker.AddChangedProjectLibraryObjectTest<Tag>((tag, resource) =>
+            tracker.AddChangedProjectLibraryObjectTest<TagGroup>((tag, resource) =>
                 resource.HasPropertyChanged(Group.Properties.PackedTermIdProperty)
             );
         }
