@@ -460,9 +460,9 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
                         context.TrackChanges(tracker, visited);
                     }
                 }
-                // Any memo whose packed term id changes triggers re-evaluation, because a changed
+                // Any memo group whose packed term id changes triggers re-evaluation, because a changed
                 // nested query can change this group's result.
-                tracker.AddChangedProjectLibraryObjectTest<Memo>((memo, resource) => resource.HasPropertyChanged(Group.Properties.PackedTermIdProperty));
+                tracker.AddChangedProjectLibraryObjectTest<MemoGroup>((memo, resource) => resource.HasPropertyChanged(Group.Properties.PackedTermIdProperty));
             }
             else
             {
