@@ -274,7 +274,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
 				}
 
 				//Track changes in the PackedTerm (cheap)
-				tracker.AddChangedProjectLibraryObjectTest<NetworkView>((tag, resource) =>
+				tracker.AddChangedProjectLibraryObjectTest<NetworkViewGroup>((tag, resource) =>
 				{
 					return resource.HasPropertyChanged(Group.Properties.PackedTermIdProperty);	
 				});
