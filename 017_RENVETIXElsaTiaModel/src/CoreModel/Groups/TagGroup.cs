@@ -80,9 +80,8 @@ public partial class TagGroup :
                 return;
             }
             PackedTerm = new Query.PackedTerm(value);
-            // The ??= keeps an already cached term, so a second set updates PackedTerm but the
-            // getter keeps returning the first term until the cache is flushed.
-            TermCache ??= value;
+            // The new term replaces any cached one, so the getter returns it at once.
+            TermCache = value;
         }
     }
 
