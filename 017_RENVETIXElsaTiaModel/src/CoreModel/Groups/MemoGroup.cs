@@ -270,12 +270,8 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
                     return;
                 }
                 PackedTerm = new PackedTerm(value);
-                // TermCache is only filled when empty, so an already cached term stays until
-                // FlushCache runs.
-                if (TermCache == null)
-                {
-                    TermCache = value;
-                }
+                // The new term replaces any cached one, so the getter returns it at once.
+                TermCache = value;
             }
         }
 
