@@ -75,12 +75,8 @@ namespace RENVETIX.ElsaTia.Model.CoreModel.Groups
 
 				PackedTerm = new PackedTerm(value);
 
-				// An existing cache is kept here and dropped by FlushCache, which also raises the
-				// Term change notice.
-				if (TermCache == null)
-				{
-					TermCache = value;
-				}
+				// The new term replaces any cached one, so the getter returns it at once.
+				TermCache = value;
 			}
 		}
 		#region model constructors
