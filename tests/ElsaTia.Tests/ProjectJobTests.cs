@@ -85,6 +85,41 @@ public class ProjectJobTests
 	}
 
 	[Fact]
+	public void MemosAndCodesLinkedBothWaysStayLinkedWhenOneLinkIsDeleted()
+	{
+		var session = Start.Open(Start.CreateProject("Two-way links"));
+		var first = Start.Work(wu => new CreateMemoAction("First", session, session.Project.DefaultMemoType, new PlainTextContents("One.")).Execute(wu));
+		var second = Start.Work(wu => new CreateMemoAction("Second", session, session.Project.DefaultMemoType, new PlainTextContents("Two.")).Execute(wu));
+		var codes = Codes(Start, session, "Weather", "Mood");
+		var relation = Items<RelationType>(session.Project.RelationTypes).First(r => r.Category == RelationCategory.CodeCodeRelation);
+		Start.Work(wu => new LinkAction(session, new Entity[] { first }, second).Execute(wu));
+		Start.Work(wu => new LinkAction(session, relation, new Entity[] { codes[0] }, codes[1]).Execute(wu));
+		// The links the other way come as a merge adds an imported link (MergeProjectAction.AddLink); the link
+		// rules would take them for the same links.
+		var back = Start.Work(wu =>
+		{
+			var links = new[]
+			{
+				Link.Recreate(session.Project, null, session.Project.MemoMemoRelationType, second, first, session.CurrentUser),
+				Link.Recreate(session.Project, null, relation, codes[1], codes[0], session.CurrentUser),
+			};
+			foreach (var link in links)
+			{
+				link.RecordCreation(session.CurrentUser, DateTime.Now);
+				session.Project.AddLink(link);
+			}
+			return links;
+		});
+
+		Start.Work(wu => new DeleteLinksAction(session, back).Execute(wu));
+		Assert.Equal(new[] { second }, Items<Memo>(first.LinkedMemos));
+		Assert.Equal(new[] { first }, Items<Memo>(second.LinkedMemos));
+		Assert.Equal(new[] { codes[1] }, Items<Tag>(codes[0].LinkedCodes));
+		Assert.Equal(new[] { codes[0] }, Items<Tag>(codes[1].LinkedCodes));
+		session.Dispose();
+	}
+
+	[Fact]
 	public void CodedQuotationMemoLinkAndGroupComeBackAfterReopen()
 	{
 		var libraryId = Start.CreateProject("Coding");
