@@ -8,7 +8,9 @@ using RENVETIX.ElsaTia.Common.Licensing.Model;
 using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle;
 using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Licensing;
+using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents;
 using RENVETIX.ElsaTia.Model.BusinessModel.NetworkViews;
+using RENVETIX.ElsaTia.Model.BusinessModel.Terms;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.Query;
@@ -79,6 +81,27 @@ public class QueryJobTests
 		var term = Assert.IsType<AtomicTerm<NetworkView>>(QueryTermMaterializer.Materialize(stored));
 		term.ResolveReferences(session.CurrentLibrary);
 		Assert.Same(view, Assert.Single(term.Arguments));
+	}
+
+	[Fact]
+	public void SmartGroupFollowsAChangedQueryOfTheSmartGroupItNames()
+	{
+		using var session = Start.Open(Start.CreateProject("Nested groups"));
+		var first = AddTextDocument(Start, session, "Interview 1");
+		var second = AddTextDocument(Start, session, "Interview 2", "Another one.");
+		var plain = Start.Work(wu =>
+		{
+			var made = new CreateNormalDocumentGroupAction(session) { Name = "Plain" }.Execute(wu);
+			new AddDocumentsToDocumentGroupAction(session, made) { Items = new[] { first } }.Execute(wu);
+			return made;
+		});
+		var inner = Start.Work(wu => new CreateSmartDocumentGroupAction(session) { Name = "Inner", DefaultItems = new[] { plain } }.Execute(wu));
+		var outer = Start.Work(wu => new CreateSmartDocumentGroupAction(session) { Name = "Outer", DefaultItems = new[] { inner } }.Execute(wu));
+		Assert.Equal(new[] { first }, outer.AllEntries);
+
+		// NOT makes the inner group the documents outside the plain group.
+		Start.Work(wu => new InvertTermAction<Document>(session, inner, inner.Term).Execute(wu));
+		Assert.Equal(new[] { second }, outer.AllEntries);
 	}
 }
 
