@@ -286,11 +286,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTa
 			// Dropping the cache after the loops keeps later GetQuotations calls from using sets
 			// cached during this run; they rebuild a fresh set each time.
 			_quotationSetCache = null;
+			// The weights read these totals; CalculateNormalizationWeights then totals the weighted
+			// cells itself.
 			Counts.CalculateTotals();
-			// Totals are computed before and after the normalization weights, which suggests the
-			// weights read the first totals and the second pass takes the weights into account.
 			Counts.CalculateNormalizationWeights();
-			Counts.CalculateTotals();
 		}
 
 		private void ComputWordCount(AsyncWorkUnit wu, ProjectSession session)
@@ -354,7 +353,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTa
 			_quotationSetCache = null;
 			Counts.CalculateTotals();
 			Counts.CalculateNormalizationWeights();
-			Counts.CalculateTotals();
 		}
 
 		private int ModifyCount(int count)
