@@ -299,34 +299,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.View
 
             if (Diagram != null)
             {
-                // Roots are sorted by name so the vertical order of the roots is stable; every
-                // root tag must be an INamedObject.
-                List<Node> orderedNodes = new List<Node>(Diagram.GetRoots()
-                                                                .OrderBy(node => (node.Tag as INamedObject).Name));
-                foreach (var rootNode in orderedNodes)
-                {
-                    EntityNodeViewModel rootViewModel =  CreateEntityViewModel(rootNode);
-                    RootViewModels.Add(rootViewModel);
-                    EntityViewModels.Add(rootViewModel);
-
-                    var links = rootViewModel.Node.Outgoing.OrderBy(l => (l.Target.Tag as INamedObject).Name);
-
-                    foreach (Link link in links)
-                    {
-                        // Links with a value of zero or less get no view model and no edge at all.
-                        if (link.Value > 0)
-                        {
-                            // A target reached from several roots is returned from
-                            // EntityViewModels, so it appears only once and edges converge on it.
-                            EntityNodeViewModel nodeViewModel = CreateEntityViewModel(link.Target);
-                            nodeViewModel.IsIconVisible = IsIconDisplayEnabled;
-                            EntityViewModels.Add(nodeViewModel);
-                            rootViewModel.OutgoingLinks.Add(new LinkViewModel(rootViewModel,
-                                                                              nodeViewModel,
-                                                                              link));
-                        }
-                    }
-                }
+                AddRootViewModels();
             }
 
             // The graph is cleared only after the view models are rebuilt, because BuildGraph
@@ -337,6 +310,41 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.View
 
             UserInterfaceProvider?.ApplyLayout();
             UserInterfaceProvider?.SetFitToWindow();
+        }
+
+        /// <summary>
+        /// Adds a view model for each root of the diagram and for each target that a root links to.
+        /// </summary>
+        private void AddRootViewModels()
+        {
+            // Roots are sorted by name so the vertical order of the roots is stable; every
+            // root tag must be an INamedObject.
+            List<Node> orderedNodes = new List<Node>(Diagram.GetRoots()
+                                                            .OrderBy(node => (node.Tag as INamedObject).Name));
+            foreach (var rootNode in orderedNodes)
+            {
+                EntityNodeViewModel rootViewModel =  CreateEntityViewModel(rootNode);
+                RootViewModels.Add(rootViewModel);
+                EntityViewModels.Add(rootViewModel);
+
+                var links = rootViewModel.Node.Outgoing.OrderBy(l => (l.Target.Tag as INamedObject).Name);
+
+                foreach (Link link in links)
+                {
+                    // Links with a value of zero or less get no view model and no edge at all.
+                    if (link.Value > 0)
+                    {
+                        // A target reached from several roots is returned from
+                        // EntityViewModels, so it appears only once and edges converge on it.
+                        EntityNodeViewModel nodeViewModel = CreateEntityViewModel(link.Target);
+                        nodeViewModel.IsIconVisible = IsIconDisplayEnabled;
+                        EntityViewModels.Add(nodeViewModel);
+                        rootViewModel.OutgoingLinks.Add(new LinkViewModel(rootViewModel,
+                                                                          nodeViewModel,
+                                                                          link));
+                    }
+                }
+            }
         }
 
         internal void BuildGraph()
@@ -451,22 +459,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Visualization.Diagrams.Sankey.View
             // A new set is created without disposing the old view models.
             EntityViewModels = new HashSet<EntityNodeViewModel>();
             RootViewModels = new HashSet<EntityNodeViewModel>();
-            foreach (var rootNode in Diagram.GetRoots().OrderBy(node => (node.Tag as INamedObject).Name))
-            {
-                EntityNodeViewModel rootViewModel = CreateEntityViewModel(rootNode);
-                RootViewModels.Add(rootViewModel);
-                EntityViewModels.Add(rootViewModel);
-
-                foreach (Link link in rootViewModel.Node.Outgoing.OrderBy(l => (l.Target.Tag as INamedObject).Name))
-                {
-                    if (link.Value > 0)
-                    {
-                        EntityNodeViewModel nodeViewModel = CreateEntityViewModel(link.Target);
-                        EntityViewModels.Add(nodeViewModel);
-                        rootViewModel.OutgoingLinks.Add(new LinkViewModel(rootViewModel, nodeViewModel, link));
-                    }
-                }
-            }
+            AddRootViewModels();
             foreach (Node node in Diagram.GetNodes())
             {
                 var viewModel = CreateEntityViewModel(node);
