@@ -47,7 +47,7 @@ namespace RENVETIX.ElsaTia.Common
             public override string ValidatedValue(string? value)
             {
                 string? result;
-                switch (value.Length > 0 ? value.ToUpper().Substring(0, 1) : string.Empty)
+                switch (FirstLetter(value))
                 {
                     case "T":
                         result = "true";

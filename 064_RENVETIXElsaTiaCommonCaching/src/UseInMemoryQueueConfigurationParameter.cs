@@ -13,7 +13,7 @@ public sealed class UseInMemoryQueueConfigurationParameter() : ConfigurationPara
 	/// default.
 	/// </summary>
 	public override string ValidatedValue(string value) =>
-		(value.Length > 0 ? value.ToUpper().Substring(0, 1) : string.Empty) switch
+		FirstLetter(value) switch
 		{
 			"T" => "true",
 			"F" => "false",

@@ -167,7 +167,7 @@ public sealed class ApplicationInsightsTelemetryService : ITelemetryService
         /// Only the first character counts, so "Yes" falls to the default, and so does an empty
         /// value.
         /// </summary>
-        public override string ValidatedValue( string value ) => ( value.Length > 0 ? value.ToUpper()[..1] : string.Empty ) switch
+        public override string ValidatedValue( string value ) => FirstLetter( value ) switch
         {
             "T" => "true",
             "F" => "false",

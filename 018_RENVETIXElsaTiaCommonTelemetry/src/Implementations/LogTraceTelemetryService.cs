@@ -145,7 +145,7 @@ public sealed class LogTraceTelemetryService : ITelemetryService
         /// <summary>
         /// Only the first letter matters, and an empty value falls back to the default.
         /// </summary>
-        public override string ValidatedValue( string value ) => ( value.Length > 0 ? value.ToUpper()[..1] : string.Empty ) switch
+        public override string ValidatedValue( string value ) => FirstLetter( value ) switch
         {
             "T" => "true",
             "F" => "false",

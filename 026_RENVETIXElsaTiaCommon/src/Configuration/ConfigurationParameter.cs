@@ -37,6 +37,12 @@ namespace RENVETIX.ElsaTia.Common.Configuration;
     
     protected virtual string? HelpInfo => null;
 
+    /// <summary>
+    /// The value's first letter in upper case, or an empty string for an empty value, so that a
+    /// switch over the first letter falls back to the default for it.
+    /// </summary>
+    protected static string FirstLetter(string value) => value.Length > 0 ? value.ToUpper()[..1] : string.Empty;
+
     protected string UseDefaultValue(string? invalidValue)
     {
         // Skips the trace when the value already equals the default.

@@ -27,7 +27,7 @@ public static partial class LoggingHelper
         {
             // Only the first letter decides, case-insensitively, so "warning" becomes "Warn";
             // anything unmatched, an empty string too, goes to UseDefaultValue.
-            return (value.Length > 0 ? value.ToUpper()[..1] : string.Empty) switch
+            return FirstLetter(value) switch
             {
                 "T" => "Trace",
                 "D" => "Debug",
@@ -50,7 +50,7 @@ public static partial class LoggingHelper
         {
             // Any value starting with T or F is accepted, so "Tru" or "Foo" count as true or
             // false; an empty string goes to UseDefaultValue.
-            return (value.Length > 0 ? value.ToUpper()[..1] : string.Empty) switch
+            return FirstLetter(value) switch
             {
                 "T" => "true",
                 "F" => "false",

@@ -41,7 +41,7 @@ public static class ProtobufExtensions
         {
             // Only the first letter is checked, case-insensitively, so "beta" and "BETA" both give
             // "Beta". An empty value falls back to the default.
-            return (value.Length > 0 ? value.ToUpper().Substring(0, 1) : string.Empty) switch
+            return FirstLetter(value) switch
             {
                 "T" => "Testing",
                 "B" => "Beta",
