@@ -101,8 +101,11 @@ public class GrpcProcessingTests
 		Assert.Contains(memory.Logs, line => line.Contains("After gRPC call") && line.Contains("ProcessingService/Request"));
 	}
 
-	[Fact]
-	public async Task ServerListensOnThePortOfTheFirstOfSeveralUrlsWithAWildcardHost()
+	/// <summary>The URLs as ASPNETCORE_URLS gives them: the first one's port is served, also for a wildcard host.</summary>
+	[Theory]
+	[InlineData("http://localhost:{0}")]
+	[InlineData("http://*:{0};http://localhost:{1}")]
+	public async Task EchoIsAnsweredByTheReplacementStartedAsAServerOfItsOwn(string urls)
 	{
 		var port = LocalProcesses.FreePort();
 		var start = new ProcessStartInfo("dotnet", $"\"{typeof(ProcessingService).Assembly.Location}\"")
@@ -111,7 +114,7 @@ public class GrpcProcessingTests
 			RedirectStandardError = true,
 			UseShellExecute = false
 		};
-		start.Environment["ASPNETCORE_URLS"] = $"http://*:{port};http://localhost:{LocalProcesses.FreePort()}";
+		start.Environment["ASPNETCORE_URLS"] = string.Format(urls, port, LocalProcesses.FreePort());
 		start.Environment.Remove("RENVETIX_GRPC_UNIX_DOMAIN_SOCKET_FILE");
 		using var server = Process.Start(start)!;
 		try
@@ -122,52 +125,6 @@ public class GrpcProcessingTests
 			server.BeginOutputReadLine();
 			server.BeginErrorReadLine();
 			Assert.True(LocalProcesses.WaitFor(() => started.IsSet || server.HasExited, TimeSpan.FromSeconds(60)) && started.IsSet, "the processing service did not start");
-
-			using var api = new LocalCydavioApi("lp_local_test", $"http://localhost:{port}");
-			var reply = await api.DispatchAsync(new ActionRequest
-			{
-				RequestId = "echo-" + Guid.NewGuid(),
-				CloudContext = new ActionRequest.Types.CloudContext { ApiToken = "lp_local_test" },
-				Services = new RequestServices
-				{
-					MonitorRequest = new RequestServices.Types.MonitorRequest
-					{
-						SimpleEcho = new RequestServices.Types.MonitorRequest.Types.SimpleEcho { Hello = "Hello on a wildcard host" }
-					}
-				}
-			});
-
-			Assert.Equal("Hello on a wildcard host", reply.Success.Services.MonitorReply.SimpleEcho.World);
-		}
-		finally
-		{
-			if (!server.HasExited)
-				server.Kill();
-			server.WaitForExit(5000);
-		}
-	}
-
-	[Fact]
-	public async Task EchoIsAnsweredByTheReplacementStartedAsAServerOfItsOwn()
-	{
-		var port = LocalProcesses.FreePort();
-		var start = new ProcessStartInfo("dotnet", $"\"{typeof(ProcessingService).Assembly.Location}\"")
-		{
-			RedirectStandardOutput = true,
-			RedirectStandardError = true,
-			UseShellExecute = false
-		};
-		start.Environment["ASPNETCORE_URLS"] = $"http://localhost:{port}";
-		start.Environment.Remove("RENVETIX_GRPC_UNIX_DOMAIN_SOCKET_FILE");
-		using var server = Process.Start(start)!;
-		try
-		{
-			using var started = new ManualResetEventSlim();
-			server.OutputDataReceived += (_, line) => { if (line.Data?.Contains(" started") == true) started.Set(); };
-			server.ErrorDataReceived += (_, _) => { };
-			server.BeginOutputReadLine();
-			server.BeginErrorReadLine();
-			Assert.True(started.Wait(TimeSpan.FromSeconds(60)), "the processing service did not start");
 
 			using var api = new LocalCydavioApi("lp_local_test", $"http://localhost:{port}");
 			var reply = await api.DispatchAsync(new ActionRequest
