@@ -344,6 +344,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.CopyBundleArchive
                 // TimeStamp starts as DateTime.MinValue, which equals default, so a missing or
                 // unparsable header date leaves the creation time at default too.
                 if (creationTime == default) creationTime = Header.TimeStamp;
+                if (modificationTime == default) modificationTime = creationTime;
                 if (string.IsNullOrEmpty(author)) author = Header.AtlasUserName;
             mediumProperties.SetCreated(creationTime);
             // Modification is recorded only when it differs from creation.
