@@ -106,7 +106,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.Legacy.Common
             GetPrivateProfileSection(sectionName, buffer, 2048, IniFilePathName);
             return Encoding.ASCII.GetString(buffer).Trim('\0')
                 .Split('\0')
-                .Select(line => line.Split(RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral("=")[0]))
+                .Select(line => line.Split(new[] { RENVETIX.ElsaTia.Common.StringExtensions.NlsNeutral("=")[0] }, 2))
                 .Where(token => token.Length > 1)
                 .ToDictionary(token => token[0], token => token[1]);
         }
