@@ -69,8 +69,8 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.Legacy.Common
 			{
 				// try find 'Managed Files' in the subdirectories
 				DirectoryInfo libDirInfo = new DirectoryInfo(libraryLocation);
-				// A folder already named "Managed Files" is not searched again, and control falls
-				// through to the ID check with the index missing.
+				// A folder already named "Managed Files" is not searched again, and without the
+				// index files it holds no managed library.
 				if (!"Managed Files".NlsNeutral().Equals(libDirInfo.Name, StringComparison.InvariantCultureIgnoreCase))
 				{
 					string location = Path.Combine(libraryLocation, "Managed Files".NlsNeutral());
@@ -80,6 +80,10 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.Legacy.Common
 						return false;
 					}
 					libraryLocation = location;
+				}
+				else
+				{
+					return false;
 				}
 			}
 			// With no project ID, finding the index files is enough.
