@@ -72,11 +72,12 @@ public class TextLocationMapper
                 SignalInvalidSourceFormat();
             }
 
-            // Skips header bytes beyond the 16 already read so that segment records start at
-            // headerSize.
-            if (headerSize > 16) /* swallow existing (currently undocumented) reserve area */
+            // Skips header bytes beyond those already read (12 or 16) so that segment records
+            // start at headerSize.
+            var headerBytesRead = version > 1 ? 16 : 12;
+            if (headerSize > headerBytesRead) /* swallow existing (currently undocumented) reserve area */
             {
-                stream.Seek(headerSize - 16, SeekOrigin.Current);
+                stream.Seek(headerSize - headerBytesRead, SeekOrigin.Current);
             }
 
             var backStepParagraphEntries = new List<KeyValuePair<ParagraphEntry, ParagraphEntry>>();
