@@ -286,6 +286,11 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Import.ModelProcessing
                   ProcessCodesSection(sectionElement);
                   break;
                 }
+              case "memoTypes":
+                {
+                  ProcessMemoTypesSection(sectionElement);
+                  break;
+                }
               case "memos":
                 {
                   ProcessMemosSection(sectionElement);
