@@ -83,6 +83,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.ProjectImport
 		public ConvertLegacyTextHelper(IContentReadAccess sourceAccessor, TemporaryContentLibrary tempLib, bool useVersion3RichEditControl, MediaContentType mediaType = default(MediaContentType), Encoding sourceEncoding = null, bool validatePlainTextTypeAnyway = false) : this(sourceAccessor, mediaType, tempLib, true, true)
 		{
 			Parameters.Encoding = sourceEncoding ?? Encoding.Default;
+			Parameters.UseVersion3RichEditControl = useVersion3RichEditControl;
 
 			// A caller-supplied media type is trusted unless validatePlainTextTypeAnyway is set;
 			// otherwise the content is sniffed, and anything not detected as RTF becomes
