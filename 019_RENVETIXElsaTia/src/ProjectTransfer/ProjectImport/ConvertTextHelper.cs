@@ -198,6 +198,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.ProjectImport
         {
             // This overload runs the RTF converter only; Aspose is never tried.
             Parameters.TryAsposeConverter = false;
+            Parameters.UseVersion3RichEditControl = useVersion3RichEditControl;
             // A missing encoding falls back to the system default ANSI code page.
             Parameters.Encoding = sourceEncoding ?? Encoding.Default;
 
