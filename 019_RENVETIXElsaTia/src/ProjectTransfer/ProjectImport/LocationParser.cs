@@ -241,10 +241,10 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.ProjectImport
 					locStream.SkipTo('@');
 					int r = locStream.NextNumber();
 					// Width and height use absolute differences, so reversed corners still give a
-					// positive size; the origin is (y1, l) as read, without any swapping.
+					// positive size; the origin is the smaller coordinate of each pair.
 					var width = Math.Abs(y2 - y1);
 					var height = Math.Abs(r - l);
-					Rectangle rect = new Rectangle(y1, l, width, height);
+					Rectangle rect = new Rectangle(Math.Min(y1, y2), Math.Min(l, r), width, height);
 
 					return new ImportLocation(new GraphicLocation(w, rect));
 				}
@@ -265,8 +265,8 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.ProjectImport
 			{
 				int fps;
 				// Frame-based video is converted to milliseconds through the "mfps" property,
-				// milliframes per second. For example frame 50 at 25000 mfps gives 50*1000/25000 =
-				// 2 ms; the int product overflows once a frame number passes about 2.1 million.
+				// milliframes per second. For example frame 50 at 25000 mfps gives 50*1000000/25000 =
+				// 2000 ms; the product is computed in long.
 				if (!ContentType.GetIntegerDocumentPropertyValue("mfps".NlsNeutral(), out fps))
 				{
 					throw new NotSupportedException("The given quotation locations are specified in frames - value cannot be converted".NlsNeutral());
@@ -276,8 +276,8 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.ProjectImport
 					throw new InvalidDataException("The given value for \"milliframes per second\" is zero".NlsNeutral());
 				}
 
-				lFrom = lFrom * 1000 / fps;
-				lTo = lTo * 1000 / fps;
+				lFrom = (int)((long)lFrom * 1000000 / fps);
+				lTo = (int)((long)lTo * 1000000 / fps);
 			}
 
 			return new ImportLocation(new MultimediaLocation(lFrom, lTo));
