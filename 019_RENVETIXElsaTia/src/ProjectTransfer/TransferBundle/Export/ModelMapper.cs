@@ -213,6 +213,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Export
         /// </summary>
         public void WithModelEntriesSortedByIdDo( Type entityType, Action<ModelEntry> action )
         {   var map = GetEntityMap( entityType );
+            if ( map == null ) return;
             var sortedList = new List<ModelEntry>( map.Map.Values );
             sortedList.Sort( ( entry1, entry2 ) => entry1.Id.CompareTo( entry2.Id ) );
             foreach ( var entry in sortedList )
