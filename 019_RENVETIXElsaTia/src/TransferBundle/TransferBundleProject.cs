@@ -233,7 +233,10 @@ namespace RENVETIX.ElsaTia.TransferBundle
 			// makes repeated calls do nothing.
 			if (!Disposed)
 			{
-				ReleaseModelReaderAndArchive();
+				if (disposing)
+				{
+					ReleaseModelReaderAndArchive();
+				}
 				Disposed = true;
 			}
 		}
