@@ -137,7 +137,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle
             {
                 return string.Empty;
             }
-            string libraryParent = Directory.GetParent(OlderLibraryVersionInfo.BasePath).FullName;
+            string libraryParent = Directory.GetParent(OlderLibraryVersionInfo.BasePath)?.FullName;
             string newSubDirName = FolderManager.Current.AtlasSubFolderName;
             // A default location gets the plain application subfolder beside it, and a drive root
             // gets it directly inside; other names keep their name with the version swapped.
