@@ -505,6 +505,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle
 
 			LoadLocalLibraryAction = new LoadLocalLibraryAction(libraryPath);
 			LockLibraryAction = new LockLibraryAction(libraryPath);
+			LockLibraryAction.ForceLock = ForceAcquireLock;
 			UnlockLibraryAction = new UnlockLibraryAction(libraryPath);
 
 			// In general, if base library directory name is explicitly defined in RuleBase,
