@@ -26,6 +26,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
                 // the same tag again keeps them.
                 bool pResetValidationResults = _ParentTag != value;
                 _ParentTag = value;
+                if (value is object)
+                    Rule = TagNamingRule.WithParentTagScopeForCodes(Session.Project, value);
                 if (pResetValidationResults)
                     ClearValidationResults();
             }
@@ -60,8 +62,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
             if (parent is object)
             {
                 ParentTag = parent;
-                // Rule is only set here; an action built with the session-only constructor has no
-                // naming rule for the checks and execution below.
+                // Rule is set here and whenever ParentTag is assigned; until a parent is set there
+                // is no naming rule for the checks and execution below.
                 Rule = TagNamingRule.WithParentTagScopeForCodes(Session.Project, ParentTag);
             }
         }
