@@ -532,7 +532,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
             // there are no sources.
             return CodingAction(session,
                                 parameters,
-                                entities ?? Array.Empty<Entity>());
+                                (IReadOnlyList<Entity>) (entities ?? Array.Empty<Entity>()));
         }
 
         public static CreateCodingAction CodingAction(ProjectSession             session,
@@ -566,7 +566,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
             // there are no sources.
             return CodingAction(session,
                                 parameters,
-                                tagNames ?? Array.Empty<string>());
+                                (IReadOnlyList<string>) (tagNames ?? Array.Empty<string>()));
         }
 
         #endregion
