@@ -143,7 +143,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
           var addressTerm = string.Empty;
           try
           {
-            var escapedSearchTerm = EscapeAddress(searchTerm);
+            var escapedSearchTerm = Uri.EscapeDataString(EscapeAddress(searchTerm)).Replace("%2B".NlsNeutral(), "+".NlsNeutral());
             var client = CreateGeoCodingHttpClient();
             addressTerm = string.Format("https://nominatim.openstreetmap.org/search?format=json&q={0}&addressdetails=1&accept-language=en".NlsNeutral(), escapedSearchTerm);
             jsonData = client.GetByteArrayAsync(addressTerm).Result;
