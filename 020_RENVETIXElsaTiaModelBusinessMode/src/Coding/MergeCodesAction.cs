@@ -139,7 +139,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
             // The order matters: links and comments are copied while the sources still exist, and
             // the sources are deleted last.
             MergeLinks(executeParameters.WorkUnit);
-            MergeComments(executeParameters.WorkUnit);
+            if (ShallMergeComments)
+                MergeComments(executeParameters.WorkUnit);
             MergeGroups();
             UpdateNetworkViews();
             DeleteMergedTags(executeParameters.WorkUnit);
@@ -267,9 +268,9 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
             {
                 if (link.Source != null)
                 {
-                    // One coding per source and owner: a coding already owned by the same coder is
+                    // One coding per quotation and owner: a coding already owned by the same coder is
                     // not copied again.
-                    Link mergeTargetlink = MergeTarget.OutgoingLinks.FirstOrDefault(l => l.Source == link.Source && l.Owner == link.Owner);
+                    Link mergeTargetlink = MergeTarget.OutgoingLinks.FirstOrDefault(l => l.Target == link.Target && l.Owner == link.Owner);
                     if (mergeTargetlink == null)
                     {
                         Quotation targetQuotation = link.Target as Quotation;
