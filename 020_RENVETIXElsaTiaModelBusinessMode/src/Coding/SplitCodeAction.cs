@@ -101,9 +101,12 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
                             Helper.CopyComment(originalTag, tag);
                         }
                     }
-                    // Runs for every mapped tag except the original, so an existing tag reused by
-                    // name also has its change log reduced to a creation entry.
-                    CleanUpChangeLog(tag);
+                    // Runs only for newly created mapped tags, so an existing tag reused by
+                    // name keeps its change log.
+                    if (NewTags.Contains(tag))
+                    {
+                        CleanUpChangeLog(tag);
+                    }
                 }
             }
 
@@ -128,7 +131,9 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
 
 
             // create free codes
-            CreateFreeTags(Configuration.Tag.Parent);
+            CreateFreeTags(Configuration.Operation == SplitOperation.SplitCodeCategoryValue
+                ? Configuration.Tag.Parent
+                : GetParentForIndependent(Configuration.Tag));
 
             // Called once after all coding changes rather than per link.
             Session.Project.RecordTagFrequencyModification();
