@@ -44,9 +44,9 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.Endnote
             }
             else
             {
-                // The file is opened for read and write although it is only read, so a read-only
-                // or locked file makes this throw.
-                using (var f = new FileStream(Path, FileMode.Open, FileAccess.ReadWrite))
+                // The file is opened for reading only, and other programs may keep it open
+                // meanwhile.
+                using (var f = new FileStream(Path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     var reader = new RENVETIXXmlReader(f, false);
 
