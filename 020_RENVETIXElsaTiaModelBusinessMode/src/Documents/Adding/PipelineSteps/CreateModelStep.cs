@@ -79,7 +79,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.PipelineSteps
             if (nameGroup.ExistingMedium != null)
             {
                 Medium existingMedium = nameGroup.ExistingMedium;
-                if (!existingMedium.HasName(nameGroup.ExistingMedium.Name))
+                if (!existingMedium.HasName(nameGroup.Name))
                 {
                     // The existing medium is cloned rather than renamed, so the medium already in
                     // the project keeps its name.
