@@ -70,7 +70,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
                                 {
                                     // LocalPath turns a file URI into a plain path, so File.Exists
                                     // can check it.
-                                    url = new Uri(url).LocalPath;
+                                    Uri fileUri;
+                                    url = Uri.TryCreate(url, UriKind.Absolute, out fileUri) ? fileUri.LocalPath : String.Empty;
                                     if (File.Exists(url))
                                     {
                                         outputItems.Add(new EndnoteDocumentWorkItem(endnoteworkItem.Configuration, record, library, url));
@@ -384,11 +385,12 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
                 if (Uri.IsWellFormedUriString(url, UriKind.Absolute))
                 {
                     var uri = new Uri(url);
-                    // The file name is taken from the URL path. Two URLs ending in the same name
-                    // overwrite each other in the temporary folder, and a URL whose path ends in a
-                    // slash gives an empty name.
+                    // The file name is taken from the URL path and stored in a folder of its own
+                    // per download. A URL whose path ends in a slash gives an empty name.
                     var fileName = new FileInfo(uri.LocalPath);
-                    var tempPath = Path.Combine(tempDirectory, fileName.Name);
+                    var downloadDirectory = Path.Combine(tempDirectory, Guid.NewGuid().ToString("N"));
+                    Directory.CreateDirectory(downloadDirectory);
+                    var tempPath = Path.Combine(downloadDirectory, fileName.Name);
                     await RENVETIX.ElsaTia.UI.Controls.Web.HttpHelper.DownloadFileAsync(url, tempPath);
 
                     if (HasExtension(tempPath))
