@@ -186,10 +186,10 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.Services
 
                 public override PipelineStep GetStep(Parameters parameters)
                 {
-                    // Sub-steps are passed in the order they were registered, not by their sort
-                    // index. That differs from PrintDiag. With no sub-steps, the factory gets null
-                    // rather than an empty array.
-                    parameters.SubSteps.TryGetValue(Key, out var subSteps);
+                    // Sub-steps are passed ordered by their sort index, as in PrintDiag. With no
+                    // sub-steps, the factory gets null rather than an empty array.
+                    parameters.SubSteps.TryGetValue(Key, out var registeredSubSteps);
+                    var subSteps = registeredSubSteps?.OrderBy(s => s.SortIndex).ToList();
 
                     TSubSteps[] subSteps2 = null;
                     if (subSteps != null)
