@@ -24,7 +24,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
             EndnoteDocumentWorkItem workItem = item as EndnoteDocumentWorkItem;
             if (workItem == null)
             {
-                workItem.DocumentName = (string)UiStrings.Global__Unknown_Document.UiString();
+                item.DocumentName = (string)UiStrings.Global__Unknown_Document.UiString();
             }
             else
             {
