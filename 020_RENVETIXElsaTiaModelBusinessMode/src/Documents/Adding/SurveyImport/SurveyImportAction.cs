@@ -302,7 +302,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport
             {
                 // A coding is created only when both the question's tag and the quotation for its
                 // range exist for this case.
-                if (Tags.ContainsKey(link.Code.Name))
+                if (link.Code.Name != null && Tags.ContainsKey(link.Code.Name))
                 {
                     Tag codeTag = Tags[link.Code.Name];
                     if (Quotations.ContainsKey(link.Quotation.TextRange))
