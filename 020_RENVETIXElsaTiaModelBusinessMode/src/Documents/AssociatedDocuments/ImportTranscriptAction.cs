@@ -35,7 +35,7 @@ public partial class ImportTranscriptAction : ProjectBusinessAction<CoreModel.Do
     {
       var mediaType = MultimediaDocument.Medium.MediaType;
       
-      return;
+      ValidationErrors.Add(new InvalidMultimediaMediumError());
     }
   }
 }
