@@ -59,15 +59,16 @@ public class LoadPDFDocumentModelAction : PDFDocumentModelAction
   /// </summary>
   private Model.PDF.CompactPdfDocumentWithLocations InternalExecuteWorker(BusinessActionExecuteParameters executeParameters)
   {
-    WithReadStreamOnExistingAttachmentDo(stream => Document = LookupTableMaterializer.Materialize(stream, typeof(Model.PDF.CompactPdfDocumentWithLocations)) as
-      Model.PDF.CompactPdfDocumentWithLocations);
+    var streamRead = false;
+    WithReadStreamOnExistingAttachmentDo(stream => { streamRead = true; return Document = LookupTableMaterializer.Materialize(stream, typeof(Model.PDF.CompactPdfDocumentWithLocations)) as
+      Model.PDF.CompactPdfDocumentWithLocations; });
 
     if (Document != default(Model.PDF.CompactPdfDocumentWithLocations))
       return Document;
 
     // Reaching this line means the attachment exists but materialization gave null, which is
     // reported as corruption instead of being treated as "no document".
-    if (ExistingAttachment() != default(MediaModel.MediaContentAttachment))
+    if (streamRead && ExistingAttachment() != default(MediaModel.MediaContentAttachment))
       throw new System.ApplicationException(
         string.Format("Attachment is corrupt on {0}".NlsNeutral(), Medium)); // For NLS Scanner
 
