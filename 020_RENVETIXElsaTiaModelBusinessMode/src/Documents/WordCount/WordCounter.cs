@@ -81,12 +81,11 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount
         }
 
         /// <summary>
-        /// Hashes this instance rather than obj, so two equal locations can get different hashes
-        /// when called on different instances.
+        /// Hashes obj from the same fields that Equals compares, so equal locations get equal hashes.
         /// </summary>
         public int GetHashCode(WordLocation obj)
         {
-            return Text.GetHashCode() ^ SourceIdentifier.GetHashCode() ^ Start.GetHashCode() ^ End.GetHashCode();
+            return (obj.Text?.GetHashCode() ?? 0) ^ (obj.SourceIdentifier?.GetHashCode() ?? 0) ^ obj.Start.GetHashCode() ^ obj.End.GetHashCode();
         }
 
         /// <summary>
