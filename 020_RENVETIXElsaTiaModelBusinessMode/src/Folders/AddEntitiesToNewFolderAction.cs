@@ -277,9 +277,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Folders
             switch (entity)
             {
                 case Document doc:
-                    // Documents move without renaming, so duplicate document names can end up in
-                    // the target folder.
                     doc.Folder = targetFolder;
+                    EnsureUniqueName(doc, targetFolder.Id);
                     break;
                 case Tag tag:
                     tag.Folder = targetFolder;
@@ -318,8 +317,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Folders
         /// </summary>
         private UniqueNamingRule CreateNamingRuleForEntity(Entity entity, Guid targetFolderId)
         {
-            // Unsupported types throw here, but MoveEntityToFolder only calls this for tags, memos
-            // and networks.
+            // Unsupported types throw here, but MoveEntityToFolder only calls this for documents,
+            // tags, memos and networks.
             return entity switch
             {
                 Memo memo => MemoNamingRule.WithFolderScope(CurrentProject, targetFolderId, memo),
