@@ -109,6 +109,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups {
 
       // The add-items action is built here so its validation, such as a group that is smart, is
       // merged into this action's results before anything is created.
+      AddItemsAction = null;
       if(_DefaultItems.Count != 0) {
         AddItemsAction = CreateAddItemsAction();
         AddItemsAction.Items = DefaultItems;
