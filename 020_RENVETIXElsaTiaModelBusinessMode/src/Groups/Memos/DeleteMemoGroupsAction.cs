@@ -87,10 +87,15 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.Memos
 		protected override bool InternalExecute(BusinessActionExecuteParameters executeParameters)
 		{
 			bool deleted = false;
-			// Unlike the check in validation, every group in Groups is removed here, whether or
-			// not a query still uses it.
+			// Validation lets a mix of used and unused groups through, so groups that a remaining
+			// smart group's query still uses are kept and go to NotDeletedGroups.
 			foreach (MemoGroup group in Groups)
 			{
+				if (SmartGroupNamesUsingGroup(group).Count != 0)
+				{
+					NotDeletedGroups.Add(group);
+					continue;
+				}
 				if (!group.IsSmart)
 				{
 					IEnumerable<Memo> memos = group.ExplicitEntries;
