@@ -36,7 +36,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.NetworkViews
 			var smartGroupsInDeleteList = groups.Where(g => g.IsSmart).ToList();
             var allSmart = CurrentProject.NetworkViewGroups.Where(t => t.IsSmart).ToList();
 			// Except is deferred, but both of its inputs are lists materialised here, so the set
-			// is fixed when the action is constructed.
+			// is fixed when the action is constructed, apart from smart groups kept at execution.
 			SmartGroups = allSmart.Except(smartGroupsInDeleteList);
 		}
 
@@ -93,6 +93,22 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.NetworkViews
 		/// <returns><b>True</b> if the groups have been deleted without errors.</returns>
 		protected override bool InternalExecute(BusinessActionExecuteParameters executeParameters)
 		{
+			bool added;
+			do
+			{
+				added = false;
+				foreach (NetworkViewGroup smart in Groups.Where(g => g.IsSmart && !SmartGroups.Contains(g)).ToList())
+				{
+					if (SmartGroupNamesUsingGroup(smart).Count != 0)
+					{
+						// A smart group that stays in the project keeps the groups its query uses.
+						SmartGroups = SmartGroups.Concat(new[] { smart }).ToList();
+						added = true;
+					}
+				}
+			}
+			while (added);
+
 			foreach (NetworkViewGroup group in Groups)
 			{
 				// The check is repeated here because validation lets a mix of used and unused
