@@ -253,13 +253,18 @@ public class LinkAction :
             // Allow when exactly one rule passes
             ValidationError errorIfNone = null;
             var gotOne = false;
+            var passing = new List<LinkRule>();
             foreach (var candidate in rules)
             {
                 var bypass = new BypassValidationErrorsClient();
                 candidate.CheckRules(bypass, source, target, CurrentProject, RelationType, linkParameters);
                 if (bypass.ValidationErrors.Any())
                     errorIfNone = bypass.ValidationErrors.First();
-                else gotOne = true;
+                else
+                {
+                    gotOne = true;
+                    passing.Add(candidate);
+                }
             }
 
             if (!gotOne)
@@ -269,6 +274,8 @@ public class LinkAction :
                 bypassClient.AddValidationError(errorIfNone);
                 return null;
             }
+
+            rules = passing.ToArray();
 
             // Apply preferences to use membership if possible and needed
             if (MembershipPreference != null)
@@ -336,13 +343,11 @@ public class LinkAction :
         var sharedQuotationExcerptMode = CurrentProject.ProjectFlags.HasFlag(Project.ProjectFlagsEnum.SharedQuotationExcerpts);
         var linkParameters = new LinkRule.Parameters(Session, Owner, sharedQuotationExcerptMode,
             executeParameters.WorkUnit);
-        // One collector is shared by all pairs here, so after the first pair error every later
-        // pair is skipped.
-        var bypass = new BypassValidationErrorsClient();
-
+        // A fresh collector per pair, so one pair's error does not skip later pairs.
         foreach (var sourceItem in SourceItems)
         foreach (var targetItem in TargetItems)
         {
+            var bypass = new BypassValidationErrorsClient();
             var rule = GetAndCheckRule(sourceItem, targetItem, bypass, linkParameters);
             if (rule != null && !bypass.ValidationErrors.Any())
             {
