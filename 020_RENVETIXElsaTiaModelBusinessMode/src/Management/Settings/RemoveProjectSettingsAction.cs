@@ -105,9 +105,9 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Management.Settings
                     }
                 }
             }
-            // Checks only for a session, not its state, so a closed or closing session still saves
-            // through SaveSettings even though dic came from the local library.
-            if (ps != null)
+            // Saves through the session only when dic came from it; otherwise the local library
+            // copy is saved.
+            if (ps != null && ps.State != SessionState.Closed && ps.State != SessionState.Closing)
             {
                 ps.SaveSettings();
             }
