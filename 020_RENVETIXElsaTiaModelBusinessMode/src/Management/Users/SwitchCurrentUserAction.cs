@@ -22,9 +22,9 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Management.Users
     {
       base.InternalCheckRules();
 
-      // Choosing the current user again gives only a warning. Null is checked after this, so a
-      // null target while the current user is also null produces only the warning.
-      if (NewCurrentUser == Session.CurrentUser)
+      // Choosing the current user again gives only a warning. A null target always produces
+      // an error, even while the current user is also null.
+      if (NewCurrentUser != null && NewCurrentUser == Session.CurrentUser)
       {
         ValidationWarnings.Add(new AlreadyCurrentUserWarning(Session.CurrentUser.Name));
       }
