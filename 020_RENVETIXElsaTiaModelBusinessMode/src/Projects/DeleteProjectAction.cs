@@ -102,7 +102,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects
 
             // A project opened by a session other than the one handed to this action blocks
             // deletion.
-            if (ProjectSessionToBeDisposed == null && IsProjectOpen())
+            if (ProjectSessionToBeDisposed == null && InfoOfProjectToBeDeleted != null && IsProjectOpen())
             {
                 ValidationErrors.Add(new CannotDeleteOpenProjectError(InfoOfProjectToBeDeleted));
             }
