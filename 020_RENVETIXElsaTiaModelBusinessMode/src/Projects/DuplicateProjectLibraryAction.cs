@@ -125,19 +125,22 @@ public class DuplicateProjectLibraryAction : ProjectLibraryAction<Guid>
 
             CopyContent(sourceContents, targetContents);
 
-            if (SaveProjectLibraryAction.RetryAction(4, () => CloneLibrary(sourceDB, targetDB)))
-                if (PostCloneAction(libraryUuid, oldProjectUuid, projectUuid, NewProjectName, targetDB))
-                {
-                    var oldProjectInfo = LocalLibrary.GetProjectInfo(Library);
+            if (SaveProjectLibraryAction.RetryAction(4, () => CloneLibrary(sourceDB, targetDB))
+                && PostCloneAction(libraryUuid, oldProjectUuid, projectUuid, NewProjectName, targetDB))
+            {
+                var oldProjectInfo = LocalLibrary.GetProjectInfo(Library);
 
-                    UpdateProjectInfoOnDuplicate(executeParameters.WorkUnit, libraryUuid, oldProjectInfo);
-                }
+                UpdateProjectInfoOnDuplicate(executeParameters.WorkUnit, libraryUuid, oldProjectInfo);
+            }
+            else
+                throw new InvalidOperationException("The project library could not be duplicated.");
 
             if (Session.License.IsInRestrictedMode && WorkCopy != null)
                 DemoLicenceHelper.SetStatus(Session, Library.Project, sourceDB, executeParameters.WorkUnit);
         }
         catch (Exception)
         {
+            throw;
         }
 
         return libraryUuid;
