@@ -76,8 +76,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
         }
 
         /// <summary>
-        /// Only value terms and AND terms are searched; a group id inside any other kind of
-        /// operation is not found.
+        /// Value terms are searched, and the children of every kind of operation term are
+        /// searched in turn.
         /// </summary>
         private bool TermContains(TermComponent<Quotation> materialized, Guid id)
         {
@@ -92,9 +92,10 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
                 }
             }
 
-            if (materialized.Type == QueryTermType.OperationAnd)
+            var operation = materialized as Term<Quotation>;
+            if (operation != null)
             {
-                foreach (var child in ((Term<Quotation>)materialized).Children)
+                foreach (var child in operation.Children)
                 {
                     if (TermContains(child, id))
                     {
