@@ -372,6 +372,9 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
 			{
 				Folder masterChild = masterRoot.Entries.OfType<Folder>().FirstOrDefault(f => f.Id == importChild.Id);
 
+				MergeResultDetail detail;
+				bool added = false;
+				bool changed = false;
 				if (masterChild == null)
 				{
 					// The name is made unique among the master root's child folders only, so an
@@ -384,22 +387,25 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
 						GetUser(importChild.Owner),
 						masterRoot);
 
-					result.AddDetail(new MergeResultDetail(masterChild, ResolvedType.Added, masterChild.Name));
+					detail = new MergeResultDetail(masterChild, ResolvedType.Added, masterChild.Name);
+					added = true;
 				}
 				else if (IsOverride)
 				{
-					MergeEntityProperties(importChild, masterChild, new MergeResultDetail(masterChild, masterChild.Name), true);
+					detail = new MergeResultDetail(masterChild, masterChild.Name);
+					changed = MergeEntityProperties(importChild, masterChild, detail, true);
 				}
 				else
 				{
-					result.AddDetail(new MergeResultDetail(masterChild, ResolvedType.Same, masterChild.Name));
+					detail = new MergeResultDetail(masterChild, ResolvedType.Same, masterChild.Name);
 				}
 
-				// Merge comment separately
-				var commentDetail = new MergeResultDetail(masterChild, masterChild.Name);
-				bool commentChanged = MergeComment(importChild, masterChild, commentDetail, IsOverride);
-				commentDetail.Resolved = commentChanged ? ResolvedType.Changed : ResolvedType.Same;
-				result.AddDetail(commentDetail);
+				// Merge comment into the same detail
+				if (MergeComment(importChild, masterChild, detail, IsOverride))
+					changed = true;
+				if (!added)
+					detail.Resolved = changed ? ResolvedType.Changed : ResolvedType.Same;
+				result.AddDetail(detail);
 				// The mapping is stored before recursing so each folder is mapped before its
 				// subfolders are visited.
 				FolderMap[importChild] = masterChild;
