@@ -327,7 +327,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
         /// <summary>
         /// Both reverse-direction checks below read master.Source and master.RelationType. If
         /// restoring a deleted link's missing properties fails, either can still be null, and the
-        /// check would then throw.
+        /// check is then skipped.
         /// </summary>
         private bool MergeLink(Link import, Link master, MergeResultDetail detail, bool useOverride)
         {
@@ -339,7 +339,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
 
                 // On override, a differing relation type is recorded as a conflict and then
                 // replaced with the master counterpart of the imported type.
-                if (import.RelationType.Id != master.RelationType.Id)
+                if (master.RelationType != null && import.RelationType.Id != master.RelationType.Id)
                 {
                     detail.AddConflictType(Helper.CreateMergeProperty(MergeConflictType.Relation, master, import, Resolve));
                     var type = GetRelationType(import.RelationType);
@@ -371,7 +371,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
 
                 // Differing source IDs on a directed relation mean the link points the opposite
                 // way, so it is flipped. Symmetric relations ignore direction.
-                if (import.Source.Id != master.Source.Id
+                if (master.Source != null && master.RelationType != null
+                    && import.Source.Id != master.Source.Id
                     && !master.RelationType.IsSymmetric)
                 {
                     detail.AddConflictType(Helper.CreateMergeProperty(MergeConflictType.Source, master, import, Resolve));
