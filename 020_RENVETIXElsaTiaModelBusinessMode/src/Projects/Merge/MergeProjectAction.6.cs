@@ -629,6 +629,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
                 resultDetail.AddConflictType(Helper.CreateMergeProperty(MergeConflictType.TagType, master, import, Resolve));
                 resultDetail.Resolved = ResolvedType.Unified;
                 master.ChangeEffectiveType(EffectiveType.Category);
+                TagMap[import] = master;
                 result.AddDetail(resultDetail);
             }
         }
