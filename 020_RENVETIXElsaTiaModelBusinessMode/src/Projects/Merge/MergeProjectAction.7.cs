@@ -98,6 +98,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
 
         #region Users
 
+        private bool ignoreUserOwners;
+
         private void MergeUsers()
         {
             MergeResult result = new MergeResult(MergeEntityType.User, ImportProject.Users.Count, MasterProject.Users.Count);
@@ -108,7 +110,14 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
             List<User> remain = MergeUsers(ImportProject.Users.OrderBy(u => u.Name), result);
             while (remain.Count != 0)
             {
+                int count = remain.Count;
                 remain = MergeUsers(remain, result);
+                if (remain.Count == count)
+                {
+                    ignoreUserOwners = true;
+                    remain = MergeUsers(remain, result);
+                    ignoreUserOwners = false;
+                }
             }
 
             result.Summary.AfterMerge = MasterProject.Users.Count;
@@ -130,7 +139,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
                 // Users without an owner, or whose owner already exists in the master, can be
                 // handled in this pass; the list is named deleted but holds the users processed
                 // now.
-                if (user.Owner == null)
+                if (user.Owner == null || ignoreUserOwners)
                 {
                     deletedUsers.Add(user);
                 }
@@ -237,7 +246,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
 
             // nach kopieren werden die Daten aktualisiert
             mergeUserDetail = new MergeResultDetail(master, master.Name);
-            MergeUser(import, master, mergeUserDetail, true);
+            MergeUser(import, master, mergeUserDetail, true, master.Name);
             mergeUserDetail.Resolved = ResolvedType.Added;
             mergeUserDetail.FlushConflicts();
 
@@ -294,7 +303,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
                 // comment updates touch only these pairs.
                 if (result)
                 {
-                    AddedOrMergedUsers.Add(import, master);
+                    AddedOrMergedUsers[import] = master;
                 }
             }
             else if (!string.IsNullOrEmpty(newName) && !master.IsBuiltInUser())
