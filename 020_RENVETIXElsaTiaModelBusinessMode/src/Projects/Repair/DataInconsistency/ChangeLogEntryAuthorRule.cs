@@ -17,7 +17,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair.DataInconsistency
             // supplied later.
             foreach (ChangeLogEntry entry in context.GetItems<ChangeLogEntry> ())
             {
-                if (!context.IsValidObjectId<ChangeLogEntry> (entry.AuthorId))
+                if (!context.IsValidObjectId<CoreModel.User> (entry.AuthorId))
                 {
                     context.MissingAuthors.RegisterMissingObject (entry.AuthorId, entry, FixAuthor);
                 }
