@@ -94,8 +94,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair.DataInconsistency
 
             foreach (Link link in context.GetItems<Link> ())
             {
-                // The validity check here uses Link as the type argument, as shown.
-                if (!context.IsValidObjectId<Link> (link.OwnerId))
+                if (!context.IsValidObjectId<User> (link.OwnerId))
                 {
                     context.MissingUsers.RegisterMissingObject (link.OwnerId, link, FixOwner);
                 }
@@ -111,8 +110,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair.DataInconsistency
 
             foreach (DocumentGroup documentGroup in context.GetItems<DocumentGroup> ())
             {
-                // The group checks below use the group type itself as the type argument.
-                if (!context.IsValidObjectId<DocumentGroup> (documentGroup.OwnerId))
+                if (!context.IsValidObjectId<User> (documentGroup.OwnerId))
                 {
                     context.MissingUsers.RegisterMissingObject (documentGroup.OwnerId, documentGroup, FixOwner);
                 }
@@ -120,7 +118,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair.DataInconsistency
 
             foreach (MemoGroup memoGroup in context.GetItems<MemoGroup> ())
             {
-                if (!context.IsValidObjectId<MemoGroup> (memoGroup.OwnerId))
+                if (!context.IsValidObjectId<User> (memoGroup.OwnerId))
                 {
                     context.MissingUsers.RegisterMissingObject (memoGroup.OwnerId, memoGroup, FixOwner);
                 }
@@ -128,7 +126,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair.DataInconsistency
 
             foreach (TagGroup tagGroup in context.GetItems<TagGroup> ())
             {
-                if (!context.IsValidObjectId<TagGroup> (tagGroup.OwnerId))
+                if (!context.IsValidObjectId<User> (tagGroup.OwnerId))
                 {
                     context.MissingUsers.RegisterMissingObject (tagGroup.OwnerId, tagGroup, FixOwner);
                 }
@@ -136,7 +134,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair.DataInconsistency
 
             foreach (NetworkViewGroup networkViewGroup in context.GetItems<NetworkViewGroup> ())
             {
-                if (!context.IsValidObjectId<NetworkViewGroup> (networkViewGroup.OwnerId))
+                if (!context.IsValidObjectId<User> (networkViewGroup.OwnerId))
                 {
                     context.MissingUsers.RegisterMissingObject (networkViewGroup.OwnerId, networkViewGroup, FixOwner);
                 }
