@@ -17,7 +17,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair.ModelInconsistenc
                 if (nvNode.EntityId == Guid.Empty ||
                     !context.IsPrimaryReachable(nvNode.Entity))
                 {
-                    nvNode.NetworkView.Nodes.Remove(nvNode);
+                    nvNode.NetworkView?.Nodes.Remove(nvNode);
                     nvNode.NetworkView = null;
                 }
 
