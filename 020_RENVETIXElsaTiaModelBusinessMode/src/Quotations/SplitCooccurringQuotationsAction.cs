@@ -91,6 +91,10 @@ public class SplitCooccurringQuotationsAction : ProjectBusinessAction<List<Quota
       {
         var start = boundaries.ElementAt(i);
         var end = boundaries.ElementAt(i + 1) - 1;
+        if (!docQuotations.Any(q => GetQuotationStart(q) <= start && end <= GetQuotationEnd(q)))
+        {
+          continue;
+        }
 
         var newLocation = CreateLocationForRange(docQuotations.Key, start, end);
 
