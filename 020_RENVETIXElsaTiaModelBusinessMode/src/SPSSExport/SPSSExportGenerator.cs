@@ -298,6 +298,10 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.SPSSExport
                 RecordCount++;
                 codeStart += RecordLength;
             }
+            if (lastCodes == 0 && recordCount > 0)
+            {
+                RecordCount--;
+            }
             if (lastCodes > 0)
             {
                 terms = new List<string>();
@@ -350,13 +354,14 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.SPSSExport
                                     }
                                     else
                                     {
-                                        // This falls back to 1 when the stage name has no recorded
-                                        // index.
+                                        // Looked up by the value's export name (its full name),
+                                        // under which CreateValuedCodesLine records its number.
+                                        // This falls back to 1 when the value has no recorded index.
                                         int valueIndex = 1;
-                                        string spssName = GetSPSSStageName(currentCode);
-                                        if (ValuedCodeIndex.ContainsKey(spssName))
+                                        string exportName = currentCode.GetFullName(false);
+                                        if (ValuedCodeIndex.ContainsKey(exportName))
                                         {
-                                            valueIndex = ValuedCodeIndex[spssName];
+                                            valueIndex = ValuedCodeIndex[exportName];
                                         }
                                         writer.Write(valueIndex.ToString());
                                     }
