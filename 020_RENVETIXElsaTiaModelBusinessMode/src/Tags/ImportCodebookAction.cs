@@ -334,7 +334,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 				code =>
 				{
 					// Matching ignores case, in line with the lower-cased duplicate check.
-					if( code.ConformingName.Equals( tag.Name ?? string.Empty, StringComparison.InvariantCultureIgnoreCase) )
+					if( code.IsCodable && code.ConformingName.Equals( tag.Name ?? string.Empty, StringComparison.InvariantCultureIgnoreCase) )
 					{
 						matchingCode = code;
 						return false;
