@@ -380,7 +380,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
                     else
                     {
                         // could be category w/o variable or code
-                        var cd = descriptions.FirstOrDefault(d => GetCodeName(d).IndexOf(categoryIdentifier) != -1);
+                        var cd = descriptions.FirstOrDefault(d => GetCodeName(d).StartsWith(categoryIdentifier));
                         if (cd == null)
                         {
                             // if not a category, then code
