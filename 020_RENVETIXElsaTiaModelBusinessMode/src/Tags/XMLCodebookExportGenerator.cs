@@ -122,7 +122,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
                     // for any source that is not a memo.
                     var linkedMemos =
                         codeModel.Tag.IncomingLinks.Where(link => link.RelationType.Category == RelationCategory.Commenting)
-                            .Select(link => link.Source as Memo);
+                            .Select(link => link.Source as Memo)
+                            .Where(memo => memo != null);
 
                     foreach (Memo linkedMemo in linkedMemos)
                         codeModel.NoteRefIds.Add(linkedMemo.Id);
@@ -375,7 +376,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
             WithTemporaryWriterDo(writer, () =>
             {
                 // A null name makes WriteGuidAttribute fall back to "guid" on members.
-                string guidAttributeName = Parameters.UseTargetGUIDOnMember ? "targetGUID".NlsNeutral() : null;
+                string guidAttributeName = (Parameters?.UseTargetGUIDOnMember ?? false) ? "targetGUID".NlsNeutral() : null;
 
                 foreach (SetModel set in Codebook.Sets)
                 {
