@@ -33,6 +33,10 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Terms
                 var operand = term.Children.FirstOrDefault(c => c.Type != QueryTermType.Variable || !c.Contains(Universe));
                 if (parent == null)
                 {
+                    if (operand != null)
+                    {
+                        operand.Parent = null;
+                    }
                     UpdateEntity(operand);
                 }
                 else
