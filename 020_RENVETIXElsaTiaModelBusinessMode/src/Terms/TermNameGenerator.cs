@@ -120,10 +120,10 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Terms
                 sb.Append(StringExtensions.NlsNeutral("("));
             }
             var e = term.Children.GetEnumerator();
-            // The do-while writes the first child before checking for more, so a term with no
-            // children still calls ToStringBuilder on an unset Current.
-            bool last = e.MoveNext();
-            do
+            // The loop checks for a first child before writing, so a term with no children
+            // contributes nothing between the parentheses.
+            bool last = !e.MoveNext();
+            while (!last)
             {
                 TermNameGenerator<T>.ToStringBuilder(e.Current, sb);
                 last = !e.MoveNext();
@@ -132,7 +132,6 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Terms
                     sb.AppendFormat(StringExtensions.NlsNeutral(" {0} "), op);
                 }
             }
-            while (!last);
             if (!isRoot)
             {
                 sb.Append(StringExtensions.NlsNeutral(")"));
