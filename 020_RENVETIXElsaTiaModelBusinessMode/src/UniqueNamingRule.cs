@@ -133,7 +133,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel
 
             // Shortened to MaxLength - 5 to leave room for the " (n)" suffix; a limit of 200 keeps
             // 195 characters.
-            if (candidateNameBase.Length >= MaxLength)
+            if (candidateNameBase.Length > MaxLength - 5)
                 candidateNameBase = candidateNameBase.Substring(0, MaxLength - 5);
 
             ConformingName = string.Format(uniqueNamePattern, candidateNameBase, sequence);
