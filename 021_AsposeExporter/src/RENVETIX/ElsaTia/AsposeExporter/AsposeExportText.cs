@@ -16,7 +16,7 @@ namespace RENVETIX.ElsaTia.AsposeExporter
             {
                 // Resources are resolved against the folder holding the HTML file, not the file
                 // itself, so relative image paths in the markup work from that directory.
-                var dirname = Path.GetDirectoryName(htmlPath);
+                var dirname = Path.GetDirectoryName(Path.GetFullPath(htmlPath));
                 loadOptions.BaseUri = new Uri(dirname).AbsoluteUri;               
             }
             // The stream is always decoded as UTF-8, whatever charset the HTML declares.
