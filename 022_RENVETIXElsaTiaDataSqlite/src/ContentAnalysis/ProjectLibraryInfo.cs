@@ -181,6 +181,8 @@ namespace RENVETIX.ElsaTia.Data.Sqlite.ContentAnalysis
         public IEnumerable<LibraryIssue> CollectLibraryIssues()
         {
             List<LibraryIssue> results = new();
+            if (MainInfo == null)
+                return results;
 
             // Media that are fake
             var fakeMedia = MainInfo.GetFakeMedia();
