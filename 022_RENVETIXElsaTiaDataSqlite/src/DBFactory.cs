@@ -113,7 +113,7 @@ namespace RENVETIX.ElsaTia.Data.Sqlite
         }
 
         /// <summary>
-        /// A copy is considered valid only when the file exceeds 131072 bytes (128 KiB). A smaller
+        /// A copy is considered valid only when the file is not empty. An empty
         /// or unreadable file counts as a failed clone.
         /// </summary>
         private bool CheckSuccessfullCloning(string targetFileName)
@@ -124,7 +124,7 @@ namespace RENVETIX.ElsaTia.Data.Sqlite
                 try
                 {
                     FileInfo info = new FileInfo(targetFileName);
-                    sucess = info.Length > 131072;
+                    sucess = info.Length > 0;
                 }
                 catch (Exception)
                 {
