@@ -98,7 +98,7 @@ namespace RENVETIX.ElsaTia.Data.Sqlite
         internal static void Update(this DbConnection connection, ProjectDatabaseSchema.UpdateTo030.Entity item, DbTransaction transaction)
         {
             Update(connection, transaction, "Entities", item.Id,
-                ("MainHandleId", item.Name));
+                ("Name", item.Name));
         }
 
         internal static void Update(this DbConnection connection, ProjectDatabaseSchema.UpdateTo017.ChangeLog item, DbTransaction transaction)
