@@ -283,7 +283,7 @@ public class LocalDatabaseSchema : IDatabaseSchema
         // The schema script and the data fix share one transaction, so a failure in the data fix
         // leaves the version update uncommitted.
         var transaction = connection.BeginTransaction();
-        connection.Execute(migrationMethod, transaction);
+        connection.Execute(migrationMethod, transaction: transaction);
 
         var updater = new UpdateTo26(connection);
         updater.Execute(transaction);
@@ -311,7 +311,7 @@ public class LocalDatabaseSchema : IDatabaseSchema
     {
         string migrationMethod = Resources.UpdateLocalDatabase028 + GetUpdateCurrentVersionSQL();
         var transaction = connection.BeginTransaction();
-        connection.Execute(migrationMethod, transaction);
+        connection.Execute(migrationMethod, transaction: transaction);
 
         var updater = new UpdateTo28(connection);
         updater.Execute(transaction);
