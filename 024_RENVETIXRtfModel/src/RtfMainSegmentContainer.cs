@@ -141,7 +141,10 @@ namespace RENVETIX.RtfModel
             // The current ref points into the range that was just replaced, so it no longer names
             // a live segment.
             if (currentSegmentRef.ContainerIndex <= toRef.ContainerIndex)
-                throw new InvalidDataException();
+            {
+                CurrentSegmentRef = ContainerInterface.SegmentRef(fromRef.ContainerIndex);
+                return;
+            }
             // Segments after the replaced range shift by the change in count. Replacing indexes
             // 2..4 (three segments) with five moves a current ref at index 7 to index 9.
             int recountIndex = replacingSegments.Count() - (toRef.ContainerIndex - fromRef.ContainerIndex + 1);
