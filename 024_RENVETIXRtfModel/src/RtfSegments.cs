@@ -151,7 +151,7 @@ namespace RENVETIX.RtfModel {
     public override Boolean WithAllVisibleParaSegmentsDoWhile(Func<RtfParagraph, Boolean> action) {
       // The first and last segments are the row delimiters, so a row with fewer than three
       // segments has no cell content.
-      if (Segments.Count < 3) return false; // <trowd><row>
+      if (Segments.Count < 3) return true; // <trowd><row>
       // don't process <trowd> and <row>.
       for (var i = 1; i < Segments.Count - 1; i++) {
         if (!Segments[i].WithAllVisibleParaSegmentsDoWhile(action)) return false;
