@@ -103,6 +103,7 @@ namespace RENVETIX.RtfModel
             {
                 newNumber++;
                 row.Number = newNumber;
+                row.Table = this;
             }
         }
 
