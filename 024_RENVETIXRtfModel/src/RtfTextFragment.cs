@@ -196,7 +196,7 @@ namespace RENVETIX.RtfModel
 					if ((cutOffStartIndex > 0) && (Text[cutOffStartIndex - 1] == '\uFFFF'))
 						--cutOffStartIndex;
 					Text = ((cutOffStartIndex == 0) ? "" : Text.Substring(0, cutOffStartIndex)) + (breakCharacterAbsent
-								? "" : Text.Substring(i + 1, Math.Min(0, cpIndex - i)));
+								? "" : Text.Substring(i + 1, Math.Max(0, cpIndex - i)));
 					return;
 				}
 				breakCharacterAbsent = false;
