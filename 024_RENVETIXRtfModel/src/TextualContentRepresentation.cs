@@ -26,9 +26,10 @@ namespace RENVETIX.RtfModel {
 			get { return _ModelText; }
 			private set {
 				_ModelText = value;
-				// Setting the text always resets Parts to a single part covering the whole string
-				// at offset 0, discarding any earlier split.
+				// Setting the text always resets Parts to a single part covering the whole string,
+				// discarding any earlier split; a non-zero current offset is then applied to it.
 				Parts = new List<TextualContentRepresentationPart>() { new TextualContentRepresentationPart(this, 0, value) };
+				if (_ModelOffset != 0) UpdateOffsetOnParts();
 			}
 		}
 
