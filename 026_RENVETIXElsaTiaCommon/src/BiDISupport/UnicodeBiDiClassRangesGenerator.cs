@@ -44,8 +44,8 @@ namespace RENVETIX.ElsaTia.Common.BiDISupport
 
                     var lastRange = bidiClassRanges.LastOrDefault();
                     // A range grows only when the class matches and the code point directly
-                    // follows the last one; any gap starts a new range.
-                    if (!bidiClassRanges.Any() || lastRange.BiDiClass != bidiClass || lastRange.EndIndex != codePoint - 1)
+                    // follows the last one or closes a First/Last block; any other gap starts a new range.
+                    if (!bidiClassRanges.Any() || lastRange.BiDiClass != bidiClass || (lastRange.EndIndex != codePoint - 1 && !lineParts[1].EndsWith(", Last>", StringComparison.Ordinal)))
                     {
                         bidiClassRanges.Add((bidiClass, codePoint, codePoint));
                     }
