@@ -46,9 +46,8 @@ namespace RENVETIX.ElsaTia.Common.Collections
                 return;
             }
 
-            // Rewinds after the emptiness check so the first item is not skipped; enumerators that
-            // do not support Reset throw here.
-            enumerator.Reset();
+            // Puts the first item back in front after the emptiness check so it is not skipped.
+            enumerator = PrependFirst(enumerator.Current, enumerator);
 
             var info = new ThreadInfo<TItem>(enumerator, action, exceptionHandlingMode);
 
@@ -86,6 +85,22 @@ namespace RENVETIX.ElsaTia.Common.Collections
             if (info.Exceptions is not null)
             {
                 throw new AggregateException(info.Exceptions);
+            }
+        }
+
+        private static IEnumerator<TItem> PrependFirst<TItem>(TItem first, IEnumerator<TItem> rest)
+        {
+            try
+            {
+                yield return first;
+                while (rest.MoveNext())
+                {
+                    yield return rest.Current;
+                }
+            }
+            finally
+            {
+                rest.Dispose();
             }
         }
 
@@ -154,10 +169,23 @@ namespace RENVETIX.ElsaTia.Common.Collections
                         return false;
                     }
 
-                    if (Enumerator.MoveNext())
+                    try
                     {
-                        item = Enumerator.Current;
-                        return true;
+                        if (Enumerator.MoveNext())
+                        {
+                            item = Enumerator.Current;
+                            return true;
+                        }
+                    }
+                    catch (Exception exception) when (ExceptionHandlingMode != ExceptionHandlingMode.Unhandled)
+                    {
+                        AbortRequested = true;
+                        if (ExceptionHandlingMode == ExceptionHandlingMode.AggregateExceptionsAbortOnFirst ||
+                            ExceptionHandlingMode == ExceptionHandlingMode.AggregateExceptionsContinueRunning)
+                        {
+                            Exceptions ??= new List<Exception>();
+                            Exceptions.Add(exception);
+                        }
                     }
 
                     item = default;
