@@ -21,6 +21,8 @@ public static class ApplicationConfiguration
 
     private static readonly Dictionary<string, ConfigurationEntry> ConfigurationEntries;
 
+    private static readonly object ConfigurationEntriesLock = new();
+
 
     private const string ExpectedStage = "Production";
 
@@ -40,12 +42,15 @@ public static class ApplicationConfiguration
     /// </summary>
     public static string? GetKey(string key)
     {
-        if (!ConfigurationEntries.TryGetValue(key, out var entry))
+        lock (ConfigurationEntriesLock)
         {
-            return null;
-        }
+            if (!ConfigurationEntries.TryGetValue(key, out var entry))
+            {
+                return null;
+            }
 
-        return entry.Value;
+            return entry.Value;
+        }
     }
 
     /// <summary>
@@ -72,14 +77,17 @@ public static class ApplicationConfiguration
             return validatedValue;
         }
 
-        if (ConfigurationEntries.TryGetValue(parameter.Key, out var configurationEntry))
+        lock (ConfigurationEntriesLock)
         {
-            // An inactive entry yields null rather than falling back to the default.
-            return configurationEntry.IsInactive ? null : parameter.ValidatedValue(configurationEntry.Value);
-        }
+            if (ConfigurationEntries.TryGetValue(parameter.Key, out var configurationEntry))
+            {
+                // An inactive entry yields null rather than falling back to the default.
+                return configurationEntry.IsInactive ? null : parameter.ValidatedValue(configurationEntry.Value);
+            }
 
-        // Caching the default records it with Origin.Default so later calls skip this path.
-        ConfigurationEntries[parameter.Key] = new ConfigurationEntry(parameter.DefaultValue, Origin.Default, false);
+            // Caching the default records it with Origin.Default so later calls skip this path.
+            ConfigurationEntries[parameter.Key] = new ConfigurationEntry(parameter.DefaultValue, Origin.Default, false);
+        }
 
         return parameter.DefaultValue;
     }
@@ -89,7 +97,11 @@ public static class ApplicationConfiguration
         var parameter = new TParameter();
         // A local set is validated first, so blank input stores the default; an environment
         // variable with the same parameter still overrides it in Get.
-        ConfigurationEntries[parameter.Key] = new ConfigurationEntry(parameter.ValidatedValue(newValue), Origin.Local, false);
+        var entry = new ConfigurationEntry(parameter.ValidatedValue(newValue), Origin.Local, false);
+        lock (ConfigurationEntriesLock)
+        {
+            ConfigurationEntries[parameter.Key] = entry;
+        }
     }
 
     
