@@ -261,6 +261,9 @@ public static partial class LoggingHelper
             }
         }
 
+        // Refresh all loggers
+        LogManager.ReconfigExistingLoggers();
+
         // The message is logged at the new level itself, so it passes the rules just changed.
         if (logLevel == LogLevel.Trace)
         {
@@ -284,7 +287,7 @@ public static partial class LoggingHelper
     }
 
     /// <summary>
-    /// Unlike Update, this touches every rule and reconfigures the loggers, but does not persist or
+    /// Unlike Update, this touches every rule, but does not persist or
     /// log anything.
     /// </summary>
     public static void Change(this LogLevel level)
