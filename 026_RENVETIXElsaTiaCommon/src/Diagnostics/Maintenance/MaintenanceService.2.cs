@@ -74,7 +74,7 @@ internal sealed class MaintenanceService : IMaintenanceService, ISingletonServic
             .AddProperty("Application Version",   () => applicationVersion)
             .AddProperty("Built for Stage",       () => "Production")
             .AddProperty("Allocated memory",      () => GC.GetTotalMemory(false).ToHumanReadableByteSize())
-            .AddProperty("Up time",               () => (DateTime.Now - Started).ToString(@"h\:mm\:ss"));
+            .AddProperty("Up time",               () => (DateTime.Now - Started).ToString(@"d\.h\:mm\:ss"));
     }
 
 
