@@ -157,8 +157,9 @@ public struct LongRange : IComparable<LongRange>, IEquatable<LongRange>, IEnumer
         }
 
         // Example: 5..20 limited to 0..10 gives 5..10, Length 6.
+        long end = Math.Min(Math.Max(End, min), max);
         Start = Math.Min(Math.Max(Start, min), max);
-        Length = Math.Min(Math.Max(End, min), max) - Start + 1;
+        Length = end - Start + 1;
     }
 
     public IEnumerator<long> GetEnumerator()
