@@ -121,6 +121,7 @@ namespace RENVETIX.ElsaTia.Common.Net
             }
 
             Started = true;
+            UpdateExecutor.Cancel = false;
 
             if (Log.IsTraceEnabled)
                 Log.Trace("{LogPrefix} Starting", LogPrefix);
