@@ -248,7 +248,7 @@ public static class UriExtensions
             CancellationToken cancellationToken = default)
         where TRequestModel : class
     {
-        RestClient restClient = CreateRestClient(baseUri);
+        using RestClient restClient = CreateRestClient(baseUri);
         // Set even when there is no body, so bodiless requests also carry this header.
         restRequest.AddHeader("content-type", "application/json");
 
