@@ -173,7 +173,10 @@ public class PartialMD5 : IDisposable
 
         Action ReadBuffer = () =>
         {
-            lastRead = inputStream.Read(currentBuffer, 0, currentBuffer.Length);
+            lastRead = 0;
+            int n;
+            while (lastRead < currentBuffer.Length && (n = inputStream.Read(currentBuffer, lastRead, currentBuffer.Length - lastRead)) > 0)
+                lastRead += n;
             accumulatedInputLength += lastRead;
             finished = lastRead != currentBuffer.Length;
         };
@@ -184,7 +187,7 @@ public class PartialMD5 : IDisposable
         ReadBuffer();
         memoryStream.Write(currentBuffer, 0, lastRead);
 
-        // A short first read is taken as the end of input, and the copy holds just those bytes.
+        // A first buffer the input cannot fill is taken as the end of input, and the copy holds just those bytes.
         if (!finished)
         {
             byte[] previousBuffer = currentBuffer;
