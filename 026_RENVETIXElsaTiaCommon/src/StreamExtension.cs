@@ -65,7 +65,16 @@ namespace RENVETIX.ElsaTia.Common
                 return Array.Empty<byte>();
             }
 
-            return ReadBytes(self, (int)remaining);
+            var buffer = new byte[(int)remaining];
+            var total = 0;
+            int read;
+            while (total < buffer.Length && (read = self.Read(buffer, total, buffer.Length - total)) > 0)
+            {
+                total += read;
+            }
+
+            Array.Resize(ref buffer, total);
+            return buffer;
         }
 
         public static void Write(this Stream self, Guid guid)
