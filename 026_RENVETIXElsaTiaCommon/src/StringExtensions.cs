@@ -217,7 +217,10 @@ namespace RENVETIX.ElsaTia.Common
         public static byte[] ToSha256Hash(this string input)
         {
             // Hashes the UTF-8 bytes and returns a 32-byte digest.
-            return Crypt.ComputeHash(Encoding.UTF8.GetBytes(input));
+            lock (Crypt)
+            {
+                return Crypt.ComputeHash(Encoding.UTF8.GetBytes(input));
+            }
         }
 
         public static string ToSha256HexHash(this string input)
@@ -276,6 +279,11 @@ namespace RENVETIX.ElsaTia.Common
         private static string ReplaceNamedGroup(string input, string groupName, string replacement, Match m)
         {
             var group = m.Groups[groupName];
+            if (!group.Success)
+            {
+                return m.Value;
+            }
+
             // The offset is taken from the match start because m.Value holds only the matched
             // text.
             var offset = group.Index - m.Index;
