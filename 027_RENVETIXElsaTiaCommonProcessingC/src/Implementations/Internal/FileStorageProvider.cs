@@ -231,7 +231,7 @@ public class FileStorageProvider : IStorageProvider, ISingletonService
         string[] files = Directory
                             .EnumerateFiles(Path.GetDirectoryName(filePath) ??
                                             throw new InvalidOperationException($"Invalid path {filePath}"))
-                            .Where(x => x.StartsWith(filePath))
+                            .Where(x => x == filePath || x == filePath + MetadataExtension)
                             .ToArray();
 
         foreach(string file in files)
@@ -281,7 +281,7 @@ public class FileStorageProvider : IStorageProvider, ISingletonService
             var files = Directory
                             .EnumerateFiles(Path.GetDirectoryName(filePath) ??
                                             throw new InvalidOperationException($"Invalid path {filePath}"))
-                            .Where(x => x.StartsWith(filePath))
+                            .Where(x => x == filePath || x == filePath + MetadataExtension)
                             .ToArray();
 
             foreach(var file in files)
