@@ -34,8 +34,8 @@ public static class ProcessingRegionExtensions
         Dictionary<ProcessingRegion, long> regionsWithLatency = ProcessingRegions.ToDictionary(processingRegion => processingRegion,
             processingRegion => Ping("s3." + processingRegion.AmazonRegionIdentifier() + ".amazonaws.com"));
 
-        // A failed ping counts as 0 ms, so an unreachable region wins over a reachable one, e.g.
-        // EU failing (0) beats US at 90 ms. On ties MinBy keeps the first entry in list order.
+        // A failed ping counts as long.MaxValue, so a reachable region wins over an unreachable one.
+        // On ties MinBy keeps the first entry in list order.
         ProcessingRegion bestProcessingRegion = regionsWithLatency.MinBy(kvp => kvp.Value).Key;
         NearestRegion = bestProcessingRegion;
         Log.Info("🗺\uFE0F  Picked nearest region {Region} out of {RegionsWithLatency}", bestProcessingRegion, regionsWithLatency);
@@ -138,7 +138,7 @@ public static class ProcessingRegionExtensions
 
     /// <summary>
     /// Synchronous ICMP ping with the default timeout; host resolution failures throw instead of
-    /// returning 0.
+    /// returning long.MaxValue.
     /// </summary>
     internal static long Ping(string hostname)
     {
@@ -147,8 +147,8 @@ public static class ProcessingRegionExtensions
         System.Net.NetworkInformation.PingReply reply = ping.Send(hostname);
         if (reply.Status != System.Net.NetworkInformation.IPStatus.Success)
         { 
-            Log.Fatal($"Ping failed: {reply.Status}, using 0ms as latency.");
-            return 0;
+            Log.Fatal($"Ping failed: {reply.Status}, using long.MaxValue as latency.");
+            return long.MaxValue;
         }
         return reply.RoundtripTime;
     }
