@@ -833,7 +833,15 @@ namespace RENVETIX.MiniRtfParser
         public bool ParseFile(string fileName)
         {
             this.FileInfo = new FileInfo(fileName);
-            return FileInfo.Exists && Parse();
+            try
+            {
+                return FileInfo.Exists && Parse();
+            }
+            finally
+            {
+                this.RtfReader?.Dispose();
+                this.RtfStream?.Dispose();
+            }
         }
 
         public bool Parse(string rtfString)
