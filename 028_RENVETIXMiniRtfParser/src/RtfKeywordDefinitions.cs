@@ -90,8 +90,14 @@ namespace RENVETIX.MiniRtfParser
   /// </summary>
   abstract class RtfDirectPropertyKeywordDefinition : RtfPropertyKeywordDefinition {
     
+    readonly int DirectDefaultValue;
+    readonly bool DirectUseDefault;
+
     internal RtfDirectPropertyKeywordDefinition(string tag, int defaultValue, bool useDefault, string name, MainPropertyContext context)
-      : base(tag, defaultValue, useDefault, name, context) { }
+      : base(tag, defaultValue, useDefault, name, context) {
+      this.DirectDefaultValue = defaultValue;
+      this.DirectUseDefault = useDefault;
+    }
 
     internal RtfDirectPropertyKeywordDefinition(string tag, string name, MainPropertyContext context)
       : base(tag, name, context) { }
@@ -106,6 +112,8 @@ namespace RENVETIX.MiniRtfParser
     protected override Func<int, ErrorCode> GetAction(MiniRtfParser parser, string tagString) {
       return param => {
         var dict = PropertyDictionary(parser);
+        if (DirectUseDefault)
+          param = DirectDefaultValue;
         // With no target dictionary the keyword is dropped and still reports EcOK. A repeated
         // keyword overwrites its earlier value, e.g. "fs20" then "fs24" leaves 24 under "fs".
         if(dict!=null)
