@@ -441,9 +441,9 @@ namespace RENVETIX.ElsaTia.ElraVan
                 // The entry for the requested report kind wins, and Unspecified is used only when
                 // that kind has no entry.
                 if (!subOptions.Value.TryGetValue(reportType, out var okA) && !subOptions.Value.TryGetValue(ReportType.Unspecified, out okA))
-                    return;
+                    continue;
                 if (okA.Length < 2 || !okA[0])
-                    return;
+                    continue;
                 var subOptionId = subOptions.Key;
                 // Sub-options whose id has no label are not added, and their branch is not
                 // descended into.
