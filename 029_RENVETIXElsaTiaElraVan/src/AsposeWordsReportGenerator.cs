@@ -513,7 +513,7 @@ namespace RENVETIX.ElsaTia.ElraVan
 
 			var comment = CurrentEntity.Comment;
 
-			var sr = new System.IO.StringReader(projectSession.GetTextDocument(comment.Medium)?.Text);
+			var sr = new System.IO.StringReader(projectSession.GetTextDocument(comment.Medium)?.Text ?? string.Empty);
 			var strings = new List<string>();
 			string currentLine;
 
