@@ -271,9 +271,8 @@ namespace RENVETIX.ElsaTia.ElraVan.DocumentGroupTransfer
 				AssembleAndRegisterDocumentEntry(documentEntry, groupEntriesForDocument);
 			}
 
-			// Only Ok passes here; the state is still Unspecified at this point when called from
-			// PrepareTable, so this returns false.
-			return StateIsAcceptable;
+			// Every document was assigned; PrepareTable sets the state afterwards.
+			return true;
 		}
 
 		/// <summary>
