@@ -50,10 +50,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TwitterImporter
     }
 
     /// <summary>
-    /// The task returned by the async call is compared to null, not awaited; a failed or revoked
+    /// The async call is waited on and its result compared to null; a failed or revoked
     /// session shows up as an exception when the client call is made.
     /// </summary>
-    internal bool AccessRevoked => (TwitterClient.Users.GetAuthenticatedUserAsync() == null);
+    internal bool AccessRevoked => (Task.Run(() => TwitterClient.Users.GetAuthenticatedUserAsync()).GetAwaiter().GetResult() == null);
 
     /// <summary>
     /// Only the access token is checked; an empty secret with a set token still counts as known.
