@@ -47,7 +47,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TwitterImporter
             }
 
             // After a TwitterException the credentials have no access token. Nothing is then
-            // stored or set, yet true is still returned.
+            // stored or set, and false is returned.
             if (!creds.AccessToken.IsNullOrEmpty())
             {
                 // Saving lets a later Authenticate call take the settings path instead of
@@ -58,7 +58,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TwitterImporter
                 Auth.SetCredentials(creds);
             }
 
-            return true;
+            return !creds.AccessToken.IsNullOrEmpty();
         }
 
         /// <summary>
