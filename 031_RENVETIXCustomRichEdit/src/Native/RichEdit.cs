@@ -342,6 +342,7 @@ namespace RENVETIX.CustomRichEdit.Native
                     BytesRead = 0;
                     BytesToBeRead = str.Length;
                     var result = this.SendMessage(EM_STREAMIN, (int)flags, structPtr);
+                    GC.KeepAlive(streamInfo.pfnCallback);
                 }
                 finally { Marshal.FreeHGlobal(structPtr); }
             }
@@ -532,6 +533,7 @@ namespace RENVETIX.CustomRichEdit.Native
                         currentLineRun = new UnicodeRun(oldDescriptor);
                     }
                     else {
+                        insertRun(false);
                         var matching = null as FontDescriptor;
                         foreach (var descriptor in descriptors)
                         {
