@@ -31,6 +31,7 @@ namespace RENVETIX.CustomRichEdit.NativeAPIs
         /// <summary>
         /// Returns whether an object is running. TRUE if running; otherwise FALSE.
         /// </summary>
+        [PreserveSig]
         bool IsRunning();
 
         /// <summary>
