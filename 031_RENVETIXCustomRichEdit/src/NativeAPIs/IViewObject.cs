@@ -45,6 +45,7 @@ namespace RENVETIX.CustomRichEdit.NativeAPIs
         /// <summary>
         /// Returns the optimal color set to use to draw the object.
         /// </summary>
+        [PreserveSig]
         int GetColorSet([MarshalAs(UnmanagedType.U4)]int dwDrawAspect,
                         int lindex,
                         IntPtr pvAspect,
