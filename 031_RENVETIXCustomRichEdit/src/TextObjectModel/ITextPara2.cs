@@ -48,9 +48,9 @@ namespace RENVETIX.CustomRichEdit.TextObjectModel {
         // 'FontAlignment' property accessor member 'get' binds to dispid 1282,
         // 'FontAlignment' property accessor member 'set' binds to dispid 1282
         [DispId(1282)]
-        long FontAlignment {
-            // Declared as long, which is 64-bit in C#; the value crosses the COM boundary at that
-            // width, so callers pass and receive 64-bit values.
+        int FontAlignment {
+            // Declared as int, which is 32-bit in C#; the value crosses the COM boundary at that
+            // width, so callers pass and receive 32-bit values.
             [DispId(1282)]
             [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
@@ -65,8 +65,8 @@ namespace RENVETIX.CustomRichEdit.TextObjectModel {
         // 'HangingPunctuation' property accessor member 'get' binds to dispid 1283,
         // 'HangingPunctuation' property accessor member 'set' binds to dispid 1283
         [DispId(1283)]
-        long HangingPunctuation {
-            // Same 64-bit long width as FontAlignment; any change to the parameter type alters the
+        int HangingPunctuation {
+            // Same 32-bit int width as FontAlignment; any change to the parameter type alters the
             // vtable signature.
             [DispId(1283)]
             [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -81,8 +81,8 @@ namespace RENVETIX.CustomRichEdit.TextObjectModel {
         // 'SnapToGrid' property accessor member 'get' binds to dispid 1284,
         // 'SnapToGrid' property accessor member 'set' binds to dispid 1284
         [DispId(1284)]
-        long SnapToGrid {
-            // Shares the 64-bit long convention of the other ITextPara2 paragraph flags.
+        int SnapToGrid {
+            // Shares the 32-bit int convention of the other ITextPara2 paragraph flags.
             [DispId(1284)]
             [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
             get;
@@ -97,7 +97,7 @@ namespace RENVETIX.CustomRichEdit.TextObjectModel {
         // 1285, 'TrimPunctuationAtStart' property accessor member 'set' binds to
         // dispid 1285
         [DispId(1285)]
-        long TrimPunctuationAtStart {
+        int TrimPunctuationAtStart {
             // Dispid 1285 is shared by getter and setter, as with the other paragraph flags.
             [DispId(1285)]
             [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -113,16 +113,16 @@ namespace RENVETIX.CustomRichEdit.TextObjectModel {
         [DispId(1286)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void GetEffects(
-            out long Value, 
-            out long Mask
+            out int Value, 
+            out int Mask
         );
         
         // 'GetProperty' function binds to dispid 1287
         [DispId(1287)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void GetProperty(
-            [In()] long Type, 
-            out long Value
+            [In()] int Type, 
+            out int Value
         );
         
         // 'IsEqual2' function binds to dispid 1288
