@@ -20,7 +20,7 @@ namespace RENVETIX.CustomRichEdit.TextObjectModel {
         [DispId(-4)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalCookie="", MarshalType="")]
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalCookie="", MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         IEnumerator GetEnumerator();
         
         // 'Item' function binds to dispid 0
