@@ -99,15 +99,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Diagnostics
 
                 if (changed)
                 {
-                    // Runs before the IsActive loop, which reads value.Ordinal directly, so a null
-                    // value reaching the loop throws.
+                    // Runs before the IsActive loop, which marks every level inactive when the
+                    // value is null.
                     UpdateGloblaThreshold();
 
                     foreach (var vm in LogLevelSource)
                     {
                         // A level is active when it is at or above the threshold; with the
                         // threshold at Warn, Warn and higher are active and Debug is not.
-                        vm.IsActive = vm.Ordinal >= value.Ordinal;
+                        vm.IsActive = value is object && vm.Ordinal >= value.Ordinal;
                     }
 
                     OnPropertyChanged(nameof(GlobalThresholdViewModel));
