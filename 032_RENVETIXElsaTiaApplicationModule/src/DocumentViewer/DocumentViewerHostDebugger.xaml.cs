@@ -43,8 +43,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentViewer
 
 		private void Init()
 		{
-			// The timer is stopped on unload but never restarted on a later load.
+			// The timer is stopped on unload and restarted on a later load.
 			this.Unloaded += OnUnloaded;
+			this.Loaded += OnLoaded;
 
 			UpdateTimer = new DispatcherTimer();
 			UpdateTimer.Tick += Timer_Tick;
@@ -57,6 +58,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentViewer
 		private void OnUnloaded(object sender, RoutedEventArgs e)
 		{
 			UpdateTimer.Stop();
+		}
+
+		private void OnLoaded(object sender, RoutedEventArgs e)
+		{
+			if (!UpdateTimer.IsEnabled)
+			{
+				UpdateTimer.Start();
+			}
 		}
 
 		private void Timer_Tick(object sender, EventArgs e)
