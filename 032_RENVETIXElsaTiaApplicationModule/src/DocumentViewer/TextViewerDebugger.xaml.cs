@@ -34,11 +34,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentViewer
         #region Constructor
 
         /// <summary>
-        /// The parameterless constructor leaves Viewer and Items null, so the first timer tick
-        /// would throw when Timer_Tick enumerates Items.
+        /// The parameterless constructor leaves Viewer null and Items empty, so Timer_Tick
+        /// updates nothing.
         /// </summary>
         public TextViewerDebugger()
         {
+            Items = Array.Empty<Item>();
             InitializeComponent();
             Init();
         }
