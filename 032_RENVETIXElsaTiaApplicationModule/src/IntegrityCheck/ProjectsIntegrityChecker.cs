@@ -20,7 +20,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.IntegrityCheck
         public static void CheckProjectsIntegrity(ApplicationUiSession session, IUiService uiService)
         {
             var stringBuilder = new StringBuilder();
-            stringBuilder.AppendLine("Sanity Check Results for library: " + session.BaseDirectoryPath);
+            stringBuilder.AppendLine("Sanity Check Results for library: " + session.BaseDirectoryPath.Replace("{", "{{").Replace("}", "}}"));
             stringBuilder.AppendFormat("Date: {0}", DateTime.Now);
             stringBuilder.AppendLine();
             // The four placeholders stay literal here and are filled by string.Format after the
