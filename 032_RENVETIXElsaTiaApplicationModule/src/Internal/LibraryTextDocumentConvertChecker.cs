@@ -820,7 +820,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Internal
 			// Otherwise this is not treated as an inserted list prefix.
 			for (var step = 0; nextLine && step < 3; step++)
 			{
-				nextLine = CharactersAreCompatible(textA, textB, ref moveInAAfterPrefix, ref moveInBAfterPrefix);
+				nextLine = moveInAAfterPrefix < textA.Length && moveInBAfterPrefix < textB.Length
+					&& CharactersAreCompatible(textA, textB, ref moveInAAfterPrefix, ref moveInBAfterPrefix);
 				moveInAAfterPrefix++;
 				moveInBAfterPrefix++;
 			}
