@@ -55,7 +55,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Services
         /// </summary>
         protected override void InternalExecute(Parameters parameters)
         {
-            TextDocumentViewer3 textDocumentViewer3 = parameters.DocumentViewerHost.DocumentViewer as TextDocumentViewer3;
+            TextDocumentViewer3 textDocumentViewer3 = parameters.DocumentViewerHost?.DocumentViewer as TextDocumentViewer3;
 
             DocumentViewerHost documentViewerHost = parameters.DocumentViewerHost;
             if (documentViewerHost == null) { return; }
