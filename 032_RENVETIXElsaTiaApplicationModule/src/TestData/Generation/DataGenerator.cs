@@ -158,7 +158,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation
 
                 new CommentEntitiesStep("Commenting Quotation-Quotation Links",
                     res => res.QuotationQuotationLinks,
-                    pp => pp.Parameters.DataParameters.Links.MemoQuotation.PercentCommented),
+                    pp => pp.Parameters.DataParameters.Links.QuotationQuotation.PercentCommented),
 
                 new Links.CreateCodingsStep(),
 
