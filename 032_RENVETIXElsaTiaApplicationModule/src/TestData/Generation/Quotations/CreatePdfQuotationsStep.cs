@@ -52,28 +52,34 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Quot
             {
                 // Page numbers are 1-based, so Pages is indexed with the number minus 1.
                 var pageRange = SimpleRNG.UniformRange(1, pdfDocument.Pages.Count);
-                // Offsets are drawn from 1..TextLength-1 on the start page and on the end page.
-                var startIndex = SimpleRNG.UniformInt(1, (pdfDocument.Pages[pageRange.Start - 1].TextLength) - 1);
-                var endIndex = SimpleRNG.UniformInt(1, (pdfDocument.Pages[pageRange.End - 1].TextLength) - 1);
-                // Swap only within a single page, so the start offset never follows the end offset
-                // there.
-                if (pageRange.Start == pageRange.End && endIndex < startIndex)
+                // Pages with fewer than two characters of text have no offset range; a graphic
+                // quotation is created for them instead.
+                if (pdfDocument.Pages[pageRange.Start - 1].TextLength > 1
+                    && pdfDocument.Pages[pageRange.End - 1].TextLength > 1)
                 {
-                    var tmp = startIndex;
-                    startIndex = endIndex;
-                    endIndex = tmp;
+                    // Offsets are drawn from 1..TextLength-1 on the start page and on the end page.
+                    var startIndex = SimpleRNG.UniformInt(1, (pdfDocument.Pages[pageRange.Start - 1].TextLength) - 1);
+                    var endIndex = SimpleRNG.UniformInt(1, (pdfDocument.Pages[pageRange.End - 1].TextLength) - 1);
+                    // Swap only within a single page, so the start offset never follows the end offset
+                    // there.
+                    if (pageRange.Start == pageRange.End && endIndex < startIndex)
+                    {
+                        var tmp = startIndex;
+                        startIndex = endIndex;
+                        endIndex = tmp;
+                    }
+                    // no virtual quotations
+                    if (startIndex == endIndex)
+                    {
+                        // Widen toward the side with room. At offset 1 the end moves up; otherwise the
+                        // start moves down and stays at least 1.
+                        if (startIndex == 1)
+                            ++endIndex;
+                        else
+                            --startIndex;
+                    }
+                    return compactModelWithLocations.CreateTextLocation(pageRange.Start, startIndex, pageRange.End, endIndex, true);
                 }
-                // no virtual quotations
-                if (startIndex == endIndex)
-                {
-                    // Widen toward the side with room. At offset 1 the end moves up; otherwise the
-                    // start moves down and stays at least 1.
-                    if (startIndex == 1)
-                        ++endIndex;
-                    else
-                        --startIndex;
-                }
-                return compactModelWithLocations.CreateTextLocation(pageRange.Start, startIndex, pageRange.End, endIndex, true);
             }
             var page = SimpleRNG.UniformInt(1, pdfDocument.Pages.Count);
             var pdfModelPage = pdfDocument.Pages[page - 1];
