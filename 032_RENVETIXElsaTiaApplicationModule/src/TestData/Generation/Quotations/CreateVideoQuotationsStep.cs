@@ -34,7 +34,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.TestData.Generation.Quot
         /// </summary>
         protected override int GetQuotationPercentage(QuotationParameters parameters)
         {
-            return parameters.AudioQuotationSizePercentage;
+            return parameters.VideoQuotationSizePercentage;
         }
 
         #endregion
