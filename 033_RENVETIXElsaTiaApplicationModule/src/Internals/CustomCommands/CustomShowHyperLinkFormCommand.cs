@@ -72,25 +72,27 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Cus
                 return;
 
             var hyperlink = GetRelatedHyperlink(documentRange);
-            // The selection is widened to the whole link, but documentRange still holds the
-            // earlier range and is the one styled and linked later.
+            // The selection and documentRange are widened to the whole link, which is the range
+            // styled and linked later.
             if (hyperlink != null)
+            {
                 document.Selection = hyperlink.Range;
+                documentRange = hyperlink.Range;
+            }
 
-            // An empty selection stops here even when it touches a link, so a bare caret never
-            // opens the dialog.
+            // An empty selection with no link under it stops here.
             if (documentRange.Length == 0)
                 return;
 
             var page = new HyperlinkControl();
-            if (hyperlink != null)
-                page.Url = new Uri(hyperlink.NavigateUri);
+            if (hyperlink != null && Uri.TryCreate(hyperlink.NavigateUri, UriKind.Absolute, out var existingUri))
+                page.Url = existingUri;
 
             AtlasDialog dialog = AtlasDialog.ModalDialog(page, UiStrings.Global__Hyperlink_Target.UiString(), MessageButtons.OKCancel);
             var dialogResult = UiService.ShowDialog(dialog);
 
-            // Any result with a value applies the link, not only a confirming one.
-            if (dialogResult.HasValue)
+            // Only a confirming result applies the link.
+            if (dialogResult == true)
             {
                 document.BeginUpdate();
 
