@@ -184,13 +184,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Cus
 		private bool DetectDecimalNumber(string displayString, out int startNumber)
 		{
 			startNumber = -1;
-			// char.IsDigit also accepts non-ASCII decimal digits, which int.Parse may not accept;
-			// a long digit run overflows int and throws.
-			if (!displayString.All(ch => char.IsDigit(ch)))
+			// char.IsDigit also accepts non-ASCII decimal digits, which int.TryParse may not accept;
+			// such strings and digit runs too long for int are rejected.
+			if (!displayString.All(ch => char.IsDigit(ch)) || !int.TryParse(displayString, out int parsedNumber))
 			{
 				return false;
 			}
-			startNumber = int.Parse(displayString);
+			startNumber = parsedNumber;
 			return true;
 		}
 
