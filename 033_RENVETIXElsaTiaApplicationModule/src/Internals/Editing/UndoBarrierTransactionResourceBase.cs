@@ -60,10 +60,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Edi
             if (reg == null)
                 return;
 
-            // By now the barrier must exist; a null Value throws InvalidOperationException.
+            // By now the reference must exist; its Value may still be empty on the first edit and
+            // is set by the override. A null reference throws InvalidOperationException.
             Contract.RequiresNot<InvalidOperationException>(
-                    undoRedoBarrierReference.Value != null,
-                    "The undoRedoBarrierReference.Value must not be null when the UndoRedoRegistered event was triggered.");
+                    undoRedoBarrierReference != null,
+                    "The undoRedoBarrierReference must not be null when the UndoRedoRegistered event was triggered.");
 
             client.Viewer.Dispatcher.Invoke(() => UndoRedoRegistered(
                     client: client,
