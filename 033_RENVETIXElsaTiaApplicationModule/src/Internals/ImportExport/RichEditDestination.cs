@@ -201,6 +201,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Imp
             // and then decoded by System.Drawing.
             var buffer = new MemoryStream((int)imageData.Length);
             imageData.CopyTo(buffer);
+            buffer.Position = 0;
             var picture = System.Drawing.Image.FromStream(buffer);
             var officeImage = DocumentModel.CreateImage((DevExpress.Drawing.DXImage)picture);
             var size = new System.Drawing.Size(image.Width.Value, image.Height.Value);
@@ -671,7 +672,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Imp
 
 					// shift column width to the left
 					ColumnWidths[k - 1] += ColumnWidths[k];
-					ColumnWidths = ColumnWidths.Take(ColumnWidths.Length - 1).ToArray();
+					ColumnWidths = ColumnWidths.Where((width, index) => index != k).ToArray();
 				}
 
 				// handle start column
