@@ -17,6 +17,7 @@ internal class RichEditSource : ISource
 {
     private readonly Dictionary<TextRunBase, List<RunMaping>> RunMappings = new();
     private readonly List<ContentMapping> _ContentMappings = new();
+    private readonly List<(IList<RunMaping> Mappings, int Index, RunMaping Mapping)> ConsumedListItems = new();
     private readonly RichEditExporterCommandSink CommandSink;
     /// <summary>
     /// Position in the previous version after the last old content handled. Added content and
@@ -387,6 +388,7 @@ internal class RichEditSource : ISource
                 // Setting the entry to default turns it into TypeEnum.Invalid, which every mapping
                 // switch ignores. The array shares its lists with RunMappings, so the text run
                 // holding this marker later skips it instead of mapping it a second time.
+                ConsumedListItems.Add((mappings, i, mapping));
                 mappings[i] = default;
                 return;
             }
@@ -425,6 +427,7 @@ internal class RichEditSource : ISource
                 LastInsertionPoint = new TextPosition(mapping.RunId, mapping.TextOffset + mapping.Length);
 
                 // remove processed mapping to prevent it from being applied twice (as the exporter cannot distinguish here)
+                ConsumedListItems.Add((mappings, i, mapping));
                 mappings[i] = default;
                 return;
             }
@@ -443,6 +446,12 @@ internal class RichEditSource : ISource
         // before the first matched old content.
         LastInsertionPoint = new TextPosition(0, RelativePosition.Unknown);
         _ContentMappings.Clear();
+        foreach (var (consumedMappings, index, mapping) in ConsumedListItems)
+        {
+            consumedMappings[index] = mapping;
+        }
+
+        ConsumedListItems.Clear();
         CommandSink.Emit(this, builder);
     }
 
