@@ -342,7 +342,7 @@ internal sealed class RichEditDocument : IDocumentEditingListener, IRichEditDocu
                 // mappings still span its full length.
                 if (length > 0)
                 {
-                    newRun.Mappings.Add(new UnmappedMapping(newRun, offset, newRun.Length));
+                    newRun.Mappings.Add(new UnmappedMapping(newRun, offset, length));
                 }
 
                 if (any)
