@@ -196,7 +196,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Ove
 
             // this mitigates a bug in RichEdit (V 23.2.3): RichEdit ignores highlighting on constantly highlighted runs, and
             // removes the overall highlighting if the last run contains highlighting
-            rtfText = Regex.Replace(rtfText, "\\\\chcbpat(?<digit>\\d)", "\\highlight$1\\chcbpat$1");
+            rtfText = Regex.Replace(rtfText, "\\\\chcbpat(?<digit>\\d+)", "\\highlight$1\\chcbpat$1");
 
             document.InsertRtfText(insertPosition, rtfText, InsertOptions.KeepSourceFormatting);
         }
