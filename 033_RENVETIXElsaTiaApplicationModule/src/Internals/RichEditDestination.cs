@@ -234,6 +234,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals
             // seekable. Width and Height must have values, or Value throws.
             MemoryStream memoryStream = new MemoryStream((int) directStream.Length);
             directStream.CopyTo(memoryStream);
+            memoryStream.Position = 0;
 
             Image drawingImage = Image.FromStream(memoryStream);
             MemoryStreamBasedImage memoryStreamBasedImage = new MemoryStreamBasedImage(drawingImage, memoryStream);
@@ -796,7 +797,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals
         {
             var anchorName = hyperlink.Href.Substring("#".Length);
             int anchorValue;
-            if (int.TryParse(anchorName, out anchorValue))
+            if (int.TryParse(anchorName, out anchorValue) && !HyperlinkAnchors.Contains(anchorValue))
                 HyperlinkAnchors.Add(anchorValue);
 
             return InternalBookmarkPrefix + anchorName;
@@ -997,7 +998,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals
                     if (!haveCell[c])
                     {
                         ColumnWidths[c - 1] += ColumnWidths[c];
-                        ColumnWidths = ColumnWidths.Take(ColumnWidths.Length - 1).ToArray();
+                        var removedIndex = c;
+                        ColumnWidths = ColumnWidths.Where((w, i) => i != removedIndex).ToArray();
                     }
                 }
                 if (!haveCell[0] && haveCell.Length > 1)
