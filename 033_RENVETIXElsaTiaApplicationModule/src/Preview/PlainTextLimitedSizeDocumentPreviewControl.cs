@@ -191,10 +191,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Preview
         
       builder.BuildLocationContext(context);
 
-      // CoocRun and IsOuterOverlap are not reset here and keep the values from the last
-      // co-occurrence display.
+      // CoocRun and IsOuterOverlap are reset here, as a plain location has no second passage.
       this.StartRun = builder.StartRun;
       this.EndRun = builder.EndRun;
+      this.CoocRun = null;
+      this.IsOuterOverlap = false;
     }
 
     public void DisplayCooccurrency(IPreviewer previewer, LocationContext context) {
@@ -260,6 +261,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Preview
           this.RegisterForDocumentSave(source);
         }
       }
+
+      this.StartRun = null;
+      this.EndRun = null;
+      this.CoocRun = null;
+      this.IsOuterOverlap = false;
 
       if (this.CachedDocument != null)
       {
