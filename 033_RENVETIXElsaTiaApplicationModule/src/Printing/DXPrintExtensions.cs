@@ -25,7 +25,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing
         {
             _sizeNameToKind = new Dictionary<PageMediaSizeName, DXPaperKind>();
             // Several kinds share one size name (Letter and LetterSmall; Tabloid, Ledger and
-            // Standard11x17; B4 and IsoB4; B5 and B5Extra; both postcard rotations). Going back,
+            // Standard11x17; B4 and IsoB4). Going back,
             // the kind listed last for a name is the one returned, so reordering entries changes
             // the reverse results.
             _kindToSizeName = new Dictionary<DXPaperKind, PageMediaSizeName>()
@@ -55,7 +55,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing
             { DXPaperKind.B4,
             PageMediaSizeName.ISOB4 }, // 250 x 353 mm
             { DXPaperKind.B5,
-            PageMediaSizeName.ISOB5Extra },
+            PageMediaSizeName.JISB5 },
             { DXPaperKind.Folio,
             PageMediaSizeName.OtherMetricFolio }, // 8.5 x 13 in
             { DXPaperKind.Quarto,
@@ -189,7 +189,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing
             { DXPaperKind.JapanesePostcardRotated,
             PageMediaSizeName.JapanHagakiPostcardRotated },
             { DXPaperKind.JapaneseDoublePostcardRotated,
-            PageMediaSizeName.JapanHagakiPostcardRotated },
+            PageMediaSizeName.JapanDoubleHagakiPostcardRotated },
             { DXPaperKind.A6Rotated,
             PageMediaSizeName.ISOA6Rotated }, // 148 x 105 mm
             { DXPaperKind.JapaneseEnvelopeKakuNumber2Rotated,
