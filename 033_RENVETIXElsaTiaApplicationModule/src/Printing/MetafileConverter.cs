@@ -172,10 +172,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing
                 return null;
             }
             Image image = null;
-            using (Stream stream = new MemoryStream(buffer1))
-            {
-                image = Image.FromStream(stream);
-            }
+            // The stream must stay open for the image's lifetime, as GDI+ may read from it later.
+            Stream stream = new MemoryStream(buffer1);
+            image = Image.FromStream(stream);
             return image;
         }
     }
