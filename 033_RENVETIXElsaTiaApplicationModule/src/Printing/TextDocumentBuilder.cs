@@ -175,7 +175,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing
             PaperSize = paperSize;
             WorkClient = workClient;
 
-            var relayoutNeeded = false;
+            var relayoutNeeded = DocumentPageLayout == null;
             if (PageLayoutSettings.MarginRatio != marginRatio)
             {
                 PageLayoutSettings.MarginRatio = marginRatio;
@@ -202,8 +202,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing
 
             if (relayoutNeeded)
             {
-                // The page layout is rebuilt only on a change in margin ratio, paper kind or
-                // orientation, and drawing state is reset to match.
+                // The page layout is built when missing and rebuilt on a change in margin ratio,
+                // paper kind or orientation, and drawing state is reset to match.
                 DocumentPageLayout = new PageLayout(PageLayoutSettings, PaperSize, IsLandscape, DocumentUnitConverter);
                 ResetDrawingState();
             }
