@@ -97,7 +97,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing.Unit
             // If the target unit is of higher precision than the source unit, we automatically need floating point calculations.
             //
 
-            var resultKindShouldBeFloat = width is DocumentUnitDoubleValue || height is DocumentUnitDoubleValue || targetUnitIndex > sourceUnitIndex;
+            var resultKindShouldBeFloat = width is DocumentUnitDoubleValue || height is DocumentUnitDoubleValue || targetUnitIndex > sourceUnitIndex
+                || GetFloat(DocumentUnitValue.For(1, sourceUnit), targetUnit) % 1 != 0;
             
             // Integer results are used only when both values are whole numbers and the target is
             // at least as precise as the source, e.g. 2 inches to 600 document units.
