@@ -110,7 +110,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
             // When the location is not a rich edit location, the text iterator comes from the
             // viewer's position table. Any null along the chain yields null rather than an empty
             // promise, so callers must handle null.
-            var it = ((TextDocumentViewer3) DocumentViewerHost?.DocumentViewer)?.DocumentPositionTable?.GetTextualContentIterator(location);
+            var it = (DocumentViewerHost?.DocumentViewer as TextDocumentViewer3)?.DocumentPositionTable?.GetTextualContentIterator(location);
             if (it == null)
             {
                 return null;
