@@ -98,6 +98,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
         private void PrintDocumentWithMarginNew_Click(object sender, RoutedEventArgs e)
         {
             TextDocumentViewer3 viewer = DocumentViewerHost?.DocumentViewer as TextDocumentViewer3;
+            if (viewer == null)
+                return;
             viewer.DocumentViewerHost?.DocumentBusinessLogic?.EnsureDocumentSaved();
             // The icon settings for the margin come from the host's full annotation category, so
             // the printout matches what the margin shows.
