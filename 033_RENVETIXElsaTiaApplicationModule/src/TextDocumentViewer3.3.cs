@@ -60,12 +60,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
         {
             return DropAction<DragDropEffects?>(null, (businessLogic, annotationGroup) =>
             {
-                // A drop on an annotation group is handled entirely by its own operation; only a
-                // basic text drop falls through to inserting text into the document.
+                // A drop on an annotation group is reported by its own operation; only a basic
+                // text drop falls through to the text checks below.
                 var annotationGroupDropOperation = businessLogic.PerformOverlayDrop(e, annotationGroup, IsInEditMode);
                 if (!annotationGroupDropOperation.Equals(DropOperation.BasicTextDrop))
                 {
-                    return annotationGroupDropOperation.PerformDropAsync(businessLogic);
+                    return annotationGroupDropOperation.DragDropEffects;
                 }
                 if(!IsDocumentLoaded)
                 {
@@ -95,31 +95,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
                     return DragDropEffects.None;
                 }
 
-                // BeginUpdate/EndUpdate batch the insertion into one layout pass; the finally
-                // block keeps the document from staying in update mode if an insert throws.
-                document.BeginUpdate();
-                try
-                {
-                    if (isRtf)
-                    {
-                        var rtf = e.Data.GetData(DataFormats.Rtf) as string;
-                        // The inserted RTF is marked as location text only when every dragged
-                        // session item is a text location; with no items, the null result makes
-                        // this false.
-                        var isInsertingLocationsText = e.Data.GetSessionData(DocumentViewerHost!.Session).GetItems<Entity>()?.All(m => m.EntityType == EntityType.TextLocation) ?? false;
-                        document.InsertNativeRtfText(position, rtf, isInsertingLocationsText);
-                    }
-                    else if (isUnicodeText)
-                    {
-                        document.InsertText(position, e.Data.GetData(DataFormats.UnicodeText) as string);
-                    }
-                }
-                finally
-                {
-                    document.EndUpdate();
-                }
-                // The effect reported is computed again without an annotation group, after the
-                // text has already been inserted.
+                // The effect reported is computed again without an annotation group.
                 return businessLogic.PerformOverlayDrop(e, null, IsInEditMode).DragDropEffects;
             });
         }
