@@ -279,9 +279,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
                {
                   modified = true;
 
-                  // The end value is passed as the second argument of StartLength, so this relies
-                  // on that argument's meaning in Range.
-                  element.Range = Range.StartLength(start, end);
+                  // End is inclusive, so the widened range runs from start to end inclusive.
+                  element.Range = Range.StartEnd(start, end);
                   element.IsRangeReliable = true;
                }
 
