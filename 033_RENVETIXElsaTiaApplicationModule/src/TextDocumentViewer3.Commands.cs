@@ -559,9 +559,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text {
         }
 
         var hyperlinkControl = new HyperlinkControl();
-        if (relatedHyperlink != null) {
-          // This throws when the stored URI cannot be parsed as an absolute URI.
-          hyperlinkControl.Url = new Uri(relatedHyperlink.NavigateUri);
+        if (relatedHyperlink != null && Uri.TryCreate(relatedHyperlink.NavigateUri, UriKind.Absolute, out var existingUri)) {
+          // A stored URI that cannot be parsed as an absolute URI leaves the field unset.
+          hyperlinkControl.Url = existingUri;
         }
 
         var title = UiStrings.Global__Hyperlink_Target.UiString();
