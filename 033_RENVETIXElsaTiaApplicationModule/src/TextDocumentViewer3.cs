@@ -115,7 +115,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text {
                 var bLocation = (b as LocationBasedAnnotationGroup)?.Location as ITextLocation;
 
                 if (aLocation == null) {
-                     return -1;
+                     return bLocation == null ? 0 : -1;
                 }
 
                 if (bLocation == null) {
