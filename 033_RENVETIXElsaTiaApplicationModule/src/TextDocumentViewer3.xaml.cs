@@ -303,7 +303,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 
 					if (!string.IsNullOrEmpty(args.ReplaceText))
 					{
-						document.InsertText(caretPosition, args.ReplaceText);
+						document.InsertText(document.CaretPosition, args.ReplaceText);
 					}
 				}
 				finally
