@@ -344,11 +344,11 @@ namespace RENVETIX.ElsaTia.Common.Content
         }
 
         public string SpecialFolderProgramFiles() {
-            return Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles);
+            return Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
         }
 
         public string SpecialFolderProgramFilesX86() {
-            return Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFilesX86);
+            return Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86);
         }
 
         public string SpecialFolderCommonAppData() {
@@ -856,9 +856,9 @@ namespace RENVETIX.ElsaTia.Common.Content
                     replacement = replacementCandidateEntry;
                 }
             }
-            // A remainder with a leading separator is rooted, so Path.Combine returns it without
-            // the key; for example, key "<winmyfiles>" with remainder "\x.txt" gives "\x.txt".
-            return Path.Combine(replacement[0], replacement[1]);
+            // Leading separators are trimmed from the remainder so that Path.Combine keeps the key;
+            // for example, key "<winmyfiles>" with remainder "\x.txt" gives "<winmyfiles>\x.txt".
+            return Path.Combine(replacement[0], replacement[1].TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar));
         }
 
         /// <summary>
