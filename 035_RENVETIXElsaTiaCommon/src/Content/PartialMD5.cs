@@ -131,9 +131,13 @@ namespace RENVETIX.ElsaTia.Common.Content
             bool finished = false;
             Action readChunk = () =>
             {
-                lastRead = inputStream.Read(currentBuffer, 0, currentBuffer.Length);
+                lastRead = 0;
+                int read;
+                while (lastRead < currentBuffer.Length
+                    && (read = inputStream.Read(currentBuffer, lastRead, currentBuffer.Length - lastRead)) > 0)
+                    lastRead += read;
                 accumulatedInputLength += lastRead;
-                // A read shorter than a full buffer is taken as the end of input.
+                // A buffer the input cannot fill is taken as the end of input.
                 finished = lastRead != currentBuffer.Length;
             };
 
