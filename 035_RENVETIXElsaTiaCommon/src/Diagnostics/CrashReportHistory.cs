@@ -39,9 +39,9 @@ public class CrashReportHistory
 
     private void StoreInRegistry()
     {
-        // Entries are concatenated through ToString with no separator added here, while reading
-        // splits on ',', so each entry's text must carry its own separator.
-        string registryEntry = Entries.Aggregate(string.Empty, (s, h) => s + h);
+        // Entries are written in the compact "time|guid" form, each followed by ',', since reading
+        // splits on ',' and parses every piece in that form.
+        string registryEntry = Entries.Aggregate(string.Empty, (s, h) => s + h.Time.ToBinary() + "|" + h.Id + ",");
         RegistryHelper.WriteCrashReportHistoryEntry(registryEntry);
     }
 
