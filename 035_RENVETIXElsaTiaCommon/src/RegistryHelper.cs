@@ -58,11 +58,12 @@ namespace RENVETIX.ElsaTia.Common
             bool? result = null;
             bool anyCandidates = false;
 
-            // new Version(regKey.Name) throws if a key name doesn't parse as a version.
+            // The uninstall entry's DisplayVersion is compared as a version; a value that doesn't parse never matches.
             if (CheckApplicationInstalled(applicationName, (regKey) =>
             {
                 anyCandidates = true;
-                return version.Equals(new Version(regKey.Name));
+                return Version.TryParse(regKey.GetValue("DisplayVersion") as string, out Version foundVersion)
+                    && version.Equals(foundVersion);
             }))
             {
                 result = true;
