@@ -58,7 +58,7 @@ public class ApplicationInsightTelemetryProvider : ApplicationInsightTelemetryBa
     /// one occurrence of that value.
     /// </summary>
     public void ReportMetric(string name, string value)
-        => AsyncAccessTelemetryClient(telemetryClient => telemetryClient.GetMetric(SystemInformationGatherer.RemoveSpecialChars(name)).TrackValue(1, value));
+        => AsyncAccessTelemetryClient(telemetryClient => telemetryClient.GetMetric(SystemInformationGatherer.RemoveSpecialChars(name), "Value").TrackValue(1, value));
 
     /// <summary>
     /// Dimension names are sanitized but dimension values are sent as given.
