@@ -26,6 +26,10 @@ namespace RENVETIX.ElsaTia.Common
 
 		private bool ValidateSchema(XElement xElement, XmlSchema? xmlSchema)
 		{
+			// Without a schema, as for a file, the schemas that the element names itself apply.
+			if (xmlSchema == null)
+				return ValidateSchema(xElement);
+
 			var SchemaSet = new XmlSchemaSet();
 			SchemaSet.Add(xmlSchema);
 
