@@ -43,12 +43,12 @@ public interface IOleInPlaceActiveObject : IOleWindow
     bool fActivate);
 
   /// <summary>
-  /// The RECT is marshaled as a pointer to a copy, as the native method takes a rectangle pointer.
+  /// The RECT is passed by reference, as the native method takes a rectangle pointer.
   /// </summary>
   [PreserveSig]
   HRESULT ResizeBorder(
-    [In, MarshalAs(UnmanagedType.LPStruct)]
-    RECT prcBorder,
+    [In]
+    ref RECT prcBorder,
     [In]
     IOleInPlaceUIWindow pUIWindow,
     [In, MarshalAs(UnmanagedType.Bool)]
