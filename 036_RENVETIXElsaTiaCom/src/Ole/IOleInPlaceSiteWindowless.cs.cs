@@ -112,7 +112,7 @@ namespace RENVETIX.ElsaTia.Com.Ole
         /// Takes the rectangle by reference so the site can shrink it in place.
         /// </summary>
         [PreserveSig]
-        HRESULT AdjustRect([In, Out, MarshalAs(UnmanagedType.LPStruct)] ref RECT prc);
+        HRESULT AdjustRect([In, Out] ref RECT prc);
         /// <summary>
         /// plResult is only meaningful when the call succeeds.
         /// </summary>
