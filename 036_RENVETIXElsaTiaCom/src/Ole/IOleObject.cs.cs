@@ -58,10 +58,10 @@ namespace RENVETIX.ElsaTia.Com.Ole
         HRESULT IsUpToDate();
 
         /// <summary>
-        /// MarshalAs LPStruct maps the native CLSID pointer onto a managed Guid out value.
+        /// The out Guid maps directly onto the native CLSID pointer.
         /// </summary>
         [PreserveSig]
-        HRESULT GetUserClassID([MarshalAs(UnmanagedType.LPStruct)] out Guid pClsid);
+        HRESULT GetUserClassID(out Guid pClsid);
 
         [PreserveSig]
         HRESULT GetUserType([In, MarshalAs(UnmanagedType.U4)] int dwFormOfType, [MarshalAs(UnmanagedType.LPWStr)] out string userType);
