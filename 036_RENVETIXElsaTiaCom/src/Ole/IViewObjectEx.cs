@@ -122,7 +122,7 @@ public interface IViewObjectEx : IViewObject2
 	[PreserveSig]
 	HRESULT QueryHitPoint(
 		[In, MarshalAs(UnmanagedType.U4)] DVASPECT2 dwAspect,
-		[In, MarshalAs(UnmanagedType.LPStruct)] RECT pRectBounds,
+		[In] in RECT pRectBounds,
 		[In] RefPOINT ptlLoc,
 		[In] int lCloseHint,
 		[Out] out HITRESULT pHitResult
@@ -133,8 +133,8 @@ public interface IViewObjectEx : IViewObject2
 	HRESULT QueryHitRect 
 	(
 		[In, MarshalAs(UnmanagedType.U4)] DVASPECT2 dwAspect,
-		[In, MarshalAs(UnmanagedType.LPStruct)] RECT pRectBounds,
-		[In, MarshalAs(UnmanagedType.LPStruct)] RECT pRectLoc,
+		[In] in RECT pRectBounds,
+		[In] in RECT pRectLoc,
 		[In] int lCloseHint,
 		[Out] out HITRESULT pHitResult
 	);
