@@ -892,6 +892,8 @@ namespace RENVETIX.RtfModelBuilder
             // from the document start.
             CurrentRange = null;
             CurrentParaRange = null;
+            CurrentParagraphFormatInfo = null;
+            CurrentCharFormatInfo = null;
             ProcessedUnits = 0;
             RichEdit.WithITextDocument(documentInterface =>
             {
@@ -1146,6 +1148,7 @@ namespace RENVETIX.RtfModelBuilder
                 textFragments.Add(currentFragment);
                 if (CurrentRange.IsEmpty())
                 {
+                    currentFragment = null;
                     break;
                 }
                 currentFragment = ProcessTextFragment();
