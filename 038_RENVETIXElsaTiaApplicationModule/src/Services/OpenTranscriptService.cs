@@ -216,11 +216,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Services
             // already open.
             if (setTactive)
             {
-                transcriptPrimaryItem.MakeActive();
+                transcriptPrimaryItem?.MakeActive();
             } 
             else
             {
-                multimediaPrimaryItem.MakeActive();
+                multimediaPrimaryItem?.MakeActive();
             }
 
             repository.Synchonize(new System.Collections.Generic.HashSet<Document> { multimedia, transcript });
