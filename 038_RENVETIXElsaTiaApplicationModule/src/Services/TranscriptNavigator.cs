@@ -69,9 +69,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Services
 			foreach (TranscriptAssociationState each in Repository.GetSynchronizedStates(sourceDocument)) {
 				Tuple<LocationTableRow, LocationTableRow> interval = each.LocationTable.GetLocationRowInterval(sourceDocument, location);
 
-				// Returns instead of continuing, so a location outside the table also stops
-				// propagation to every remaining synchronized state.
-				if (interval.Item1 == null || interval.Item2 == null) return;
+				// A location outside the table skips only this state; propagation continues
+				// to every remaining synchronized state.
+				if (interval.Item1 == null || interval.Item2 == null) continue;
 
 				LocationTableRowEntry startTargetEntry = interval.Item1.Entries.FirstOrDefault(e => !ReferenceEquals(e.Document, sourceDocument));
 				ILocation startTargetLocation = startTargetEntry.Location;
