@@ -1444,8 +1444,7 @@ namespace RENVETIX.Rtf2AHtmlGenerator
                 WriteEpilog();
             if (Continue)
                 WriteMappingTable();
-            if (Continue)
-                Finish();
+            Finish();
             if (!Continue)
             {
                 ReleaseResources();
