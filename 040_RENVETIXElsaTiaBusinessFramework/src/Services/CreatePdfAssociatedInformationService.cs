@@ -24,9 +24,9 @@ namespace RENVETIX.ElsaTia.BusinessFramework.PDF.Services
             if ( parameters.Medium.MediaType != MediaContentType.PDF )
                 return ServiceMerit.Uncapable;
 
-            // A medium that already carries the PDF document attachment is declined, so the model
-            // is only built once unless another service forces it.
-            if ( parameters.Medium.ExistsAttachment( PDFDocumentRule.AttachmentDescriptor ) )
+            // A medium that already carries the PDF document attachment is declined unless
+            // overwrite is forced, so the model is only built once otherwise.
+            if ( parameters.AlwaysOverwriteExisting == false && parameters.Medium.ExistsAttachment( PDFDocumentRule.AttachmentDescriptor ) )
                return ServiceMerit.Uncapable;
 
             return ServiceMerit.Normal;
