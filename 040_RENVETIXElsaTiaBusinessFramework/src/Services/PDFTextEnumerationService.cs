@@ -207,8 +207,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.PDF.Services
 				case TextEnumerationType.Word:
 					return GetTextRangesUsingICU( text, trim, TextEnumerationType.Word );
 				case TextEnumerationType.Sentence:
-					// Sentence enumeration uses the paragraph splitter.
-					return Common.Text.TextSplitter.GetParagraphs( text, trim );
+					// Sentence enumeration uses the ICU sentence breaks.
+					return GetTextRangesUsingICU( text, trim, TextEnumerationType.Sentence );
 				case TextEnumerationType.Chapter:
 					return Common.Text.TextSplitter.GetChapters( text, trim );
 				case TextEnumerationType.Document:
