@@ -9,7 +9,7 @@ using RENVETIX.ElsaTia.Common.EmbeddedWebServer.ViewModels;
 namespace RENVETIX.ElsaTia.Common.EmbeddedWebServer.Pages
 {
     [Route("/Logging")]
-    public class Logging : ComponentBase
+    public class Logging : ComponentBase, System.IDisposable
     {
         /// <summary>
         /// These are the choices offered besides "all rows"; the default of 48 is one of them.
@@ -17,6 +17,7 @@ namespace RENVETIX.ElsaTia.Common.EmbeddedWebServer.Pages
         private static readonly IReadOnlyList<int> PageSizes = new[] { 32, 48, 64, 128 };
 
         private DxGrid LogGrid;
+        private LimitedMemoryTarget MemoryTarget;
         private List<LogItemViewModel> LogData { get; set; } = new();
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
@@ -73,8 +74,9 @@ namespace RENVETIX.ElsaTia.Common.EmbeddedWebServer.Pages
                 // updates.
                 LogData.AddRange(target.Logs.Select(LogItemViewModel.FromMessageString));
                 // Subscribed after the existing entries are copied, so a message logged between
-                // the two steps is neither in the copy nor delivered here. Nothing in this class
-                // unsubscribes, so the target keeps this page alive after it is left.
+                // the two steps is neither in the copy nor delivered here. Dispose unsubscribes,
+                // so the target does not keep this page alive after it is left.
+                MemoryTarget = target;
                 target.NewLogMessageEvent += OnMemoryTargetOnNewLogMessageEvent;
             }
 
@@ -88,8 +90,19 @@ namespace RENVETIX.ElsaTia.Common.EmbeddedWebServer.Pages
         /// </summary>
         private void OnMemoryTargetOnNewLogMessageEvent(object sender, LimitedMemoryTarget.NewLogMessageEventArgs args)
         {
-            LogData.Add(LogItemViewModel.FromMessageString(args.Message));
-            InvokeAsync(StateHasChanged);
+            InvokeAsync(() =>
+            {
+                LogData.Add(LogItemViewModel.FromMessageString(args.Message));
+                StateHasChanged();
+            });
+        }
+
+        public void Dispose()
+        {
+            if (MemoryTarget != null)
+            {
+                MemoryTarget.NewLogMessageEvent -= OnMemoryTargetOnNewLogMessageEvent;
+            }
         }
 
         private void Grid_CustomizeElement(GridCustomizeElementEventArgs e)
