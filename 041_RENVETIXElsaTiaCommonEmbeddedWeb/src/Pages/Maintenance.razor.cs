@@ -180,7 +180,7 @@ public partial class Maintenance
         var properties = SelectedNodeGroup?.Properties;
         // The match compares the text of the current value with the button's text, so the selected
         // button is the one whose label equals the value's string form.
-        return properties != null && properties.TryGetValue(propertyName, out var property) && property.ValidValues != null && currentValue == property.GetValue().ToString();
+        return properties != null && properties.TryGetValue(propertyName, out var property) && property.ValidValues != null && currentValue == property.GetValue()?.ToString();
     }
 
     private bool IsPropertyEditable(string propertyName)
@@ -345,7 +345,7 @@ public partial class Maintenance
         {
             commandName = match.Groups["CommandName"].Value;
             var parameter    = match.Groups["Parameter"].Value;
-            ExecuteCommandAsync(commandName, parameter);
+            await ExecuteCommandAsync(commandName, parameter);
             return;
         }
         if (SelectedNodeGroup is { Commands: not null } node)
@@ -354,7 +354,7 @@ public partial class Maintenance
             {
                 if (command.ValidValues == null)
                 {
-                    ExecuteCommandAsync(commandName);
+                    await ExecuteCommandAsync(commandName);
                 }
                 else
                 {
