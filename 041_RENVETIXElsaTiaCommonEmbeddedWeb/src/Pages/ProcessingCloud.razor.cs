@@ -26,7 +26,7 @@ using System.IO;
 namespace RENVETIX.ElsaTia.Common.EmbeddedWebServer.Pages;
 
 [Route("/processingcloud")]
-public class ProcessingCloud : ComponentBase
+public class ProcessingCloud : ComponentBase, IDisposable
 {
     private static readonly Logger Log = LogManager.GetCurrentClassLogger();
     [Inject]
@@ -271,7 +271,17 @@ public class ProcessingCloud : ComponentBase
 
             // Elapsed fires on a thread-pool thread. InvokeAsync moves the refresh onto the
             // component's renderer context.
-            UpdateTimer.Elapsed += async (sender, e) => await InvokeAsync(UpdateDataSourceAsync);
+            UpdateTimer.Elapsed += async (sender, e) =>
+            {
+                try
+                {
+                    await InvokeAsync(UpdateDataSourceAsync);
+                }
+                catch (Exception ex)
+                {
+                    Log.Error(ex, "Timed update of the data source failed");
+                }
+            };
         }
         await UpdateDataSourceAsync();
         await base.OnInitializedAsync();
@@ -629,6 +639,12 @@ public class ProcessingCloud : ComponentBase
 
         // Every timer change also refreshes once immediately instead of waiting a full interval.
         await UpdateDataSourceAsync();
+    }
+
+    public void Dispose()
+    {
+        UpdateTimer.Stop();
+        UpdateTimer.Dispose();
     }
 
     // constants
