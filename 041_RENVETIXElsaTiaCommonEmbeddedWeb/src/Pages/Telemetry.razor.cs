@@ -72,10 +72,13 @@ public class Telemetry : ComponentBase, IDisposable
     {
         // The grid is bound to this same list instance, so appending here and re-rendering is
         // enough for the new row to show.
-        this.TelemetryData.Add(TelemetryItemViewModel.FromTrack(args.Track));
-        // The event may fire on a thread other than the renderer's, so the re-render is marshalled
-        // through InvokeAsync.
-        this.InvokeAsync(StateHasChanged);
+        // The event may fire on a thread other than the renderer's, so the append and re-render are
+        // marshalled through InvokeAsync.
+        this.InvokeAsync(() =>
+        {
+            this.TelemetryData.Add(TelemetryItemViewModel.FromTrack(args.Track));
+            StateHasChanged();
+        });
     }
 
     private void Grid_CustomizeElement(GridCustomizeElementEventArgs e)
