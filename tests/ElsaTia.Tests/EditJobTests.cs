@@ -3,6 +3,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules;
+using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
@@ -82,5 +83,15 @@ public class EditJobTests : System.IDisposable
 		var link = new LinkAction(Session, new Entity[] { first }, second);
 		Assert.IsType<EntitiesNotLinkableError>(Assert.Single(link.GetValidationErrors()));
 		Assert.Empty(Session.Project.Links);
+	}
+
+	[Fact]
+	public void LinkSkipsOnlyThePairThatItsRuleRefuses()
+	{
+		var first = Start.Work(wu => new CreateMemoAction("First", Session, Session.Project.DefaultMemoType).Execute(wu));
+		var second = Start.Work(wu => new CreateMemoAction("Second", Session, Session.Project.DefaultMemoType).Execute(wu));
+		// The first pair would link the target to itself; the pair after it is still linked.
+		Start.Work(wu => new LinkAction(Session, new Entity[] { second, first }, second).Execute(wu));
+		Assert.Equal(new[] { second }, Items<Memo>(first.LinkedMemos));
 	}
 }
