@@ -94,4 +94,12 @@ public class EditJobTests : System.IDisposable
 		Start.Work(wu => new LinkAction(Session, new Entity[] { second, first }, second).Execute(wu));
 		Assert.Equal(new[] { second }, Items<Memo>(first.LinkedMemos));
 	}
+
+	[Fact]
+	public void TakenLongNameIsShortenedToKeepItsNumber()
+	{
+		var name = new string('a', 997);
+		Start.Work(wu => new CreateMemoAction(name, Session, Session.Project.DefaultMemoType).Execute(wu));
+		Assert.Equal(new string('a', 995) + " (2)", new CreateMemoAction(name, Session, Session.Project.DefaultMemoType).Name);
+	}
 }
