@@ -4,6 +4,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules;
 using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
+using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
@@ -101,5 +102,16 @@ public class EditJobTests : System.IDisposable
 		var name = new string('a', 997);
 		Start.Work(wu => new CreateMemoAction(name, Session, Session.Project.DefaultMemoType).Execute(wu));
 		Assert.Equal(new string('a', 995) + " (2)", new CreateMemoAction(name, Session, Session.Project.DefaultMemoType).Name);
+	}
+
+	[Fact]
+	public void SplittingTwoOverlapsWithAGapBetweenThemAddsNoneInTheGap()
+	{
+		var document = AddTextDocument(Start, Session, "Interview 1");
+		var quotations = new[] { (0, 10), (5, 15), (30, 40), (35, 45) }.Select(r => Quote(Start, Session, document, r.Item1, r.Item2)).ToArray();
+		// Each overlap gives three pieces; the text between the two overlaps gives none.
+		var pieces = Start.Work(wu => new SplitCooccurringQuotationsAction(Session, quotations).Execute(wu));
+		Assert.Equal(6, pieces.Count);
+		Assert.Equal(6, Items<Quotation>(document.DefaultLayer().Quotations).Count());
 	}
 }
