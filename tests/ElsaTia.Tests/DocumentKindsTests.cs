@@ -342,4 +342,21 @@ public partial class DocumentKindsTests
 		Assert.Contains(job, line => line.Trim() == "/2 C1 to C3 1-3");
 		session.Dispose();
 	}
+
+	[Fact]
+	public void SpssDataHoldsTheNumberOfTheCodedValue()
+	{
+		var session = Start.Open(Start.CreateProject("Statistics values"));
+		var document = ProjectJobTests.AddTextDocument(Start, session, "Interview 1");
+		var codes = ProjectJobTests.Codes(Start, session, "Weather", "Age%old", "Age%young");
+		ProjectJobTests.Code(Start, session, ProjectJobTests.Quote(Start, session, document, 21, 47), codes[2]);
+		var path = Path.Combine(Start.Folder, "Statistics values.sps");
+		var generator = new SPSSExportGenerator(session, new SPSSExportSettings { Mode = ExportModes.File, ExportFilename = path }, "9.0", new SilentClient());
+		generator.CreateDataList();
+		generator.CreateSPSsJob();
+
+		// The case's code record: C1 'Age' holds 2 ('young'), C2 'Weather' 0.
+		Assert.Contains("20", File.ReadAllLines(path));
+		session.Dispose();
+	}
 }
