@@ -4,9 +4,12 @@ using System.Linq;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Text;
+using RENVETIX.ElsaTia.Model.BusinessModel.Folders;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
 using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
+using RENVETIX.ElsaTia.Model.BusinessModel.Projects;
+using RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge;
 using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 using RENVETIX.ElsaTia.Model.BusinessModel.Text;
 using RENVETIX.ElsaTia.Model.Core;
@@ -154,5 +157,17 @@ public class ProjectJobTests
 		Assert.Equal(group.Id, reopenedGroup.Id);
 		Assert.Equal(new[] { document.Id, second.Id }.OrderBy(i => i), reopenedGroup.AllEntries.Select(d => d.Id).OrderBy(i => i));
 		session.Dispose();
+	}
+
+	[Fact]
+	public void MergedFolderIsReportedOnce()
+	{
+		var master = Start.Open(Start.CreateProject("Merge master"));
+		var import = Start.Open(Start.CreateProject("Merge import"));
+		Start.Work(wu => new CreateFolderAction("Notes", import, EntityType.Memo).Execute(wu));
+		var summary = Start.Work(wu => new MergeProjectAction(master, import, ResolveType.Keep, wu).Execute(wu));
+		Assert.Equal(ResolvedType.Added, Assert.Single(summary[MergeEntityType.Folder].Details).Resolved);
+		import.Dispose();
+		master.Dispose();
 	}
 }
