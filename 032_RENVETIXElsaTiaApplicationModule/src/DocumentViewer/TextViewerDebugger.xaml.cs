@@ -17,8 +17,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentViewer
         #region Fields
 
         /// <summary>
-        /// Created and started in Init and stopped only when the control is unloaded; each tick
-        /// overwrites every item's Value.
+        /// Created and started in Init, stopped when the control is unloaded and restarted when it
+        /// is loaded again; each tick overwrites every item's Value.
         /// </summary>
         private DispatcherTimer UpdateTimer;
 
@@ -100,6 +100,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentViewer
         private void Init()
         {
             Unloaded += OnUnloaded;
+            Loaded += OnLoaded;
             UpdateTimer = new DispatcherTimer();
             UpdateTimer.Tick += Timer_Tick;
             UpdateTimer.Interval = TimeSpan.FromMilliseconds(200);
@@ -109,6 +110,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentViewer
         private void OnUnloaded(object sender, RoutedEventArgs e)
         {
             UpdateTimer.Stop();
+        }
+
+        private void OnLoaded(object sender, RoutedEventArgs e)
+        {
+            UpdateTimer.Start();
         }
 
         private void Timer_Tick(object sender, EventArgs e)
