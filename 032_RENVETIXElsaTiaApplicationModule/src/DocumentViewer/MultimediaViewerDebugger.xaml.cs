@@ -35,6 +35,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentViewer
 		private void Init()
 		{
 			this.Unloaded += OnUnloaded;
+			this.Loaded += OnLoaded;
 
 			UpdateTimer = new DispatcherTimer();
 			UpdateTimer.Tick += Timer_Tick;
@@ -45,6 +46,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.DocumentViewer
 		private void OnUnloaded(object sender, RoutedEventArgs e)
 		{
 			UpdateTimer.Stop();
+		}
+
+		private void OnLoaded(object sender, RoutedEventArgs e)
+		{
+			UpdateTimer.Start();
 		}
 
 		private void Timer_Tick(object sender, EventArgs e)
