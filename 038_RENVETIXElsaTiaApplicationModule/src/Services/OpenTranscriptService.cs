@@ -165,7 +165,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Services
                     DispatcherOperation<DocumentViewerHost> operation = this.Session.Dispatcher.InvokeAsync<DocumentViewerHost>(() =>
                     {
                         ServiceResult<OpenDocumentService, DocumentViewerHost> transcriptResult;
-                        if (multimediaPrimaryItem.IsFloating)
+                        if (multimediaPrimaryItem == null || multimediaPrimaryItem.IsFloating)
                         {
                             transcriptResult = OpenDocumentService.Execute(this.Session, transcriptParameters);
                         } 
