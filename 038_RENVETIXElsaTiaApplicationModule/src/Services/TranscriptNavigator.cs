@@ -78,9 +78,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Services
 				ILocation endTargetLocation   = interval.Item2.Entries.FirstOrDefault(e => !ReferenceEquals(e.Document, sourceDocument)).Location;
 
 				// The partner is taken from the start row entry; a partner with no registered
-				// callback likewise ends the whole loop.
+				// callback is likewise skipped.
 				NavigationActions.TryGetValue(startTargetEntry.Document, out var action);
-				if (action == null) return;
+				if (action == null) continue;
 				action.Invoke(startTargetLocation, endTargetLocation);
 			}
 		}
@@ -95,7 +95,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Services
 			foreach (TranscriptAssociationState each in Repository.GetSynchronizedStates(sourceDocument)) {
 				Document targetDocument = each.LocationTable.RelatedDocuments.FirstOrDefault(each2 => !ReferenceEquals(each2, sourceDocument));
 				PlayActions.TryGetValue(targetDocument, out var action);
-				if (action == null) return;
+				if (action == null) continue;
 				action.Invoke(null);
 			}
 		}
