@@ -359,4 +359,31 @@ public partial class DocumentKindsTests
 		Assert.Contains("20", File.ReadAllLines(path));
 		session.Dispose();
 	}
+
+	/// <summary>
+	/// A PDF page's text enumerated by sentences (as expanding a PDF quotation to its sentence does):
+	/// two sentences on one line are two segments, not the line's paragraph.
+	/// </summary>
+	[Fact]
+	public void PdfSentencesAreEnumeratedOneBySentence()
+	{
+		var builder = new PdfDocumentBuilder();
+		var font = builder.AddStandard14Font(Standard14Font.Helvetica);
+		builder.AddPage(595, 842).AddText("The garden is green. The house is old.", 12, new PdfPoint(72, 700), font);
+		var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
+		File.WriteAllBytes(path, builder.Build());
+		try
+		{
+			using var session = Start.Open(Start.CreateProject("Sentences"));
+			var document = AddFileDocument(session, path, MediaContentType.PDF, "Paper 1");
+			var sentences = TextEnumerationService.Execute(session, new TextEnumerationService.Parameters(document) { EnumerationType = TextEnumerationType.Sentence, Trim = true }).Result
+				.Select(segment => segment.Text.Trim()).ToArray();
+			Assert.Equal(new[] { "The garden is green.", "The house is old." }, sentences);
+		}
+		finally
+		{
+			File.Delete(path);
+		}
+	}
+
 }
