@@ -386,4 +386,27 @@ public partial class DocumentKindsTests
 		}
 	}
 
+	/// <summary>
+	/// Re-generating a PDF's table as the developer media browser does (MediumViewModel.GenerateTable:
+	/// overwrite forced) rebuilds the PDF model even though the medium already carries it.
+	/// </summary>
+	[Fact]
+	public void PdfModelIsRebuiltWhenOverwriteIsForced()
+	{
+		var path = WriteTwoPagePdf();
+		try
+		{
+			using var session = Start.Open(Start.CreateProject("Paper rebuild"));
+			var document = AddFileDocument(session, path, MediaContentType.PDF, "Paper 1");
+			Start.Work(wu => new LoadPDFDocumentModelAction(new MediaAccessor(session, document.Medium), session).Execute(wu));
+			Assert.True(document.Medium.ExistsAttachment(PDFDocumentRule.AttachmentDescriptor));
+
+			var result = Start.Work(wu => CreateAssociatedInformationService.Execute(session, new CreateAssociatedInformationService.Parameters { Medium = document.Medium, WorkUnit = wu, AlwaysOverwriteExisting = true }));
+			Assert.IsType<CreatePdfAssociatedInformationService>(result.Service);
+		}
+		finally
+		{
+			File.Delete(path);
+		}
+	}
 }
