@@ -567,8 +567,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text {
         var title = UiStrings.Global__Hyperlink_Target.UiString();
         var dialog = AtlasDialog.ModalDialog(hyperlinkControl, title, MessageButtons.OKCancel);
         var uiResult = Viewer.DocumentViewerHost?.UiService.ShowDialog(dialog);
-        // The dialog returning no result counts as cancelled and leaves the document unchanged.
-        if (!uiResult.HasValue) {
+        // Only a confirming result applies the link; any other result leaves the document unchanged.
+        if (uiResult != true) {
           return;
         }
 
