@@ -375,7 +375,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Imp
             // run id so that a bookmark with the same name can be created at the end of the
             // document.
             var anchor = ((IHyperlinkStart)hyperlink).Href.Substring("#".Length);
-            if (int.TryParse(anchor, out var runId))
+            if (int.TryParse(anchor, out var runId) && !HyperlinkAnchors.Contains(runId))
                 HyperlinkAnchors.Add(runId);
             return InternalBookmarkPrefix + anchor;
         }
