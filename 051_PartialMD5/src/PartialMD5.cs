@@ -148,9 +148,13 @@ namespace PartialMD5
             int lastRead = 0;
             bool finished = false;
             Action readBuffer = () => {
-                lastRead = inputStream.Read(currentBuffer, 0, currentBuffer.Length);
+                lastRead = 0;
+                int read;
+                while (lastRead < currentBuffer.Length
+                    && (read = inputStream.Read(currentBuffer, lastRead, currentBuffer.Length - lastRead)) > 0)
+                    lastRead += read;
                 accumulatedInputLength += lastRead;
-                // A short read marks the end of the input.
+                // A buffer the input cannot fill marks the end of the input.
                 finished = (lastRead != currentBuffer.Length);
             };
 
