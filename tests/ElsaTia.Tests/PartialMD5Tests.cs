@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Security.Cryptography;
 using Xunit;
@@ -52,5 +53,30 @@ public class PartialMD5Tests
 		public override void SetLength(long value) => throw new NotSupportedException();
 		public override void Write(byte[] buffer, int offset, int count) => throw new NotSupportedException();
 		protected override void Dispose(bool disposing) { if (disposing) inner.Dispose(); }
+	}
+
+	[Fact]
+	public void DecompressingStreamWithShortReadsIsHashedWhole()
+	{
+		var content = new byte[3 * 1024 * 1024 + 12345];
+		new Random(11).NextBytes(content);
+		var compressed = new MemoryStream();
+		using (var deflate = new DeflateStream(compressed, CompressionLevel.Fastest, leaveOpen: true))
+			deflate.Write(content);
+		const int part = 1024 * 1024;
+		var expected = MD5.HashData(content.Take(part).Concat(content.Skip(content.Length - part)).ToArray());
+
+		Stream Inflating() => new DeflateStream(new MemoryStream(compressed.ToArray()), CompressionMode.Decompress);
+
+		long length;
+		using (var stream = Inflating())
+			Assert.Equal(expected, Common.PartialMD5.ComputeHashAndSize(stream, out length));
+		Assert.Equal(content.Length, length);
+		using (var stream = Inflating())
+			Assert.Equal(expected, Common.Content.PartialMD5.ComputeHashAndSize(stream, out length));
+		Assert.Equal(content.Length, length);
+		using (var stream = Inflating())
+			Assert.Equal(expected, PartialMD5.PartialMD5.ComputeHashAndSize(stream, out length));
+		Assert.Equal(content.Length, length);
 	}
 }
