@@ -80,4 +80,27 @@ public class StorageTests
 				Environment.SetEnvironmentVariable(name, null);
 		}
 	}
+
+	[Fact]
+	public async Task FileStorageKeepsAnItemWhoseKeyStartsWithAnExpiredOne()
+	{
+		var folder = Path.Combine(Path.GetTempPath(), "ElsaTia.Tests.Storage." + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(folder);
+		try
+		{
+			var storage = IStorageProvider.Create(new Uri(folder));
+			await storage.SaveAsync("item1", TimeSpan.FromMilliseconds(1), new MemoryStream(Encoding.UTF8.GetBytes("expiring")));
+			await storage.SaveAsync("item10", TimeSpan.FromHours(1), new MemoryStream(Encoding.UTF8.GetBytes("kept")));
+			await Task.Delay(50);
+
+			Assert.Null(await storage.LoadAsync("item1"));
+			var kept = await storage.LoadAsync("item10");
+			Assert.NotNull(kept);
+			kept.Item1.Dispose();
+		}
+		finally
+		{
+			Directory.Delete(folder, true);
+		}
+	}
 }
