@@ -19,8 +19,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.Memos
 	public class DeleteMemoGroupsAction : DeleteGroupsAction<MemoGroup>
 	{
 		/// <summary>
-		/// Holds smart memo groups that are not part of this deletion. Only these can block
-		/// deleting a group.
+		/// Holds smart memo groups that are not part of this deletion or are kept at execution.
+		/// Only these can block deleting a group.
 		/// </summary>
 		private IEnumerable<MemoGroup> SmartGroups;
 
@@ -87,6 +87,22 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.Memos
 		protected override bool InternalExecute(BusinessActionExecuteParameters executeParameters)
 		{
 			bool deleted = false;
+			bool added;
+			do
+			{
+				added = false;
+				foreach (MemoGroup smart in Groups.Where(g => g.IsSmart && !SmartGroups.Contains(g)).ToList())
+				{
+					if (SmartGroupNamesUsingGroup(smart).Count != 0)
+					{
+						// A smart group that stays in the project keeps the groups its query uses.
+						SmartGroups = SmartGroups.Concat(new[] { smart }).ToList();
+						added = true;
+					}
+				}
+			}
+			while (added);
+
 			// Validation lets a mix of used and unused groups through, so groups that a remaining
 			// smart group's query still uses are kept and go to NotDeletedGroups.
 			foreach (MemoGroup group in Groups)
