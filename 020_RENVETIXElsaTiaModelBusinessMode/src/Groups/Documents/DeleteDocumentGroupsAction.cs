@@ -130,6 +130,22 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents
 
         private void ComputeNotDeletedGroups()
         {
+            bool added;
+            do
+            {
+                added = false;
+                foreach (var smart in Groups.Where(g => g.IsSmart && !SmartGroups.Contains(g)).ToList())
+                {
+                    if (SmartGroupNamesUsingGroup(smart).Any() || GroupUsedInSmartTagScope(smart))
+                    {
+                        // A smart group that stays in the project keeps the groups its query uses.
+                        SmartGroups = SmartGroups.Concat(new[] { smart }).ToList();
+                        added = true;
+                    }
+                }
+            }
+            while (added);
+
             var qtTags = CreateQueryToolTagAction.GetQueryToolTags(Session).ToList();
             // Groups referenced by a query tool tag's term are kept instead of deleted.
             var groupsInSmartTagScope = qtTags.SelectMany(t => Groups.Where(g => t.GetTerm().Contains(g))).ToList();
