@@ -9,7 +9,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.Tags
 {
     public class DeleteTagGroupsAction : DeleteGroupsAction<TagGroup>
     {
-        private readonly IEnumerable<TagGroup> SmartGroups;
+        private IEnumerable<TagGroup> SmartGroups;
 
         public DeleteTagGroupsAction(ProjectSession projectSession, IEnumerable<TagGroup> groups)
             : base(projectSession, groups)
@@ -77,6 +77,22 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.Tags
         protected override bool InternalExecute(BusinessActionExecuteParameters executeParameters)
         {
             bool deleted = false;
+            bool added;
+            do
+            {
+                added = false;
+                foreach (var smart in Groups.Where(g => g.IsSmart && !SmartGroups.Contains(g)).ToList())
+                {
+                    if (SmartGroupNamesUsingGroup(smart).Any() || SmartTagsUsing(smart).Any() || QueryToolsUsingGroup(smart))
+                    {
+                        // A smart group that stays in the project keeps the groups its query uses.
+                        SmartGroups = SmartGroups.Concat(new[] { smart }).ToList();
+                        added = true;
+                    }
+                }
+            }
+            while (added);
+
             foreach (var tagGroup in Groups)
             {
                 // Usage is checked again at execution time, and groups still in use are collected
