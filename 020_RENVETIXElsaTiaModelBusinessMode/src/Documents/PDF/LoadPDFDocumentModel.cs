@@ -62,15 +62,17 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.PDF {
         }
 
         private CompactPdfDocument InternalExecuteWorker(BusinessActionExecuteParameters executeParameters) {
+            var streamRead = false;
             WithReadStreamOnExistingAttachmentDo(stream => {
+                                                     streamRead = true;
                                                      return PdfDocument = LookupTableMaterializer.Materialize(stream, typeof(CompactPdfDocumentWithLocations));
                                                  }
                 );
             // A null model with an existing attachment means the content could not be
             // materialized, so it is reported as corrupt rather than returning null.
             if (PdfDocument != null) return PdfDocument;
-            if (ExistingAttachment() != null) throw new ApplicationException(string.Format("Attachment is corrupt on {0}".NlsNeutral(), Medium));
-            // Reached only when no attachment exists, so the result is null.
+            if (streamRead && ExistingAttachment() != null) throw new ApplicationException(string.Format("Attachment is corrupt on {0}".NlsNeutral(), Medium));
+            // Reached only when no attachment exists or it cannot be read, so the result is null.
             return PdfDocument;
         }
 
