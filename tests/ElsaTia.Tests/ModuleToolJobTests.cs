@@ -11,6 +11,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Word_Count.StopGoList;
+using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 using RENVETIX.ElsaTia.Model.BusinessModel.Tags;
 using RENVETIX.ElsaTia.Model.BusinessModel.Terms;
@@ -242,5 +243,25 @@ public class ModuleToolJobTests
 		foreach (var type in new[] { "\"citation-open\"", "\"code-references\"", "\"save-as-memo\"", "\"save-as-memo-all\"", "\"error\"" })
 			Assert.Contains(type, page);
 		Assert.Contains("window.chrome.webview.postMessage({ type: event.type, payload: event.detail })", page);
+	}
+
+	[Fact]
+	public void SplittingIntoAnExistingCodeKeepsThatCodesChangeLog()
+	{
+		using var session = Start.Open(Start.CreateProject("Split into existing"));
+		var document = AddTextDocument(Start, session, "Interview");
+		var (weather, sun) = Codes(Start, session, "Weather", "Sun") is var c ? (c[0], c[1]) : default;
+		var quotation = Quote(Start, session, document, 0, 20);
+		Code(Start, session, quotation, weather);
+		Start.Work(wu => new ChangeEntitiesModificationDateAction(session, new[] { sun }).Execute(wu));
+		Assert.True(sun.ChangeLog.HasModification);
+
+		// SplitCodeViewModel.CreateConfiguration with the name of a code that is already there.
+		var configuration = new SplitTagConfiguration(weather, new List<Quotation> { quotation }, SplitOperation.MoveToNewCodes, false, false);
+		configuration.QuotationTagMapping[quotation] = new List<string> { "Sun" };
+		Start.Work(wu => new SplitCodeAction(session, configuration).Execute(wu));
+
+		Assert.Contains(quotation, sun.OutgoingQuotations);
+		Assert.True(sun.ChangeLog.HasModification);
 	}
 }
