@@ -9,6 +9,8 @@ using RENVETIX.ElsaTia.Model.BusinessModel;
 using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle;
 using RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle.Licensing;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents;
+using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Memos;
+using RENVETIX.ElsaTia.Model.BusinessModel.Groups.NetworkViews;
 using RENVETIX.ElsaTia.Model.BusinessModel.NetworkViews;
 using RENVETIX.ElsaTia.Model.BusinessModel.Terms;
 using RENVETIX.ElsaTia.Model.Core;
@@ -102,6 +104,33 @@ public class QueryJobTests
 		// NOT makes the inner group the documents outside the plain group.
 		Start.Work(wu => new InvertTermAction<Document>(session, inner, inner.Term).Execute(wu));
 		Assert.Equal(new[] { second }, outer.AllEntries);
+	}
+
+	[Fact]
+	public void DeletingMemoGroupsKeepsTheOneASmartGroupStillUses()
+	{
+		using var session = Start.Open(Start.CreateProject("Delete memo groups"));
+		var free = Start.Work(wu => new CreateNormalMemoGroupAction(session) { Name = "Free" }.Execute(wu));
+		var used = Start.Work(wu => new CreateNormalMemoGroupAction(session) { Name = "Used" }.Execute(wu));
+		Start.Work(wu => new CreateSmartMemoGroupAction(session) { Name = "Smart", DefaultItems = new[] { used } }.Execute(wu));
+
+		// The memo manager's delete command: the free group goes, the used one stays.
+		var delete = new DeleteMemoGroupsAction(session, new[] { free, used });
+		Start.Work(wu => delete.Execute(wu));
+		Assert.Equal(new[] { "Smart", "Used" }, Items<Entity>(session.Project.MemoGroups).Select(g => g.Name).OrderBy(n => n));
+		Assert.Same(used, Assert.Single(delete.NotDeletedGroups));
+	}
+
+	[Fact]
+	public void DeletingASmartNetworkGroupThatStaysInUseKeepsTheGroupItsQueryUses()
+	{
+		using var session = Start.Open(Start.CreateProject("Delete network groups"));
+		var plain = Start.Work(wu => new CreateNormalNetworkViewGroupAction(session) { Name = "Plain" }.Execute(wu));
+		var inner = Start.Work(wu => new CreateSmartNetworkViewGroupAction(session) { Name = "Inner", DefaultItems = new[] { plain } }.Execute(wu));
+		Start.Work(wu => new CreateSmartNetworkViewGroupAction(session) { Name = "Outer", DefaultItems = new[] { inner } }.Execute(wu));
+
+		Start.Work(wu => new DeleteNetworkViewGroupsAction(session, new[] { plain, inner }).Execute(wu));
+		Assert.Equal(new[] { "Inner", "Outer", "Plain" }, Items<Entity>(session.Project.NetworkViewGroups).Select(g => g.Name).OrderBy(n => n));
 	}
 }
 
