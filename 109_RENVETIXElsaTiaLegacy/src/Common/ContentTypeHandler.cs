@@ -60,7 +60,7 @@ namespace RENVETIX.ElsaTia.Legacy.Common
       { "bmp".NlsNeutral(), "bmp".NlsNeutral() },
       { "ge".NlsNeutral(), "geo/google earth".NlsNeutral() },
       { "mem".NlsNeutral(), "text/rtf/memo/old-para".NlsNeutral() },
-      { "pdf".NlsNeutral(), "pdf".NlsNeutral() },
+      { "pdf".NlsNeutral(), "text/pdf".NlsNeutral() },
       { "rtf".NlsNeutral(), "text/rtf".NlsNeutral() },
       { "snd".NlsNeutral(), "snd".NlsNeutral() },
       { "txt".NlsNeutral(), "text/plain/old-para".NlsNeutral() },
