@@ -107,9 +107,9 @@ namespace RENVETIX.ElsaTia.Legacy
             // before splitting so that no empty entries appear.
             string[] tmp = Encoding.ASCII.GetString(buffer).Trim('\0').Split('\0');
 
-            // Entries without '=' are skipped. Only the text between the first and second '=' is
-            // kept as the value. A duplicate key throws in ToDictionary.
-            return tmp.Select(line => line.Split('='))
+            // Entries without '=' are skipped. The value is all the text after the first '='.
+            // A duplicate key throws in ToDictionary.
+            return tmp.Select(line => line.Split(new[] { '=' }, 2))
                                         .Where(token => token.Length > 1)
                                         .ToDictionary(token => token[0], token => token[1]);
         }
