@@ -86,6 +86,8 @@ namespace RENVETIX.ElsaTia.Legacy
                     // folder where the index files were found.
                     libraryLocation = subFolderLibraryPath;
                 }
+                else
+                    return false;
             }
 
             // Without a project id, finding the two index files is enough.
