@@ -186,8 +186,7 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Builder
             // Author
             Func<ProjectSession, User> createAuthorIfMissing = (ProjectSession session) =>
             {
-                // An empty author key yields this.Owner, which this method sets only later, after
-                // the session exists.
+                // An empty author key yields the current user of the session being created.
                 return this.GetUser(entityProperties.AuthorKey, session);
             };
 
@@ -321,10 +320,10 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Builder
 
         private User GetUserForId(string userName, ProjectSession projectSession, User desiredOwnerIfRequired)
         {
-            // An empty user id falls back to the owner instead of creating an unnamed user.
+            // An empty user id falls back to the given user instead of creating an unnamed user.
             if (String.IsNullOrEmpty(userName))
             {
-                return this.Owner;
+                return desiredOwnerIfRequired;
             }
 
             return ProjectImportHelper.GetUser(userName, null, projectSession);
