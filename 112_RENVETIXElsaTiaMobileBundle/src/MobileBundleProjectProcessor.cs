@@ -304,6 +304,10 @@ namespace RENVETIX.ElsaTia.MobileBundle
                                 ProcessCodesSection(sectionElement);
                                 break;
 
+                            case "memoTypes":
+                                ProcessMemoTypesSection(sectionElement);
+                                break;
+
                             case "memos":
                                 ProcessMemosSection(sectionElement);
                                 break;
