@@ -255,6 +255,8 @@ namespace RENVETIX.ElsaTia.TransferBundle.Creation
 		public void WithModelEntriesSortedByIdDo(Type entityType, Action<ModelEntry> action)
 		{
 			var entityMap = GetEntityMap(entityType);
+			if (entityMap == null)
+				return;
 
 			var entries = new List<ModelEntry>(entityMap.Map.Values);
 
