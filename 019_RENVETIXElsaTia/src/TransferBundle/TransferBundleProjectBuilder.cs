@@ -823,7 +823,8 @@ namespace RENVETIX.ElsaTia.TransferBundle
 
             CurrentProject.AddMemo(newMemo);
 
-            Memos[refId] = newMemo;
+            if (refId != null)
+                Memos[refId] = newMemo;
 
             return newMemo;
         }
