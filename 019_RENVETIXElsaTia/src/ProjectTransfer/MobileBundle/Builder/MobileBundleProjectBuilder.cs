@@ -498,9 +498,12 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Builder
             Memo memo = ProjectImportHelper.Recreate<Memo>(entityProperties, memoType);
             memo.Medium = medium;
             this.CurrentProject.AddMemo(memo);
-            // refId must be non-null, because the dictionary indexer throws on a null key. A
-            // repeated refId replaces the earlier memo in the lookup but not in the project.
-            this.Memos[refId] = memo;
+            // A null refId is not registered. A repeated refId replaces the earlier memo in the
+            // lookup but not in the project.
+            if (refId != null)
+            {
+                this.Memos[refId] = memo;
+            }
             return memo;
         }
 
