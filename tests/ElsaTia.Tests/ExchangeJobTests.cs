@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -13,8 +14,11 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
 using RENVETIX.ElsaTia.Model.BusinessModel.Text;
 using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Model.QuotationLocation;
+using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Common;
 using RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Import;
 using RENVETIX.ElsaTia.ProjectTransfer.MobileTransferProject;
+using RENVETIX.ElsaTia.ProjectTransfer.ProjectImport;
 using Xunit;
 
 namespace RENVETIX.ElsaTia.Tests;
@@ -212,5 +216,17 @@ public class ExchangeJobTests
 		Assert.Equal("It was about rain and sun.", quotation.PlainText);
 		Assert.Equal(new[] { "Weather" }, project.Tags.Where(t => t.OutgoingQuotations.Contains(quotation)).Select(t => t.Name));
 		session.Dispose();
+	}
+
+	[Fact]
+	public void MobileBundleVideoQuotationInFramesIsPlacedInMilliseconds()
+	{
+		// As the mobile bundle processor reads a video data source (mime "vid" with its milliframes per second, a device other
+		// than dx: the locations are frames) and a quotation's location on it: frames 50 to 100 at 25 frames a second.
+		var video = ContentTypeHandler.FromMime("vid,mfps=25000", new Dictionary<string, string> { ["device"] = "cam" });
+		var location = new LocationParser(new StringReader("50, 100"), true, video, true).ImportQuotationLocation();
+
+		var interval = Assert.IsType<MultimediaLocation>(location.DirectLocation).Interval;
+		Assert.Equal((2000, 4000), (interval.FirstIndex, interval.LastIndex));
 	}
 }
