@@ -16,6 +16,7 @@ using RENVETIX.ElsaTia.Model.Core;
 using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.ProjectTransfer.Legacy.Common;
+using RENVETIX.ElsaTia.ProjectTransfer.LocationMapping;
 using RENVETIX.ElsaTia.ProjectTransfer.MobileBundle.Import;
 using RENVETIX.ElsaTia.ProjectTransfer.MobileTransferProject;
 using RENVETIX.ElsaTia.ProjectTransfer.ProjectImport;
@@ -228,5 +229,26 @@ public class ExchangeJobTests
 
 		var interval = Assert.IsType<MultimediaLocation>(location.DirectLocation).Interval;
 		Assert.Equal((2000, 4000), (interval.FirstIndex, interval.LastIndex));
+	}
+
+	[Fact]
+	public void VersionOneMappingTableWithAReservedHeaderAreaMapsItsParagraphs()
+	{
+		// A mapping table of version 1 (no anomaly count) whose header declares 16 bytes: the 12 read, then 4 reserved;
+		// one segment of paragraph 1, characters 0 to 20.
+		var path = Path.Combine(TemporaryFolder("mapping"), "lookup");
+		using (var writer = new BinaryWriter(File.Create(path)))
+		{
+			writer.Write(Encoding.ASCII.GetBytes("IDPT"));
+			writer.Write((ushort)16);
+			writer.Write((ushort)1);
+			writer.Write(1u);
+			writer.Write(0u);
+			foreach (var field in new uint[] { 1, 0, 0, 20 })
+				writer.Write(field);
+		}
+
+		var mapped = new TextLocationMapper(new FileInfo(path)).Map(1, 5);
+		Assert.Equal((1, 4), (mapped.StartSegmentNumber, mapped.StartOffset));
 	}
 }
