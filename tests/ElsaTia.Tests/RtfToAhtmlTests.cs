@@ -98,4 +98,18 @@ public class RtfToAhtmlTests
 		}
 		return count;
 	}
+
+	[Fact]
+	public void TrimmingACellEndKeepsTheParagraphMarkAfterIt()
+	{
+		// As the DOM loader trims a cell paragraph once the table's cells exist.
+		var paragraph = new RENVETIX.RtfModel.RtfParagraph(0, 1, null, true);
+		var fragment = new RENVETIX.RtfModel.RtfTextFragment(0, 4, "A1\a\r");
+		paragraph.AddTextFragment(fragment);
+
+		paragraph.TrimInternalTableCharacters();
+
+		Assert.Equal("A1\r", fragment.Text);
+	}
+
 }
