@@ -112,4 +112,39 @@ public class RtfToAhtmlTests
 		Assert.Equal("A1\r", fragment.Text);
 	}
 
+	[Fact]
+	public void ARowWithoutCellsDoesNotEndTheWalkOverTheParagraphs()
+	{
+		static RENVETIX.RtfModel.RtfParagraph Paragraph(string text)
+		{
+			var paragraph = new RENVETIX.RtfModel.RtfParagraph(0, 1, null, true);
+			paragraph.AddTextFragment(new RENVETIX.RtfModel.RtfTextFragment(0, text.Length, text));
+			return paragraph;
+		}
+		static RENVETIX.RtfModel.RtfTableRow Row(params RENVETIX.RtfModel.RtfSegment[] segments)
+		{
+			var row = RENVETIX.RtfModel.RtfTableRow.NewTemp();
+			foreach (var segment in segments)
+				row.AddSegment(segment);
+			return row;
+		}
+		var document = new RENVETIX.RtfModel.RtfDocument();
+		document.AddParagraph(Paragraph("Before\r"));
+		document.AddParagraph(Paragraph("\uFFF9\r"));
+		document.AddParagraph(Paragraph("After\r"));
+		var table = new RENVETIX.RtfModel.RtfTable();
+		table.AddRow(Row(Paragraph("\uFFF9\r"), Paragraph("\uFFFB\r")));
+		table.AddRow(Row(Paragraph("\uFFF9\r"), Paragraph("A1\a\r"), Paragraph("\uFFFB\r")));
+		// As the DOM loader puts a detected table in place of its segments.
+		document.ReplaceSegments(1, 1, new[] { table });
+
+		var texts = new System.Collections.Generic.List<string>();
+		document.WithAllVisibleParaSegmentsDoWhile(paragraph =>
+		{
+			texts.Add(paragraph.TextFragments[0].Text);
+			return true;
+		});
+
+		Assert.Equal(new[] { "Before\r", "A1\a\r", "After\r" }, texts);
+	}
 }
