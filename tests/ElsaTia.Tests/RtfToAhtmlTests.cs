@@ -147,4 +147,24 @@ public class RtfToAhtmlTests
 
 		Assert.Equal(new[] { "Before\r", "A1\a\r", "After\r" }, texts);
 	}
+
+	[Fact]
+	public void AListNumberCutOffBeforeTheCellIsTrimmedStaysCutOff()
+	{
+		// Lists are detected before tables: the list number is cut off by the offset, then the cell end trimmed.
+		var paragraph = new RENVETIX.RtfModel.RtfParagraph(0, 1, null, true);
+		var fragment = new RENVETIX.RtfModel.RtfTextFragment(0, 8, "1.\tItem\a");
+		paragraph.AddTextFragment(fragment);
+		fragment.Offset = 3;
+
+		paragraph.TrimInternalTableCharacters();
+
+		var text = "";
+		fragment.TextRepresentation.WhithAllEnabledPartsDoWhile(part =>
+		{
+			text += part.ValidModelText;
+			return true;
+		});
+		Assert.Equal("Item", text);
+	}
 }
