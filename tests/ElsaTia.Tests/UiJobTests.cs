@@ -131,4 +131,37 @@ public class UiJobTests
 		Assert.Equal(4, nodes.Select(n => (n.Layout.X, n.Layout.Y)).Distinct().Count());
 		Assert.All(graph.Edges, e => Assert.True(e.GetSourceNode().Layout.Y < e.GetTargetNode().Layout.Y));
 	}
+
+	[Fact]
+	public void TableThatTheTextViewerImportsKeepsItsRows()
+	{
+		var source = new GenericSource(builder =>
+		{
+			builder.StartDocument();
+			builder.StartTable(TableStyle.Default, new TableColumnDefinition(Twip.FromMillimeters(40)), new TableColumnDefinition(Twip.FromMillimeters(40)));
+			foreach (var row in new[] { ("Name", "Age"), ("Ann", "30") })
+			{
+				builder.StartTableRow();
+				builder.StartTableCell(TableCellStyle.DefaultNoBorder);
+				builder.EmitTextRun(CharacterStyle.Default, row.Item1);
+				builder.StartTableCell(TableCellStyle.DefaultNoBorder);
+				builder.EmitTextRun(CharacterStyle.Default, row.Item2);
+			}
+			builder.EndTable();
+			builder.StartParagraph(ParagraphStyle.Default);
+			builder.EmitTextRun(CharacterStyle.Default, "After.");
+			builder.EndDocument();
+		});
+		// Loaded as the text viewer loads a document; each row's cells start at their own paragraphs.
+		var program = typeof(Program).Assembly;
+		var server = (RichEditDocumentServer)Activator.CreateInstance(program.GetType("RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Overrides.AtlasRichEditDocumentServer"), true);
+		var importer = (IImporter<DevExpress.XtraRichEdit.DocumentFormat, bool>)Activator.CreateInstance(
+			program.GetType("RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.ImportExport.AtlasDocumentImporter"),
+			BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { source, null }, null);
+		server.GetService<IDocumentImportManagerService>().RegisterImporter(importer);
+		var loaded = server.LoadDocument(new MemoryStream(), importer.Format);
+		Assert.True(loaded, importer.GetType().GetProperty("Exception").GetValue(importer)?.ToString());
+		var table = Assert.Single(server.DocumentModel.MainPieceTable.Tables);
+		Assert.Equal(2, table.Rows.Count);
+	}
 }

@@ -19,8 +19,8 @@ namespace DevExpress.XtraRichEdit.Model
 
 		/// <summary>The index 0.</summary>
 		public static readonly ParagraphIndex Zero = new ParagraphIndex(0);
-		/// <summary>The index int.MinValue.</summary>
-		public static readonly ParagraphIndex MinValue = new ParagraphIndex(int.MinValue);
+		/// <summary>The first index, 0: below it stands DontCare (-1), the index of no paragraph.</summary>
+		public static readonly ParagraphIndex MinValue = new ParagraphIndex(0);
 		/// <summary>The index int.MaxValue.</summary>
 		public static readonly ParagraphIndex MaxValue = new ParagraphIndex(int.MaxValue);
 		/// <summary>The index -1.</summary>
