@@ -93,6 +93,27 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups {
     }
 
     /// <summary>
+    /// Hands <paramref name="keep"/> each smart group of <see cref="Groups"/> for which <paramref name="isKept"/>
+    /// holds, until no further one is kept: a smart group that stays in the project keeps the groups
+    /// its query uses, and these may be smart groups of the deletion in turn.
+    /// </summary>
+    protected void KeepSmartGroupsInUse(Func<TGroup, bool> isKept, Action<TGroup> keep) {
+      var candidates = Groups.Where(g => g is Group { IsSmart: true }).ToList();
+      bool added;
+      do {
+        added = false;
+        foreach (var smart in candidates.ToList()) {
+          if (!isKept(smart))
+            continue;
+          keep(smart);
+          candidates.Remove(smart);
+          added = true;
+        }
+      }
+      while (added);
+    }
+
+    /// <summary>
     /// Returns list of all smart tags in project.
     /// </summary>
     protected List<CoreModel.Tag> GetSmartTags() {

@@ -130,21 +130,9 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents
 
         private void ComputeNotDeletedGroups()
         {
-            bool added;
-            do
-            {
-                added = false;
-                foreach (var smart in Groups.Where(g => g.IsSmart && !SmartGroups.Contains(g)).ToList())
-                {
-                    if (SmartGroupNamesUsingGroup(smart).Any() || GroupUsedInSmartTagScope(smart))
-                    {
-                        // A smart group that stays in the project keeps the groups its query uses.
-                        SmartGroups = SmartGroups.Concat(new[] { smart }).ToList();
-                        added = true;
-                    }
-                }
-            }
-            while (added);
+            // A smart group that stays in the project keeps the groups its query uses.
+            KeepSmartGroupsInUse(smart => SmartGroupNamesUsingGroup(smart).Any() || GroupUsedInSmartTagScope(smart),
+                smart => SmartGroups = SmartGroups.Concat(new[] { smart }).ToList());
 
             var qtTags = CreateQueryToolTagAction.GetQueryToolTags(Session).ToList();
             // Groups referenced by a query tool tag's term are kept instead of deleted.

@@ -87,21 +87,9 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.Memos
 		protected override bool InternalExecute(BusinessActionExecuteParameters executeParameters)
 		{
 			bool deleted = false;
-			bool added;
-			do
-			{
-				added = false;
-				foreach (MemoGroup smart in Groups.Where(g => g.IsSmart && !SmartGroups.Contains(g)).ToList())
-				{
-					if (SmartGroupNamesUsingGroup(smart).Count != 0)
-					{
-						// A smart group that stays in the project keeps the groups its query uses.
-						SmartGroups = SmartGroups.Concat(new[] { smart }).ToList();
-						added = true;
-					}
-				}
-			}
-			while (added);
+			// A smart group that stays in the project keeps the groups its query uses.
+			KeepSmartGroupsInUse(smart => SmartGroupNamesUsingGroup(smart).Count != 0,
+				smart => SmartGroups = SmartGroups.Concat(new[] { smart }).ToList());
 
 			// Validation lets a mix of used and unused groups through, so groups that a remaining
 			// smart group's query still uses are kept and go to NotDeletedGroups.

@@ -93,21 +93,9 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.NetworkViews
 		/// <returns><b>True</b> if the groups have been deleted without errors.</returns>
 		protected override bool InternalExecute(BusinessActionExecuteParameters executeParameters)
 		{
-			bool added;
-			do
-			{
-				added = false;
-				foreach (NetworkViewGroup smart in Groups.Where(g => g.IsSmart && !SmartGroups.Contains(g)).ToList())
-				{
-					if (SmartGroupNamesUsingGroup(smart).Count != 0)
-					{
-						// A smart group that stays in the project keeps the groups its query uses.
-						SmartGroups = SmartGroups.Concat(new[] { smart }).ToList();
-						added = true;
-					}
-				}
-			}
-			while (added);
+			// A smart group that stays in the project keeps the groups its query uses.
+			KeepSmartGroupsInUse(smart => SmartGroupNamesUsingGroup(smart).Count != 0,
+				smart => SmartGroups = SmartGroups.Concat(new[] { smart }).ToList());
 
 			foreach (NetworkViewGroup group in Groups)
 			{

@@ -77,21 +77,9 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Groups.Tags
         protected override bool InternalExecute(BusinessActionExecuteParameters executeParameters)
         {
             bool deleted = false;
-            bool added;
-            do
-            {
-                added = false;
-                foreach (var smart in Groups.Where(g => g.IsSmart && !SmartGroups.Contains(g)).ToList())
-                {
-                    if (SmartGroupNamesUsingGroup(smart).Any() || SmartTagsUsing(smart).Any() || QueryToolsUsingGroup(smart))
-                    {
-                        // A smart group that stays in the project keeps the groups its query uses.
-                        SmartGroups = SmartGroups.Concat(new[] { smart }).ToList();
-                        added = true;
-                    }
-                }
-            }
-            while (added);
+            // A smart group that stays in the project keeps the groups its query uses.
+            KeepSmartGroupsInUse(smart => SmartGroupNamesUsingGroup(smart).Any() || SmartTagsUsing(smart).Any() || QueryToolsUsingGroup(smart),
+                smart => SmartGroups = SmartGroups.Concat(new[] { smart }).ToList());
 
             foreach (var tagGroup in Groups)
             {
