@@ -79,17 +79,7 @@ public class UiJobTests
 			builder.EmitTextRun(CharacterStyle.Default, "Then sun.");
 			builder.EndDocument();
 		});
-		// As the viewer's AtlasExtensions.LoadDocument loads a source into its document server.
-		var program = typeof(Program).Assembly;
-		var server = (RichEditDocumentServer)Activator.CreateInstance(program.GetType("RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Overrides.AtlasRichEditDocumentServer"), true);
-		var importer = (IImporter<DevExpress.XtraRichEdit.DocumentFormat, bool>)Activator.CreateInstance(
-			program.GetType("RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.ImportExport.AtlasDocumentImporter"),
-			BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { source, null }, null);
-		server.GetService<IDocumentImportManagerService>().RegisterImporter(importer);
-		var loaded = server.LoadDocument(new MemoryStream(), importer.Format);
-		Assert.True(loaded, importer.GetType().GetProperty("Exception").GetValue(importer)?.ToString());
-
-		var document = server.Document;
+		var document = LoadIntoTextViewer(source).Document;
 		Assert.Equal(2, document.Paragraphs.Count);
 		Assert.Equal("It rained all day", document.GetText(document.Paragraphs[0].Range).TrimEnd('\r', '\n'));
 		Assert.StartsWith("Then sun.", document.GetText(document.Paragraphs[1].Range));
@@ -152,7 +142,14 @@ public class UiJobTests
 			builder.EmitTextRun(CharacterStyle.Default, "After.");
 			builder.EndDocument();
 		});
-		// Loaded as the text viewer loads a document; each row's cells start at their own paragraphs.
+		// Each row's cells start at their own paragraphs.
+		var table = Assert.Single(LoadIntoTextViewer(source).DocumentModel.MainPieceTable.Tables);
+		Assert.Equal(2, table.Rows.Count);
+	}
+
+	/// <summary>Loads <paramref name="source"/> as the viewer's AtlasExtensions.LoadDocument loads a source into its document server.</summary>
+	private static RichEditDocumentServer LoadIntoTextViewer(GenericSource source)
+	{
 		var program = typeof(Program).Assembly;
 		var server = (RichEditDocumentServer)Activator.CreateInstance(program.GetType("RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Overrides.AtlasRichEditDocumentServer"), true);
 		var importer = (IImporter<DevExpress.XtraRichEdit.DocumentFormat, bool>)Activator.CreateInstance(
@@ -161,7 +158,6 @@ public class UiJobTests
 		server.GetService<IDocumentImportManagerService>().RegisterImporter(importer);
 		var loaded = server.LoadDocument(new MemoryStream(), importer.Format);
 		Assert.True(loaded, importer.GetType().GetProperty("Exception").GetValue(importer)?.ToString());
-		var table = Assert.Single(server.DocumentModel.MainPieceTable.Tables);
-		Assert.Equal(2, table.Rows.Count);
+		return server;
 	}
 }
