@@ -51,6 +51,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Control
     internal void DisablePlaybackRateSupport() {
       Steps = DefaultSteps;
       HundredPercentStepIndex = DefaultHundredPercentStepIndex;
+      ClearValue(SlowestSupportedPlaybackRateProperty);
+      ClearValue(FastestSupportedPlaybackRateProperty);
+      ClearValue(SlowestSupportedPlaybackRateIndexProperty);
+      ClearValue(FastestSupportedPlaybackRateIndexProperty);
       ResetPlaybackRate();
     }
 
