@@ -100,6 +100,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia
             var content = (MultimediaContent)d;
             // DocumentLength is one of the inputs of Length, so Length is recomputed here.
             content.CoerceValue( LengthProperty );
+            // The positions are bounded by DocumentLength itself, so they are clamped again even
+            // when Length stays the same.
+            content.CoerceValue( PlayerPositionProperty );
+            content.CoerceValue( SeekPositionProperty );
         }
 
         //// TimelineSize //////////////////////////////////////////////////////////////////
