@@ -112,6 +112,9 @@ public abstract partial class MultimediaDocumentViewerBasic : Control, IBasicDoc
   }
 
   public void UnloadDocument(bool forceUnload) {
+    if(DocumentMedium != null) {
+      DocumentMedium.PropertyChanged-= OnDocumentMediumPropertyChanged;
+    }
     MultimediaContent = null;
     UnloadPlayer();
     SetDocumentExtent();
