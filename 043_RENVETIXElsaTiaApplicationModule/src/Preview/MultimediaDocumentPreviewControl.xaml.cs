@@ -379,9 +379,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Multimedia.Preview
             var position = GetPosition(e);
             ViewModel?.MouseClicked(position);
             var videoElement = PreviewContent as VideoElement;
-            if (videoElement != null && videoElement.VideoPlayer == null)
+            if (videoElement != null && videoElement.VideoPlayer == null && ViewModel is VideoPreviewerViewModel vvm)
             {
-                videoElement.VideoPlayer = (ViewModel as VideoPreviewerViewModel).VideoPlayer;
+                videoElement.VideoPlayer = vvm.VideoPlayer;
             }
         }
         /// <summary>
