@@ -74,9 +74,9 @@ namespace RENVETIX.ElsaTia.Mcp
                             act.UnifyName();
                             if (act.IsValid())
                                 createdGroup = act.Execute(wu);
-                            // This runs even when IsValid failed and createdGroup is still null,
-                            // so it is reached with a null argument.
-                            AddCommentToEntity(createdGroup!, parameters.comment, session, wu);
+                            // The comment is attached only when a group was actually created.
+                            if (createdGroup != null)
+                                AddCommentToEntity(createdGroup, parameters.comment, session, wu);
                         }
                         else
                         {
@@ -115,7 +115,8 @@ namespace RENVETIX.ElsaTia.Mcp
                             act.UnifyName();
                             if (act.IsValid())
                                 createdGroup = act.Execute(wu);
-                            AddCommentToEntity(createdGroup!, parameters.comment, session, wu);
+                            if (createdGroup != null)
+                                AddCommentToEntity(createdGroup, parameters.comment, session, wu);
                         }
                         else
                         {
@@ -172,7 +173,8 @@ namespace RENVETIX.ElsaTia.Mcp
                             act.UnifyName();
                             if (act.IsValid())
                                 createdGroup = act.Execute(wu);
-                            AddCommentToEntity(createdGroup!, parameters.comment, session, wu);
+                            if (createdGroup != null)
+                                AddCommentToEntity(createdGroup, parameters.comment, session, wu);
                         }
                         break;
 
@@ -203,7 +205,8 @@ namespace RENVETIX.ElsaTia.Mcp
                             act.UnifyName();
                             if (act.IsValid())
                                 createdGroup = act.Execute(wu);
-                            AddCommentToEntity(createdGroup!, parameters.comment, session, wu);
+                            if (createdGroup != null)
+                                AddCommentToEntity(createdGroup, parameters.comment, session, wu);
                         }
                         break;
                     }
@@ -223,6 +226,9 @@ namespace RENVETIX.ElsaTia.Mcp
                 // can tell success from error when the scope closes.
                 rmw.Dispose(ref outcome);
             }
+
+            if (createdGroup == null)
+                throw new InvalidOperationException($"Could not create {parameters.type} group '{parameters.groupName}'.");
 
             // The count is read in a separate Work pass after the write scope has closed, so it
             // reflects the committed state.
