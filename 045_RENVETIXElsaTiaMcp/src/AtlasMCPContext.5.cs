@@ -97,10 +97,11 @@ namespace RENVETIX.ElsaTia.Mcp
             bool isOpen = openSessions.ContainsKey(info.LibraryUuid);
             string cloudStatus = CloudStatusLabel(info.CloudStatus);
 
-            // A project with an open session is reported as "open", every other one as "available".
+            // A project with an open session is reported as "focused" when its main window is in
+            // the foreground and "open" otherwise; every other one as "available".
             string state;
             if (isOpen)
-                state = "open";
+                state = info.LibraryUuid == focusedProjectId ? "focused" : "open";
             else
                 state = "available";
 
