@@ -51,7 +51,8 @@ namespace RENVETIX.ElsaTia.Mcp
 
         // Every document's DTO is built before the filters run, so survey shape, quotation count
         // and comment are computed even for documents that are filtered out.
-        if (MatchesFolderFilter(dto.FolderPath, query.FolderPath) &&
+        if (MatchesNameFilter(dto.Name, query.Name) &&
+            MatchesFolderFilter(dto.FolderPath, query.FolderPath) &&
             MatchesGroupFilter(doc, query.GroupId, ses.Project.DocumentGroups))
           dtos.Add(dto);
       }

@@ -456,7 +456,7 @@ namespace RENVETIX.ElsaTia.Mcp
 
         /// <summary>
         /// Build the memo page for a project from the loaded ProjectSession's in-memory
-        /// memo collection, filtered by folder and group, then sorted and paginated.
+        /// memo collection, filtered by name, folder and group, then sorted and paginated.
         /// </summary>
         private PaginatedResult<MemoDto> BuildMemosPage(string ProjectId, ListParams query)
         {
@@ -473,6 +473,7 @@ namespace RENVETIX.ElsaTia.Mcp
                 var memoDto = CreateMemoDto(memo, projectIdString, session, _log);
                 // The DTO is built before filtering because the folder filter uses its computed
                 // folder path. This means a DTO is built even for memos that are then skipped.
+                if (!MatchesNameFilter(memoDto.Name, query.Name)) continue;
                 if (!MatchesFolderFilter(memoDto.FolderPath, query.FolderPath)) continue;
                 if (!MatchesGroupFilter(memo, query.GroupId, session.Project.MemoGroups)) continue;
                 memoList.Add(memoDto);

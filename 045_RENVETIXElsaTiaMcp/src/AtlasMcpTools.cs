@@ -1100,9 +1100,9 @@ Error guidance (read the error Code):
             int clampedLimit = ClampLimit(limit);
             int offset = DecodeCursor(cursor);
 
-            // An empty string is passed instead of the name argument, so the name filter is
-            // dropped on this path while folder and group filters still apply.
-            var listParams = BuildListParams(string.Empty, folder_path, group_id, offset, clampedLimit, sort_by, sort_order);
+            // The name argument is passed through, so the name filter applies together with
+            // the folder and group filters.
+            var listParams = BuildListParams(name, folder_path, group_id, offset, clampedLimit, sort_by, sort_order);
 
             PaginatedResult<DocumentDto>? page = null;
 
@@ -1608,9 +1608,9 @@ Usage: Use list_folders to enumerate/browse or find UUIDs; get_folder when you h
             int clampedLimit = ClampLimit(limit);
             int offset = DecodeCursor(cursor);
 
-            // As for documents, the name argument is replaced by empty, so the name filter is
-            // dropped for memos.
-            var listParams = BuildListParams(string.Empty, folder_path, group_id, offset, clampedLimit, sort_by, sort_order);
+            // As for documents, the name argument is passed through, so the name filter
+            // applies to memos.
+            var listParams = BuildListParams(name, folder_path, group_id, offset, clampedLimit, sort_by, sort_order);
 
             PaginatedResult<MemoDto> page;
             try { page = await ctx.ListMemosAsync(project_instance_id, listParams, cancellationToken); }
@@ -1758,7 +1758,7 @@ Usage: Use list_folders to enumerate/browse or find UUIDs; get_folder when you h
             int clampedLimit = ClampLimit(limit);
             int offset = DecodeCursor(cursor);
 
-            // Codes pass the name argument through, unlike the document and memo lists.
+            // Codes pass the name argument through, like the document and memo lists.
             var listParams = BuildListParams(name, folder_path, group_id, offset, clampedLimit, sort_by, sort_order);
 
             PaginatedResult<CodeListItemDto> page;
