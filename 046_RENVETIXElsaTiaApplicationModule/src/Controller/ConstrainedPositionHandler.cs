@@ -57,6 +57,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
 
         public void CancelDrag(IInputModeContext context, PointD originalLocation)
         {
+            IsDirectionSet = false;
             Handler.CancelDrag(context, originalLocation);
         }
 
