@@ -121,21 +121,21 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
 					var list = new List<Entity>();
 					if (edges.Length > 0)
 					{
-						// The link target is taken from the last edge's source node while each
-						// edge's target node is collected into the list, so CreateLinks receives
+						// The link target is taken from the last edge's target node while each
+						// edge's source node is collected into the list, so CreateLinks receives
 						// those nodes as sources and this one node as target.
-						NodeVM sourceVm = null;
+						NodeVM targetVm = null;
 						foreach (var edge in edges)
 						{
-							var targetVm = edge.GetTargetNode().Tag as NodeVM;
-							list.Add(targetVm.Entity);
-							sourceVm = edge.GetSourceNode().Tag as NodeVM;
+							var sourceVm = edge.GetSourceNode().Tag as NodeVM;
+							list.Add(sourceVm.Entity);
+							targetVm = edge.GetTargetNode().Tag as NodeVM;
 						}
 						// The edges just drawn are kept in PrematureEdges until the view model
 						// creates the real links.
 						EditorViewModel.PrematureEdges.Clear();
 						EditorViewModel.PrematureEdges.AddRange(edges);
-						CreateLinks(list, sourceVm!.Entity);
+						CreateLinks(list, targetVm!.Entity);
 					}
 
 					// The continuation may run off the UI thread, so Stop is sent through the
