@@ -72,13 +72,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
 			if (IsDragging && IsPanningMode && e.LeftButton == MouseButtonState.Pressed)
 			{
 				var newPoint = e.GetPosition(gc);
-				// Positions are in control pixels, so the view point moves by the same numbers; at
-				// zoom 2 a 10 pixel drag shifts the view by 10 world units, twice the distance
-				// under the pointer.
+				// Positions are in control pixels, so the delta is divided by the zoom to move the
+				// view point in world units, keeping the content under the pointer.
 				var delta    = newPoint - LastMouseLocation;
 				gc.ViewPoint = new PointD(
-					gc.ViewPoint.X - delta.X,
-					gc.ViewPoint.Y - delta.Y);
+					gc.ViewPoint.X - delta.X / gc.Zoom,
+					gc.ViewPoint.Y - delta.Y / gc.Zoom);
 				LastMouseLocation = newPoint;
 			}
 		}
