@@ -325,9 +325,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
                 Command = linkViewModel.CutLinkCommand
             });
 
-            // Internal and virtual relations get no Change Relation submenu. This line
-            // dereferences RelationTypeVM without the null check used above.
-            if (linkViewModel.RelationTypeVM.IsInternal() == false && linkViewModel.RelationTypeVM.IsVirtual() == false)
+            // Internal and virtual relations get no Change Relation submenu. Links without a
+            // relation type view model get none either.
+            if (linkViewModel.RelationTypeVM != null && linkViewModel.RelationTypeVM.IsInternal() == false && linkViewModel.RelationTypeVM.IsVirtual() == false)
             {
                 var changeRelationMenuItem = new MenuItem
                 {
