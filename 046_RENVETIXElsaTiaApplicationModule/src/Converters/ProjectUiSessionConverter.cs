@@ -16,8 +16,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Converters
 
         public object Convert(object value, Type targetType, object opacityString, System.Globalization.CultureInfo culture)
         {
-            // value must not be null, because GetType is called on it.
-            if (value.GetType() == targetType)
+            // GetType is only called when value is not null.
+            if (value != null && value.GetType() == targetType)
                 return value;
 
             if (targetType == typeof(ProjectUiSession) && value is ProjectSession)
