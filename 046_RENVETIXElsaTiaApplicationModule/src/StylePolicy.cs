@@ -151,13 +151,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor
         #region Methods
 
         /// <summary>
-        /// This has a side effect: an RGB foreground or background on the relation type overwrites
-        /// the policy's label brushes. Those brushes then stay in place for later LinkLabelStyle
-        /// reads. The foreground and background parameters are not read.
+        /// An RGB foreground or background on the relation type replaces the policy's label brushes
+        /// only while the returned style is built. The previous brushes are restored afterwards.
+        /// The foreground and background parameters are not read.
         /// </summary>
         internal LabelStyleBase GetLinkLabelStye(OpacityLevel level, RelationTypeVM relationViewModel, 
             SolidColorBrush foreground, SolidColorBrush background)
         {
+            var savedTextBrush = this.LinkLabelTextBrush;
+            var savedBackgroundBrush = this.LinkLabelBackgroundBrush;
             if (relationViewModel.ForegroundColorValue is RgbColorValue fgv)
             {
                 // FromRgb gives full alpha, so any transparency in the relation colour is dropped.
@@ -175,15 +177,23 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor
 
                 this.LinkLabelBackgroundBrush = new SolidColorBrush(bgc);
             }
-            switch (level)
+            try
             {
-                case OpacityLevel.High:
-                    return this.LinkLabelStyle;
-                case OpacityLevel.Low:
-                    return this.ReducedOpacityLinkLabelStyle;
+                switch (level)
+                {
+                    case OpacityLevel.High:
+                        return this.LinkLabelStyle;
+                    case OpacityLevel.Low:
+                        return this.ReducedOpacityLinkLabelStyle;
+                }
+                // Any OpacityLevel value outside High and Low falls back to the full-opacity style.
+                return this.LinkLabelStyle;
             }
-            // Any OpacityLevel value outside High and Low falls back to the full-opacity style.
-            return this.LinkLabelStyle;
+            finally
+            {
+                this.LinkLabelTextBrush = savedTextBrush;
+                this.LinkLabelBackgroundBrush = savedBackgroundBrush;
+            }
         }
 
         [DoNotSerialize]
