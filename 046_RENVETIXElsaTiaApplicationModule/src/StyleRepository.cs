@@ -217,14 +217,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor
                 CropLength = arrowSize
             };
 
-            // Each end is drawn as the flipped triangle when its show-tip flag is set and as the
-            // normal triangle otherwise. Both ends always carry an arrow.
+            // Each end carries its arrow only when its show-tip flag is set, and no arrow otherwise.
             return new PolylineEdgeStyle
             {
                 Pen = pen,
                 SmoothingLength = 50,
-                SourceArrow = relationTypeVM.ShowTipForSource ? arrowSource : arrowTarget,
-                TargetArrow = relationTypeVM.ShowTipForTarget ? arrowSource : arrowTarget
+                SourceArrow = relationTypeVM.ShowTipForSource ? arrowSource : new Arrow { Type = ArrowType.None },
+                TargetArrow = relationTypeVM.ShowTipForTarget ? arrowTarget : new Arrow { Type = ArrowType.None }
             };
         }
 
