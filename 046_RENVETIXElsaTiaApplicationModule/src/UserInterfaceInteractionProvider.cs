@@ -294,7 +294,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor
                         UiService.Notify(RENVETIX.ElsaTia.I18N.UiStrings.Global__Network_Export_Completed.UiString());
                         // The file is opened in its external application only after a successful
                         // write. A failed export shows an error instead and opens nothing.
-                        StartExternalApplication.OpenFileOrUrl(saveFileName, true);
+                        StartExternalApplication.OpenFileOrUrl(filename, true);
                     }                    
                 }
             }, DispatcherPriority.Background);            
