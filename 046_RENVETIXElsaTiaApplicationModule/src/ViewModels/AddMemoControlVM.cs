@@ -277,8 +277,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
         }
         /// <summary>
         /// Rebuilds MemoModels and resets the list view. With no memo predicate the list is rebuilt
-        /// from all project memos minus those already in the network; otherwise the current models
-        /// are narrowed, so filters stack on what is already shown.
+        /// from all project memos minus those already in the network; otherwise the same memos are
+        /// narrowed by the predicate, so each refresh starts from the full set.
         /// </summary>
         private void UpdateMemoListViewModelsWorker()
         {
@@ -300,8 +300,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
                 return ;
             }
 
-            // filter existing models
-            MemoModels = new ObservableCollection<MemosViewModel>(MemoModels.Where(each => each.Filter(predicate)));
+            // filter all models
+            var allMemos = Session.Project.Memos;
+            var networkEntities = NetworkEntities.GetEntities();
+            MemoModels = new ObservableCollection<MemosViewModel>(allMemos
+                .Where(en => !networkEntities.Contains(en))
+                .Select(en => (MemosViewModel)new FolderAwareMemoViewModel(Session, en, _memoFolderCache.GetFolderModel))
+                .Where(each => each.Filter(predicate)));
             // Both branches reset the view because MemoListView caches a composite built over the
             // old MemoModels instance.
             ResetMemoListView();
