@@ -102,8 +102,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 
         public void AddNetworks(IEnumerable<NetworkView> networkView)
         {
-            // Rows built here are immediately rebuilt by the update below, which either re-reads
-            // the project or filters these rows.
+            // Rows built here are immediately rebuilt by the update below, which re-reads the
+            // project and applies any active filter.
             Networks = networkView;
             var networkViewModels = Networks
                 .Select(m => new FolderAwareNetworkViewModel(Session, m, _networkFolderCache.GetFolderModel, false)).ToList();
@@ -121,8 +121,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
             SetEntityAsSelectedNetworkView(model);
             NodeVM?.AddNetworks(SelectedNetworks);
             AddNetworks(GetNetworks());
-            // AddNetworks has already run the update, so this repeats it. A second pass with a
-            // predicate filters rows that were already filtered, which gives the same result.
+            // AddNetworks has already run the update, so this repeats it. A second pass rebuilds
+            // and filters the same rows, which gives the same result.
             UpdateNetworkViewListViewModelsWorker();
         }
 
@@ -202,9 +202,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
             }
             else
             {
-                // With an active filter, only the current rows are narrowed. Rows removed by an
-                // earlier filter come back only after the predicate becomes null again.
-                NetworkModels = new ObservableCollection<NetworkViewModel>(NetworkModels
+                // With an active filter, the list is rebuilt from every project network view not
+                // already in the network, then narrowed by the predicate.
+                var currentEntities = NetworkEntities.GetEntities();
+                NetworkModels = new ObservableCollection<NetworkViewModel>(Session.Project.NetworkViews
+                    .Where(en => !currentEntities.Contains(en))
+                    .Select(en => (NetworkViewModel)new FolderAwareNetworkViewModel(Session, en,
+                                _networkFolderCache.GetFolderModel, false))
                     .Where(each => each.Filter(predicate)));
             }
 
