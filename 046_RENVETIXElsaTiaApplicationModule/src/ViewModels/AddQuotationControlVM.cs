@@ -197,9 +197,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 				return;
 			}
 
-			// With a filter, the current list is only narrowed, so a later looser filter cannot
-			// bring back items removed here.
-			QuotationModels = new ObservableCollection<QuotationViewModel>(QuotationModels.Where(each => each.Filter(quotationFilter)));
+			// With a filter, the list is rebuilt from the set passed to AddQuotations and then
+			// narrowed, so a later looser filter brings back items removed earlier.
+			QuotationModels = new ObservableCollection<QuotationViewModel>(Quotations.Select(q => new QuotationViewModel(Session, q)).Where(each => each.Filter(quotationFilter)));
 			
 
 		}
