@@ -418,9 +418,9 @@ public class CodeVM : NodeVM
 
     internal override void ComputeNodeLayout()
     {
-        // The size arguments are passed as (height, width). Both caps use the defaults, so the
+        // The size arguments are passed as (width, height). Both caps use the defaults, so the
         // node never grows past the default size.
-        CurrentExtent = new Size(EditorVM.DefaultNodeHeight, EditorVM.DefaultNodeWidth);
+        CurrentExtent = new Size(EditorVM.DefaultNodeWidth, EditorVM.DefaultNodeHeight);
 
         var codeLayoutDefinition = new NodeLayoutDefinition();
 
