@@ -166,7 +166,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 
             var currentEntities = GetNetworkViewEntities();
 
-            var entitiesToBeImported = entityCandidates.Where(en => !currentEntities.Contains(en))
+            var entitiesToBeImported = (ignoreFilter ? entityCandidates : FilterEntities(entityCandidates)).Where(en => !currentEntities.Contains(en))
                 .ToArray();
 
             if (entitiesToBeImported.Length == 0) return;
