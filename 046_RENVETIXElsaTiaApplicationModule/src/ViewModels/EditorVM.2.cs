@@ -43,9 +43,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 				return;
 			}
 
-			// Execution stops only when more than one validation error is reported; a single error
-			// does not block the link from being created.
-			if (linkAction.GetValidationErrors().Count() > 1)
+			// Execution stops when any validation error is reported; a single error
+			// blocks the link from being created.
+			if (linkAction.GetValidationErrors().Any())
 			{
 				return;
 			}
