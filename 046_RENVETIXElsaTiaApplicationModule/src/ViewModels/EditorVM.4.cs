@@ -119,8 +119,8 @@ public partial class EditorVM : ViewModel
 
     private void Align_CanExecute(object sender, ObserverCommand.CanExecuteEventArgs e)
     {
-        // Aligning needs at least two selected nodes. Distributing also divides by count minus
-        // one, so this guard keeps that divisor above zero.
+        // Aligning needs at least two selected nodes. Distributing divides by the number of gaps
+        // between the nodes that have a view model.
         e.CanExecute = NodeSelection.Count > 1;
     }
 
@@ -346,7 +346,7 @@ public partial class EditorVM : ViewModel
         // the number of gaps. For example, nodes at x=0 (w=10), x=50 (w=10) and x=100 (w=20) span
         // 0..120 with widths totalling 40, so each gap is (120-40)/2 = 40. The first and last
         // nodes keep their outer edges.
-        var baseDistance = ((xMax.GetValueOrDefault() - xMin.GetValueOrDefault()) - maxWidth) / (nodes.Count - 1);
+        var baseDistance = ((xMax.GetValueOrDefault() - xMin.GetValueOrDefault()) - maxWidth) / (nds.Count - 1);
         var x = xMin.GetValueOrDefault();
 
         // Nodes are placed left to right in their current order, so the distribution never swaps
@@ -550,7 +550,7 @@ public partial class EditorVM : ViewModel
 
         // This is the equal vertical gap: the free height in the span divided by the number of
         // gaps. The top and bottom nodes keep their outer edges.
-        var baseDistance = ((yMax.GetValueOrDefault() - yMin.GetValueOrDefault()) - maxHeight) / (nodes.Count - 1);
+        var baseDistance = ((yMax.GetValueOrDefault() - yMin.GetValueOrDefault()) - maxHeight) / (nds.Count - 1);
         var y = yMin.GetValueOrDefault();
 
         // Nodes are stacked top to bottom in their current order, so none swap places.
