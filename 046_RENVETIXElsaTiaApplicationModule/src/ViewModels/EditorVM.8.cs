@@ -141,6 +141,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
             foreach (NetworkViewNode networkViewNode in newNetworkViewNodes.OrderBy(nvn => nvn.Order))
             {
                 NodeVM nodeVM = CreateNodeViewModel(networkViewNode);
+                if (nodeVM == null)
+                {
+                    continue;
+                }
+
                 ConfigureViewModel(nodeVM);
                 newNodeViewModels.Add(nodeVM);
             }
