@@ -193,7 +193,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
                 : CurrentStylePolicy.GetLinkLabelStye(OpacityLevel.High, relationViewModel,
                     StyleRepository.Foreground, StyleRepository.Background);
             var labelParameter = this.StyleRepository.LabelModelParameter;
-            string labelText = relationViewModel.LabelText;
+            string labelText = IsLinkLabelVisible ? relationViewModel.LabelText : string.Empty;
             this.Graph.AddLabel(edge, labelText, labelParameter, labelStyle, null, relationViewModel);
         }
 
@@ -477,7 +477,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
                 // its current width and height.
                 if (Guid.TryParse(position.Key, out Guid entityID))
                 {
-                    var node = this.Graph.Nodes.FirstOrDefault(n => n.GetEntity().Id == entityID);
+                    var node = this.Graph.Nodes.FirstOrDefault(n => n.GetEntity()?.Id == entityID);
                     if (node != null && node.Tag != null && node.Tag is NodeVM)
                     {
                         this.Graph.SetNodeLayout(node, new RectD(position.Value.X, position.Value.Y, node.Layout.Width, node.Layout.Height));
