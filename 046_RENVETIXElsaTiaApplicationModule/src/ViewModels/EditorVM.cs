@@ -195,8 +195,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 				subject => subject.Selection
 			);
 
-			// Enabled for zero or one selected node, but the execute handler reads the first
-			// selected node, so with an empty selection it dereferences null.
+			// Enabled for zero or one selected node; with an empty selection the execute handler
+			// edits the network view's comment.
 			EditEntityCommentCommand = NodeSelection.CreateCollectionObserverCommand(
 				(sender, e) => { e.CanExecute = NodeSelection.Count < 2; },
 				EditEntityCommentCommand_Execute);
@@ -395,7 +395,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 
 		private void EditEntityCommentCommand_Execute(object sender, ExecuteEventArgs e)
 		{
-			EditEntityComment(NodeSelection.FirstOrDefault().GetEntity());
+			var node = NodeSelection.FirstOrDefault();
+			if (node == null)
+			{
+				EditEntityComment(NetworkView);
+				return;
+			}
+			EditEntityComment(node.GetEntity());
 		}
 
 		private void MoveToFrontCommand_Execute(object sender, ExecuteEventArgs e)
