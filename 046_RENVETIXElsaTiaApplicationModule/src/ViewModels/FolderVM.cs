@@ -437,11 +437,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 
         /// <summary>
         /// Computes the layout from the default size and clamps the result to the default width and
-        /// height. The Size is built as (height, width), in that order.
+        /// height. The Size is built as (width, height), in that order.
         /// </summary>
         internal override void ComputeNodeLayout()
         {
-            CurrentExtent = new Size(EditorVM.DefaultNodeHeight, EditorVM.DefaultNodeWidth);
+            CurrentExtent = new Size(EditorVM.DefaultNodeWidth, EditorVM.DefaultNodeHeight);
             var layoutDefinition = new NodeLayoutDefinition();
 
 
