@@ -36,9 +36,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
       NetworkView = networkView;
       NetworkView.PropertyChanged += NetworkView_PropertyChanged;
       NetworkView.Nodes.CollectionChanged += Nodes_CollectionChanged;
-      // NetworkViewNodes is still unset when this runs, so Count() is called on its default value,
-      // null.
-      Title = string.Format(UiStrings.NodeListViewModel__A_wonderful_list_of_〳0〵_nodes〳Exclamation〵, NetworkViewNodes.Count());
+      // NetworkViewNodes is still unset when this runs, so the count is taken from the view's own
+      // nodes.
+      Title = string.Format(UiStrings.NodeListViewModel__A_wonderful_list_of_〳0〵_nodes〳Exclamation〵, NetworkView.Nodes.Count());
     }
 
     #endregion
