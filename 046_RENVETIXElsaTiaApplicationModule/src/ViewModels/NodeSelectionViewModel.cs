@@ -68,8 +68,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 		{
 			NodeViewModels.Add(nodeViewModel);
 
-			if (NodeViewModels.Count == 1)
-				IsSingleSelection = true;
+			IsSingleSelection = NodeViewModels.Count == 1;
 
 			IsEmpty = false;
 			CheckGrouping();
@@ -79,8 +78,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 		{
 			NodeViewModels.Remove(nodeViewModel);
 
-			if (NodeViewModels.Count == 1)
-				IsSingleSelection = true;
+			IsSingleSelection = NodeViewModels.Count == 1;
 			if (NodeViewModels.Count == 0)
 				IsEmpty = true;
 
