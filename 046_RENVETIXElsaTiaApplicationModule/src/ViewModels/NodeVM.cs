@@ -60,10 +60,10 @@ public abstract class NodeVM : ViewModel
         IsPreviewVisible = networkViewNode.ShowPreview;
         HasComments = Entity.HasComments;
         HasPreview = false;
-        // The || stops at the first true. If the extent had to be clamped, UpdatePosition is
-        // skipped here, and the clamped node is stored as moved.
+        // The | evaluates both updates. If the extent had to be clamped or the position moved,
+        // the node is stored as moved.
         if (UpdateExtent()
-            || UpdatePosition())
+            | UpdatePosition())
         {
             ParentViewModel.StoreMovedNodes(this);
         }
@@ -771,18 +771,17 @@ public abstract class NodeVM : ViewModel
 
     private bool UpdateExtent()
     {
-        // A difference under one unit counts as unchanged, so rounding noise between the model and
-        // the view never triggers a relayout. This check runs before the null check, so it reads
-        // NetworkViewNode.Extent first.
-        if (Math.Abs(Extent.Width - NetworkViewNode.Extent.Width) < 1.0 &&
-            Math.Abs(Extent.Height - NetworkViewNode.Extent.Height) < 1.0)
-        {
-            return false;
-        }
-
         if (NetworkViewNode.Extent == null)
         {
             HasUserExtent = false;
+            return false;
+        }
+
+        // A difference under one unit counts as unchanged, so rounding noise between the model and
+        // the view never triggers a relayout. This check runs after the null check.
+        if (Math.Abs(Extent.Width - NetworkViewNode.Extent.Width) < 1.0 &&
+            Math.Abs(Extent.Height - NetworkViewNode.Extent.Height) < 1.0)
+        {
             return false;
         }
 
@@ -1631,10 +1630,9 @@ public abstract class NodeVM : ViewModel
 
     internal virtual void ComputeNodeLayout()
     {
-        // Width and height go in swapped order here; CurrentExtent.Width feeds the title, comment
-        // and preview measurements below, so those are taken against the default height rather
-        // than the default width.
-        CurrentExtent = new Size(EditorVM.DefaultNodeHeight, EditorVM.DefaultNodeWidth);
+        // CurrentExtent.Width feeds the title, comment and preview measurements below, so those
+        // are taken against the default width.
+        CurrentExtent = new Size(EditorVM.DefaultNodeWidth, EditorVM.DefaultNodeHeight);
         NodeLayoutDefinition ld = new();
 
         ComputeTitleExtent(ld);
