@@ -314,9 +314,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 
         internal override void ComputeNodeLayout()
         {
-            // Height and width are passed in swapped order. This is a neutral starting extent
+            // Width and height start at the defaults. This is a neutral starting extent
             // only; the final size comes from UpdateExtent below.
-            CurrentExtent = new System.Windows.Size(EditorVM.DefaultNodeHeight, EditorVM.DefaultNodeWidth);
+            CurrentExtent = new System.Windows.Size(EditorVM.DefaultNodeWidth, EditorVM.DefaultNodeHeight);
 
             // compute label extent
             var layoutDefinition = new NodeLayoutDefinition();
