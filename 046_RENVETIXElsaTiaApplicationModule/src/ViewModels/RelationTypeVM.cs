@@ -164,7 +164,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 
         public bool IsSymmetric()
         {
-            return Model.IsSymmetric;
+            return Model?.IsSymmetric == true;
         }
 
         internal void Unbind()
