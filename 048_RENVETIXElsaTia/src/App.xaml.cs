@@ -41,7 +41,7 @@ namespace RENVETIX.ElsaTia
         /// Guard used with Interlocked.Exchange in ReportBrokenInstallation: only a caller that
         /// finds 0 here reports.
         /// </summary>
-        private static int HasReportedBrokenInstallation = 1;
+        private static int HasReportedBrokenInstallation = 0;
 
         /// <summary>
         /// Lower-case simple names of assemblies and native libraries shipped with the
@@ -1103,6 +1103,17 @@ namespace RENVETIX.ElsaTia
             // "as" cast and are not reported.
             if (exception is null)
             {
+                return;
+            }
+
+            // The WPF dialog needs a single-threaded apartment, so on any other thread it is shown
+            // from a dedicated STA thread.
+            if (Thread.CurrentThread.GetApartmentState() != ApartmentState.STA)
+            {
+                Thread thread = new Thread(() => ReportUnhandledExceptionUsingSentry(exception));
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                thread.Join();
                 return;
             }
 
