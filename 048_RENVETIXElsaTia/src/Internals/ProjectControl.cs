@@ -178,7 +178,10 @@ namespace RENVETIX.ElsaTia.Internals
 
 			RibbonBackstage.IsOpenChanged += RibbonBackstageIsOpenChanged;
 
-			MainWindow.ShowGrayTitle = false;
+			if (MainWindow != null)
+			{
+				MainWindow.ShowGrayTitle = false;
+			}
 
 			// MergeRibbons returns early while MainWindow or Ribbon is null. It is therefore also
 			// called from OnInitialized and OnMainWindowChanged, so that whichever of these
