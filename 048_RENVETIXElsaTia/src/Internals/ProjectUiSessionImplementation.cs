@@ -281,6 +281,7 @@ namespace RENVETIX.ElsaTia.Internals
                 
                 // Reuses the same parameters and client, so the same frame is pushed again for the
                 // save.
+                client.DispatcherFrame.Continue = true;
                 WorkUnit.ExecuteWorkTransactionless(execParams, (wu) => action.Execute(wu) ? WorkUnit.WorkOutcome.Success : WorkUnit.WorkOutcome.Canceled);
 
                 
