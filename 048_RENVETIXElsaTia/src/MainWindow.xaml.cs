@@ -171,6 +171,7 @@ internal partial class MainWindow : UI.Framework.Windows.IWindowWithRibbon, IHel
             case WindowMessage.WM_MOUSEHWHEEL:
                 var tilt = wParam.SignedHIWORD();
                 OnMouseTilt(tilt);
+                handled = true;
                 // Returning 1 reports the tilt as handled. Other wheel messages and the clipboard
                 // update fall through to the normal processing.
                 return new IntPtr(1);
