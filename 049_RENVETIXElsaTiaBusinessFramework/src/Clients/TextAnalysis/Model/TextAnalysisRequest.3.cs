@@ -266,7 +266,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Mod
           // that tag at 10.
           documentContents_.WriteTo(ref output, _repeated_documentContents_codec);
           if (CloudAnnotationNlp != false) {
-            output.WriteRawTag(EstimateIntentionalCodingFieldNumber);
+            output.WriteRawTag(16);
             output.WriteBool(CloudAnnotationNlp);
           }
           if (_unknownFields != null) {
@@ -483,7 +483,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Mod
           textContentsSetA_.WriteTo(ref output, _repeated_textContentsSetA_codec);
           textContentsSetB_.WriteTo(ref output, _repeated_textContentsSetB_codec);
           if (CloudAnnotationNlp != false) {
-            output.WriteRawTag(AskChatbotFieldNumber);
+            output.WriteRawTag(24);
             output.WriteBool(CloudAnnotationNlp);
           }
           if (_unknownFields != null) {
@@ -592,7 +592,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Mod
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
         public static pbr::MessageDescriptor Descriptor {
-          get { return global::RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model.TextAnalysisRequest.Descriptor.NestedTypes[DistinctiveWordsFieldNumber]; }
+          get { return global::RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model.TextAnalysisRequest.Descriptor.NestedTypes[10]; }
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -761,7 +761,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Mod
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
         public static pbr::MessageDescriptor Descriptor {
-          get { return global::RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model.TextAnalysisRequest.Descriptor.NestedTypes[GetInternalsFieldNumber]; }
+          get { return global::RENVETIX.ElsaTia.BusinessFramework.CoreServer.Clients.TextAnalysis.Model.TextAnalysisRequest.Descriptor.NestedTypes[11]; }
         }
 
         /// <summary>Field number for the "document_contents" field.</summary>
