@@ -136,7 +136,7 @@ public abstract class AsyncActionProcessor : IAsyncActionProcessor
 
             object[] parameters = new object[] { actionRequest };
 
-            if (progress != null)
+            if (progress != null && method.GetParameters().Length == 2)
             {
                 parameters = new object[] { actionRequest, progress };
             }
@@ -220,6 +220,7 @@ public abstract class AsyncActionProcessor : IAsyncActionProcessor
         AsyncActionContext actionContext = new (actionIdentifier: actionIdentifier, attachLogToResponse: attachLogToResponse, ownerId: actionRequest.AuthorizedBackend()?.DisplayId);
 
         AsyncActionContexts.TryAdd(key: actionContext.Identifier, value: actionContext);
+        using CancellationTokenRegistration cancellationRegistration = cancellationToken.Register(() => actionContext.Cancel());
 
         ActionReply result = new ()
         {
