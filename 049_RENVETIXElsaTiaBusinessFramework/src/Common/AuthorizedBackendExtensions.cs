@@ -13,18 +13,27 @@ public static class AuthorizedBackendExtensions
     private static readonly Logger Log = LogManager.GetCurrentClassLogger();
     
     /// <summary>
-    /// Builds a request with a new GUID id, authorizes it, applies the caller's configuration, then
-    /// processes it.
+    /// Builds a request with a new GUID id and a default CloudContext, applies the caller's
+    /// configuration, authorizes it, then processes it.
     /// </summary>
     public static async Task<ActionReply> ProcessActionRequestAsync(this IAuthorizedBackend authorizedBackend, Action<ActionRequest> configureActionRequest, ActionRequest.Types.CloudContext.Types.Region region, Progress<IMultiLevelProgress>? progress = null, CancellationToken cancellationToken = default)
     {
-        ActionRequest actionRequest = new() { RequestId = Guid.NewGuid().ToString() };
+        ActionRequest actionRequest = new()
+        {
+            RequestId = Guid.NewGuid().ToString(),
+            CloudContext = new ActionRequest.Types.CloudContext
+            {
+                Region = region,
+                CacheMode = ActionRequest.Types.CloudContext.Types.CacheMode.Default,
+                AttachLogToResponse = true,
+            },
+        };
+
+        // Runs before authorization on a default CloudContext, so the caller's stage and context
+        // are used and the tokens are attached to the final context.
+        configureActionRequest(actionRequest);
 
         await authorizedBackend.AttachAuthorizationAsync(actionRequest, region, cancellationToken);
-
-        // Runs after authorization, so the tokens and any default CloudContext are already in
-        // place.
-        configureActionRequest(actionRequest);
 
         ActionReply actionReply = await actionRequest.ProcessAsync(progress, cancellationToken);
         return actionReply;
