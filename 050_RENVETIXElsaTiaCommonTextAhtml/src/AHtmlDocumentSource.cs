@@ -18,7 +18,7 @@ public class AhtmlDocumentSource : ISource
         // The file path becomes an absolute URI so relative references such as images can be
         // resolved against the document's location.
         return FromStream(st,
-            new Url(new System.Uri(path).AbsoluteUri),
+            new Url(new System.Uri(Path.GetFullPath(path)).AbsoluteUri),
             parameters);
     }
 
