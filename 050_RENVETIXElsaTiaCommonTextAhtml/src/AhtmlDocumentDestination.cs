@@ -485,6 +485,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml
 			Document = null!;
 			LastElementId = 0;
 			StyleRules.Clear();
+			EmbeddedCharacterStyles.Clear();
 		}
 
 		private IElement CreateChildElement(string name, int currentRunId = -1, int textOffset = 0)
