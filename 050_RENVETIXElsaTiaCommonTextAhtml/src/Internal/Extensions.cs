@@ -489,7 +489,10 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 				{
 					var value = identifier.Value;
 					if (!string.IsNullOrWhiteSpace(value))
+					{
 						list.Add(value.Trim());
+						testForGenericFonts = true;
+					}
 				}
 				else if (fontFamily is AngleSharp.Css.Values.CssStringValue str)
 				{
@@ -497,7 +500,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 					if (!string.IsNullOrWhiteSpace(value))
 					{
 						list.Add(value.Trim());
-						// A quoted name is a real family name, so the last entry is then never
+						// A quoted name is a real family name, so a quoted last entry is never
 						// taken as a generic keyword. Quoted "serif" stays a family name.
 						testForGenericFonts = false;
 					}
@@ -558,7 +561,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 		
 		/// <summary>
 		/// Resolves a CSS font-size to a clamped FontSize, or null when it is unset or unsupported.
-		/// Keywords and rem/percent are measured from the document default size; em, ex, smaller
+		/// Keywords and rem are measured from the document default size; percent, em, ex, smaller
 		/// and larger are measured from the parent size.
 		/// </summary>
 		private static FontSize? GetFontSize(this Element self, FontSize parentSize, FontSize defaultSize)
@@ -592,7 +595,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 			// Suffix order matters: "rem" and "rex" end in "em" and "ex", so they must be tested
 			// before the parent-relative em and ex checks.
 			if (value.EndsWith(UnitNames.Percent, StringComparison.OrdinalIgnoreCase))
-				return defaultSize.ToPercentSize(value);
+				return parentSize.ToPercentSize(value);
 			if (value.EndsWith(UnitNames.Rem, StringComparison.OrdinalIgnoreCase))
 				return defaultSize.ToRelativeSize(value, UnitNames.Rem.Length);
 			if (value.EndsWith("rex", StringComparison.OrdinalIgnoreCase)) // Support rex, but don't populate it. CSS3 has been abandoned...
