@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using AngleSharp.Dom;
@@ -212,7 +213,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
       /// Children are cast to IHtmlElement by the iterator, so a custom provider must return only
       /// HTML elements.
       /// </summary>
-      public IEnumerable<IElement> GetChildren(NodeReference reference) => reference.Element.Children;
+      public IEnumerable<IElement> GetChildren(NodeReference reference) => reference.Element.Children.OfType<IHtmlElement>();
     }
   }
 }
