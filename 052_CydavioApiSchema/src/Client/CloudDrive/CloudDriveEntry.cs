@@ -97,8 +97,8 @@ public struct CloudDriveEntry
                 EntryId = EntryId.ToString(),
                 ParentId = ParentId.ToString(),
                 Name = Name ?? string.Empty,
-                CreatedAt = Google.Protobuf.WellKnownTypes.Timestamp.FromDateTime(CreatedAt),
-                UpdatedAt = Google.Protobuf.WellKnownTypes.Timestamp.FromDateTime(UpdatedAt),
+                CreatedAt = Google.Protobuf.WellKnownTypes.Timestamp.FromDateTime(CreatedAt.ToUniversalTime()),
+                UpdatedAt = Google.Protobuf.WellKnownTypes.Timestamp.FromDateTime(UpdatedAt.ToUniversalTime()),
             };
 
             // File and Directory are copied only when set; an entry may carry either, both or
