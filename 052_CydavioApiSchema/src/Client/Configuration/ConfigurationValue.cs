@@ -106,23 +106,23 @@ public struct ConfigurationValue(
     }
     
     /// <summary>
-    /// String fields are copied as the generated properties return them; AllowedValues is wrapped
+    /// String fields are copied only when present in the message and are null otherwise; AllowedValues is wrapped
     /// in a lazy Select over the repeated field, so it reads that field each time it is enumerated.
     /// </summary>
     public static ConfigurationValue FromProtobuf(Api.Schema.Actions.ConfigurationValue configurationValue)
     {
         return new ConfigurationValue(
-            generalUserInterfaceLocale: configurationValue.GeneralUserInterfaceLocale, 
-            aiOpenaiApiToken: configurationValue.AiOpenaiApiToken,
-            aiAnthropicApiToken: configurationValue.AiAnthropicApiToken, 
-            aiAoaiChatCompletionEndpoint: configurationValue.AiAoaiChatCompletionEndpoint,
-            aiAoaiChatCompletionApiKey: configurationValue.AiAoaiChatCompletionApiKey, 
-            aiAoaiBudgetChatCompletionEndpoint: configurationValue.AiAoaiBudgetChatCompletionEndpoint,
-            aiAoaiBudgetChatCompletionApiKey: configurationValue.AiAoaiBudgetChatCompletionApiKey, 
-            aiAoaiEmbeddingsEndpoint: configurationValue.AiAoaiEmbeddingsEndpoint,
-            aiAoaiEmbeddingsApiKey: configurationValue.AiAoaiEmbeddingsApiKey, 
-            aiGeneralModelProvider: configurationValue.AiGeneralModelProvider, 
-            aiGeneralDisabled: configurationValue.AiGeneralDisabled,
+            generalUserInterfaceLocale: configurationValue.HasGeneralUserInterfaceLocale ? configurationValue.GeneralUserInterfaceLocale : null,
+            aiOpenaiApiToken: configurationValue.HasAiOpenaiApiToken ? configurationValue.AiOpenaiApiToken : null,
+            aiAnthropicApiToken: configurationValue.HasAiAnthropicApiToken ? configurationValue.AiAnthropicApiToken : null,
+            aiAoaiChatCompletionEndpoint: configurationValue.HasAiAoaiChatCompletionEndpoint ? configurationValue.AiAoaiChatCompletionEndpoint : null,
+            aiAoaiChatCompletionApiKey: configurationValue.HasAiAoaiChatCompletionApiKey ? configurationValue.AiAoaiChatCompletionApiKey : null,
+            aiAoaiBudgetChatCompletionEndpoint: configurationValue.HasAiAoaiBudgetChatCompletionEndpoint ? configurationValue.AiAoaiBudgetChatCompletionEndpoint : null,
+            aiAoaiBudgetChatCompletionApiKey: configurationValue.HasAiAoaiBudgetChatCompletionApiKey ? configurationValue.AiAoaiBudgetChatCompletionApiKey : null,
+            aiAoaiEmbeddingsEndpoint: configurationValue.HasAiAoaiEmbeddingsEndpoint ? configurationValue.AiAoaiEmbeddingsEndpoint : null,
+            aiAoaiEmbeddingsApiKey: configurationValue.HasAiAoaiEmbeddingsApiKey ? configurationValue.AiAoaiEmbeddingsApiKey : null,
+            aiGeneralModelProvider: configurationValue.HasAiGeneralModelProvider ? configurationValue.AiGeneralModelProvider : null,
+            aiGeneralDisabled: configurationValue.HasAiGeneralDisabled ? configurationValue.AiGeneralDisabled : null,
             scope: (Scope)configurationValue.Scope,
             disabled: configurationValue.Disabled,
             allowedValues: configurationValue.AllowedValues.Select(item => item));
