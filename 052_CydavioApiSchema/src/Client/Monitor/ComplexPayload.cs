@@ -104,7 +104,7 @@ namespace Cydavio.Api.Schema.Client.Monitor
                 SomeFloats = { SomeFloats ?? new List<float>() },
                 OneDouble = OneDouble,
                 SomeDoubles = { SomeDoubles ?? new List<double>() },
-                OneTimestamp = Timestamp.FromDateTime(OneTimestamp),
+                OneTimestamp = Timestamp.FromDateTime(OneTimestamp.Kind == DateTimeKind.Unspecified ? DateTime.SpecifyKind(OneTimestamp, DateTimeKind.Utc) : OneTimestamp),
                 SomeTimestamps = { (SomeTimestamps ?? new List<DateTime>()).Select(Timestamp.FromDateTime) },
                 OneInt32 = OneInt32,
                 SomeInts32 = { SomeInts32 ?? new List<int>() },
