@@ -79,7 +79,7 @@ namespace Cydavio.Api.Schema.Client.Monitor
                     {
                         FieldStrings = { FieldStrings ?? new List<string>() },
                         FieldIds = { (FieldIds ?? new List<Guid>()).Select((guid) => guid.ToString()) },
-                        FieldTimestamps = { (FieldTimestamps ?? new List<DateTime>()).Select(Timestamp.FromDateTime) },
+                        FieldTimestamps = { (FieldTimestamps ?? new List<DateTime>()).Select((dateTime) => Timestamp.FromDateTime(dateTime.ToUniversalTime())) },
                         FieldInts32 = { FieldInts32 ?? new List<int>() },
                         FieldSignedInts32 = { FieldSignedInts32 ?? new List<int>() },
                         FieldUnsignedInts32 = { FieldUnsignedInts32 ?? new List<uint>() },
