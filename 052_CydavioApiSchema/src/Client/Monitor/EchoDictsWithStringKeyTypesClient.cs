@@ -78,7 +78,7 @@ public readonly struct EchoDictsWithStringKeyTypesClientInput
                 {
                     FieldDictStringString = { FieldDictStringString ?? new Dictionary<string, string>() },
                     FieldDictStringId = { (FieldDictStringId ?? new Dictionary<string, Guid>()).ToDictionary(kvp => kvp.Key, kvp => kvp.Value.ToString()) },
-                    FieldDictStringTimestamp = { (FieldDictStringTimestamp ?? new Dictionary<string, DateTime>()).ToDictionary(kvp => kvp.Key, kvp => Timestamp.FromDateTime(kvp.Value)) },
+                    FieldDictStringTimestamp = { (FieldDictStringTimestamp ?? new Dictionary<string, DateTime>()).ToDictionary(kvp => kvp.Key, kvp => Timestamp.FromDateTime(kvp.Value.ToUniversalTime())) },
                     FieldDictStringInt32 = { FieldDictStringInt32 ?? new Dictionary<string, int>() },
                     FieldDictStringSignedInt32 = { FieldDictStringSignedInt32 ?? new Dictionary<string, int>() },
                     FieldDictStringUnsignedInt32 = { FieldDictStringUnsignedInt32 ?? new Dictionary<string, uint>() },
