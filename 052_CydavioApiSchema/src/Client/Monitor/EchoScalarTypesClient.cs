@@ -84,7 +84,7 @@ public readonly struct EchoScalarTypesClientOutput
         return new EchoScalarTypesClientOutput(
             serviceReply.FieldString,
             GuidConverter.ParseOrEmpty(serviceReply.FieldId),
-            serviceReply.FieldTimestamp.ToDateTime(),
+            serviceReply.FieldTimestamp?.ToDateTime() ?? default(System.DateTime),
             serviceReply.FieldInt32,
             serviceReply.FieldSignedint32,
             serviceReply.FieldUnsignedint32,
