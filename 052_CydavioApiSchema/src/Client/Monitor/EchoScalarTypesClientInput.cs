@@ -72,7 +72,7 @@ public readonly struct EchoScalarTypesClientInput
                 {
                     FieldString = FieldString ?? string.Empty,
                     FieldId = FieldId.ToString(),
-                    FieldTimestamp = Timestamp.FromDateTime(FieldTimestamp),
+                    FieldTimestamp = Timestamp.FromDateTime(FieldTimestamp.ToUniversalTime()),
                     FieldInt32 = FieldInt32,
                     FieldSignedint32 = FieldSignedint32,
                     FieldUnsignedint32 = FieldUnsignedint32,
