@@ -45,11 +45,11 @@ internal readonly record struct FindUserByHashClientOutput
     }
 
     /// <summary>
-    /// Reads Success without a null check, so callers must only pass replies that have no Failure.
+    /// Returns null when the reply has no Success or no lookup result.
     /// </summary>
     public static FindUserByHashClientOutput? FromServiceReply(ActionReply actionReply)
     {
-        var source = actionReply.Success.Services.TokenReply.FindUserByHash;
+        var source = actionReply.Success?.Services?.TokenReply?.FindUserByHash;
         // Returns null when the reply carries no lookup result, and ExecuteAsync then skips the
         // success callback.
         if (source is null) return null;
