@@ -212,6 +212,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.PdfControls
 			var viewer = (PdfDocumentControl) d;
 			var oldViewport = (Common.Geometry.Rect) e.OldValue;
 			var newViewport = (Common.Geometry.Rect) e.NewValue;
+			viewer.OnViewportChanged(oldViewport, newViewport);
 		}
 		#endregion
 
@@ -235,15 +236,12 @@ namespace RENVETIX.ElsaTia.BusinessFramework.PdfControls
 				if (!Viewport.IsEmpty)
 				{
 					// If a viewport is set but no visible element lies at its top-left corner, the
-					// method returns before any page is resized, leaving the layout at the
-					// previous zoom.
+					// lookup is skipped and the pages are still resized below.
 					var element = GetVisibleReferenceElementAt(Viewport.Location);
-					if (element == null)
+					if (element != null)
 					{
-						return;
+						CanvasToPage(Viewport.Location, element.PageNumber, 1);
 					}
-
-					CanvasToPage(Viewport.Location, element.PageNumber, 1);
 				}
 
 				double top = 0;
@@ -446,6 +444,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.PdfControls
 				return;
 			}
 			PDFCanvas.Children.Clear();
+			DisableElements();
 			Elements.Clear();
 			VisibleElements.Clear();
 			// Document is non-null here because of the early return, so the close always runs.
@@ -497,8 +496,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.PdfControls
 				if (firstElement != null)
 				{
 					// With no viewport yet, the first page's size becomes the viewport; its change
-					// handler does not call EnableElementsInViewport, so no element is enabled
-					// here.
+					// handler calls EnableElementsInViewport, which enables the visible elements.
 					Viewport = new Rect(0, 0, firstElement.Width, firstElement.Height);
 				}
 			}
