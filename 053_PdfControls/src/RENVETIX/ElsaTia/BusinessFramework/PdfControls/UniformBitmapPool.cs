@@ -61,8 +61,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.PdfControls;
 		public void PutBitmap(BitmapSource bitmap)
 		{
 			// Ignores a bitmap that is already pooled, so the same bitmap can never be handed out
-			// twice.
-			if (this.Pool.Contains(bitmap))
+			// twice, and a bitmap made for another DPI.
+			if (this.Pool.Contains(bitmap) || bitmap.DpiX != this.DpiX || bitmap.DpiY != this.DpiY)
 			{
 				return;
 			}
