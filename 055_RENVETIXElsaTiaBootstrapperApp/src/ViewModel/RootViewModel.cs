@@ -486,6 +486,11 @@ namespace RENVETIX.ElsaTia.BootstrapperApp.ViewModel
                else
                {
                    this.InstallState = InstallationState.Failed;
+                   if (Display.Full != WixBA.Model.Command.Display)
+                   {
+                       this.UserInterface.Close();
+                       this.Application.Engine.Quit(status);
+                   }
                }
            }
            else
@@ -527,6 +532,19 @@ namespace RENVETIX.ElsaTia.BootstrapperApp.ViewModel
 
         private void ApplicationUninstall_PlanComplete(object sender, PlanCompleteEventArgs e)
         {
+            this.Application.PlanComplete -= this.ApplicationUninstall_PlanComplete;
+            if (!Hresult.Succeeded(e.Status))
+            {
+                WixBA.Model.Result = e.Status;
+                this.InstallState = InstallationState.Failed;
+                this.UninstallFailedViewModel.HasFailed = true;
+                this.CurrentStepViewModel = UninstallFailedViewModel;
+                if (Display.Full != WixBA.Model.Command.Display)
+                {
+                    this.Application.Engine.Quit(e.Status);
+                }
+                return;
+            }
             this.CurrentStepViewModel = UninstallProgressStepViewModel;
             this.Application.Engine.Apply(this.ViewWindowHandle);
         }
