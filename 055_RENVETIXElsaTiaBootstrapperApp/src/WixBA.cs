@@ -44,6 +44,7 @@ namespace RENVETIX.ElsaTia.BootstrapperApp
 
                     this.Engine.Quit(0);
                 });
+                return;
                 
             }
 
