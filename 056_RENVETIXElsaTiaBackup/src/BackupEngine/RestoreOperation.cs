@@ -367,27 +367,35 @@ namespace RENVETIX.ElsaTia.Backup.BackupEngine
 
         FileInfo file = new FileInfo(GetLibraryFilePath(projectEntry.ZipDBEntryPath));
 
-        //Delete old Libraries
-        foreach (var fileInfo in file.Directory.GetFiles())
+        try
         {
-          // Deletes every file with an underscore in its name except earlier "_B_" database
-          // copies. Those copies accumulate and are never removed here.
-          if (fileInfo.Name.Contains('_') && !fileInfo.Name.ToLower().Contains("_b_".NlsNeutral()))
+          //Delete old Libraries
+          foreach (var fileInfo in file.Directory.GetFiles())
           {
-            fileInfo.Delete();
+            // Deletes every file with an underscore in its name except earlier "_B_" database
+            // copies. Those copies accumulate and are never removed here.
+            if (fileInfo.Name.Contains('_') && !fileInfo.Name.ToLower().Contains("_b_".NlsNeutral()))
+            {
+              fileInfo.Delete();
+            }
+          }
+
+          //Backup Database if Exists
+          if (file.Exists)
+          {
+            // The current database is kept beside the restored one, for example
+            // "abc_B_20240131153000.sqlite". Moving it away frees the name so the extraction below
+            // is not skipped.
+            string fileName = $"{projectEntry.Id}_B_{DateTime.Now.ToString("yyyyMMddHHmmss".NlsNeutral())}.sqlite".NlsNeutral();
+            fileName = Path.Combine(file.Directory.FullName, fileName);
+
+            file.MoveTo(fileName);
           }
         }
-
-        //Backup Database if Exists
-        if (file.Exists)
+        catch (Exception e)
         {
-          // The current database is kept beside the restored one, for example
-          // "abc_B_20240131153000.sqlite". Moving it away frees the name so the extraction below
-          // is not skipped.
-          string fileName = $"{projectEntry.Id}_B_{DateTime.Now.ToString("yyyyMMddHHmmss".NlsNeutral())}.sqlite".NlsNeutral();
-          fileName = Path.Combine(file.Directory.FullName, fileName);
-
-          file.MoveTo(fileName);
+          Log.Warn(e, $"Failed to prepare project folder: {projectEntry.Name}");
+          return Failed($"Failed to prepare project folder: {projectEntry.Name}".NlsNeutral());
         }
 
         foreach (var zipEntry in projectEntry.Entries)
