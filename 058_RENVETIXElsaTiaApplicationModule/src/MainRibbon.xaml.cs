@@ -139,11 +139,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.SurveyImport
                         }
                         catch (Exception pipelineException)
                         {
-                            // Only IOException is handled here; any other exception leaves the
-                            // switch and execution falls through to the cancel check below.
+                            // IOException and any other exception are reported here and end the
+                            // import as failed, unless the work was cancelled.
                             switch (pipelineException)
                             {
                                 case IOException _:
+                                case Exception _ when !workUnit.AsyncClient.IsCanceled:
                                     ImportSurvey_Error(null, pipelineException);
                                     imported = false;
                                     surveyImportOutcome = "failed";
