@@ -74,7 +74,7 @@ public class SurveyDialogRowItem : DependencyObject, INotifyPropertyChanged
 
    private void CurrentColumnTypeChanged(SurveyDialogRowItem item)
    {
-      ParentViewModel.RowTypeChanged(item);
+      ParentViewModel?.RowTypeChanged(item);
 
       // Index 0 is Undefined. Every other role, including Ignored, counts as a defined role.
       if (item.CurrentColumnTypeIndex == 0)
