@@ -128,13 +128,13 @@ public class GraphicMediaContentExtractionService : MediaContentExtractionServic
         var maxZoomedResolution = 10000.0;
         var scaleX = targetRect.Value.Width / croppedBitmap.Width;
         var scaleY = targetRect.Value.Height / croppedBitmap.Height;
-        // Example: target 5000 wide and crop 1000 gives scale 5, and 5000×5 = 25000 exceeds the
-        // limit, so scale becomes 10000/5000 = 2.
-        if (targetRect.Value.Width * scaleX > maxZoomedResolution ||
-            targetRect.Value.Height * scaleY > maxZoomedResolution)
+        // Example: target 5000 wide and crop 1000 gives scale 5, and the 5000 output stays within
+        // the limit; a target 20000 wide would have its scale reduced to 10000/1000 = 10.
+        if (croppedBitmap.Width * scaleX > maxZoomedResolution ||
+            croppedBitmap.Height * scaleY > maxZoomedResolution)
         {
-            scaleX = maxZoomedResolution / targetRect.Value.Width;
-            scaleY = maxZoomedResolution / targetRect.Value.Height;
+            scaleX = Math.Min(scaleX, maxZoomedResolution / croppedBitmap.Width);
+            scaleY = Math.Min(scaleY, maxZoomedResolution / croppedBitmap.Height);
         }
 
         var resizedBitmap = new TransformedBitmap(croppedBitmap, new ScaleTransform(scaleX, scaleY));
