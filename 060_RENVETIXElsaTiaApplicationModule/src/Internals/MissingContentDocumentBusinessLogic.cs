@@ -236,9 +236,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.NoContent.Internal
       foreach (var document in projectSession.Project.Documents)
       {
         // Only documents with a known media type count, so media without content is never offered
-        // for repair. The read access returned for the handle is dereferenced without a null
-        // check.
-        if (document.Medium.MediaType != MediaContentType.Unknown && !projectSession.GetContentReadAccess(document.Medium.CurrentContentHandle).ContentExists())
+        // for repair. Documents without a medium, handle or read access are skipped.
+        MediaContentHandle contentHandle = document.Medium?.CurrentContentHandle;
+        if (contentHandle != null && document.Medium.MediaType != MediaContentType.Unknown && projectSession.GetContentReadAccess(contentHandle)?.ContentExists() == false)
           result.Add(document);
       }
 
