@@ -178,6 +178,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.NoContent.Services
                 return Model.Core.WorkUnit.WorkOutcome.SuccessfullyDone;
             });
 
+            if (!successful)
+            {
+                return new RepairResult(RepairResult.RepairStatus.NoFileFound);
+            }
+
             return new RepairResult(RepairResult.RepairStatus.Done);
         }
 
