@@ -39,7 +39,15 @@ namespace RENVETIX.ElsaTia.UI.Controls.AutoCompletion
             var searchText = Convert.ToString(arr[0]);
             var suggestionProvider = arr[1] as ISuggestionProvider;
             if (suggestionProvider == null) return;
-            IEnumerable<string> list = suggestionProvider.GetSuggestions(searchText);
+            IEnumerable<string> list;
+            try
+            {
+                list = suggestionProvider.GetSuggestions(searchText);
+            }
+            catch (Exception)
+            {
+                list = new string[0];
+            }
             TextBox.Dispatcher.BeginInvoke(DispatcherPriority.Background, new Action<IEnumerable<string>, string>(DisplaySuggestions), list, searchText);
         }
 
