@@ -33,7 +33,7 @@ public class BooleanChoiceConverter : IValueConverter
                 return choices.FirstOrDefault();
             }
         }
-        else if (value is bool?)
+        else if (value is null || value is bool?)
         {
             var nullableBool = (bool?)value;
 
