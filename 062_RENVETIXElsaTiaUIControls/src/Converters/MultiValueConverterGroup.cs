@@ -37,9 +37,12 @@ namespace RENVETIX.ElsaTia.UI.Controls.Converters
             // every converter but the last must return object[].
             for (var i = 0; i < _converters.Count; i++)
             {
-                // A converter returning a non-array throws InvalidCastException, and one returning
-                // null hands null to the next.
-                values = (object[])_converters[i].Convert(values, targetType, parameter, culture);
+                // A converter other than the last returning a non-array throws InvalidCastException,
+                // and one returning null hands null to the next.
+                var result = _converters[i].Convert(values, targetType, parameter, culture);
+                if (i == _converters.Count - 1)
+                    return result;
+                values = (object[])result;
             }
             // With no converters the input array itself is returned unchanged.
             return values;
