@@ -16,8 +16,8 @@ public class StringToIntegerConverter : IValueConverter
 			return 0;
 		}
 
-		// Text that is not a whole number makes int.Parse throw a FormatException.
-		return int.Parse(value.ToString());
+		// Text that is not a whole number yields 0 instead of failing.
+		return int.TryParse(value.ToString(), out int result) ? result : 0;
 	}
 
 	public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
