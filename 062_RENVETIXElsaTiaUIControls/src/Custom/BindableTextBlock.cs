@@ -83,7 +83,10 @@ public class BindableTextBlock : TextBlock
         // Replaces the content only when a new collection is assigned; later changes in that
         // collection are not shown.
         textBlock.Inlines.Clear();
-        textBlock.Inlines.AddRange((ObservableCollection<Inline>)e.NewValue);
+        if (e.NewValue is ObservableCollection<Inline> newInlines)
+        {
+            textBlock.Inlines.AddRange(newInlines);
+        }
     }
 
     public BindableTextBlock()
