@@ -241,7 +241,7 @@ public class ChooseColorMenuItem : MenuItem
     private void UpdateCheckedState()
     {
         var usedColors = Targets != null
-                             ? new HashSet<ColorDefinition>(Targets.Select(t => t.ColorDefinition).ExceptNulls())
+                             ? new HashSet<ColorDefinition>(Targets.Select(t => t?.ColorDefinition).ExceptNulls())
                              : new();
 
         foreach (MenuItem menuItem in Items)
@@ -251,7 +251,7 @@ public class ChooseColorMenuItem : MenuItem
             {
                 // With mixed targets, both "no color" and one or more colors can be ticked at the
                 // same time.
-                menuItem.IsChecked = Targets != null && Targets.Any(t => t.ColorDefinition == null);
+                menuItem.IsChecked = Targets != null && Targets.Any(t => t != null && t.ColorDefinition == null);
             }
             else if (menuItem.CommandParameter is ColorDefinition colorDefinition)
             {
