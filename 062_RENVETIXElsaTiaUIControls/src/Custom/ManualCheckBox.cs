@@ -51,7 +51,7 @@ public class ManualCheckBox : System.Windows.Controls.CheckBox
 				// Handled stops the base class from also toggling on this key, and clearing
 				// IsPressed drops any pressed look left by a space key press.
 				e.Handled = true;
-				ClearValue(IsPressedProperty);
+				IsPressed = false;
 				SetCurrentValue(IsCheckedProperty, isChecked);
 			}
 		}
