@@ -74,7 +74,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.Custom
                                 (groupItemsList.ItemContainerGenerator?.ContainerFromItem(item) as FrameworkElement)?.BringIntoView();
                             }, System.Windows.Threading.DispatcherPriority.Background);
                         }
-                    });
+                    }, System.Windows.Threading.DispatcherPriority.Background);
                 }
             }, System.Windows.Threading.DispatcherPriority.Background);
         }
