@@ -40,7 +40,7 @@ public class NlogDiagnosticListerner : TraceListener
             else
             {
                 // Only makes tracing more verbose, never less; All is kept as it is.
-                if (STrace.DataBindingSource.Switch.Level != SourceLevels.All && STrace.DataBindingSource.Switch.Level > sourceTraceLevel)
+                if (STrace.DataBindingSource.Switch.Level != SourceLevels.All && (sourceTraceLevel == SourceLevels.All || STrace.DataBindingSource.Switch.Level < sourceTraceLevel))
                 {
                     STrace.DataBindingSource.Switch.Level = sourceTraceLevel;
                 }
