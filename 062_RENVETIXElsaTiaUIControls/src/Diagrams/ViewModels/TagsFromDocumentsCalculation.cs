@@ -108,10 +108,8 @@ internal class TagsFromDocumentsCalculation : DataSeriesCalculation
 
             dataPoints.Add(dataPoint);
         }
-        this.Series.Add(new DataSeries()
-        {
-            Values = new ObservableCollection<DataPoint>(dataPoints)
-        });
+        series.Values = new ObservableCollection<DataPoint>(dataPoints);
+        this.Series.Add(series);
     }
 
     /// <summary>
