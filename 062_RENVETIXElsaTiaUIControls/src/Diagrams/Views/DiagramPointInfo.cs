@@ -99,12 +99,13 @@ namespace RENVETIX.ElsaTia.UI.Controls.Diagrams.Views
         }
 
         /// <summary>
-        /// ViewModel is not taken here. It stays null until OnTemplateChanged runs, and every
-        /// change handler ignores values set before then.
+        /// ViewModel is taken here, so values set in markup reach the change handlers.
+        /// OnTemplateChanged takes it again.
         /// </summary>
         public DiagramPointInfo()
         {
             InitializeComponent();
+            ViewModel = (DiagramPointInfoViewModel)PART_Border.DataContext;
         }
 
         protected override void OnTemplateChanged(ControlTemplate oldTemplate, ControlTemplate newTemplate)
