@@ -75,6 +75,7 @@ public class StackedBarControl : System.Windows.Controls.Control
 
     private void DataPointChanged(DataPoint oldValue, DataPoint newValue)
     {
+        PositionList.Clear();
         if (newValue == null) return;
         if (newValue.Children != null)
         {
@@ -100,11 +101,11 @@ public class StackedBarControl : System.Windows.Controls.Control
     protected override void OnRender(DrawingContext drawingContext)
     {
         base.OnRender(drawingContext);
+        PositionList.Clear();
         if (DataPoint == null) return;
         if (DataPoint.Children == null || DataPoint.Children.Count == 0) return;
-        // Points with a value below 1 draw nothing and keep the spans from the previous render.
+        // Points with a value below 1 draw nothing.
         if (DataPoint.Value < 1) return;
-        PositionList.Clear();
 
         Size renderSize = RenderSize;
         double sum = DataPoint.Children.Select(each => each.Value).Sum();
