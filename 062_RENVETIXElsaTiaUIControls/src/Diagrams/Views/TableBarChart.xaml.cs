@@ -82,10 +82,10 @@ public partial class TableBarChart
 
     void SelectedModelCellChanged(EntityTableModel.Cell oldValue, EntityTableModel.Cell newValue)
     {
-        // The selection is applied at once when no model hand-over is under way or one is still
-        // waiting. While a hand-over is running, the cell is parked in _ResetSelection instead, so
+        // The selection is applied at once when no model hand-over is under way. While a hand-over
+        // is waiting or running, the cell is parked in _ResetSelection instead, so
         // the view model can apply it after the new model is in place.
-        if (CurrentOperation == null || CurrentOperation.Status == System.Windows.Threading.DispatcherOperationStatus.Completed || CurrentOperation.Status == System.Windows.Threading.DispatcherOperationStatus.Pending)
+        if (CurrentOperation == null || CurrentOperation.Status == System.Windows.Threading.DispatcherOperationStatus.Completed)
         {
             ViewModel.SetItemSelection(newValue);
         }
@@ -392,14 +392,12 @@ public partial class TableBarChart
     {
         if (ViewModel != null)
         {
-            // This handler is attached twice, once here and once through the interface cast below,
-            // but Unloaded removes only one of them.
+            // This handler is attached once here and removed again in Unloaded.
             ViewModel.PropertyChanged += ViewModel_PropertyChanged;
             ViewModel?.BindEvents();
             // The dispatcher is set before CalculateDataSeries so the view model has a dispatcher
             // available when it builds the series.
             ViewModel.UserInterfaceDispatcher = Dispatcher;
-            (ViewModel as INotifyPropertyChanged).PropertyChanged += ViewModel_PropertyChanged;
             ViewModel?.CalculateDataSeries();
         }
     }
@@ -479,13 +477,13 @@ public partial class TableBarChart
             return;
         }
 
-        // Visible bounds are only moved when they differ from the full range's ends.
-        if (ViewModel.FirstArgument != firstArgument)
+        // Visible bounds are only moved when they differ from the current visible bounds.
+        if (ViewModel.FirstVisibleArgument != firstArgument)
         {
             ViewModel.FirstVisibleArgument = firstArgument;
         }
 
-        if (ViewModel.LastArgument != lastArgument)
+        if (ViewModel.LastVisibleArgument != lastArgument)
         {
             ViewModel.LastVisibleArgument = lastArgument;
         }
