@@ -106,6 +106,8 @@ public partial class ChangePasswordDialog
 				}
 			}
 
+			OldPasswordValidationErrorText.Text = string.Empty;
+
 			if (ValidateNewPasswordFunction != null)
 			{
 				var msg = ValidateNewPasswordFunction(NewPassword);
