@@ -99,10 +99,15 @@ namespace RENVETIX.ElsaTia.UI.Controls.Dialogs.Coding
             if (e.Property == IsKeyboardFocusWithinProperty && !IsKeyboardFocusWithin)
             {
                 var viewModel = DataContext as PopupControlViewModel;
-                var keyboardFocusPoint = TranslatePoint(new Point(0, 0), Child);
+                // Both must be on screen for the translation; otherwise the last offset is kept.
+                var onScreen = PresentationSource.FromVisual(this) != null && PresentationSource.FromVisual(Child) != null;
+                var keyboardFocusPoint = onScreen ? Child.PointFromScreen(PointToScreen(new Point(0, 0))) : default;
                 viewModel.PopupKeybordWithinChanged();
-                viewModel.XDiffBetweenChildAndPopup = keyboardFocusPoint.X;
-                viewModel.YDiffBetweenChildAndPopup = keyboardFocusPoint.Y;
+                if (onScreen)
+                {
+                    viewModel.XDiffBetweenChildAndPopup = keyboardFocusPoint.X;
+                    viewModel.YDiffBetweenChildAndPopup = keyboardFocusPoint.Y;
+                }
             }
 
             // The popup closes when the mouse leaves it. This runs only on a true-to-false change.
