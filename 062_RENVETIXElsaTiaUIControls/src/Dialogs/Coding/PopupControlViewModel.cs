@@ -275,7 +275,8 @@ namespace RENVETIX.ElsaTia.UI.Controls.Dialogs.Coding
             Target = CurrentElement;
             // CurrentElement must be set before a click, because Target is dereferenced here.
             var targetPoint = Target.PointToScreen(new Point(0, 0));
-            PopupAlignment = this.CalculatePlacementLocation(targetPoint);
+            if (PopupAlignment != NlsNeutral("Top") && PopupAlignment != NlsNeutral("Bottom"))
+                PopupAlignment = this.CalculatePlacementLocation(targetPoint);
             Rect targetBoundingRectangle = GetBoundingRectangle(CurrentElement);
             Rect popupRect = new Rect(0, 0, ChildWidth, ChildHeight);
 
@@ -287,7 +288,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.Dialogs.Coding
             var defaultHorizontalOffset = -(defaultWidthDiff / 2);
 
             // The top and bottom branches apply only after an alignment command, because
-            // PositionPopup itself always sets "Left" or "Right".
+            // PositionPopup itself only ever computes "Left" or "Right".
             if (PopupAlignment == NlsNeutral("Top"))
             {
                 PopupHorizontalOffset = defaultHorizontalOffset;
