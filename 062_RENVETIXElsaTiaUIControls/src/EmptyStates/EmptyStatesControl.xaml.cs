@@ -472,9 +472,11 @@ namespace RENVETIX.ElsaTia.UI.Controls.EmptyStates
 
 			// get entities from sender data
 			var entities = GetDropSources(e);
-			// An empty or non-entity payload is refused.
+			// An empty or non-entity payload is refused, except files dropped for documents.
 			if (!entities.Any())
-				return DragDropEffects.None;
+				return this.DropEntityType == EntityType.Document && e.Data.GetDataPresent(DataFormats.FileDrop)
+					? DragDropEffects.Copy
+					: DragDropEffects.None;
 
 			// validation
 			CheckProjectIdentity(this.Session, entities.First());
