@@ -74,8 +74,8 @@ namespace RENVETIX.ElsaTia.UI.Controls.EmptyStates {
         private void ProjectChanged(Project oldValue, Project newValue) {
             // The project is read through its quotation query context; the cast throws if the new
             // project does not implement IQueryContext<Quotation>. A null project leaves the cast
-            // null and makes the member access throw.
-            Quotations = ((IQueryContext<Quotation>)newValue).AllQueryElements; 
+            // null and clears Quotations.
+            Quotations = ((IQueryContext<Quotation>)newValue)?.AllQueryElements; 
         }
         
         // Project Name
