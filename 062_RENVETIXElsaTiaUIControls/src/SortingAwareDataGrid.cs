@@ -56,7 +56,7 @@ namespace RENVETIX.ElsaTia.UI.Controls
 
         private void UpdateSorting()
         {
-            ICollectionView view = CollectionViewSource.GetDefaultView(ItemsSource);
+            ICollectionView view = CollectionViewSource.GetDefaultView(ItemsSource) ?? Items;
             // The sort descriptions are copied: keeping a reference to view.SortDescriptions was unsafe, because there would be the strange runtime error:
             // "Collection was of a fixed size"; see the comment of Remarks of CollectionView.DeferRefresh(): 
             // "... You are expected to call DeferRefresh() at the top of a using block and make all your changes to the 
@@ -117,7 +117,7 @@ namespace RENVETIX.ElsaTia.UI.Controls
             // When the default was applied, this list is empty, so the default is applied again on
             // the next restore.
             CurrentSortDescriptions = newCurrentSortDescriptions;
-            Sorted = true;
+            Sorted = view != null && Columns.Count > 0;
         }
 
         private void SortDefaultColumn(ICollectionView view)
