@@ -338,9 +338,12 @@ namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
 
 		void ContentChanged(TextEditorContent? oldValue, TextEditorContent? newValue)
 		{
-			// The old content is disposed and unsubscribed as soon as it is replaced, even before
-			// the new one is loaded.
-			DisposeContent(oldValue);
+			// The old content is disposed and unsubscribed as soon as it is replaced, unless it is
+			// still shown; the load then saves and disposes it.
+			if (!ReferenceEquals(oldValue, RichTextBox?.Tag))
+			{
+				DisposeContent(oldValue);
+			}
 
 			if (newValue != null)
 			{
@@ -398,9 +401,9 @@ namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
 				}
 				else
 				{
-					// Lifting write protection makes the editor editable only when it has content
+					// Lifting write protection makes the editor editable only when content is loaded
 					// and ReadonlyMode is off.
-					control.RichTextBox.IsReadOnly = control.HasContent ? control.ReadonlyMode : true;
+					control.RichTextBox.IsReadOnly = control.HasLoadedContent ? control.ReadonlyMode : true;
 				}
 			}
 
@@ -469,7 +472,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
 
 			if (control.RichTextBox != null)
 			{
-				control.RichTextBox.IsReadOnly = (bool)e.NewValue;
+				control.RichTextBox.IsReadOnly = (bool)e.NewValue || control.IsWriteProptected;
 			}
 		}
 
@@ -540,8 +543,8 @@ namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
 			HasLoadedContent = false;
 			HasNoSelection = true;
 
-			// The content currently shown (the Tag) is disposed here. This is separate from the
-			// old Content value, which ContentChanged disposes.
+			// The content currently shown (the Tag) is disposed here. ContentChanged disposes the
+			// old Content value only when it is not the Tag.
 			DisposeContent(RichTextBox.Tag as TextEditorContent);
 
 			LoadedMediumId = Guid.Empty;
@@ -1301,6 +1304,10 @@ namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
 
 			// The FlowDocument already matches what was saved; only the tracked content object is
 			// swapped in.
+			if (!ReferenceEquals(RichTextBox.Tag, content))
+			{
+				DisposeContent(RichTextBox.Tag as TextEditorContent);
+			}
 			RichTextBox.Tag = content;
 			LoadedMediumId = content.Medium?.Id ?? Guid.Empty;
 
@@ -1313,6 +1320,11 @@ namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
 			// No reload happens on this path, so the caret never moved and the positions captured
 			// by the save are discarded.
 			ResetSavedPositions();
+
+			if (OpenFullEditorRequested)
+			{
+				OpenFullEditor();
+			}
 		}
 
 		public event EventHandler<RequestSaveContentsEventArgs>? RequestSaveContents;
