@@ -2223,7 +2223,10 @@ namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
             using (RichTextBox.DeclareChangeBlock())
             {
                 // first, delete the selection
-                EditingCommands.Delete.Execute(null, RichTextBox);
+                if (!selection.IsEmpty)
+                {
+                    EditingCommands.Delete.Execute(null, RichTextBox);
+                }
                 // next, insert an image at the previous beginning of the selection
                 new InlineUIContainer(new Image { Source = imageSource, Width = imageSource.Width, Height = imageSource.Height, Stretch = Stretch.Fill }, selection.Start);
             }
