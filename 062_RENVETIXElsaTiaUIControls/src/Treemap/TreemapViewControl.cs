@@ -102,11 +102,11 @@ namespace RENVETIX.ElsaTia.UI.Controls.Treemap
                     if (treemapItem != null)
                     {
                         TreemapItemsData.Add(treemapItem);
+                    }
 
-                        if (item is INotifyPropertyChanged npc)
-                        {
-                            npc.PropertyChanged += ItemPropertyChanged;
-                        }
+                    if (item is INotifyPropertyChanged npc)
+                    {
+                        npc.PropertyChanged += ItemPropertyChanged;
                     }
                 }
 
@@ -124,11 +124,12 @@ namespace RENVETIX.ElsaTia.UI.Controls.Treemap
 
         /// <summary>
         /// Re-renders only for property names that change a tile: the flag name, Name, and
-        /// Grounding, which is the tile weight. Any other property change is ignored.
+        /// Grounding, which is the tile weight, and a null or empty name, which means all
+        /// properties changed. Any other property change is ignored.
         /// </summary>
         private void ItemPropertyChanged(object? sender, PropertyChangedEventArgs e) 
         {
-            if (e.PropertyName.Equals("IsTreemapPropertyChanged") || e.PropertyName.Equals("Name") || e.PropertyName.Equals("Grounding") )
+            if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName.Equals("IsTreemapPropertyChanged") || e.PropertyName.Equals("Name") || e.PropertyName.Equals("Grounding") )
             {
                 // Queued on the dispatcher rather than run inline so that a burst of changes is
                 // rebuilt after the raising code finishes, and so the rebuild runs on the UI
@@ -384,10 +385,10 @@ namespace RENVETIX.ElsaTia.UI.Controls.Treemap
                         LoadingProgress.Visibility = Visibility.Visible;
                     }
 
-                    // Selection flags are written only when at least one selected id is present in
-                    // the new data. Otherwise the items keep whatever selected value they already
-                    // had.
-                    if (SelectedItemIDs != null && SelectedItemIDs.Any(m => items.FirstOrDefault(item => item.id == m) != null)) 
+                    // Selection flags are written only when the selection is empty or at least one
+                    // selected id is present in the new data. Otherwise the items keep whatever
+                    // selected value they already had.
+                    if (SelectedItemIDs != null && (!SelectedItemIDs.Any() || SelectedItemIDs.Any(m => items.FirstOrDefault(item => item.id == m) != null))) 
                     {
                         foreach (var item in items)
                         {
@@ -714,7 +715,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.Treemap
             var dpi = VisualTreeHelper.GetDpi(this);
             var scale = dpi.DpiScaleX;
 
-            await webView.ExecuteScriptAsync(StringExtensions.NlsNeutral($"window.updateSize({UpdatedSize.Width * scale},{UpdatedSize.Height * scale});"));
+            await webView.ExecuteScriptAsync(StringExtensions.NlsNeutral(FormattableString.Invariant($"window.updateSize({UpdatedSize.Width * scale},{UpdatedSize.Height * scale});")));
         }
 
         private void OnCoreWebView2InitializationCompleted(object? sender, CoreWebView2InitializationCompletedEventArgs e)
@@ -865,7 +866,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.Treemap
             var dpi = VisualTreeHelper.GetDpi(this);
             var scale = dpi.DpiScaleX;
 
-            var sizeScript = StringExtensions.NlsNeutral($"window.updateSize({RenderSize.Width * scale},{RenderSize.Height * scale});");
+            var sizeScript = StringExtensions.NlsNeutral(FormattableString.Invariant($"window.updateSize({RenderSize.Width * scale},{RenderSize.Height * scale});"));
 
             // Ignores keydown events fired during IME composition (keyCode 229), so confirming
             // composed text with Enter does not open an item.
