@@ -52,7 +52,6 @@ namespace RENVETIX.ElsaTia.UI.Controls.Web
             try
             {
                 var browserArguments = "--disable-gpu-shader-disk-cache=1 " +
-                                       "--ignore-certificate-errors=0 " +
                                        "--enable_net_security_expiration=0 " +
                                        "--disable-gpu";
 
