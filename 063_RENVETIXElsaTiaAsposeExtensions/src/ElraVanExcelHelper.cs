@@ -343,12 +343,12 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                 internal void FreezeHeader(Worksheet sheet, int columns, int rows)
                 {
                     // The freeze starts at row 1 and column 1.
-                    sheet.FreezePanes(1, columns, 1, rows);
+                    sheet.FreezePanes(rows, columns, rows, columns);
                 }
 
                 internal void FreezeHeader(Worksheet sheet, int startColumn, int columns, int startRow, int rows)
                 {
-                    sheet.FreezePanes(startColumn, columns, startRow, rows);
+                    sheet.FreezePanes(startRow, startColumn, rows, columns);
                 }
 
                 internal void AutoFitColumn(Worksheet worksheet, int columnNumber)
