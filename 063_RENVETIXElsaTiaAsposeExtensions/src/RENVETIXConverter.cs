@@ -119,7 +119,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                 var filename = BitConverter.ToString(hash).Replace("-", string.Empty);
                 var oldname = Path.GetFileNameWithoutExtension(outfile);
                 // in case another document with the same name has been converted before
-                result = outfile.Replace(oldname, filename);
+                result = Path.Combine(Path.GetDirectoryName(outfile) ?? string.Empty, filename + Path.GetExtension(outfile));
                 File.Move(outfile, result);
                 if (CallbackReceiver != null)
                 {
@@ -427,10 +427,10 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                             if (parentname == "p" || parentname == "div" || parentname == "body")
                             {
                                 if (Log.IsTraceEnabled) Log.Trace("found text outside, wrap it in a span");
-                                var spanper = HtmlNode.CreateNode("span");
+                                var spanper = HtmlNode.CreateNode("<span></span>");
                                 var parentper = node.ParentNode;
-                                spanper.AppendChild(node);
                                 parentper.ReplaceChild(spanper, node);
+                                spanper.AppendChild(node);
                             }
                         }
                     }
@@ -614,7 +614,9 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                                 else
                                 {
                                     //remove superfluous tbody tag, will cause errors, if nested
-                                    if (!string.Equals(node.LastChild.Name, "tbody", StringComparison.OrdinalIgnoreCase))
+                                    if (string.Equals(node.LastChild.Name, "tbody", StringComparison.OrdinalIgnoreCase)
+                                        && !node.LastChild.HasChildNodes
+                                        && node.ChildNodes.Count(c => string.Equals(c.Name, "tbody", StringComparison.OrdinalIgnoreCase)) > 1)
                                     {
                                         node.RemoveChild(node.LastChild);
                                     }
@@ -651,7 +653,9 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                             case "hr":
                                 var parenthr = node.ParentNode;
                                 if (string.Equals(parenthr?.Name, "body", StringComparison.OrdinalIgnoreCase)) break;
-                                var endpoint = FindParent(node);
+                                var endpoint = parenthr;
+                                while (endpoint?.ParentNode != null && !string.Equals(endpoint.ParentNode.Name, "body", StringComparison.OrdinalIgnoreCase))
+                                    endpoint = endpoint.ParentNode;
                                 var horizontal = node.Clone();
                                 if (endpoint != null && string.Equals(endpoint.Name, "body", StringComparison.OrdinalIgnoreCase))
                                 {
@@ -659,7 +663,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                                 }
                                 else
                                 {
-                                    endpoint?.ParentNode.InsertBefore(horizontal, endpoint);
+                                    endpoint?.ParentNode?.InsertBefore(horizontal, endpoint);
                                 }
                                 RemoveNode(node);
                                 pleaseBreakUp = true;
@@ -1246,6 +1250,8 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
             if (!filelist.TryGetValue(image, out var filename))
             {
                 var origin = Path.Combine(outdir, image);
+                if (!IsWithinDirectory(outdir, origin))
+                    return null;
                 var hash = PartialMD5.ComputeHash(origin);
                 if (hash == null)
                     return null;
@@ -1273,6 +1279,19 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                 }
             }
             return filename;
+        }
+
+        private static bool IsWithinDirectory(string directory, string path)
+        {
+            try
+            {
+                var root = Path.GetFullPath(directory).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+                return Path.GetFullPath(path).StartsWith(root, StringComparison.OrdinalIgnoreCase);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         private string Handlespan(string source)
