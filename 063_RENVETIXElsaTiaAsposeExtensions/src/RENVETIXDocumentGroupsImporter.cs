@@ -75,7 +75,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
             {
                 ItemList.Add(CurrentItem);
             }
-            CurrentItem = new RENVETIXDocumentGroupItem();
+            CurrentItem = rowIndex == 0 ? null : new RENVETIXDocumentGroupItem();
             if (CallbackReceiver != null)
             {
                 CallbackReceiver.Done(1);
@@ -92,6 +92,10 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                 if (cell.Row == 0)
                 {
                     // Header Row
+                    while (Titles != null && Titles.Count < cell.Column)
+                    {
+                        Titles.Add(String.Empty);
+                    }
                     Titles?.Add(cell.DisplayStringValue);
                 }
                 else if (cell.Column == 0)
@@ -107,6 +111,11 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                         return true;
                     }
                     
+                    if (cell.Column >= Titles.Count)
+                    {
+                        return true;
+                    }
+
                     string title = Titles[cell.Column];
                     bool isValue = false;
                     title = DeescapeHashes(title, out isValue);
