@@ -101,7 +101,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
         {
             SheetrowCount++;
             LastCell = -1;
-            if (rowIndex > 0 || SheetIndex > 0)
+            if (SheetrowCount > 0 || SheetIndex > 0)
             {
                 XMLBuilder?.Append("</row>");
             }
@@ -154,6 +154,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                         break;
 
                     case Aspose.Cells.CellValueType.IsNumeric:
+                    case Aspose.Cells.CellValueType.IsDateTime:
                     case Aspose.Cells.CellValueType.IsString:
                         var fix = new XText(cell.StringValue);
                         XMLBuilder?.Append($"{fix}");
