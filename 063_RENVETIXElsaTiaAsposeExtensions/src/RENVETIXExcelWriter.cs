@@ -679,6 +679,20 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                                             // discards the active font.
                                             if (currentWorksheetCells != null)
                                                 excelHelper.SetBaseStyle(currentWorksheetCells[rowIndex, colIndex], currentCellStyle, backgroundColor);
+                                            if (name == "col")
+                                            {
+                                                if (xSpan > 1 || ySpan > 1)
+                                                {
+                                                    if (currentWorksheetCells != null && ySpan > 1)
+                                                        currentWorksheetCells.InsertRows(rowIndex + 1, ySpan - 1);
+                                                    currentWorksheetCells?.Merge(rowIndex, colIndex, ySpan, xSpan);
+                                                    colIndex += xSpan - 1;
+                                                    if (colIndex + 1 > colCount)
+                                                        colCount = colIndex + 1;
+                                                }
+                                                xSpan = 1;
+                                                ySpan = 1;
+                                            }
                                             currentCellStyle = excelHelper.CreateStyle();
                                             backgroundColor = Color.Transparent;
                                             activeSheetStoredFont = null;
@@ -762,6 +776,11 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                                                         Log.Error("exceptionInfo: wrong format, expected Integer, got :" + currentColumnString);
                                                         Log.Error("exception message " + ex.Message);
                                                     }//catch exception
+                                                    catch (System.OverflowException ex)
+                                                    {
+                                                        Log.Error("exceptionInfo: value out of range, expected Integer, got :" + currentColumnString);
+                                                        Log.Error("exception message " + ex.Message);
+                                                    }//catch exception
                                                     break;
                                                 case 15:
                                                     try
@@ -790,7 +809,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                                                         // decimal fails and only logs an error, leaving the
                                                         // cell empty.
                                                         if (currentWorksheetCells != null && currentColumnString.Length > 0)
-                                                            currentWorksheetCells[rowIndex, colIndex].PutValue((double)Convert.ToSingle(currentColumnString, CultureInfo.InvariantCulture));
+                                                            currentWorksheetCells[rowIndex, colIndex].PutValue(Convert.ToDouble(currentColumnString, CultureInfo.InvariantCulture));
                                                     }   
                                                     catch (System.FormatException ex)
                                                     {
@@ -803,7 +822,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                                                     {
                                                         if (currentWorksheetCells != null && currentColumnString.Length > 0)
                                                         {
-                                                            currentWorksheetCells[rowIndex, colIndex].PutValue((double)Convert.ToSingle(currentColumnString, CultureInfo.InvariantCulture));
+                                                            currentWorksheetCells[rowIndex, colIndex].PutValue(Convert.ToDouble(currentColumnString, CultureInfo.InvariantCulture));
                                                         }
                                                     }
                                                     catch (System.FormatException ex)
@@ -1222,6 +1241,10 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
             {
                 Log.Error("exceptionInfo: couldn't open or process xml file:");
                 Log.Error("exception message " + ex.Message);
+                if (CallbackReceiver != null)
+                {
+                    CallbackReceiver.Exception(Exceptions.FINALIZEERROR, "occured at " + infile + " message is " + ex.Message);
+                }
             }
 
         }//end process
@@ -1446,18 +1469,18 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
         /// <summary>
         /// Closes the run written so far under the current font, then remembers that font so the
         /// matching end tag can restore it. The range starts at currentStartIndex and takes
-        /// colStringLength, which is the whole buffer length. For example, start 0 with a buffer of
-        /// 5 records [0,5) and moves the start to 5.
+        /// currentLength, which is the length of the current run. For example, start 0 with a run
+        /// of 5 records [0,5) and moves the start to 5.
         /// </summary>
         private void StoreStyle(FontStyle currentFontStyle,
                                ref int currentStartIndex, int colStringLength, ref int currentLength)
         {
             FontStyleRange tempFontRecordCell =
-                new FontStyleRange(currentFontStyle, currentStartIndex, colStringLength);
+                new FontStyleRange(currentFontStyle, currentStartIndex, currentLength);
             // The range list and the stack are only created inside ExportExcel. The
             // null-conditional calls turn an early call into a no-op instead of an exception.
             this.cellStyles?.Add(tempFontRecordCell);
-            currentStartIndex = currentStartIndex + colStringLength;
+            currentStartIndex = currentStartIndex + currentLength;
             currentLength = 0;
             // A copy is pushed because the caller keeps changing currentFontStyle after this call.
             // The stacked entry must keep the values as they were.
