@@ -9,7 +9,7 @@ public class InMemoryQueueService : QueueService
 {
 	private static readonly Logger Log = LogManager.GetCurrentClassLogger();
 	/// <summary>
-	/// A plain dictionary with no locking; the Task.Run bodies below can touch it from several
+	/// A plain dictionary guarded by locking on itself; the Task.Run bodies below can touch it from several
 	/// threads at once.
 	/// </summary>
 	private readonly Dictionary<string, Queue<string>> queues = new();
@@ -24,9 +24,12 @@ public class InMemoryQueueService : QueueService
 			() =>
 			{
 				// An unknown or empty channel yields null rather than waiting for a message.
-				if(queues.TryGetValue(channel, out var queue) && queue.Count > 0)
-					return queue.Dequeue();
-				return null;
+				lock (queues)
+				{
+					if(queues.TryGetValue(channel, out var queue) && queue.Count > 0)
+						return queue.Dequeue();
+					return null;
+				}
 			},
 			cancellationToken
 		);
@@ -36,17 +39,20 @@ public class InMemoryQueueService : QueueService
 			() =>
 			{
 				// Channels are created on first enqueue and exist until deleted.
-				if (!queues.TryGetValue(channel, out var queue))
+				lock (queues)
 				{
-					queue = new Queue<string>();
-					queues.Add(channel, queue);
+					if (!queues.TryGetValue(channel, out var queue))
+					{
+						queue = new Queue<string>();
+						queues.Add(channel, queue);
+					}
+					queue.Enqueue(message);
 				}
-				queue.Enqueue(message);
 				OnMessageEnqueued(channel);
 			},
 			cancellationToken
 		);
 
 	public override async Task DeleteChannelAsync(string channel, CancellationToken cancellationToken = default) =>
-		await Task.Run(() => queues.Remove(channel), cancellationToken);
+		await Task.Run(() => { lock (queues) { return queues.Remove(channel); } }, cancellationToken);
 }
