@@ -13,11 +13,18 @@ public interface IQueueService : ISingletonService
 		get
 		{
 			var untyped = ServiceRegistry.Global.GetSingletonService<IQueueService>();
-			return untyped ?? Setup();
+			if (untyped is not null)
+				return untyped;
+			lock (SetupLock)
+			{
+				return ServiceRegistry.Global.GetSingletonService<IQueueService>() ?? Setup();
+			}
 		}
 	}
 
 	private static bool Checked;
+
+	private static readonly object SetupLock = new();
 
 	Task<string?> DequeueAsync(string channel, CancellationToken cancellationToken = default);
 
