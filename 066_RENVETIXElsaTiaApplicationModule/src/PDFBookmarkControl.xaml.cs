@@ -64,6 +64,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             // Loads the bookmark to the bookmarkcontrol
             this.UpdateBookmarks(bookmarks);
 
+            // The control binds to itself, so the Bookmarks binding in XAML resolves against this
+            // instance.
+            this.DataContext = this;
+
             // Init all objects in the bookmark control
             this.InitializeComponent();
         }
@@ -146,7 +150,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
             scrollView.ScrollToLeftEnd();
 
             // Calculate the location of the item y-axes.
-            var requestedVerticalPosition = item.TransformToAncestor(tree).Transform(new System.Windows.Point(0, 0)).Y;
+            var requestedVerticalPosition = item.TransformToAncestor(tree).Transform(new System.Windows.Point(0, 0)).Y + scrollView.VerticalOffset;
 
             // Check if sub item is in the visible range.
             if (requestedVerticalPosition <= scrollView.ContentVerticalOffset)
