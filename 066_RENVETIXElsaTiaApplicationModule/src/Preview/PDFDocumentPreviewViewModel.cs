@@ -308,7 +308,7 @@ public class PDFDocumentPreviewViewModel : INotifyPropertyChanged, IDisposable
 		if (location == null)
 		{
 			HasImage = true;
-			CanStretch = true;
+			CanStretch = !IsOptimizedForList;
 			UpdatePageBitmap();
 			return;
 		}
