@@ -64,6 +64,7 @@ public partial class PDFGraphicLocationPreviewControl : UserControl, ICoocurring
 			return;
 		}
 		Image.Source = result.Bitmap;
+		_LocationHeight = rect.Height;
 	}
 
 	void IPreviewVisual.Display(IPreviewer previewer, Source source, ILocation location, bool forceUpdate)
@@ -111,6 +112,7 @@ public partial class PDFGraphicLocationPreviewControl : UserControl, ICoocurring
 				PART_Border1.Opacity = 0.5;
 				PART_Border1.Width = rect2.Width;
 				PART_Border1.Height = rect2.Height;
+				PART_Border1.RenderTransform = new TranslateTransform(rect2.Left - rect3.Left, rect2.Top - rect3.Top);
 				PART_Border2.Opacity = 0.5;
 				PART_Border2.Width = rect.Width;
 				PART_Border2.Height = rect.Height;
