@@ -140,8 +140,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF.Preview {
 
       builder.BuildLocationContext(context);
 
-      // CoocRun and IsOuterOverlap are left from any earlier co-occurring display.
+      // CoocRun and IsOuterOverlap are reset so no earlier co-occurring display carries over.
       this.StartRun = builder.StartRun;
+      this.CoocRun = null;
+      this.IsOuterOverlap = false;
       this.EndRun = builder.EndRun;
     }
 
@@ -201,6 +203,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF.Preview {
       var pdfDocumentModel = new LoadPDFDocumentModelAction(
                                     new MediaAccessor(session, document.Medium), session)
                                   .Execute(WorkUnit.CreateTransactionless()) as CompactPdfDocumentWithLocations;
+
+      if (pdfDocumentModel == null) {
+        return null;
+      }
 
       return new CachedDocumentInfo(document, pdfDocumentModel);
     }
