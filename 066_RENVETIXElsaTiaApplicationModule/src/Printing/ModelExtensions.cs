@@ -81,7 +81,7 @@ internal static class ModelExtensions
 
     /// <summary>
     /// Mirrors GetStartPoint but takes the largest X and Y, which gives the bottom-right extent.
-    /// For graphics it returns BottomLeft, so the X of the result is the rectangle's left edge.
+    /// For graphics it returns BottomRight, the bottom-right corner of the rectangle.
     /// </summary>
     internal static Point GetEndPoint(this CompactPdfDocumentWithLocations model, PDFLocation location, int pageIndex)
     {
@@ -93,7 +93,7 @@ internal static class ModelExtensions
         if (pdfGraphicLocation != null)
         {
             var rect = pdfGraphicLocation.ToRect();
-            return rect.BottomLeft;
+            return rect.BottomRight;
         }
 
         var pdfTextLocation = location as IPDFTextLocation;
