@@ -138,6 +138,10 @@ internal sealed class CloudStorageProvider : IShareStorageProvider
                 throw new ShareCloudException("Error response from ShareCloud: " + response.Content, ShareStorageError.UnknownCause);
             }
         }
+        catch (ShareCloudException)
+        {
+            throw;
+        }
         catch (Exception exception)
         {
             throw new ShareCloudException("Error while reading from ShareCloud.", exception);
@@ -310,9 +314,9 @@ internal sealed class CloudStorageProvider : IShareStorageProvider
                 IEnumerable<string>? cloudRemoteFileNames = await ListAsync(ownerId, Guid.Parse(cloudIdString), cancellationToken);
 
                 DeleteRequestModel request = new DeleteRequestModel(ownerId.ToString(), cloudIdString, cloudRemoteFileNames);
-                // The same RestRequest is reused on every pass, and RequestAsync adds a JSON body
-                // to it each time.
-                await RequestAsync<DeleteRequestModel, bool?>(restRequest, request);
+                // A fresh RestRequest is used on every pass, since RequestAsync adds a JSON body
+                // to it.
+                await RequestAsync<DeleteRequestModel, bool?>(new RestRequest("v1/files/delete", Method.Post), request);
             }
 
             return true;
@@ -391,7 +395,7 @@ internal sealed class CloudStorageProvider : IShareStorageProvider
             throw new ShareCloudException("Unauthorized", ShareStorageError.AuthorizationFailed);
         }
 
-        ReadResponseModelEntry[]? response = await RequestAsync<DuplicateRequestModel, ReadResponseModelEntry[]>(restRequest, duplicateRequestModel);
+        DuplicateResponseModelEntry[]? response = await RequestAsync<DuplicateRequestModel, DuplicateResponseModelEntry[]>(restRequest, duplicateRequestModel);
 
         if (response == null!)
         {
@@ -402,13 +406,13 @@ internal sealed class CloudStorageProvider : IShareStorageProvider
         // returned with a download URL are added to it.
         ProjectInfo newProjectInfo = projectInfo.Duplicate(newOwnerId);
         
-        foreach (ReadResponseModelEntry entry in response.TakeWhile(entry => !cancellationToken.IsCancellationRequested))
+        foreach (DuplicateResponseModelEntry entry in response.TakeWhile(entry => !cancellationToken.IsCancellationRequested))
         {
-            FileInfo? info = projectInfo.FileInfos.FirstOrDefault(info => info.RemoteFileName == entry.FileName);
+            FileInfo? info = projectInfo.FileInfos.FirstOrDefault(info => info.RemoteFileName == entry.FilePath);
 
             if (info == null!)
             {
-                Log.Fatal("File info for {EntryFileName} not found.", entry.FileName);
+                Log.Fatal("File info for {EntryFileName} not found.", entry.FilePath);
                 continue;
             }
 
