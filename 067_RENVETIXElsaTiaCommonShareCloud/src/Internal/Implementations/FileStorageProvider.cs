@@ -194,9 +194,9 @@ namespace RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations
                         folderPath = Path.Combine(folderPath, cloudId.ToString());
                     }
                 }
-                // Only folder names are listed, which are owner ids at root level and cloud ids
-                // under an owner; a missing folder makes GetDirectories throw.
-                foreach (var folder in Directory.GetDirectories(folderPath))
+                // Folder names are listed, which are owner ids at root level and cloud ids
+                // under an owner, and file names within a project; a missing folder makes the listing throw.
+                foreach (var folder in ownerId.HasValue && cloudId.HasValue ? Directory.GetFiles(folderPath) : Directory.GetDirectories(folderPath))
                 {
                     if (cancellationToken.IsCancellationRequested)
                     {
