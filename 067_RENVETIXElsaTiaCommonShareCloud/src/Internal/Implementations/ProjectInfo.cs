@@ -127,9 +127,9 @@ namespace RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations
             var reference = new HashSet<string>(FileInfos.Select(fileInfo => fileInfo.RemoteFileName));
             var list = ScanFileInfos();
             var current = new HashSet<string>(list.Select(fileInfo => fileInfo.RemoteFileName));
-            // Only added or renamed files count as changes; when files were just removed the set
-            // is kept and nothing is returned as removed.
-            var hasChanges = list.Where(fileInfo => FileInfos.FirstOrDefault(fileInfo2 => fileInfo2.RemoteFileName == fileInfo.RemoteFileName) == null).ToList().Count > 0;
+            // Added, renamed or removed files count as changes.
+            var hasChanges = list.Where(fileInfo => FileInfos.FirstOrDefault(fileInfo2 => fileInfo2.RemoteFileName == fileInfo.RemoteFileName) == null).ToList().Count > 0
+                             || reference.Except(current).Any();
             if (!hasChanges)
             {
                 return [];
