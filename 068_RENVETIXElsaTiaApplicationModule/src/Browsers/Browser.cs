@@ -113,8 +113,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
             SetSelection(browserControl.ItemsList, selectedItems);
 
             // A multiple or empty selection has no single entity, so SelectedEntity is cleared;
-            // with exactly one item it is left to the SelectedItem change to set.
+            // with exactly one item it is derived again from the current SelectedItem.
             if (selectedItems.Length != 1) browserControl.SelectedEntity = null;
+            else browserControl.SelectedEntity = browserControl.GetSelectedEntity();
 
             browserControl.OnPropertyChanged("HasSelectedItems");
             browserControl.OnPropertyChanged("HasSingleSelectedItem");
