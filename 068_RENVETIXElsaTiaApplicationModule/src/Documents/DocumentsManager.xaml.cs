@@ -195,9 +195,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Documents
             AtlasDialog dialogWindow = AtlasDialog.ModalDialog(renumberDialog, UiStrings.Global__Renumber_Documents.UiString(), MessageButtons.OKCancel);
 
             bool? result = this.UiService.ShowDialog(dialogWindow);
-            // Only a null result is treated as cancel, so a dialog that returns false still yields
-            // StartNumber. Callers get null only when the dialog gives no result at all.
-            if (!result.HasValue)
+            // Any result other than true is treated as cancel, so a dialog that returns false or
+            // no result at all yields null. StartNumber is returned only when the user confirms.
+            if (result != true)
             {
                 return null;
             }
