@@ -214,6 +214,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Links
         /// <inheritdoc />
         protected override string DurationTelemetryKey => "Duration.Manager.Links";
 
+        /// <summary>
+        /// The change-relation entry added to the list's context menu on its last opening
+        /// </summary>
+        private System.Windows.Controls.MenuItem _changeRelationTypeItem;
+
         /// <inheritdoc />
         protected override void OnContextMenuOpening(ContextMenuEventArgs e)
         {
@@ -237,8 +242,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Links
             // of relation, so the menu keeps the same layout.
             var changeRelationType = new System.Windows.Controls.MenuItem { Header = UiStrings.Global__Change_Relation.UiString(), IsEnabled = viewModel.AllowChangeRelation };
             changeRelationType.Items.AddRange(viewModel.CreateRelationTypeSubMenu());
-            // The entry is added on every opening of the menu; the shown code does not remove an
-            // entry added on an earlier opening.
+            // The entry is added on every opening of the menu; the entry added on an earlier
+            // opening is removed first.
+            if (_changeRelationTypeItem != null)
+            {
+                contextMenu.Items.Remove(_changeRelationTypeItem);
+            }
+
+            _changeRelationTypeItem = changeRelationType;
             contextMenu.Items.Add(changeRelationType);
         }
 
