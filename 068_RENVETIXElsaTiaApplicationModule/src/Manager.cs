@@ -468,9 +468,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers
                                                                               });
             var dialog = UI.Controls.AtlasDialog.ModalDialog(viewModel, title, buttons);
             var dialogResult = UiService.ShowDialog(dialog);
-            // Only a null dialog result counts as failure; a false result still counts as success
-            // and returns the chosen columns.
-            if (!dialogResult.HasValue)
+            // A null or false dialog result counts as failure; only a true result counts as
+            // success and returns the chosen columns.
+            if (!dialogResult.GetValueOrDefault())
             {
                 result.Success = false;
             }
