@@ -113,8 +113,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
                         projectModel.SetFilteredTags(filteredTags);
 
 					// With the filter on, FilteredTags keeps only the shown codes that pass it;
-					// with it off, it reverts to the full set given to UpdateTree's owner at
-					// creation.
+					// with it off, it reverts to the full set of codes shown in the tree.
 					if(TagFilterEnabled)
 					{
 						FilteredTags = new List<Tag>();
@@ -174,6 +173,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 			{
 				ObjectExplorerTreeViewModel model = new TagViewModel(RootNode, entity, false);
 				RootObjects.Add(model);
+				var tag = entity as Tag;
+				Tags = Tags.Concat(new[] { tag }).ToList();
+				if (!TagFilterEnabled || GetFilteredTags(TagFilterEnabled, null).Contains(tag))
+					FilteredTags.Add(tag);
 			}
 		}
 
