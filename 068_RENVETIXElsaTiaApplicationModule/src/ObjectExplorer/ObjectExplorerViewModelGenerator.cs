@@ -159,7 +159,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
             }
             // The links are snapshotted with ToList before casting, so the loops below do not
             // enumerate the live link collection.
-            var models = tag.OutgoingLinks.Where(l => l.Target != null && l.TargetType == EntityType.Quotation).ToList().Select(l => l.Target as Quotation).Where(q => q != null).ToList();
+            var models = tag.OutgoingLinks.Where(l => l.Target != null && l.TargetType == EntityType.Quotation).ToList().Select(l => l.Target as Quotation).Where(q => q != null && q.Document == LinkedDocument).ToList();
             var newModels = new List<Quotation>();
             var removedViewModels = new List<ObjectExplorerTreeViewModel>();
             // Existing view models are kept and only the difference is applied, so unchanged
