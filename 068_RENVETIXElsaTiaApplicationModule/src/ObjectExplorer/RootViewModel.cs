@@ -249,8 +249,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 
         protected virtual void UpdateQuotationFilter(bool isEnabled)
         {
-            QuotationFilterEnabled = isEnabled;
-            List<Quotation> filtered = GetFilteredQuotations(isEnabled, FilterTerm);
+            QuotationFilterEnabled = GlobalFilterEnabled(typeof(Quotation));
+            List<Quotation> filtered = GetFilteredQuotations(QuotationFilterEnabled, FilterTerm);
             RootModel.RefreshQuotationFilter(filtered);
         }
 
@@ -263,8 +263,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 
         protected virtual void UpdateMemoFilter(bool isEnabled)
         {
-            MemoFilterEnabled = isEnabled;
-            List<Memo> filtered = GetFilteredMemos(isEnabled, FilterTerm);
+            MemoFilterEnabled = GlobalFilterEnabled(typeof(Memo));
+            List<Memo> filtered = GetFilteredMemos(MemoFilterEnabled, FilterTerm);
             RootModel.RefreshMemoFilter(filtered);
         }
 
