@@ -137,9 +137,9 @@ public class AnnotationViewModel : ViewModelBase, IDisposable
 
 			if (newTags.Any())
 			{
-				// Each tag is turned into its first outgoing link whose source is that tag, and
-				// that link seeds the CodingItem.
-				CodingItem[] newItems = newTags.Select(each => each.OutgoingLinks.FirstOrDefault(eachLink => eachLink.Source == each))
+				// Each tag is turned into its first coding link to this quotation, and that link
+				// seeds the CodingItem.
+				CodingItem[] newItems = newTags.Select(each => existingLinks.FirstOrDefault(eachLink => eachLink.Source == each))
 					.ToArray()
 					.Select(each => new CodingItem(each, IsReadonly, Session as ProjectUiSession, UiService))
 					.ToArray();
@@ -323,7 +323,7 @@ public class AnnotationViewModel : ViewModelBase, IDisposable
 
 		var links = this.CodingItems
 			.Where(each => each.IsSuggested && each.Tag?.Name == codename)
-			.SelectMany(each => each.Tag.OutgoingLinks.Where(lnk => lnk.Target == Quotation));
+			.SelectMany(each => each.Tag.OutgoingLinks.Where(lnk => lnk.Target != null && lnk.Target == Context.Quotation && lnk.RelationType == CodingRelation));
 		if (links.Any())
 		{
 			var unlinkAction = new DeleteLinksAction(Session as ProjectSession, links);
