@@ -243,13 +243,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModel
 
         if (presentTags.Any())
         {
-          // Takes each tag's first outgoing link whose source is that tag, with no check on target
-          // or relation type; FirstOrDefault can yield null for a tag without outgoing links.
+          // Takes each tag's outgoing link of the coding relation whose source is that tag and whose
+          // target is the current quotation.
           var presentLinks =
             presentTags.Select(
                 each =>
                 each.OutgoingLinks.FirstOrDefault(
-                  eachLink => eachLink.Source == each))
+                  eachLink => eachLink.Source == each
+                    && eachLink.Target == this.Context.Quotation
+                    && eachLink.RelationType == this.CodingRelation))
               .ToArray();
 
           var linkedItems =
@@ -563,7 +565,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModel
         this.CodingItems.Where(
           each => each.IsSuggested && each.Tag != null && each.Tag.Name == codename)
           .SelectMany(
-            each => each.Tag.OutgoingLinks.Where(lnk => lnk.Target == this.Quotation));
+            each => each.Tag.OutgoingLinks.Where(
+              lnk => lnk.Target == this.Context.Quotation && lnk.RelationType == this.CodingRelation));
 
       if (links.Any())
       {
