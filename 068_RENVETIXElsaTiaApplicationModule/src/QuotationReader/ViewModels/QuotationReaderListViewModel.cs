@@ -900,8 +900,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModel
                 }
                 catch (AggregateException ae)
                 {
-                    // Any inner exception other than cancellation is rethrown by Handle.
-                    ae.Handle(e => e is OperationCanceledException);
+                    // Any inner exception other than cancellation or disposal is rethrown by Handle.
+                    ae.Handle(e => e is OperationCanceledException || e is ObjectDisposedException);
                 }
                 catch (ObjectDisposedException) { }
             });
@@ -1499,7 +1499,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.ViewModel
             UiService.ExecuteWork(false, Global__Remove_Coding.UiString(), wu =>
             {
                 // Only a null selection falls back to all items; an empty selection does nothing.
-                foreach (QuotationItem item in (SelectedItems ?? Items))
+                foreach (QuotationItem item in (SelectedItems ?? Items).ToList())
                 {
                     if (item.Quotation != null)
                     {
