@@ -116,7 +116,7 @@ public class QuotationReaderViewModel : ViewModelBase, IDisposable
             // Unsubscribes from the old entity's collection before the value is replaced, because
             // UnregisterForProjectChanges reads SourceEntity to pick the collection.
             if (changed)
-                if (ListViewModel?.SourceEntity != null)
+                if (ListViewModel?.SourceEntity != null && IsSessionValid)
                     UnregisterForProjectChanges();
 
             if (changed)
@@ -629,8 +629,8 @@ public class QuotationReaderViewModel : ViewModelBase, IDisposable
                 if (SourceEntity != null)
                 {
                     // Clearing the entity after unregistering leaves its collection subscription
-                    // removed only once, since the setter unregisters again only while the session
-                    // check above does not apply.
+                    // removed, since the setter unregisters again only while the session check
+                    // above applies, and removing an absent handler does nothing.
                     SourceEntity = null;
                 }
 
@@ -678,8 +678,10 @@ public class QuotationReaderViewModel : ViewModelBase, IDisposable
         if (ListViewModel == null) return;
         IsCommentVisible = _QuotationReaderCommentVisible;
         ListViewModel.IsMarginVisible = _QuotationReaderMarginVisible;
-        // Enum.Parse throws if the stored text is empty or not a QuotationReaderItemSize name.
-        ListViewModel.CurrentItemSize = (QuotationReaderItemSize)Enum.Parse(typeof(QuotationReaderItemSize), _QuotationReaderItemSize);
+        // Empty stored text keeps the list's current size; Enum.Parse throws if the text is not a
+        // QuotationReaderItemSize name.
+        if (!string.IsNullOrEmpty(_QuotationReaderItemSize))
+            ListViewModel.CurrentItemSize = (QuotationReaderItemSize)Enum.Parse(typeof(QuotationReaderItemSize), _QuotationReaderItemSize);
         // Exactly one of the three size flags is left true, matching the current size.
         switch (ListViewModel.CurrentItemSize)
         {
