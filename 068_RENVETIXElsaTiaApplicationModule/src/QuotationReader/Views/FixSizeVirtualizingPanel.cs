@@ -267,12 +267,10 @@ public class FixSizeVirtualizingPanel : VirtualizingPanel, IScrollInfo
 
     public void LineLeft()
     {
-        throw new NotImplementedException();
     }
 
     public void LineRight()
     {
-        throw new NotImplementedException();
     }
 
     public Rect MakeVisible(Visual visual, Rect rectangle)
@@ -292,12 +290,10 @@ public class FixSizeVirtualizingPanel : VirtualizingPanel, IScrollInfo
 
     public void MouseWheelLeft()
     {
-        throw new NotImplementedException();
     }
 
     public void MouseWheelRight()
     {
-        throw new NotImplementedException();
     }
 
     public void PageUp()
@@ -312,7 +308,6 @@ public class FixSizeVirtualizingPanel : VirtualizingPanel, IScrollInfo
 
     public void PageLeft()
     {
-        throw new NotImplementedException();
     }
 
     public void PageRight()
