@@ -36,7 +36,7 @@ public partial class LocationContextTitle : UserControl
 
     /// <summary>
     /// Forwards the new context to the view model taken from DataContext; when there is no view
-    /// model yet, the change is dropped.
+    /// model yet, the value is pushed on load.
     /// </summary>
     private static void ContextChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
     {
@@ -78,7 +78,7 @@ public partial class LocationContextTitle : UserControl
     }
 
     /// <summary>
-    /// Pushes ShowFirstFewLetters on load, since a value set before a view model existed was never
+    /// Pushes Context and ShowFirstFewLetters on load, since a value set before a view model existed was never
     /// forwarded.
     /// </summary>
     private void LocationContextTitle_Loaded(object sender, RoutedEventArgs e)
@@ -86,6 +86,10 @@ public partial class LocationContextTitle : UserControl
         if (ViewModel != null)
         {
             ViewModel.PropertyChanged += ViewModel_PropertyChanged;
+            if (this.Context != null)
+            {
+                ViewModel.Context = this.Context;
+            }
             ViewModel.ShowFirstFewLetters = this.ShowFirstFewLetters;
             BuildRuns();
         }
