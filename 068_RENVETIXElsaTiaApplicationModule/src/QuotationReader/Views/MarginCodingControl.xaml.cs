@@ -19,8 +19,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.Views;
 public partial class MarginCodingControl : UserControl
 {
     /// <summary>
-    /// The item whose PropertyChanged this control subscribed to; it is set once on the first load
-    /// and not replaced afterwards.
+    /// The item whose PropertyChanged this control subscribed to; it is set on load and cleared
+    /// on unload.
     /// </summary>
     private CodingItem DataContextCodingItem;
 
@@ -36,13 +36,14 @@ public partial class MarginCodingControl : UserControl
         if (DataContextCodingItem != null)
         {
             DataContextCodingItem.PropertyChanged -= Item_PropertyChanged;
+            DataContextCodingItem = null;
         }
     }
 
     private void MarginCodingControl_Loaded(object sender, RoutedEventArgs e)
     {
-        // The null check stops a second subscription when the control is loaded again after being
-        // unloaded.
+        // The null check stops a second subscription when the control is loaded again without
+        // being unloaded.
         if (DataContext is CodingItem item && DataContextCodingItem == null)
         {
             DataContextCodingItem = item;
