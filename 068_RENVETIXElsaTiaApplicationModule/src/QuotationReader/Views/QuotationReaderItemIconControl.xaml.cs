@@ -77,6 +77,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.Views
         {
             InitializeComponent();
             LoadImage();
+            Loaded += UserControl_Loaded;
+        }
+
+        private void UserControl_Loaded(object sender, RoutedEventArgs e)
+        {
+            UnregisterEventHandlers(Context);
+            RegisterEventHandlers(Context);
+            LoadImage();
         }
 
         private void LoadImage()
@@ -138,8 +146,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.Views
             DocIconConverter.GetImageName(new object[] { document.Medium.MediaType, commented, document.IsTranscript });
 
         /// <summary>
-        /// Detaches from the quotation when unloaded; nothing here subscribes again if the control
-        /// is loaded again with the same context.
+        /// Detaches from the quotation when unloaded; the subscription is restored when the control
+        /// is loaded again.
         /// </summary>
         private void UserControl_Unloaded(object sender, RoutedEventArgs e) => UnregisterEventHandlers(Context);
     }
