@@ -630,6 +630,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.Views
         {
             if (ViewModel != null && !ViewModel.IsReadOnly)
             {
+                if (e.Parameter is LocationContext context)
+                {
+                    ViewModel.ApplyLastRecentCodes(new[] { context });
+                    return;
+                }
                 var items = ViewModel.SelectedItems;
                 if (items == null || items.Count() < 1) return;
                 ViewModel.ApplyLastRecentCodes(items.Select(each => each.Context));
@@ -687,6 +692,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.Views
                         if (item != null)
                         {
                             ViewModel.ShowInContext(item);
+                        }
+                        else if ((e.Parameter as IEnumerable<QuotationItem>)?.FirstOrDefault() is QuotationItem first)
+                        {
+                            ViewModel.ShowInContext(first);
                         }
                     }
                 }
