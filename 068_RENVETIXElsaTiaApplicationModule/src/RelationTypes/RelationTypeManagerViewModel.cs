@@ -622,7 +622,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.RelationTypes
             // queued call runs, which may differ from the one selected when the colour was picked.
             this.Dispatcher.InvokeAsync(() =>
             {
-                (SingleSelectedItem as RelationTypeViewModel).LineColorChanged(SelectedColorItem.Definition);
+                (SingleSelectedItem as RelationTypeViewModel)?.LineColorChanged(SelectedColorItem.Definition);
 
                 // The toolbar stroke colour follows the chosen definition's foreground RGB. Any
                 // alpha in the stored value is dropped, because FromRgb yields an opaque colour.
