@@ -516,8 +516,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.TagGroups
       var itemNoColor = new MenuItem();
 
       // A null parameter reaches ChooseInListColor_Execute and ChooseNotInListColor_Execute. Both
-      // of those return early unless the parameter is a ColorDefinition, so picking this entry
-      // changes no color.
+      // of those pass a null parameter on as the color, so picking this entry clears the color.
       itemNoColor.CommandParameter = null;
       itemNoColor.Command = command;
       itemNoColor.Header = UiStrings.Global__No_Color.UiString();
@@ -601,7 +600,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.TagGroups
     /// <param name="e">The e.</param>
     private void ChooseInListColor_Execute(object sender, ObserverCommand.ExecuteEventArgs e)
     {
-      if (!(e.Parameter is ColorDefinition)) { return; }
+      if (e.Parameter != null && !(e.Parameter is ColorDefinition)) { return; }
       var color = e.Parameter as ColorDefinition;
       var tags = GetSelectedEntities(ListLocation.InList).OfType<Tag>().ToList();
       if (tags.Any()) { ChangeColor(color, tags); }
@@ -646,7 +645,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.TagGroups
     /// <param name="e">The e.</param>
     private void ChooseNotInListColor_Execute(object sender, ObserverCommand.ExecuteEventArgs e)
     {
-      if (!(e.Parameter is ColorDefinition)) { return; }
+      if (e.Parameter != null && !(e.Parameter is ColorDefinition)) { return; }
       var color = e.Parameter as ColorDefinition;
       var tags = GetSelectedEntities(ListLocation.NotInList).OfType<Tag>().ToList();
       if (tags.Any()) { ChangeColor(color, tags); }
