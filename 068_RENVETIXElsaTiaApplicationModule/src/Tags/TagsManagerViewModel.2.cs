@@ -74,10 +74,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
                 }
                 else
                 {
-                    // The bar chart is reset only when both predicates are absent; otherwise an
-                    // item passes when either missing predicate or either matching predicate lets
-                    // it through, so a missing predicate admits every item.
-                    barchart.InstallFilter(item =>  documentFilter == null || documentFilter(item) || memoFilter == null || memoFilter(item));
+                    // The bar chart is reset only when both predicates are absent; otherwise a memo
+                    // is tested by the memo predicate and any other item by the document predicate,
+                    // and a missing predicate admits every item of its kind.
+                    barchart.InstallFilter(item => item is Memo ? memoFilter == null || memoFilter(item) : documentFilter == null || documentFilter(item));
                 }
             }
         }
