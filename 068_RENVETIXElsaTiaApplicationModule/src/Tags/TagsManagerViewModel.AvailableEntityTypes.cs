@@ -370,6 +370,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Tags
                     return WorkUnit.WorkOutcome.Success;
                 });
 
+            // No result means the work unit failed or was cancelled; that has already been reported.
+            if (exportResult is null)
+            {
+                return;
+            }
+
             // Excel is opened only after an export without errors and only when the user asked for
             // it.
             if (exportResult.HasError)
