@@ -226,7 +226,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey.Filter
             DateTime invariant;
             // The invariant token format is tried first, since that is how date options carry
             // their chosen values, such as "2024-03-05".
-            if (DateTime.TryParseExact(text, SurveyAnswerOption.DateValueFormat, CultureInfo.CurrentCulture, DateTimeStyles.None, out invariant))
+            if (DateTime.TryParseExact(text, SurveyAnswerOption.DateValueFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out invariant))
             {
                 return invariant;
             }
