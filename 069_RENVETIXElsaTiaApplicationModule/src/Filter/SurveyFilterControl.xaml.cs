@@ -55,9 +55,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey.Filter
 
         private void OnClearFilterClick(object sender, System.Windows.RoutedEventArgs e)
         {
-            // Clicking clear with no filter state would fail here, because only the constructor
-            // checks for it being null.
-            _filterState.ClearAll();
+            // Clicking clear with no filter state does nothing.
+            _filterState?.ClearAll();
         }
     }
 }
