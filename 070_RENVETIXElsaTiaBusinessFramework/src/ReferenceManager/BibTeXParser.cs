@@ -1494,8 +1494,11 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.ReferenceManager
 
             // As the last resort only the final name in the link is searched for, ignoring its
             // folders. A file with the same name in another subfolder can be returned.
-            resolvedAbsolutePath = ResolveFileInExportDirectory(Path.GetDirectoryName(inputFilePath),
-                pathFragments.Last());
+            if (!string.IsNullOrEmpty(inputFilePath))
+            {
+                resolvedAbsolutePath = ResolveFileInExportDirectory(Path.GetDirectoryName(inputFilePath),
+                    pathFragments.Last());
+            }
 
             if (!string.IsNullOrEmpty(resolvedAbsolutePath))
             {
