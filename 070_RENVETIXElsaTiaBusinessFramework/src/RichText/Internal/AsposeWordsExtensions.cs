@@ -339,7 +339,7 @@ internal static class AsposeWordsExtensions
             {
                 OleFormat oleFormat = oleShape.OleFormat;
                 // The extracted content is inserted before the paragraph after the shape's
-                // paragraph, which assumes such a sibling exists.
+                // paragraph, or appended after the shape's paragraph when no such sibling exists.
                 Node nextNode = oleShape.ParentParagraph.NextSibling; // can only be a Paragraph or Table
 
                 // ProgIds ending in ".12" get the x-suffixed file extension, so the loader sees
@@ -392,12 +392,18 @@ internal static class AsposeWordsExtensions
                     var importer = new Aspose.Words.NodeImporter(subDoc, document, Aspose.Words.ImportFormatMode.KeepSourceFormatting);
             
                     // We should insert the body childnodes of the subdocument, as we just want insert a copy of the extracted subdocument into the source document.
-                    foreach (Node node in subDoc.GetChildNodes(sourceDocExtractNodeType, true))
+                    IEnumerable<Node> sourceNodes = sourceDocExtractNodeType == NodeType.Paragraph
+                        ? subDoc.Sections.Cast<Section>().SelectMany(section => section.Body.GetChildNodes(NodeType.Any, false).ToArray())
+                        : subDoc.GetChildNodes(sourceDocExtractNodeType, true).ToArray();
+                    foreach (Node node in sourceNodes)
                     {
                         // Create a copy of each part of the document to copy, and import it to the target document
                         var importedNode = importer.ImportNode(node, true);
-                        // Inserting each node before the same anchor keeps the source order.
-                        nextNode.ParentNode.InsertBefore(importedNode, nextNode);
+                        // Inserting each node before the same anchor, or appending at the end, keeps the source order.
+                        if (nextNode is not null)
+                            nextNode.ParentNode.InsertBefore(importedNode, nextNode);
+                        else
+                            oleShape.ParentParagraph.ParentNode.AppendChild(importedNode);
                     }
 
                     oleShape.Remove();
