@@ -61,6 +61,7 @@ public class HtmlLinkedResourceLoadingCallback : IResourceLoadingCallback
 					using var stream = new MemoryStream();
 					svg.Load(filename).ToImage(stream, SKColor.Empty, SKEncodedImageFormat.Png, 100, 1.0f, 1.0f,
 						SKColorType.Rgba8888, SKAlphaType.Premul, SKColorSpace.CreateSrgb());
+					stream.Position = 0;
 					image = SKImage.FromEncodedData(stream);
 				}
 				else
@@ -91,6 +92,7 @@ public class HtmlLinkedResourceLoadingCallback : IResourceLoadingCallback
 					using var pngStream = new MemoryStream();
 					svg.Load(stream).ToImage(pngStream, SKColor.Empty, SKEncodedImageFormat.Png, 100, 1.0f, 1.0f,
 						SKColorType.Rgba8888, SKAlphaType.Premul, SKColorSpace.CreateSrgb());
+					pngStream.Position = 0;
 					image = SKImage.FromEncodedData(pngStream);
 				}
 				else
@@ -100,6 +102,8 @@ public class HtmlLinkedResourceLoadingCallback : IResourceLoadingCallback
 				{
 					var data = image.Encode(SKEncodedImageFormat.Png, 100);
 					args.SetData(data.ToArray());
+
+					return ResourceLoadingAction.UserProvided;
 				}
 			}
 		}
