@@ -185,7 +185,7 @@ internal class HtmlTableSpanVisitor : DocumentVisitor
 		if (cell.CellFormat.PreferredWidth.Equals(PreferredWidth.Auto))
 		{
 			var tableIndex = Array.IndexOf(WordTables, t);
-			if (tableIndex >= 0)
+			if (tableIndex >= 0 && TableInfos.Count > tableIndex)
 			{
 				var htmlTable = TableInfos[tableIndex];
 				var rowIndex = t.Rows.IndexOf(cell.ParentRow);
