@@ -70,6 +70,11 @@ internal static class ShapeExtensions
                             // The image is decoded from ToByteArray and not from rawBytes.
                             // rawBytes only serves as the non-empty check.
                             image = SKBitmap.Decode(imageData.ToByteArray());
+                            if (image == null)
+                            {
+                                useShapeRenderer = true;
+                                break;
+                            }
 
                             bool isValidImage = image.Width > 0 && image.Height > 0;
                             bool hasCropFactors = imageData.CropLeft.IsNotZero() || imageData.CropRight.IsNotZero() || imageData.CropTop.IsNotZero() || imageData.CropBottom.IsNotZero();
