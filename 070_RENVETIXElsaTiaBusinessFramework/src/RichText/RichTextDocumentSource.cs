@@ -327,9 +327,9 @@ public sealed class RichTextDocumentSource : ISource
 
                     switch (childNode)
                     {
-                        // Only hyperlink fields with an address open a link. The flag is not set
-                        // here, so the displayed run that follows is emitted and then closes the
-                        // link.
+                        // Only hyperlink fields with an address open a link. The field code up to
+                        // the separator is suppressed, so the displayed run that follows is
+                        // emitted and then closes the link.
                         case FieldStart { FieldType: FieldType.FieldHyperlink } hyperlinkStart when
                             hyperlinkStart.GetField() is FieldHyperlink hyperlink:
                         {
@@ -337,8 +337,8 @@ public sealed class RichTextDocumentSource : ISource
                             {
                                 ActiveHyperlink = hyperlink;
                                 documentBuilder.StartHyperlink(hyperlink.Address);
-                                // Continue skips the field-code suppression that the break would
-                                // apply.
+                                // The field code that follows is suppressed like any other field.
+                                fieldNotStart = true;
                                 continue;
                             }
 
