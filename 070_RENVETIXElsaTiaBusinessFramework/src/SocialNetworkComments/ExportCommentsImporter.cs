@@ -51,7 +51,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.SocialNetworkComments
 
             // Only the first seven rows are searched for the "Source URL" key; a key further down
             // is treated as missing.
-            for (var i = 0; i < 7; i++)
+            for (var i = 0; i < 7 && i < spreadSheet.Count; i++)
             {
                 if (spreadSheet[i][SourceUrlKeyColumn].Text != "Source URL") continue;
                 sourceUrl = spreadSheet[i][SourceUrlValueColumn].Text;
