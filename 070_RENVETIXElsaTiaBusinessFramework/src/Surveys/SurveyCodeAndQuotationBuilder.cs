@@ -111,13 +111,9 @@ internal static class SurveyCodeAndQuotationBuilder
             }
         }
 
-        // Case codes and quotations both depend on a single name column; with none, or more than
-        // one, the method stops after creating the question codes.
+        // Case codes depend on a single name column; with none, or more than one, participants
+        // get no case code but their quotations are still created.
         int nameQuestionIndex = ResolveSingleNameQuestionIndex(questions);
-        if (nameQuestionIndex == -1)
-        {
-            return;
-        }
 
         IReadOnlyList<Participant> participants = table.Participants;
 
@@ -126,7 +122,7 @@ internal static class SurveyCodeAndQuotationBuilder
             Participant participant = participants[p];
             // Answers are indexed by question position, so every participant must have at least as
             // many answers as there are questions.
-            string caseName = participant.Answers[nameQuestionIndex].Value;
+            string caseName = nameQuestionIndex == -1 ? null : participant.Answers[nameQuestionIndex].Value;
             if (string.IsNullOrWhiteSpace(caseName))
             {
                 // Blank names fall back to a 1-based ordinal, e.g. the third participant becomes
@@ -136,7 +132,9 @@ internal static class SurveyCodeAndQuotationBuilder
 
             string caseDescription = CombineParticipantComments(participant, questions);
 
-            int caseCodeIndex = table.AddCode(new SurveyCode(caseName, caseDescription, SurveyCodeType.Child));
+            int caseCodeIndex = nameQuestionIndex == -1
+                ? -1
+                : table.AddCode(new SurveyCode(caseName, caseDescription, SurveyCodeType.Child));
             if (caseCodeIndex != -1)
             {
                 table.SetParticipantCaseCode(p, caseCodeIndex);
@@ -165,9 +163,14 @@ internal static class SurveyCodeAndQuotationBuilder
                     continue;
                 }
 
-                // The question's own code is always first; this lookup throws if AddCode returned
-                // -1 for this open-ended question.
-                List<int> targetCodeIndexes = new(1 + participantChildCodeIndexes.Count) { codeIndexForQuestion[q] };
+                // The question's own code is always first; answers to a question whose code
+                // AddCode refused are skipped.
+                if (!codeIndexForQuestion.TryGetValue(q, out int questionCodeIndex))
+                {
+                    continue;
+                }
+
+                List<int> targetCodeIndexes = new(1 + participantChildCodeIndexes.Count) { questionCodeIndex };
                 targetCodeIndexes.AddRange(participantChildCodeIndexes);
 
                 // The quotation spans the whole raw answer, from the start to its untrimmed
