@@ -137,14 +137,20 @@ internal static class SurveyDataTableBuilder
         // current culture (the same order DetectColumnType uses).
         if (type == typeof(decimal))
         {
-            if (decimal.TryParse(text, System.Globalization.NumberStyles.Number,
+            if (decimal.TryParse(text, System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,
                 System.Globalization.CultureInfo.InvariantCulture, out decimal dec))
             {
                 return dec;
             }
 
+            if (decimal.TryParse(text, System.Globalization.NumberStyles.Number,
+                System.Globalization.CultureInfo.CurrentCulture, out dec))
+            {
+                return dec;
+            }
+
             return decimal.TryParse(text, System.Globalization.NumberStyles.Number,
-                System.Globalization.CultureInfo.CurrentCulture, out dec) ? (object)dec : DBNull.Value;
+                System.Globalization.CultureInfo.InvariantCulture, out dec) ? (object)dec : DBNull.Value;
         }
 
         if (type == typeof(double))
