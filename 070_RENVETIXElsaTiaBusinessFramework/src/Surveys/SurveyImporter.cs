@@ -85,7 +85,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Surveys
 
                 // The type map is trimmed to the labels the normalized sheet still has. Otherwise
                 // SortedColumnLabels would index header cells that no longer exist.
-                foreach (var unusedLabel in initialOptions.ColumnTypesByLabel.Keys.Except(sourceLabels))
+                foreach (var unusedLabel in initialOptions.ColumnTypesByLabel.Keys.Except(sourceLabels).ToList())
                     initialOptions.ColumnTypesByLabel.Remove(unusedLabel);
             }
 
@@ -163,7 +163,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Surveys
 
                 sheet = normalizedSheet;
 
-                foreach (var unusedLabel in finalOptions.ColumnTypesByLabel.Keys.Except(sourceLabels))
+                foreach (var unusedLabel in finalOptions.ColumnTypesByLabel.Keys.Except(sourceLabels).ToList())
                     finalOptions.ColumnTypesByLabel.Remove(unusedLabel);
             }
             
@@ -220,7 +220,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Surveys
 
                 sheet = normalizedSheet;
 
-                foreach (var unusedLabel in finalOptions.ColumnTypesByLabel.Keys.Except(sourceLabels))
+                foreach (var unusedLabel in finalOptions.ColumnTypesByLabel.Keys.Except(sourceLabels).ToList())
                     finalOptions.ColumnTypesByLabel.Remove(unusedLabel);
             }
 
