@@ -534,6 +534,10 @@ public static class SurveyXmlSerializer
         writer.WriteStartElement(XmlNames.ParticipantsElement);
         foreach (DataRow row in table.Rows)
         {
+            if (row.RowState == DataRowState.Deleted)
+            {
+                continue;
+            }
             writer.WriteStartElement(XmlNames.ParticipantElement);
             for (int i = 0; i < table.Columns.Count; i++)
             {
