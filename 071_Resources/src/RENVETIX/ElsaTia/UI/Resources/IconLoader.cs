@@ -116,9 +116,9 @@ namespace RENVETIX.ElsaTia.UI.Resources
             binding.Source = target as Visual ?? image;
             MultiBinding targetBinding = self.CreateTargetBinding(binding, IconImageSourceConverter.Default);
             BindingOperations.SetBinding(image, Image.SourceProperty, targetBinding);
-            // The theme is read when the handler runs, so a DPI change loads the current theme and
-            // not the one captured at creation.
-            image.DpiChanged += (s, e) => Image_DpiChanged(self, image, name, ThemeManager.ThemeName, e);
+            // A DPI change re-runs the binding, so the current theme is loaded and the binding stays
+            // in place for later changes.
+            image.DpiChanged += (s, e) => BindingOperations.GetBindingExpressionBase(image, Image.SourceProperty)?.UpdateTarget();
             return image;
         }
 
