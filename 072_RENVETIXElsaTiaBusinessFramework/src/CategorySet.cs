@@ -52,16 +52,22 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Analysis
 			}
 			int count = 0;
 			var comparer = this.Owner.Comparer ?? EqualityComparer<TCategory>.Default;
+			var counted = new HashSet<TCategory>(comparer);
 			for (int i = 0; i < this.Categories.Length; ++i)
 			{
 				TCategory category = this.Categories[i];
+				if (!counted.Add(category))
+				{
+					continue;
+				}
 				for (int j = 0; j < other.Categories.Length; ++j)
 				{
-					// Duplicate categories in either array are counted once per matching pair, so
-					// the count may exceed the real intersection size.
+					// Each distinct category is counted at most once, even when either array
+					// contains duplicates.
 					if (comparer.Equals(other.Categories[j], category))
 					{
 						++count;
+						break;
 					}
 				}
 			}
