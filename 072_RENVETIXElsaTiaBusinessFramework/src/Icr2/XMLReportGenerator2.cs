@@ -90,8 +90,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr2
 		}
 
 		/// <summary>
-		/// Returns the temp file path even if writing throws, because the exception is caught and
-		/// ignored; the file may then be partial.
+		/// Returns the temp file path; if writing throws, the exception is passed on to the caller
+		/// and no path is returned.
 		/// </summary>
 		public string CreateXML(bool showDetails)
 		{
@@ -130,7 +130,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr2
 					// afterwards.
 					this.Writer.Close();
 				}
-				catch (Exception) { }
+				catch (Exception) { throw; }
 
 				return temp;
 			}
