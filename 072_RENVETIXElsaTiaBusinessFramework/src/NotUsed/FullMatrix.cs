@@ -92,7 +92,7 @@ public class FullMatrix : IAggregatedLMatrix, IPrintableMatrixWithTotal
 
     double IAggregatedLMatrix.SumLcc => DiagonalSum;
 
-    double IAggregatedLMatrix.SumLc2 => SquareDiagonalSum;
+    double IAggregatedLMatrix.SumLc2 => _RowSums.Sum(val => val * val);
 
     double IAggregatedLMatrix.Lc(int c) => _RowSums[c];
 
