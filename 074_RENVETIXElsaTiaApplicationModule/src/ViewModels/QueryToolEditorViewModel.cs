@@ -323,7 +323,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels
 
             // Remember the width before collapsing to 0; ShowScopeEditor animates back to this
             // value.
-            this.LastScopeWidth = this.ScopeEditorWidth;
+            if (this.ScopeEditorWidth > 0)
+            {
+                this.LastScopeWidth = this.ScopeEditorWidth;
+            }
 
             var scopeWidthAnimation = new DoubleAnimation(this.ScopeEditorWidth, 0, duration)
             {
@@ -434,9 +437,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels
             {
                 if (QueryViewModel.CachedEntities == null)
                 {
-                    // Replacing Results raises the Results property change, which calls back into
-                    // this method through QueryViewModel_PropertyChanged.
-                    QueryViewModel.Results = new ObservableCollection<Quotation>();
+                    // Results is emptied in place, so no Results property change is raised and
+                    // QueryViewModel_PropertyChanged does not call back into this method.
+                    QueryViewModel.Results.Clear();
                 }
                 else
                 {
