@@ -1001,6 +1001,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels
                     DeleteQueryToolTag();
                     Project.Tags.CollectionChanged -= Tags_CollectionChanged;
                     Project.TagGroups.CollectionChanged -= TagGroups_CollectionChanged;
+                    Project.Documents.CollectionChanged -= Documents_CollectionChanged;
                     _compositeTagList?.Dispose();
                     _folderCache?.Dispose();
                 }
