@@ -36,8 +36,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels
             DocumentGroups = new ObservableCollection<DocumentGroup>(session.Project.DocumentGroups);
             Documents = new ObservableCollection<Document>(session.Project.Documents);
 
-            // These handlers are not detached in Dispose, so the project keeps this view model
-            // reachable for as long as the project lives.
+            // These handlers are detached in Dispose, so the project does not keep this view model
+            // reachable after it is disposed.
             Project.DocumentGroups.CollectionChanged += DocumentGroups_CollectionChanged;
             Project.Documents.CollectionChanged += Documents_CollectionChanged;
                         
@@ -467,6 +467,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels
             {
                 if (disposing)
                 {
+                    Project.DocumentGroups.CollectionChanged -= DocumentGroups_CollectionChanged;
+                    Project.Documents.CollectionChanged -= Documents_CollectionChanged;
                     DeleteQueryToolTag(Session, (Tag)Entity);
                 }
 
