@@ -156,7 +156,8 @@ namespace RENVETIX.ElsaTia.Mcp
                             act.UnifyName();
                             if (act.IsValid())
                                 createdGroup = act.Execute(wu);
-                            AddCommentToEntity(createdGroup!, parameters.comment, session, wu);
+                            if (createdGroup != null)
+                                AddCommentToEntity(createdGroup, parameters.comment, session, wu);
                         }
                         else
                         {
@@ -192,7 +193,8 @@ namespace RENVETIX.ElsaTia.Mcp
                             act.UnifyName();
                             if (act.IsValid())
                                 createdGroup = act.Execute(wu);
-                            AddCommentToEntity(createdGroup!, parameters.comment, session, wu);
+                            if (createdGroup != null)
+                                AddCommentToEntity(createdGroup, parameters.comment, session, wu);
                         }
                         else
                         {
