@@ -258,9 +258,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels {
 				}
 			}
 			else {
-				// Filters the existing models, so documents already removed by an earlier
-				// predicate do not come back when the filter changes.
-				DocumentModels = new ObservableCollection<DocumentViewModel>(DocumentModels.Where(each => each.Filter((Predicate<Document>)pred)));
+				// Rebuilds from every project document not in the network and then filters, so
+				// documents removed by an earlier predicate come back when the filter changes.
+				DocumentModels = new ObservableCollection<DocumentViewModel>(GetDocuments()
+					.Select(d => (DocumentViewModel)new FolderAwareDocumentViewModel(Session, d, _documentFolderCache.GetFolderModel, false))
+					.Where(each => each.Filter((Predicate<Document>)pred)));
 			}
 			// The view must be reset after DocumentModels is replaced. Otherwise the view keeps
 			// wrapping the old collection.
