@@ -35,6 +35,45 @@ public class McpServerTests
 				: method.Invoke(Context, args);
 	}
 
+	/// <summary>A context with one open project, that keeps the list parameters it is asked for.</summary>
+	public class OpenProjectListings : DispatchProxy
+	{
+		internal List<ListParams> Asked = new();
+
+		protected override object Invoke(MethodInfo method, object[] args)
+		{
+			switch (method.Name)
+			{
+				case nameof(IAtlasMCPContext.ResolveProjectAsync):
+					return Task.FromResult(new ProjectResolutionDto { Found = true, IsOpen = true, ProjectInstanceId = (string)args[0], ProjectName = "Study" });
+				case nameof(IAtlasMCPContext.ListDocumentsAsync):
+					Asked.Add((ListParams)args[1]);
+					return Task.FromResult(new PaginatedResult<DocumentDto>());
+				case nameof(IAtlasMCPContext.ListMemosAsync):
+					Asked.Add((ListParams)args[1]);
+					return Task.FromResult(new PaginatedResult<MemoDto>());
+				default:
+					throw new NotSupportedException(method.Name);
+			}
+		}
+	}
+
+	/// <summary>
+	/// list_documents and list_memos hand their name filter on to the project, as their
+	/// descriptions say, together with the folder filter.
+	/// </summary>
+	[Fact]
+	public async Task DocumentAndMemoListsPassTheirNameFilterOn()
+	{
+		var context = DispatchProxy.Create<IAtlasMCPContext, OpenProjectListings>();
+		var asked = ((OpenProjectListings)(object)context).Asked;
+
+		Assert.NotEqual(true, (await AtlasMcpTools.ListDocumentsAsync(context, "p1", name: "Interview", folder_path: "Texts")).IsError);
+		Assert.NotEqual(true, (await AtlasMcpTools.ListMemosAsync(context, "p1", name: "Method")).IsError);
+
+		Assert.Equal(new[] { ("Interview", "Texts"), ("Method", (string)null) }, asked.Select(q => (q.Name, q.FolderPath)));
+	}
+
 	[Fact]
 	public async Task ListsItsToolsToAClientWithTheTokenRefusesOneWithoutAndWithoutALicenceAnswersOnlyTheStatus()
 	{
