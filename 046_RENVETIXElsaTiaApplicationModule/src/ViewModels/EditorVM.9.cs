@@ -559,10 +559,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
                 List<(string, string)> edges = new List<(string, string)>();
                 foreach (var edge in this.Graph.Edges)
                 {
-                    // Unlike LayoutCore, this assumes that every edge has both end nodes and that
-                    // each has an entity.
-                    edges.Add((edge.GetSourceNode().GetEntity().Id.ToString(),
-                        edge.GetTargetNode().GetEntity().Id.ToString()));
+                    // As in LayoutCore, an edge is sent only when both end nodes have an entity.
+                    var sourceEntity = edge.GetSourceNode()?.GetEntity();
+                    var targetEntity = edge.GetTargetNode()?.GetEntity();
+                    if (sourceEntity is not null && targetEntity is not null)
+                        edges.Add((sourceEntity.Id.ToString(), targetEntity.Id.ToString()));
                 }
                 Microsoft.Msagl.Core.Layout.EdgeCollection routingGraphEdges = null;
                 // The router runs synchronously, so routingGraphEdges is set before it is read
