@@ -85,7 +85,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
 
 
         /// <summary>
-        /// Replaces every occurrence of the file name in the full path with the uppercase hex of
+        /// Replaces the file name (not the directory parts) with the uppercase hex of
         /// the partial MD5. If the move fails, the callback gets FINALIZEERROR instead of URL and
         /// Status.
         /// </summary>
@@ -97,7 +97,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                 //calc md5 of docx
                 string md5 = BitConverter.ToString(PartialMD5.ComputeHash(outfile)).Replace("-", string.Empty);
                 string filenameonly = Path.GetFileNameWithoutExtension(outfile);
-                fileName = outfile.Replace(filenameonly, md5);
+                fileName = Path.Combine(Path.GetDirectoryName(outfile) ?? string.Empty, md5 + Path.GetExtension(outfile));
                 File.Move(outfile, fileName);
                 
                 if (CallbackReceiver != null)
@@ -464,10 +464,10 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                             if (parenttype == "p" || parenttype == "div" || parenttype == "body")
                             {
                                 Log.Trace("found text outside, wrap it in a span");
-                                HtmlNode span = HtmlNode.CreateNode("span");
+                                HtmlNode span = HtmlNode.CreateNode("<span></span>");
                                 HtmlNode parent = node.ParentNode;
-                                span.AppendChild(node);
                                 parent.ReplaceChild(span, node);
+                                span.AppendChild(node);
                             }
                         }
                         continue;
@@ -792,8 +792,8 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
 
                             HtmlNode tbody = HtmlNode.CreateNode("<tbody>");
                             // Direct tr children are moved into a new tbody in their original
-                            // order. If a tbody already exists and is not the last child, the last
-                            // child is removed.
+                            // order. If a tbody already exists, a superfluous empty last tbody is
+                            // removed.
                             if (!ContainsNode(tbody, tableChildren))
                             {
                                 List<HtmlNode> nodelist = tableChildren.ToList();
@@ -810,7 +810,9 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                                 node.AppendChild(tbody);
 
                             }
-                            else if (!string.Equals(node.LastChild.Name, "tbody", StringComparison.OrdinalIgnoreCase))
+                            else if (string.Equals(node.LastChild.Name, "tbody", StringComparison.OrdinalIgnoreCase)
+                                && !node.LastChild.HasChildNodes
+                                && node.ChildNodes.Count(c => string.Equals(c.Name, "tbody", StringComparison.OrdinalIgnoreCase)) > 1)
                             {
                                 node.RemoveChild(node.LastChild);
                             }
@@ -822,8 +824,8 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                             }
                             continue;
                         // An hr below body is moved up next to its block-level ancestor, and any
-                        // parents this leaves empty are removed with it. If FindParent stops at
-                        // body, the hr goes to the end of the body.
+                        // parents this leaves empty are removed with it. The hr goes before the
+                        // ancestor that is a direct child of body.
                         case "hr":
 
                             if (string.Equals(node.ParentNode.Name, "body", StringComparison.OrdinalIgnoreCase))
@@ -831,7 +833,11 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                                 continue;
                             }
 
-                            HtmlNode parentnode = FindParent(node);
+                            HtmlNode parentnode = node.ParentNode;
+                            while (parentnode?.ParentNode != null && !string.Equals(parentnode.ParentNode.Name, "body", StringComparison.OrdinalIgnoreCase))
+                            {
+                                parentnode = parentnode.ParentNode;
+                            }
                             HtmlNode clonednode = node.Clone();
                             if (parentnode != null && string.Equals(parentnode.Name, "body", StringComparison.OrdinalIgnoreCase))
                             {
@@ -839,7 +845,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                             }
                             else
                             {
-                                parentnode.ParentNode.InsertBefore(clonednode, parentnode);
+                                parentnode?.ParentNode?.InsertBefore(clonednode, parentnode);
                             }
                             RemoveNode(node);
                             POP = true;
@@ -1412,6 +1418,10 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
             if(!filelist.TryGetValue(image, out imagesource))
             {
                 string imagePath = Path.Combine(outdir, image);
+                if (!IsWithinDirectory(outdir, imagePath))
+                {
+                    return image;
+                }
                 byte[] imageMd5 = PartialMD5.ComputeHash(imagePath);
                 string md5 = BitConverter.ToString(imageMd5).Replace("-", string.Empty);
                 Array.Clear(imageMd5, 0, imageMd5.Length);
@@ -1439,6 +1449,19 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                 }
             }
             return imagesource;
+        }
+
+        private static bool IsWithinDirectory(string directory, string path)
+        {
+            try
+            {
+                string root = Path.GetFullPath(directory).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+                return Path.GetFullPath(path).StartsWith(root, StringComparison.OrdinalIgnoreCase);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         /// <summary>
