@@ -59,7 +59,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                 ItemList.Add(CurrentItem);
             }
 
-            CurrentItem = new RENVETIXDocumentGroupItem();
+            CurrentItem = rowIndex == 0 ? null : new RENVETIXDocumentGroupItem();
             if (CallbackReceiver != null)
             {
                 CallbackReceiver.Done(1);
@@ -74,13 +74,17 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                 {
                     if (cell.Row == 0)
                     {
+                        while (Titles.Count < cell.Column)
+                        {
+                            Titles.Add(string.Empty);
+                        }
                         Titles.Add(cell.DisplayStringValue);
                     }
                     else if (cell.Column == 0)
                     {
                         CurrentItem.DocumentName = cell.DisplayStringValue;
                     }
-                    else if (!cell.DisplayStringValue.Equals(string.Empty))
+                    else if (!cell.DisplayStringValue.Equals(string.Empty) && cell.Column < Titles.Count)
                     {
                         var title = Titles[cell.Column];
                         bool isValue = false;
