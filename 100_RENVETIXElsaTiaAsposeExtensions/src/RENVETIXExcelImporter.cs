@@ -80,7 +80,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
         {
             SheetrowCount++;
             LastCell = -1;
-            if (rowIndex > 0 || SheetIndex > 0)
+            if (SheetrowCount > 0 || SheetIndex > 0)
             {
                 XMLBuilder.Append("</row>");
             }
