@@ -834,14 +834,14 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                                                 case 9:
                                                     try
                                                     {
-                                                        Single percentage;
+                                                        double percentage;
                                                         if (currentWorksheetCells != null && currentColumnString.Length > 0)
                                                         {
                                                             // The input holds the percentage as a whole number,
                                                             // and the cell holds the fraction. For example, "25"
                                                             // is stored as 0.25 and shown as 25% by the format.
-                                                            percentage = Convert.ToSingle(currentColumnString, CultureInfo.InvariantCulture)/100;
-                                                            currentWorksheetCells[rowIndex, colIndex].PutValue((double)percentage);
+                                                            percentage = Convert.ToDouble(currentColumnString, CultureInfo.InvariantCulture)/100;
+                                                            currentWorksheetCells[rowIndex, colIndex].PutValue(percentage);
                                                         }
                                                     }
                                                     catch (System.FormatException ex)
@@ -923,7 +923,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                                                         {
                                                             if (currentWorksheetCells != null && currentColumnString.Length > 0)
                                                             {
-                                                                currentWorksheetCells[rowIndex, colIndex].PutValue((double)Convert.ToSingle(currentColumnString, CultureInfo.InvariantCulture));
+                                                                currentWorksheetCells[rowIndex, colIndex].PutValue(Convert.ToDouble(currentColumnString, CultureInfo.InvariantCulture));
                                                             }
                                                         }
                                                         catch (System.FormatException ex)
