@@ -612,8 +612,8 @@ namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
 			}
 
 			// Applied after loading, replacing the read-only state a previous empty load may have
-			// set.
-			RichTextBox.IsReadOnly = ReadonlyMode;
+			// set. A lock by another editor, reported by RegisterContent above, keeps it read-only.
+			RichTextBox.IsReadOnly = ReadonlyMode || IsWriteProptected;
 
 			RestoreSavedPositions();
 
