@@ -905,7 +905,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                                                                     if (end.Length > 0)
                                                                     {
                                                                         currentCells[rowIndex, colIndex].PutValue(
-                                                                            Convert.ToSingle(
+                                                                            Convert.ToDouble(
                                                                                 end, 
                                                                                 System.Globalization.CultureInfo.InvariantCulture));
                                                                     }
@@ -963,6 +963,14 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                                                                     Log.Error(
                                                                         "exception message " + fe.Message);
                                                                 }
+                                                                catch (OverflowException oe)
+                                                                {
+                                                                    Log.Error(
+                                                                        "exceptionInfo: value out of range, expected Integer, got :"
+                                                                        + end);
+                                                                    Log.Error(
+                                                                        "exception message " + oe.Message);
+                                                                }
 
                                                                 break;
                                                             }
@@ -974,7 +982,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                                                                     if (end.Length > 0)
                                                                     {
                                                                         currentCells[rowIndex, colIndex].PutValue(
-                                                                            Convert.ToSingle(
+                                                                            Convert.ToDouble(
                                                                                 end, 
                                                                                 System.Globalization.CultureInfo.InvariantCulture));
                                                                     }
@@ -998,7 +1006,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                                                                     if (end.Length > 0)
                                                                     {
                                                                         currentCells[rowIndex, colIndex].PutValue(
-                                                                            Convert.ToSingle(
+                                                                            Convert.ToDouble(
                                                                                 end, 
                                                                                 System.Globalization.CultureInfo.InvariantCulture));
                                                                     }
@@ -1023,9 +1031,9 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                                                                     {
                                                                         // The source value is in percent and is stored as a
                                                                         // fraction: "12.5" becomes 0.125.
-                                                                        var value = Convert.ToSingle(
+                                                                        var value = Convert.ToDouble(
                                                                             end, 
-                                                                            System.Globalization.CultureInfo.InvariantCulture) / 100.0f;
+                                                                            System.Globalization.CultureInfo.InvariantCulture) / 100.0;
 
                                                                         currentCells[rowIndex, colIndex].PutValue(value);
                                                                     }
@@ -1394,6 +1402,12 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
             {
                 Log.Error("exceptionInfo: couldn't open or process xml file:");
                 Log.Error("exception message " + ex.Message);
+                if (this.CallbackReceiver != null)
+                {
+                    this.CallbackReceiver.Exception(
+                        Exceptions.FINALIZEERROR, 
+                        "occured at " + infile + " message is " + ex.Message);
+                }
             }
         }
         #endregion
@@ -1746,12 +1760,12 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
             ref int currentLength)
         {
             // add current fontstyle to the style list cause its new and the old style must be stored first
-            var styleRange = new FontStyleRange(currentFontStyle, currentStartIndex, colStringLength);
+            var styleRange = new FontStyleRange(currentFontStyle, currentStartIndex, currentLength);
 
             this.cellStyles.Add(styleRange);
 
             // add the length of the previous styled text to currentStartIndex
-            currentStartIndex = currentStartIndex + colStringLength;
+            currentStartIndex = currentStartIndex + currentLength;
             currentLength = 0;
             var newFontStyle = new FontStyle(currentFontStyle);
             this.usedFontStyles.Push(newFontStyle);
