@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using RENVETIX.ElsaTia.Common.Caching.Implementations;
@@ -76,6 +77,19 @@ public class CachingTests : IClassFixture<RedisServerFixture>
 
 	[Fact]
 	public Task InMemoryQueuePassesMessagesInOrder() => PassesMessagesInOrderAsync(new InMemoryQueueService());
+
+	[Fact]
+	public async Task InMemoryQueueKeepsMessagesEnqueuedAtOnce()
+	{
+		var queue = new InMemoryQueueService();
+		var channel = "channel-" + Guid.NewGuid();
+		await Task.WhenAll(Enumerable.Range(0, 20000).Select(i => queue.EnqueueAsync(channel, "message " + i)));
+
+		var received = 0;
+		while (await queue.DequeueAsync(channel) is not null)
+			received++;
+		Assert.Equal(20000, received);
+	}
 
 	[Fact]
 	public Task RedisQueuePassesMessagesInOrder() => PassesMessagesInOrderAsync(new RedisQueueService(new Uri($"redis://localhost:{Redis.Port}")));
