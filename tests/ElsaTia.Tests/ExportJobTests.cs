@@ -112,6 +112,31 @@ public class ExportJobTests
 	}
 
 	/// <summary>
+	/// Decimal and currency cells of the intermediate workbook XML keep all their digits in the .xlsx.
+	/// </summary>
+	[Fact]
+	public void NumberCellsKeepAllTheirDigits()
+	{
+		var workBook = new WorkBook();
+		var sheet = workBook.NewSheet("Weights");
+		var row = sheet.NewRow();
+		row.AddCell(1234567.891, 3, CellFormat.Float);
+		row.AddCell(98765432.1, 1, CellFormat.Currency);
+		row.WriteData();
+		sheet.WriteData();
+		workBook.WriteData();
+
+		var path = Path.Combine(Start.Folder, "Weights.xlsx");
+		var exporter = new AsposeExcelExporter(workBook.XMLFile, path, SpreadSheetFormats.Xlsx);
+		exporter.Export();
+		File.Delete(workBook.XMLFile);
+
+		using var excel = new XLWorkbook(path);
+		var written = excel.Worksheet("Weights");
+		Assert.Equal((1234567.891, 98765432.1), (written.Cell(1, 1).GetDouble(), written.Cell(1, 2).GetDouble()));
+	}
+
+	/// <summary>
 	/// A quotation report handed to the core server's Word writer action (AsposeActionProcessor.WordWriter:
 	/// the HTML report to .docx through the Aspose extensions' Word writer), read back with OpenXml.
 	/// </summary>
