@@ -129,4 +129,18 @@ public class ImportsTests : IDisposable
 		Assert.Contains("<img src=\".\\river.png\" width=\"40\"", html);
 		Assert.Equal(image, File.ReadAllBytes(Path.Combine(Folder, "river.png")));
 	}
+
+	/// <summary>
+	/// The converted document's clean-up (RENVETIXConverter.CheckHTML) wraps a paragraph's lone text in a
+	/// span and keeps the text.
+	/// </summary>
+	[Fact]
+	public void ConvertedParagraphKeepsItsLoneText()
+	{
+		var html = new RENVETIX.ElsaTia.AsposeExtensions.RENVETIXConverter().CheckHTML(
+			"<html><head></head><body><p>The river rose.</p></body></html>", Folder);
+
+		Assert.Matches("<span[^>]*>The river rose.</span>", html);
+		Assert.DoesNotContain(">span<", html);
+	}
 }
