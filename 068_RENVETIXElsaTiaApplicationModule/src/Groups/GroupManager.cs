@@ -366,7 +366,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Groups
                 OKButtonContent = UiStrings.Global__Export.UiString(),
                 CancelButtonContent = UiStrings.Global__Cancel.UiString(),
             });
-            if (!UiService.ShowDialog(AtlasDialog.ModalDialog(dialogContent, title, buttons)).HasValue)
+            if (UiService.ShowDialog(AtlasDialog.ModalDialog(dialogContent, title, buttons)) != true)
             {
                 return null;
             }
