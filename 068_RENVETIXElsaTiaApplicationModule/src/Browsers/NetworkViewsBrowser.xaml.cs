@@ -42,8 +42,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
         }
 
         /// <summary>
-        /// Subscribes to the project's network view collection and never unsubscribes here, so the
-        /// project keeps this browser reachable while the handler stays attached.
+        /// Subscribes to the project's network view collection while the browser is loaded, and
+        /// unsubscribes when it is unloaded, so a closed browser is not kept alive by the project.
         /// </summary>
         public NetworkViewsBrowser(ProjectUiSession session)
             : base(session)
@@ -51,6 +51,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
             InitializeComponent();
             CachedEntities = base.Session.Project.NetworkViews;
             ((INotifyCollectionChanged)base.Session.Project.NetworkViews).CollectionChanged += NetworkViewsCollectionChanged;
+            Loaded += (s, args) =>
+            {
+                ((INotifyCollectionChanged)base.Session.Project.NetworkViews).CollectionChanged -= NetworkViewsCollectionChanged;
+                ((INotifyCollectionChanged)base.Session.Project.NetworkViews).CollectionChanged += NetworkViewsCollectionChanged;
+                CachedEntities = base.Session.Project.NetworkViews;
+                CheckEmptyStates();
+            };
+            Unloaded += (s, args) => ((INotifyCollectionChanged)base.Session.Project.NetworkViews).CollectionChanged -= NetworkViewsCollectionChanged;
             // Filters are built before CheckEmptyStates so the empty-state check sees the
             // configured filter model.
             InitializeFilters();
