@@ -182,8 +182,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
             // Links with no target are dropped before the cast so the reconciliation below never
             // compares null quotations.
             List<Link> links = tag.OutgoingLinks.Where(l => l.Target != null && l.TargetType == EntityType.Quotation).ToList();
-            // All quotation targets of the tag are taken here, including those of other documents.
-            List<Quotation> newQuotations = links.Select(l => l.Target as Quotation).Where(q => (q != null)).ToList();
+            // Only quotations of the document this node sits under are taken, as in HasChilderen.
+            List<Quotation> newQuotations = links.Select(l => l.Target as Quotation).Where(q => (q != null) && q.Document == LinkedDocument).ToList();
             List<Quotation> quotationsToBeAdded = new List<Quotation>();
 
             
