@@ -16,10 +16,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
     {
 
         /// <summary>
-        /// The set given at construction; UpdateTree does not replace it, so the "filter off" state
-        /// always goes back to this original set.
+        /// The set given at construction plus the codes UpdateTree adds; the "filter off" state
+        /// goes back to this set.
         /// </summary>
-        private readonly IEnumerable<Tag> Tags;
+        private IEnumerable<Tag> Tags;
         private ProjectViewModel RootNode;
         /// <summary>
         /// Codes allowed by the global filter; the search term is applied only within this set.
@@ -210,6 +210,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
                 // Rows added here do not get IsVisible set, unlike those made in SetupTree.
                 ObjectExplorerTreeViewModel model = new TagViewModel(RootNode, entity, false);
                 RootObjects.Add(model);
+                var tag = entity as Tag;
+                Tags = Tags.Concat(new[] { tag }).ToList();
+                if (!TagFilterEnabled || GetFilteredTags(TagFilterEnabled, null).Contains(tag))
+                    FilteredTags.Add(tag);
             }
         }
 
