@@ -79,11 +79,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 
         protected override void UpdateDocumentFilter(bool isEnabled)
         {
-            DocumentFilterEnabled = isEnabled;
+            DocumentFilterEnabled = GlobalFilterEnabled(typeof(Document));
 
             // The enabled flag is stored before filtering so the search-term path later reuses the
             // same state.
-            var filteredDocuments = GetFilteredDocuments(isEnabled, FilterTerm);
+            var filteredDocuments = GetFilteredDocuments(DocumentFilterEnabled, FilterTerm);
 
             if (RootModel is ProjectViewModel root)
             {
@@ -95,9 +95,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 
         protected override void UpdateQuotationFilter(bool isEnabled)
         {
-            QuotationFilterEnabled = isEnabled;
+            QuotationFilterEnabled = GlobalFilterEnabled(typeof(Quotation));
 
-            var filteredQuotations = GetFilteredQuotations(isEnabled, FilterTerm);
+            var filteredQuotations = GetFilteredQuotations(QuotationFilterEnabled, FilterTerm);
 
             if (RootModel is ProjectViewModel root)
             {
@@ -111,9 +111,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 
         protected override void UpdateTagFilter(bool isEnabled)
         {
-            TagFilterEnabled = isEnabled;
+            TagFilterEnabled = GlobalFilterEnabled(typeof(Tag));
 
-            var filteredTags = GetFilteredTags(isEnabled, FilterTerm);
+            var filteredTags = GetFilteredTags(TagFilterEnabled, FilterTerm);
 
 
             if (RootModel is ProjectViewModel root)

@@ -151,8 +151,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 		}
 		protected override void UpdateTagFilter(bool isEnabled)
 		{
-			TagFilterEnabled = isEnabled;
-			var filteredTags = GetFilteredTags(isEnabled, FilterTerm);
+			TagFilterEnabled = GlobalFilterEnabled(typeof(Tag));
+			var filteredTags = GetFilteredTags(TagFilterEnabled, FilterTerm);
 
             var projectModel = RootModel as ProjectViewModel;
             if (projectModel != null)
@@ -166,8 +166,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 		}
 		protected override void UpdateMemoFilter(bool isEnabled)
 		{
-			MemoFilterEnabled = isEnabled;
-			var filteredMemos = GetFilteredMemos(isEnabled, FilterTerm);
+			MemoFilterEnabled = GlobalFilterEnabled(typeof(Memo));
+			var filteredMemos = GetFilteredMemos(MemoFilterEnabled, FilterTerm);
             var projectModel = RootModel as ProjectViewModel;
             if (projectModel != null)
                 projectModel.SetFilteredMemos(filteredMemos);

@@ -106,7 +106,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 			{
 				if (type.Key == typeof(Tag))
 				{
-					TagFilterEnabled = type.Value;
+					TagFilterEnabled = GlobalFilterEnabled(typeof(Tag));
 					var filteredTags = GetFilteredTags(TagFilterEnabled, FilterTerm);
 					var projectModel = RootModel as ProjectViewModel;
                     if (projectModel != null)
