@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -51,5 +52,52 @@ public class ShareCloudTests
 
 		// No lease: the service names no owner, so its API calls (which need one) don't run.
 		Assert.Throws<TargetInvocationException>(() => service.GetType().GetProperty("OwnerId")!.GetValue(service));
+	}
+
+	private static readonly string Internals = "RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations.";
+
+	[Fact]
+	public void ProjectFilesDeletedLocallyAreReturnedAsRemoved()
+	{
+		var folder = Path.Combine(Path.GetTempPath(), "ElsaTia.Tests.ShareCloud." + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(folder);
+		try
+		{
+			File.WriteAllText(Path.Combine(folder, "project.atlproj"), "the project");
+			File.WriteAllText(Path.Combine(folder, "document.txt"), "a document");
+			var type = typeof(ShareCloudException).Assembly.GetType(Internals + "ProjectInfo")!;
+			var projectInfo = type.GetConstructors().Single(c => c.GetParameters().Length == 6)
+				.Invoke(new object[] { Guid.NewGuid(), Guid.NewGuid(), new Dictionary<string, string>(), "secret", null, null });
+			type.GetProperty("ProjectFolderPath")!.SetValue(projectInfo, folder);
+			var update = type.GetMethod("UpdateFileInfos")!;
+			Assert.Empty((IList<string>)update.Invoke(projectInfo, null)!);
+
+			File.Delete(Path.Combine(folder, "document.txt"));
+			Assert.Single((IList<string>)update.Invoke(projectInfo, null)!);
+			Assert.Single((System.Collections.IEnumerable)type.GetProperty("FileInfos")!.GetValue(projectInfo)!);
+		}
+		finally
+		{
+			Directory.Delete(folder, true);
+		}
+	}
+
+	[Fact]
+	public void FileStorageListsTheFilesOfAProject()
+	{
+		var root = Path.Combine(Path.GetTempPath(), "ElsaTia.Tests.ShareCloud." + Guid.NewGuid().ToString("N"));
+		Guid owner = Guid.NewGuid(), cloud = Guid.NewGuid();
+		Directory.CreateDirectory(Path.Combine(root, owner.ToString(), cloud.ToString()));
+		try
+		{
+			File.WriteAllText(Path.Combine(root, owner.ToString(), cloud.ToString(), "ABC.atlproj"), "stored");
+			var storage = Activator.CreateInstance(typeof(ShareCloudException).Assembly.GetType(Internals + "FileStorageProvider")!, root)!;
+			Assert.Equal(new[] { "ABC.atlproj" }, Call<IEnumerable<string>>(storage, "ListAsync", (Guid?)owner, (Guid?)cloud, CancellationToken.None));
+			Assert.Equal(new[] { cloud.ToString() }, Call<IEnumerable<string>>(storage, "ListAsync", (Guid?)owner, null, CancellationToken.None));
+		}
+		finally
+		{
+			Directory.Delete(root, true);
+		}
 	}
 }
