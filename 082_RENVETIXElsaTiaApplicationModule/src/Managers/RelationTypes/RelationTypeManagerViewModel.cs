@@ -422,9 +422,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.RelationTypes
         private void ColorDefinitionChanged()
         {
             // Queued on the dispatcher, so it runs after the current property change has finished.
-            // SingleSelectedItem is read when the callback runs, not when the colour was picked.
-            // The callback has no null check on it.
-            Dispatcher.InvokeAsync(() => SingleSelectedItem.LineColorChanged(LastSelectedColor));
+            // SingleSelectedItem is read when the callback runs, not when the colour was picked;
+            // with no single selection nothing is changed.
+            Dispatcher.InvokeAsync(() => SingleSelectedItem?.LineColorChanged(LastSelectedColor));
         }
 
         #endregion
