@@ -536,7 +536,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
                 return WorkUnit.WorkOutcome.Committed;
             });
 
-            if (result.HasError)
+            if (result != null && result.HasError)
                 ExcelHelper.ReportExportError(result, UiService);
         }
 
