@@ -96,4 +96,24 @@ public class PredicateFilterTests
 		Assert.True(rule.Remove(first));
 		Assert.Equal(new[] { "anger", "joy", "fear" }, Select(rule));
 	}
+
+	[Fact]
+	public void SurveyDateOptionValueIsReadAsGregorianUnderAnotherCalendar()
+	{
+		// A date option carries its chosen value as "yyyy-MM-dd"; the Thai culture counts years in
+		// the Buddhist era, which must not shift the year the filter compares with.
+		var parseDate = typeof(RENVETIX.ElsaTia.Program).Assembly
+			.GetType("RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Survey.Filter.SurveyAnswerMatching", true)
+			.GetMethod("ParseDate", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+		var culture = System.Globalization.CultureInfo.CurrentCulture;
+		try
+		{
+			System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
+			Assert.Equal(new DateTime(2024, 3, 5), (DateTime?)parseDate.Invoke(null, new object[] { "2024-03-05" }));
+		}
+		finally
+		{
+			System.Globalization.CultureInfo.CurrentCulture = culture;
+		}
+	}
 }
