@@ -2,6 +2,7 @@ using RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using Diagnostics = System.Diagnostics;
 
@@ -36,7 +37,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 			public static readonly ProviderChildrenImplementation Default = new ProviderChildrenImplementation();
 
 			public IEnumerable<IElement> GetChildren(NodeReference reference) =>
-				reference.Element.Children;
+				reference.Element.Children.OfType<IHtmlElement>();
 		}
 
 		private readonly IHtmlVisitor Visitor;
