@@ -494,6 +494,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
                     if (!string.IsNullOrWhiteSpace(text))
                     {
                         names.Add(text.Trim());
+                        isLabels = false;
                     }
                 }
                 else if (StringValueType.IsAssignableFrom(nameToken.GetType()))
@@ -502,8 +503,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
                     if (!string.IsNullOrWhiteSpace(text))
                     {
                         names.Add(text.Trim());
-                        // Once any quoted name appears, the last name is never treated as a
-                        // generic family keyword.
+                        // A quoted last name is never treated as a generic family keyword.
                         isLabels = true;
                     }
                 }
@@ -587,7 +587,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 
         /// <summary>
         /// Keywords are matched exactly, with case kept. Units are matched without regard to case.
-        /// Absolute keywords and percent use the default size, while em, ex, smaller and larger use
+        /// Absolute keywords use the default size, while percent, em, ex, smaller and larger use
         /// the parent's visible size.
         /// </summary>
         private static FontSize? GetFontSize(this Element self, FontSize parentSize, FontSize defaultSize)
@@ -636,11 +636,11 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
             {
                 return FontSize.FromPointsClamped(parentSize.Points * SubScriptScaleFactor);
             }
-            // Percent is measured against the default size and not the parent. So 150% on a 10pt
-            // default gives 15pt, whatever the parent size is.
+            // Percent is measured against the parent size, as em is. So 150% on a 10pt parent
+            // gives 15pt.
             if (sizeValue.EndsWith(UnitNames.Percent, StringComparison.OrdinalIgnoreCase))
             {
-                return defaultSize.ToPercentSize(sizeValue);
+                return parentSize.ToPercentSize(sizeValue);
             }
             // rem must be tested before em, and rex before ex, because the shorter suffix also
             // matches the end of the longer one.
