@@ -105,7 +105,7 @@ namespace Cydavio.Api.Schema.Client.Monitor
                 OneDouble = OneDouble,
                 SomeDoubles = { SomeDoubles ?? new List<double>() },
                 OneTimestamp = Timestamp.FromDateTime(OneTimestamp.Kind == DateTimeKind.Unspecified ? DateTime.SpecifyKind(OneTimestamp, DateTimeKind.Utc) : OneTimestamp),
-                SomeTimestamps = { (SomeTimestamps ?? new List<DateTime>()).Select(Timestamp.FromDateTime) },
+                SomeTimestamps = { (SomeTimestamps ?? new List<DateTime>()).Select(item => Timestamp.FromDateTime(item.Kind == DateTimeKind.Unspecified ? DateTime.SpecifyKind(item, DateTimeKind.Utc) : item)) },
                 OneInt32 = OneInt32,
                 SomeInts32 = { SomeInts32 ?? new List<int>() },
                 OneSignedInt32 = OneSignedInt32,
