@@ -70,11 +70,11 @@ internal readonly record struct GenerateOrUpdateAutomaticTokenClientOutput
     }
 
     /// <summary>
-    /// Assumes Success is set; ExecuteAsync only calls it after ruling out Failure.
+    /// Returns null when the reply has no Success or no token result.
     /// </summary>
     public static GenerateOrUpdateAutomaticTokenClientOutput? FromServiceReply(ActionReply actionReply)
     {
-        var source = actionReply.Success.Services.TokenReply.GenerateOrUpdateAutomaticToken;
+        var source = actionReply.Success?.Services?.TokenReply?.GenerateOrUpdateAutomaticToken;
         if (source is null) return null;
 
         return new GenerateOrUpdateAutomaticTokenClientOutput(source.HumanReadableToken);

@@ -67,11 +67,11 @@ internal readonly record struct GenerateTokenClientOutput
     }
 
     /// <summary>
-    /// Assumes Success is set; only safe to call after Failure has been ruled out.
+    /// Returns null when the reply has no Success or no token result.
     /// </summary>
     public static GenerateTokenClientOutput? FromServiceReply(ActionReply actionReply)
     {
-        var source = actionReply.Success.Services.TokenReply.GenerateToken;
+        var source = actionReply.Success?.Services?.TokenReply?.GenerateToken;
         if (source is null) return null;
 
         return new GenerateTokenClientOutput(source.HumanReadableToken);

@@ -94,8 +94,7 @@ internal sealed class HealthCheckClient
             }
         }
 
-        // Runs even when Success is null; the output lookup then depends on how the reply reads an
-        // unset branch.
+        // Runs even when Success is null; the output is then null and no success callback runs.
         var output = HealthCheckClientOutput.FromServiceReply(actionReply);
         if (output != null)
         {

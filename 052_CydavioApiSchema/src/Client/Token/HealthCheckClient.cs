@@ -38,11 +38,11 @@ internal readonly record struct HealthCheckClientOutput
     }
 
     /// <summary>
-    /// Reads Success without a null check; returns null when the reply has no health result.
+    /// Returns null when the reply has no Success or no health result.
     /// </summary>
     public static HealthCheckClientOutput? FromServiceReply(ActionReply actionReply)
     {
-        var source = actionReply.Success.Services.TokenReply.HealthCheck;
+        var source = actionReply.Success?.Services?.TokenReply?.HealthCheck;
         if (source is null) return null;
 
         return new HealthCheckClientOutput(source.Healthy);

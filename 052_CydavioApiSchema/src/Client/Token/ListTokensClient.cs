@@ -37,9 +37,8 @@ internal readonly record struct ListTokensClientOutput(IEnumerable<TokenMetadata
 {
     public static ListTokensClientOutput? FromServiceReply(ActionReply actionReply)
     {
-        // Reads through Success without a null check, so it must only be called after the failure
-        // branch has returned.
-        var reply = actionReply.Success.Services.TokenReply.ListTokens;
+        // Null when the reply has no Success or no list-tokens result.
+        var reply = actionReply.Success?.Services?.TokenReply?.ListTokens;
         if (reply == null)
         {
             return null;

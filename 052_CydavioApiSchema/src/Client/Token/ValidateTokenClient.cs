@@ -32,8 +32,8 @@ internal readonly record struct ValidateTokenClientOutput(TokenMetadata TokenMet
 {
     public static ValidateTokenClientOutput? FromServiceReply(ActionReply actionReply)
     {
-        // Assumes Success is set; call only after the failure branch has returned.
-        var reply = actionReply.Success.Services.TokenReply.ValidateToken;
+        // Null when the reply has no Success or no validate-token result.
+        var reply = actionReply.Success?.Services?.TokenReply?.ValidateToken;
         if (reply == null)
         {
             return null;
