@@ -139,6 +139,34 @@ public class ActionProcessorTests
 		Assert.Equal(listAfterParagraph, listAfterTable);
 	}
 
+	/// <summary>An AHTML file with an inline SVG drawing between its paragraphs converts to AText.</summary>
+	[Fact]
+	public async Task AhtmlWithAnInlineDrawingConvertsToAtext()
+	{
+		var path = Path.Combine(Path.GetTempPath(), "text-" + Guid.NewGuid().ToString("N") + ".html");
+		File.WriteAllText(path, "<html><body><p>Rain in the morning.</p><svg width=\"10\" height=\"10\"><rect width=\"10\" height=\"10\"/></svg><p>Sun at noon.</p></body></html>");
+
+		var reply = await ProcessTextAsync(new TextModel.TextRequest { ConvertAhtmlToAtext = new() { Ahtml2Path = path } });
+
+		Assert.False(reply.Text.ConvertAhtmlToAtext.Atext3Data.IsEmpty);
+	}
+
+	/// <summary>A percent font size in AHTML is a share of the enclosing text's size.</summary>
+	[Fact]
+	public async Task AhtmlPercentFontSizeIsTakenFromTheEnclosingText()
+	{
+		var html = Path.Combine(Path.GetTempPath(), "text-" + Guid.NewGuid().ToString("N") + ".html");
+		File.WriteAllText(html, "<html><body><p><span style=\"font-size:20pt\">Rain <span style=\"font-size:50%\">drops</span></span></p></body></html>");
+		var converted = await ProcessTextAsync(new TextModel.TextRequest { ConvertAhtmlToAtext = new() { Ahtml2Path = html } });
+		var atext = Path.ChangeExtension(html, ".atext3");
+		File.WriteAllBytes(atext, converted.Text.ConvertAhtmlToAtext.Atext3Data.ToByteArray());
+
+		var loaded = await ProcessTextAsync(new TextModel.TextRequest { LoadDocument = new() { DocumentPath = atext } });
+
+		var drops = loaded.Text.LoadDocument.AttributedString.Substrings.Single(s => s.PlainText.Contains("drops"));
+		Assert.Equal(10f, drops.Attributes.Single(a => a.PropertyCase == TextModel.Attribute.PropertyOneofCase.Font).Font.Size);
+	}
+
 	[Fact]
 	public void RequestForNoKnownActionComesBackWithTheProcessorsError()
 	{
