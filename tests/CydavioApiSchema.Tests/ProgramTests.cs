@@ -37,4 +37,15 @@ public class ProgramTests
 
         Assert.Equal("No arguments provided.", exception.Message);
     }
+
+    [Fact]
+    public void ConfigurationValueKeepsTheOneValueThatIsSet()
+    {
+        var message = new Cydavio.Api.Schema.Actions.ConfigurationValue { AiGeneralModelProvider = "anthropic" };
+
+        var roundTrip = Cydavio.Api.Schema.Client.Configuration.ConfigurationValue.FromProtobuf(message).ToProtobuf();
+
+        Assert.Equal(Cydavio.Api.Schema.Actions.ConfigurationValue.ValueOneofCase.AiGeneralModelProvider, roundTrip.ValueCase);
+        Assert.Equal("anthropic", roundTrip.AiGeneralModelProvider);
+    }
 }
