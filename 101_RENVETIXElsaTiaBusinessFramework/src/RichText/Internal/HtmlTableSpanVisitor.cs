@@ -150,9 +150,9 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal
                 var tableIndex = WordTables.IndexOf(table);
                 // For auto-width cells the measured width is written into the span info taken from
                 // the HTML.
-                var tableInfo = TableInfos[tableIndex];
+                var tableInfo = tableIndex >= 0 && TableInfos.Count > tableIndex ? TableInfos[tableIndex] : null;
                 var rowIndex = table.Rows.IndexOf(cell.ParentRow);
-                if (rowIndex >= 0 && rowIndex < tableInfo.Rows.Count)
+                if (tableInfo != null && rowIndex >= 0 && rowIndex < tableInfo.Rows.Count)
                 {
                     var rowInfo = tableInfo.Rows[rowIndex];
                     // This position counts cells in the row, not grid columns, so it lines up with
