@@ -360,6 +360,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText
                                     {
                                         ActiveHyperlink = hyperlinkField;
                                         documentBuilder.StartHyperlink(hyperlinkField.Address);
+                                        // Its field code, up to the separator, is skipped like any other.
+                                        insideField = true;
                                         continue;
                                     }
                                 }
@@ -373,8 +375,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText
                                 insideField = false; // the actual visible field is still to come, so skip the code/control characters
                                 continue;
                             }
-                            // The node right after a FieldStart is skipped too, which also covers
-                            // the code of a hyperlink field that did not set insideField.
+                            // The node right after a FieldStart is skipped too.
                             if (insideField || childNode.PreviousSibling is FieldStart)
                             {
                                 continue; // skip the field codes as we do not support it
