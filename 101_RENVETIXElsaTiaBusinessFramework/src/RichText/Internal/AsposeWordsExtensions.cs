@@ -217,10 +217,19 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal
 					if (originalFileName == null) continue;
 					var sourceDocument = new Document(originalFileName, new LoadOptions());
 					var nodeImporter = new NodeImporter(sourceDocument, document, ImportFormatMode.KeepSourceFormatting);
-					foreach (Node oleDocumentNodeToImport in sourceDocument.GetChildNodes(importNodeType, true))
+					// A Word document gives the block nodes of its section bodies, so headers, footers and
+					// the paragraphs inside its tables are not inserted as body paragraphs.
+					var nodesToImport = importNodeType == NodeType.Paragraph
+						? sourceDocument.Sections.Cast<Section>().SelectMany(section => section.Body.GetChildNodes(NodeType.Any, false).ToArray())
+						: sourceDocument.GetChildNodes(importNodeType, true).ToArray();
+					foreach (Node oleDocumentNodeToImport in nodesToImport)
 					{
 						var importedNode = nodeImporter.ImportNode(oleDocumentNodeToImport, true);
-						shapeParagraph.ParentNode.InsertBefore(importedNode, shapeParagraph);
+						// Without a node after the shape's paragraph, the content is appended at the end.
+						if (shapeParagraph != null)
+							shapeParagraph.ParentNode.InsertBefore(importedNode, shapeParagraph);
+						else
+							oleShape.ParentParagraph.ParentNode.AppendChild(importedNode);
 					}
 					oleShape.Remove();
 				}
