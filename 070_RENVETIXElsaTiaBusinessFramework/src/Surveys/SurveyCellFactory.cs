@@ -57,14 +57,19 @@ internal static class SurveyCellFactory
                 return Answer.OfLong(text, longValue);
 
             // Invariant is tried first so "1.5" never becomes 15 under a culture whose group
-            // separator is '.'; text that fails both parses is kept as its original string.
+            // separator is '.'; text that fails every parse is kept as its original string.
             case SurveyCellDataType.Decimal:
-                // Try invariant first, then current culture.
-                if (decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out var decimalValue))
+                // Try invariant without group separators first, then current culture, then
+                // invariant with them, so a comma-decimal "1,5" is not read as 15.
+                if (decimal.TryParse(text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var decimalValue))
                 {
                     return Answer.OfDecimal(text, decimalValue);
                 }
                 if (decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out decimalValue))
+                {
+                    return Answer.OfDecimal(text, decimalValue);
+                }
+                if (decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out decimalValue))
                 {
                     return Answer.OfDecimal(text, decimalValue);
                 }
