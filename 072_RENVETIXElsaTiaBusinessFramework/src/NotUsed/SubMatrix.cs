@@ -64,7 +64,7 @@ internal class SubMatrix : IAggregatedLMatrix, IPrintableMatrix, IPrintableMatri
 
     double IAggregatedLMatrix.SumLcc => DiagonalSum;
 
-    double IAggregatedLMatrix.SumLc2 => SquareDiagonalSum;
+    double IAggregatedLMatrix.SumLc2 => _RowSums.Sum(val => val * val);
 
     double IAggregatedLMatrix.Lc(int c) => _RowSums[c];
 
