@@ -297,7 +297,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.ViewModels
 
                     // Capture the current width before collapsing so the next expand restores the
                     // panel to the width the user left it at, rather than the default of 1.
-                    LastScopeWidth = this.ScopeEditorWidth;
+                    if (this.ScopeEditorWidth > 0)
+                    {
+                        LastScopeWidth = this.ScopeEditorWidth;
+                    }
                     scopeWidthAnimation = new DoubleAnimation(this.ScopeEditorWidth, 0, duration)
                     {
                         EasingFunction = easingFunction
