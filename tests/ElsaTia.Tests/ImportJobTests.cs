@@ -202,6 +202,18 @@ public class ImportJobTests
 	}
 
 	[Fact]
+	public void ExportCommentsWorkbookWithoutSourceUrlIsRefused()
+	{
+		// A plain sheet of fewer than seven rows, without the export's preamble.
+		var path = Workbook(Path.Combine(NewFolder("comments"), "Plain.xlsx"),
+			["Name", "Comment"],
+			["Anna", "Great view of the river."]);
+
+		Assert.Null(new ExportCommentsImporter(path).Process(out var message));
+		Assert.Equal("Could not parse source URL.", message);
+	}
+
+	[Fact]
 	public void EndNoteExportImportsItsRecordsAsDocumentsInTheirGroups()
 	{
 		var session = Start.Open(Start.CreateProject("EndNote import"));

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
@@ -68,6 +69,36 @@ public class ImportsTests : IDisposable
 		Assert.Equal("The old bridges and the river.", link.Quotation.TextContent);
 		Assert.Empty(survey.Cases[2].Links);
 		Assert.All(survey.Cases, c => Assert.True(new FileInfo(c.FilePath).Length > 0));
+	}
+
+	[Fact]
+	public void SurveyDecimalsWrittenWithADecimalCommaKeepTheirValue()
+	{
+		var path = Path.Combine(Folder, "scores.xlsx");
+		using (var workbook = new XLWorkbook())
+		{
+			var sheet = workbook.AddWorksheet("Survey");
+			string[][] rows = [["!Name", "Score"], ["Anna", "1,5"], ["Ben", "2,25"]];
+			for (var r = 0; r < rows.Length; r++)
+				for (var c = 0; c < rows[r].Length; c++)
+					sheet.Cell(r + 1, c + 1).Value = rows[r][c];
+			workbook.SaveAs(path);
+		}
+
+		// A survey exported where the comma is the decimal separator, imported in that culture.
+		var culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+		try
+		{
+			var importer = new SurveyImporter(path) { WorkDirectory = Path.Combine(Folder, "cases") };
+			var table = importer.FinishAsSurveyTable(importer.Start().Item1);
+			var score = table.Questions.ToList().FindIndex(q => q.Name == "Score");
+			Assert.Equal(new[] { 1.5m, 2.25m }, table.Participants.Select(p => p.Answers[score].DecimalValue));
+		}
+		finally
+		{
+			CultureInfo.CurrentCulture = culture;
+		}
 	}
 
 	[Fact]
