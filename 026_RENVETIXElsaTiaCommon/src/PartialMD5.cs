@@ -173,10 +173,7 @@ public class PartialMD5 : IDisposable
 
         Action ReadBuffer = () =>
         {
-            lastRead = 0;
-            int n;
-            while (lastRead < currentBuffer.Length && (n = inputStream.Read(currentBuffer, lastRead, currentBuffer.Length - lastRead)) > 0)
-                lastRead += n;
+            lastRead = inputStream.ReadAtLeast(currentBuffer, currentBuffer.Length, throwOnEndOfStream: false);
             accumulatedInputLength += lastRead;
             finished = lastRead != currentBuffer.Length;
         };

@@ -15,7 +15,6 @@ namespace RENVETIX.ElsaTia.Common
     public static partial class StringExtensions
     {
         private static readonly Logger Log = LogManager.GetCurrentClassLogger();
-        private static readonly SHA256 Crypt = SHA256.Create();
         /// <summary>
         /// Computed once, on first call to AppVersion.
         /// </summary>
@@ -217,10 +216,7 @@ namespace RENVETIX.ElsaTia.Common
         public static byte[] ToSha256Hash(this string input)
         {
             // Hashes the UTF-8 bytes and returns a 32-byte digest.
-            lock (Crypt)
-            {
-                return Crypt.ComputeHash(Encoding.UTF8.GetBytes(input));
-            }
+            return SHA256.HashData(Encoding.UTF8.GetBytes(input));
         }
 
         public static string ToSha256HexHash(this string input)

@@ -148,11 +148,7 @@ namespace PartialMD5
             int lastRead = 0;
             bool finished = false;
             Action readBuffer = () => {
-                lastRead = 0;
-                int read;
-                while (lastRead < currentBuffer.Length
-                    && (read = inputStream.Read(currentBuffer, lastRead, currentBuffer.Length - lastRead)) > 0)
-                    lastRead += read;
+                lastRead = inputStream.ReadAtLeast(currentBuffer, currentBuffer.Length, throwOnEndOfStream: false);
                 accumulatedInputLength += lastRead;
                 // A buffer the input cannot fill marks the end of the input.
                 finished = (lastRead != currentBuffer.Length);

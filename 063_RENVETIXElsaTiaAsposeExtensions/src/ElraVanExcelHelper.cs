@@ -342,7 +342,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
 
                 internal void FreezeHeader(Worksheet sheet, int columns, int rows)
                 {
-                    // The freeze starts at row 1 and column 1.
+                    // The split lies below the first rows and right of the first columns.
                     sheet.FreezePanes(rows, columns, rows, columns);
                 }
 

@@ -61,10 +61,9 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
             RequiresNotNull(parent, nameof(parent));
             if (parent is object)
             {
+                // Assigning ParentTag sets the naming rule; until a parent is set there is no
+                // naming rule for the checks and execution below.
                 ParentTag = parent;
-                // Rule is set here and whenever ParentTag is assigned; until a parent is set there
-                // is no naming rule for the checks and execution below.
-                Rule = TagNamingRule.WithParentTagScopeForCodes(Session.Project, ParentTag);
             }
         }
 

@@ -116,11 +116,11 @@ public static partial class LoggingHelper
             if (logEvent.LoggerName is null || !logEvent.LoggerName.StartsWith("RENVETIX.")) return;
 
             string renderedMessage = Layout.Render(logEvent);
-            // The marker text is 12 characters long, so the +12 skip removes it and keeps only
-            // what follows.
-            int nlpOuptutIndex = renderedMessage.IndexOf("nlp-output:↩", StringComparison.Ordinal);
+            // The skip removes the marker and keeps only what follows.
+            const string nlpOutputMarker = "nlp-output:↩";
+            int nlpOuptutIndex = renderedMessage.IndexOf(nlpOutputMarker, StringComparison.Ordinal);
             if (nlpOuptutIndex >= 0)
-                renderedMessage = renderedMessage[(nlpOuptutIndex + 12)..];
+                renderedMessage = renderedMessage[(nlpOuptutIndex + nlpOutputMarker.Length)..];
             // Subscribers are raised before the line is queued, so a handler that throws stops the
             // line from being stored.
             NewLogMessageEvent?.Invoke(this, new(renderedMessage));

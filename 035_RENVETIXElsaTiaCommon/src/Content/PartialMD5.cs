@@ -131,11 +131,7 @@ namespace RENVETIX.ElsaTia.Common.Content
             bool finished = false;
             Action readChunk = () =>
             {
-                lastRead = 0;
-                int read;
-                while (lastRead < currentBuffer.Length
-                    && (read = inputStream.Read(currentBuffer, lastRead, currentBuffer.Length - lastRead)) > 0)
-                    lastRead += read;
+                lastRead = inputStream.ReadAtLeast(currentBuffer, currentBuffer.Length, throwOnEndOfStream: false);
                 accumulatedInputLength += lastRead;
                 // A buffer the input cannot fill is taken as the end of input.
                 finished = lastRead != currentBuffer.Length;

@@ -442,7 +442,8 @@ namespace RENVETIX.ElsaTia.UI.Controls.EmptyStates
 
 		/// <summary>
 		/// Decides the cursor effect. Returns Move when FileDropCommand accepts the data and Copy
-		/// when every dragged entity fits, otherwise None. As a side effect it refreshes Parent and
+		/// when every dragged entity fits or files are dragged onto a document drop target,
+		/// otherwise None. As a side effect it refreshes Parent and
 		/// Session, which Drop depends on.
 		/// </summary>
 		private DragDropEffects AcceptsDragDrop(object sender, DragEventArgs e)
