@@ -130,12 +130,8 @@ public class GraphicMediaContentExtractionService : MediaContentExtractionServic
         var scaleY = targetRect.Value.Height / croppedBitmap.Height;
         // Example: target 5000 wide and crop 1000 gives scale 5, and the 5000 output stays within
         // the limit; a target 20000 wide would have its scale reduced to 10000/1000 = 10.
-        if (croppedBitmap.Width * scaleX > maxZoomedResolution ||
-            croppedBitmap.Height * scaleY > maxZoomedResolution)
-        {
-            scaleX = Math.Min(scaleX, maxZoomedResolution / croppedBitmap.Width);
-            scaleY = Math.Min(scaleY, maxZoomedResolution / croppedBitmap.Height);
-        }
+        scaleX = Math.Min(scaleX, maxZoomedResolution / croppedBitmap.Width);
+        scaleY = Math.Min(scaleY, maxZoomedResolution / croppedBitmap.Height);
 
         var resizedBitmap = new TransformedBitmap(croppedBitmap, new ScaleTransform(scaleX, scaleY));
         resizedBitmap.Freeze();

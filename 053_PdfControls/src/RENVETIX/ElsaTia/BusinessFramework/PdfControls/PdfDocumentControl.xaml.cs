@@ -233,17 +233,6 @@ namespace RENVETIX.ElsaTia.BusinessFramework.PdfControls
 			// differences do not rebuild every tile.
 			if (Math.Abs(oldFactor - newFactor) > 0.0001)
 			{
-				if (!Viewport.IsEmpty)
-				{
-					// If a viewport is set but no visible element lies at its top-left corner, the
-					// lookup is skipped and the pages are still resized below.
-					var element = GetVisibleReferenceElementAt(Viewport.Location);
-					if (element != null)
-					{
-						CanvasToPage(Viewport.Location, element.PageNumber, 1);
-					}
-				}
-
 				double top = 0;
 				double maxWidth = 0;
 
