@@ -11,6 +11,7 @@ public class DocumentBuilder
 {
     public Type DocumentType { get; set; } = typeof(CompactPdfDocument);
     private PageBuilder? CurrentPageBuilder;
+    private int NextAbsoluteStartIndex;
 
     public Rect CurrentPageBounds => CurrentPageBuilder is null ? Rect.Empty : CurrentPageBuilder.Bounds;
 
@@ -73,8 +74,9 @@ public class DocumentBuilder
             text,
             rectangles,
             CurrentPageBuilder.GetImageRectangles(),
-            0
+            NextAbsoluteStartIndex
         );
+        NextAbsoluteStartIndex += rectangles.Length;
 
         Document?.AddPage(page);
     }
@@ -83,7 +85,7 @@ public class DocumentBuilder
     {
         // Every character of the text needs exactly one rectangle, so 5 characters with 4
         // rectangles throw; null text passes only when there are no rectangles.
-        if ((text == null && rects.Count != 0) || text?.Length != rects.Count)
+        if ((text == null && rects.Count != 0) || (text != null && text.Length != rects.Count))
         {
             throw new DocumentBuilderException("Text length does not match text rectangles length".NlsNeutral());
         }
