@@ -376,7 +376,7 @@ public static class PdfOptimizationUtility
         /// rectangles with heights within the threshold range.
         /// </param>
         /// <returns>
-        /// The new optimal height, which is the smallest threshold greater than the provided oldHeight
+        /// The new optimal height, which is the smallest threshold greater than or equal to the provided oldHeight
         /// or the oldHeight itself if no such threshold exists.
         /// </returns>
         private static double GetNewLineHeight(double oldHeight, Dictionary<double, List<double>> groupHeights)
@@ -384,12 +384,12 @@ public static class PdfOptimizationUtility
             double newOldHeight = oldHeight; // Initialize newOldHeight with the original oldHeight value.
         
             // Iterate through the groupHeights dictionary to find the smallest threshold
-            // greater than the provided oldHeight.
+            // greater than or equal to the provided oldHeight.
             foreach (var group in groupHeights)
             {
-                // Returns the first key that is strictly larger than the height. Line heights that
-                // are equal to or above every key stay the same.
-                if (oldHeight < group.Key)
+                // Returns the first key that is equal to or larger than the height. Line heights
+                // above every key stay the same.
+                if (oldHeight <= group.Key)
                 {
                     return group.Key;
                 }
