@@ -110,7 +110,7 @@ namespace RENVETIX.ElsaTia.Common.Pdf.Model
             // Clamps the range to the text, so GetText(0, 99) on "hello" returns the whole string.
             min = min < 1 ? 1 : min;
             max = max > this.Text.Length ? this.Text.Length : max;
-            return this.Text.Substring(min - 1, max - min + 1);
+            return max < min ? string.Empty : this.Text.Substring(min - 1, max - min + 1);
         }
 
         /// <summary>
