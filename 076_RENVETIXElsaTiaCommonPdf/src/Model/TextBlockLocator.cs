@@ -552,7 +552,7 @@ namespace RENVETIX.ElsaTia.Common.Pdf.Model
             {
                 if (disposing)
                 {
-                    textBlocks.Clear();
+                    textBlocks = new List<TextBlock>();
                     validRectangles?.Clear();
                     newNeigbours.Clear();
                     rectanglesWithinRange.Clear();
