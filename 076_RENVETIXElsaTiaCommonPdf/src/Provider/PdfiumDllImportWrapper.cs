@@ -130,8 +130,20 @@ namespace RENVETIX.ElsaTia.Common.Pdf.Provider
         /// Length is the buffer size in bytes of UTF-16 text. The return value is the size needed,
         /// including the terminator.
         /// </summary>
-        [DllImport(PdfiumDll, CharSet = CharSet.Unicode)]
-        public static extern ulong FPDFAnnot_GetStringValue(IntPtr annotation, IntPtr key, StringBuilder value, ulong length);
+        public static ulong FPDFAnnot_GetStringValue(IntPtr annotation, IntPtr key, StringBuilder value, ulong length)
+        {
+            if (IntPtr.Size == 4 || RuntimeInformation.IsOSPlatform(OSPlatform.Windows))
+            {
+                return FPDFAnnot_GetStringValue32(annotation, key, value, (uint)Math.Min(length, uint.MaxValue));
+            }
+            return FPDFAnnot_GetStringValue64(annotation, key, value, length);
+        }
+
+        [DllImport(PdfiumDll, EntryPoint = "FPDFAnnot_GetStringValue", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl)]
+        private static extern uint FPDFAnnot_GetStringValue32(IntPtr annotation, IntPtr key, StringBuilder value, uint length);
+
+        [DllImport(PdfiumDll, EntryPoint = "FPDFAnnot_GetStringValue", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl)]
+        private static extern ulong FPDFAnnot_GetStringValue64(IntPtr annotation, IntPtr key, StringBuilder value, ulong length);
 
         [DllImport(PdfiumDll, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl)]
         public static extern bool FPDFAnnot_GetRect(IntPtr annot, out FS_RECTF rect);
