@@ -54,9 +54,9 @@ namespace RENVETIX.ElsaTia.Common.Pdf.Provider
         {
             lock (LockObject)
             {
-                var passwordUtf8EncodedBytes = Encoding.UTF8.GetBytes(filename);
+                var passwordUtf8EncodedBytes = Encoding.UTF8.GetBytes(filename + "\0");
                 var nativeDocument = IntPtr.Zero;
-                nativeDocument = PdfiumDllImportWrapper.FPDF_LoadDocument(passwordUtf8EncodedBytes, Array.Empty<byte>());
+                nativeDocument = PdfiumDllImportWrapper.FPDF_LoadDocument(passwordUtf8EncodedBytes, new byte[1]);
                 // Returns null, not an empty document, when the engine cannot open the file.
                 return nativeDocument != IntPtr.Zero ? new PdfiumProviderDocument(nativeDocument) : null;
             }
