@@ -141,11 +141,6 @@ namespace RENVETIX.ElsaTia.Common.Pdf.Provider
             // Retrieve the first child of the bookmark.
             IntPtr firstChild = PdfiumDllImportWrapper.FPDFBookmark_GetFirstChild(NativeDocument, 0);
             
-            var bookmark = ProcessBookmark(firstChild); // only for root bookmark
-            if(bookmark != null)
-            {
-                readBookmarks.Add(bookmark);
-            }
             // a null firstChild might be an indicator of a bookmark that has no children.
             while (firstChild != IntPtr.Zero)
             {
