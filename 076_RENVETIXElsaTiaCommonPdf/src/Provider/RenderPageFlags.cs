@@ -24,5 +24,5 @@ public enum RenderPageFlags : int
     FPDF_PRINTING = 0x800,
 
     // Quick setting to render a thumbnail.
-    FPDF_THUMBNAIL = 0x32768
+    FPDF_THUMBNAIL = 0x8000
 }
