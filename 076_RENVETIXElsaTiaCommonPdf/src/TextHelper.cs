@@ -36,8 +36,8 @@ internal class TextHelper
             return 1;
 
         // A high surrogate paired with a low surrogate ending in DFFE or DFFF, which encodes a
-        // plane FFFE or FFFF non-character, marks both units; any other high surrogate marks only
-        // itself.
+        // plane FFFE or FFFF non-character, marks both units; a high surrogate in any other valid
+        // pair marks nothing, and an unpaired one marks only itself.
         if (curChar >= '\uD800' && curChar <= '\uDBFF')
         {
             if (startIndex + 1 < source.Length)
@@ -48,7 +48,7 @@ internal class TextHelper
                     if (nexChar >= '\uDFFE' && nexChar <= '\uDFFF')
                         return 2;
                     else
-                        return 1;  // regular low surrogate range
+                        return 0;  // regular low surrogate range
                 }
                 else
                     return 1;
