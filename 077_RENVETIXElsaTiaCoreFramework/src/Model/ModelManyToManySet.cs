@@ -228,9 +228,8 @@ public abstract class ModelManyToManySet<TItem, TJunction, TOwner> : ModelCollec
 		// The set to keep uses identity comparison, so an item counts as kept only if it is the
 		// same object instance that is enumerated from this set.
 		var keep = new HashSet<TItem>(otherEnumerable.Where(item => this.Contains(item!, transaction))!, RENVETIX.ElsaTia.Common.Collections.IdentityComparer<TItem>.Default);
-		// RemoveWhere is called without passing the transaction, so it works on the ambient
-		// transaction.
-		this.RemoveWhere(item => !keep.Contains(item));
+		// RemoveWhere is given the same transaction, so removals are applied within it.
+		this.RemoveWhere(item => !keep.Contains(item), transaction);
 	}
 
 	/// <inheritdoc />
@@ -515,7 +514,8 @@ public abstract class ModelManyToManySet<TItem, TJunction, TOwner> : ModelCollec
 		}
 
 		var otherCollection = other as ModelCollection<TItem>;
-		IEnumerable<TItem?> otherEnumerable = otherCollection is not null ? otherCollection.AsEnumerableInTransaction(transaction) : other;
+		var otherModelSet = other as ModelManyToManySet<TItem, TJunction, TOwner>;
+		IEnumerable<TItem?> otherEnumerable = otherCollection is not null ? otherCollection.AsEnumerableInTransaction(transaction) : otherModelSet is not null ? otherModelSet.AsEnumerableInTransaction(transaction) : other;
 
 		foreach (var item in otherEnumerable)
 		{
@@ -575,7 +575,7 @@ public abstract class ModelManyToManySet<TItem, TJunction, TOwner> : ModelCollec
 			{
 				return false;
 			}
-			otherEnumerable = other;
+			otherEnumerable = other.Distinct();
 		}
 
 		int matchCount = 0;
@@ -1100,6 +1100,7 @@ public abstract class ModelManyToManySet<TItem, TJunction, TOwner> : ModelCollec
 					return Volatile.Read(ref this.Contents);
 				}
 
+				this.Modified = true;
 				return this.Contents;
 			}
 		}
