@@ -216,7 +216,10 @@ namespace RENVETIX.ElsaTia.CoreFramework
 						}
 					}
 				}
-				ChangedProperties.Add(propertyName);
+				lock (SyncLock)
+				{
+					ChangedProperties.Add(propertyName);
+				}
 			}
 
 			#endregion
