@@ -143,6 +143,9 @@ namespace RENVETIX.ElsaTia.CoreFramework
         public event EventHandler<PropertyChangedEventArgs> TransactionCommitted;
 
 
+        private readonly object changedEventKey = new object();
+
+
         /// <summary>
         /// Moves this property's value from the nested transaction's storage into the outer one and
         /// marks it changed there, so the outer commit or abort decides its fate.
@@ -198,7 +201,7 @@ namespace RENVETIX.ElsaTia.CoreFramework
                 if (changedEventHandler != null)
                 {
                     transaction.RegisterUniqueDeferredEvent(
-                        this,
+                        changedEventKey,
                         DeferredEventMode.AfterCommit,
                         t => changedEventHandler(this, new PropertyChangedEventArgs(this, t)));
                 }
