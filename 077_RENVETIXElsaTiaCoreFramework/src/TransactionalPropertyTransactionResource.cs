@@ -99,7 +99,10 @@ namespace RENVETIX.ElsaTia.CoreFramework
                 }
             }
 
-            ChangedProperties.Add(property);
+            lock (SyncLock)
+            {
+                ChangedProperties.Add(property);
+            }
         }
 
 
