@@ -63,9 +63,9 @@ namespace RENVETIX.ElsaTia.CoreFramework.Transactions
 			if (ReadIsolationLevel != ReadIsolationLevel.ReadSerialized)
 				return;
 
-			// Under ReadSerialized, each enlisted resource gets a copy taken before the other
-			// transaction commits, keeping this transaction's reads stable.
-			ForEachEnlistment(pair => GetOrCreateEnlistedResource(pair.Key.Client, pair.Key.ResourceKey, (client, key) => pair.Value.CreateReadIsolationCopy(sourceTransaction, this, pair.Key)));
+			// Under ReadSerialized, each resource enlisted in the other transaction gets a copy taken
+			// before the other transaction commits, keeping this transaction's reads stable.
+			sourceTransaction.ForEachEnlistment(pair => GetOrCreateEnlistedResource(pair.Key.Client, pair.Key.ResourceKey, (client, key) => pair.Value.CreateReadIsolationCopy(sourceTransaction, this, pair.Key)));
 		}
 	}
 }
