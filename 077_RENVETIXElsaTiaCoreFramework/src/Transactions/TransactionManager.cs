@@ -153,7 +153,7 @@ namespace RENVETIX.ElsaTia.CoreFramework.Transactions
 
         /// <summary>
         /// Pops the innermost transaction: the inner one must be the ambient one on this thread, so
-        /// scopes must be left in reverse order of their start. This runs without taking SyncRoot.
+        /// scopes must be left in reverse order of their start. The active set is changed under SyncRoot.
         /// </summary>
         internal void Unscope(Transaction innerTransaction, Transaction outerTransaction)
         {
@@ -163,7 +163,8 @@ namespace RENVETIX.ElsaTia.CoreFramework.Transactions
 
             _AmbientTransaction = outerTransaction;
 
-            ActiveTransactions.Remove(innerTransaction);
+            lock (SyncRoot)
+                ActiveTransactions.Remove(innerTransaction);
 
             // This check runs after the ambient and active set are already changed, so a failing
             // root unscope leaves the outer transaction installed.
@@ -193,6 +194,16 @@ namespace RENVETIX.ElsaTia.CoreFramework.Transactions
                 }
             }
         }
+        private Transaction[] GetActiveTransactionsSnapshot()
+        {
+            lock (SyncRoot)
+            {
+                Transaction[] snapshot = new Transaction[ActiveTransactions.Count];
+                ActiveTransactions.CopyTo(snapshot);
+                return snapshot;
+            }
+        }
+
         /// <summary>
         /// The single manager instance used by all static helpers; the constructor is private so no
         /// other instance exists.
@@ -239,8 +250,8 @@ namespace RENVETIX.ElsaTia.CoreFramework.Transactions
                 handler(this, eventArguments);
 
             // Every other active transaction, on any thread, is told about the commit.
-            // ActiveTransactions is enumerated here without taking SyncRoot.
-            foreach (Transaction transaction in ActiveTransactions)
+            // A snapshot of ActiveTransactions is taken under SyncRoot and enumerated.
+            foreach (Transaction transaction in GetActiveTransactionsSnapshot())
             {
                 if (!ReferenceEquals(transaction, eventArguments.Transaction))
                     transaction.OnConcurrentTransactionCommitting(eventArguments.Transaction);
@@ -255,7 +266,7 @@ namespace RENVETIX.ElsaTia.CoreFramework.Transactions
 
             // This loop calls OnConcurrentTransactionCommitting again, so other transactions
             // receive the same notification both before and after the commit.
-            foreach (Transaction transaction in ActiveTransactions)
+            foreach (Transaction transaction in GetActiveTransactionsSnapshot())
             {
                 if (!ReferenceEquals(transaction, eventArguments.Transaction))
                     transaction.OnConcurrentTransactionCommitting(eventArguments.Transaction);
