@@ -16,11 +16,8 @@ namespace RENVETIX.ElsaTia.CoreFramework.Transactions
         {
             lock (ReadWriteLock)
             {
-                if (Contents.TryGetValue(key, out value))
-                    return true;
-
                 // Entries written during an enumeration are only in the differential dictionaries
-                // until the merge, so lookups must check them too.
+                // until the merge, so lookups must check them too, before Contents.
                 if (DifferentialContentsDictionaries.Count != 0)
                 {
                     foreach (Dictionary<TransactionEnlistmentKey, ITransactionResource> each in DifferentialContentsDictionaries)
@@ -29,6 +26,9 @@ namespace RENVETIX.ElsaTia.CoreFramework.Transactions
                             return true;
                     }
                 }
+
+                if (Contents.TryGetValue(key, out value))
+                    return true;
 
                 // not found
                 return false;
@@ -117,9 +117,22 @@ namespace RENVETIX.ElsaTia.CoreFramework.Transactions
                     lock (ReadWriteLock)
                     {
                         DifferentialContentsDictionaries.Remove(differentialDictionary);
-                        // Merging before the next pass lets later lookups and writes see the
-                        // changes directly in Contents.
-                        MergeChanges(differentialDictionary);
+                        // When no other walk is running, merging before the next pass lets later
+                        // lookups and writes see the changes directly in Contents. Otherwise the
+                        // changes are handed to the running walks and merged when the last ends.
+                        if (DifferentialContentsDictionaries.Count == 0)
+                            MergeChanges(differentialDictionary);
+                        else
+                        {
+                            foreach (Dictionary<TransactionEnlistmentKey, ITransactionResource> other in DifferentialContentsDictionaries)
+                            {
+                                foreach (KeyValuePair<TransactionEnlistmentKey, ITransactionResource> each in differentialDictionary)
+                                {
+                                    if (!other.ContainsKey(each.Key))
+                                        other.Add(each.Key, each.Value);
+                                }
+                            }
+                        }
                     }
                 }
 
