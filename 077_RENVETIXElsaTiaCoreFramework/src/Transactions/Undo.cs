@@ -73,7 +73,8 @@ namespace RENVETIX.ElsaTia.CoreFramework.Transactions
 
         internal void Abort(RootTransaction transaction)
         {
-            // The default group is never added to the map, so it is not disposed here.
+            // The default group is never added to the map, so it is aborted separately.
+            DefaultUndoGroup.Abort(transaction);
             foreach (UndoGroup undoGroup in UndoGroupMap.Values)
                 undoGroup.Abort(transaction);
         }
