@@ -223,8 +223,12 @@ public unsafe class AudioPreviewResamplerHelper
         TimeSpan sourceTime, 
         long     sourceIndex
     ) {
-        if(!ResampleBinInfo.ValidateSourceIndex( sourceIndex ))
+        if(!ResampleBinInfo.ValidateSourceIndex( sourceIndex )) {
+                // A bin left open by an earlier buffer is emitted before another bin is begun.
+                if(ResampleBinInfo.ResampledSamples > 0)
+                    CloseResampleBin(0);
                 ResampleBinInfo.CalculateNextBin(this, sourceTime, sourceIndex);
+        }
 
         return (int)(ResampleBinInfo.SourceEndIndex - sourceIndex);
     }
@@ -320,9 +324,9 @@ public unsafe class AudioPreviewResamplerHelper
             }
         }
             
-        // This emits the part of the current bin filled by this buffer: samples - count is the
-        // number of frames read into it.
-        CloseResampleBin(samples - count);
+        // This records the part of the current bin filled by this buffer: samples - count is the
+        // number of frames read into it. The bin is emitted once a later buffer fills it.
+        ResampleBinInfo.ResampledSamples += samples - count;
 
         return true;
    }
