@@ -70,6 +70,8 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices
                         // Not docoument cached yet: Create complete lexemes collection for the document
                         // TRAINED MODEL
                         MachineLearningService.Execute(nlpService => { if (nlpService != null) result = nlpService.Lexemise(parameters.Content, parameters.CultureInfo); });
+                        if (result == null)
+                            return new Lexeme[0];
 
                         // On a miss the whole passed content is lexemised and stored, and that
                         // full result is returned for this call.
