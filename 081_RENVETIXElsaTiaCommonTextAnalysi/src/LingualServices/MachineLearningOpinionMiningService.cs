@@ -63,9 +63,9 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices
                     if (textContainer != null)
                     {
                         ProcessingObject processingObject = null;
-                        // This reads CultureInfo from the container without a null check, unlike
-                        // the aspect call below, which falls back to the group's language.
-                        Sentiment sentiment = GetSentiment(textContainer.Content, textContainer.CultureInfo.TwoLetterISOLanguageName ,contentExtent);
+                        // Like the aspect call below, this falls back to the group's language when
+                        // the container has no CultureInfo.
+                        Sentiment sentiment = GetSentiment(textContainer.Content, (textContainer.CultureInfo ?? isoLanguage).TwoLetterISOLanguageName ,contentExtent);
                         processingObject = new ProcessingObject();
                         processingObject.TextContainer = textContainer;
                         processingObject.Sentiment = sentiment;
