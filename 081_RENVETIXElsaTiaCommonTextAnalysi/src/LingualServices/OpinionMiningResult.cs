@@ -56,12 +56,18 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices
         }
 
         /// <summary>
-        /// Uses the base object hash, which does not follow the Equals above, so equal results may
-        /// hash apart.
+        /// Hashes the same fields that the Equals above compares, so equal results hash alike.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = Word == null ? 0 : Word.GetHashCode();
+                hash = hash * 31 + Sentiment.GetHashCode();
+                hash = hash * 31 + IsNoun.GetHashCode();
+                hash = hash * 31 + IsVerb.GetHashCode();
+                return hash;
+            }
         }
     }
 
