@@ -66,9 +66,12 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis
 
 			// SequenceEqual compares order too, so the same folders in a different order also
 			// trigger a restart.
-			if (CurrentState == ServiceState.Stopped || !currentWorkDirectories.SequenceEqual(WorkDirectories))
+			lock (StartLock)
 			{
-				StartNaturalLanguageProcessingServiceOnBackground(currentWorkDirectories);
+				if (CurrentState == ServiceState.Stopped || !currentWorkDirectories.SequenceEqual(WorkDirectories))
+				{
+					StartNaturalLanguageProcessingServiceOnBackground(currentWorkDirectories);
+				}
 			}
 
 			while (CurrentState == ServiceState.Starting)
@@ -157,6 +160,8 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis
 		}
 
 		private IList<string> WorkDirectories = new List<string>();
+
+		private readonly object StartLock = new object();
 
 		public enum ServiceState
 		{
