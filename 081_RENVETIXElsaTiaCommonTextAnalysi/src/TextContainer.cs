@@ -48,9 +48,9 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis
                 }
                 else
                 {
-                    // Only the parent's own offset is added, so the absolute range is right only
-                    // when the parent is a root container or its offset already is absolute.
-                    return Range.StartLength(ParentContainer.RangeInsideContainer.Start + RangeInsideContainer.Start, RangeInsideContainer.Length);
+                    // The parent's absolute offset is added, so containers nested at any depth
+                    // resolve to their position in the document.
+                    return Range.StartLength(ParentContainer.AbsoluteRange.Start + RangeInsideContainer.Start, RangeInsideContainer.Length);
                 }
             }
         }
