@@ -838,7 +838,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
             DeleteTemporaryMultimediaFile(audioFilePath);
             // TranscriptFileName is still null when transcription was cancelled. Telemetry then
             // depends on Path.GetExtension accepting null.
-            var extension = Path.GetExtension(config.TranscriptFileName).ToLower();
+            var extension = Path.GetExtension(config.TranscriptFileName)?.ToLower();
 
             if (res == true)
             {
