@@ -121,9 +121,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments.Transcripts
             // here: with no rule it is false, otherwise it is the inverse of LinkingDisabled.
             ReadSettings();
 
-            // Setting ImportLinkedChecked replaces LinkRule with a default, so the given rule is
-            // assigned first. Setting ImportLinkedChecked afterwards then overwrites that rule
-            // with DefaultForLinked or DefaultForNotLinked.
+            // Setting ImportLinkedChecked replaces LinkRule with a default, so a given rule is
+            // assigned after ImportLinkedChecked so that it is kept.
             if (linkingRule == null)
             {
                 LinkRule = LinkedMediaSupportRule.DefaultForNotLinked();
@@ -131,8 +130,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments.Transcripts
             }
             else
             {
+                ImportLinkedChecked = !linkingRule.LinkingDisabled;
                 LinkRule = linkingRule;
-                ImportLinkedChecked = !LinkRule.LinkingDisabled;
             }
 
             IsAITranscriptionAvailable = isAITranscriptionAvailable;
