@@ -34,8 +34,8 @@ public static class LibraryCleanupHelper
 
         var result = session.MainWindow.UiService.ShowDialog(dialog);
 
-        // Only a dismissed dialog stops here; a Cancel answer with a value still continues.
-        if (!result.HasValue) return;
+        // Only a confirmed dialog continues; a dismissed dialog or a Cancel answer stops here.
+        if (result != true) return;
 
         // close all open items
         if (!session.MainWindow.PrimaryContent.CloseAllItems())
