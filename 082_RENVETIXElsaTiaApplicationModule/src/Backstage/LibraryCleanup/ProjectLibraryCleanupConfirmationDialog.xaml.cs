@@ -19,9 +19,6 @@ public partial class ProjectLibraryCleanupConfirmationDialog : DialogContentUser
     public ProjectLibraryCleanupConfirmationDialog()
     {
         DataContext = this;
-        // The later assignment overrides the first, so the control's DataContext is the number,
-        // not the control.
-        DataContext = 480;
         InitializeComponent();
     }
 
