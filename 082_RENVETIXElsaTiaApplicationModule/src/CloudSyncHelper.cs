@@ -703,9 +703,16 @@ public class CloudSyncHelper
                 return false;
             }
 
-            foreach (var source in CloudCancellationTokens.Values)
+            foreach (var source in CloudCancellationTokens.Values.ToList())
             {
-                source.Cancel();
+                try
+                {
+                    source.Cancel();
+                }
+                catch (ObjectDisposedException)
+                {
+                    // The transfer already finished and released its token source.
+                }
             }
         }
         return true;
