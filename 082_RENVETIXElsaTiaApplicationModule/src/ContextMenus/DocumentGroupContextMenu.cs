@@ -204,9 +204,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
             var selectedItems = CheckIfAnySelected();
             if (selectedItems != null && selectedItems.Any())
             {
-                // Several selected groups are combined with And, so the global filter keeps only
-                // documents that belong to every selected group.
-                var op = GlobalFilterAction.SimpleOperator.And;
+                // Several selected groups are combined with Or, so the global filter keeps
+                // documents that belong to any selected group.
+                var op = GlobalFilterAction.SimpleOperator.Or;
                 var action = new SetDocumentFilterAction(Session, selectedItems.OfType<DocumentGroup>(), op);
                 // The work lambda always reports Committed. Failures are surfaced through the "not
                 // possible" message given to the UI service, not through the outcome.
