@@ -167,9 +167,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ContextMenus
         protected virtual bool CodeInVivoCommand_CanExecute()
         {
             var entities = CheckIfAnySelected();
-            // Non-quotation entities become null through the cast and are passed to the checker,
+            // Non-quotation entities are skipped, so only quotations are passed to the checker,
             // which dereferences its argument.
-            return entities != null && entities.Any() && entities.Any(q => InVivoQuotationChecker(q as Quotation));
+            return entities != null && entities.Any() && entities.OfType<Quotation>().Any(q => InVivoQuotationChecker(q));
         }
 
         protected virtual void CodeInVivoCommand_Execute()
