@@ -189,8 +189,7 @@ public class UserContextMenu : EntityContextMenu
     }
 
     /// <summary>
-    /// Returns null when the dialog gives no result; OK and Cancel both return the dialog's
-    /// TargetUser.
+    /// Returns the dialog's TargetUser when OK is chosen; Cancel or no result returns null.
     /// </summary>
     private User? GetMergeUsersTarget(IReadOnlyList<User> sourceUsers)
     {
@@ -204,7 +203,7 @@ public class UserContextMenu : EntityContextMenu
         AtlasDialog dialog         = AtlasDialog.ModalDialog(selectMergeUserTargetDialog, dialogTitle, dialogInstruct, MessageButtons.OKCancel, MessageResult.OK);
         bool?       result         = UiService.ShowDialog(dialog);
 
-        return result.HasValue == false ? null : selectMergeUserTargetDialog.TargetUser;
+        return result != true ? null : selectMergeUserTargetDialog.TargetUser;
     }
 
     protected override ContextMenu GetStandardContextMenu()
