@@ -73,13 +73,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
         {
             this.CloseBackstage();
 
-			if (this.ViewModel != null)
-			{
-				// Unsubscribe after the first notification so this handler never runs twice for
-				// the same view model.
-				this.ViewModel.ProjectCreated -= this.ViewModel_ProjectCreated;
-			}
-
 			if (e.ProjectLibraryId != Guid.Empty)
 			{
 				// The project is opened only while the session is still in progress; otherwise the
