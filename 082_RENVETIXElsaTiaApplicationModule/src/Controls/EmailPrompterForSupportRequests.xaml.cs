@@ -38,6 +38,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls {
       set {
         _IsRequired = value;
         UpdateEmailLabel();
+        UpdateEmail();
       }
     }
     private bool _IsRequired = true;
