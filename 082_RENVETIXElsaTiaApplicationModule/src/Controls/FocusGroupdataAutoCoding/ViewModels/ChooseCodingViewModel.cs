@@ -29,6 +29,22 @@ public class ChooseCodingViewModel : ViewModel
     /// </summary>
     private void Items_CollectionChanged( object sender, NotifyCollectionChangedEventArgs e )
     {
+        if( e.Action == NotifyCollectionChangedAction.Reset || e.OldItems != null )
+        {
+            if( e.Action == NotifyCollectionChangedAction.Reset )
+            {
+                validationState.Clear();
+            }
+            else
+            {
+                foreach( ChooseCodingItem oldItem in e.OldItems )
+                {
+                    validationState.Remove( oldItem );
+                }
+            }
+            Parent.ValidationStateChanged( validationState.ContainsValue( true ) );
+        }
+
         if( items.Count == 0 )
         {
             Parent.SetExecuteButtonState( false );
