@@ -44,7 +44,10 @@ public partial class ChooseCodingControl
         {
             return;
         }
-        item.ValidationStateChanged( true, e.Error.ErrorContent as string );
+        if( e.Action == ValidationErrorEventAction.Added )
+        {
+            item.ValidationStateChanged( true, e.Error.ErrorContent as string );
+        }
     }
 
     /// <summary>
