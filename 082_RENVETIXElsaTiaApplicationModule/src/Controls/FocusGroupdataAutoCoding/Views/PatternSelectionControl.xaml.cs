@@ -41,6 +41,10 @@ public partial class PatternSelectionControl
         {
             return;
         }
+        if( e.Action != ValidationErrorEventAction.Added )
+        {
+            return;
+        }
         viewModel.RegexParsingErrorOccured( e.Error.ErrorContent.ToString() ); ;
     }
 
