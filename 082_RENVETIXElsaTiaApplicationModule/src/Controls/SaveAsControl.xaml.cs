@@ -184,12 +184,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
 
         private void SaveAs_Execute()
         {
-            // Disabled first so a second click cannot start another save; it is only enabled again
-            // at the end of SaveAs, so an invalid action leaves the button disabled.
+            // Disabled first so a second click cannot start another save; it is enabled again
+            // at the end of SaveAs, or at once when the action is invalid.
             ActionButton.IsEnabled = false;
             if (DuplicateAction.IsValid())
             {
                 SaveAs();
+            }
+            else
+            {
+                ActionButton.IsEnabled = true;
             }
         }
 
