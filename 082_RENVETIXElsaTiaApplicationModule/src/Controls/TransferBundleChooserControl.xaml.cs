@@ -555,13 +555,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
                 {
                     if (!DesiredLinkingRule.HasValidLinkedDocumentsFolder)
                     {
-                        SetErrorText((string)UiStrings.TransferBundleChooserControl__Choose_a_valid_folder_to_store_your_linked_documents〳Period〵.UiString());
-                        // The error text is set before the project is assigned because the
+                        // The error text is set after the project is assigned because the
                         // assignment runs ValidateMaintainanceState, which can rewrite the error
                         // text and IsComplete. Returning here skips registering the folder and
                         // counting absent content. The project is still kept so later picks reuse
                         // it.
                         BundleProjectInfo = newBundleProjectInfo;
+                        SetErrorText((string)UiStrings.TransferBundleChooserControl__Choose_a_valid_folder_to_store_your_linked_documents〳Period〵.UiString());
 
                         return;
                     }
@@ -596,9 +596,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
 
                 // done
                 SetErrorText(string.Empty);
-                // Assigned last so the project-name and clash checks in ValidateMaintainanceState
-                // decide the final IsComplete.
+                // The project-name and clash checks in ValidateMaintainanceState run last, also for
+                // a reused project, and decide the final IsComplete.
                 BundleProjectInfo = newBundleProjectInfo;
+                ValidateMaintainanceState();
             }
             else
             {
@@ -831,14 +832,20 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
 
         private void ValidateMaintainanceState()
         {
-            // For a project that is not valid, the error from Validate stays. A null project does
-            // not return here, so the name checks run and NameChecker receives null.
+            // For a project that is not valid, the error from Validate stays.
             if (BundleProjectInfo != null && !BundleProjectInfo.IsValid)
             {
                 return;
             }
 
             ProjectMaintainanceGroup.Visibility = Visibility.Collapsed;
+
+            // Without a project the error from Validate stays as well; only the overwrite option
+            // is hidden.
+            if (BundleProjectInfo == null)
+            {
+                return;
+            }
 
             if (IsValidProjectName(DesiredProjectName))
             {
