@@ -77,7 +77,7 @@ public partial class ImportTransferBundleDialog : DialogContentUserControl, IIte
 
         // While the dialog is loaded, any cancelable application close is cancelled; Unloaded
         // removes the handler.
-        AppUiSession.PrepareClosing += AppUiSession_PrepareClosing;
+        if (AppUiSession != null) AppUiSession.PrepareClosing += AppUiSession_PrepareClosing;
         CheckIfReady();
     }
 
@@ -235,7 +235,7 @@ public partial class ImportTransferBundleDialog : DialogContentUserControl, IIte
 
     private void ImportTransferBundleDialog_Unloaded(object sender, RoutedEventArgs e)
     {
-        AppUiSession.PrepareClosing -= AppUiSession_PrepareClosing;
+        if (AppUiSession != null) AppUiSession.PrepareClosing -= AppUiSession_PrepareClosing;
         BundleChooser.PropertyChanged -= BundleChooser_PropertyChanged;
     }
 
