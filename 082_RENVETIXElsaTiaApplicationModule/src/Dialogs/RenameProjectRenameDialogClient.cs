@@ -90,9 +90,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs
 				var dlg = AtlasDialog.ModalDialog(new EnterPasswordDialog((string pass) => (passwordInfo.IsPasswordValid(pass))
 						? UiString.Null
 						: UiStrings.Global__Incorrect_password.UiString()), header, (string)text, buttons);
-				// Only a dialog result with no value aborts the rename; any result that has a
-				// value continues.
-				if (!uiService.ShowDialog(dlg).HasValue)
+				// Only a confirmed dialog result continues the rename; any other result aborts it.
+				if (uiService.ShowDialog(dlg) != true)
 					return false;
 			}
 			return base.Execute(uiService);
