@@ -178,9 +178,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Dialogs
             var dialog = AtlasDialog.ModalDialog(dlg, dlg.DialogTitle, viewModel);
             var ok = uiService.ShowDialog(dialog);
 
-            // A null result means the dialog was dismissed without a choice; then no report is
+            // Unless OK was chosen (Cancel, or dismissed without a choice), no report is
             // prepared and no final message shown.
-            if (ok == null)
+            if (ok != true)
                 return;
 
             var helper = dlg.SystemReportHelper;
