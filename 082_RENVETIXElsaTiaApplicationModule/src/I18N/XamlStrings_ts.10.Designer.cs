@@ -30,7 +30,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.I18N {
         
         internal static string QuotationsManager__Manager_RibbonTemplates__RenumberQuotations__DocumentManager_Renumber_Quotations {
             get {
-                return ResourceManager.GetString("QuotationsManager__Manager_RibbonTemplates__RenumberQuotations__DocumentManager_Renume" +
+                return ResourceManager.GetString("QuotationsManager__Manager_RibbonTemplates__RenumberQuotations__DocumentManager_Renumbe" +
                         "r_Quotations", resourceCulture);
             }
         }
