@@ -151,11 +151,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists
             }
             else if (a.Entity is Quotation aQuot)
             {
-                // A quotation sorts before any item that is not a quotation.
+                // A quotation sorts after a document and before any other item.
+                if (b.Entity is Document) return 1;
                 if (!(b.Entity is Quotation bQuot)) return -1;
 
                 return QuotationList.CompareQuotationID(aQuot, bQuot);
             }
+
+            if (b.Entity is Document || b.Entity is Quotation) return 1;
 
             // All other pairs fall back to a culture-sensitive comparison of Name.
             return a.Name.CompareTo(b.Name);
