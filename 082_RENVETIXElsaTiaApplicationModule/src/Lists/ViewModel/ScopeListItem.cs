@@ -222,6 +222,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel
             // Registration runs before CreateIcon and CreateColorDefinition, so the icon and
             // colour are first set from the current model state.
             RegisterForModelPropertyChanges();
+            LoadItesCount();
             CreateIcon();
             CreateColorDefinition();
         }
@@ -401,6 +402,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel
                 return myDoc.Number.CompareTo(otherDoc.Number);
             }
 
+            if (other.Entity is Document)
+                return 1;
+
             if (Entity is Quotation myQ)
             {
                 var otherQ = other.Entity as Quotation;
@@ -408,6 +412,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Lists.ViewModel
                     return -1;
                 return myQ.Number.CompareTo(otherQ.Number);
             }
+
+            if (other.Entity is Quotation)
+                return 1;
 
             // string.CompareTo is culture-sensitive, so name order follows the current culture.
             return Name.CompareTo(other.Name);
