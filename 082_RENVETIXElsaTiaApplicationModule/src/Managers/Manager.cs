@@ -184,7 +184,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers {
             // The details row stays open while at least one of the two panes is visible.
             if(previewVisible || commentsVisible) {
                 RowDefinition detailsSplitterRow = (RowDefinition)GetTemplateChild("PART_DetailsSplitterRow".NlsNeutral());
-                if(detailsSplitterRow != null) {
+                if(detailsSplitterRow != null && !wasPreviewVisible && !wasCommentsVisible) {
                     detailsSplitterRow.MinHeight = LastDetailsRowMinHeight;
                     detailsSplitterRow.Height = LastDetailsRowHeight;
                 }
