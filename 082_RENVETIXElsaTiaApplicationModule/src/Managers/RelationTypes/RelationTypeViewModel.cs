@@ -59,6 +59,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.RelationTypes
             LineStyle = Relation.LineStyle;
             IsSymmetric = Relation.IsSymmetric;
             CreateLayoutPropertyBitmap();
+            SetLayoutType();
         }
 
         #region Name
