@@ -316,6 +316,35 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers
                     Rows.Add(definition);
                     maxColumnCount = Math.Max(maxColumnCount, codeNames.Length);
                 }
+
+                maxColumnCount = Math.Max(maxColumnCount, AddExportedDescendantRows(childTag, tags, processing));
+            }
+
+            return maxColumnCount;
+        }
+
+        /// <summary>
+        /// Adds rows for exported descendants of the tag that are not in the listed tags, with
+        /// their ancestors for context.
+        /// </summary>
+        private int AddExportedDescendantRows(Tag tag, List<Tag> listed, HashSet<Tag> processing)
+        {
+            int maxColumnCount = 0;
+            foreach (var child in tag.Children.OrderBy(t => t.Name))
+            {
+                if (listed.Contains(child))
+                {
+                    continue;
+                }
+
+                if (processing.Contains(child) && Rows.FirstOrDefault(l => l.Tag == child) == null)
+                {
+                    maxColumnCount = Math.Max(maxColumnCount, AddTagRows(child, processing));
+                }
+                else
+                {
+                    maxColumnCount = Math.Max(maxColumnCount, AddExportedDescendantRows(child, listed, processing));
+                }
             }
 
             return maxColumnCount;
