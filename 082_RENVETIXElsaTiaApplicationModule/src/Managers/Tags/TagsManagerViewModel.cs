@@ -851,8 +851,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
         }
 
         /// <summary>
-        /// Returns quotations of the split configuration that have no incoming document or memo
-        /// link; an empty list means nothing to offer for deletion.
+        /// Returns quotations of the split configuration that have no incoming code link; an
+        /// empty list means nothing to offer for deletion.
         /// </summary>
         private List<Quotation> GerOrphanQuotations(SplitTagConfiguration configuration)
         {
@@ -861,9 +861,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Tags
             List<Link> links;
             foreach (var quot in configuration.Quotations)
             {
-                // A quotation counts as orphaned when no document or memo links to it; links from
-                // codes or other types are ignored by this test.
-                links = quot.IncomingLinks.Where(l => l.Source != null && (l.SourceType == EntityType.Document || l.SourceType == EntityType.Memo)).ToList();
+                // A quotation counts as orphaned when no code links to it; links from other types
+                // are ignored by this test.
+                links = quot.IncomingLinks.Where(l => l.Source != null && l.SourceType == EntityType.Tag).ToList();
 
                 if (!links.Any())
                     orphanList.Add(quot);
