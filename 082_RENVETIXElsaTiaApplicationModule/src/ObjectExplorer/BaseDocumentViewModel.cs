@@ -304,7 +304,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
                 return false;
 
             var medium = document.Medium;
-            return (medium.MediaType == MediaContentType.PlainText) || (medium.MediaType == MediaContentType.OfficeWord);
+            return medium != null && ((medium.MediaType == MediaContentType.PlainText) || (medium.MediaType == MediaContentType.OfficeWord));
         }
 
         protected HashSet<Quotation> FilterEntities(IEnumerable<Quotation> all)
