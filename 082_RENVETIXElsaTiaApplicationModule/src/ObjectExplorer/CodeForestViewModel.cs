@@ -53,10 +53,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
                 // A root code outside the filtered list stays in the tree but is hidden rather
                 // than left out.
                 rootObject.IsVisible = affectedTags.Contains(rootObject.Entity as Tag);                
-                // Link handlers go only on root codes, so a link change on a code that is not a
-                // root does not trigger a rebuild through this handler.
-                RegisterCodeTreeEvents(rootObject.Entity as Tag);
             }
+            // Link handlers go on every code, so a link change on a code that is not a root
+            // also triggers a rebuild through this handler.
+            foreach (Tag tag in Session.Project.Tags)
+                RegisterCodeTreeEvents(tag);
         }
 
         /// <summary>
@@ -84,9 +85,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
         {
             // Per-code handlers must come off before the roots are dropped, or the codes would
             // keep this view model alive and keep calling TagListChanged.
-            foreach (var rootObject in RootObjects)
+            foreach (var tag in Session.Project.Tags)
             {
-                DeRegisterCodeTreeEvents(rootObject.Entity as Tag);
+                DeRegisterCodeTreeEvents(tag);
             }
             base.DeRegisterChangedEvents();
             Session.Project.Tags.PropertyChanged -= TagListChanged;
@@ -99,6 +100,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
         private void RegisterCodeTreeEvents(Tag tag)
         {
             if (tag == null) return;
+            // Detach first so a code kept across rebuilds holds each handler only once.
+            tag.IncomingLinks.PropertyChanged -= TagListChanged;
+            tag.OutgoingLinks.PropertyChanged -= TagListChanged;
             tag.IncomingLinks.PropertyChanged += TagListChanged;
             tag.OutgoingLinks.PropertyChanged += TagListChanged;
         }
@@ -134,8 +138,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
         /// </summary>
         private void TagListChanged()
         {
-            // Flushing first detaches the old roots' link handlers; rebuilding without it would
-            // add duplicate roots and attach each handler twice.
+            // Flushing first removes the old roots; rebuilding without it would add duplicate
+            // roots.
             FlushChildList();
             // False keeps the existing root node, so only the children are rebuilt.
             SetupTree(false);
