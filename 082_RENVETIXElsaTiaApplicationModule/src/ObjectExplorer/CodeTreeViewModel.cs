@@ -140,6 +140,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
                 {
                     TagFilterEnabled = type.Value;
                     var toBeVisibleTags = GetFilteredTags(TagFilterEnabled, FilterTerm);
+                    var globalFilterTags = GetFilteredTags(TagFilterEnabled, string.Empty);
                     var codeForestModel = RootModel as ProjectViewModel;
                     if (codeForestModel != null)
                         codeForestModel.SetFilteredTags(toBeVisibleTags);
@@ -150,7 +151,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
                         FilteredTags = new List<Tag>();
                         foreach (ObjectExplorerTreeViewModel model in RootObjects)
                         {
-                            if (toBeVisibleTags.Contains(model.Entity as Tag))
+                            if (globalFilterTags.Contains(model.Entity as Tag))
                                 FilteredTags.Add(model.Entity as Tag);
                         }
                     }
