@@ -136,9 +136,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
         {
             if (IsLeaf) return;
 
-            // A tag filter change resets the analyzer to no quotation predicate, which drops any
-            // quotation filter applied earlier.
-            Analyzer = GetSession().Project.AnalyzeCooccurringTags(null);
+            // A tag filter change rebuilds the analyzer with the current quotation predicate.
+            Predicate<Quotation> predicate = Parent.FilterModel.GetPredicateForType(typeof(Quotation));
+            Analyzer = GetSession().Project.AnalyzeCooccurringTags(predicate);
 
             if (Loaded)
             {
