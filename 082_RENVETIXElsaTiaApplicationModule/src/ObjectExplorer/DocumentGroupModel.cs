@@ -306,6 +306,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 				LoadDocuments(group);
 				ObservableCollection<ObjectExplorerTreeViewModel> models = CreateModels(group);
 				PopulateChildren(models);
+				HasVisibleChildren = Children.Any((ObjectExplorerTreeViewModel m) => m.IsVisible);
 			}
 		}
 
@@ -422,6 +423,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 			LoadDocuments(group);
 			ObservableCollection<ObjectExplorerTreeViewModel> models = CreateModels(group);
 			UpdateModels(models);
+			HasVisibleChildren = Children.Any((ObjectExplorerTreeViewModel m) => m.IsVisible);
 			OnPropertyChanged("DocumentCount");
 		}
 
@@ -553,7 +555,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 			{
 				ApplyFilter(item, VisibleDocuments);
 			}
-			HasVisibleChildren = Children.Any((ObjectExplorerTreeViewModel m) => m.IsVisible);
 			Loaded = true;
 		}
 
