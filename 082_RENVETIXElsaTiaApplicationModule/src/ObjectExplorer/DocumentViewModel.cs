@@ -173,10 +173,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
                         {
                                 foreach (var child in Children)
                                 {
-                                        // The visible set is matched by reference. A child whose
-                                        // entity is not a Quotation is compared as null and,
-                                        // unless the set holds null, becomes hidden.
-                                        child.IsVisible = quotations.Contains(child.Entity as Quotation);
+                                        // An empty visible set shows every child. Otherwise the set
+                                        // is matched by reference, and a child whose entity is not
+                                        // a Quotation is compared as null and, unless the set holds
+                                        // null, becomes hidden.
+                                        child.IsVisible = !quotations.Any() || quotations.Contains(child.Entity as Quotation);
                                 }
 
                                 HasVisibleChildren = Children.Any(m => m.IsVisible);
