@@ -301,6 +301,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 
                 var models = CreateModels(memoGroup);
                 PopulateChildren(models);
+                HasVisibleChildren = Children.Any(m => m.IsVisible);
             }
         }
 
@@ -375,6 +376,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
             LoadMemos(group);
             var models = CreateModels(group);
             UpdateModels(models);
+            HasVisibleChildren = Children.Any(m => m.IsVisible);
             // Bindings on MemoCount are refreshed because membership may have changed.
             OnPropertyChanged("MemoCount");
         }
@@ -478,7 +480,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
                 ApplyFilter(memoModel, VisibleMemos);
             }
 
-            HasVisibleChildren = Children.Any(m => m.IsVisible);
             // Marks the node as loaded, so later filter refreshes walk its Children instead of
             // estimating from HasReferencesForChildren.
             Loaded = true;
