@@ -356,8 +356,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer {
             if (memo == null)
                 return;
 
-            UpdateLinkedTags(memo);
-            UpdateLinkedMemos(memo);
+            if (!Loaded) {
+                LoadLinkedEntities();
+            } else {
+                UpdateLinkedTags(memo);
+                UpdateLinkedMemos(memo);
+            }
             // Loaded is set before the refresh, so a later LoadChildren returns early and does not
             // rebuild the children from scratch over the updated list.
             Loaded = true;
@@ -441,8 +445,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer {
         /// Gets the memos whic are linked to this memo.
         /// </summary>
         private List<Memo> GetLinkedMemos(Memo memo) {
-            // Incoming links are read before outgoing ones, and each direction adds its own
-            // entries.
+            // Incoming links are read before outgoing ones, and a memo linked in both directions
+            // is listed once.
             var linkedMemos = new List<Memo>();
             var incommingLinks = memo.IncomingLinks.Where(l => l.Source != null && l.SourceType == EntityType.Memo).ToList();
             foreach (var link in incommingLinks) {
@@ -455,7 +459,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer {
             var outgoingLinks = memo.OutgoingLinks.Where(l => l.Target != null && l.TargetType == EntityType.Memo).ToList();
             foreach (var link in outgoingLinks) {
                 var tag = link.Target as Memo;
-                if (tag != null) {
+                if (tag != null && !linkedMemos.Contains(tag)) {
                     linkedMemos.Add(tag);
                 }
             }
