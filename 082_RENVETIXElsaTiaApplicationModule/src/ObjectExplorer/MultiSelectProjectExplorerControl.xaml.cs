@@ -123,13 +123,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
         }
 
         /// <summary>
-        /// A new session builds a new model. Events stay hooked on the old model as well. Commands
-        /// keep the session they were created with, because CreateCommands runs only in the
-        /// constructor.
+        /// A new session builds new commands and a new model. Events stay hooked on the old model
+        /// as well.
         /// </summary>
         public void SetSession(ProjectUiSession session)
         {
             Session = session;
+            CreateCommands();
             SetupTree();
         }
 
@@ -279,6 +279,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
                 return;
 
             DragDrop.DoDragDrop(this, data, DragDropEffects.All);
+            MouseDownPosition = new Point(-1, -1);
         }
 
         private void TreeViewItem_MouseDoubleClick(object sender, MouseButtonEventArgs e)
