@@ -66,6 +66,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.RedundantCodings
 
 		private void RegisterNewCoding(Link coding)
 		{
+			coding.PropertyChanged -= Link_PropertyChanged;
 			coding.PropertyChanged += Link_PropertyChanged;
 			RegisteredCodings[coding] = new OriginalCodingPartners(coding);
 		}
