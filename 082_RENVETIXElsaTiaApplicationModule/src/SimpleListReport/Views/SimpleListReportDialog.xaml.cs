@@ -34,6 +34,7 @@ public partial class SimpleListReportDialog : DialogContentUserControl, IInterfa
     {
         // DataContext is set before InitializeComponent so the XAML bindings resolve against the
         // view model from the start.
+        UiService = uiService;
         ViewModel = viewModel;
         DataContext = viewModel;
 
