@@ -41,10 +41,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
         /// </summary>
         private static void ShowNoBrowserMessage(Window owner)
         {
+            string message = "The support page could not be opened in the default browser.\n" +
+                $" Please open the following address manually:\n\n{SupportUrl}";
+            if (owner == null)
+            {
+                MessageBox.Show(message, "Support", MessageBoxButton.OK, MessageBoxImage.Information);
+                return;
+            }
             MessageBox.Show(
                 owner,
-                "The support page could not be opened in the default browser.\n" +
-                $" Please open the following address manually:\n\n{SupportUrl}",
+                message,
                 "Support",
                 MessageBoxButton.OK,
                 MessageBoxImage.Information);
