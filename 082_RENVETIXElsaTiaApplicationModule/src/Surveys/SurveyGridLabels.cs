@@ -27,9 +27,14 @@ public static class SurveyGridLabels
     public static int LabelIndex(int questionIndex, int nameColumnIndex)
     {
         // Questions after Name move up one place. With Name at column 1, column 3 gets position 2.
-        if (nameColumnIndex < 0 || questionIndex <= nameColumnIndex)
+        if (nameColumnIndex < 0 || questionIndex < nameColumnIndex)
         {
             return questionIndex;
+        }
+
+        if (questionIndex == nameColumnIndex)
+        {
+            return -1;
         }
 
         return questionIndex - 1;
