@@ -80,7 +80,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery.Search_Engine
             else
             {
                 // Only a term containing '*' or '?' switches to mutable word enumeration; a
-                // whole-word search without wildcards still walks characters.
+                // whole-word search without wildcards walks characters with a word criterion.
                 if (SearchWithWildCards())
                 {
                     action.EnumerationType = TextEnumerationType.MutableWord;
@@ -107,9 +107,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery.Search_Engine
             }
             else
             {
+                // A whole-word search without wildcards matches whole words only.
+                if (Configuration.SearchWords && !SearchWithWildCards())
+                {
+                    SearchCriterion = new WordSearchCriterion(Configuration.SearchTerm, Configuration.CaseSensitive);
+                }
                 // A vertical bar anywhere in the term makes it an expression of alternatives;
                 // plain text search is used only when no bar is present.
-                if (SearchWithCondition())
+                else if (SearchWithCondition())
                 {
                     SearchCriterion = new ExpressionSearchCriterion(Configuration.SearchTerm, Configuration.CaseSensitive);
                 }
