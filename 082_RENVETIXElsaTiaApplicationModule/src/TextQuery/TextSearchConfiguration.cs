@@ -154,14 +154,18 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.TextQuery
 		public bool HitlistInOwnWindow { get => (bool)GetValue(HitlistInOwnWindowProperty); set => SetValue(HitlistInOwnWindowProperty, value); }
 
 		/// <summary>
-		/// MemberwiseClone copies the object's fields only. Each new instance gets its own
-		/// dependency value store when it is constructed, and that store is not rebuilt for the
-		/// clone, so changes made through the copy can show up in the original and the reverse.
-		/// Check this before relying on the copy as independent settings.
+		/// Creates a new instance and copies each locally set value into its own dependency value
+		/// store, so changes made through the copy do not show up in the original or the reverse.
+		/// Case sensitivity is copied last so the grep callback does not overwrite it.
 		/// </summary>
 		public TextSearchConfiguration CopyConfiguration()
 		{
-			return (TextSearchConfiguration)MemberwiseClone();
+			var copy = new TextSearchConfiguration();
+			var entries = GetLocalValueEnumerator();
+			while (entries.MoveNext())
+				copy.SetValue(entries.Current.Property, GetValue(entries.Current.Property));
+			copy.IsCaseSensitiveChecked = IsCaseSensitiveChecked;
+			return copy;
 		}
 	}
 }
