@@ -125,8 +125,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ViewModels
 
             // When new-memo is enabled, an entity that shows no link hint gets the new-memo icon
             // instead.
-            if (IsNewMemoEnabled && !IsVisibleHint)
-                ImagePath = NewMemoImagePath;
+            if (!IsVisibleHint)
+                ImagePath = IsNewMemoEnabled ? NewMemoImagePath : NoLinkImagePath;
         }
 
         /// <summary>
