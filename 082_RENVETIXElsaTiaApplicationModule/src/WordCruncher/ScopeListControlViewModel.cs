@@ -761,11 +761,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
                 DeRegisterEvents();
                 LastScopeSelections[CurrentScopeClassification] = CheckedScopeEntities;
                 CurrentScopeClassification = SelectedScopeClassification;
-                // The load comes before SetupGlobalFilters because the filter criteria are chosen
-                // from the new CurrentScopeClassification. SetSelection must then run after the
-                // load, because it looks up models in the fresh AllScopeModels.
-                LoadScopeList(inSetup: true);
+                // SetupGlobalFilters comes before the load because the load filters the list with
+                // the criteria chosen for the new CurrentScopeClassification. SetSelection must
+                // then run after the load, because it looks up models in the fresh AllScopeModels.
                 SetupGlobalFilters();
+                LoadScopeList(inSetup: true);
                 SetSelection();
                 RegisterEvents();
                 UpdatePreviewBindings();
@@ -1079,6 +1079,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
                 .ToList();
 
             ScopeModels = new ObservableCollection<IEntityViewModel>(vms.Where(m => !(m is FolderViewModel)));
+            ResetHierarchicalView();
 
             // The return value is ignored, so SelectionChanged fires on every document filter
             // pass, not only when the checked set changes.
@@ -1197,6 +1198,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
                 .ToList();
 
             ScopeModels = new ObservableCollection<IEntityViewModel>(vms.Where(m => !(m is FolderViewModel)));
+            ResetHierarchicalView();
 
             CheckNeedsUpdate(vms);
             SelectFilteredEntities();
@@ -1405,7 +1407,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
                 List<Entity> removedEntities = new List<Entity>();
                 foreach (var entity in AllScopeEntities)
                 {
-                    if (!entitySet.Contains(entity))
+                    if (!(entity is Folder) && !entitySet.Contains(entity))
                     {
                         removedEntities.Add(entity);
                         hasChanged = true;
