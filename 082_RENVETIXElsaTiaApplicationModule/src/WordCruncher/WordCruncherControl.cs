@@ -32,6 +32,7 @@ public partial class WordCruncherControl : PrimaryContentUserControl, IRemembers
 
     private readonly ScopeClassification Classification;
     private readonly List<Entity> Entities;
+    private WordListView CopyWordListView;
 
     #endregion Fields
 
@@ -93,10 +94,10 @@ public partial class WordCruncherControl : PrimaryContentUserControl, IRemembers
 
         base.OnPrimaryClientInitialize(primaryItem);
 
-        this.ViewModel = new WordCruncherControlViewModel(this.Classification, this.Entities, this.Session, this.UiService, ScopeViewModel);
-
         this.ScopeViewModel = new ScopeListControlViewModel(Classification, Session, Entities, ScopeListParentType.WordCruncher, this.UiService, true,
            this.Scope, false);
+
+        this.ViewModel = new WordCruncherControlViewModel(this.Classification, this.Entities, this.Session, this.UiService, ScopeViewModel);
 
         // The scope list gets its own data context before the control's context is set, so it does
         // not inherit the word-cruncher view model.
@@ -206,9 +207,10 @@ public partial class WordCruncherControl : PrimaryContentUserControl, IRemembers
         // words come from the list that was clicked.
         if (originalSource.GetParentByType(typeof(WordListView)) is WordListView wordListView)
         {
-            if (CopyProviderType != CutCopyPasteProviderType.VisualDataContext)
+            if (CopyProviderType != CutCopyPasteProviderType.VisualDataContext || wordListView != this.CopyWordListView)
             {
                 CopyProviderType = CutCopyPasteProviderType.VisualDataContext;
+                this.CopyWordListView = wordListView;
                 if (wordListView.DataContext is WordListViewModel wordListViewModel)
                 {
                     Session.CutCopyPasteManager.UpdateCommands(this, new DefaultCutCopyPasteCommand(), wordListViewModel.CopyCommand, new DefaultCutCopyPasteCommand(), new List<MenuItem>());
