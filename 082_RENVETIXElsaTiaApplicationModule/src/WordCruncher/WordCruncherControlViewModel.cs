@@ -2489,10 +2489,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
         #region Process State Machine
         /// <summary>
         /// Priority of queued steps. A queued Reload is never replaced. A queued Case gives way
-        /// only to Reload. Otherwise the newest request wins.
+        /// only to Reload. A queued Execute is not replaced by Filter or Case. Otherwise the
+        /// newest request wins.
         /// </summary>
         private void SetNextProcessing(ProcessingType processing)
         {
+            if (NextProcessingType == ProcessingType.Execute &&
+                (processing == ProcessingType.Filter || processing == ProcessingType.Case))
+            {
+                return;
+            }
             if(NextProcessingType == ProcessingType.Reload)
             {
                 return;
