@@ -121,6 +121,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
         private void SetupDialog(WordCruncherSettings settings)
         {
             ExportSettings = settings;
+            if (settings == null)
+                return;
 
             IsDetailColumnsChecked = settings.ExcelCountPD;
             IsAbsoluteCountsChecked = settings.ExcelAbsoluteCounts;
