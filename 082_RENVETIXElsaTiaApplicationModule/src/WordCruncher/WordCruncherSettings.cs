@@ -326,6 +326,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
             {
                 _ShowPercent = true;
             }
+            if (Session.HasSetting(CachedUseLemma))
+            {
+                _UseLemma = Session.GetSetting(CachedUseLemma);
+            }
         }
 
         /// <summary>
@@ -602,7 +606,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
             }
         }
         /// <summary>
-        /// UseLemma starts as false, because ReadSettings does not assign _UseLemma.
+        /// UseLemma starts as false when no value has been stored.
         /// </summary>
         public bool UseLemma
         {
