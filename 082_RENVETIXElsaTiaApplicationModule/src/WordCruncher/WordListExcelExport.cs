@@ -114,9 +114,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
             // Add a column for each persisted document/quotation in scope.
             if (Parameters.ExportDetails)
             {
-                // Headers iterate DetailEntities in their stored order, while data rows use
-                // SortedEntities; with a non-default classification the two orders can differ.
-                foreach (Entity detailEntity in DetailEntities)
+                // Headers iterate SortedEntities, the same order and selection the data rows use.
+                foreach (Entity detailEntity in SortedEntities())
                 {
                     if (Parameters.ExportAbsoluteCounts)
                     {
@@ -294,7 +293,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 
             if (Parameters.ExportDetails)
             {
-                foreach (Entity entity in DetailEntities)
+                foreach (Entity entity in SortedEntities())
                 {
                     int totalCount = 0;
                     if (TotalWordsCountPerEntity.ContainsKey(entity))
