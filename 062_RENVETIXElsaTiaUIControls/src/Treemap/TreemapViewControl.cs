@@ -16,6 +16,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -604,6 +605,15 @@ namespace RENVETIX.ElsaTia.UI.Controls.Treemap
         /// </summary>
         /// <param name="filePath">File path.</param>
         public async void ExportToImage(string filePath)
+        {
+            await ExportToImageAsync(filePath);
+        }
+
+        /// <summary>
+        /// Export treemap as image; the task ends when the image is written.
+        /// </summary>
+        /// <param name="filePath">File path.</param>
+        public async Task ExportToImageAsync(string filePath)
         {
             if (webView == null || webView.CoreWebView2 == null)
             {

@@ -342,16 +342,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
                                                    {
                                                        try
                                                        {
-                                                           // The export runs later on the UI thread because the
+                                                           // The export runs on the UI thread because the
                                                            // WebView-based control must be touched there; this
-                                                           // work unit therefore reports Success once the
-                                                           // export is queued, and an exception thrown by the
-                                                           // export itself is not caught here.
-                                                           Dispatcher.InvokeAsync(() =>
+                                                           // work unit waits for the export to finish, so an
+                                                           // exception thrown by the export is caught here.
+                                                           Dispatcher.Invoke(() =>
                                                                {
-                                                                   TreemapControl.ExportToImage(exportFile);
+                                                                   return TreemapControl.ExportToImageAsync(exportFile);
                                                                },
-                                                               DispatcherPriority.Background);
+                                                               DispatcherPriority.Background).GetAwaiter().GetResult();
                                                            return WorkUnit.WorkOutcome.Success;
                                                        }
                                                        catch (Exception exception)
