@@ -84,9 +84,9 @@ public class EvernoteImportHelper
             return;
         }
 
-        // When no item was added successfully or carries warnings, a single item is opened
+        // When every item was added successfully without warnings, a single item is opened
         // directly and several are only counted in a notification.
-        if (!pipelineResult.OutputItems.Any(di => di.Status == Status.AddedSuccessfully || di.HasWarnings))
+        if (!pipelineResult.OutputItems.Any(di => di.Status != Status.AddedSuccessfully || di.HasWarnings))
         {
             if (pipelineResult.OutputItems.Count == 1)
             {
