@@ -107,9 +107,15 @@ namespace RENVETIX.ElsaTia.BusinessFramework.ImportExport
                 comparer = specialComparer;
             }
 
+            // An element without child elements, such as one holding only a text value, is left as is.
+            if (!element.HasElements)
+            {
+                return;
+            }
+
             // OrderBy is stable, so elements the comparer calls equal keep their document order.
             // ReplaceNodes keeps only elements, so text, comments and processing instructions
-            // directly under this element are lost.
+            // directly under an element that has child elements are lost.
             var orderedElements = element.Elements().OrderBy(e => e, comparer);
 
             element.ReplaceNodes(orderedElements);
