@@ -152,9 +152,9 @@ namespace RENVETIX.ElsaTia.BusinessFramework.ImportExport
                 }
             }
 
-            // new Version throws on a creatorVersion that is empty or not numeric, such as
-            // "9.0.8b". That exception is not caught by ValidateProjectBundleModel.
-            if (creator == CreatorMac && new Version(creatorVersion) < new Version("9.0.8"))
+            // A creatorVersion that is empty or not numeric, such as "9.0.8b", counts as old, as
+            // ParseVersion reads it, and gets the rewrite.
+            if (creator == CreatorMac && (!Version.TryParse(creatorVersion, out var parsedCreatorVersion) || parsedCreatorVersion < new Version("9.0.8")))
             {
                 // Mac exports before 9.0.8 wrote dashType="dashed". This is rewritten to "dash"
                 // before checking, and other creators are left as they are.
