@@ -33,8 +33,8 @@ public class ConceptsListExportAction : ProjectBusinessAction<RENVETIXExcelWrite
     {
         var result = string.Empty;
         var workbook = new WorkBook();
-        // Any failure while building the workbook leaves the result as an empty string, which is
-        // then handed to the exporter as it is.
+        // Any failure while building the workbook is passed on to the caller, so no empty
+        // result is handed to the exporter.
         try
         {
             var sheetConcepts = workbook.NewSheet("Sheet".NlsNeutral());
@@ -52,6 +52,7 @@ public class ConceptsListExportAction : ProjectBusinessAction<RENVETIXExcelWrite
         }
         catch (Exception)
         {
+            throw;
         }
         return result;
     }
