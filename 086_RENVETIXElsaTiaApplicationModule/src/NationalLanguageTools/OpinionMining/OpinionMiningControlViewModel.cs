@@ -648,7 +648,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Opinio
                 // Each share is rounded to an int with Convert.ToInt32, which uses banker's
                 // rounding. For example, 1 of 3 matches gives 33.33 → 33, while 2.5% rounds to 2.
                 // The shares of one word therefore need not add up to exactly 100.
-                double percent = (affection.Matches.Count() / nrOfMatchesInWord) * 100;
+                double percent = nrOfMatchesInWord == 0 ? 0 : (affection.Matches.Count() / nrOfMatchesInWord) * 100;
                 // The same describing word can appear in more than one affection, so its
                 // percentages are summed under a single key. Rounding is repeated after each
                 // addition.
