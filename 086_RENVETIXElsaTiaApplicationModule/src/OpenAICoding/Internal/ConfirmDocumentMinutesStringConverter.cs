@@ -87,11 +87,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
                     minutes++;
                 }
 
-                // Rounds the hour up while the minutes stay shown, e.g. 5400 s gives 2 hours and
-                // 30 minutes.
-                if (minutes > 29)
+                // Carries minutes rounded up to a full hour into the hours, e.g. 3570 s gives 1 hour.
+                if (minutes > 59)
                 {
                     hours++;
+                    minutes = 0;
                 }
 
                 // Whole days are folded into hours, e.g. 90000 s (1 day 1 hour) gives 25 hours.
