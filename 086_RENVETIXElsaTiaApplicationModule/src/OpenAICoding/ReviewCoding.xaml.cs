@@ -21,8 +21,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding
 
         /// <summary>
         /// Each time the page becomes visible it rebinds the session and reloads data. Hiding it
-        /// detaches both handlers, and the graph handler is only attached once in the constructor,
-        /// so graph selection stops reaching the view model after the first hide.
+        /// detaches both handlers, and showing it attaches them again, so graph selection keeps
+        /// reaching the view model after a hide.
         /// </summary>
         private void ReviewCoding_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
@@ -35,6 +35,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding
                 GraphControl.Session = Session;
                 vm.SetData(ProgressBar);
                 vm.PropertyChanged += ViewModel_PropertyChanged;
+                GraphControl.PropertyChanged -= GraphControl_PropertyChanged;
+                GraphControl.PropertyChanged += GraphControl_PropertyChanged;
             }
             else
             {
