@@ -17,7 +17,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding
         {
             // Matches case-insensitively anywhere in the name under the current culture; items of
             // other types never match.
-            return obj => obj is not ReviewCodeItem item ? false : item.Name.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) != -1;
+            return obj => obj is not ReviewCodeItem item ? false : item.Name != null && item.Name.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) != -1;
         }
 
         public static int CompareReviewCodeItems(ReviewCodeItem a, ReviewCodeItem b)
