@@ -611,14 +611,14 @@ public class ConversationalAIViewModel : OpenAIBasePageViewModel, IItemWithHelp
         IsWaitingForAnswer = true;
         await AddBotMessageToChatAsync((string)Global__Reading_documents〳Period〵.UiString(), false);
 
-        // This check runs after the "reading documents" bubble is added and throws outside the try
-        // block, so the caller sees the exception instead of a false result.
-        if (IAuthorizedBackend.Global is null)
-            throw new Exception(@"Authorization Failed".NlsNeutral());
-
         var vm = await AddBotMessageToChatAsync("...", true);
         try
         {
+            // This check throws inside the try block, so a missing backend is reported like other
+            // startup errors and gives a false result.
+            if (IAuthorizedBackend.Global is null)
+                throw new Exception(@"Authorization Failed".NlsNeutral());
+
             await ChatBot.StartChatbotAsync(Configuration);
         }
         catch (ChatBotStartupException e)
