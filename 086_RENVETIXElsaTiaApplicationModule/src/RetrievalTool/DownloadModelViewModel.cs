@@ -268,8 +268,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
         if (File.Exists(DownloadPath) && ModelType == ModelType.Normal)
         {
             ModelType = ModelType.Advanced;
-            ShowUninstallButton = false;
-            ShowInstallButton = true;
+            Title = string.Format("{0}: {1}".NlsNeutral(), GetLanguage(), GetModelTerm());
+            ShowUninstallButton = true;
+            ShowInstallButton = false;
             titlePattern = Global__Uninstalling_the_advanced_model_will_free_up_〳0〵_of.UiString();
             // This value is overwritten right away by the formatted line below. It only matters if
             // the format call there throws.
