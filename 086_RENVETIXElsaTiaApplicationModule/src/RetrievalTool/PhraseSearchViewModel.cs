@@ -95,14 +95,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
         public static readonly DependencyProperty IsLemmaPossibleProperty = DependencyProperty.Register(nameof(IsLemmaPossible), typeof(bool), typeof(PhraseSearchViewModel), new PropertyMetadata(true, UseLemetaChanged));
 
         /// <summary>
-        /// This callback is shared by IsLemmataChecked and IsLemmaPossible, so LemmataChecked takes
-        /// the new value of whichever of the two changed. The handler is removed before it is
+        /// This callback is shared by IsLemmataChecked and IsLemmaPossible, and LemmataChecked
+        /// follows IsLemmataChecked whichever of the two changed. The handler is removed before it is
         /// added, so repeated true values never attach it twice.
         /// </summary>
         private static void UseLemetaChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             ((PhraseSearchViewModel)d).ComputeSearchDescription();
-            if ((bool)e.NewValue == true)
+            if (((PhraseSearchViewModel)d).IsLemmataChecked == true)
             {
                 ((PhraseSearchViewModel)d).LemmataChecked = true;
                 ((PhraseSearchViewModel)d).AreModelsLoadedChanged -= ((PhraseSearchViewModel)d).PhraseSearchViewModel_AreModelsLoadedChanged;
