@@ -135,8 +135,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
         }
 
         /// <summary>
-        /// Called when the user ticks or unticks entities in the list. The count uses the filtered
-        /// list, while the Continue button below uses all results.
+        /// Called when the user ticks or unticks entities in the list. The count and the Continue
+        /// button below both use the filtered list.
         /// </summary>
         internal void CheckedEntityModeltemsChanged(List<IEntityViewModel> items)
         {
@@ -354,6 +354,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
             FoundMatches = filtered;
             NumberOfMatches = FoundMatches.Count();
             NumberOfSelectedMatches = FoundMatches.Where(m => m.IsChecked).Count();
+            EnableDisableContinueButton();
         }
 
         /// <summary>
@@ -414,13 +415,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
         }
 
         /// <summary>
-        /// Counts checked results across all results, including hidden ones. Continue can be
-        /// enabled while no visible result is checked, and then only the visible checked ones are
-        /// exported.
+        /// Counts checked results among the visible ones only, matching what is exported.
         /// </summary>
         private void EnableDisableContinueButton()
         {
-            CanNavigateToNextPage = AllFoundMatches.Where(m => m.IsChecked).Any();
+            CanNavigateToNextPage = FoundMatches.Where(m => m.IsChecked).Any();
         }
 
         /// <summary>
