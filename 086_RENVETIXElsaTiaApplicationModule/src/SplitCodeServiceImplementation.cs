@@ -179,9 +179,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools
             foreach(Quotation quotation in configuration.Quotations)
             {
                 // A quotation counts as orphaned when it has no incoming link whose source is a
-                // network view or a file. Incoming links from any other source type do not keep
+                // code. Incoming links from any other source type do not keep
                 // it.
-                if(!quotation.IncomingLinks.Where(l => l.Source != null && (l.SourceType == EntityType.NetworkView || l.SourceType == EntityType.File)).ToList().Any())
+                if(!quotation.IncomingLinks.Where(l => l.Source != null && l.SourceType == EntityType.Tag).ToList().Any())
                 {
                     orphanQuotations.Add(quotation);
                 }
