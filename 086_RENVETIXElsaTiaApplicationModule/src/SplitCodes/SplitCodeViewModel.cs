@@ -394,12 +394,10 @@ public class SplitCodeViewModel : DependencyObject {
 					tagNames.Add(newTagModel.TagName);
 
 					// A new code column counts as "free" only if no quotation ticks it. Its model
-					// is taken from the first quotation's row, so rows must share column instances
-					// by index for this to match. Any column left here is still created as a code
+					// is taken from the first quotation's row, and other rows match it by column
+					// index. Any column left here is still created as a code
 					// with no quotations.
-					if (freeCodeModels.Contains(newTagModel)) {
-						freeCodeModels.Remove(newTagModel);
-					}
+					freeCodeModels.RemoveAll(m => m.Index == newTagModel.Index);
 				}
 			}
 			// Every listed quotation gets an entry, even an empty list, so the configuration
