@@ -34,10 +34,10 @@ namespace RENVETIX.ElsaTia.EvernoteExport.ENMLtoHTML {
         internal void GetChunks() {
             Chunks = new List<Chunk>();
             var location = InputText.IndexOf(StartTag);
-            if (location > 0) {
+            if (location >= 0) {
                 Chunks.Add(new Chunk(Normal, InputText.Substring(0, location)));
                 int last = -1;
-                while (location > 0) {
+                while (location >= 0) {
                     last = EndIndex(location);
                     if (last > 0) {
                         Chunks.Add(new Chunk(Other, InputText.Substring(location, last - location)));
