@@ -320,14 +320,17 @@ internal class SystemNetLogger : TraceListener
 
     void RemoveListener(Listener listener)
     {
+        bool last;
         lock (Listeners)
         {
             Listeners.Remove(listener);
-            // When the last listener goes, the hooks into System.Net are removed.
-            if (Listeners.Count == 0)
-            {
-                DisposeInstance();
-            }
+            last = Listeners.Count == 0;
+        }
+
+        // When the last listener goes, the hooks into System.Net are removed.
+        if (last)
+        {
+            DisposeInstance();
         }
     }
 
