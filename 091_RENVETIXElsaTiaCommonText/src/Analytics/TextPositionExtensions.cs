@@ -61,7 +61,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Analytics
         static int GetIndex(this IDocumentWithTextContent self, TextPosition position, ref RunToCodeUnitIndexMapping mapping)
         {
             // Run id 0 stands for the document as a whole: its start maps to 0 and anything else
-            // maps to the last code unit.
+            // maps to the document length.
             if (position.RunId == 0)
             {
                 if (position.IsAtomicRun)
@@ -70,13 +70,13 @@ namespace RENVETIX.ElsaTia.Common.Text.Analytics
                     {
                         return 0;
                     }
-                    return self.CodeUnitLength - 1;
+                    return self.CodeUnitLength;
                 }
                 if (position.TextOffset == 0)
                 {
                     return 0;
                 }
-                return self.CodeUnitLength - 1;
+                return self.CodeUnitLength;
             }
             // Searches again only when the cached mapping belongs to another run.
             if (mapping.RunId != position.RunId)
