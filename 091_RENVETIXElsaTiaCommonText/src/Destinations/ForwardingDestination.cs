@@ -225,8 +225,12 @@ namespace RENVETIX.ElsaTia.Common.Text.Destinations
         /// <param name="nextParagraphRun">The next paragraph run.</param>
         public virtual void EmitNextParagraphRun(IParagraph paragraph, ITextRun nextParagraphRun)
         {
-            // This method is not gated by IsDone, unlike the other content methods, so it reaches
-            // the builder even after completion.
+            // Like the other content methods, this method is gated by IsDone.
+            if (IsDone)
+            {
+                return;
+            }
+
             if (EmitRunIds)
             {
                 Builder.EmitNextParagraphRun(nextParagraphRun.CharacterStyle, nextParagraphRun.RunId,
