@@ -210,9 +210,13 @@ namespace RENVETIX.ElsaTia.Common.Text.Destinations;
           TextPosition speakerTextPosition = removeEmptyTrailingFirstLine > 0 ?
                                               new TextPosition(removeEmptyTrailingFirstLine, RelativePosition.AtStart) :
                                               new TextPosition(firstRunId, 0);
-          // First() throws on an entry without timestamps, so every entry that starts a new
-          // speaker must carry at least one timestamp.
-          Timestamp firstTimestamp = entry.Timestamps.First();
+          // An entry without timestamps uses time 0, which the adjustment below raises above the
+          // previous anchor when needed.
+          Timestamp firstTimestamp = entry.Timestamps.FirstOrDefault(new Timestamp()
+          {
+            Milliseconds = 0,
+            TextOffset = 0
+          });
           int firstMilliseconds = firstTimestamp.Milliseconds;
 
           if (Log.IsTraceEnabled)
@@ -452,8 +456,13 @@ namespace RENVETIX.ElsaTia.Common.Text.Destinations;
         }
 
         TranscriptEntry entry = sortedEntries[i];
-        // First() throws if a later entry has no timestamps. Entries without timestamps are sorted
-        // as time 0, so they come first in the list.
+        // Entries without timestamps are sorted as time 0, so they come first in the list. They
+        // have nothing to adjust and are skipped.
+        if (entry.Timestamps.Count == 0)
+        {
+          continue;
+        }
+
         int currentMilliseconds = entry.Timestamps.First().Milliseconds;
         if (currentMilliseconds <= previousMilliseconds)
         {
