@@ -562,8 +562,13 @@ public sealed class DocumentBuilder : IDisposable, Generation.BuilderStates.IDoc
         Contract.RequiresNotNull(characterStyle, nameof(characterStyle));
         // The id is validated and recorded before the empty-text check. An empty or null text
         // therefore still consumes the id, and the method returns -1 without emitting anything.
+        int previousLastRunId = LastRunId;
         RequireValidRunId(runId);
-        if (string.IsNullOrEmpty(text)) return -1;
+        if (string.IsNullOrEmpty(text))
+        {
+            LastRunId = previousLastRunId;
+            return -1;
+        }
 
         // Remembered so that a later EmitNextParagraphRun without a style ends the paragraph in
         // the style of the last text.
@@ -1049,9 +1054,9 @@ public sealed class DocumentBuilder : IDisposable, Generation.BuilderStates.IDoc
 
         void IDisposable.Dispose()
         {
-            // Disposing ends the hyperlink only while it is the open one. Disposing an enqueued or
-            // already ended hyperlink does nothing.
-            if (DocumentBuilder.OpenHyperlink==this) DocumentBuilder.EndHyperlink();
+            // Disposing ends the hyperlink while it is the open one and drops it while it is the
+            // enqueued one. Disposing an already ended hyperlink does nothing.
+            if (DocumentBuilder.OpenHyperlink==this || DocumentBuilder.EnqueuedHyperlink==this) DocumentBuilder.EndHyperlink();
         }
     }
 
