@@ -58,7 +58,7 @@ namespace RENVETIX.ElsaTia.Common.Text.DocumentModel {
 
             if(_SecondaryFonts != null) {
                 foreach(var secondaryFont in _SecondaryFonts) {
-                    hashCode ^= secondaryFont.GetHashCode(16);
+                    hashCode ^= secondaryFont.GetHashCode();
                 }
             }
 
