@@ -21,7 +21,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Generation.BuilderStates {
 		/// setting false only clears the parents, never this cell.
 		/// </summary>
 		public override bool ContainerHadContents {
-			get { return this.ParentState.ContainerHadContents; }
+			get { return this.HadContents; }
 			set {
 				this.ParentState.ContainerHadContents = value;
 				if (value) {
