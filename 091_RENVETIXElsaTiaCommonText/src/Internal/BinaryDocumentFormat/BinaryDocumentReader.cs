@@ -99,7 +99,16 @@ internal class BinaryDocumentReader : IBinaryDocumentReader
         {
             int length = (int)streamRange.Length;
             byte[] buffer = new byte[length];
-            InputStream.Read(buffer, 0, length);
+            int offset = 0;
+            while (offset < length)
+            {
+                int read = InputStream.Read(buffer, offset, length - offset);
+                if (read <= 0)
+                {
+                    break;
+                }
+                offset += read;
+            }
             // The returned stream wraps its own buffer and is independent of the input stream's
             // position.
             return new MemoryStream(buffer);
