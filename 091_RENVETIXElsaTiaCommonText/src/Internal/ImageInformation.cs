@@ -506,9 +506,9 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal
                 if (marker == JifMarker.SOS) // SOS always marks the end of the header, find the next header.
                 {
                     // The entropy-coded data after SOS has no length field, so it is scanned byte
-                    // by byte. Only 0xFF followed by a byte that is neither 0xFF nor 0x00 counts
-                    // as a marker. 0xFF00 is a stuffed data byte, and repeated 0xFF bytes are
-                    // fill.
+                    // by byte. Only 0xFF followed by a byte that is neither 0xFF, 0x00 nor a
+                    // restart marker counts as a marker. 0xFF00 is a stuffed data byte, restart
+                    // markers belong to the scan, and repeated 0xFF bytes are fill.
                     while (true)
                     {
                         val = reader.ReadByte();
@@ -534,7 +534,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal
                         if (marker == JifMarker.Padding)
                             continue;
 
-                        if (marker == 0)
+                        if (marker == 0 || (marker >= JifMarker.RST0 && marker <= JifMarker.RST7))
                             continue;
 
                         break;
