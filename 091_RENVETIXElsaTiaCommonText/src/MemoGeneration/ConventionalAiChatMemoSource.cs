@@ -108,9 +108,9 @@ namespace RENVETIX.ElsaTia.Common.Text.MemoGeneration
                 if (match.Index > lastIndex)
                 {
                     var index = match.Index;
-                    // When the match starts right after a newline, the plain run is extended by
+                    // When the match starts with a newline, the plain run is extended by
                     // one character so the text before the match keeps its line break.
-                    if (text.Length > index && text[index-1] == '\n')
+                    if (text.Length > index && text[index] == '\n')
                     {
                         index++;
                     }
