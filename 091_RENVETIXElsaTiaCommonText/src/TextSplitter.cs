@@ -121,21 +121,13 @@ public static class TextSplitter {
         var enumerator = paragraphs.GetEnumerator();
         while ( enumerator.MoveNext() ) {
             var chapter = enumerator.Current;
+            if ( IsBlank(text, chapter) ) {
+                continue;
+            }
+
             while ( enumerator.MoveNext() ) {
                 var paragraph = enumerator.Current;
-                if ( paragraph.Length == 0 ) {
-                    break;
-                }
-
-                var whiteSpaceOnly = true;
-                for ( var index = paragraph.Start; index <= paragraph.End; index++ ) {
-                    if ( !char.IsWhiteSpace(text[index]) ) {
-                        whiteSpaceOnly = false;
-                        break;
-                    }
-                }
-
-                if ( whiteSpaceOnly ) {
+                if ( IsBlank(text, paragraph) ) {
                     break;
                 }
 
@@ -146,6 +138,16 @@ public static class TextSplitter {
 
             yield return chapter;
         }
+    }
+
+    private static bool IsBlank(string text, Range range) {
+        for ( var index = range.Start; index <= range.End; index++ ) {
+            if ( !char.IsWhiteSpace(text[index]) ) {
+                return false;
+            }
+        }
+
+        return true;
     }
 
     /// <summary>
