@@ -260,8 +260,8 @@ public sealed class DocumentVersion : IDocumentWithBookmarks, IDocumentWithTextC
             var left = mappings[a];
             var right = mappings[b];
             if (left.OriginalRunId != right.OriginalRunId) { return left.OriginalRunId.CompareTo(right.OriginalRunId); }
-            if (left.IsAdded) return right.IsAdded ? 0 : 1;
-            if (left.IsOriginalAtomicRun) return right.IsOriginalAtomicRun ? 0 : -1;
+            if (left.IsAdded || right.IsAdded) return left.IsAdded.CompareTo(right.IsAdded);
+            if (left.IsOriginalAtomicRun || right.IsOriginalAtomicRun) return right.IsOriginalAtomicRun.CompareTo(left.IsOriginalAtomicRun);
             return left.OriginalTextOffset.CompareTo(right.OriginalTextOffset);
         });
         return result;
