@@ -86,16 +86,17 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.GIS.Preview
 		private async void SetupMaps()
 		{
 			MapControl.MapProvider = GMapProviders.OpenStreetMap;
+
+			MapControl.MinZoom = 1;
+			MapControl.MaxZoom = 1;
+			MapControl.Zoom = 1;
+
 			// Waits for the HTTP check on the provider's referer URL before the remaining settings
 			// are applied.
 			await RENVETIX.ElsaTia.Common.NetworkStatus.NetworkStatus.IsHttpGetPossible(MapControl.MapProvider.RefererUrl);
 
 			MapControl.ShowCenter = false;
 			MapControl.CanDragMap = false;
-
-			MapControl.MinZoom = 1;
-			MapControl.MaxZoom = 1;
-			MapControl.Zoom = 1;
 		}
 
 		public bool IsOptimizedForList { get; }
@@ -179,6 +180,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.GIS.Preview
 				Shape = new PinControl()
 			};
 
+			MapControl.Markers.Clear();
 			MapControl.Markers.Add(marker);
 		}
 	}
