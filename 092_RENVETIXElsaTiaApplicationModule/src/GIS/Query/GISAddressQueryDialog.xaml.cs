@@ -346,9 +346,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.GIS.Query
         #region Methods
         public void ClearSelection()
         {
-            // The flag is set before the hit is nulled, so the selection goes without the map
-            // clear that a null hit normally triggers.
-            HasChangedSelection = true;
+            // When a hit is selected, the flag is set before the hit is nulled, so the selection
+            // goes without the map clear that a null hit normally triggers.
+            HasChangedSelection = CurrentGeocodingResult != null;
             CurrentHitIndex = 0;
             CurrentGeocodingResult = null;
         }
