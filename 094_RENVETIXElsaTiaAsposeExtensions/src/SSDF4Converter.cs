@@ -129,7 +129,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
             patchedHtml = bt.Replace(patchedHtml, "\r");
             bt = new Regex(@"<br (.*?)>", RegexOptions.IgnoreCase);
             patchedHtml = bt.Replace(patchedHtml, "\r");
-            bt = new Regex(@"<head(.*?)/head>", RegexOptions.IgnoreCase);
+            bt = new Regex(@"<head(.*?)/head>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             patchedHtml = bt.Replace(patchedHtml, "");
             bt = new Regex(@"<(.*?)>", RegexOptions.IgnoreCase);
             patchedHtml = bt.Replace(patchedHtml, "");
