@@ -1765,8 +1765,15 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
             sp.QueryService(ref guid1, ref guid2, out ptr).ThrowIfFailed();
             // The cast to IHTMLEditServices2 asks the COM object for that interface and throws if
             // it is not supported.
-            var cx = (IHTMLEditServices2)Marshal.GetObjectForIUnknown(ptr);
-            return cx;
+            try
+            {
+                var cx = (IHTMLEditServices2)Marshal.GetObjectForIUnknown(ptr);
+                return cx;
+            }
+            finally
+            {
+                Marshal.Release(ptr);
+            }
         }
 
         /// <summary>
