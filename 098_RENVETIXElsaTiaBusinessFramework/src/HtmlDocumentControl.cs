@@ -871,10 +871,18 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 				}
 				catch
 				{ }
+				finally
+				{
+					if (medium.unionmember != IntPtr.Zero)
+						ReleaseStgMedium(ref medium);
+				}
 			}
 
 			return null;
 		}
+
+		[DllImport("ole32.dll")]
+		private static extern void ReleaseStgMedium(ref STGMEDIUM pmedium);
 
 		#endregion Code.IHtmlDocumentSiteOwner
 
