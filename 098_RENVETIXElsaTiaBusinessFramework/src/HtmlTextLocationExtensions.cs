@@ -235,8 +235,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
                     }
 
                     Debug.Assert(leftScope != null, "The left scope element should not be null".NlsNeutral());
-                    // Both branches below produce the same after-end location relative to the left
-                    // element.
+                    // A closing or standalone tag on the left gives an after-end location; after an
+                    // opening tag on the left, the pointer sits just before the tag on the right.
                     if (leftScopeType == _MARKUP_CONTEXT_TYPE.CONTEXT_TYPE_EnterScope ||
                         leftScopeType == _MARKUP_CONTEXT_TYPE.CONTEXT_TYPE_NoScope)
                     {
@@ -244,9 +244,9 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
                         return new HtmlLocation(elementId, ElementLocation.AfterElementEnd);
                     }
 
-                    Debug.Assert(leftScope != null, "The left scope element should not be null".NlsNeutral());
-                    var leftScopeId = Convert.ToInt32(leftScope.id);
-                    return new HtmlLocation(leftScopeId, ElementLocation.AfterElementEnd);
+                    Debug.Assert(rightScope != null, "The right scope element should not be null".NlsNeutral());
+                    var rightScopeId = Convert.ToInt32(rightScope.id);
+                    return new HtmlLocation(rightScopeId, ElementLocation.AfterElementStart);
                 }
             }
         }
