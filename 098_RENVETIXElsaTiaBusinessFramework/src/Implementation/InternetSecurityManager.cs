@@ -351,9 +351,11 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Implementation
                 // The file URL is turned into a local path before the prefix test, so the test
                 // compares paths rather than URL text.
                 var path = Internals.NativeMethods.CoInternetParseUrl(url, ParseAction.PathFromUrl, 0);
-                // This is a plain string-prefix test, ignoring case under the current culture.
-                if (path != null && !String.IsNullOrEmpty(LibraryLocation)
-                    && path.StartsWith(LibraryLocation, StringComparison.CurrentCultureIgnoreCase))
+                // Both paths are made absolute and the folder is closed with a separator, so only
+                // files inside the folder match. Case is ignored.
+                var library = LibraryLocation;
+                if (path != null && !String.IsNullOrEmpty(library)
+                    && IsPathUnderFolder(path, library))
                     return true;
             }
 
@@ -361,6 +363,25 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Implementation
                 return true;
 
             return false;
+        }
+
+        /// <summary>
+        /// True when the absolute form of path lies inside the absolute form of folder. A path
+        /// that cannot be resolved is not inside.
+        /// </summary>
+        private static bool IsPathUnderFolder(string path, string folder)
+        {
+            try
+            {
+                var fullPath = System.IO.Path.GetFullPath(path);
+                var root = System.IO.Path.GetFullPath(folder).TrimEnd(System.IO.Path.DirectorySeparatorChar, System.IO.Path.AltDirectorySeparatorChar)
+                    + System.IO.Path.DirectorySeparatorChar;
+                return fullPath.StartsWith(root, StringComparison.OrdinalIgnoreCase);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         /// <summary>
