@@ -175,7 +175,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Internals
                 try
                 {
                     var newSize = new RefSIZE(width + horizontalScrollOffset, height + verticalScrollOffset); // add scroll offset
-                    var rcNew = new COMRECT(0, 0, newSize.cx + horizontalScrollOffset, newSize.cy + verticalScrollOffset); // add scroll offset
+                    var rcNew = new COMRECT(0, 0, newSize.cx, newSize.cy); // scroll offset already included
                     var oleObject = (IOleObject)viewObject;
                     RefSIZE oldSize = new RefSIZE();
                     // The current extent is saved before the object is enlarged, so the object can
