@@ -142,7 +142,10 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Internals
 					lprcPosRect.top = owner.Bounds.top;
 					lprcPosRect.right = owner.Bounds.right;
 					lprcPosRect.bottom = owner.Bounds.bottom;
-					lprcClipRect = lprcPosRect;
+					lprcClipRect.left = lprcPosRect.left;
+					lprcClipRect.top = lprcPosRect.top;
+					lprcClipRect.right = lprcPosRect.right;
+					lprcClipRect.bottom = lprcPosRect.bottom;
 
 					if (frameInfo != null)
 					{
@@ -570,7 +573,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Internals
 
 			OwnerReference.Access(owner =>
 			 {
-				 NativeCom.IConnectionPointContainer container = (NativeCom.IConnectionPointContainer)owner.AxInstance;
+				 NativeCom.IConnectionPointContainer container = owner.AxInstance as NativeCom.IConnectionPointContainer;
 				 if (container != null)
 				 {
 					 try
