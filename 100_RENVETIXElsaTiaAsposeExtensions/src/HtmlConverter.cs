@@ -180,7 +180,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                 {
                     g.CompositingQuality = CompositingQuality.HighQuality;
                     g.Clear(Color.White);
-                    var destRect = new Rectangle(0, 0, inputemf.Width, inputemf.Height);
+                    var destRect = new Rectangle(0, 0, importantimage.Width, importantimage.Height);
                     ImageAttributes wrapMode = new ImageAttributes();
                     wrapMode.SetWrapMode(WrapMode.TileFlipXY);
                     g.DrawImage(inputemf, destRect);
@@ -350,7 +350,6 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                     }
                     return;
                 }
-                CallbackReceiver.Exception(Exceptions.CANTPARSE);
             }
             else if (exception.GetType() == typeof(IncorrectPasswordException))
             {
