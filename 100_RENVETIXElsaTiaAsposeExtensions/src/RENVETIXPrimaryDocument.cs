@@ -164,7 +164,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
 			XML.Append("<dataSource id=\"");
 			XML.Append(uid);
 			XML.Append("\" loc=\"");
-			XML.Append(htmlFile);
+			XML.Append(WebUtility.HtmlEncode(htmlFile));
 			XML.Append("\" ext=\"html\" mime=\"text/ahtml\" />\n");
 
 			RENVETIXComment c;
@@ -175,7 +175,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
 				XML.Append("<dataSource id =\"");
 				XML.Append(c.CommentID);
 				XML.Append("\" loc=\"");
-				XML.Append(c.Fileloc);
+				XML.Append(WebUtility.HtmlEncode(c.Fileloc));
 				XML.Append("\" ext=\"txt\" mime=\"text/plain\" />\n");
 			}
 
@@ -451,9 +451,12 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
 			// The 2 covers the header's break and the block boundary. For a 3-element headline and
 			// Length 5, NaturalTextIndex advances by 10.
 			NaturalTextIndex += (headlineInfo.LengthInTextElements + Length + 2);
-			// Every block becomes a quotation named with its content and coded with its headline;
-			// headlines that are the same share one code.
-			CreateCode(headline, comment, content, blockId, endElementId, endLength);
+			// Every block with visible text becomes a quotation named with its content and coded
+			// with its headline; headlines that are the same share one code.
+			if (blockId != -1)
+			{
+				CreateCode(headline, comment, content, blockId, endElementId, endLength);
+			}
 			ncontent.Clear();
 			outputContent.Clear();
 			return blockId;
