@@ -88,8 +88,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                         IXmlLineInfo info = (IXmlLineInfo)reader;
                         string InName = XMLStream.Name ;
                         // The stream is closed at this point so the file can be reopened to find
-                        // the failing line, and the rewind after the count then runs on a closed
-                        // stream.
+                        // the failing line, and the rewind after the count is then skipped.
                         XMLStream.Close();
                         using (Stream fileStream = File.Open(InName, FileMode.Open))
                         {
@@ -111,7 +110,10 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
             }
             CallbackReceiver.SetMaxProgress(amount);
 
-            XMLStream.Position = 0; // reset to start position
+            if (result)
+            {
+                XMLStream.Position = 0; // reset to start position
+            }
 
             return result;
         }
