@@ -188,6 +188,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal
 			foreach (var oleShape in oleShapes)
 			{
 				Log.Trace($"Processing OLE-Object {++oleShapeIndex}/{oleShapes.Count} created with '{oleShape.OleFormat.ProgId}'...");
+				var tempFiles = new List<string>();
 				try
 				{
 					var oleFormat = oleShape.OleFormat;
@@ -199,19 +200,23 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal
 					{
 						importNodeType = NodeType.Table;
 						var fileExtension = "xls" + addressedBinaryVersion;
-						originalFileName = Path.Combine(Path.GetTempPath(), "temp_ole_file." + fileExtension);
+						originalFileName = Path.Combine(Path.GetTempPath(), "temp_ole_file_" + Guid.NewGuid().ToString("N") + "." + fileExtension);
+						tempFiles.Add(originalFileName);
 						oleFormat.Save(originalFileName);
-						var workbook = new Workbook(new FileStream(originalFileName, FileMode.Open));
+						Workbook workbook;
+						using (var workbookStream = new FileStream(originalFileName, FileMode.Open)) workbook = new Workbook(workbookStream);
 						workbook.Worksheets[0].Cells.SetColumnWidth(0, 20);
 						var htmlOptions = new HtmlSaveOptions { ParseHtmlTagInCell = false };
 						originalFileName += ".html";
+						tempFiles.Add(originalFileName);
 						workbook.Save(originalFileName, htmlOptions);
 					}
 					else if (oleFormat.ProgId.StartsWith("Word.Document."))
 					{
 						importNodeType = NodeType.Paragraph;
 						var fileExtension = "doc" + addressedBinaryVersion;
-						originalFileName = Path.Combine(Path.GetTempPath(), "temp_ole_file." + fileExtension);
+						originalFileName = Path.Combine(Path.GetTempPath(), "temp_ole_file_" + Guid.NewGuid().ToString("N") + "." + fileExtension);
+						tempFiles.Add(originalFileName);
 						oleFormat.Save(originalFileName);
 					}
 					if (originalFileName == null) continue;
@@ -236,6 +241,14 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal
 				catch (Exception exception)
 				{
 					Log.Fatal($"Could not extract OLE object, exception {exception.GetType()}: {exception.Message}");
+				}
+				finally
+				{
+					foreach (var tempFile in tempFiles)
+					{
+						try { File.Delete(tempFile); }
+						catch (Exception deleteException) { Log.Warn($"Could not delete temporary file {tempFile}: {deleteException.Message}"); }
+					}
 				}
 			}
 			Log.Trace("Updating table layout...");
