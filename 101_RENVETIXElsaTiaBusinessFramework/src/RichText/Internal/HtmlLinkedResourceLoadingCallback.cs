@@ -89,7 +89,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal
 			try
 			{
 				var uri = new Uri(resolvedUri, UriKind.RelativeOrAbsolute);
-				if (uri.IsAbsoluteUri && (!uri.IsFile || IsInsideSourceDirectory(uri.LocalPath))) return uri.AbsoluteUri;
+				if (uri.IsAbsoluteUri && (!uri.IsFile || IsInsideSourceDirectory(uri.LocalPath))) return uri.IsFile ? uri.LocalPath : uri.AbsoluteUri;
 
 				fileName = Path.GetFileName(resolvedUri);
 				if (fileName.StartsWith(".")) fileName = fileName.Substring(1);
@@ -116,7 +116,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal
 			{
 				Log.Warn($"Determining images from HTML failed: {exception.Message}");
 			}
-			return Path.Combine(SourceDirectory, fileName);
+			return fileName == null ? null : Path.Combine(SourceDirectory, fileName);
 		}
 
 		private bool IsInsideSourceDirectory(string path)
