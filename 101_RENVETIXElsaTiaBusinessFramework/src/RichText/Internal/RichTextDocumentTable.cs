@@ -177,6 +177,10 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal
             for (int columnIndex = currentCell.ColumnIndex; columnIndex < columnIndexLimit; columnIndex++)
             {
                 var asposeSpanningCell = GetAsposeCell(currentCell.Row.RowIndex, columnIndex);
+                if (asposeSpanningCell is null)
+                {
+                    continue;
+                }
                 // The first cell of a span is marked First and the rest Previous; a span of 3
                 // starting at column 1 marks columns 1, 2 and 3.
                 asposeSpanningCell.CellFormat.HorizontalMerge = columnIndex == currentCell.ColumnIndex ? CellMerge.First : CellMerge.Previous;
@@ -197,6 +201,10 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal
                     for (var rowIndex = cell.Row.RowIndex; rowIndex < rowIndexLimit; rowIndex++)
                     {
                         var asposeSpanningCell = GetAsposeCell(rowIndex, cell.ColumnIndex);
+                        if (asposeSpanningCell is null)
+                        {
+                            continue;
+                        }
                         asposeSpanningCell.CellFormat.VerticalMerge = rowIndex == cell.Row.RowIndex ? CellMerge.First : CellMerge.Previous;
 
                         // Each spanned row also repeats the horizontal merge so that the whole
