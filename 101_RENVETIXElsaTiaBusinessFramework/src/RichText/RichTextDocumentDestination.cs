@@ -182,9 +182,10 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText
                 node = TableStack[TableStack.Count - 2].CurrentAsposeCell.LastParagraph;
             }
 
-            // With no preceding sibling the table is appended to the end of the last section body
-            // instead, so it still lands after all text written so far.
+            // With no preceding sibling a top-level table is inserted ahead of the builder's current
+            // paragraph; otherwise the table is appended to the end of the last section body.
             if (node != null) node.ParentNode.InsertAfter(ActiveTable.AsposeTable, node);
+            else if (TableStack.Count == 1) DocumentBuilder.CurrentParagraph.ParentNode.InsertBefore(ActiveTable.AsposeTable, DocumentBuilder.CurrentParagraph);
             else Document.LastSection.Body.AppendChild(ActiveTable.AsposeTable);
         }
 
