@@ -163,6 +163,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText
                 catch (Exception ex)
                 {
                     Log.Fatal($"Something terrible has happened: {ex}");
+                    throw;
                 }
                 documentBuilder.EndDocument();
 
@@ -779,7 +780,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText
 
                         documentBuilder.StartTableCell(cellStyle, cellInfo.ColumnSpan, cellInfo.RowSpan);
 
-                        Convert(cell.Paragraphs, documentBuilder);
+                        Convert(cell.GetChildNodes(NodeType.Paragraph, true), documentBuilder);
 
                         // If the conversion throws, the padding is not removed here and stays on
                         // the stack for following paragraphs.
