@@ -233,9 +233,9 @@ namespace RENVETIX.ElsaTia.Common.Text.Destinations.Rtf
 							OutputStream.WriteByte(I);
 							OutputStream.WriteByte(N);
 							OutputStream.WriteByte(E);
-							// No trailing space is written after "\line" here, unlike the '\n'
-							// case; the next text byte, if it is a letter, would be read as part
-							// of the control word.
+							OutputStream.WriteByte((byte)' ');
+							// A trailing space is written after "\line" here, as in the '\n'
+							// case, so the next text byte is not read as part of the control word.
 							continue;
 						}
 						else if (ch == '\u2013' /* en dash */)
