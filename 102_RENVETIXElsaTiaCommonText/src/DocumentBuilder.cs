@@ -743,7 +743,7 @@ namespace RENVETIX.ElsaTia.Common.Text
 			{
 				// A hyperlink that was replaced or already closed does nothing on dispose, which
 				// keeps it from ending a different open hyperlink.
-				if (DocumentBuilder.OpenHyperlink == this) DocumentBuilder.EndHyperlink();
+				if (DocumentBuilder.OpenHyperlink == this || DocumentBuilder.EnqueuedHyperlink == this) DocumentBuilder.EndHyperlink();
 			}
 		}
 
