@@ -263,7 +263,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat
             self.Header.Version = VersionHeader.Version1;
             self.WithBinaryWriter(writer =>
             {
-                self.Header.AnalyticsDocumentOffset = writer.WriteAnalyticsDocumentV1(self.Document);
+                self.Header.AnalyticsDocumentOffset = writer.WriteAnalyticsDocumentV1(self.Document) - self.StreamStartPosition;
                 
                 // We use a memory stream to store data, and write it at the end.
                 // This is because we can do a CopyTo, which is fast.
