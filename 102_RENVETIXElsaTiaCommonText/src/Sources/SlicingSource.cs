@@ -373,11 +373,15 @@ public sealed class SlicingSource : ISource
             {
                 base.PopOverride(builder);
 
-                // A cell that was never replayed is stored on its row, so if a later cell of the
-                // same row holds kept content, the empty cell is still started before it and
-                // column positions stay aligned.
+                // A cell that was never replayed is stored on its row, or started at once if the
+                // row has already been replayed, so if a later cell of the same row holds kept
+                // content, the empty cell is still started before it and column positions stay
+                // aligned.
                 if(!HasBeenReplayed)
-                    RowReplayMessage.CellReplayMessages.Add(ReplayOverride);
+                {
+                    if(RowReplayMessage.HasBeenReplayed) ReplayOverride(builder);
+                    else RowReplayMessage.CellReplayMessages.Add(ReplayOverride);
+                }
             }
         }
 
@@ -886,8 +890,8 @@ public sealed class SlicingSource : ISource
                 }
             }
 
-            // Replay message if there are any active ranges
-            if(ActiveRanges.Count != 0)
+            // Replay message if there are any active ranges or ranges entered here
+            if(ActiveRanges.Count != 0 || rangesEntered != null)
             {
                 // Opening any enclosing containers that have not yet been written happens before
                 // the run's content is emitted. ActiveRanges being non-empty implies a message
