@@ -152,14 +152,17 @@ namespace RENVETIX.ElsaTia.Common.Licensing.Internal
         }
 
         /// <summary>
-        /// Unlike Write, this iterates without taking the Listeners lock.
+        /// Like Write, this iterates while holding the Listeners lock.
         /// </summary>
         public override void WriteLine(String message)
         {
-            foreach (var l in Listeners)
+            lock (Listeners)
             {
-                l.Write(message);
-                l.Write("\n");
+                foreach (var l in Listeners)
+                {
+                    l.Write(message);
+                    l.Write("\n");
+                }
             }
         }
 
