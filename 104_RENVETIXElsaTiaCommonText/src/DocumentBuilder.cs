@@ -1229,9 +1229,9 @@ namespace RENVETIX.ElsaTia.Common.Text
 
             void IDisposable.Dispose()
             {
-                // Ends the link only if it is currently open. Disposing a link that is queued,
-                // already ended, or was replaced by another has no effect.
-                if (DocumentBuilder.OpenHyperlink == this)
+                // Ends the link if it is currently open and discards it if it is still queued.
+                // Disposing a link that already ended or was replaced by another has no effect.
+                if ((DocumentBuilder.OpenHyperlink == this) || (DocumentBuilder.EnqueuedHyperlink == this))
                 {
                     DocumentBuilder.EndHyperlink();
                 }
