@@ -171,8 +171,8 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements
         public void Exit()
         {
             ExitOverride();
-            // EndBookmark runs again after the override; it relies on the converter tolerating a
-            // repeated end for the same bookmark ID.
+            // EndBookmark runs again after the override; it does nothing if the override already
+            // ended the bookmark.
             EndBookmark();
         }
 
@@ -210,6 +210,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements
             if (HasBookmarkBeenStarted)
             {
                 Converter.EndBookmarkRange(BookmarkId);
+                HasBookmarkBeenStarted = false;
             }
         }
 
