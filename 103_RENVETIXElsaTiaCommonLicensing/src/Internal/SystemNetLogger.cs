@@ -183,12 +183,16 @@ namespace RENVETIX.ElsaTia.Common.Licensing.Internal
         /// </summary>
         private void RemoveListener(Listener listener)
         {
+            Boolean last;
             lock (Listeners)
             {
                 Listeners.Remove(listener);
-                if (Listeners.Count == 0)
-                    DisposeInstance();
+                last = Listeners.Count == 0;
             }
+
+            // Torn down outside the lock, as the flush waits for a tracing thread that waits for it.
+            if (last)
+                DisposeInstance();
         }
 
         /// <summary>
