@@ -251,4 +251,17 @@ public class ExchangeJobTests
 		var mapped = new TextLocationMapper(new FileInfo(path)).Map(1, 5);
 		Assert.Equal((1, 4), (mapped.StartSegmentNumber, mapped.StartOffset));
 	}
+
+	#region Bundle model normalising keeps text values (085 ProjectBundleModelNormalizer)
+
+	[Fact]
+	public async Task BundleModelNormalisingKeepsTheTextOfItsElements()
+	{
+		// A memo whose text stands in an element of its own, as the normalised model is handed back.
+		var passed = await ValidateAndNormalize("<storedHU version=\"1.0\" creator=\"Android\" creatorVersion=\"3.1\">"
+			+ "<hermUnit name=\"Study\" /><memos><memo id=\"m1\" name=\"On weather\"><content>Rain matters.</content></memo></memos></storedHU>");
+		Assert.Contains("<content>Rain matters.</content>", passed.NormalizedModelDescription);
+	}
+
+	#endregion
 }
