@@ -205,18 +205,21 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis
 		/// </summary>
 		public void WarmUp()
 		{
-			if (CurrentState == ServiceState.Stopped)
+			lock (StartLock)
 			{
-				if (Log.IsDebugEnabled)
+				if (CurrentState == ServiceState.Stopped)
 				{
-					Log.Debug("Starting NaturalLanguageProcessingService...");
-				}
+					if (Log.IsDebugEnabled)
+					{
+						Log.Debug("Starting NaturalLanguageProcessingService...");
+					}
 
-				StartNaturalLanguageProcessingServiceOnBackground(CurrentWorkDirectories);
-			}
-			else
-			{
-				Log.Warn("NaturalLanguageProcessingService already start" + (CurrentState == ServiceState.Starting ? "ing" : "ed") + "!");
+					StartNaturalLanguageProcessingServiceOnBackground(CurrentWorkDirectories);
+				}
+				else
+				{
+					Log.Warn("NaturalLanguageProcessingService already start" + (CurrentState == ServiceState.Starting ? "ing" : "ed") + "!");
+				}
 			}
 		}
 
