@@ -264,4 +264,36 @@ public class ModuleToolJobTests
 		Assert.Contains(quotation, sun.OutgoingQuotations);
 		Assert.True(sun.ChangeLog.HasModification);
 	}
+
+	#region 082 word cruncher: the word list's Excel export
+
+	/// <summary>
+	/// The word list's Excel export with details (WordListExcelExport) for documents whose order in the
+	/// scope differs from their names' order: each document's counts stand under its own name.
+	/// </summary>
+	[Fact]
+	public void WordListExportPutsEachDocumentsCountsUnderItsName()
+	{
+		using var session = Start.Open(Start.CreateProject("Word list export"));
+		var zeta = AddTextDocument(Start, session, "Zeta", "The rain and the sun.");
+		var alpha = AddTextDocument(Start, session, "Alpha", "Sun.");
+		var processor = new WordCrunchingProcessor(Start.App);
+		// SetEntities: the scope in document order (set directly, as its sort is left out here).
+		typeof(WordCrunchingProcessor).GetProperty(nameof(WordCrunchingProcessor.Entities)).SetValue(processor, new List<Entity> { zeta, alpha });
+		var action = new DocumentWordCountAction(new[] { zeta, alpha }, session, processor.WordCruncherSettings.AsWordCountSettings());
+		Assert.True(processor.Execute(action, AsyncUnit(Start)));
+
+		// WordCruncherControlViewModel's export: the dialog's choices, absolute counts per document only.
+		var path = System.IO.Path.Combine(Start.Folder, "Words.xlsx");
+		var parameter = new ExcelExportParameter { ReportName = "Words", ExcelFileName = path, ExportWordLength = false, ExportRowTotals = false, ExportColumnTotals = false };
+		new WordListExcelExport(parameter, processor).ExportToExcel(null);
+
+		using var excel = new ClosedXML.Excel.XLWorkbook(path);
+		var sheet = excel.Worksheet(1);
+		var row = Enumerable.Range(2, 4).Single(r => sheet.Cell(r, 1).GetString() == "the");
+		var counts = Enumerable.Range(2, 2).ToDictionary(c => sheet.Cell(1, c).GetString(), c => sheet.Cell(row, c).GetDouble());
+		Assert.Equal(new Dictionary<string, double> { ["Zeta"] = 2, ["Alpha"] = 0 }, counts);
+	}
+
+	#endregion
 }
