@@ -108,8 +108,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools
 
         private void DeleteOriginalTag(Tag originalTag, IUiService service)
         {
-            // Deletion is offered only if no outgoing link from the original code targets another
-            // code.
+            // Deletion is offered only if no outgoing link from the original code targets a
+            // quotation.
             if (DoesNotCode(originalTag))
             {
                 DeleteTagsAction deleteAction = new DeleteTagsAction(Session, new List<Tag>() { originalTag });
@@ -169,7 +169,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools
         private bool DoesNotCode(Tag tag)
         {
             // Links with a null target are ignored, so they never count as coding.
-            return tag.OutgoingLinks.Where(l => l.Target != null && l.TargetType == EntityType.Tag).ToList().Count == 0;
+            return tag.OutgoingLinks.Where(l => l.Target != null && l.TargetType == EntityType.Quotation).ToList().Count == 0;
         }
 
         private List<Quotation> GerOrphanQuotations(SplitTagConfiguration configuration)
