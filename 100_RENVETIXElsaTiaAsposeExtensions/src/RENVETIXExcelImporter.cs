@@ -13,6 +13,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
         private int LastCell;
         private int SheetrowCount;
         private int SheetIndex;
+        private bool RowOpen;
 
         private int FirstFrozeRowInSheet;
         private int LastFrozenRowInSheet;
@@ -31,6 +32,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
             var loadOptions = new LoadOptions();
             loadOptions.LightCellsDataHandler = this;
             SheetIndex = -1;
+            RowOpen = false;
             XMLBuilder = new StringBuilder();
             XMLBuilder.Append("<xml><workbook><sheet>");
             try
@@ -45,7 +47,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                 }
             }
 
-            if (RowCounter.RowCount > 0)
+            if (RowOpen)
             {
                 XMLBuilder.Append("</row>");
             }
@@ -80,10 +82,11 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
         {
             SheetrowCount++;
             LastCell = -1;
-            if (SheetrowCount > 0 || SheetIndex > 0)
+            if (RowOpen)
             {
                 XMLBuilder.Append("</row>");
             }
+            RowOpen = true;
             if (SheetrowCount < LastFrozenRowInSheet)
             {
                 XMLBuilder.Append("<row freeze='true'>");
