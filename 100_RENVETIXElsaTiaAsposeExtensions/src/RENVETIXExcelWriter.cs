@@ -1054,6 +1054,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                                                     // The runs belong to one cell only and must not
                                                     // carry on to the next cell's text.
                                                     this.cellStyles.Clear();
+                                                    var valueColIndex = colIndex;
 
                                                     // do some extra work if yspan or a xspan is given
                                                     if (currentCellXSpan > 1 || currentCellYSpan > 1)
@@ -1091,11 +1092,11 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                                                     currentCellXSpan = 1;
                                                     currentCellYSpan = 1;
                                                     currentState = ParserStates.ROW;
-                                                    // The style is applied to the cell at the moved
-                                                    // colIndex, which is the last cell of a horizontal
-                                                    // merge, not the cell that holds the value.
+                                                    // The style is applied to the cell that holds the
+                                                    // value, which is the first cell of a horizontal
+                                                    // merge.
                                                     styleHelper.SetBaseStyle(
-                                                        currentCells[rowIndex, colIndex], 
+                                                        currentCells[rowIndex, valueColIndex], 
                                                         currentCellStyle, 
                                                         currentBackgroundColor);
 
