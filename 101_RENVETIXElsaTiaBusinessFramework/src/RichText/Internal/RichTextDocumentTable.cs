@@ -215,6 +215,10 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.RichText.Internal
                             for (int columnIndex = cell.ColumnIndex; columnIndex < columnIndexLimit; columnIndex++)
                             {
                                 var asposeColumnSpanningCell = GetAsposeCell(rowIndex, columnIndex);
+                                if (asposeColumnSpanningCell is null)
+                                {
+                                    continue;
+                                }
                                 asposeColumnSpanningCell.CellFormat.HorizontalMerge = columnIndex == cell.ColumnIndex ? CellMerge.First : CellMerge.Previous;
                             }
                         }
