@@ -1855,8 +1855,8 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
         }
 
         /// <summary>
-        /// Every name is put in quotes, and a generic family is always added last. On import, the
-        /// quotes make GetFontFamily read the whole list as quoted names.
+        /// Every name is put in quotes, and a generic family is always added last. On import, only
+        /// the unquoted last entry is read as a generic family keyword.
         /// </summary>
         private static void AddCssProperty(this StringBuilder self, string name, FontFamily value, bool format = true)
         {
