@@ -174,4 +174,35 @@ public class ImportsTests : IDisposable
 		Assert.Matches("<span[^>]*>The river rose.</span>", html);
 		Assert.DoesNotContain(">span<", html);
 	}
+
+	#region Survey import through the Aspose extensions (part 100)
+
+	/// <summary>
+	/// A survey sheet converted into a folder whose name holds an ampersand: the case's index file
+	/// (RENVETIXPrimaryDocument.Export) stays well-formed XML and names the case's HTML file.
+	/// </summary>
+	[Fact]
+	public void SurveyCaseIndexStaysXmlInAFolderWithAnAmpersand()
+	{
+		var path = Path.Combine(Folder, "survey.xlsx");
+		using (var workbook = new XLWorkbook())
+		{
+			var sheet = workbook.AddWorksheet("Survey");
+			sheet.Cell(1, 1).Value = "!Name";
+			sheet.Cell(1, 2).Value = "What do you like about the city?";
+			sheet.Cell(2, 1).Value = "Anna";
+			sheet.Cell(2, 2).Value = "The old bridges and the river.";
+			workbook.SaveAs(path);
+		}
+		var outDir = Path.Combine(Folder, "R&D cases");
+		Directory.CreateDirectory(outDir);
+
+		new RENVETIX.ElsaTia.AsposeExtensions.RENVETIXSurveyImporter(null).Convert(path, outDir, ';');
+
+		var index = System.Xml.Linq.XDocument.Load(Assert.Single(Directory.GetFiles(outDir, "*.xml")));
+		var html = Assert.Single(Directory.GetFiles(outDir, "*.html"));
+		Assert.Contains(index.Descendants("dataSource"), d => (string)d.Attribute("loc") == html);
+	}
+
+	#endregion
 }
