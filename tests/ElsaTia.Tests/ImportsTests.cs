@@ -204,5 +204,21 @@ public class ImportsTests : IDisposable
 		Assert.Contains(index.Descendants("dataSource"), d => (string)d.Attribute("loc") == html);
 	}
 
+	/// <summary>
+	/// A file of an unknown format handed to the HTML converter that has no callback receiver: the
+	/// conversion reports failure instead of throwing.
+	/// </summary>
+	[Fact]
+	public void HtmlConversionWithoutCallbackFailsQuietlyOnAnUnknownFormat()
+	{
+		var path = Path.Combine(Folder, "scan.bin");
+		File.WriteAllBytes(path, [0x00, 0x17, 0x2A, 0x00, 0x05, 0x00, 0x41, 0x42]);
+
+		var converted = new RENVETIX.ElsaTia.AsposeExtensions.HtmlConverter().Convert(path, Path.Combine(Folder, "scan.html"), null, Folder);
+
+		Assert.False(converted);
+		Assert.False(File.Exists(Path.Combine(Folder, "scan.html")));
+	}
+
 	#endregion
 }
