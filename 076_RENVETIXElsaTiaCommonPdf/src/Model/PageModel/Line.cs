@@ -234,8 +234,8 @@ namespace RENVETIX.ElsaTia.Common.Pdf.Model.PageModel
         }
 
         /// <summary>
-        /// Valid characters get only the line height. Their Y is kept as extracted, unlike the 0
-        /// degree case, which also aligns Y.
+        /// Valid characters get the line's vertical span, so their Y is aligned to the line as in
+        /// the 0 degree case.
         /// </summary>
         private void CalculateRectanglesRot90()
         {
@@ -447,6 +447,10 @@ namespace RENVETIX.ElsaTia.Common.Pdf.Model.PageModel
                     {
                         resultList.Add(firstSelectedValidInfo.Rectangle);
                     }
+                    else if (this.FirstVisibleIndex != null)
+                    {
+                        resultList.Add(this.Rectangles[this.FirstVisibleIndex.Value - this.Start]);
+                    }
                 }
                 else if (this.LastVisibleIndex != null && end > this.LastVisibleIndex.Value)
                 {
@@ -457,9 +461,8 @@ namespace RENVETIX.ElsaTia.Common.Pdf.Model.PageModel
                     resultList.Add(this.Rectangles[this.FirstVisibleIndex.Value - this.Start]);
                 }
 
-                // This is added on top of any fallback above, so the result may hold two
-                // rectangles, or the same one twice.
-                if (this.LastVisibleIndex != null)
+                // This is used only when no fallback above applied.
+                if (!resultList.Any() && this.LastVisibleIndex != null)
                 {
                     resultList.Add(this.Rectangles[this.LastVisibleIndex.Value - this.Start]);
                 }
