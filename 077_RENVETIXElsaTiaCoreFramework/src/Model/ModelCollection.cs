@@ -187,7 +187,7 @@ namespace RENVETIX.ElsaTia.CoreFramework.Model
 
             // Remove all items, that are not also in other
             var keep = new HashSet<TItem>(otherEnumerable.Where(item => Contains(item, transaction)), Comparer);
-            RemoveWhere(item => !keep.Contains(item));
+            RemoveWhere(item => !keep.Contains(item), transaction);
         }
 
         public bool IsProperSubsetOf(IEnumerable<TItem> other)
@@ -519,7 +519,7 @@ namespace RENVETIX.ElsaTia.CoreFramework.Model
                 {
                     // For an enumerable that is not a set, the check is handed to
                     // HashSet.SetEquals, which deals with duplicates and counts.
-                    return new HashSet<TItem>(AsEnumerableInTransaction(transaction)).SetEquals(other);
+                    return new HashSet<TItem>(AsEnumerableInTransaction(transaction), Comparer).SetEquals(other);
                 }
 
                 otherEnumerable = other;
@@ -1053,6 +1053,7 @@ namespace RENVETIX.ElsaTia.CoreFramework.Model
                     }
 
                     // Already switched to write mode
+                    Modified = true;
                     return Contents;
                 }
             }
