@@ -111,11 +111,10 @@ namespace RENVETIX.ElsaTia.Common.Pdf.Model
             TextBlocks.Add(Current);
         }
         /// <summary>
-        /// Clears the shared TextBlocks list, so callers that still hold it see it emptied.
+        /// Leaves the TextBlocks list to the callers that still hold it, such as the page.
         /// </summary>
         public void Dispose()
         {
-            TextBlocks.Clear();
             Current = null;
         }
     }
