@@ -104,4 +104,40 @@ public class PdfProviderTests
 			File.Delete(path);
 		}
 	}
+
+	#region Outline and text blocks of a loaded PDF
+
+	[Fact]
+	public void OutlineBookmarksAreReadOnceEachWithTheirChildren()
+	{
+		var builder = new PdfDocumentBuilder();
+		var font = builder.AddStandard14Font(Standard14Font.Helvetica);
+		builder.AddPage(595, 842).AddText("Chapter one", 12, new PdfPoint(72, 700), font);
+		builder.AddPage(595, 842).AddText("Chapter two", 12, new PdfPoint(72, 700), font);
+		static UglyToad.PdfPig.Outline.Destinations.ExplicitDestination PageDestination(int page) => new UglyToad.PdfPig.Outline.Destinations.ExplicitDestination(
+			page, UglyToad.PdfPig.Outline.Destinations.ExplicitDestinationType.FitPage, UglyToad.PdfPig.Outline.Destinations.ExplicitDestinationCoordinates.Empty);
+		builder.Bookmarks = new UglyToad.PdfPig.Outline.Bookmarks(new UglyToad.PdfPig.Outline.BookmarkNode[]
+		{
+			new UglyToad.PdfPig.Outline.DocumentBookmarkNode("One", 0, PageDestination(1),
+				new UglyToad.PdfPig.Outline.BookmarkNode[] { new UglyToad.PdfPig.Outline.DocumentBookmarkNode("One a", 1, PageDestination(1), Array.Empty<UglyToad.PdfPig.Outline.BookmarkNode>()) }),
+			new UglyToad.PdfPig.Outline.DocumentBookmarkNode("Two", 0, PageDestination(2), Array.Empty<UglyToad.PdfPig.Outline.BookmarkNode>()),
+		});
+		var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
+		File.WriteAllBytes(path, builder.Build());
+		try
+		{
+			using var factory = new PdfFactory<PdfiumProvider>();
+			using var document = factory.LoadDocument(path);
+			var bookmarks = document.GetBookmarks();
+			Assert.Equal(new[] { "One", "Two" }, bookmarks.Select(bookmark => bookmark.Title));
+			Assert.Equal(new[] { 0, 1 }, bookmarks.Select(bookmark => bookmark.Page));
+			Assert.Equal(new[] { "One a" }, bookmarks[0].Children.Select(bookmark => bookmark.Title));
+		}
+		finally
+		{
+			File.Delete(path);
+		}
+	}
+
+	#endregion
 }
