@@ -139,5 +139,24 @@ public class PdfProviderTests
 		}
 	}
 
+	[Fact]
+	public void TextBlocksOfAnExtractedPageStayWithThePage()
+	{
+		var path = WriteTwoPagePdf();
+		try
+		{
+			using var factory = new PdfFactory<PdfiumProvider>();
+			var document = new RENVETIX.ElsaTia.Common.Pdf.Model.DocumentExtractor(factory).GetCompactPdfDocument(path);
+			var page = document!.GetPage(1);
+			page.GetText();
+			Assert.NotEmpty(page.TextBlocks);
+			Assert.Contains("Hello", string.Concat(page.TextBlocks.Select(block => block.Text)));
+		}
+		finally
+		{
+			File.Delete(path);
+		}
+	}
+
 	#endregion
 }
