@@ -627,11 +627,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.RelationTypes
         }
 
         /// <summary>
-        /// Only the category property is set. The list is rebuilt in SetCategory_Execute, not here.
+        /// Sets the category and rebuilds the list for it, as SetCategory_Execute does.
         /// </summary>
         public void ShowCategory(RelationCategory category)
         {
-            SelectedRelationCategory = category;
+            SetCategory_Execute(category);
         }
 
         protected override FilterCriterionViewModel CreateSearchForItemsCriterion()
