@@ -459,7 +459,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 
             
 
-            HasVisibleChildren = Children.Any(m => m.IsVisible);
+            HasVisibleChildren = group.IsSmart || NetworksInGroup.Any(m => m.IsVisible);
             Loaded = true;
         }
 
