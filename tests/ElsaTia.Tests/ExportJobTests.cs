@@ -158,4 +158,31 @@ public class ExportJobTests
 			.Select(paragraph => paragraph.InnerText).Where(text => text.Length > 0).ToArray();
 		Assert.Equal(new[] { "Quotations", "1:1 Sunny days", "It was sunny all week.", "1:2 Rain", "Then the rain came." }, paragraphs);
 	}
+
+	#region Code manager's Excel export (082 TagExcelReport)
+
+	/// <summary>
+	/// The code manager's Excel export (TagExcelReport, as TagsManagerViewModel hands it the selected codes
+	/// and the project's code folder) of a category code and its value, both outside any folder: the rows
+	/// that its header pass lays out (one a row of the sheet; the rows' writing takes WPF colours, left out
+	/// here) hold the value under its category, not without it.
+	/// </summary>
+	[Fact]
+	public void CodeExcelExportHoldsAnExportedSubcodeOfAFolderlessCode()
+	{
+		using var session = Start.Open(Start.CreateProject("Code export"));
+		var rain = Assert.Single(Start.Work(wu => new Model.BusinessModel.Coding.GetOrCreateCodesAction(session, new[] { "Weather: Rain" }, true).Execute(wu)));
+		var columns = new System.Collections.Generic.List<ApplicationModules.Common.Managers.ExcelExportColumnDefinition>
+		{
+			new("Name", "Name", entity => entity.Name, ApplicationModules.Common.Managers.DataFormat.Text),
+		};
+		var report = new ApplicationModules.Common.Managers.TagExcelReport(new Entity[] { rain.Parent, rain }, null, columns, "Codes", Path.Combine(Start.Folder, "Codes.xlsx"), session.Project.TagFolder);
+		var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+		typeof(ApplicationModules.Common.Managers.TagExcelReport).GetMethod("WriteTableHeader", flags).Invoke(report, new object[] { new WorkBook().NewSheet("Codes") });
+
+		var rows = (System.Collections.Generic.IEnumerable<ApplicationModules.Common.Managers.TagNameDefinition>)typeof(ApplicationModules.Common.Managers.TagExcelReport).GetField("Rows", flags).GetValue(report);
+		Assert.Equal(new Tag[] { rain.Parent, rain }, rows.Select(row => row.Tag));
+	}
+
+	#endregion
 }
