@@ -767,11 +767,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.RelationTypes
         }
 
         /// <summary>
-        /// Only changes the category value. The list shown is not rebuilt here.
+        /// Changes the category and rebuilds the list shown for it.
         /// </summary>
         public void ShowCategory(RelationCategory category)
         {
             SelectedRelationCategory = category;
+            UpdateRelationTypeCollection();
         }
 
         protected override FilterCriterionViewModel CreateSearchForItemsCriterion()
