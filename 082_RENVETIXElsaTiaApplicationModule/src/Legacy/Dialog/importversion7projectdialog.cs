@@ -260,9 +260,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Legacy.Dialog
                 var dialog = AtlasDialog.ModalDialog(enterPssVm, validationPss, messagePss, buttonsViewModel);
                 var result = UiService.ShowDialog(dialog);
 
-                // A result without a value means the dialog was cancelled. False tells the caller
-                // to leave the row unchanged.
-                if (!result.HasValue) //canceled
+                // A result other than true means the dialog was cancelled or closed. False tells the
+                // caller to leave the row unchanged.
+                if (result != true) //canceled
                 {
                     return false;
                 }
@@ -285,7 +285,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Legacy.Dialog
                 changePwVm.AskForOldPassword = false; 
                 var dialog = AtlasDialog.ModalDialog((object)changePwVm, validationPss, msgPss, buttonsViewModel);
                 var result = UiService.ShowDialog(dialog);
-                if (!result.HasValue)
+                if (result != true)
                 {
                     return false;
                 }
