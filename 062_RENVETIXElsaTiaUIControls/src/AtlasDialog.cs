@@ -431,6 +431,10 @@ namespace RENVETIX.ElsaTia.UI.Controls
                         Result = MessageResult.No;
                         DialogResult = false;
                         break;
+                    case MessageResult.OK:
+                        Result = MessageResult.OK;
+                        DialogResult = true;
+                        break;
                     case MessageResult.Yes:
                         Result = MessageResult.Yes;
                         DialogResult = true;
