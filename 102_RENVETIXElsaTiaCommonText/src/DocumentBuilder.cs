@@ -295,11 +295,16 @@ namespace RENVETIX.ElsaTia.Common.Text
 		{
 			Contract.RequiresNotNull(characterStyle, nameof(characterStyle));
 			// The run ID is validated and consumed before the empty-text check, so an empty run
-			// still uses up its ID and moves LastRunId.
+			// still uses up its ID, but LastRunId keeps the last run that was written.
+			int previousLastRunId = LastRunId;
 			RequireValidRunId(runId);
 			// Empty or null text writes nothing and does not open a paragraph, so enqueued
 			// hyperlinks and bookmarks stay queued until real content arrives.
-			if (string.IsNullOrEmpty(text)) return -1;
+			if (string.IsNullOrEmpty(text))
+			{
+				LastRunId = previousLastRunId;
+				return -1;
+			}
 			State = State.EnsureParagraphStarted();
 
 			int characterStyleId = GetCharacterStyleId(characterStyle);
@@ -489,8 +494,7 @@ namespace RENVETIX.ElsaTia.Common.Text
 				return false;
 			}
 			if (OpenHyperlink == null) return false;
-			// The hyperlink ends at the last validated run ID, which may belong to an empty text
-			// run that was never written.
+			// The hyperlink ends at the last validated run ID that was written.
 			OpenHyperlink.EndRunId = LastRunId;
 			Destination.EndHyperlink(OpenHyperlink);
 			OpenHyperlink = null;
@@ -671,9 +675,8 @@ namespace RENVETIX.ElsaTia.Common.Text
 			// rejected even if it was passed explicitly.
 			if (!UsedRunIds.Add(runId)) throw new ArgumentOutOfRangeException(nameof(runId),
 					StringExtensions.NlsNeutral("Run-Id has already been used"));
-			// LastRunId is set for every validated ID, including IDs that are never written
-			// because the text was empty. It is the run that later ends hyperlinks and bookmark
-			// ranges.
+			// LastRunId is set for every validated ID; an empty text run restores it afterwards.
+			// It is the run that later ends hyperlinks and bookmark ranges.
 			LastRunId = runId;
 			// Raising HighestRunId to an explicit ID keeps generated IDs above it. After an
 			// explicit ID of 10, the next generated ID is 11.
