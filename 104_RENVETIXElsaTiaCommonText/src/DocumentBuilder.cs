@@ -631,13 +631,15 @@ namespace RENVETIX.ElsaTia.Common.Text
             Log.Trace("{0} '{1}'", runId, text);
 
             Contract.RequiresNotNull(characterStyle, nameof(characterStyle));
+            int previousLastRunId = LastRunId;
             RequireValidRunId(runId);
 
             // Null or empty text, including text that became empty once StripIllegalCharacters
             // removed its control characters, emits nothing and returns -1. The run id has already
-            // been consumed by RequireValidRunId at this point.
+            // been consumed by RequireValidRunId at this point, but LastRunId is restored.
             if (string.IsNullOrEmpty(text))
             {
+                LastRunId = previousLastRunId;
                 return -1;
             }
 
@@ -920,8 +922,8 @@ namespace RENVETIX.ElsaTia.Common.Text
                 return false;
             }
 
-            // The hyperlink ends at the most recently validated run id, which may belong to a run
-            // emitted outside any paragraph the link started in.
+            // The hyperlink ends at the last validated run id that was written, which may belong
+            // to a run emitted outside any paragraph the link started in.
             OpenHyperlink.EndRunId = LastRunId;
             Destination.EndHyperlink(OpenHyperlink);
             OpenHyperlink = null;
