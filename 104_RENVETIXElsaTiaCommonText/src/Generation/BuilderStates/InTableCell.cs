@@ -18,7 +18,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Generation.BuilderStates {
 		private bool HadContents;
 		public override bool ContainerHadContents {
 			get {
-				return this.ParentState.ContainerHadContents;
+				return this.HadContents;
 			}
 			set {
 				// The flag is forwarded upward first so enclosing containers also see the
