@@ -336,15 +336,15 @@ namespace RENVETIX.ElsaTia.Common.Text.Versioning
                 {
                     return result;
                 }
-                else if (A.IsAdded)
+                else if (A.IsAdded || B.IsAdded)
                 {
                     // Added mappings sort after everything else in the run, so the scan reaches
                     // every non-added candidate before them.
-                    return B.IsAdded ? 0 : 1;
+                    return A.IsAdded.CompareTo(B.IsAdded);
                 }
-                else if (A.IsOriginalAtomicRun)
+                else if (A.IsOriginalAtomicRun || B.IsOriginalAtomicRun)
                 {
-                    return B.IsOriginalAtomicRun ? 0 : -1;
+                    return B.IsOriginalAtomicRun.CompareTo(A.IsOriginalAtomicRun);
                 }
                 else
                 {
