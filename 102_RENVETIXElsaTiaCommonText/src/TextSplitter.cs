@@ -92,6 +92,8 @@ namespace RENVETIX.ElsaTia.Common.Text
                 while (en.MoveNext())
                 {
                     Range range = en.Current;
+                    if (IsBlank(text, range))
+                        continue;
 
                     while (en.MoveNext())
                     {
@@ -99,21 +101,7 @@ namespace RENVETIX.ElsaTia.Common.Text
 
                         // Leaving the inner loop also consumes the blank paragraph, so the outer
                         // MoveNext starts the next chapter after it.
-                        if (nextRange.Length == 0)
-                            break;
-
-                        bool isEmpty = true;
-
-                        for (int i = nextRange.Start; i <= nextRange.End; i++)
-                        {
-                            if (!char.IsWhiteSpace(text[i]))
-                            {
-                                isEmpty = false;
-                                break;
-                            }
-                        }
-
-                        if (isEmpty)
+                        if (IsBlank(text, nextRange))
                             break;
 
                         // The merged range spans the separators between paragraphs. For example,
@@ -124,6 +112,17 @@ namespace RENVETIX.ElsaTia.Common.Text
                     yield return range;
                 }
             }
+        }
+
+        private static bool IsBlank(string text, Range range)
+        {
+            for (int i = range.Start; i <= range.End; i++)
+            {
+                if (!char.IsWhiteSpace(text[i]))
+                    return false;
+            }
+
+            return true;
         }
 
         /// <summary>
