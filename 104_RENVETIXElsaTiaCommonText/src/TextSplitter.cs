@@ -148,23 +148,15 @@ namespace RENVETIX.ElsaTia.Common.Text
                 var chapterRange =
                     paragraphEnumerator.Current;
 
+                if (IsBlank(text, chapterRange))
+                    continue;
+
                 while (paragraphEnumerator.MoveNext())
                 {
                     var paragraphRange = paragraphEnumerator.Current;
 
                     // An empty paragraph means two paragraph breaks in a row, i.e. a blank line.
-                    if (paragraphRange.Length == 0)
-                        break;
-
-                    var whitespaceOnly = true;
-                    for (int i = paragraphRange.Start; i <= paragraphRange.End; i++)
-                        if (!char.IsWhiteSpace(text[i]))
-                        {
-                            whitespaceOnly = false;
-                            break;
-                        }
-
-                    if (whitespaceOnly)
+                    if (IsBlank(text, paragraphRange))
                         break;
 
                     chapterRange =
@@ -173,6 +165,17 @@ namespace RENVETIX.ElsaTia.Common.Text
 
                 yield return chapterRange;
             }
+        }
+
+        static bool IsBlank(
+            string text,
+            Range range)
+        {
+            for (int i = range.Start; i <= range.End; i++)
+                if (!char.IsWhiteSpace(text[i]))
+                    return false;
+
+            return true;
         }
 
         #nullable disable
