@@ -362,7 +362,8 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal
                 bs.Position = position + length;
 
                 // Entropy-coded data follows SOS. It is scanned until 0xFF is followed by a byte
-                // other than 0xFF or 0x00. A 0xFF 0x00 pair is a stuffed data byte, not a marker.
+                // other than 0xFF, 0x00 or a restart marker. A 0xFF 0x00 pair is a stuffed data
+                // byte and a restart marker belongs to the scan, so neither is a marker here.
                 // The stream then steps back 2 bytes so the outer loop reads the marker again.
                 if (segment == JifMarker.SOS)
                 {
@@ -378,7 +379,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal
                         segment = (JifMarker)(byte)next;
                         if (segment == ImageInformation.JifMarker.Padding)
                             continue;
-                        if (segment == ImageInformation.JifMarker.Invalid)
+                        if (segment == ImageInformation.JifMarker.Invalid || (segment >= JifMarker.RST0 && segment <= JifMarker.RST7))
                             continue;
                         bs.Position -= 2;
                         break;
