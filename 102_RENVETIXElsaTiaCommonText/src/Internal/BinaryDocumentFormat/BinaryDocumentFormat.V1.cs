@@ -214,7 +214,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat
                 if (textLenInBytes > inputStream.Length - (textOffset + startPosition)) throw new InvalidDataException();
                 var utf16Bytes = new byte[textLenInBytes];
                 inputStream.Position = textOffset + startPosition;
-                var bytesRead = inputStream.Read(utf16Bytes, 0, textLenInBytes);
+                var bytesRead = inputStream.ReadAtLeast(utf16Bytes, textLenInBytes, throwOnEndOfStream: false);
                 // One trailing zero code unit is dropped. For example, 8 bytes ending in 00 00
                 // decode to 3 characters.
                 if (bytesRead >= 2 && utf16Bytes[bytesRead - 2] == 0 && utf16Bytes[bytesRead - 1] == 0) bytesRead -= 2;
@@ -1157,7 +1157,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat
                 self.InputStream.Length - (self.Header.ExtendedInstructionsOffset + self.StreamStartPosition));
             var extendedInformationBuffer = new byte[extendedInformationLength];
             self.InputStream.Position = self.Header.ExtendedInstructionsOffset + self.StreamStartPosition;
-            self.InputStream.Read(extendedInformationBuffer, 0, extendedInformationLength);
+            self.InputStream.ReadAtLeast(extendedInformationBuffer, extendedInformationLength, throwOnEndOfStream: false);
             var extendedInformationReader = new MemoryStream(extendedInformationBuffer);
             // Instructions are read sequentially from the stream, while their extra data is read
             // at random positions from the in-memory buffer.
