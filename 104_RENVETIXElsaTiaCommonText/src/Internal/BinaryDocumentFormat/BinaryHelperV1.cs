@@ -230,7 +230,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat
             inputStream.EnsureWithin(textOffset + startPosition, textLenInBytes);
             var buffer = new byte[textLenInBytes];
             inputStream.Position = textOffset + startPosition;
-            int readCount = inputStream.Read(buffer, 0, textLenInBytes);
+            int readCount = inputStream.ReadAtLeast(buffer, textLenInBytes, throwOnEndOfStream: false);
             if (readCount < 2) return string.Empty;
             if (buffer[readCount - 2] == 0 && buffer[readCount - 1] == 0)
             {
@@ -1290,7 +1290,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat
             var extendedInformationBuffer = new byte[extendedInformationSize];
             self.InputStream.Position = self.Header.ExtendedInstructionsOffset + self.StreamStartPosition;
 
-            self.InputStream.Read(extendedInformationBuffer, 0, extendedInformationSize);
+            self.InputStream.ReadAtLeast(extendedInformationBuffer, extendedInformationSize, throwOnEndOfStream: false);
             var extendedInformationStream = new MemoryStream(extendedInformationBuffer);
 
             var startParagraph = new StartParagraph();
