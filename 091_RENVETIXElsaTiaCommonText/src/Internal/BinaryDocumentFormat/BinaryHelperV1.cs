@@ -249,7 +249,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat
             }
 
             var bytes = new byte[textLenInBytes];
-            var len = inputStream.Read(bytes, 0, textLenInBytes);
+            var len = inputStream.ReadAtLeast(bytes, textLenInBytes, throwOnEndOfStream: false);
 
             // A trailing zero code unit (two zero bytes) is dropped. For example, bytes 41 00 42
             // 00 00 00 give "AB".
@@ -1400,7 +1400,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat
             // The whole extended section is loaded into memory once. Every offset stored in an
             // instruction is relative to the start of this buffer, which is also the start of the
             // temporary stream the encoder wrote.
-            self.InputStream.Read(extendedInstructionsBuffer, 0, extendedInstructionsLength);
+            self.InputStream.ReadAtLeast(extendedInstructionsBuffer, extendedInstructionsLength, throwOnEndOfStream: false);
             var extendedInstructionsStream = new MemoryStream(extendedInstructionsBuffer);
 
             // One instance per instruction type is reused for the whole decode, and each yield
