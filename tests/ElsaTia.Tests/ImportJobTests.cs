@@ -307,4 +307,23 @@ public class ImportJobTests
 		Assert.Equal(new[] { 1000L, 3500L }, points.Select(p => (long)p.MultimediaLocation.Interval.FirstIndex));
 		session.Dispose();
 	}
+
+	#region Transcript without timestamps on a speaker line (issue 45, helper G)
+
+	/// <summary>A transcript whose heading line and speaker line carry no timestamp loads, with the
+	/// speaker and the text, instead of failing on the missing first timestamp.</summary>
+	[Fact]
+	public void TranscriptWithASpeakerLineWithoutTimestampLoads()
+	{
+		var transcript = new RENVETIX.ElsaTia.Common.Text.Sources.TranscriptSource(
+			new RENVETIX.ElsaTia.Common.Text.Sources.PlainTextSource("Interview notes\n<v Anna>Hello there."));
+		var text = new StringBuilder();
+		transcript.Emit(new RENVETIX.ElsaTia.Common.Text.DocumentBuilder(new RENVETIX.ElsaTia.Common.Text.Destinations.PlainTextDestination(text)));
+
+		Assert.Contains("Interview notes", text.ToString());
+		Assert.Contains("Anna:", text.ToString());
+		Assert.Contains("Hello there.", text.ToString());
+	}
+
+	#endregion
 }
