@@ -106,4 +106,18 @@ public class BinaryDocumentFormatTests
 		using var truncated = new MemoryStream(written.ToArray(), 0, (int)written.Length / 2);
 		Assert.ThrowsAny<IOException>(() => BinaryDocumentSource.FromStream(truncated, NullImageLoader.NoImages));
 	}
+
+	#region Entire document range (issue 45, helper G)
+
+	/// <summary>The range of the entire document covers the whole text, its last character included.</summary>
+	[Fact]
+	public void EntireDocumentRangeCoversTheWholeText()
+	{
+		using var stream = WriteBinary();
+		var document = BinaryDocumentSource.FromStream(stream, NullImageLoader.NoImages).Document;
+
+		Assert.Equal(document.Text, document.SubstringForTextRange(TextRange.EntireDocument));
+	}
+
+	#endregion
 }
