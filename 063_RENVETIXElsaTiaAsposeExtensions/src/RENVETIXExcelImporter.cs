@@ -45,6 +45,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
             options.LightCellsDataHandler = (Aspose.Cells.LightCellsDataHandler)this;
 
             SheetIndex = -1;
+            RowOpen = false;
 
             XMLBuilder = new StringBuilder();
             XMLBuilder.Append("<xml><workbook><sheet>");
@@ -60,7 +61,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                     CallbackReceiver.Exception(Exceptions.ASSETERROR, ex.Message);
                 }
             }
-            if (RowCounter.RowCount > 0)
+            if (RowOpen)
             {
                 XMLBuilder.Append("</row>");
             }
@@ -101,10 +102,11 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
         {
             SheetrowCount++;
             LastCell = -1;
-            if (SheetrowCount > 0 || SheetIndex > 0)
+            if (RowOpen)
             {
                 XMLBuilder?.Append("</row>");
             }
+            RowOpen = true;
 
             if (!skipEmptyRows )
             {
@@ -184,6 +186,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
         int LastCell;
 
         int SheetrowCount, SheetIndex;
+        bool RowOpen;
 
         int FirstFrozeRowInSheet, LastFrozenRowInSheet;
 
