@@ -168,6 +168,8 @@ public sealed class RichTextDocumentDestination(Document document) : IDestinatio
       {
          if (previousNode != null)
             previousNode.ParentNode.InsertAfter(table.AsposeTable, previousNode);
+         else if (TableStack.Count == 1)
+            DocumentBuilder.CurrentParagraph.ParentNode.InsertBefore(table.AsposeTable, DocumentBuilder.CurrentParagraph);
          else
             Document.LastSection.Body.AppendChild(table.AsposeTable);
       }
