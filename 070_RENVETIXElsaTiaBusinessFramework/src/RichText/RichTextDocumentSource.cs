@@ -877,7 +877,7 @@ public sealed class RichTextDocumentSource : ISource
                     // Cell paragraphs go back through the paragraph conversion recursively, with
                     // the cell padding on the stack so each paragraph inherits it as extra spacing
                     // and indent.
-                    Convert(cell.Paragraphs, documentBuilder);
+                    Convert(cell.GetChildNodes(NodeType.Paragraph, true), documentBuilder);
                     // The pop is skipped if StartTableCell or the recursive conversion throws, so
                     // the padding stays on the stack for every later paragraph. The catch lets the
                     // remaining cells continue.
