@@ -334,6 +334,7 @@ internal static class AsposeWordsExtensions
         foreach (var oleShape in shapeList)
         {
             if (Log.IsTraceEnabled) Log.Trace($"Processing OLE-Object {++n}/{shapeList.Count} created with '{oleShape.OleFormat.ProgId}'...");
+            var tempFilePaths = new List<string>();
             
             try
             {
@@ -353,9 +354,8 @@ internal static class AsposeWordsExtensions
                     sourceDocExtractNodeType = NodeType.Table;
                     // Save the [basic, whatever OleFormat can do] .xls file into a temporary file first
                     string extension = $"xls{graphicOleExtraFileExtensionChar}";
-                    // Every object reuses the same temp file name, so concurrent calls in one
-                    // process share the file.
-                    tempFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), $"temp_ole_file.{extension}");
+                    tempFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), $"temp_ole_file_{Guid.NewGuid():N}.{extension}");
+                    tempFilePaths.Add(tempFilePath);
                     oleFormat.Save(tempFilePath);
                             
                     // Reload the [basic, whatever OleFormat can do] .xls file, and save it again as a .html file using Aspose.Cells
@@ -371,6 +371,7 @@ internal static class AsposeWordsExtensions
                     // The HTML goes to a second file next to the spreadsheet, and that file is
                     // what Aspose.Words loads below.
                     tempFilePath += ".html";
+                    tempFilePaths.Add(tempFilePath);
                     workbook.Save(tempFilePath, options);
                 }
                 else if (oleFormat.ProgId.StartsWith("Word.Document."))
@@ -378,7 +379,8 @@ internal static class AsposeWordsExtensions
                     sourceDocExtractNodeType = NodeType.Paragraph;
                     // Save the [basic, whatever OleFormat can do] .doc file into a temporary file first
                     string extension = $"doc{graphicOleExtraFileExtensionChar}";
-                    tempFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), $"temp_ole_file.{extension}");
+                    tempFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), $"temp_ole_file_{Guid.NewGuid():N}.{extension}");
+                    tempFilePaths.Add(tempFilePath);
                     oleFormat.Save(tempFilePath);
                 }
                             
@@ -413,6 +415,14 @@ internal static class AsposeWordsExtensions
             {
                 // One failing object is logged and skipped; the rest are still expanded.
                 Log.Fatal( e, "Could not extract OLE object" );
+            }
+            finally
+            {
+                foreach (var path in tempFilePaths)
+                {
+                    try { System.IO.File.Delete(path); }
+                    catch (Exception e) { Log.Warn(e, $"Could not delete temporary file {path}"); }
+                }
             }
         }
                         
