@@ -185,4 +185,36 @@ public class ExportJobTests
 	}
 
 	#endregion
+
+	#region Word export of a text document (070 RichTextDocumentDestination)
+
+	/// <summary>
+	/// A text document that starts with a table, written to Word as the add-documents result's export
+	/// writes it (RichTextDocumentDestination.ConvertSourceToWordFile), read back with OpenXml: the text
+	/// after the table stays after it.
+	/// </summary>
+	[Fact]
+	public void TextStartingWithTableIsWrittenToWordInItsOrder()
+	{
+		var source = new Common.Text.Sources.GenericSource(builder =>
+		{
+			builder.StartDocument();
+			builder.StartTable(Common.Text.DocumentModel.TableStyle.Default, new Common.Text.DocumentModel.TableColumnDefinition(Common.Text.DocumentModel.Twip.FromMillimeters(40)));
+			builder.StartTableRow();
+			builder.StartTableCell(Common.Text.DocumentModel.TableCellStyle.DefaultNoBorder);
+			builder.EmitTextRun(Common.Text.DocumentModel.CharacterStyle.Default, "In the table.");
+			builder.EndTable();
+			builder.StartParagraph(Common.Text.DocumentModel.ParagraphStyle.Default);
+			builder.EmitTextRun(Common.Text.DocumentModel.CharacterStyle.Default, "After the table.");
+			builder.EndDocument();
+		});
+		var docx = Path.Combine(Start.Folder, "Table first " + Guid.NewGuid().ToString("N") + ".docx");
+		BusinessFramework.Text.RichText.RichTextDocumentDestination.ConvertSourceToWordFile(source, docx);
+
+		using var word = WordprocessingDocument.Open(docx, false);
+		var blocks = word.MainDocumentPart.Document.Body.ChildElements.Select(block => block.InnerText).Where(text => text.Length > 0).ToArray();
+		Assert.Equal(new[] { "In the table.", "After the table." }, blocks);
+	}
+
+	#endregion
 }
