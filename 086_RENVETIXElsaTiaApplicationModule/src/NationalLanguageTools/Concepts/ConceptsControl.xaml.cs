@@ -332,13 +332,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Concep
                     try
                     {
                         // The image export touches the treemap control, which belongs to the UI
-                        // thread, so it is queued on the dispatcher at background priority. The
-                        // work unit reports success as soon as the export is queued, so a failure
-                        // inside ExportToImage is not caught by the handler below.
-                        Dispatcher.InvokeAsync(() =>
+                        // thread, so it runs on the dispatcher at background priority. The work
+                        // unit waits for the export to finish, so a failure inside it is caught by
+                        // the handler below.
+                        Dispatcher.Invoke(() =>
                         {
-                            tmvControl.ExportToImage(fileName);
-                        }, System.Windows.Threading.DispatcherPriority.Background);
+                            return tmvControl.ExportToImageAsync(fileName);
+                        }, System.Windows.Threading.DispatcherPriority.Background).GetAwaiter().GetResult();
 
                         return WorkUnit.WorkOutcome.Success;
                     }
