@@ -277,6 +277,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
                 LoadNetworks(group);
                 var models = CreateModels(group);
                 PopulateChildren(models);
+                HasVisibleChildren = Children.Any(m => m.IsVisible);
             }
         }
 
@@ -356,6 +357,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
             LoadNetworks(group);
             var models = CreateModels(group);
             UpdateModels(models);
+            HasVisibleChildren = Children.Any(m => m.IsVisible);
             // NetworkViewCount has no backing field, so it has to be raised by hand after any
             // change to the children or their visibility.
             OnPropertyChanged("NetworkViewCount");
@@ -459,7 +461,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 
             
 
-            HasVisibleChildren = group.IsSmart || NetworksInGroup.Any(m => m.IsVisible);
             Loaded = true;
         }
 
