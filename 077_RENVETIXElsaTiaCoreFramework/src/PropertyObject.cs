@@ -204,20 +204,14 @@ namespace RENVETIX.ElsaTia.CoreFramework
 			{
 				Contract.RequiresNotNull(propertyName, "propertyName");
 
-				// The set is created lazily under a double-checked lock, so resources that never
-				// record a name allocate nothing.
-				if (ChangedProperties == null)
-				{
-					lock (SyncLock)
-					{
-						if (ChangedProperties == null)
-						{
-							ChangedProperties = new HashSet<string>();
-						}
-					}
-				}
+				// The set is created lazily, under the lock that also guards its writes, so
+				// resources that never record a name allocate nothing.
 				lock (SyncLock)
 				{
+					if (ChangedProperties == null)
+					{
+						ChangedProperties = new HashSet<string>();
+					}
 					ChangedProperties.Add(propertyName);
 				}
 			}

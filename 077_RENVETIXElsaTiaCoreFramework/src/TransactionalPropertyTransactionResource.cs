@@ -86,21 +86,14 @@ namespace RENVETIX.ElsaTia.CoreFramework
         {
             Contract.RequiresNotNull(property, nameof(property));
 
-            // Double-checked creation, so two threads writing the first change do not each create
-            // a set and lose one another's entries.
-            if (ChangedProperties == null)
-            {
-                lock (SyncLock)
-                {
-                    if (ChangedProperties == null)
-                    {
-                        ChangedProperties = new HashSet<ITransactionalPropertyDefinition>();
-                    }
-                }
-            }
-
+            // The set is created and written under the lock, so two threads writing the first
+            // change do not each create a set and lose one another's entries.
             lock (SyncLock)
             {
+                if (ChangedProperties == null)
+                {
+                    ChangedProperties = new HashSet<ITransactionalPropertyDefinition>();
+                }
                 ChangedProperties.Add(property);
             }
         }
