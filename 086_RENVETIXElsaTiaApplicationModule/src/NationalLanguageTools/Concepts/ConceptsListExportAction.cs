@@ -31,30 +31,21 @@ public class ConceptsListExportAction : ProjectBusinessAction<RENVETIXExcelWrite
     
     public string CreateExcel()
     {
-        var result = string.Empty;
         var workbook = new WorkBook();
         // Any failure while building the workbook is passed on to the caller, so no empty
         // result is handed to the exporter.
-        try
+        var sheetConcepts = workbook.NewSheet("Sheet".NlsNeutral());
+        WriteHeader(sheetConcepts);
+        //fill Concepts
+        foreach (dynamic concept in ConceptsList)
         {
-            var sheetConcepts = workbook.NewSheet("Sheet".NlsNeutral());
-            WriteHeader(sheetConcepts);
-            //fill Concepts
-            foreach (dynamic concept in ConceptsList)
-            {
-                WriteConcept(sheetConcepts, concept);
-            }
-            // The sheet is written before the workbook so its rows are part of the XML that is
-            // read back.
-            sheetConcepts.WriteData();
-            workbook.WriteData();
-            result = workbook.XMLFile;
+            WriteConcept(sheetConcepts, concept);
         }
-        catch (Exception)
-        {
-            throw;
-        }
-        return result;
+        // The sheet is written before the workbook so its rows are part of the XML that is
+        // read back.
+        sheetConcepts.WriteData();
+        workbook.WriteData();
+        return workbook.XMLFile;
     }
 
     private void WriteHeader(WorkSheet sheet)
