@@ -99,16 +99,7 @@ internal class BinaryDocumentReader : IBinaryDocumentReader
         {
             int length = (int)streamRange.Length;
             byte[] buffer = new byte[length];
-            int offset = 0;
-            while (offset < length)
-            {
-                int read = InputStream.Read(buffer, offset, length - offset);
-                if (read <= 0)
-                {
-                    break;
-                }
-                offset += read;
-            }
+            InputStream.ReadAtLeast(buffer, length, throwOnEndOfStream: false);
             // The returned stream wraps its own buffer and is independent of the input stream's
             // position.
             return new MemoryStream(buffer);
