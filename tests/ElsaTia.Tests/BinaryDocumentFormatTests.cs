@@ -107,7 +107,7 @@ public class BinaryDocumentFormatTests
 		Assert.ThrowsAny<IOException>(() => BinaryDocumentSource.FromStream(truncated, NullImageLoader.NoImages));
 	}
 
-	#region Entire document range (issue 45, helper G)
+	#region Entire document range (091 TextPositionExtensions)
 
 	/// <summary>The range of the entire document covers the whole text, its last character included.</summary>
 	[Fact]

@@ -308,7 +308,7 @@ public class ImportJobTests
 		session.Dispose();
 	}
 
-	#region Transcript without timestamps on a speaker line (issue 45, helper G)
+	#region Transcript without timestamps on a speaker line (091 TranscriptDestination)
 
 	/// <summary>A transcript whose heading line and speaker line carry no timestamp loads, with the
 	/// speaker and the text, instead of failing on the missing first timestamp.</summary>
