@@ -1473,29 +1473,21 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.ReferenceManager
 
             if (!string.IsNullOrEmpty(inputFilePath))
             {
-                // A bare file name is looked for anywhere below the import directory. A path with
-                // folders has to match its first folder name somewhere in the tree.
-                if (pathFragments.Length == 1)
-                {
-                    resolvedAbsolutePath = ResolveFileInExportDirectory(Path.GetDirectoryName(inputFilePath),
-                        pathFragments[0]);
-                }
-                else
+                // A path with folders has to match its first folder name somewhere in the tree
+                // below the import directory.
+                if (pathFragments.Length > 1)
                 {
                     resolvedAbsolutePath = ResolvePathInExportDirectory(Path.GetDirectoryName(inputFilePath),
                         pathFragments);
+                    if (!string.IsNullOrEmpty(resolvedAbsolutePath))
+                    {
+                        return resolvedAbsolutePath;
+                    }
                 }
-            }
 
-            if (!string.IsNullOrEmpty(resolvedAbsolutePath))
-            {
-                return resolvedAbsolutePath;
-            }
-
-            // As the last resort only the final name in the link is searched for, ignoring its
-            // folders. A file with the same name in another subfolder can be returned.
-            if (!string.IsNullOrEmpty(inputFilePath))
-            {
+                // A bare file name is looked for anywhere below the import directory. As the last
+                // resort, a path with folders is searched for by its final name alone, ignoring its
+                // folders. A file with the same name in another subfolder can be returned.
                 resolvedAbsolutePath = ResolveFileInExportDirectory(Path.GetDirectoryName(inputFilePath),
                     pathFragments.Last());
             }
