@@ -21,6 +21,15 @@ internal static class SurveyCellFactory
         return SurveyCellDataType.String;
     }
 
+    /// <summary>
+    /// Tries invariant without group separators first, then current culture, then invariant
+    /// with them, so a comma-decimal "1,5" is not read as 15.
+    /// </summary>
+    internal static bool TryParseDecimal(string text, out decimal value) =>
+        decimal.TryParse(text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value) ||
+        decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out value) ||
+        decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out value);
+
     public static Answer CreateCell(string text, SurveyCellDataType columnDataType)
     {
         // Blank or whitespace-only text always gives an empty Answer, whatever the column type.
@@ -59,17 +68,7 @@ internal static class SurveyCellFactory
             // Invariant is tried first so "1.5" never becomes 15 under a culture whose group
             // separator is '.'; text that fails every parse is kept as its original string.
             case SurveyCellDataType.Decimal:
-                // Try invariant without group separators first, then current culture, then
-                // invariant with them, so a comma-decimal "1,5" is not read as 15.
-                if (decimal.TryParse(text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var decimalValue))
-                {
-                    return Answer.OfDecimal(text, decimalValue);
-                }
-                if (decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out decimalValue))
-                {
-                    return Answer.OfDecimal(text, decimalValue);
-                }
-                if (decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out decimalValue))
+                if (TryParseDecimal(text, out var decimalValue))
                 {
                     return Answer.OfDecimal(text, decimalValue);
                 }

@@ -67,9 +67,9 @@ internal static class SurveyDataTableBuilder
             return typeof(long);
         }
 
-        if (values.All(v =>
-            decimal.TryParse(v, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out _) ||
-            decimal.TryParse(v, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture, out _)))
+        // Accepts exactly the text that invariant or current culture reads with NumberStyles.Number,
+        // the values ParseCellValue then turns into decimals.
+        if (values.All(v => SurveyCellFactory.TryParseDecimal(v, out _)))
         {
             return typeof(decimal);
         }
@@ -137,20 +137,7 @@ internal static class SurveyDataTableBuilder
         // current culture (the same order DetectColumnType uses).
         if (type == typeof(decimal))
         {
-            if (decimal.TryParse(text, System.Globalization.NumberStyles.Number & ~System.Globalization.NumberStyles.AllowThousands,
-                System.Globalization.CultureInfo.InvariantCulture, out decimal dec))
-            {
-                return dec;
-            }
-
-            if (decimal.TryParse(text, System.Globalization.NumberStyles.Number,
-                System.Globalization.CultureInfo.CurrentCulture, out dec))
-            {
-                return dec;
-            }
-
-            return decimal.TryParse(text, System.Globalization.NumberStyles.Number,
-                System.Globalization.CultureInfo.InvariantCulture, out dec) ? (object)dec : DBNull.Value;
+            return SurveyCellFactory.TryParseDecimal(text, out decimal dec) ? (object)dec : DBNull.Value;
         }
 
         if (type == typeof(double))
