@@ -122,22 +122,24 @@ internal static class SurveyCodeAndQuotationBuilder
             Participant participant = participants[p];
             // Answers are indexed by question position, so every participant must have at least as
             // many answers as there are questions.
-            string caseName = nameQuestionIndex == -1 ? null : participant.Answers[nameQuestionIndex].Value;
-            if (string.IsNullOrWhiteSpace(caseName))
+            int caseCodeIndex = -1;
+            if (nameQuestionIndex != -1)
             {
-                // Blank names fall back to a 1-based ordinal, e.g. the third participant becomes
-                // "Case 3".
-                caseName = $"Case {p + 1}";
-            }
+                string caseName = participant.Answers[nameQuestionIndex].Value;
+                if (string.IsNullOrWhiteSpace(caseName))
+                {
+                    // Blank names fall back to a 1-based ordinal, e.g. the third participant becomes
+                    // "Case 3".
+                    caseName = $"Case {p + 1}";
+                }
 
-            string caseDescription = CombineParticipantComments(participant, questions);
+                string caseDescription = CombineParticipantComments(participant, questions);
 
-            int caseCodeIndex = nameQuestionIndex == -1
-                ? -1
-                : table.AddCode(new SurveyCode(caseName, caseDescription, SurveyCodeType.Child));
-            if (caseCodeIndex != -1)
-            {
-                table.SetParticipantCaseCode(p, caseCodeIndex);
+                caseCodeIndex = table.AddCode(new SurveyCode(caseName, caseDescription, SurveyCodeType.Child));
+                if (caseCodeIndex != -1)
+                {
+                    table.SetParticipantCaseCode(p, caseCodeIndex);
+                }
             }
 
             List<int> participantChildCodeIndexes =
