@@ -66,14 +66,6 @@ public class HtmlLinkedResourceLoadingCallback : IResourceLoadingCallback
 				}
 				else
 					image = SKImage.FromEncodedData(filename);
-
-				if (image != null)
-				{
-					var data = image.Encode(SKEncodedImageFormat.Png, 100);
-					args.SetData(data.ToArray());
-
-					return ResourceLoadingAction.UserProvided;
-				}
 			}
 
 			else
@@ -97,14 +89,14 @@ public class HtmlLinkedResourceLoadingCallback : IResourceLoadingCallback
 				}
 				else
 					image = SKImage.FromEncodedData(stream);
+			}
 
-				if (image != null)
-				{
-					var data = image.Encode(SKEncodedImageFormat.Png, 100);
-					args.SetData(data.ToArray());
+			if (image != null)
+			{
+				var data = image.Encode(SKEncodedImageFormat.Png, 100);
+				args.SetData(data.ToArray());
 
-					return ResourceLoadingAction.UserProvided;
-				}
+				return ResourceLoadingAction.UserProvided;
 			}
 		}
 		catch (Exception ex)
