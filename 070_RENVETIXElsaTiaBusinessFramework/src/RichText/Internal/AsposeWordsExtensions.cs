@@ -401,11 +401,9 @@ internal static class AsposeWordsExtensions
                     {
                         // Create a copy of each part of the document to copy, and import it to the target document
                         var importedNode = importer.ImportNode(node, true);
-                        // Inserting each node before the same anchor, or appending at the end, keeps the source order.
-                        if (nextNode is not null)
-                            nextNode.ParentNode.InsertBefore(importedNode, nextNode);
-                        else
-                            oleShape.ParentParagraph.ParentNode.AppendChild(importedNode);
+                        // Inserting each node before the same anchor, or at the end when nextNode is null
+                        // (InsertBefore appends then), keeps the source order.
+                        oleShape.ParentParagraph.ParentNode.InsertBefore(importedNode, nextNode);
                     }
 
                     oleShape.Remove();
