@@ -100,37 +100,33 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Analysis.Icr2
 
 			using (this.Writer = XmlWriter.Create(temp))
 			{
-				try
+				this.Writer.WriteStartDocument();
+				this.Writer.WriteStartElement("Workbook");
+				this.Writer.WriteStartElement("Sheet");
+
+				this.WriteTitle();
+				this.WriteEmptyRow();
+				this.WriteObservers();
+				this.WriteEmptyRow();
+				this.WriteDocumentsList();
+				this.WriteEmptyRow();
+				this.WriteSemanticDomains();
+				this.WriteEmptyRow();
+				this.WriteMainDataTable();
+
+				//Write Documents details datatables
+				if (showDetails)
 				{
-					this.Writer.WriteStartDocument();
-					this.Writer.WriteStartElement("Workbook");
-					this.Writer.WriteStartElement("Sheet");
-
-					this.WriteTitle();
-					this.WriteEmptyRow();
-					this.WriteObservers();
-					this.WriteEmptyRow();
-					this.WriteDocumentsList();
-					this.WriteEmptyRow();
-					this.WriteSemanticDomains();
-					this.WriteEmptyRow();
-					this.WriteMainDataTable();
-
-					//Write Documents details datatables
-					if (showDetails)
-					{
-						this.WriteDetailsDatatables();
-					}
-
-					this.Writer.WriteEndElement();
-					this.Writer.WriteEndElement();
-					this.Writer.WriteEndDocument();
-
-					// Closed explicitly before returning; the using block disposes it again
-					// afterwards.
-					this.Writer.Close();
+					this.WriteDetailsDatatables();
 				}
-				catch (Exception) { throw; }
+
+				this.Writer.WriteEndElement();
+				this.Writer.WriteEndElement();
+				this.Writer.WriteEndDocument();
+
+				// Closed explicitly before returning; the using block disposes it again
+				// afterwards.
+				this.Writer.Close();
 
 				return temp;
 			}
