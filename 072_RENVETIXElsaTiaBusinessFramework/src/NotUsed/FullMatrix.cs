@@ -30,7 +30,7 @@ public class FullMatrix : IAggregatedLMatrix, IPrintableMatrixWithTotal
 
     public double DiagonalSum { get; private set; }
 
-    public double SquareDiagonalSum { get; private set; }
+    public double SquareRowSum { get; private set; }
 
     public FullMatrix(int size)
     {
@@ -78,7 +78,7 @@ public class FullMatrix : IAggregatedLMatrix, IPrintableMatrixWithTotal
         // The grand total is taken from column sums, which equals the sum of all cells.
         Sum = _ColumnSums.Sum();
         DiagonalSum = _DiagonalSums.Sum();
-        SquareDiagonalSum = _DiagonalSums.Sum(val => val * val);
+        SquareRowSum = _RowSums.Sum(val => val * val);
     }
 
     #region Implementation of IAggregatedLMatrix
@@ -92,7 +92,7 @@ public class FullMatrix : IAggregatedLMatrix, IPrintableMatrixWithTotal
 
     double IAggregatedLMatrix.SumLcc => DiagonalSum;
 
-    double IAggregatedLMatrix.SumLc2 => _RowSums.Sum(val => val * val);
+    double IAggregatedLMatrix.SumLc2 => SquareRowSum;
 
     double IAggregatedLMatrix.Lc(int c) => _RowSums[c];
 

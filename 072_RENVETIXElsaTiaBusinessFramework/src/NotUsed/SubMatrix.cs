@@ -37,7 +37,7 @@ internal class SubMatrix : IAggregatedLMatrix, IPrintableMatrix, IPrintableMatri
 
     public double DiagonalSum { get; private set; }
 
-    public double SquareDiagonalSum { get; private set; }
+    public double SquareRowSum { get; private set; }
 
     public SubMatrix(FullMatrix matrix)
     {
@@ -64,7 +64,7 @@ internal class SubMatrix : IAggregatedLMatrix, IPrintableMatrix, IPrintableMatri
 
     double IAggregatedLMatrix.SumLcc => DiagonalSum;
 
-    double IAggregatedLMatrix.SumLc2 => _RowSums.Sum(val => val * val);
+    double IAggregatedLMatrix.SumLc2 => SquareRowSum;
 
     double IAggregatedLMatrix.Lc(int c) => _RowSums[c];
 
@@ -105,7 +105,7 @@ internal class SubMatrix : IAggregatedLMatrix, IPrintableMatrix, IPrintableMatri
         // Slot 0 stays zero, so it adds nothing to these sums.
         Sum = _ColumnSums.Sum();
         DiagonalSum = _DiagonalSums.Sum();
-        SquareDiagonalSum = _DiagonalSums.Sum(val => val * val);
+        SquareRowSum = _RowSums.Sum(val => val * val);
     }
 
     #region ISimplePrintableMatrix Implementation
