@@ -85,8 +85,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Surveys
 
                 // The type map is trimmed to the labels the normalized sheet still has. Otherwise
                 // SortedColumnLabels would index header cells that no longer exist.
-                foreach (var unusedLabel in initialOptions.ColumnTypesByLabel.Keys.Except(sourceLabels).ToList())
-                    initialOptions.ColumnTypesByLabel.Remove(unusedLabel);
+                RemoveUnusedLabels(initialOptions, sourceLabels);
             }
 
             // With no Undefined entries left, user choices are kept as they are. Otherwise the
@@ -129,10 +128,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Surveys
                 if (anyInvalidMultipleAnswers)
                     Log.Warn("Some answers to one or more multiple-answers question contain the multiple-answers separator character.");
 
-                // ToList snapshots the keys before removing entries. Removing during enumeration
-                // of the live key collection would throw.
-                foreach (var unusedLabel in currentOptions.ColumnTypesByLabel.Keys.Except(sourceLabels).ToList())
-                    currentOptions.ColumnTypesByLabel.Remove(unusedLabel);
+                RemoveUnusedLabels(currentOptions, sourceLabels);
             }
 
             var options = new SurveyImportOptions(UpdatedColumnTypesFromSheet(sheet, currentOptions, update),
@@ -163,8 +159,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Surveys
 
                 sheet = normalizedSheet;
 
-                foreach (var unusedLabel in finalOptions.ColumnTypesByLabel.Keys.Except(sourceLabels).ToList())
-                    finalOptions.ColumnTypesByLabel.Remove(unusedLabel);
+                RemoveUnusedLabels(finalOptions, sourceLabels);
             }
             
             var columnInfos = ColumnInfosFromSheet(sheet, finalOptions);
@@ -220,8 +215,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Surveys
 
                 sheet = normalizedSheet;
 
-                foreach (var unusedLabel in finalOptions.ColumnTypesByLabel.Keys.Except(sourceLabels).ToList())
-                    finalOptions.ColumnTypesByLabel.Remove(unusedLabel);
+                RemoveUnusedLabels(finalOptions, sourceLabels);
             }
 
             var allColumnInfos = ColumnInfosFromSheet(sheet, finalOptions);
@@ -297,6 +291,17 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.Surveys
             SurveyCodeAndQuotationBuilder.Populate(table, finalOptions.AnswersSeparator);
 
             return table;
+        }
+
+        /// <summary>
+        /// Removes the type map entries whose labels the normalized sheet no longer has.
+        /// </summary>
+        private static void RemoveUnusedLabels(SurveyImportOptions options, IList<string> sourceLabels)
+        {
+            // ToList snapshots the keys before removing entries. Removing during enumeration
+            // of the live key collection would throw.
+            foreach (var unusedLabel in options.ColumnTypesByLabel.Keys.Except(sourceLabels).ToList())
+                options.ColumnTypesByLabel.Remove(unusedLabel);
         }
 
         /// <summary>
