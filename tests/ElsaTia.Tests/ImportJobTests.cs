@@ -49,7 +49,7 @@ public class ImportJobTests
 		return folder;
 	}
 
-	private static string Workbook(string path, params string[][] rows)
+	internal static string Workbook(string path, params string[][] rows)
 	{
 		if (path.EndsWith(".xls"))
 		{

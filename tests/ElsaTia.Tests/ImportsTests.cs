@@ -36,22 +36,11 @@ public class ImportsTests : IDisposable
 	[Fact]
 	public void SurveyModelBuildsOneCasePerRow()
 	{
-		var path = Path.Combine(Folder, "survey.xlsx");
-		using (var workbook = new XLWorkbook())
-		{
-			var sheet = workbook.AddWorksheet("Survey");
-			string[][] rows =
-			[
-				["!Name", ":Gender", "What do you like about the city?"],
-				["Anna", "female", "The old bridges and the river."],
-				["Ben", "male", "Quiet parks."],
-				["Clara", "female", ""],
-			];
-			for (var r = 0; r < rows.Length; r++)
-				for (var c = 0; c < rows[r].Length; c++)
-					sheet.Cell(r + 1, c + 1).Value = rows[r][c];
-			workbook.SaveAs(path);
-		}
+		var path = ImportJobTests.Workbook(Path.Combine(Folder, "survey.xlsx"),
+			["!Name", ":Gender", "What do you like about the city?"],
+			["Anna", "female", "The old bridges and the river."],
+			["Ben", "male", "Quiet parks."],
+			["Clara", "female", ""]);
 
 		var importer = new SurveyImporter(path) { WorkDirectory = Path.Combine(Folder, "cases") };
 		var (options, contents) = importer.Start();
@@ -74,16 +63,7 @@ public class ImportsTests : IDisposable
 	[Fact]
 	public void SurveyDecimalsWrittenWithADecimalCommaKeepTheirValue()
 	{
-		var path = Path.Combine(Folder, "scores.xlsx");
-		using (var workbook = new XLWorkbook())
-		{
-			var sheet = workbook.AddWorksheet("Survey");
-			string[][] rows = [["!Name", "Score"], ["Anna", "1,5"], ["Ben", "2,25"]];
-			for (var r = 0; r < rows.Length; r++)
-				for (var c = 0; c < rows[r].Length; c++)
-					sheet.Cell(r + 1, c + 1).Value = rows[r][c];
-			workbook.SaveAs(path);
-		}
+		var path = ImportJobTests.Workbook(Path.Combine(Folder, "scores.xlsx"), ["!Name", "Score"], ["Anna", "1,5"], ["Ben", "2,25"]);
 
 		// A survey exported where the comma is the decimal separator, imported in that culture.
 		var culture = CultureInfo.CurrentCulture;
