@@ -247,23 +247,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels {
 		/// </summary>
 		private void UpdateDocumentListViewModelsWorker() {
 			var pred = FilterViewModel.GetPredicateForType(typeof(Document));
-			if (pred == null) {
-
-				DocumentModels = new ObservableCollection<DocumentViewModel>();
-				var documents = Session.Project.Documents;
-				ISet<Entity> currentEntities = NetworkEntities.GetEntities();
-				var documentsNotInNetwork = documents.Where(en => !currentEntities.Contains(en)).ToArray();
-				foreach (Document d in documentsNotInNetwork) {
-					DocumentModels.Add(new FolderAwareDocumentViewModel(Session, d, _documentFolderCache.GetFolderModel, false));
-				}
-			}
-			else {
-				// Rebuilds from every project document not in the network and then filters, so
-				// documents removed by an earlier predicate come back when the filter changes.
-				DocumentModels = new ObservableCollection<DocumentViewModel>(GetDocuments()
-					.Select(d => (DocumentViewModel)new FolderAwareDocumentViewModel(Session, d, _documentFolderCache.GetFolderModel, false))
-					.Where(each => each.Filter((Predicate<Document>)pred)));
-			}
+			// Rebuilds from every project document not in the network and then filters (if a
+			// predicate is set), so documents removed by an earlier predicate come back when the
+			// filter changes.
+			DocumentModels = new ObservableCollection<DocumentViewModel>(GetDocuments()
+				.Select(d => (DocumentViewModel)new FolderAwareDocumentViewModel(Session, d, _documentFolderCache.GetFolderModel, false))
+				.Where(each => pred == null || each.Filter((Predicate<Document>)pred)));
 			// The view must be reset after DocumentModels is replaced. Otherwise the view keeps
 			// wrapping the old collection.
 			ResetDocumentListView();

@@ -276,41 +276,23 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
             return memo.Where(me => !currentEntities.Contains(me)).ToArray();
         }
         /// <summary>
-        /// Rebuilds MemoModels and resets the list view. With no memo predicate the list is rebuilt
-        /// from all project memos minus those already in the network; otherwise the same memos are
-        /// narrowed by the predicate, so each refresh starts from the full set.
+        /// Rebuilds MemoModels and resets the list view. The list is rebuilt from all project memos
+        /// minus those already in the network and, if a memo predicate is set, narrowed by it, so
+        /// each refresh starts from the full set.
         /// </summary>
         private void UpdateMemoListViewModelsWorker()
         {
-            var predicate = FilterViewModel.GetPredicateForType(typeof(Memo));
             // A null predicate means no memo criterion is active.
-            if(predicate == null)
-            {
-                // null, create all
-                MemoModels = new ObservableCollection<MemosViewModel>();
-
-                var memos = Session.Project.Memos;
-                var currentEntities = NetworkEntities.GetEntities();
-                foreach (var em in memos.Where(en => !currentEntities.Contains(en)).ToArray())
-                {
-                    MemoModels.Add(new FolderAwareMemoViewModel(Session, em, _memoFolderCache.GetFolderModel));
-                }
-
-                ResetMemoListView();
-                return ;
-            }
-
-            // filter all models
+            var predicate = FilterViewModel.GetPredicateForType(typeof(Memo));
             var allMemos = Session.Project.Memos;
             var networkEntities = NetworkEntities.GetEntities();
             MemoModels = new ObservableCollection<MemosViewModel>(allMemos
                 .Where(en => !networkEntities.Contains(en))
                 .Select(en => (MemosViewModel)new FolderAwareMemoViewModel(Session, en, _memoFolderCache.GetFolderModel))
-                .Where(each => each.Filter(predicate)));
-            // Both branches reset the view because MemoListView caches a composite built over the
-            // old MemoModels instance.
+                .Where(each => predicate == null || each.Filter(predicate)));
+            // The view is reset because MemoListView caches a composite built over the old
+            // MemoModels instance.
             ResetMemoListView();
-            return ;
         }
 
         #endregion

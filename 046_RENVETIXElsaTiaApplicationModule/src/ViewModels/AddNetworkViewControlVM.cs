@@ -185,32 +185,14 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 
             var predicate = FilterViewModel.GetPredicateForType(typeof(NetworkView));
 
-            // With no active filter, the list is rebuilt from every project network view not
-            // already in the network.
-            if (predicate == null)
-            {
-                NetworkModels = new ObservableCollection<NetworkViewModel>();
-                IReadOnlyModelSet<NetworkView> networkViews = Session.Project.NetworkViews;
-                var currentEntities = NetworkEntities.GetEntities();
-                foreach (NetworkView en in networkViews.Where(en => !currentEntities.Contains(en)).ToArray())
-                {
-                    NetworkModels.Add(new FolderAwareNetworkViewModel(Session, en,
-                                _networkFolderCache.GetFolderModel, false));
-                }
-
-
-            }
-            else
-            {
-                // With an active filter, the list is rebuilt from every project network view not
-                // already in the network, then narrowed by the predicate.
-                var currentEntities = NetworkEntities.GetEntities();
-                NetworkModels = new ObservableCollection<NetworkViewModel>(Session.Project.NetworkViews
-                    .Where(en => !currentEntities.Contains(en))
-                    .Select(en => (NetworkViewModel)new FolderAwareNetworkViewModel(Session, en,
-                                _networkFolderCache.GetFolderModel, false))
-                    .Where(each => each.Filter(predicate)));
-            }
+            // The list is rebuilt from every project network view not already in the network,
+            // then narrowed by the predicate if a filter is active.
+            var currentEntities = NetworkEntities.GetEntities();
+            NetworkModels = new ObservableCollection<NetworkViewModel>(Session.Project.NetworkViews
+                .Where(en => !currentEntities.Contains(en))
+                .Select(en => (NetworkViewModel)new FolderAwareNetworkViewModel(Session, en,
+                            _networkFolderCache.GetFolderModel, false))
+                .Where(each => predicate == null || each.Filter(predicate)));
 
             // Always runs last, so the bound view picks up the newly assigned collection.
             ResetNetworkListView();
