@@ -127,31 +127,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
         public IGetNetworkEntities NetworkEntities { get; set; }
 
         public AddNodeVM NodeVM { get; set; }
-
-        private IEnumerable<Memo> Memos { get; set; }
         #endregion
 
         #region Methods
 
         /// <summary>
-        /// Wraps each memo in a folder-aware model and then applies the active filters, so the list
-        /// may show fewer memos than were passed in.
+        /// Rebuilds the list from the project's memos not in the network and applies the active
+        /// filters; the given memos are not used.
         /// </summary>
         public void AddMemos(IEnumerable<Memo> memos)
         {
-            Memos = memos;
-
-            List<FolderAwareMemoViewModel> models = Memos
-                .Select(m => new FolderAwareMemoViewModel(Session, m, _memoFolderCache.GetFolderModel))
-                .ToList();
-
-            MemoModels = new ObservableCollection<MemosViewModel>();
-
-            foreach (MemosViewModel model in models)
-            {
-                MemoModels.Add(model);
-            }
-
             UpdateMemoListViewModelsWorker();
 
         }

@@ -98,21 +98,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 
         public AddNodeVM NodeVM { get; set; }
 
-        private IEnumerable<NetworkView> Networks { get; set; }
-
         public void AddNetworks(IEnumerable<NetworkView> networkView)
         {
-            // Rows built here are immediately rebuilt by the update below, which re-reads the
-            // project and applies any active filter.
-            Networks = networkView;
-            var networkViewModels = Networks
-                .Select(m => new FolderAwareNetworkViewModel(Session, m, _networkFolderCache.GetFolderModel, false)).ToList();
-            NetworkModels = new ObservableCollection<NetworkViewModel>();
-            foreach (var vm in networkViewModels)
-            {
-                NetworkModels.Add(vm);
-            }
-
+            // The update re-reads the project and applies any active filter; the given network
+            // views are not used.
             UpdateNetworkViewListViewModelsWorker();
         }
 

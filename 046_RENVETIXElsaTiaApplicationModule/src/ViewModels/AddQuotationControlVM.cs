@@ -68,15 +68,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
          {
 		    
 	         Quotations = quotation;
-	         var quotationModels = Quotations.Select(q => new QuotationViewModel(Session, q)).ToList();
 
-	         QuotationModels = new ObservableCollection<QuotationViewModel>();
-
-	         foreach( var quotationModel in quotationModels )
-	         {
-		         QuotationModels.Add(quotationModel);
-	         }
-	         
 	         // The given set is then rebuilt or narrowed according to the active filter.
 	         UpdateQuotationListViewModelsWorker();
          }
