@@ -110,9 +110,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
             SetEntityAsSelectedNetworkView(model);
             NodeVM?.AddNetworks(SelectedNetworks);
             AddNetworks(GetNetworks());
-            // AddNetworks has already run the update, so this repeats it. A second pass rebuilds
-            // and filters the same rows, which gives the same result.
-            UpdateNetworkViewListViewModelsWorker();
         }
 
         public void ReturnPressed(IEntityViewModel model)

@@ -95,7 +95,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 
             // remove from current list
             AddQuotations(GetQuotations());
-            UpdateQuotationListViewModelsWorker();
 		}
         
         /// <summary>
