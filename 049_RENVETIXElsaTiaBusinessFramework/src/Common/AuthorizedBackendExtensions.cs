@@ -21,12 +21,7 @@ public static class AuthorizedBackendExtensions
         ActionRequest actionRequest = new()
         {
             RequestId = Guid.NewGuid().ToString(),
-            CloudContext = new ActionRequest.Types.CloudContext
-            {
-                Region = region,
-                CacheMode = ActionRequest.Types.CloudContext.Types.CacheMode.Default,
-                AttachLogToResponse = true,
-            },
+            CloudContext = CreateDefaultCloudContext(region),
         };
 
         // Runs before authorization on a default CloudContext, so the caller's stage and context
@@ -61,12 +56,7 @@ public static class AuthorizedBackendExtensions
         if (actionRequest.CloudContext == null)
         {
             Log.Info("Cloud context missing, using default values");
-            actionRequest.CloudContext = new ActionRequest.Types.CloudContext
-            {
-                Region = region,
-                CacheMode = ActionRequest.Types.CloudContext.Types.CacheMode.Default,
-                AttachLogToResponse = true,
-            };
+            actionRequest.CloudContext = CreateDefaultCloudContext(region);
         }
         // Tokens are overwritten on every call, including on a context supplied by the caller.
         actionRequest.CloudContext.LeaseToken = authorizedBackend.LeaseJwt;
@@ -84,4 +74,11 @@ public static class AuthorizedBackendExtensions
             _ => throw new ArgumentOutOfRangeException()
         };
     }
+
+    private static ActionRequest.Types.CloudContext CreateDefaultCloudContext(ActionRequest.Types.CloudContext.Types.Region region) => new()
+    {
+        Region = region,
+        CacheMode = ActionRequest.Types.CloudContext.Types.CacheMode.Default,
+        AttachLogToResponse = true,
+    };
 }
