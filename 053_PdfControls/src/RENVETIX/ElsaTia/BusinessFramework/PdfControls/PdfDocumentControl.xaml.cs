@@ -432,18 +432,9 @@ namespace RENVETIX.ElsaTia.BusinessFramework.PdfControls
 			{
 				return;
 			}
-			PDFCanvas.Children.Clear();
-			DisableElements();
-			Elements.Clear();
-			VisibleElements.Clear();
-			// Document is non-null here because of the early return, so the close always runs.
-			if (Document != null)
-			{
-				Document.Close();
-				// Setting Document to null also fires OnDocumentChanged, which closes the old
-				// document a second time and clears the collections again.
-				Document = null;
-			}
+			// OnDocumentChanged closes the old document, clears the canvas, disables the elements
+			// and clears the element lists.
+			Document = null;
 		}
 
 		private void OnDocumentChanged(IPdfNativeDocument oldDocument, IPdfNativeDocument newDocument)
