@@ -55,8 +55,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 		internal void UpdateState()
 		{
 			IsEmpty = NodeViewModels.Count == 0;
-			// Set to true for any non-empty selection, not only for exactly one node.
-			IsSingleSelection = NodeViewModels.Count > 0;
+			IsSingleSelection = NodeViewModels.Count == 1;
 			CheckGrouping();
 		}
 
@@ -67,22 +66,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 		public void Add(NodeVM nodeViewModel)
 		{
 			NodeViewModels.Add(nodeViewModel);
-
-			IsSingleSelection = NodeViewModels.Count == 1;
-
-			IsEmpty = false;
-			CheckGrouping();
+			UpdateState();
 		}
 
 		public void Remove(NodeVM nodeViewModel)
 		{
 			NodeViewModels.Remove(nodeViewModel);
-
-			IsSingleSelection = NodeViewModels.Count == 1;
-			if (NodeViewModels.Count == 0)
-				IsEmpty = true;
-
-			CheckGrouping();
+			UpdateState();
 		}
 
 		#endregion
