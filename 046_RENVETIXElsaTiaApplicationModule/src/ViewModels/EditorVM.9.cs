@@ -452,17 +452,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
                 }
             }
 
-            var routingEdges = new List<(string, string)>();
-            foreach (var edge in this.Graph.Edges)
-            {
-                var sourceEntity = edge.GetSourceNode()?.GetEntity();
-                var targetEntity = edge.GetTargetNode()?.GetEntity();
-
-                if (sourceEntity?.Id is not null && targetEntity?.Id is not null)
-                {
-                    routingEdges.Add((edge.GetSourceNode().GetEntity().Id.ToString(), edge.GetTargetNode().GetEntity().Id.ToString()));
-                }
-            }
+            var routingEdges = GetEntityIdEdges();
 
             // Routing is set to the opposite of the layout: an Orthogonal layout records Spline
             // routing, and every other layout records Orthogonal.
@@ -500,6 +490,23 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
                     AddEdgeLabel(edge, linkViewModel);
 
             }
+        }
+
+        /// <summary>
+        /// The (source, target) entity ids of the graph's edges, as strings; an edge is included
+        /// only when both end nodes have an entity.
+        /// </summary>
+        private List<(string, string)> GetEntityIdEdges()
+        {
+            var edges = new List<(string, string)>();
+            foreach (var edge in this.Graph.Edges)
+            {
+                var sourceEntity = edge.GetSourceNode()?.GetEntity();
+                var targetEntity = edge.GetTargetNode()?.GetEntity();
+                if (sourceEntity is not null && targetEntity is not null)
+                    edges.Add((sourceEntity.Id.ToString(), targetEntity.Id.ToString()));
+            }
+            return edges;
         }
 
         internal static void SyncSegments(Edge edge, yWorks.Graph.IGraph diagram)
@@ -556,15 +563,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
                             new RENVETIX.ElsaTia.Common.Geometry.Point(node.Layout.GetCenter().X, node.Layout.GetCenter().Y)));
                 }
 
-                List<(string, string)> edges = new List<(string, string)>();
-                foreach (var edge in this.Graph.Edges)
-                {
-                    // As in LayoutCore, an edge is sent only when both end nodes have an entity.
-                    var sourceEntity = edge.GetSourceNode()?.GetEntity();
-                    var targetEntity = edge.GetTargetNode()?.GetEntity();
-                    if (sourceEntity is not null && targetEntity is not null)
-                        edges.Add((sourceEntity.Id.ToString(), targetEntity.Id.ToString()));
-                }
+                List<(string, string)> edges = GetEntityIdEdges();
                 Microsoft.Msagl.Core.Layout.EdgeCollection routingGraphEdges = null;
                 // The router runs synchronously, so routingGraphEdges is set before it is read
                 // below. It stays null when nothing is returned.
