@@ -222,8 +222,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor
             {
                 Pen = pen,
                 SmoothingLength = 50,
-                SourceArrow = relationTypeVM.ShowTipForSource ? arrowSource : new Arrow { Type = ArrowType.None },
-                TargetArrow = relationTypeVM.ShowTipForTarget ? arrowTarget : new Arrow { Type = ArrowType.None }
+                SourceArrow = relationTypeVM.ShowTipForSource ? arrowSource : Arrow.None,
+                TargetArrow = relationTypeVM.ShowTipForTarget ? arrowTarget : Arrow.None
             };
         }
 
