@@ -875,14 +875,22 @@ namespace RENVETIX.ElsaTia
             else
             {
                 // Let's spawn a thread since we're in a sensitive situation.
-                Thread thread = new Thread(ReportBrokenInstallationWorker);
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start(missingAssemblyName);
                 // Join blocks the resolving thread until the user closes the message box, so the
                 // assembly load that triggered this does not carry on before the warning has been
                 // seen.
-                thread.Join();
+                RunOnNewStaThreadAndJoin(() => ReportBrokenInstallationWorker(missingAssemblyName));
             }
+        }
+
+        /// <summary>
+        /// Runs the action on a new single-threaded-apartment thread and blocks until it ends.
+        /// </summary>
+        private static void RunOnNewStaThreadAndJoin(ThreadStart action)
+        {
+            Thread thread = new Thread(action);
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
         }
 
         private static void ReportBrokenInstallationWorker(object arg)
@@ -1110,10 +1118,7 @@ namespace RENVETIX.ElsaTia
             // from a dedicated STA thread.
             if (Thread.CurrentThread.GetApartmentState() != ApartmentState.STA)
             {
-                Thread thread = new Thread(() => ReportUnhandledExceptionUsingSentry(exception));
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start();
-                thread.Join();
+                RunOnNewStaThreadAndJoin(() => ReportUnhandledExceptionUsingSentry(exception));
                 return;
             }
 
