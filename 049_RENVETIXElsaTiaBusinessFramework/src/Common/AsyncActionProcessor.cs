@@ -135,12 +135,13 @@ public abstract class AsyncActionProcessor : IAsyncActionProcessor
             }
 
             object[] parameters = new object[] { actionRequest };
+            int parameterCount = method.GetParameters().Length;
 
-            if (progress != null && method.GetParameters().Length == 2)
+            if (progress != null && parameterCount == 2)
             {
                 parameters = new object[] { actionRequest, progress };
             }
-            else if (method.GetParameters().Length != 1)
+            else if (parameterCount != 1)
             {
                 throw new ArgumentException("Method " + method.Name + " has an invalid number of parameters.");
             }
