@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows;
@@ -165,6 +166,24 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
         protected void CheckEmptyStates()
         {
             IsEmptyStateVisible = CachedEntities == null || !CachedEntities.Cast<object>().Any();
+        }
+
+        /// <summary>
+        /// On Loaded, subscribes <paramref name="handler"/> once to the project's collection,
+        /// lists that collection and checks the empty state; on Unloaded, unsubscribes it. The
+        /// collection is read anew on each event.
+        /// </summary>
+        protected void TrackCollectionWhileLoaded<TCollection>(Func<TCollection> collection, NotifyCollectionChangedEventHandler handler)
+            where TCollection : IEnumerable, INotifyCollectionChanged
+        {
+            Loaded += (s, args) =>
+            {
+                collection().CollectionChanged -= handler;
+                collection().CollectionChanged += handler;
+                CachedEntities = collection();
+                CheckEmptyStates();
+            };
+            Unloaded += (s, args) => collection().CollectionChanged -= handler;
         }
 
         /// <summary>

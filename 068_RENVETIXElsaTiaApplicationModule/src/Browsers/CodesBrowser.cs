@@ -63,14 +63,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
 			InitializeComponent();
 			CachedEntities = Session.Project.Tags;
 			Session.Project.Tags.CollectionChanged += TagsCollectionChanged;
-			Loaded += ( s, args ) =>
-			{
-				Session.Project.Tags.CollectionChanged -= TagsCollectionChanged;
-				Session.Project.Tags.CollectionChanged += TagsCollectionChanged;
-				CachedEntities = Session.Project.Tags;
-				CheckEmptyStates();
-			};
-			Unloaded += ( s, args ) => Session.Project.Tags.CollectionChanged -= TagsCollectionChanged;
+			TrackCollectionWhileLoaded( () => Session.Project.Tags, TagsCollectionChanged );
 
             InitializeFilters();
 			CheckEmptyStates();

@@ -80,14 +80,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
       // Keeps the list and empty-state hint current whenever documents are added or removed; the
       // handler re-reads the whole collection.
       this.Session.Project.Documents.CollectionChanged += new NotifyCollectionChangedEventHandler(this.DocumentsCollectionChanged);
-      this.Loaded += (s, args) =>
-      {
-        this.Session.Project.Documents.CollectionChanged -= new NotifyCollectionChangedEventHandler(this.DocumentsCollectionChanged);
-        this.Session.Project.Documents.CollectionChanged += new NotifyCollectionChangedEventHandler(this.DocumentsCollectionChanged);
-        this.CachedEntities = this.Session.Project.Documents;
-        this.CheckEmptyStates();
-      };
-      this.Unloaded += (s, args) => this.Session.Project.Documents.CollectionChanged -= new NotifyCollectionChangedEventHandler(this.DocumentsCollectionChanged);
+      this.TrackCollectionWhileLoaded(() => this.Session.Project.Documents, new NotifyCollectionChangedEventHandler(this.DocumentsCollectionChanged));
       this.InitializeFilters();
       // Runs after the filters are set so the first empty-state hint reflects the initial document
       // set.

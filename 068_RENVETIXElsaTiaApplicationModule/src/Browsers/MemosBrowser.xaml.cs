@@ -82,14 +82,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
       // Keeps the list and empty-state hint current when memos are added or removed; the handler
       // re-reads the whole collection.
       this.Session.Project.Memos.CollectionChanged += new NotifyCollectionChangedEventHandler(this.MemosCollectionChanged);
-      this.Loaded += (s, args) =>
-      {
-        this.Session.Project.Memos.CollectionChanged -= new NotifyCollectionChangedEventHandler(this.MemosCollectionChanged);
-        this.Session.Project.Memos.CollectionChanged += new NotifyCollectionChangedEventHandler(this.MemosCollectionChanged);
-        this.CachedEntities = this.Session.Project.Memos;
-        this.CheckEmptyStates();
-      };
-      this.Unloaded += (s, args) => this.Session.Project.Memos.CollectionChanged -= new NotifyCollectionChangedEventHandler(this.MemosCollectionChanged);
+      this.TrackCollectionWhileLoaded(() => this.Session.Project.Memos, new NotifyCollectionChangedEventHandler(this.MemosCollectionChanged));
       this.InitializeFilters();
       // Runs after the filters are set so the first empty-state hint reflects the initial memo
       // set.

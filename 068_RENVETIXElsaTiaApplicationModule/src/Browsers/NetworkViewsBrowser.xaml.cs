@@ -51,14 +51,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Browsers
             InitializeComponent();
             CachedEntities = base.Session.Project.NetworkViews;
             ((INotifyCollectionChanged)base.Session.Project.NetworkViews).CollectionChanged += NetworkViewsCollectionChanged;
-            Loaded += (s, args) =>
-            {
-                ((INotifyCollectionChanged)base.Session.Project.NetworkViews).CollectionChanged -= NetworkViewsCollectionChanged;
-                ((INotifyCollectionChanged)base.Session.Project.NetworkViews).CollectionChanged += NetworkViewsCollectionChanged;
-                CachedEntities = base.Session.Project.NetworkViews;
-                CheckEmptyStates();
-            };
-            Unloaded += (s, args) => ((INotifyCollectionChanged)base.Session.Project.NetworkViews).CollectionChanged -= NetworkViewsCollectionChanged;
+            TrackCollectionWhileLoaded(() => base.Session.Project.NetworkViews, NetworkViewsCollectionChanged);
             // Filters are built before CheckEmptyStates so the empty-state check sees the
             // configured filter model.
             InitializeFilters();
