@@ -169,15 +169,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
 
 		private void AddElements(List<Entity> entities)
 		{
+			var globalFilterTags = TagFilterEnabled ? GetFilteredTags(true, null) : null;
 			foreach (Entity entity in entities)
 			{
 				ObjectExplorerTreeViewModel model = new TagViewModel(RootNode, entity, false);
 				RootObjects.Add(model);
 				var tag = entity as Tag;
-				Tags = Tags.Concat(new[] { tag }).ToList();
-				if (!TagFilterEnabled || GetFilteredTags(TagFilterEnabled, null).Contains(tag))
+				if (globalFilterTags == null || globalFilterTags.Contains(tag))
 					FilteredTags.Add(tag);
 			}
+			Tags = Tags.Concat(entities.Select(entity => entity as Tag)).ToList();
 		}
 
 		private void RemoveElements(List<ObjectExplorerTreeViewModel> models)

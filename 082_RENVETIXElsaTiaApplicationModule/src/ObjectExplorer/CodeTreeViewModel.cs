@@ -206,16 +206,17 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
         /// <param name="entities">Entities to add</param>
         private void AddElements(List<Entity> entities)
         {
+            var globalFilterTags = TagFilterEnabled ? GetFilteredTags(true, null) : null;
             foreach (var entity in entities)
             {
                 // Rows added here do not get IsVisible set, unlike those made in SetupTree.
                 ObjectExplorerTreeViewModel model = new TagViewModel(RootNode, entity, false);
                 RootObjects.Add(model);
                 var tag = entity as Tag;
-                Tags = Tags.Concat(new[] { tag }).ToList();
-                if (!TagFilterEnabled || GetFilteredTags(TagFilterEnabled, null).Contains(tag))
+                if (globalFilterTags == null || globalFilterTags.Contains(tag))
                     FilteredTags.Add(tag);
             }
+            Tags = Tags.Concat(entities.Select(entity => entity as Tag)).ToList();
         }
 
         /// <summary>
