@@ -128,8 +128,7 @@ namespace RENVETIX.ElsaTia.Common.ShareCloud.Internal.Implementations
             var list = ScanFileInfos();
             var current = new HashSet<string>(list.Select(fileInfo => fileInfo.RemoteFileName));
             // Added, renamed or removed files count as changes.
-            var hasChanges = list.Where(fileInfo => FileInfos.FirstOrDefault(fileInfo2 => fileInfo2.RemoteFileName == fileInfo.RemoteFileName) == null).ToList().Count > 0
-                             || reference.Except(current).Any();
+            var hasChanges = !reference.SetEquals(current);
             if (!hasChanges)
             {
                 return [];
