@@ -117,8 +117,10 @@ namespace RENVETIX.ElsaTia.UI.Resources
             MultiBinding targetBinding = self.CreateTargetBinding(binding, IconImageSourceConverter.Default);
             BindingOperations.SetBinding(image, Image.SourceProperty, targetBinding);
             // A DPI change re-runs the binding, so the current theme is loaded and the binding stays
-            // in place for later changes.
-            image.DpiChanged += (s, e) => BindingOperations.GetBindingExpressionBase(image, Image.SourceProperty)?.UpdateTarget();
+            // in place for later changes. The converter attaches the same handler when the image is
+            // the binding source; removing it first keeps one subscription.
+            image.DpiChanged -= IconImageSourceConverter.OnTargetDpiChanged;
+            image.DpiChanged += IconImageSourceConverter.OnTargetDpiChanged;
             return image;
         }
 
@@ -272,7 +274,7 @@ namespace RENVETIX.ElsaTia.UI.Resources
                 throw new NotSupportedException();
             }
 
-            private static void OnTargetDpiChanged(object sender, DpiChangedEventArgs e)
+            internal static void OnTargetDpiChanged(object sender, DpiChangedEventArgs e)
             {
                 // Re-running the binding recomputes the source at the new DPI, because the Image
                 // is values[0].
