@@ -79,18 +79,18 @@ public partial class LocationContextTitle : UserControl
 
     /// <summary>
     /// Pushes Context and ShowFirstFewLetters on load, since a value set before a view model existed was never
-    /// forwarded.
+    /// forwarded. The handler is attached after both are pushed, so the runs are built once, here.
     /// </summary>
     private void LocationContextTitle_Loaded(object sender, RoutedEventArgs e)
     {
         if (ViewModel != null)
         {
-            ViewModel.PropertyChanged += ViewModel_PropertyChanged;
             if (this.Context != null)
             {
                 ViewModel.Context = this.Context;
             }
             ViewModel.ShowFirstFewLetters = this.ShowFirstFewLetters;
+            ViewModel.PropertyChanged += ViewModel_PropertyChanged;
             BuildRuns();
         }
     }
