@@ -657,14 +657,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                                 while (endpoint?.ParentNode != null && !string.Equals(endpoint.ParentNode.Name, "body", StringComparison.OrdinalIgnoreCase))
                                     endpoint = endpoint.ParentNode;
                                 var horizontal = node.Clone();
-                                if (endpoint != null && string.Equals(endpoint.Name, "body", StringComparison.OrdinalIgnoreCase))
-                                {
-                                    endpoint.AppendChild(horizontal);
-                                }
-                                else
-                                {
-                                    endpoint?.ParentNode?.InsertBefore(horizontal, endpoint);
-                                }
+                                endpoint?.ParentNode?.InsertBefore(horizontal, endpoint);
                                 RemoveNode(node);
                                 pleaseBreakUp = true;
                                 break;
@@ -1078,9 +1071,6 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                     break;
                 case "div":
                     enclosers = new[] { "body", "div" };
-                    break;
-                case "hr":
-                    enclosers = new[] { "body" };
                     break;
                 default:
                     enclosers = new[] { "p", "h1", "h2", "h3", "h4", "h5", "h6", "li", "blockquote", "pre", "td" };

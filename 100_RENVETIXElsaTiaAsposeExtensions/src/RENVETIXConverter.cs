@@ -839,14 +839,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                                 parentnode = parentnode.ParentNode;
                             }
                             HtmlNode clonednode = node.Clone();
-                            if (parentnode != null && string.Equals(parentnode.Name, "body", StringComparison.OrdinalIgnoreCase))
-                            {
-                                parentnode.AppendChild(clonednode);
-                            }
-                            else
-                            {
-                                parentnode?.ParentNode?.InsertBefore(clonednode, parentnode);
-                            }
+                            parentnode.ParentNode?.InsertBefore(clonednode, parentnode);
                             RemoveNode(node);
                             POP = true;
                             continue;
@@ -1212,9 +1205,6 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                     break;
                 case "div":
                     blockElements = new string[] { "body", "div" };
-                    break;
-                case "hr":
-                    blockElements = new string[] { "body" };
                     break;
                 default:
                     blockElements = new string[] { "p", "h1", "h2", "h3", "h4", "h5", "h6", "li", "blockquote", "pre", "td" };
