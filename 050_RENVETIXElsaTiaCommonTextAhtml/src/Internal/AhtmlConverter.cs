@@ -76,7 +76,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
           .ExceptNulls();
       }
 
-      return reference.Element.Children.OfType<IHtmlElement>();
+      return reference.Element.Children;
     }
 
     internal IEnumerable<CssRule> GetGlobalRules(IElement element, string pseudoSelector = null)

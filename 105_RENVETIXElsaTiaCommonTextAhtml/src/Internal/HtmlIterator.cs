@@ -37,7 +37,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 			public static readonly ProviderChildrenImplementation Default = new ProviderChildrenImplementation();
 
 			public IEnumerable<IElement> GetChildren(NodeReference reference) =>
-				reference.Element.Children.OfType<IHtmlElement>();
+				reference.Element.Children;
 		}
 
 		private readonly IHtmlVisitor Visitor;
@@ -99,7 +99,8 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 			if (filterResult == FilterResult.VisitElementAndChildren
 				&& visitEnterResult == VisitEnterResult.VisitChildren)
 			{
-				var children = ProviderChildren.GetChildren(elementReference);
+				// Only HTML elements are walked; a provider may return other elements too.
+				var children = ProviderChildren.GetChildren(elementReference)?.OfType<IHtmlElement>();
 				if (children != null)
 				{
 					using (var enumerator = children.GetEnumerator())
@@ -112,10 +113,10 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 							// so a visitor must not keep it past its own call.
 							var childReference = GetReference(elementReference);
 							IHtmlElement previous = null;
-							var current = (IHtmlElement)enumerator.Current;
+							var current = enumerator.Current;
 							while (enumerator.MoveNext())
 							{
-								var next = (IHtmlElement)enumerator.Current;
+								var next = enumerator.Current;
 								childReference.SetElements(current, previous, next);
 								result = VisitRecursive(childReference);
 								if (result != VisitRecursiveResult.Continue)
