@@ -2,6 +2,7 @@ using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.UI.ColorModel;
+using RENVETIX.ElsaTia.UI.Controls.Web;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -93,7 +94,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.ForceDirectedGraph
                 // both sides are scaled by the horizontal DPI factor; at 150% scaling a 400 x 300
                 // control becomes 600 x 450.
                 var dpiScaleFactor = VisualTreeHelper.GetDpi(this).DpiScaleX;
-                await webView.ExecuteScriptAsync(FormattableString.Invariant($"window.updateSize({e.NewSize.Width * dpiScaleFactor},{e.NewSize.Height * dpiScaleFactor});").NlsNeutral());
+                await webView.ExecuteScriptAsync(ChartScripts.UpdateSize(e.NewSize, dpiScaleFactor));
             }
         }
 
@@ -225,7 +226,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.ForceDirectedGraph
             string createGraph = $"window.create(null,{{chart: 'ForceDirectedGraph', hideTuningBox: {HideTuningBox.ToString().ToLower()}, graphOptions: {{forceChargeStrength: -82, labelFontSize: 13, linkDistanceRange: [47,260], nodeSizeFactor: 2{(!string.IsNullOrEmpty(graphOptions) ? graphOptions : string.Empty) } }} }});".NlsNeutral();
 
             var dpiScaleFactor = VisualTreeHelper.GetDpi(this).DpiScaleX;
-            string resizeGraph = FormattableString.Invariant($"window.updateSize({this.RenderSize.Width * dpiScaleFactor},{this.RenderSize.Height * dpiScaleFactor});").NlsNeutral();
+            string resizeGraph = ChartScripts.UpdateSize(this.RenderSize, dpiScaleFactor);
 
             string keyScript = "document.body.addEventListener('keydown',event => { if (event.isComposing || event.keyCode === 229) return; if(event.code === \"Enter\") window.chrome.webview.postMessage(\"PressedEnter\"); });".NlsNeutral();
 

@@ -725,7 +725,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.Treemap
             var dpi = VisualTreeHelper.GetDpi(this);
             var scale = dpi.DpiScaleX;
 
-            await webView.ExecuteScriptAsync(StringExtensions.NlsNeutral(FormattableString.Invariant($"window.updateSize({UpdatedSize.Width * scale},{UpdatedSize.Height * scale});")));
+            await webView.ExecuteScriptAsync(ChartScripts.UpdateSize(UpdatedSize, scale));
         }
 
         private void OnCoreWebView2InitializationCompleted(object? sender, CoreWebView2InitializationCompletedEventArgs e)
@@ -876,7 +876,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.Treemap
             var dpi = VisualTreeHelper.GetDpi(this);
             var scale = dpi.DpiScaleX;
 
-            var sizeScript = StringExtensions.NlsNeutral(FormattableString.Invariant($"window.updateSize({RenderSize.Width * scale},{RenderSize.Height * scale});"));
+            var sizeScript = ChartScripts.UpdateSize(RenderSize, scale);
 
             // Ignores keydown events fired during IME composition (keyCode 229), so confirming
             // composed text with Enter does not open an item.
