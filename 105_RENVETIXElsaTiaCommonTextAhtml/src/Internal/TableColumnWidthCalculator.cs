@@ -277,7 +277,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 									var width = cellWidth.ToTwipTableColWidth(tableWidth);
 									if (width != null && width.Value.IsPositive)
 									{
-										for (var i = cellStart; i < column; i++)
+										for (var i = cellStart; i < cellWidths.Length.AtMost(column); i++)
 										{
 											if (cellWidths[i].Span != 1)
 											{
@@ -299,7 +299,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 									var width = cellWidth.ToTwipTableColWidth(tableWidth);
 									if (width != null && width.Value.IsPositive)
 									{
-										for (var i = cellStart; i < column; i++)
+										for (var i = cellStart; i < cellWidths.Length.AtMost(column); i++)
 										{
 											if (cellWidths[i].Span != 1)
 											{
