@@ -147,6 +147,9 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices
         {
             string languages = culture.TwoLetterISOLanguageName.ToUpper();
             var dumpFileName = "synonyms" + languages + "_Dump.sql";
+            // Built under a temporary name and moved into place when complete; the leftover of an
+            // interrupted build ends in .db, so RemoveObsoleteDatabases clears it before the next build.
+            var partialPath = Path.ChangeExtension(connectionStringBuilder.DataSource, ".part.db");
             try
             {
                 var assembly = GetType().Assembly;
@@ -160,20 +163,32 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices
                     // LF line endings runs as a single command.
                     var delimiter = @";\r\n";
                     string[] scriptParts = System.Text.RegularExpressions.Regex.Split(script, delimiter);
-                    using (var connection = new SQLiteConnection(connectionStringBuilder.ToString()))
+                    using (var connection = new SQLiteConnection(new SQLiteConnectionStringBuilder(connectionStringBuilder.ToString()) { DataSource = partialPath }.ToString()))
                     {
                         connection.Open();
                         foreach (var scriptPart in scriptParts)
                         {
-                            DbCommand cmd = connection.CreateCommand();
+                            using DbCommand cmd = connection.CreateCommand();
                             cmd.CommandText = scriptPart;
                             cmd.ExecuteNonQuery();
                         }
                     }
                 }
+
+                File.Move(partialPath, connectionStringBuilder.DataSource);
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                Log.Error(e);
+                try
+                {
+                    if (File.Exists(partialPath)) File.Delete(partialPath);
+                }
+                catch (Exception deleteError)
+                {
+                    Log.Error(deleteError);
+                }
+
                 return false;
             }
 
