@@ -17,6 +17,8 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices
         {
             if (parameters.ContentExtent != ContentExtent.Sentence && parameters.ContentExtent != ContentExtent.Word)
                 return ServiceMerit.Uncapable;
+            if (parameters.CultureInfo == null)
+                return ServiceMerit.Uncapable;
             return ServiceMerit.Normal;
         }
 
