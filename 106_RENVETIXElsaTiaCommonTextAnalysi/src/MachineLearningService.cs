@@ -100,19 +100,27 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis
 
             Task.Run(() =>
             {
-                var naturalLanguageProcessingService = new NaturalLanguageProcessingService(currentWorkDirectories, default(StartupMode));
-                naturalLanguageProcessingService.UpdateLogging();
-                if (PrefetchModelsAfterStart)
+                try
                 {
-                    naturalLanguageProcessingService.WarmUp();
+                    var naturalLanguageProcessingService = new NaturalLanguageProcessingService(currentWorkDirectories, default(StartupMode));
+                    naturalLanguageProcessingService.UpdateLogging();
+                    if (PrefetchModelsAfterStart)
+                    {
+                        naturalLanguageProcessingService.WarmUp();
+                    }
+
+                    // The instance is published before the state becomes Started, so a waiter leaving
+                    // the loop never sees the previous or a null instance.
+                    _NaturalLanguageProcessingService = naturalLanguageProcessingService;
+
+                    CurrentState = ServiceState.Started;
+                    Log.Info("Service started.");
                 }
-
-                // The instance is published before the state becomes Started, so a waiter leaving
-                // the loop never sees the previous or a null instance.
-                _NaturalLanguageProcessingService = naturalLanguageProcessingService;
-
-                CurrentState = ServiceState.Started;
-                Log.Info("Service started.");
+                catch (Exception ex)
+                {
+                    Log.Error("Service start failed: " + ex);
+                    CurrentState = ServiceState.Stopped;
+                }
             });
         }
 
