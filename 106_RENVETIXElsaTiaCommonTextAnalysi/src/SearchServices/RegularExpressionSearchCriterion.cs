@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text;
 using System.Text.RegularExpressions;
 
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices
@@ -71,8 +72,8 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices
     }
 
     /// <summary>
-    /// Replacements are plain text substitutions, so a class is rewritten wherever its text
-    /// appears, including inside larger brackets.
+    /// A class inside a larger bracket adds its ranges to that bracket; a class on its own becomes
+    /// a bracket of its own.
     /// </summary>
     private string ConvertPattern(string patternText)
     {
@@ -80,37 +81,81 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices
       convertedPatternText = convertedPatternText.Replace(StringExtensions.NlsNeutral("\\>"), StringExtensions.NlsNeutral("\\b"));
 
       if (convertedPatternText.IndexOf(StringExtensions.NlsNeutral("[:alnum:]")) != -1)
-        convertedPatternText = convertedPatternText.Replace(StringExtensions.NlsNeutral("[:alnum:]"), StringExtensions.NlsNeutral("[A-Za-z0-9]"));
+        convertedPatternText = ReplaceClass(convertedPatternText, StringExtensions.NlsNeutral("[:alnum:]"), StringExtensions.NlsNeutral("A-Za-z0-9"));
 
       if (convertedPatternText.IndexOf(StringExtensions.NlsNeutral("[:alpha:]")) != -1)
-        convertedPatternText = convertedPatternText.Replace(StringExtensions.NlsNeutral("[:alpha:]"), StringExtensions.NlsNeutral("[A-Za-z]"));
+        convertedPatternText = ReplaceClass(convertedPatternText, StringExtensions.NlsNeutral("[:alpha:]"), StringExtensions.NlsNeutral("A-Za-z"));
 
       // Covers code points 0 to 31 and 127.
       if (convertedPatternText.IndexOf(StringExtensions.NlsNeutral("[:cntrl:]")) != -1)
-        convertedPatternText = convertedPatternText.Replace(StringExtensions.NlsNeutral("[:cntrl:]"), StringExtensions.NlsNeutral("[\x00" + "-" + "\x1f" + "\x7f]"));
+        convertedPatternText = ReplaceClass(convertedPatternText, StringExtensions.NlsNeutral("[:cntrl:]"), StringExtensions.NlsNeutral("\x00" + "-" + "\x1f" + "\x7f"));
 
       if (convertedPatternText.IndexOf(StringExtensions.NlsNeutral("[:digit:]")) != -1)
-        convertedPatternText = convertedPatternText.Replace(StringExtensions.NlsNeutral("[:digit:]"), StringExtensions.NlsNeutral("[0-9]"));
+        convertedPatternText = ReplaceClass(convertedPatternText, StringExtensions.NlsNeutral("[:digit:]"), StringExtensions.NlsNeutral("0-9"));
 
       if (convertedPatternText.IndexOf(StringExtensions.NlsNeutral("[:graph:]")) != -1)
-        convertedPatternText = convertedPatternText.Replace(StringExtensions.NlsNeutral("[:graph:]"), StringExtensions.NlsNeutral("[ -~]"));
+        convertedPatternText = ReplaceClass(convertedPatternText, StringExtensions.NlsNeutral("[:graph:]"), StringExtensions.NlsNeutral("!-~"));
 
       if (convertedPatternText.IndexOf(StringExtensions.NlsNeutral("[:lower:]")) != -1)
-        convertedPatternText = convertedPatternText.Replace(StringExtensions.NlsNeutral("[:lower:]"), StringExtensions.NlsNeutral("[a-z]"));
+        convertedPatternText = ReplaceClass(convertedPatternText, StringExtensions.NlsNeutral("[:lower:]"), StringExtensions.NlsNeutral("a-z"));
 
       if (convertedPatternText.IndexOf(StringExtensions.NlsNeutral("[:punct:]")) != -1)
-        convertedPatternText = convertedPatternText.Replace(StringExtensions.NlsNeutral("[:punct:]"), StringExtensions.NlsNeutral(@"[][!""#$%&'()*+,./:;<=>?@\^_`{|}~-]"));
+        convertedPatternText = ReplaceClass(convertedPatternText, StringExtensions.NlsNeutral("[:punct:]"), StringExtensions.NlsNeutral(@"\]\[!""#$%&'()*+,./:;<=>?@\^_`{|}~\-"));
 
       if (convertedPatternText.IndexOf(StringExtensions.NlsNeutral("[:lower:]")) != -1)
-        convertedPatternText = convertedPatternText.Replace(StringExtensions.NlsNeutral("[:lower:]"), StringExtensions.NlsNeutral("[a-z]"));
+        convertedPatternText = ReplaceClass(convertedPatternText, StringExtensions.NlsNeutral("[:lower:]"), StringExtensions.NlsNeutral("a-z"));
 
       if (convertedPatternText.IndexOf(StringExtensions.NlsNeutral("[:space:]")) != -1)
-        convertedPatternText = convertedPatternText.Replace(StringExtensions.NlsNeutral("[:space:]"), StringExtensions.NlsNeutral(@"[ \t\r\n\v\f]"));
+        convertedPatternText = ReplaceClass(convertedPatternText, StringExtensions.NlsNeutral("[:space:]"), StringExtensions.NlsNeutral(@" \t\r\n\v\f"));
 
       if (convertedPatternText.IndexOf(StringExtensions.NlsNeutral("[:upper:]")) != -1)
-        convertedPatternText = convertedPatternText.Replace(StringExtensions.NlsNeutral("[:upper:]"), StringExtensions.NlsNeutral("[A-Z]"));
+        convertedPatternText = ReplaceClass(convertedPatternText, StringExtensions.NlsNeutral("[:upper:]"), StringExtensions.NlsNeutral("A-Z"));
 
       return convertedPatternText;
+    }
+
+    private static string ReplaceClass(string patternText, string posixClass, string classBody)
+    {
+      StringBuilder builder = new StringBuilder();
+      bool insideBracket = false;
+      int index = 0;
+
+      while (index < patternText.Length)
+      {
+        if (string.CompareOrdinal(patternText, index, posixClass, 0, posixClass.Length) == 0)
+        {
+          builder.Append(insideBracket ? classBody : "[" + classBody + "]");
+          index += posixClass.Length;
+          continue;
+        }
+
+        char current = patternText[index];
+        if (current == '\\' && index + 1 < patternText.Length)
+        {
+          builder.Append(current).Append(patternText[index + 1]);
+          index += 2;
+          continue;
+        }
+
+        // Another class inside the bracket, not yet replaced, keeps the bracket open.
+        int classEnd = insideBracket && string.CompareOrdinal(patternText, index, StringExtensions.NlsNeutral("[:"), 0, 2) == 0 ? patternText.IndexOf(StringExtensions.NlsNeutral(":]"), index + 2, StringComparison.Ordinal) : -1;
+        if (classEnd != -1)
+        {
+          builder.Append(patternText, index, classEnd + 2 - index);
+          index = classEnd + 2;
+          continue;
+        }
+
+        if (current == '[')
+          insideBracket = true;
+        else if (current == ']')
+          insideBracket = false;
+
+        builder.Append(current);
+        index++;
+      }
+
+      return builder.ToString();
     }
   }
 }
