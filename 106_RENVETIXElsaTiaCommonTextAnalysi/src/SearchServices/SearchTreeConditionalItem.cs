@@ -67,9 +67,8 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices
 
         foreach (ITextMatch match in found)
         {
-          // Duplicates are detected by range inside the container, whereas the "or" branch
-          // compares absolute ranges.
-          if(matches.FirstOrDefault((m) => m.RangeInsideContainer.Equals(match.RangeInsideContainer)) == null)
+          // Duplicates are detected by absolute range, as in the "or" branch.
+          if(matches.FirstOrDefault((m) => m.AbsoluteRange.Equals(match.AbsoluteRange)) == null)
           {
             matches.Add(match);
           }
