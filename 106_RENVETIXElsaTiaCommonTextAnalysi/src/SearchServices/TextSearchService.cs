@@ -528,8 +528,8 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices
                             // Word positions are absolute, so the container's own start is
                             // subtracted. A first word at 150 and a last word ending at 170, in a
                             // container starting at 100, give the range 50 to 70.
-                            var start = first.AbsoluteRange.Start - textContainer.RangeInsideContainer.Start;
-                            var end = last.AbsoluteRange.End - textContainer.RangeInsideContainer.Start;
+                            var start = first.AbsoluteRange.Start - textContainer.AbsoluteRange.Start;
+                            var end = last.AbsoluteRange.End - textContainer.AbsoluteRange.Start;
                             var bigRange = RangeExtensions.RangeTo(start, end);
                             var bigSegment = new TextContainer(textContainer, bigRange);
                             var bigContent = bigSegment.Content;
