@@ -12,6 +12,7 @@ namespace foxit.common
         /// </summary>
         public enum State
         {
+            e_ToBeContinued = 1,
             e_Finished = 2
         }
 

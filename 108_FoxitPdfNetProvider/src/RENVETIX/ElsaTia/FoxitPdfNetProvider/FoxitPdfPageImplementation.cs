@@ -142,12 +142,13 @@ namespace RENVETIX.ElsaTia.FoxitPdfNetProvider
         /// </summary>
         public void Load()
         {
-            // Parsing is progressive. The loop runs until the state is e_Finished, calling
-            // Continue twice per pass.
+            // Parsing is progressive. The loop runs while the state is e_ToBeContinued, calling
+            // Continue once per pass.
             var progressive = NativePage.StartParse(0, null, false);
-            while (progressive.Continue() != Progressive.State.e_Finished)
+            var state = Progressive.State.e_ToBeContinued;
+            while (state == Progressive.State.e_ToBeContinued)
             {
-                _ = progressive.Continue();
+                state = progressive.Continue();
             }
 
             var mediaBoxRect = NativePage.GetBox(PDFPage.BoxType.e_MediaBox);
