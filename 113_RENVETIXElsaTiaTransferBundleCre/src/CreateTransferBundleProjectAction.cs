@@ -141,8 +141,8 @@ namespace RENVETIX.ElsaTia.TransferBundle.Creation
                 return;
             }
 
-            // An archive already opened by an earlier check or run is reused, so the bundle file
-            // is opened only once while the path stays unchanged.
+            // An archive already opened by an earlier check is reused, so the bundle file is
+            // opened only once while the path stays unchanged; a run drops it when it ends.
             if (_TransferBundleArchive != null) return;
             TransferBundleProject testZip = new TransferBundleProject(ApplicationSession.ProductInfo, BundlePath);
             try
@@ -187,6 +187,8 @@ namespace RENVETIX.ElsaTia.TransferBundle.Creation
             // Without a chosen path, the bundle goes to a new file in the user temp folder; if
             // that file cannot be opened, nothing is written.
             if (!ValidateBundlePath()) return false;
+            // The archive of an earlier run was dropped when that run ended, so a new one is opened.
+            CheckBundlePath();
 
             bool success = false;
             try
@@ -231,6 +233,7 @@ namespace RENVETIX.ElsaTia.TransferBundle.Creation
                     TransferBundleArchive?.Abort();
                 else
                     TransferBundleArchive?.ConsolidateAfterWorkHasBeenDone();
+                DropArchive();
             }
             
             // Success also requires that no validation error is left at the end of the run.
