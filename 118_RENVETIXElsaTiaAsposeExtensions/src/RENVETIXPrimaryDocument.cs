@@ -436,7 +436,8 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
             // The 2 counts the break after the heading and the paragraph end.
             NaturalTextIndex += bi.LengthInTextElements + Length + 2;
             // The heading becomes the code name and the whole answer one quotation coded with it.
-            CreateCode(headline, comment, content, blockStartElement, endId, endLength);
+            if (blockStartElement != -1)
+                CreateCode(headline, comment, content, blockStartElement, endId, endLength);
             forCodes.Clear();
             forPDs.Clear();
 
