@@ -79,12 +79,14 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
             catch (CellsException ex)
             {
                 // Only this exact message is reported as a missing password; any other load error
-                // returns with no report.
+                // is logged before returning.
                 if (ex.Message == "Please provide password for the Workbook file.")
                 {
                     if (CallbackReceiver != null)
                         CallbackReceiver.Exception(Exceptions.NOPASSWORD);
                 }
+                else
+                    Logger.LogError("exception occured " + ex.Message);
                 return;
             }
             int sheetCount = wb.Worksheets.Count;
