@@ -151,6 +151,19 @@ public class ActionProcessorTests
 		Assert.False(reply.Text.ConvertAhtmlToAtext.Atext3Data.IsEmpty);
 	}
 
+	/// <summary>An AHTML table whose later row has a cell with a width spanning past the first row's columns
+	/// converts to AText.</summary>
+	[Fact]
+	public async Task AhtmlTableCellWithWidthSpanningPastTheColumnsConvertsToAtext()
+	{
+		var path = Path.Combine(Path.GetTempPath(), "text-" + Guid.NewGuid().ToString("N") + ".html");
+		File.WriteAllText(path, "<html><body><table><tr><td>Rain</td></tr><tr><td colspan=\"2\" width=\"100\">Sun</td></tr></table></body></html>");
+
+		var reply = await ProcessTextAsync(new TextModel.TextRequest { ConvertAhtmlToAtext = new() { Ahtml2Path = path } });
+
+		Assert.False(reply.Text.ConvertAhtmlToAtext.Atext3Data.IsEmpty);
+	}
+
 	/// <summary>A percent font size in AHTML is a share of the enclosing text's size.</summary>
 	[Fact]
 	public async Task AhtmlPercentFontSizeIsTakenFromTheEnclosingText()
