@@ -75,55 +75,106 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices
 
             if (form.IndexOf("[:alnum:]".NlsNeutral()) != -1)
             {
-                form = form.Replace("[:alnum:]".NlsNeutral(), "[A-Za-z0-9]".NlsNeutral());
+                form = ReplaceClass(form, "[:alnum:]".NlsNeutral(), "A-Za-z0-9".NlsNeutral());
             }
 
             if (form.IndexOf("[:alpha:]".NlsNeutral()) != -1)
             {
-                form = form.Replace("[:alpha:]".NlsNeutral(), "[A-Za-z]".NlsNeutral());
+                form = ReplaceClass(form, "[:alpha:]".NlsNeutral(), "A-Za-z".NlsNeutral());
             }
 
             if (form.IndexOf("[:cntrl:]".NlsNeutral()) != -1)
             {
-                form = form.Replace("[:cntrl:]".NlsNeutral(), "[\x0000-\x001F\x007F]".NlsNeutral());
+                form = ReplaceClass(form, "[:cntrl:]".NlsNeutral(), "\x0000-\x001F\x007F".NlsNeutral());
             }
 
             if (form.IndexOf("[:digit:]".NlsNeutral()) != -1)
             {
-                form = form.Replace("[:digit:]".NlsNeutral(), "[0-9]".NlsNeutral());
+                form = ReplaceClass(form, "[:digit:]".NlsNeutral(), "0-9".NlsNeutral());
             }
 
             if (form.IndexOf("[:graph:]".NlsNeutral()) != -1)
             {
-                form = form.Replace("[:graph:]".NlsNeutral(), "[ -~]".NlsNeutral());
+                form = ReplaceClass(form, "[:graph:]".NlsNeutral(), "!-~".NlsNeutral());
             }
 
             if (form.IndexOf("[:lower:]".NlsNeutral()) != -1)
             {
-                form = form.Replace("[:lower:]".NlsNeutral(), "[a-z]".NlsNeutral());
+                form = ReplaceClass(form, "[:lower:]".NlsNeutral(), "a-z".NlsNeutral());
             }
 
             if (form.IndexOf("[:punct:]".NlsNeutral()) != -1)
             {
-                form = form.Replace("[:punct:]".NlsNeutral(), "[][!\"#$%&'()*+,./:;<=>?@\\^_`{|}~-]".NlsNeutral());
+                form = ReplaceClass(form, "[:punct:]".NlsNeutral(), "\\]\\[!\"#$%&'()*+,./:;<=>?@\\^_`{|}~\\-".NlsNeutral());
             }
 
             if (form.IndexOf("[:lower:]".NlsNeutral()) != -1)
             {
-                form = form.Replace("[:lower:]".NlsNeutral(), "[a-z]".NlsNeutral());
+                form = ReplaceClass(form, "[:lower:]".NlsNeutral(), "a-z".NlsNeutral());
             }
 
             if (form.IndexOf("[:space:]".NlsNeutral()) != -1)
             {
-                form = form.Replace("[:space:]".NlsNeutral(), "[ \\t\\r\\n\\v\\f]".NlsNeutral());
+                form = ReplaceClass(form, "[:space:]".NlsNeutral(), " \\t\\r\\n\\v\\f".NlsNeutral());
             }
 
             if (form.IndexOf("[:upper:]".NlsNeutral()) != -1)
             {
-                form = form.Replace("[:upper:]".NlsNeutral(), "[A-Z]".NlsNeutral());
+                form = ReplaceClass(form, "[:upper:]".NlsNeutral(), "A-Z".NlsNeutral());
             }
 
             return form;
+        }
+
+        /// <summary>
+        /// A class inside a larger bracket adds its ranges to that bracket; a class on its own
+        /// becomes a bracket of its own.
+        /// </summary>
+        private static string ReplaceClass(string patternText, string posixClass, string classBody)
+        {
+            var builder = new StringBuilder();
+            var insideBracket = false;
+            var index = 0;
+            while (index < patternText.Length)
+            {
+                if (string.CompareOrdinal(patternText, index, posixClass, 0, posixClass.Length) == 0)
+                {
+                    builder.Append(insideBracket ? classBody : '[' + classBody + ']');
+                    index += posixClass.Length;
+                    continue;
+                }
+
+                var current = patternText[index];
+                if (current == '\\' && index + 1 < patternText.Length)
+                {
+                    builder.Append(current).Append(patternText[index + 1]);
+                    index += 2;
+                    continue;
+                }
+
+                // Another class inside the bracket, not yet replaced, keeps the bracket open.
+                var classEnd = insideBracket && string.CompareOrdinal(patternText, index, "[:".NlsNeutral(), 0, 2) == 0 ? patternText.IndexOf(":]".NlsNeutral(), index + 2, StringComparison.Ordinal) : -1;
+                if (classEnd != -1)
+                {
+                    builder.Append(patternText, index, classEnd + 2 - index);
+                    index = classEnd + 2;
+                    continue;
+                }
+
+                if (current == '[')
+                {
+                    insideBracket = true;
+                }
+                else if (current == ']')
+                {
+                    insideBracket = false;
+                }
+
+                builder.Append(current);
+                index++;
+            }
+
+            return builder.ToString();
         }
     }
 }
