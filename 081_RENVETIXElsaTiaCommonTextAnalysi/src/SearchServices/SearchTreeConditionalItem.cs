@@ -57,9 +57,8 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices
 
                 foreach (var match in matches)
                 {
-                    // "All" deduplicates by range inside the container while "any" deduplicates by
-                    // absolute range, so the two can keep different sets of equal spans.
-                    if (result.FirstOrDefault(m => m.RangeInsideContainer.Equals(match.RangeInsideContainer)) == null)
+                    // Duplicates are detected by absolute range, as in the "any" branch.
+                    if (result.FirstOrDefault(m => m.AbsoluteRange.Equals(match.AbsoluteRange)) == null)
                     {
                         result.Add(match);
                     }
