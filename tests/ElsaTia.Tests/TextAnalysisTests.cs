@@ -106,6 +106,19 @@ public class TextAnalysisTests
 		Assert.False(Search(absentTerm).DocumentsAndMatches.TryGetValue(documentGuid, out var none) && none.Count > 0);
 	}
 
+	[Theory]
+	[InlineData("[[:digit:]]+", "42")]
+	[InlineData("[:graph:]+", "Room")]
+	public void RegularExpressionSearchReadsPosixClasses(string pattern, string firstHit)
+	{
+		const string text = "Room 42 is free.";
+		var documentGuid = Guid.NewGuid();
+		var result = SearchService.Execute(new TextSearchParameter(ContentExtent.Sentence, new Dictionary<Guid, string> { [documentGuid] = text }, new RegularExpressionSearchCriterion(pattern)));
+
+		var match = Assert.Contains(documentGuid, result.DocumentsAndMatches).SelectMany(c => c.MatchLocations).First();
+		Assert.Equal(firstHit, text.Substring(match.AbsoluteRange.Start, match.AbsoluteRange.Length));
+	}
+
 	/// <summary>
 	/// Sentiments and entities of a text of four sentences, where the retrieval tool places them: the
 	/// container at its absolute range, a match at the container's start plus the match's range inside it.
