@@ -235,7 +235,7 @@ public abstract class CreateProjectArchiveAction : ProjectBusinessAction<bool, N
 	/// </summary>
 	protected void EnsureTransferBundleProjectIsInitialized()
 	{
-		// Opening is attempted only once; a stored archive is reused until
+		// Opening is attempted only once; a stored archive is reused until a run ends or
 		// ProjectBundleInfo-independent code replaces it through the TransferBundleArchive setter.
 		if (_TransferBundleArchive != null) {
 			return;
@@ -265,6 +265,8 @@ public abstract class CreateProjectArchiveAction : ProjectBusinessAction<bool, N
 		if (!CheckIfArchiveIsUsable()) {
 			return false;
 		}
+		// The archive of an earlier run was dropped when that run ended, so a new one is opened.
+		EnsureTransferBundleProjectIsInitialized();
 
 		var result = false;
 		try {
@@ -324,6 +326,7 @@ public abstract class CreateProjectArchiveAction : ProjectBusinessAction<bool, N
 			else {
 				TransferBundleArchive?.ConsolidateAfterWorkHasBeenDone();
 			}
+			DropArchive();
 		}
 
 		// The result reflects all validation errors, including ones recorded before this run, not
