@@ -72,6 +72,28 @@ public class TransferBundleTests
 	}
 
 	[Fact]
+	public void CreateActionRunTwiceOnTheSamePathWritesTheBundleAgain()
+	{
+		var session = Start.Open(Start.CreateProject("Bundle twice"));
+		ProjectJobTests.AddTextDocument(Start, session, "Interview 1");
+		var folder = Path.Combine(Start.Folder, "bundle-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(folder);
+		var path = Path.Combine(folder, "Bundle twice.atlproj");
+		var create = new CreateTransferBundleProjectAction(session, path);
+		for (var run = 1; run <= 2; run++)
+		{
+			var created = WorkUnit.ExecuteWork(new WorkUnit.ExecuteParameters(Start.App), wu => create.Execute(wu));
+			Assert.True(created, "run " + run + ": " + string.Join("; ", create.GetValidationErrors().Select(e => e.GetType().Name)));
+		}
+		Start.SaveAndClose(session);
+
+		var migrate = new MigrateTransferBundleProjectAction(Start.App, new TransferBundleProject(path), RENVETIX.ElsaTia.Model.BusinessModel.Documents.LinkedMediaSupportRule.DefaultForNotLinked()) { DesiredProjectName = "Bundle twice opened" };
+		var opened = WorkUnit.ExecuteWorkTransactionless(new WorkUnit.ExecuteParameters(Start.App), wu => migrate.Execute(wu));
+		Assert.Equal("Interview 1", Assert.Single(opened.Project.Documents).Name);
+		opened.Dispose();
+	}
+
+	[Fact]
 	public void MergedBundleAddsItsEntitiesToTheOpenProject()
 	{
 		var path = CreateSampleBundle("Merge source");
