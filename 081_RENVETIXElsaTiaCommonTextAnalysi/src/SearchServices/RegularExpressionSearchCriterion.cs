@@ -130,7 +130,7 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices
         /// A class inside a larger bracket adds its ranges to that bracket; a class on its own
         /// becomes a bracket of its own.
         /// </summary>
-        private static string ReplaceClass(string patternText, string posixClass, string classBody)
+        internal static string ReplaceClass(string patternText, string posixClass, string classBody)
         {
             var builder = new StringBuilder();
             var insideBracket = false;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using RENVETIX.ElsaTia.Common;
 using Range = RENVETIX.ElsaTia.Common.Range;
+using PosixClasses = RENVETIX.ElsaTia.Common.TextAnalysis.SearchServices.RegularExpressionSearchCriterion;
 
 namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 {
@@ -69,34 +70,34 @@ namespace RENVETIX.ElsaTia.Model.Services.Text.SearchCriteria
 			// POSIX character classes become explicit ASCII sets, so letters outside ASCII do not
 			// match them.
 			if (convertedPattern.IndexOf("[:alnum:]") != -1) {
-				convertedPattern = convertedPattern.Replace("[:alnum:]", "[A-Za-z0-9]");
+				convertedPattern = PosixClasses.ReplaceClass(convertedPattern, "[:alnum:]", "A-Za-z0-9");
 			}
 			if (convertedPattern.IndexOf("[:alpha:]") != -1) {
-				convertedPattern = convertedPattern.Replace("[:alpha:]", "[A-Za-z]");
+				convertedPattern = PosixClasses.ReplaceClass(convertedPattern, "[:alpha:]", "A-Za-z");
 			}
 			if (convertedPattern.IndexOf("[:cntrl:]") != -1) {
-				convertedPattern = convertedPattern.Replace("[:cntrl:]", "[\x00-\x1F\x7F]");
+				convertedPattern = PosixClasses.ReplaceClass(convertedPattern, "[:cntrl:]", "\x00-\x1F\x7F");
 			}
 			if (convertedPattern.IndexOf("[:digit:]") != -1) {
-				convertedPattern = convertedPattern.Replace("[:digit:]", "[0-9]");
+				convertedPattern = PosixClasses.ReplaceClass(convertedPattern, "[:digit:]", "0-9");
 			}
 			if (convertedPattern.IndexOf("[:graph:]") != -1) {
-				convertedPattern = convertedPattern.Replace("[:graph:]", "[ -~]");
+				convertedPattern = PosixClasses.ReplaceClass(convertedPattern, "[:graph:]", "!-~");
 			}
 			if (convertedPattern.IndexOf("[:lower:]") != -1) {
-				convertedPattern = convertedPattern.Replace("[:lower:]", "[a-z]");
+				convertedPattern = PosixClasses.ReplaceClass(convertedPattern, "[:lower:]", "a-z");
 			}
 			if (convertedPattern.IndexOf("[:punct:]") != -1) {
-				convertedPattern = convertedPattern.Replace("[:punct:]", "[][!\"#$%&'()*+,./:;<=>?@\\^_`{|}~-]");
+				convertedPattern = PosixClasses.ReplaceClass(convertedPattern, "[:punct:]", "\\]\\[!\"#$%&'()*+,./:;<=>?@\\^_`{|}~\\-");
 			}
 			if (convertedPattern.IndexOf("[:lower:]") != -1) {
-				convertedPattern = convertedPattern.Replace("[:lower:]", "[a-z]");
+				convertedPattern = PosixClasses.ReplaceClass(convertedPattern, "[:lower:]", "a-z");
 			}
 			if (convertedPattern.IndexOf("[:space:]") != -1) {
-				convertedPattern = convertedPattern.Replace("[:space:]", "[ \\t\\r\\n\\v\\f]");
+				convertedPattern = PosixClasses.ReplaceClass(convertedPattern, "[:space:]", " \\t\\r\\n\\v\\f");
 			}
 			if (convertedPattern.IndexOf("[:upper:]") != -1) {
-				convertedPattern = convertedPattern.Replace("[:upper:]", "[A-Z]");
+				convertedPattern = PosixClasses.ReplaceClass(convertedPattern, "[:upper:]", "A-Z");
 			}
 
 			return convertedPattern;
