@@ -5,6 +5,7 @@ using RENVETIX.ElsaTia.Common.Services;
 using RENVETIX.ElsaTia.Common.Telemetry.Implementations;
 using RENVETIX.ElsaTia.Common.Telemetry.Interfaces;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -18,7 +19,7 @@ public sealed class LogTraceTelemetryService : ITelemetryService
     /// Static and never trimmed, so every tracked item stays in memory until cleared from the
     /// maintenance command.
     /// </summary>
-    internal static readonly Queue<ITrack> TrackItems = new();
+    internal static readonly ConcurrentQueue<ITrack> TrackItems = new();
 
     /// <summary>
     /// Returns a copy so callers can enumerate while new items are enqueued.
