@@ -147,8 +147,8 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices
         {
             string languages = culture.TwoLetterISOLanguageName.ToUpper();
             var dumpFileName = "synonyms" + languages + "_Dump.sql";
-            // Built under a temporary name and moved into place when complete; the leftover of an
-            // interrupted build ends in .db, so RemoveObsoleteDatabases clears it before the next build.
+            // Built under a temporary name and moved into place when complete; the leftover of a
+            // failed or interrupted build ends in .db, so RemoveObsoleteDatabases clears it before the next build.
             var partialPath = Path.ChangeExtension(connectionStringBuilder.DataSource, ".part.db");
             try
             {
@@ -180,15 +180,6 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices
             catch (Exception e)
             {
                 Log.Error(e);
-                try
-                {
-                    if (File.Exists(partialPath)) File.Delete(partialPath);
-                }
-                catch (Exception deleteError)
-                {
-                    Log.Error(deleteError);
-                }
-
                 return false;
             }
 
