@@ -169,11 +169,11 @@ public class DocumentsTagsCounts
         HashSet<Quotation> set = new HashSet<Quotation>();
         foreach (KeyValuePair<Entity, Dictionary<Entity, Count>> datum in Data)
         {
-            foreach (KeyValuePair<Entity, Count> item2 in datum.Value)
+            foreach (KeyValuePair<Entity, Count> tagCount in datum.Value)
             {
-                if (item2.Value.Value > 0)
+                if (tagCount.Value.Value > 0)
                 {
-                    set.UnionWith(GetQuotations(datum.Key, item2.Key));
+                    set.UnionWith(GetQuotations(datum.Key, tagCount.Key));
                 }
             }
         }
@@ -185,30 +185,30 @@ public class DocumentsTagsCounts
     /// </summary>
     public void CalculateTotals()
     {
-        foreach (Entity key in Data.Keys)
+        foreach (Entity documentKey in Data.Keys)
         {
-            DocumentTotals[key] = new Count();
-            foreach (Entity key2 in Data[key].Keys)
+            DocumentTotals[documentKey] = new Count();
+            foreach (Entity tagKey in Data[documentKey].Keys)
             {
                 // A tag seen under several documents is reset more than once here, before any
                 // summing starts, so each tag total starts at zero.
-                TagTotals[key2] = new Count();
+                TagTotals[tagKey] = new Count();
             }
         }
 
-        foreach (Entity key3 in Data.Keys)
+        foreach (Entity documentKey in Data.Keys)
         {
-            foreach (Entity key4 in Data[key3].Keys)
+            foreach (Entity tagKey in Data[documentKey].Keys)
             {
-                Count count = Data[key3][key4];
-                DocumentTotals[key3].Value += count.Value;
-                DocumentTotals[key3].BinaryValue += count.BinaryValue;
+                Count count = Data[documentKey][tagKey];
+                DocumentTotals[documentKey].Value += count.Value;
+                DocumentTotals[documentKey].BinaryValue += count.BinaryValue;
                 // Normalized sums use the cell values as they are now; totals taken before
                 // CalculateNormalizationWeights hold raw counts here.
-                DocumentTotals[key3].NormalizedValue += count.NormalizedValue;
-                TagTotals[key4].Value += count.Value;
-                TagTotals[key4].BinaryValue += count.BinaryValue;
-                TagTotals[key4].NormalizedValue += count.NormalizedValue;
+                DocumentTotals[documentKey].NormalizedValue += count.NormalizedValue;
+                TagTotals[tagKey].Value += count.Value;
+                TagTotals[tagKey].BinaryValue += count.BinaryValue;
+                TagTotals[tagKey].NormalizedValue += count.NormalizedValue;
             }
         }
 
@@ -224,34 +224,34 @@ public class DocumentsTagsCounts
     internal void CalculateNormalizationWeights()
     {
         // Starting at 0 means the result is never below 0, even when every total is empty.
-        int leastValue = 0;
-        foreach (Entity key in DocumentTotals.Keys)
+        int largestTotal = 0;
+        foreach (Entity documentKey in DocumentTotals.Keys)
         {
-            leastValue = leastValue.AtLeast(DocumentTotals[key].Value);
+            largestTotal = largestTotal.AtLeast(DocumentTotals[documentKey].Value);
         }
 
-        // Despite the name, this holds the largest total found above.
-        double preferredTotalCount = Convert.ToDouble(leastValue);
-        foreach (Entity key2 in DocumentTotals.Keys)
+        // This holds the largest total found above.
+        double preferredTotalCount = Convert.ToDouble(largestTotal);
+        foreach (Entity documentKey in DocumentTotals.Keys)
         {
             // Empty documents keep weight 1 so the division below never divides by zero.
-            if (DocumentTotals[key2].Value == 0)
+            if (DocumentTotals[documentKey].Value == 0)
             {
-                NormalizationWeights[key2] = 1.0;
+                NormalizationWeights[documentKey] = 1.0;
                 continue;
             }
 
-            NormalizationWeights[key2] = preferredTotalCount / (double)DocumentTotals[key2].Value;
+            NormalizationWeights[documentKey] = preferredTotalCount / DocumentTotals[documentKey].Value;
         }
 
         // Iterates the document totals keys but indexes Data, so CalculateTotals must have run for
         // these keys to match.
-        foreach (Entity key3 in DocumentTotals.Keys)
+        foreach (Entity documentKey in DocumentTotals.Keys)
         {
-            foreach (Entity key4 in Data[key3].Keys)
+            foreach (Entity tagKey in Data[documentKey].Keys)
             {
                 // Overwrites each cell's normalized value; totals are recalculated below.
-                Data[key3][key4].Normalize(NormalizationWeights[key3]);
+                Data[documentKey][tagKey].Normalize(NormalizationWeights[documentKey]);
             }
         }
 
@@ -584,9 +584,9 @@ public class DocumentsTagsCounts
     public double GetRelativeTotal(Entity entity, bool isDocumentRelative, CalculationModifyer modifyer)
     {
         double value = TableTotal.GetValue(modifyer);
-        bool flag = DocumentTotals.Count > 0;
-        bool flag2 = TagTotals.Count > 0;
-        if (flag && IsDocumentAxisEntity(entity) && !isDocumentRelative)
+        bool hasDocumentTotals = DocumentTotals.Count > 0;
+        bool hasTagTotals = TagTotals.Count > 0;
+        if (hasDocumentTotals && IsDocumentAxisEntity(entity) && !isDocumentRelative)
         {
             // The indexer throws when the entity passed the axis test but has no total. A table
             // total of zero yields NaN or infinity, since there is no zero guard.
@@ -595,7 +595,7 @@ public class DocumentsTagsCounts
 
         // The non-short-circuit & still evaluates isDocumentRelative but gives the same result as
         // &&.
-        if ((flag2 && IsTagAxisEntity(entity)) & isDocumentRelative)
+        if ((hasTagTotals && IsTagAxisEntity(entity)) & isDocumentRelative)
         {
             return TagTotals[entity].GetValue(modifyer) / value;
         }
@@ -607,14 +607,14 @@ public class DocumentsTagsCounts
     {
         // Example: table total 50 and a document total of 10 give 0.2.
         double value = TableTotal.Value;
-        bool flag = DocumentTotals.Count > 0;
-        bool flag2 = TagTotals.Count > 0;
-        if (flag && IsDocumentAxisEntity(entity) && !isDocumentRelative)
+        bool hasDocumentTotals = DocumentTotals.Count > 0;
+        bool hasTagTotals = TagTotals.Count > 0;
+        if (hasDocumentTotals && IsDocumentAxisEntity(entity) && !isDocumentRelative)
         {
             return DocumentTotals[entity].Value / value;
         }
 
-        if ((flag2 && IsTagAxisEntity(entity)) & isDocumentRelative)
+        if ((hasTagTotals && IsTagAxisEntity(entity)) & isDocumentRelative)
         {
             return TagTotals[entity].Value / value;
         }
@@ -625,14 +625,14 @@ public class DocumentsTagsCounts
     public double GetRelativeTotalNormalized(Entity entity, bool isDocumentRelative)
     {
         double normalizedValue = TableTotal.NormalizedValue;
-        bool flag = DocumentTotals.Count > 0;
-        bool flag2 = TagTotals.Count > 0;
-        if (flag && IsDocumentAxisEntity(entity) && !isDocumentRelative)
+        bool hasDocumentTotals = DocumentTotals.Count > 0;
+        bool hasTagTotals = TagTotals.Count > 0;
+        if (hasDocumentTotals && IsDocumentAxisEntity(entity) && !isDocumentRelative)
         {
             return DocumentTotals[entity].NormalizedValue / normalizedValue;
         }
 
-        if ((flag2 && IsTagAxisEntity(entity)) & isDocumentRelative)
+        if ((hasTagTotals && IsTagAxisEntity(entity)) & isDocumentRelative)
         {
             return TagTotals[entity].NormalizedValue / normalizedValue;
         }
