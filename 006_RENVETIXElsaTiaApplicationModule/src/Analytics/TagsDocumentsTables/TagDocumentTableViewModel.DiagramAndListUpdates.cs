@@ -143,10 +143,10 @@ protected override void DiagramViewModel_OnEmptyAreaClicked()
 
         // Results is a DataTable. Only cells of type TagDocumentTableCellViewModel are recoloured,
         // and any other column value is skipped.
-        foreach (DataRow viewModel in Results.Rows)
+        foreach (DataRow row in Results.Rows)
         {
-            foreach (object obj in viewModel.ItemArray)
-                if (obj is TagDocumentTableCellViewModel cell)
+            foreach (object cellValue in row.ItemArray)
+                if (cellValue is TagDocumentTableCellViewModel cell)
                 {
                     cell.ColorChannel = colorChannel;
                     cell.UpdateColors();

@@ -96,9 +96,9 @@ public partial class TagDocumentTableViewModel : TableViewModelBase
         {
             // The change is raised only when the value actually differs, which avoids redundant
             // binding updates.
-            bool flag = _IsTableEmpty != value;
+            bool hasChanged = _IsTableEmpty != value;
             _IsTableEmpty = value;
-            if (flag)
+            if (hasChanged)
             {
                 OnPropertyChanged("IsTableEmpty");
             }
@@ -127,12 +127,12 @@ public partial class TagDocumentTableViewModel : TableViewModelBase
         }
         set
         {
-            bool flag = _ResultListViewModel != value;
+            bool hasChanged = _ResultListViewModel != value;
             _ResultListViewModel = value;
             // ReadPrivateSettings runs on every assignment, even when the same instance is set
             // again, and it throws if the value is null.
             _ResultListViewModel.ReadPrivateSettings();
-            if (flag)
+            if (hasChanged)
             {
                 OnPropertyChanged("ResultListViewModel");
             }
@@ -311,26 +311,26 @@ public partial class TagDocumentTableViewModel : TableViewModelBase
 
     private void RememberSettings()
     {
-        double num = 0.1;
+        double minimumWidthRatio = 0.1;
         // While the selection lists are hidden, the width remembered from before hiding is saved
         // instead of the current selector width.
-        double num2 = (ShowSelectionLists ? SelectorWidth : LastSelectorWidth);
+        double selectorWidth = (ShowSelectionLists ? SelectorWidth : LastSelectorWidth);
         double tableWidth = TableWidth;
         // The selector and table widths are kept within a 1:10 ratio before saving, so a collapsed
         // panel never persists. For example, selector 20 and table 400 gives 0.05, so the selector
         // is stored as 40.
-        if (num2 / tableWidth < num)
+        if (selectorWidth / tableWidth < minimumWidthRatio)
         {
-            num2 = tableWidth * num;
+            selectorWidth = tableWidth * minimumWidthRatio;
         }
-        else if (tableWidth / num2 < num)
+        else if (tableWidth / selectorWidth < minimumWidthRatio)
         {
-            tableWidth = num2 * num;
+            tableWidth = selectorWidth * minimumWidthRatio;
         }
 
         ResultListViewModel?.RememberSettings();
         Settings.Default.CDTableShowSelectionLists = ShowSelectionLists;
-        Settings.Default.CDTableSelectionListsWidth = num2;
+        Settings.Default.CDTableSelectionListsWidth = selectorWidth;
         Settings.Default.CDTableResultsWidth = tableWidth;
         // The settings are reloaded right after the silent save, so later reads return the stored
         // values.
