@@ -177,11 +177,11 @@ namespace RENVETIX.ElsaTia.UI.Documents
 			var memos = sourceItems.OfType<Memo>().ToList();
 			var quotations = sourceItems.OfType<Quotation>().ToList();
 
-			var b2Params = DetermineCodingParameters();
+			var codingParameters = DetermineCodingParameters();
 
 			// Without coding parameters, usually meaning no usable selection range, nothing can be
 			// coded.
-			if (b2Params == null) return DropOperation.None;
+			if (codingParameters == null) return DropOperation.None;
 
 			if (tags.Any() || memos.Any() || quotations.Any())
 			{
@@ -193,10 +193,10 @@ namespace RENVETIX.ElsaTia.UI.Documents
 				entities.AddRange(memos);
 				entities.AddRange(quotations);
 
-				var action1 = CreateCodingAction.CodingAction(DocumentViewerHost.Session, b2Params, entities);
+				var codingAction = CreateCodingAction.CodingAction(DocumentViewerHost.Session, codingParameters, entities);
 				// The callback selects the newly created quotation only when the coding produced
 				// exactly one quotation.
-				dragdropOperation.AddAction(action1, (codintResult) =>
+				dragdropOperation.AddAction(codingAction, (codintResult) =>
 				{
 					var newlyCreatedQuotation = codintResult?.GetSingleQuotation();
 					if (newlyCreatedQuotation is not null)
@@ -413,15 +413,15 @@ namespace RENVETIX.ElsaTia.UI.Documents
 		protected virtual DropOperation PerformLinkDrop(IEnumerable<Entity> sourceItems, Link link, Entity localEntity, Entity remoteEntity, bool isOutgoing, DragDropKeyStates keyStates)
 		{
 			var links = sourceItems.OfType<Link>();
-			var link1 = links.FirstOrDefault();
+			var sourceLink = links.FirstOrDefault();
 			var entities = sourceItems.Except(links);
 			// If any link is being dragged, only the first link and the first non-link entity are
 			// used, and the rest of the drop is ignored.
-			if (link1 != null)
+			if (sourceLink != null)
 			{
 				var entity = entities.FirstOrDefault();
 				if (entity == null) return DropOperation.None;
-				return PerformLinkLinkDrop(entity, link1, link, localEntity, keyStates);
+				return PerformLinkLinkDrop(entity, sourceLink, link, localEntity, keyStates);
 			}
 
 			return PerformEntityLinkDrop(entities, link, localEntity, keyStates);
