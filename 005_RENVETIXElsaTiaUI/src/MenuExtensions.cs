@@ -60,17 +60,17 @@ namespace RENVETIX.ElsaTia.UI
 			// Each text becomes a marker, an index character, a second marker, the text and an end
 			// marker. The first three characters form a key unique to that index; from index 10
 			// on, the index character goes past '9' but stays unique.
-			var texts2 = texts.Select((e, i) => CMARKER.ToString() + (char)('0' + i) + BMARKER + WithoutMarker(e.Item2) + EMARKER).ToArray();
-			string txt = string.Format(formatString, texts2);
+			var markedTexts = texts.Select((e, i) => CMARKER.ToString() + (char)('0' + i) + BMARKER + WithoutMarker(e.Item2) + EMARKER).ToArray();
+			string txt = string.Format(formatString, markedTexts);
 			var ranges = new List<(string, ItemStyle?)> { (txt, null) };
 
 			// For example, "Open {0} now" with ("File", Emphasized) yields "Open ", a bold "File"
 			// and " now". The key is three characters and the end marker one, so the text starts
 			// at index+3 and is Length-4 long.
-			for (int i = 0; i < texts2.Length; i++)
+			for (int i = 0; i < markedTexts.Length; i++)
 			{
-				string text2 = texts2[i];
-				string key = text2.Substring(0, 3);
+				string markedText = markedTexts[i];
+				string key = markedText.Substring(0, 3);
 				// Pieces are inserted in reverse so they end up as prefix, styled text, rest. The
 				// loop then continues into the rest, so a repeated placeholder is styled again. An
 				// unused placeholder changes nothing.
@@ -86,14 +86,14 @@ namespace RENVETIX.ElsaTia.UI
 						if (index != -1)
 						{
 							ranges.RemoveAt(j);
-							if ((index + text2.Length) < text.Length)
+							if ((index + markedText.Length) < text.Length)
 							{
-								ranges.Insert(j, (text.Substring(index + text2.Length), null));
+								ranges.Insert(j, (text.Substring(index + markedText.Length), null));
 							}
 
-							if (text2.Length > 4)
+							if (markedText.Length > 4)
 							{
-								ranges.Insert(j, (text.Substring(index + 3, text2.Length - 4), texts[i].Item1));
+								ranges.Insert(j, (text.Substring(index + 3, markedText.Length - 4), texts[i].Item1));
 							}
 
 							if (index > 0)
