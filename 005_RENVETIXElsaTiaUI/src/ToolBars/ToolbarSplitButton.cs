@@ -41,10 +41,10 @@ namespace RENVETIX.ElsaTia.UI.ToolBars
         private static object CoerceDesaturationFactor(DependencyObject d, object value)
         {
             var instance = (ToolbarSplitButton)d;
-            double value2 = (double)value;
+            double factor = (double)value;
             // Out-of-range values are rejected by keeping the current value, so 1.5 or -0.2 leaves
             // the factor unchanged rather than clamping to 1 or 0.
-            return value2 is < 0 or > 1 ? instance.DesaturationFactor : value2;
+            return factor is < 0 or > 1 ? instance.DesaturationFactor : factor;
         }
 
         public Brush HighlightBackgroundBrush

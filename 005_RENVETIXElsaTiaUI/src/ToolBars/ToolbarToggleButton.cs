@@ -44,10 +44,10 @@ namespace RENVETIX.ElsaTia.UI.ToolBars
         private static object CoerceDesaturationFactor(DependencyObject d, object value)
         {
             var instance = (ToolbarToggleButton)d;
-            double value2 = (double)value;
+            double factor = (double)value;
             // Out-of-range values keep the current value instead of clamping, so 2.0 leaves the
             // factor unchanged.
-            return value2 is < 0 or > 1 ? instance.DesaturationFactor : value2;
+            return factor is < 0 or > 1 ? instance.DesaturationFactor : factor;
         }
 
         public Brush HighlightBackgroundBrush
