@@ -836,8 +836,8 @@ namespace RENVETIX.ElsaTia.UI.DragAndDrop
                         }
 
                         object actionHeader;
-                        var num = mergeQuotations.Count();
-                        if (num == 1)
+                        var mergeCount = mergeQuotations.Count();
+                        if (mergeCount == 1)
                         {
                             actionHeader = ((string)UiStrings.LinkingHelper_ValidationCollector__Merge_quotation_〳0〵.UiString())
                                 .GenerateMenuItemHeader(
@@ -847,7 +847,7 @@ namespace RENVETIX.ElsaTia.UI.DragAndDrop
                         {
                             actionHeader = ((string)UiStrings.LinkingHelper_ValidationCollector__Merge_〳0〵_quotations.UiString())
                                 .GenerateMenuItemHeader(
-                                    (ItemStyle.Normal, num.ToString()));
+                                    (ItemStyle.Normal, mergeCount.ToString()));
                         }
 
                         if (items.Count > 0)
@@ -914,31 +914,31 @@ namespace RENVETIX.ElsaTia.UI.DragAndDrop
                         IsHitTestVisible = false,
                         FontWeight = FontWeights.SemiBold
                     });
-                    var linkCommand2 = new MenuItem();
+                    var linkMenuItem = new MenuItem();
 
                     if (action.SourceEntities.Count == 1)
                     {
-                        linkCommand2.Header = ((string)UiStrings.LinkingHelper_ValidationCollector__Link_code_〳0〵_to_〳1〵.UiString())
+                        linkMenuItem.Header = ((string)UiStrings.LinkingHelper_ValidationCollector__Link_code_〳0〵_to_〳1〵.UiString())
                             .GenerateMenuItemHeader(
                                 (ItemStyle.DeEmphasized, action.SourceEntities.First().Name),
                                 (ItemStyle.DeEmphasized, action.TargetEntity.Name));
                     }
                     else
                     {
-                        linkCommand2.Header = ((string)UiStrings.LinkingHelper_ValidationCollector__Link_〳0〵_codes_to_〳1〵.UiString())
+                        linkMenuItem.Header = ((string)UiStrings.LinkingHelper_ValidationCollector__Link_〳0〵_codes_to_〳1〵.UiString())
                             .GenerateMenuItemHeader(
                                 (ItemStyle.Normal, action.SourceEntities.Count.ToString()),
                                 (ItemStyle.DeEmphasized, action.TargetEntity.Name));
                     }
 
-                    linkCommand2.CommandParameter = new LinksCommandParameters
+                    linkMenuItem.CommandParameter = new LinksCommandParameters
                     {
                         Actions = ActionsCollection,
                         UiService = uiService,
                         ActionPreProcessor = SetDragDropActionTypeActionPreProcessor(action, DragDropActionType.LinkEntities)
                     };
-                    linkCommand2.Command = linkCommand;
-                    items.Add(linkCommand2);
+                    linkMenuItem.Command = linkCommand;
+                    items.Add(linkMenuItem);
                 }
 
                 return items;
