@@ -565,8 +565,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.Export
                     else
                     {
                         var cell = item as TagDocumentTableCellViewModel;
-                        var num = (int)Math.Round(cell.BinarizedCount);
-                        var c = row.NewCell(num);
+                        var binarizedCount = (int)Math.Round(cell.BinarizedCount);
+                        var c = row.NewCell(binarizedCount);
                         c.Width = 20;
                         c.VerticalAlignment = VerticalAlignment.Middle;
                         c.HorizontalAlignment = HorizontalAlignment.Center;

@@ -152,9 +152,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Icr2.ViewModel
         /// </summary>
         internal static Brush ConstructHatchBrush(Color color)
         {
-            var num = 0x35;
-            var     hatchStyle = (HatchStyle)(Hcb % num);
-            if (Hcb % (num * 2) < num)
+            var hatchStyleCount = 0x35;
+            var     hatchStyle = (HatchStyle)(Hcb % hatchStyleCount);
+            if (Hcb % (hatchStyleCount * 2) < hatchStyleCount)
             {
                 return HatchBrushExtension.CreateHatchBrush(hatchStyle, color, Colors.White);
             }

@@ -181,14 +181,14 @@ internal class KrippendorffMatrix : IMatrix, RENVETIX.ElsaTia.BusinessFramework.
       }
 
       int totalCount = 0, agreementCount = 0;
-      foreach (var item0 in this.HeaderItems)
+      foreach (var ownItem in this.HeaderItems)
       {
         // Items that are not TItem count toward the total but can never match.
-        var a = item0 as TItem;
-        foreach (var item1 in ot.HeaderItems)
+        var a = ownItem as TItem;
+        foreach (var otherItem in ot.HeaderItems)
         {
           ++totalCount;
-          var b = item1 as TItem;
+          var b = otherItem as TItem;
           if (a != null && b != null && a.Equals(b))
           {
             ++agreementCount;
