@@ -23,30 +23,25 @@ internal class AuxiliaryContentAreaPoppedOutMarginConverter : IMultiValueConvert
             return new Thickness();
         try
         {
-            double num1 = System.Convert.ToDouble(values[0]);
-            object obj = values[1];
-            object obj2;
-            switch (obj)
+            double width = System.Convert.ToDouble(values[0]);
+            object margin;
+            switch (values[1])
             {
                 case ContentArea contentArea:
                     // Example: width 200 on Left gives (0,0,-200,0); any other area gives
                     // (-200,0,0,0).
                     if (contentArea.Equals(ContentArea.Left))
                     {
-                        double num2 = 0;
-                        double num3 = num1;
-                        obj2 = new Thickness(num2, 0, -num3, 0);
+                        margin = new Thickness(0, 0, -width, 0);
                         break;
                     }
-                    double num4 = -num1;
-                    double num5 = 0;
-                    obj2 = new Thickness(num4, 0, num5, 0);
+                    margin = new Thickness(-width, 0, 0, 0);
                     break;
                 default:
                     return new Thickness();
             }
 
-            return obj2;
+            return margin;
         }
         catch (FormatException)
         {
