@@ -66,8 +66,8 @@ internal static class Extensions
     /// </summary>
     public static bool OverlapsNotTooStrict(this RENVETIX.ElsaTia.Common.DoubleRange self, RENVETIX.ElsaTia.Common.DoubleRange range)
     {
-        double num = self.Start + 0.1;
-        return num.IsExactlyBetween(range.Start, range.End) || self.End.IsExactlyBetween(range.Start, range.End) || range.Start.IsExactlyBetween(num, self.End) || range.End.IsExactlyBetween(num, self.End);
+        double liftedStart = self.Start + 0.1;
+        return liftedStart.IsExactlyBetween(range.Start, range.End) || self.End.IsExactlyBetween(range.Start, range.End) || range.Start.IsExactlyBetween(liftedStart, self.End) || range.End.IsExactlyBetween(liftedStart, self.End);
     }
 
     /// <summary>

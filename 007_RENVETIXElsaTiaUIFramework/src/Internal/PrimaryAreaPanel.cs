@@ -188,9 +188,9 @@ internal class PrimaryAreaPanel : Control
         }
 
         // Remove grids that where not used.
-        foreach (var obj in oldElements)
+        foreach (var oldElement in oldElements)
         {
-            if (obj is Grid oldGrid)
+            if (oldElement is Grid oldGrid)
             {
                 foreach (var tab in oldGrid.Children.OfType<PrimaryAreaTabControl>())
                 {
@@ -198,7 +198,7 @@ internal class PrimaryAreaPanel : Control
                     content.ActiveDockedItemChanged -= tab.ActiveDockedItemChanged;
                 }
             }
-            grid.Children.Remove(obj);
+            grid.Children.Remove(oldElement);
         }
 
         // Calculate relative height of new elements
