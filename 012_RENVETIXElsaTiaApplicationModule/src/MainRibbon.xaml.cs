@@ -83,8 +83,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.EndnoteImport
             // Kept in a field because the error callback receives only the worker and exception,
             // yet must name the file.
             EndnoteImportFile = config.Filename;
-            var steps1 = GetEndnoteImportPipelineStepsService.ExecuteEndnoteSteps(Session);
-            var pipeline = PipelineDefinition<AddDocumentsParameters, LocationWorkItem, SingleDocumentWorkItem>.CreateDefinition(steps1);
+            var endnoteSteps = GetEndnoteImportPipelineStepsService.ExecuteEndnoteSteps(Session);
+            var pipeline = PipelineDefinition<AddDocumentsParameters, LocationWorkItem, SingleDocumentWorkItem>.CreateDefinition(endnoteSteps);
             // Assigned inside the work callback, so it stays null if that work throws before the
             // pipeline returns.
             PipelineInstance<AddDocumentsParameters, LocationWorkItem, SingleDocumentWorkItem> pipelineResult = null;
