@@ -19,9 +19,9 @@ public class SankeyPrimaryContentViewModel : ViewModelBase
     {
       // The reference check runs before the assignment so that PropertyChanged fires only when a
       // different instance is set. Re-assigning the same diagram raises nothing.
-      var flag = !ReferenceEquals(_Diagram, value);
+      var hasChanged = !ReferenceEquals(_Diagram, value);
       _Diagram = value;
-      if (flag)
+      if (hasChanged)
       {
         OnPropertyChanged("Diagram");
       }
@@ -36,9 +36,9 @@ public class SankeyPrimaryContentViewModel : ViewModelBase
     }
     set
     {
-      var flag = !ReferenceEquals(_ControlViewModel, value);
+      var hasChanged = !ReferenceEquals(_ControlViewModel, value);
       _ControlViewModel = value;
-      if (flag)
+      if (hasChanged)
       {
         OnPropertyChanged("ControlViewModel");
       }

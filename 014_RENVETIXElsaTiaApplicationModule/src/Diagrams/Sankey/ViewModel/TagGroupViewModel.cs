@@ -16,9 +16,9 @@ internal class TagGroupViewModel : EntityNodeViewModel
     }
     set
     {
-      var flag = !ReferenceEquals(_TagGroup, value);
+      var hasChanged = !ReferenceEquals(_TagGroup, value);
       _TagGroup = value;
-      if (flag)
+      if (hasChanged)
       {
         OnPropertyChanged("TagGroup");
       }

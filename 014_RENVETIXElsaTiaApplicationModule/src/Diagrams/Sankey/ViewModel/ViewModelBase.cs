@@ -34,9 +34,9 @@ public abstract class ViewModelBase : DispatcherObject, INotifyPropertyChanged, 
     {
       // PropertyChanged fires only when a different instance is set, not when the same reference
       // is re-assigned.
-      var flag = !ReferenceEquals(_Session, value);
+      var hasChanged = !ReferenceEquals(_Session, value);
       _Session = value;
-      if (flag)
+      if (hasChanged)
       {
         OnPropertyChanged("Session");
       }
@@ -69,9 +69,9 @@ public abstract class ViewModelBase : DispatcherObject, INotifyPropertyChanged, 
     }
     set
     {
-      var flag = !ReferenceEquals(_Parent, value);
+      var hasChanged = !ReferenceEquals(_Parent, value);
       _Parent = value;
-      if (flag)
+      if (hasChanged)
       {
         OnPropertyChanged("Parent");
       }
