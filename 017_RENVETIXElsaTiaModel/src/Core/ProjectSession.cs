@@ -620,8 +620,8 @@ public class ProjectSession : Session, ISession
             }
             else
             {
-                var result1 = new Dictionary<string, string>();
-                result1.Add("Result".NlsNeutral(), "Failed".NlsNeutral());
+                var telemetryProperties = new Dictionary<string, string>();
+                telemetryProperties.Add("Result".NlsNeutral(), "Failed".NlsNeutral());
                 // Need to aggregate results for telemetry to work
                 var sanityChecks = new Dictionary<string, HashSet<string>>();
                 foreach (var x in result)
@@ -644,12 +644,12 @@ public class ProjectSession : Session, ISession
                 // properties bounded.
                 foreach (var x in sanityChecks.Take(15))
                 {
-                    var val = string.Join("\r\n".NlsNeutral(), x.Value.Take(20));
-                    result1.Add($"SanityCheckFailed-{x.Key}", val);
+                    var messages = string.Join("\r\n".NlsNeutral(), x.Value.Take(20));
+                    telemetryProperties.Add($"SanityCheckFailed-{x.Key}", messages);
                 }
 
                 Common.Telemetry.Interfaces.ITelemetry.TrackTrace(telemetryPrefix,
-                    Common.Telemetry.SeverityLevel.Warning, result1);
+                    Common.Telemetry.SeverityLevel.Warning, telemetryProperties);
                 outcomeId = IntegrityCheckOutcomeEnum.Failed;
             }
         }

@@ -485,23 +485,23 @@ namespace RENVETIX.ElsaTia.Model.Core
 				{
 					Stopwatch stopwatch = new Stopwatch();
 
-					var telemetryKey2 = telemetryKey ?? undoName;
+					var logName = telemetryKey ?? undoName;
 					// When neither key nor undo name is set the completion text is used as the log
 					// name; generic undo and redo keys are specialised with the undo name.
-					if (string.IsNullOrEmpty(telemetryKey2))
-						telemetryKey2 = completeWorkText;
-					else if (telemetryKey2 == StringExtensions.NlsNeutral("Undo: Unknown") && !string.IsNullOrEmpty(undoName))
-						telemetryKey2 = string.Format(StringExtensions.NlsNeutral("Undo: {0}"), undoName);
-					else if (telemetryKey2 == StringExtensions.NlsNeutral("Redo: Unknown") && !string.IsNullOrEmpty(undoName))
-						telemetryKey2 = string.Format(StringExtensions.NlsNeutral("Redo: {0}"), undoName);
+					if (string.IsNullOrEmpty(logName))
+						logName = completeWorkText;
+					else if (logName == StringExtensions.NlsNeutral("Undo: Unknown") && !string.IsNullOrEmpty(undoName))
+						logName = string.Format(StringExtensions.NlsNeutral("Undo: {0}"), undoName);
+					else if (logName == StringExtensions.NlsNeutral("Redo: Unknown") && !string.IsNullOrEmpty(undoName))
+						logName = string.Format(StringExtensions.NlsNeutral("Redo: {0}"), undoName);
 
-					Log.Info(GetStartedLogMessage(telemetryKey2));
+					Log.Info(GetStartedLogMessage(logName));
 					stopwatch.Start();
 
 					workUnit.Outcome = action(workUnit);
 
 					stopwatch.Stop();
-					Log.Info(GetFinishedLogMessage(telemetryKey2));
+					Log.Info(GetFinishedLogMessage(logName));
 					workUnit.ExecuteMilliseconds = stopwatch.ElapsedMilliseconds;
 
 					if (asyncClient != null)
@@ -1139,12 +1139,12 @@ namespace RENVETIX.ElsaTia.Model.Core
 					{
 						IOneToManyRelationDefinition relDef = kvp.Value;
 						var relObject = (INavigableCollection)relDef.GetRelatedObjects(referencingItem);
-						foreach (var obj in relObject.GetReferences(transaction))
+						foreach (var referencedObject in relObject.GetReferences(transaction))
 						{
-							if (AddToLibrary(obj, referencingItem, transaction, relDef.Name))
+							if (AddToLibrary(referencedObject, referencingItem, transaction, relDef.Name))
 							{
-								NewlyAddedItems.Add(obj);
-								TraceAddedToLibrary(obj, referencingItem, relDef);
+								NewlyAddedItems.Add(referencedObject);
+								TraceAddedToLibrary(referencedObject, referencingItem, relDef);
 							}
 						}
 					}
@@ -1153,12 +1153,12 @@ namespace RENVETIX.ElsaTia.Model.Core
 					{
 						IManyToManyRelationDefinition relDef = kvp.Value;
 						var relObject = (INavigableCollection)relDef.GetRelatedObjects(referencingItem);
-						foreach (var obj in relObject.GetReferences(transaction))
+						foreach (var referencedObject in relObject.GetReferences(transaction))
 						{
-							if (AddToLibrary(obj, referencingItem, transaction, relDef.Name))
+							if (AddToLibrary(referencedObject, referencingItem, transaction, relDef.Name))
 							{
-								NewlyAddedItems.Add(obj);
-								TraceAddedToLibrary(obj, referencingItem, relDef);
+								NewlyAddedItems.Add(referencedObject);
+								TraceAddedToLibrary(referencedObject, referencingItem, relDef);
 							}
 						}
 					}

@@ -134,18 +134,18 @@ namespace RENVETIX.ElsaTia.Model.Data
 
       // Computed before the cache is changed, so it reports whether this call found any difference
       // at all. Example: 1 row removed and 0 added gives true and raises one Reset event.
-      bool flag = removeFromLocal.Any() || addToLocal.Any();
+      bool hasChanges = removeFromLocal.Any() || addToLocal.Any();
       ProjectInfoRepository.RemoveRange( removeFromLocal );
       ProjectInfoRepository.AddRange( addToLocal );
 
-      if ( flag )
+      if ( hasChanges )
       {
         // A single Reset is raised instead of separate Add and Remove events, because several
         // entries may have changed at once.
         OnProjectInfoRepositoryChanged( new NotifyCollectionChangedEventArgs( NotifyCollectionChangedAction.Reset ) );
       }
 
-      return flag;
+      return hasChanges;
     }
 
 
