@@ -179,7 +179,7 @@ public class BundleModelProcessor
 	/// <param name="caseElement">The XML element representing a <i>Panama case</i></param>
 	private void ProcessCase(SSDXElement caseElement)
 	{
-		// Every Panama case shall be handled as a variable + variable value, (#43)
+		// Every Panama case shall be handled as a variable + variable value.
 
 		var newPanamaCase = QDPXCase.From(caseElement, ProjectBundle);
 
@@ -765,7 +765,7 @@ public class BundleModelProcessor
 				return false;
 			LogUnavailableSelections(unspecificSource, unavailableSelections);
 		}
-		// We want to do as much as possible! (#279, #148)
+		// We want to do as much as possible!
 		ProjectBuilder.AddDocument(unspecificSource);
 		EstablishQuotationsAndAttachedLinks(unspecificSource);
 		EstablishVariableValueGroupsForDocument(unspecificSource);

@@ -118,7 +118,7 @@ namespace RENVETIX.ElsaTia.UI.Documents.Printing
     {
       var text = textFragment.Text;
 
-      // Bug 21158 : New parameter to convert the orientation of the printed text
+      // The orientation of the printed text; vertical text is measured as a rotated box below.
       var orientationVertical = textFragment.OrientationVertical;
       textFragment.Font = font;
 
