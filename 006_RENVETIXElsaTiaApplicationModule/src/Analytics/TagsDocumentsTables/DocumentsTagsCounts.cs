@@ -324,15 +324,15 @@ public class DocumentsTagsCounts
     /// </summary>
     public int GetCount(Entity documentOrGroup, Entity tagOrGroup)
     {
-        Dictionary<Entity, Count> dictionary = null;
+        Dictionary<Entity, Count> tagCounts = null;
         if (Data.ContainsKey(documentOrGroup))
         {
-            dictionary = Data[documentOrGroup];
+            tagCounts = Data[documentOrGroup];
         }
 
-        if (dictionary is not null && dictionary.ContainsKey(tagOrGroup))
+        if (tagCounts is not null && tagCounts.ContainsKey(tagOrGroup))
         {
-            return dictionary[tagOrGroup].Value;
+            return tagCounts[tagOrGroup].Value;
         }
 
         return 0;
@@ -346,15 +346,15 @@ public class DocumentsTagsCounts
 
     public double GetCountNormalized(Entity documentOrGroup, Entity tagOrGroup)
     {
-        Dictionary<Entity, Count> dictionary = null;
+        Dictionary<Entity, Count> tagCounts = null;
         if (Data.ContainsKey(documentOrGroup))
         {
-            dictionary = Data[documentOrGroup];
+            tagCounts = Data[documentOrGroup];
         }
 
-        if (dictionary is not null && dictionary.ContainsKey(tagOrGroup))
+        if (tagCounts is not null && tagCounts.ContainsKey(tagOrGroup))
         {
-            return dictionary[tagOrGroup].NormalizedValue;
+            return tagCounts[tagOrGroup].NormalizedValue;
         }
 
         return 0.0;
@@ -362,16 +362,16 @@ public class DocumentsTagsCounts
 
     public double GetCount(Entity documentOrGroup, Entity tagOrGroup, CalculationModifyer modifyer)
     {
-        Dictionary<Entity, Count> dictionary = null;
+        Dictionary<Entity, Count> tagCounts = null;
         double value = 0.0;
         if (Data.ContainsKey(documentOrGroup))
         {
-            dictionary = Data[documentOrGroup];
+            tagCounts = Data[documentOrGroup];
         }
 
-        if (dictionary is not null && dictionary.ContainsKey(tagOrGroup))
+        if (tagCounts is not null && tagCounts.ContainsKey(tagOrGroup))
         {
-            Count count = dictionary[tagOrGroup];
+            Count count = tagCounts[tagOrGroup];
             switch (modifyer)
             {
                 case CalculationModifyer.Unmodified:
@@ -711,9 +711,9 @@ public class DocumentsTagsCounts
     /// </summary>
     public IEnumerable<Quotation> GetQuotations(Entity documentOrGroup, Entity tagOrTagGroup)
     {
-        IQueryContext<Quotation> queryContext = (IQueryContext<Quotation>)documentOrGroup;
-        IQueryContext<Quotation> queryContext2 = (IQueryContext<Quotation>)tagOrTagGroup;
-        return GetCodedQuotations(queryContext, queryContext2);
+        IQueryContext<Quotation> documentQueryContext = (IQueryContext<Quotation>)documentOrGroup;
+        IQueryContext<Quotation> tagQueryContext = (IQueryContext<Quotation>)tagOrTagGroup;
+        return GetCodedQuotations(documentQueryContext, tagQueryContext);
     }
 
     /// <summary>
@@ -722,22 +722,22 @@ public class DocumentsTagsCounts
     /// </summary>
     private IEnumerable<Quotation> GetCodedQuotations(IQueryContext<Quotation> documentOrGroup, IQueryContext<Quotation> tagOrTagGroup)
     {
-        HashSet<Quotation> hashSet = new HashSet<Quotation>();
+        HashSet<Quotation> codedQuotations = new HashSet<Quotation>();
         if (documentOrGroup == null || tagOrTagGroup == null)
         {
-            return hashSet;
+            return codedQuotations;
         }
-        hashSet = new HashSet<Quotation>(documentOrGroup.AllQueryElements);
-        HashSet<Quotation> other = new HashSet<Quotation>();
-        other = new HashSet<Quotation>(tagOrTagGroup.AllQueryElements);
-        hashSet.IntersectWith(other);
+        codedQuotations = new HashSet<Quotation>(documentOrGroup.AllQueryElements);
+        HashSet<Quotation> tagQuotations = new HashSet<Quotation>();
+        tagQuotations = new HashSet<Quotation>(tagOrTagGroup.AllQueryElements);
+        codedQuotations.IntersectWith(tagQuotations);
         if (FilterPredicate != null)
         {
             // The filter is applied lazily, each time the result is enumerated, so a predicate
             // that changes its answer gives different results later.
-            return hashSet.Where((Quotation each) => FilterPredicate(each));
+            return codedQuotations.Where((Quotation each) => FilterPredicate(each));
         }
-        return hashSet;
+        return codedQuotations;
     }
 
     public override string ToString()
