@@ -280,10 +280,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTa
 
             foreach (Folder folder in folders)
             {
-                var t = _folderCache?.GetFolderModel(folder);
+                var folderModel = _folderCache?.GetFolderModel(folder);
 
-                if (t != null)
-                    t.SetChecked(true);
+                if (folderModel != null)
+                    folderModel.SetChecked(true);
             }
             // Each folder is read again as a query context over quotations, so documents holding
             // any of its quotations get checked; a folder that is not one becomes null here and is
@@ -301,10 +301,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTa
                     {
                         // FirstOrDefault makes this linear per quotation, so large folders cost
                         // quotations times documents.
-                        var t = AllDocumentViewModels.FirstOrDefault(vm => vm.Document == quotation.Document);
+                        var documentModel = AllDocumentViewModels.FirstOrDefault(vm => vm.Document == quotation.Document);
 
-                        if (t != null)
-                            t.SetChecked(true);
+                        if (documentModel != null)
+                            documentModel.SetChecked(true);
                     }
                 }
             }
@@ -325,9 +325,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.TagsDocumentsTa
 
             foreach (Folder folder in folders)
             {
-                var vum = _documentFolderCache?.GetFolderModel(folder);
-                if (vum != null)
-                    vum.SetChecked(true);
+                var folderModel = _documentFolderCache?.GetFolderModel(folder);
+                if (folderModel != null)
+                    folderModel.SetChecked(true);
             }
 
             foreach (IQueryContext<Quotation> folder in folders)
