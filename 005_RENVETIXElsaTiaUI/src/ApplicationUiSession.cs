@@ -224,7 +224,7 @@ namespace RENVETIX.ElsaTia.UI
 		{
 			Contract.RequiresNotNull(action, nameof(action));
 
-			var temp = this.IsOpeningProject;
+			var wasOpeningProject = this.IsOpeningProject;
 			try
 			{
 				this.IsOpeningProject = true;
@@ -232,7 +232,7 @@ namespace RENVETIX.ElsaTia.UI
 			}
 			finally
 			{
-				this.IsOpeningProject = temp;
+				this.IsOpeningProject = wasOpeningProject;
 			}
 		}
 
