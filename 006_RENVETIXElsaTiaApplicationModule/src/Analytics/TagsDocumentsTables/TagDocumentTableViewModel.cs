@@ -395,19 +395,19 @@ public partial class TagDocumentTableViewModel : TableViewModelBase
             return null;
         }
 
-        if (filter.Criterion is SingleItemCriterion<Tag> filter2)
+        if (filter.Criterion is SingleItemCriterion<Tag> singleItemCriterion)
         {
-            return new GlobalTagSingleItemCriterion(filter2);
+            return new GlobalTagSingleItemCriterion(singleItemCriterion);
         }
 
-        if (filter.Criterion is MultipleItemsCriterion<Tag> filter3)
+        if (filter.Criterion is MultipleItemsCriterion<Tag> multipleItemsCriterion)
         {
-            return new GlobalTagMultipleItemsCriterion(filter3);
+            return new GlobalTagMultipleItemsCriterion(multipleItemsCriterion);
         }
 
-        if (filter.Criterion is EmptySetCriterion<Tag> filter4)
+        if (filter.Criterion is EmptySetCriterion<Tag> emptySetCriterion)
         {
-            return new GlobalEmptyCriterion<Tag>(filter4);
+            return new GlobalEmptyCriterion<Tag>(emptySetCriterion);
         }
 
         return null;
@@ -423,19 +423,19 @@ public partial class TagDocumentTableViewModel : TableViewModelBase
             return null;
         }
 
-        if (filter.Criterion is SingleItemCriterion<Document> filter2)
+        if (filter.Criterion is SingleItemCriterion<Document> singleItemCriterion)
         {
-            return new GlobalDocumentSingleItemCriterion(filter2);
+            return new GlobalDocumentSingleItemCriterion(singleItemCriterion);
         }
 
-        if (filter.Criterion is MultipleItemsCriterion<Document> filter3)
+        if (filter.Criterion is MultipleItemsCriterion<Document> multipleItemsCriterion)
         {
-            return new GlobalDocumentMultipleItemsCriterion(filter3);
+            return new GlobalDocumentMultipleItemsCriterion(multipleItemsCriterion);
         }
 
-        if (filter.Criterion is EmptySetCriterion<Document> filter4)
+        if (filter.Criterion is EmptySetCriterion<Document> emptySetCriterion)
         {
-            return new GlobalEmptyCriterion<Document>(filter4);
+            return new GlobalEmptyCriterion<Document>(emptySetCriterion);
         }
 
         return null;
