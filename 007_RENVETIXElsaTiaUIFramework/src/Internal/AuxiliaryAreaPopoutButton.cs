@@ -44,9 +44,9 @@ internal class AuxiliaryAreaPopoutButton : System.Windows.Controls.Primitives.Bu
     /// </summary>
     private void UpdateViewModelMouseOver()
     {
-        if (!(DataContext is AuxiliaryContentArea dataContext1))
+        if (!(DataContext is AuxiliaryContentArea contentArea))
             return;
-        dataContext1.IsMouseOverExpandCollapseButton = IsMouseOver;
+        contentArea.IsMouseOverExpandCollapseButton = IsMouseOver;
     }
 
     private void OnDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
