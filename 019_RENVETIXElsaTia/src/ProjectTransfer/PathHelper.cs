@@ -163,11 +163,11 @@ namespace RENVETIX.ElsaTia.ProjectTransfer
 					break;
 			}
 
-			foreach (ProjectSetting<string> projectSetting2 in projectSettingArr)
+			foreach (ProjectSetting<string> otherProjectSetting in projectSettingArr)
 			{
-				if (projectSession.HasSetting(projectSetting2))
+				if (projectSession.HasSetting(otherProjectSetting))
 				{
-					string p = projectSession.GetSetting(projectSetting2);
+					string p = projectSession.GetSetting(otherProjectSetting);
 					p = NormalizePath(p);
 					if (!string.IsNullOrEmpty(p) && Directory.Exists(p))
 						return p;
@@ -244,11 +244,11 @@ namespace RENVETIX.ElsaTia.ProjectTransfer
 					break;
 			}
 
-			foreach (ApplicationSetting<string> appSetting2 in appSettingArr)
+			foreach (ApplicationSetting<string> otherAppSetting in appSettingArr)
 			{
-				if (appSession.HasSetting(appSetting2))
+				if (appSession.HasSetting(otherAppSetting))
 				{
-					string p = appSession.GetSetting(appSetting2);
+					string p = appSession.GetSetting(otherAppSetting);
 					p = NormalizePath(p);
 					if (!string.IsNullOrEmpty(p) && Directory.Exists(p))
 						return p;

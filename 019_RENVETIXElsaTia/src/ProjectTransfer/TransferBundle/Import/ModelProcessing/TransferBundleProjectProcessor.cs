@@ -889,8 +889,8 @@ namespace RENVETIX.ElsaTia.ProjectTransfer.TransferBundle.Import.ModelProcessing
                     // The complete entry is removed so it is not given its own children a second
                     // time.
                     duplicates.Remove(complete);
-                    foreach (var item2 in duplicates)
-                        CompleteChildrenOn(item2, complete);
+                    foreach (var duplicate in duplicates)
+                        CompleteChildrenOn(duplicate, complete);
                 }
             }
         }
