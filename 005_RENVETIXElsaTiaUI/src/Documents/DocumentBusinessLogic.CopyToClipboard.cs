@@ -42,28 +42,28 @@ public abstract partial class DocumentBusinessLogic : IDocumentMarginBusinessLog
     {
         var session = this.DocumentViewerHost?.Session;
         if (session is null) return;
-        DataObject ido = null;
+        DataObject dataObject = null;
         var documentAnnotations = this.DocumentViewerHost?.AnnotationManager?.SelectedAnnotationGroups?.SelectMany(g => g.Annotations).Where(a => a.Category.IsVisible);
         var subAnnotations = this.DocumentViewerHost?.AnnotationManager?.SelectedSubAnnotations;
         // Selected annotations take precedence over the free selection. The free selection is used
         // only when nothing annotated is selected.
         if (documentAnnotations.Any() || subAnnotations.Any())
         {
-            ido = GetDragDataObject(documentAnnotations, subAnnotations);
+            dataObject = GetDragDataObject(documentAnnotations, subAnnotations);
         }
         else
         {
             var sag = this.DocumentViewerHost?.AnnotationManager.FreeSelection;
-            if (sag != null) ido = this.DocumentViewerHost?.DocumentBusinessLogic?.GetDataObjectForSelection(sag);
+            if (sag != null) dataObject = this.DocumentViewerHost?.DocumentBusinessLogic?.GetDataObjectForSelection(sag);
         }
         // If nothing could be packaged, or the viewer has no source, the clipboard receives
         // session data holding just the viewer's source.
-        if (ido == null || this.DocumentViewerHost?.Source == null)
+        if (dataObject == null || this.DocumentViewerHost?.Source == null)
         {
-            ido = new DataObject();
-            ido.CreateSessionData(session).AddItem(this.DocumentViewerHost?.Source);
+            dataObject = new DataObject();
+            dataObject.CreateSessionData(session).AddItem(this.DocumentViewerHost?.Source);
         }
-        if (ido != null) ido.CopyToClipboard();
+        if (dataObject != null) dataObject.CopyToClipboard();
     }
 
     public virtual void ExecuteCopyCommandOfTextEditor()
