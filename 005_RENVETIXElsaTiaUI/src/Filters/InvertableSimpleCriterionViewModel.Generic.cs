@@ -35,7 +35,7 @@ namespace RENVETIX.ElsaTia.UI.Filters
             if (predicate == null) return null;
             // Inversion is read once here; a later change to IsInverted takes effect only after a
             // new predicate is built on refresh.
-            var inv = IsInverted;
+            var isInverted = IsInverted;
             return obj =>
             {
                 // Non-TItem objects fail in both normal and inverted modes, so inversion never
@@ -43,7 +43,7 @@ namespace RENVETIX.ElsaTia.UI.Filters
                 if (!(obj is TItem))
                     return false;
                 var value = (TItem)obj;
-                if (inv)
+                if (isInverted)
                     return !predicate(value);
                 return predicate(value);
             };

@@ -80,14 +80,14 @@ namespace RENVETIX.ElsaTia.UI.Filters
             var predicate = GetCandidatePredicate();
             if (predicate == null) return null;
             // Captured once; inversion changes reach the filter through the refresh they request.
-            var inv = IsInverted;
+            var isInverted = IsInverted;
             return obj =>
             {
                 // Candidates of other types always fail, even when inverted.
                 if (!(obj is TCandidate))
                     return false;
                 var value = (TCandidate)obj;
-                if (inv)
+                if (isInverted)
                     return !predicate(value);
                 return predicate(value);
             };
