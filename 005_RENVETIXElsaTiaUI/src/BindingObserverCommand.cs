@@ -56,9 +56,9 @@ namespace RENVETIX.ElsaTia.UI {
 			{
 				if (values == null)
 					return null;
-				var array = new object[values.Length];
-				values.CopyTo(array, 0);
-				return array;
+				var valuesCopy = new object[values.Length];
+				values.CopyTo(valuesCopy, 0);
+				return valuesCopy;
 			}
 
 			public object[] ConvertBack(object value, Type[] targetTypes, object parameter, System.Globalization.CultureInfo culture)

@@ -246,12 +246,12 @@ namespace RENVETIX.ElsaTia.UI.Text {
             // composite font as the final fallback. FromFontFamily relies on this order when it
             // takes the first non-generic name as the primary.
             var list = value.PrimaryFont.ConcatWithIfNotNull(value.SecondaryFonts).ConcatWithIfNotNull(generic);
-            var array = list.ToArray();
-            if (array.Length == 0)
+            var fontNames = list.ToArray();
+            if (fontNames.Length == 0)
                 return null;
             // WPF separates fallback names with commas, so commas inside a name are doubled before
             // joining.
-            return new System.Windows.Media.FontFamily(string.Join(",", array.Select(EscapeFontFamilyName)));
+            return new System.Windows.Media.FontFamily(string.Join(",", fontNames.Select(EscapeFontFamilyName)));
         }
 
         public static Elsatia.Common.Text.DocumentModel.FontFamily FromFontFamily(this System.Windows.Media.FontFamily value, System.Windows.Media.FontFamily defaultFont) {
