@@ -35,9 +35,9 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Quotations
                     throw new ArgumentNullException();
                 // Only a real change of layer clears the cached existing-quotation lookup and
                 // validation results.
-                bool flag = this._Layer != value;
+                bool isChanged = this._Layer != value;
                 this._Layer = value;
-                if (!flag)
+                if (!isChanged)
                     return;
                 this.OnLocationRelatedPropertyChanged();
             }
@@ -198,43 +198,43 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Quotations
             CompactPdfDocument pdfModel = this.GetPDFModel();
             if (pdfModel == null)
                 return null;
-            bool flag = false;
-            PdfModelPage page1 = pdfModel.GetPage(selectedLocation.FirstPage);
+            bool wasTrimmed = false;
+            PdfModelPage firstPage = pdfModel.GetPage(selectedLocation.FirstPage);
             // Indices in PDFTextLocation are one-based; here they are shifted to zero-based and
             // shifted back when the new location is built.
-            int num1 = selectedLocation.FirstIndex - 1;
+            int firstIndex = selectedLocation.FirstIndex - 1;
             // The start moves forward only up to the page's last visible character, so a selection
             // of pure whitespace cannot move past it.
-            int num3 = page1.GetLastVisibleIndex() - 1 ?? num1;
-            while (num1 < num3 && this.IsWhiteSpaceCharacter(page1, num1))
+            int firstIndexLimit = firstPage.GetLastVisibleIndex() - 1 ?? firstIndex;
+            while (firstIndex < firstIndexLimit && this.IsWhiteSpaceCharacter(firstPage, firstIndex))
             {
-                flag = true;
-                ++num1;
+                wasTrimmed = true;
+                ++firstIndex;
             }
-            PdfModelPage page2 = selectedLocation.LastPage == page1.Number ? page1 : pdfModel.GetPage(selectedLocation.LastPage);
-            int num4 = selectedLocation.LastIndex - 1;
+            PdfModelPage lastPage = selectedLocation.LastPage == firstPage.Number ? firstPage : pdfModel.GetPage(selectedLocation.LastPage);
+            int lastIndex = selectedLocation.LastIndex - 1;
             // An end index of 0 means the selection ends right at the start of its last page, so
             // the end moves back to the last visible character of an earlier page until it lies on
             // a page at or after the first.
-            while (num4 < 0 && page2.Number > page1.Number)
+            while (lastIndex < 0 && lastPage.Number > firstPage.Number)
             {
-                flag = true;
-                page2 = pdfModel.GetPage(page2.Number - 1);
-                int? lastVisibleIndex = page2.GetLastVisibleIndex();
+                wasTrimmed = true;
+                lastPage = pdfModel.GetPage(lastPage.Number - 1);
+                int? lastVisibleIndex = lastPage.GetLastVisibleIndex();
                 if (lastVisibleIndex.HasValue && lastVisibleIndex.Value > 0)
-                    num4 = lastVisibleIndex.Value - 1;
+                    lastIndex = lastVisibleIndex.Value - 1;
             }
             // The end moves back only down to the first visible character of its page.
-            int num6 = page2.GetFirstVisibleIndex() - 1 ?? num4;
-            while (num4 > num6 && this.IsWhiteSpaceCharacter(page2, num4))
+            int lastIndexLimit = lastPage.GetFirstVisibleIndex() - 1 ?? lastIndex;
+            while (lastIndex > lastIndexLimit && this.IsWhiteSpaceCharacter(lastPage, lastIndex))
             {
-                flag = true;
-                --num4;
+                wasTrimmed = true;
+                --lastIndex;
             }
             // A trimmed result that would be empty on a single page is rejected and the original
             // selection kept.
-            this.IsTrimmedAtBoundaries = flag && this.IsNotEmptyLocation(selectedLocation, num1, num4);
-            return this.IsTrimmedAtBoundaries ? new PDFTextLocation(page1.Number, num1 + 1, page2.Number, num4 + 1) : selectedLocation;
+            this.IsTrimmedAtBoundaries = wasTrimmed && this.IsNotEmptyLocation(selectedLocation, firstIndex, lastIndex);
+            return this.IsTrimmedAtBoundaries ? new PDFTextLocation(firstPage.Number, firstIndex + 1, lastPage.Number, lastIndex + 1) : selectedLocation;
         }
 
         private Location AdjustATextLocation(TextLocation selectedLocation)
@@ -247,23 +247,23 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Quotations
             RENVETIX.ElsaTia.Common.Text.Analytics.Document textDocument = this.Session.GetTextDocument(source);
             if (textDocument == null)
                 return null;
-            bool flag = false;
+            bool wasTrimmed = false;
             int start = selectedLocation.NaturalRange.Start;
             int end = selectedLocation.NaturalRange.End;
             // Example: for range 3..9 where positions 3, 4 and 9 are whitespace, the result is
             // 5..8.
             while (start <= end && this.IsWhiteSpaceCharacter(textDocument, start))
             {
-                flag = true;
+                wasTrimmed = true;
                 ++start;
             }
             while (end > start && this.IsWhiteSpaceCharacter(textDocument, end))
             {
-                flag = true;
+                wasTrimmed = true;
                 --end;
             }
             // A range left with no characters falls back to the untrimmed selection.
-            this.IsTrimmedAtBoundaries = flag && end >= start;
+            this.IsTrimmedAtBoundaries = wasTrimmed && end >= start;
             if (!IsTrimmedAtBoundaries)
                 return selectedLocation;
             RENVETIX.ElsaTia.Common.Range naturalRange = RENVETIX.ElsaTia.Common.Range.StartEnd(start, end);
