@@ -371,63 +371,63 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
                 // Details of List from Nominatim (OpenStreetMap) for lower admin levels
                 // country, state, region, county, municipality, city, town, village, 
                 // neighbourhood, suburb, borough, quarter, city_block, district, hamlet, croft
-                string str1 = string.Empty;
-                if (!string.IsNullOrEmpty(City)) str1 = City;
-                else if (!string.IsNullOrEmpty(Municipality)) str1 = Municipality;
-                else if (!string.IsNullOrEmpty(Borough)) str1 = Borough;
-                else if (!string.IsNullOrEmpty(County)) str1 = County;
-                else if (!string.IsNullOrEmpty(State)) str1 = State;
+                string enclosingArea = string.Empty;
+                if (!string.IsNullOrEmpty(City)) enclosingArea = City;
+                else if (!string.IsNullOrEmpty(Municipality)) enclosingArea = Municipality;
+                else if (!string.IsNullOrEmpty(Borough)) enclosingArea = Borough;
+                else if (!string.IsNullOrEmpty(County)) enclosingArea = County;
+                else if (!string.IsNullOrEmpty(State)) enclosingArea = State;
 
-                if (string.IsNullOrEmpty(str1)) return Hamlet;
-                return string.Format("{0}, {1}".NlsNeutral(), Hamlet, str1);
+                if (string.IsNullOrEmpty(enclosingArea)) return Hamlet;
+                return string.Format("{0}, {1}".NlsNeutral(), Hamlet, enclosingArea);
             }
             if (!string.IsNullOrEmpty(City))
             {
-                string str1 = string.Empty;
-                if (!string.IsNullOrEmpty(Municipality)) str1 = Municipality;
-                else if (!string.IsNullOrEmpty(Borough)) str1 = Borough;
-                else if (!string.IsNullOrEmpty(County)) str1 = County;
-                else if (!string.IsNullOrEmpty(State)) str1 = State;
+                string enclosingArea = string.Empty;
+                if (!string.IsNullOrEmpty(Municipality)) enclosingArea = Municipality;
+                else if (!string.IsNullOrEmpty(Borough)) enclosingArea = Borough;
+                else if (!string.IsNullOrEmpty(County)) enclosingArea = County;
+                else if (!string.IsNullOrEmpty(State)) enclosingArea = State;
 
-                if (string.IsNullOrEmpty(str1)) return City;
-                return string.Format("{0}, {1}".NlsNeutral(), City, str1);
+                if (string.IsNullOrEmpty(enclosingArea)) return City;
+                return string.Format("{0}, {1}".NlsNeutral(), City, enclosingArea);
             }
             if (!string.IsNullOrEmpty(Municipality))
             {
                 // Example: USA Florida "MIAMI/DADE"
-                string str1 = string.Empty;
-                if (!string.IsNullOrEmpty(County)) str1 = County;
-                else if (!string.IsNullOrEmpty(State)) str1 = State;
+                string enclosingArea = string.Empty;
+                if (!string.IsNullOrEmpty(County)) enclosingArea = County;
+                else if (!string.IsNullOrEmpty(State)) enclosingArea = State;
 
-                if (string.IsNullOrEmpty(str1)) return Municipality;
-                return string.Format("{0}, {1}".NlsNeutral(), Municipality, str1);
+                if (string.IsNullOrEmpty(enclosingArea)) return Municipality;
+                return string.Format("{0}, {1}".NlsNeutral(), Municipality, enclosingArea);
 
             }
             if (!string.IsNullOrEmpty(Borough))
             {
-                string str1 = string.Empty;
-                if (!string.IsNullOrEmpty(County)) str1 = County;
-                else if (!string.IsNullOrEmpty(State)) str1 = State;
+                string enclosingArea = string.Empty;
+                if (!string.IsNullOrEmpty(County)) enclosingArea = County;
+                else if (!string.IsNullOrEmpty(State)) enclosingArea = State;
 
-                if (string.IsNullOrEmpty(str1)) return Borough;
-                return string.Format("{0}, {1}".NlsNeutral(), Borough, str1);
+                if (string.IsNullOrEmpty(enclosingArea)) return Borough;
+                return string.Format("{0}, {1}".NlsNeutral(), Borough, enclosingArea);
             }
             if (!string.IsNullOrEmpty(Region))
             {
-                string str1 = string.Empty;
-                if (!string.IsNullOrEmpty(County)) str1 = County;
-                else if (!string.IsNullOrEmpty(State)) str1 = State;
+                string enclosingArea = string.Empty;
+                if (!string.IsNullOrEmpty(County)) enclosingArea = County;
+                else if (!string.IsNullOrEmpty(State)) enclosingArea = State;
 
-                if (string.IsNullOrEmpty(str1)) return Region;
-                return string.Format("{0}, {1}".NlsNeutral(), Region, str1);
+                if (string.IsNullOrEmpty(enclosingArea)) return Region;
+                return string.Format("{0}, {1}".NlsNeutral(), Region, enclosingArea);
             }
             if (!string.IsNullOrEmpty(County))
             {
-                string str1 = string.Empty;
-                if (!string.IsNullOrEmpty(State)) str1 = State;
+                string enclosingArea = string.Empty;
+                if (!string.IsNullOrEmpty(State)) enclosingArea = State;
 
-                if (string.IsNullOrEmpty(str1)) return County;
-                return string.Format("{0}, {1}".NlsNeutral(), County, str1);
+                if (string.IsNullOrEmpty(enclosingArea)) return County;
+                return string.Format("{0}, {1}".NlsNeutral(), County, enclosingArea);
             }
             if (!string.IsNullOrEmpty(State)) return State;
 
