@@ -116,7 +116,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules
             }
 
             IEnumerable<Link> links = targetEntity.IncomingLinks.Where(link => link.Source is Tag tag && tag.Parent == sourceEntity && icrPredicate(link)).ToArray();
-            var link1 = links.FirstOrDefault(link => link.Source == value);
+            var existingLink = links.FirstOrDefault(link => link.Source == value);
             // Other values of this variable on the quotation are removed, so a quotation keeps at
             // most one value per variable per owner.
             links = links.Where(link => link.Source != value).ToArray();
@@ -130,9 +130,9 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Links.LinkRules
 
             // If the quotation already had this value, that link is reused instead of making a
             // duplicate.
-            if (link1 != null)
+            if (existingLink != null)
             {
-                return link1;
+                return existingLink;
             }
             return Link.CreateCodeQuotationLink(project, value, targetEntity, relationType, author, owner);
         }

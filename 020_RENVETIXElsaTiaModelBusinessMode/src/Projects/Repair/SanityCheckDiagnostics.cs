@@ -255,8 +255,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair
                     {
                         foreach (var failure in objectResult.Failures)
                         {
-                            string str = string.Format("{0} - {1}".NlsNeutral(), failure.Failure, failure.AdditionalInformation);
-                            failureReports.GetOrAddValue(integrityCheckResult.ObjectType.Name, _ => new HashSet<string>(StringComparer.Ordinal)).Add(str);
+                            string failureText = string.Format("{0} - {1}".NlsNeutral(), failure.Failure, failure.AdditionalInformation);
+                            failureReports.GetOrAddValue(integrityCheckResult.ObjectType.Name, _ => new HashSet<string>(StringComparer.Ordinal)).Add(failureText);
                         }
                     }
                 }

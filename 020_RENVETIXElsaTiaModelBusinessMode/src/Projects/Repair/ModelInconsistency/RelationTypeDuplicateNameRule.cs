@@ -82,9 +82,9 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Repair.ModelInconsistenc
                 if (relationTypeName.StartsWith("R ".NlsNeutral()))
                 {
                     String number = relationTypeName.Substring(2);
-                    int num = 0;
+                    int parsedNumber = 0;
 
-                    return int.TryParse(number, out num);
+                    return int.TryParse(number, out parsedNumber);
                 }
                 else
                 {
