@@ -147,7 +147,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Filter
             // at each step.
             if (projectLibraryObjects.Count() == 1)
             {
-                // Filter for only one selected group -> link document directly, see ticket 2900995
+                // Filter for only one selected group -> link document directly
                 ProjectLibraryObject pl = projectLibraryObjects.First();
                 // A single item gets a SingleItemCriterion even when the operator is All or Any,
                 // because with one set both give the same result.

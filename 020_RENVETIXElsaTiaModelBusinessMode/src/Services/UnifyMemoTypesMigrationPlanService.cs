@@ -35,7 +35,7 @@ internal class UnifyMemoTypesMigrationPlanService : GenerateProjectMigrationPlan
     {
         Project project = plan.Session.Project;
 
-        //Bug #18544: internal memo types may have been migrated as plain types with localized names.
+        // Internal memo types may have been migrated as plain types with localized names.
         //the fix is to
         // - find the types whose name matches an internal memo type but whose id differs,
         // - add all missing internal memo types,
