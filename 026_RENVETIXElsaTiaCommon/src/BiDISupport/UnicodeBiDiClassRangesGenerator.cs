@@ -76,13 +76,13 @@ namespace RENVETIX.ElsaTia.Common.BiDISupport
             using (var writeStream = targetFile.OpenWrite())
             using (var writer = new BinaryWriter(writeStream))
             {
-                foreach (var (item1, item2, item3) in bidiClassRanges)
+                foreach (var (rangeClass, startIndex, endIndex) in bidiClassRanges)
                 {
                     // Record layout is one byte then two Int32 values, and must match the reader
                     // in BiDiExtensions.
-                    writer.Write((byte)item1);
-                    writer.Write(item2);
-                    writer.Write(item3);
+                    writer.Write((byte)rangeClass);
+                    writer.Write(startIndex);
+                    writer.Write(endIndex);
                 }
             }
 

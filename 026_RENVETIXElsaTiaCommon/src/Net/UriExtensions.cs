@@ -268,7 +268,7 @@ public static class UriExtensions
         const int maxRetries = 7;
 
         RestResponse<TResponseModel>? response = null;
-        for (int num = 0; num < maxRetries; num++)
+        for (int attempt = 0; attempt < maxRetries; attempt++)
         {
             response = await ExecuteAsyncWithRetry<TRequestModel, TResponseModel>(async () =>
             {
