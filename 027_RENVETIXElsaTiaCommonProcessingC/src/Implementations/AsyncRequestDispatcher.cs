@@ -54,17 +54,17 @@ public sealed class AsyncRequestDispatcher : IAsyncRequestDispatcher, ISingleton
         if (cacheMode == CacheMode.Full)
         {
             var cacheService = ICacheService.Global;
-            string? text2 = null;
+            string? cachedText = null;
             if (cacheService != null)
             {
-                text2 = await cacheService.GetStringAsync(storageKey, cancellationToken);
+                cachedText = await cacheService.GetStringAsync(storageKey, cancellationToken);
             }
-            if (text2 != null)
+            if (cachedText != null)
             {
-                var array = Convert.FromBase64String(text2);
-                if (array != null)
+                var cachedBytes = Convert.FromBase64String(cachedText);
+                if (cachedBytes != null)
                 {
-                    var cachedResponse = responseParser.ParseFrom(array);
+                    var cachedResponse = responseParser.ParseFrom(cachedBytes);
                     // A local cache entry is used only when complete; otherwise remote storage is
                     // checked.
                     if (cachedResponse != null && cachedResponse.ProgressPercentageWhole >= 100f)
@@ -107,11 +107,11 @@ public sealed class AsyncRequestDispatcher : IAsyncRequestDispatcher, ISingleton
         }
         if (needRequest)
         {
-            var text3 = "Requests/" + processingIdentifier;
+            var requestKey = "Requests/" + processingIdentifier;
             // Without full caching the request is saved for one minute only; with it, the stored
             // lifetime depends on the storage provider.
             var defaultTimeout = ((cacheMode == CacheMode.Full) ? AsyncRequestDispatcher.DefaultTimeout : TimeSpan.FromMinutes(1.0));
-            await StorageProvider.SaveAsync(text3, defaultTimeout, messageWrapper, null, cancellationToken);
+            await StorageProvider.SaveAsync(requestKey, defaultTimeout, messageWrapper, null, cancellationToken);
             if (cancellationToken.IsCancellationRequested)
             {
                 throw new OperationCanceledException();
@@ -128,20 +128,20 @@ public sealed class AsyncRequestDispatcher : IAsyncRequestDispatcher, ISingleton
         var endTime = DateTime.UtcNow + timeOut;
         while (true)
         {
-            var tuple = await StorageProvider.LoadAsync(storageKey, parser, cancellationToken);
+            var storedResponse = await StorageProvider.LoadAsync(storageKey, parser, cancellationToken);
 
             // A missing or expired response counts as not yet written, so polling goes on instead
             // of failing.
-            if (tuple == null || IStorageProvider.HasExpired<TMessage>(tuple))
+            if (storedResponse == null || IStorageProvider.HasExpired<TMessage>(storedResponse))
             {
                 await Task.Delay(SleepIntervalMilliseconds, cancellationToken);
             }
             else
             {
-                var item = tuple.Item1;
+                var response = storedResponse.Item1;
                 // Only a rise above the last seen percentage is treated as news; a repeated or
                 // lower value just waits another interval.
-                if (item.ProgressPercentageWhole <= lastProgress)
+                if (response.ProgressPercentageWhole <= lastProgress)
                 {
                     await Task.Delay(SleepIntervalMilliseconds, cancellationToken);
                 }
@@ -149,22 +149,22 @@ public sealed class AsyncRequestDispatcher : IAsyncRequestDispatcher, ISingleton
                 {
                     if (AsyncRequestDispatcher.Log.IsDebugEnabled)
                     {
-                        AsyncRequestDispatcher.Log.Debug("Progress for {StorageKey}: {ProgressPercentageWhole}%", storageKey, item.ProgressPercentageWhole);
+                        AsyncRequestDispatcher.Log.Debug("Progress for {StorageKey}: {ProgressPercentageWhole}%", storageKey, response.ProgressPercentageWhole);
                     }
                     // Steps are only reported below 100 percent; completion returns without a
                     // final step.
-                    if (progressReport != null && item.ProgressPercentageWhole < 100f)
+                    if (progressReport != null && response.ProgressPercentageWhole < 100f)
                     {
-                        float num = item.ProgressPercentageWhole - lastProgress;
+                        float progressGain = response.ProgressPercentageWhole - lastProgress;
                         // The loop runs one step fewer than the whole-percent gain: a rise from 10
-                        // to 13 gives num 3, then 2 and 1 pass the test and 0 stops it, so two
+                        // to 13 gives progressGain 3, then 2 and 1 pass the test and 0 stops it, so two
                         // steps are reported.
-                        while ((num -= 1f) > 0f)
+                        while ((progressGain -= 1f) > 0f)
                         {
-                            progressReport.Step(item.StatusMessage);
+                            progressReport.Step(response.StatusMessage);
                         }
                     }
-                    if (item.ProgressPercentageWhole >= 100f)
+                    if (response.ProgressPercentageWhole >= 100f)
                     {
                         if (cacheMode == CacheMode.Full)
                         {
@@ -174,12 +174,12 @@ public sealed class AsyncRequestDispatcher : IAsyncRequestDispatcher, ISingleton
                                 AsyncRequestDispatcher.Log.Info("Caching response for {StorageKey}", [storageKey]);
                                 // The cached entry lives as long as the caller's wait time, not
                                 // the storage timeout.
-                                await cacheService.SetStringAsync(storageKey, Convert.ToBase64String(item.ToByteArray()), timeOut, cancellationToken);
+                                await cacheService.SetStringAsync(storageKey, Convert.ToBase64String(response.ToByteArray()), timeOut, cancellationToken);
                             }
                         }
-                        return new Tuple<TMessage, DataSource>(item, DataSource.CreatedNew);
+                        return new Tuple<TMessage, DataSource>(response, DataSource.CreatedNew);
                     }
-                    lastProgress = item.ProgressPercentageWhole;
+                    lastProgress = response.ProgressPercentageWhole;
                     await Task.Delay(SleepIntervalMilliseconds, cancellationToken);
                 }
             }
