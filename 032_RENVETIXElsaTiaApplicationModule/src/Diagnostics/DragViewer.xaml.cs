@@ -72,8 +72,7 @@ public partial class DragViewer : Window
             }
             else
             {
-                object obj = data.GetData(format);
-                item.Items.Add(CreateTreeViewItem(obj, ValueImage));
+                item.Items.Add(CreateTreeViewItem(data.GetData(format), ValueImage));
             }
         }
     }

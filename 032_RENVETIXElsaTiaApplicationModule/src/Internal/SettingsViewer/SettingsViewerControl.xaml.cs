@@ -177,13 +177,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Internal.SettingsViewer
             // stays alongside the copied id.
             SecureClipboard.Clear();
 
-            var obj = new DataObject();
+            var dataObject = new DataObject();
             // "D" gives the hyphenated 36-character form, for example
             // 00000000-0000-0000-0000-000000000000.
             var text = id.ToString("D");
-            obj.SetData(DataFormats.UnicodeText, text);
+            dataObject.SetData(DataFormats.UnicodeText, text);
 
-            SecureClipboard.SetDataObject(obj);
+            SecureClipboard.SetDataObject(dataObject);
         }
 
         public void RemoveSharedProjectSettings(Project project)
