@@ -255,47 +255,47 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Imp
                         }
                     }
 
-                    var index2 = 0;
+                    var nextColumn = 0;
                     foreach (var cell in row.Cells.AsEnumerable())
                     {
                         // A row whose spans reach past columnCount stops here, so the index never
                         // leaves the array.
-                        if (index2 >= rowColumnWidths.Length)
+                        if (nextColumn >= rowColumnWidths.Length)
                         {
                             break;
                         }
 
-                        var rowCounter = index2;
-                        index2 += cell.ColumnSpan;
+                        var cellStart = nextColumn;
+                        nextColumn += cell.ColumnSpan;
 
                         // A cell only contributes when at least one of its slots is still unknown.
                         // Only unknown slots are filled, with the cell's absolute width split
                         // across its span. Slots settled by earlier rows are kept.
-                        if (!rowColumnWidths.Skip(rowCounter).Take(cell.ColumnSpan).All(rw => rw.Span == 1))
+                        if (!rowColumnWidths.Skip(cellStart).Take(cell.ColumnSpan).All(rw => rw.Span == 1))
                         {
                             var totalWidth = GetCellAbsoluteWidth(cell);
                             if (totalWidth.HasValue && totalWidth.Value.IsPositive)
                             {
-                                for (var ww = rowCounter; ww < index2; ww++)
+                                for (var slot = cellStart; slot < nextColumn; slot++)
                                 {
-                                    if (rowColumnWidths[ww].Span != 1)
+                                    if (rowColumnWidths[slot].Span != 1)
                                     {
-                                        rowColumnWidths[ww] = new CellWidth(totalWidth.Value, cell.ColumnSpan);
+                                        rowColumnWidths[slot] = new CellWidth(totalWidth.Value, cell.ColumnSpan);
                                     }
                                 }
                             }
                         }
                     }
 
-                    for (var index3 = 0; index3 < columnWidths.Length; index3++)
+                    for (var index = 0; index < columnWidths.Length; index++)
                     {
                         // Only widths from cells spanning a single column are adopted. A share of
                         // a multi-column cell is never fixed as a column width, because the split
                         // is only an even estimate. For example, a 1440-twip cell with span 1 at
                         // column 2 fixes column 2 at 1440.
-                        if (!columnWidths[index3].HasValue && rowColumnWidths[index3].Span == 1)
+                        if (!columnWidths[index].HasValue && rowColumnWidths[index].Span == 1)
                         {
-                            columnWidths[index3] = rowColumnWidths[index3].Width;
+                            columnWidths[index] = rowColumnWidths[index].Width;
                         }
                     }
 

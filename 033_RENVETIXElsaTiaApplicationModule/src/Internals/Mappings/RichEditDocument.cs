@@ -972,10 +972,10 @@ internal sealed class RichEditDocument : IDocumentEditingListener, IRichEditDocu
                 // positions out of range resolve to the first or last mapping.
                 documentPosition = GetClampedDocumentPosition(documentPosition);
                 int paragraph = Paragraphs.BinarySearchIndex(para => para.CompareToDocumentPosition(documentPosition));
-                RichEditParagraph para2 = Paragraphs[paragraph];
-                int run = para2.Runs.BinarySearchIndex(r => r.CompareToDocumentPosition(documentPosition));
-                RichEditRun run2 = para2.Runs[run];
-                int mapping = run2.Mappings.BinarySearchIndex(r => r.CompareToRichEditDocumentPosition(documentPosition));
+                RichEditParagraph richEditParagraph = Paragraphs[paragraph];
+                int run = richEditParagraph.Runs.BinarySearchIndex(r => r.CompareToDocumentPosition(documentPosition));
+                RichEditRun richEditRun = richEditParagraph.Runs[run];
+                int mapping = richEditRun.Mappings.BinarySearchIndex(r => r.CompareToRichEditDocumentPosition(documentPosition));
                 // A miss here means the offsets of runs and mappings no longer tile the paragraph.
                 if (mapping < 0)
                     throw new NotImplementedException("There is a bug in our implementation. Some paragraph / run / mapping offsets are wrong.".NlsNeutral());

@@ -119,34 +119,34 @@ internal class AtlasDocumentModel : DocumentModel
 	{
 		lock (DocumentEditingListeners)
 		{
-			IDocumentEditingListener[] array = new IDocumentEditingListener[DocumentEditingListeners.Count];
-			for (int i = 0; i < array.Length; i++)
+			IDocumentEditingListener[] snapshot = new IDocumentEditingListener[DocumentEditingListeners.Count];
+			for (int i = 0; i < snapshot.Length; i++)
 			{
 				// Fast path: if every target is alive, the snapshot is returned. The first dead
 				// entry abandons it and falls through to pruning.
 				IDocumentEditingListener target = DocumentEditingListeners[i].GetTarget();
 				if (target == null)
 				{
-					array = null;
+					snapshot = null;
 					break;
 				}
-				array[i] = target;
+				snapshot[i] = target;
 			}
-			if (array != null)
+			if (snapshot != null)
 			{
-				return array;
+				return snapshot;
 			}
 			// Rebuilds and prunes in one pass. With three entries where the second was collected,
 			// the list shrinks to two and both live targets are returned.
 			List<IDocumentEditingListener> nonCollectedListeners = new List<IDocumentEditingListener>();
 			DocumentEditingListeners.RemoveAll(delegate(WeakReference<IDocumentEditingListener>? reference)
 			{
-				IDocumentEditingListener target2 = reference.GetTarget();
-				if (target2 != null)
+				IDocumentEditingListener listener = reference.GetTarget();
+				if (listener != null)
 				{
-					nonCollectedListeners.Add(target2);
+					nonCollectedListeners.Add(listener);
 				}
-				return target2 == null;
+				return listener == null;
 			});
 			return nonCollectedListeners.ToArray();
 		}
