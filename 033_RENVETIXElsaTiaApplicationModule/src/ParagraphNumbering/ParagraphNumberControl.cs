@@ -239,15 +239,15 @@ internal sealed class ParagraphNumberControl : ItemsControl, INotifyPropertyChan
 	protected override void OnMouseDown(MouseButtonEventArgs e)
 	{
 		base.OnMouseDown(e);
-		if (!((RoutedEventArgs)e).Handled)
+		if (!e.Handled)
 		{
 			// Walks up from the clicked element and raises the event once, for the nearest
 			// ancestor bound to a ParagraphInfo.
-			for (FrameworkElement? frameworkElement = ((RoutedEventArgs)e).OriginalSource as FrameworkElement; frameworkElement != null && frameworkElement != this; frameworkElement = VisualTreeHelper.GetParent((DependencyObject)(object)frameworkElement) as FrameworkElement)
+			for (FrameworkElement? frameworkElement = e.OriginalSource as FrameworkElement; frameworkElement != null && frameworkElement != this; frameworkElement = VisualTreeHelper.GetParent(frameworkElement) as FrameworkElement)
 			{
-				if (frameworkElement.DataContext is ParagraphInfo obj)
+				if (frameworkElement.DataContext is ParagraphInfo paragraph)
 				{
-					this.ParagraphClicked?.Invoke(this, obj);
+					this.ParagraphClicked?.Invoke(this, paragraph);
 					break;
 				}
 			}
