@@ -547,10 +547,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 			y += DocumentPadding.Top;
 
 			var pointF = new System.Drawing.PointF(Units.PixelsToDocumentsF((float) x, 96f), Units.PixelsToDocumentsF((float) y, 96f));
-			var position2 = DocumentControl.GetPositionFromPoint(pointF);
+			var documentPosition = DocumentControl.GetPositionFromPoint(pointF);
 
 			// Returns null if no document position table exists or no location fits the point.
-			var location = DocumentPositionTable?.SavedContent.GetSelectionLocation(position2, oppositeLocation, oppositeLocationAtStart);
+			var location = DocumentPositionTable?.SavedContent.GetSelectionLocation(documentPosition, oppositeLocation, oppositeLocationAtStart);
 
 			if (location == null)
 			{

@@ -51,8 +51,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text {
             if(updateableSubDocument == null) return;
             try
             {
-               string str = TextEditorViewModel.GetTimestampString();
-               updateableSubDocument.Replace(selection, str);
+               updateableSubDocument.Replace(selection, TextEditorViewModel.GetTimestampString());
             }
             finally
             {
