@@ -660,14 +660,14 @@ namespace RENVETIX.Rtf2AHtmlGenerator
         private void WriteMappingTable()
         {
             if (MappingFile == null) return;
-            var str = MappingFile.OpenWrite();
+            var stream = MappingFile.OpenWrite();
             try
             {
-                WriteMappingTable(str);
+                WriteMappingTable(stream);
             }
             finally
             {
-                str.Close();
+                stream.Close();
             }
         }
 
