@@ -345,7 +345,7 @@ public abstract partial class MultimediaDocumentViewerBasic : Control, IBasicDoc
             typeof(MultimediaDocumentViewerBasic), new PropertyMetadata(null, MultimediaContentChanged));
 
   private static void MultimediaContentChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
-    var obj = (MultimediaDocumentViewerBasic)d;
+    var viewer = (MultimediaDocumentViewerBasic)d;
     var lDpd = DependencyPropertyDescriptor.FromProperty(MultimediaContent.LengthProperty, typeof(MultimediaContent));
     var ipDpd = DependencyPropertyDescriptor.FromProperty(MultimediaContent.IndicatedPositionProperty, typeof(MultimediaContent));
     var ppDpd = DependencyPropertyDescriptor.FromProperty(MultimediaContent.PlayerPositionProperty, typeof(MultimediaContent));
@@ -357,31 +357,31 @@ public abstract partial class MultimediaDocumentViewerBasic : Control, IBasicDoc
     // Handlers are removed before Dispose so the disposed content no longer calls back into this
     // viewer. Setting the content to null in UnloadDocument disposes it too.
     if (oldContent != null) {
-      lDpd?.RemoveValueChanged(oldContent, obj.MultimediaContent_LengthChanged);
-      ipDpd?.RemoveValueChanged(oldContent, obj.MultimediaContent_IndicatedPositionChanged);
-      ppDpd?.RemoveValueChanged(oldContent, obj.MultimediaContent_PlayerPositionChanged);
-      spDpd?.RemoveValueChanged(oldContent, obj.MultimediaContent_SeekPositionChanged);
-      zrDpd?.RemoveValueChanged(oldContent, obj.MultimediaContent_ZoomRangeChanged);
-      vsDpd?.RemoveValueChanged(oldContent, obj.MultimediaContent_ViewportSizeChanged);
-      toDpd?.RemoveValueChanged(oldContent, obj.MultimediaContent_TimelineOrientationChanged);
+      lDpd?.RemoveValueChanged(oldContent, viewer.MultimediaContent_LengthChanged);
+      ipDpd?.RemoveValueChanged(oldContent, viewer.MultimediaContent_IndicatedPositionChanged);
+      ppDpd?.RemoveValueChanged(oldContent, viewer.MultimediaContent_PlayerPositionChanged);
+      spDpd?.RemoveValueChanged(oldContent, viewer.MultimediaContent_SeekPositionChanged);
+      zrDpd?.RemoveValueChanged(oldContent, viewer.MultimediaContent_ZoomRangeChanged);
+      vsDpd?.RemoveValueChanged(oldContent, viewer.MultimediaContent_ViewportSizeChanged);
+      toDpd?.RemoveValueChanged(oldContent, viewer.MultimediaContent_TimelineOrientationChanged);
       oldContent.Dispose();
     }
     var newContent = (MultimediaContent?)e.NewValue;
     if (newContent != null) {
-      lDpd?.AddValueChanged(newContent, obj.MultimediaContent_LengthChanged);
-      ipDpd?.AddValueChanged(newContent, obj.MultimediaContent_IndicatedPositionChanged);
-      ppDpd?.AddValueChanged(newContent, obj.MultimediaContent_PlayerPositionChanged);
-      spDpd?.AddValueChanged(newContent, obj.MultimediaContent_SeekPositionChanged);
-      zrDpd?.AddValueChanged(newContent, obj.MultimediaContent_ZoomRangeChanged);
-      vsDpd?.AddValueChanged(newContent, obj.MultimediaContent_ViewportSizeChanged);
-      toDpd?.AddValueChanged(newContent, obj.MultimediaContent_TimelineOrientationChanged);
+      lDpd?.AddValueChanged(newContent, viewer.MultimediaContent_LengthChanged);
+      ipDpd?.AddValueChanged(newContent, viewer.MultimediaContent_IndicatedPositionChanged);
+      ppDpd?.AddValueChanged(newContent, viewer.MultimediaContent_PlayerPositionChanged);
+      spDpd?.AddValueChanged(newContent, viewer.MultimediaContent_SeekPositionChanged);
+      zrDpd?.AddValueChanged(newContent, viewer.MultimediaContent_ZoomRangeChanged);
+      vsDpd?.AddValueChanged(newContent, viewer.MultimediaContent_ViewportSizeChanged);
+      toDpd?.AddValueChanged(newContent, viewer.MultimediaContent_TimelineOrientationChanged);
     }
     // Runs on every replacement, including null, so subclasses reset their extent, zoom and
     // splitter to the new content.
-    obj.SetDocumentExtent();
-    obj.OnMultimediaContentChanged();
-    obj.OnMultimediaContentZoomRangeChanged();
-    obj.SetSplitterWidth(false, null);
+    viewer.SetDocumentExtent();
+    viewer.OnMultimediaContentChanged();
+    viewer.OnMultimediaContentZoomRangeChanged();
+    viewer.SetSplitterWidth(false, null);
   }
   protected virtual void OnMultimediaContentChanged() {
   }
@@ -823,7 +823,7 @@ public abstract partial class MultimediaDocumentViewerBasic : Control, IBasicDoc
   public static readonly DependencyProperty ContentProperty
       = DependencyProperty.Register("Content", typeof(object), typeof(MultimediaDocumentViewerBasic), new PropertyMetadata(null, ContentChanged));
   private static void ContentChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
-    var obj = (MultimediaDocumentViewerBasic) d;
+    var viewer = (MultimediaDocumentViewerBasic) d;
   }
   public void ApplyRotation() {
     if(MultimediaContent==null || MultimediaContent.PresentationInfo==null) return;
