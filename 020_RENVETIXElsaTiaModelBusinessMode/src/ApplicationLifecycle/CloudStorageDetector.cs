@@ -236,9 +236,9 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle
                 return false;
             }
 
-            var diglurs = INIValue(settingsFile, StringExtensions.NlsNeutral("library"));
+            var libraryValue = INIValue(settingsFile, StringExtensions.NlsNeutral("library"));
 
-            var start = diglurs.IndexOf(StringExtensions.NlsNeutral("SkyDrive"));
+            var start = libraryValue.IndexOf(StringExtensions.NlsNeutral("SkyDrive"));
             if (start < 0)
             {
                 return false;
@@ -249,23 +249,23 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.ApplicationLifecycle
             start = start + 10;
 
             
-            var start2 = diglurs.IndexOf(StringExtensions.NlsNeutral("\""), start) + 1;
+            var pathStart = libraryValue.IndexOf(StringExtensions.NlsNeutral("\""), start) + 1;
 
 
             // start only sets where the closing quote search begins; the path itself is cut from
-            // start2.
-            start = start2 + 2;
+            // pathStart.
+            start = pathStart + 2;
 
-            var end = diglurs.IndexOf(StringExtensions.NlsNeutral("\""), start) ;
+            var end = libraryValue.IndexOf(StringExtensions.NlsNeutral("\""), start) ;
 
 
             // end is -1 when no closing quote follows, which this check also rejects.
-            if (end <= start2)
+            if (end <= pathStart)
             {
                 return false;
             }
 
-            string cloudLocation= diglurs.Substring(start2, end - start2);
+            string cloudLocation= libraryValue.Substring(pathStart, end - pathStart);
 
             return IsLocatedInCloud(cloudLocation);
         }

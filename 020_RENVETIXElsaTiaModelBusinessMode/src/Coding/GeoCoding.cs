@@ -43,14 +43,14 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Coding
     private string GetGeoCacheLocation()
     {
       // first check if the cache exists
-      var atlassiFolder = Path.Combine(FolderManager.Current.SpecialFolderATLASAppDataDefault(), "GeoCodingCache".NlsNeutral());
-      if (Directory.Exists(atlassiFolder))
+      var cacheFolder = Path.Combine(FolderManager.Current.SpecialFolderATLASAppDataDefault(), "GeoCodingCache".NlsNeutral());
+      if (Directory.Exists(cacheFolder))
       {
-        return atlassiFolder;
+        return cacheFolder;
       }
       // create the user Folder when it doesn't exist
-      Directory.CreateDirectory(atlassiFolder);
-      return atlassiFolder;
+      Directory.CreateDirectory(cacheFolder);
+      return cacheFolder;
     }
 
     /// <summary>

@@ -203,11 +203,11 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.MediaContent
 		public static MigrateMediumParameters ForLinkableDocumentContent(MediaAccessor sourceMediaAccessor, Func<User, User>? userMapFunction = null)
 		{
 			const bool takeAttributesFromSource = true;
-			const bool useLocalLibraryIfferedToStore = true;
+			const bool useLocalLibrary = true;
 			// Content at an external location gets the default linked rule. All other content
 			// reuses the local library.
 			return sourceMediaAccessor.Medium.CurrentContentHandle.LocationType != MediaContentLocationType.ExternalLocation ?
-				new MigrateMediumParameters(sourceMediaAccessor, takeAttributesFromSource, useLocalLibraryIfferedToStore, userMapFunction) :
+				new MigrateMediumParameters(sourceMediaAccessor, takeAttributesFromSource, useLocalLibrary, userMapFunction) :
 				new MigrateMediumParameters(sourceMediaAccessor, takeAttributesFromSource, LinkedMediaSupportRule.DefaultForLinked(), userMapFunction);
 		}
 	}

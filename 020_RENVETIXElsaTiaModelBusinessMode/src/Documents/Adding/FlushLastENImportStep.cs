@@ -24,11 +24,11 @@ public class FlushLastENImportStep : PipelineProcessStep<AddDocumentsParameters,
         // If the group does not exist yet, for example on the first import, nothing is removed.
         if (lastImported != null)
         {
-            var dgds = pipelineInstance.Parameters.Session.Project.Documents.Where(d => d.Groups().Contains(lastImported));
+            var groupDocuments = pipelineInstance.Parameters.Session.Project.Documents.Where(d => d.Groups().Contains(lastImported));
 
             var action = new RemoveDocumentsFromDocumentGroupAction(pipelineInstance.Parameters.Session, lastImported)
             {
-                Items = dgds.ToArray()
+                Items = groupDocuments.ToArray()
             };
            
             // These results are discarded, so the UI strings are looked up but never shown.

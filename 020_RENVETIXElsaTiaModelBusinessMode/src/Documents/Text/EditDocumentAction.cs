@@ -345,14 +345,14 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Text
             };
 
             // Blocks on the iterator service result.
-            var qiter = TextualContentIteratorService.Execute(session, parameters).Result;
+            var contentIterator = TextualContentIteratorService.Execute(session, parameters).Result;
             
-            if (qiter == null)
+            if (contentIterator == null)
             {
                 return string.Empty;
             }
 
-            return qiter.UpToEnd();
+            return contentIterator.UpToEnd();
         }
 
         private static TextLocation ConvertQuotationLocation(

@@ -227,8 +227,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.WordCount
       get
       {
         int result = 0;
-        foreach (var tagquot in Quotations)
-          result += tagquot.Value.Count;
+        foreach (var tagQuotations in Quotations)
+          result += tagQuotations.Value.Count;
         return result;
       }
     }

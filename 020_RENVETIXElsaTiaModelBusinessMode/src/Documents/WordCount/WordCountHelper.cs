@@ -193,7 +193,7 @@ public class WordCountHelper
             string fulltext = GetText(quotation, session);
             if (!string.IsNullOrEmpty(fulltext))
             {
-                List<WordLocation> lxms = new();
+                List<WordLocation> wordLocations = new();
 
                 // Word offsets from segmentation are relative to the extracted text, so the
                 // quotation's start is added to map them back into the source; GetStart returns -1
@@ -209,7 +209,7 @@ public class WordCountHelper
                 // reports Unknown.
                 if (this.UseLemma || SelectedPartsOfSpeech != null)
                 {
-                    lxms = this.DetermineLexemes(fulltext, sourceIdentifier, start);
+                    wordLocations = this.DetermineLexemes(fulltext, sourceIdentifier, start);
                 }
                 else
                 {
@@ -219,14 +219,14 @@ public class WordCountHelper
                         var range = container.AbsoluteRange;
                         string word = container.Content;
                         if (!string.IsNullOrEmpty(word))
-                            lxms.Add(new WordLocation(word, word, RENVETIX.ElsaTia.Common.MachineLearning.PartOfSpeech.Unknown, sourceIdentifier, start + range.Start, start + range.Start + range.Length));
+                            wordLocations.Add(new WordLocation(word, word, RENVETIX.ElsaTia.Common.MachineLearning.PartOfSpeech.Unknown, sourceIdentifier, start + range.Start, start + range.Start + range.Length));
                     }
                 }
 
-                if (lxms.Any())
+                if (wordLocations.Any())
                 {
                     // Quotations that yield no words are left out of the dictionary entirely.
-                    result[quotation] = lxms;
+                    result[quotation] = wordLocations;
                 }
             }
         }
@@ -460,14 +460,14 @@ public class WordCountHelper
                 {
                     int start = GetStart(overlap.Key);
 
-                    string hndle = primaryQuotation.Source is Document doc ? doc.Number.ToString() : (primaryQuotation.Source is Memo memo ? memo.Name : string.Empty);
+                    string sourceIdentifier = primaryQuotation.Source is Document doc ? doc.Number.ToString() : (primaryQuotation.Source is Memo memo ? memo.Name : string.Empty);
 
                     if (UseLemma || SelectedPartsOfSpeech != null)
                     {
                         // This assigns rather than appends, so when a collector has several
                         // overlap locations only the last location's lexemes survive; the word
                         // branch below accumulates across all of them.
-                        result = DetermineLexemes(full, hndle, start);
+                        result = DetermineLexemes(full, sourceIdentifier, start);
                     }
                     else
                     {
@@ -478,7 +478,7 @@ public class WordCountHelper
                             string word = container.Content;
                             if (!string.IsNullOrEmpty(word))
                             {
-                                result.Add(new WordLocation(word, word, RENVETIX.ElsaTia.Common.MachineLearning.PartOfSpeech.Unknown, hndle, start + range.Start, start + range.Start + range.Length));
+                                result.Add(new WordLocation(word, word, RENVETIX.ElsaTia.Common.MachineLearning.PartOfSpeech.Unknown, sourceIdentifier, start + range.Start, start + range.Start + range.Length));
                             }
                         }
                     }
@@ -531,14 +531,14 @@ public class WordCountHelper
         };
 
         // This blocks synchronously on the service task.
-        var ticon = TextualContentIteratorService.Execute(session, parameters).Result;
+        var contentIterator = TextualContentIteratorService.Execute(session, parameters).Result;
 
-        if (ticon == null)
+        if (contentIterator == null)
         {
             return string.Empty;
         }
 
-        return ticon.UpToEnd();
+        return contentIterator.UpToEnd();
     }
 
     private string GetText(ILocation location, Quotation quotation, ProjectSession session)
@@ -549,14 +549,14 @@ public class WordCountHelper
             Medium = quotation.Source.Medium
         };
 
-        var ticon = TextualContentIteratorService.Execute(session, parameters).Result;
+        var contentIterator = TextualContentIteratorService.Execute(session, parameters).Result;
 
-        if (ticon == null)
+        if (contentIterator == null)
         {
             return string.Empty;
         }
 
-        return ticon.UpToEnd();
+        return contentIterator.UpToEnd();
     }
 
     private string GetText(RENVETIX.ElsaTia.Model.CoreModel.Source source, ProjectSession session)
@@ -573,14 +573,14 @@ public class WordCountHelper
             Medium = source.Medium
         };
 
-        var ticon = TextualContentIteratorService.Execute(session, parameters).Result;
+        var contentIterator = TextualContentIteratorService.Execute(session, parameters).Result;
 
-        if (ticon == null)
+        if (contentIterator == null)
         {
             return string.Empty;
         }
 
-        return ticon.UpToEnd();
+        return contentIterator.UpToEnd();
     }
 
     public int GetStart(ILocation location)

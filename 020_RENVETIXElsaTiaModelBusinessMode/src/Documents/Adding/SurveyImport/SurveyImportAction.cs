@@ -244,8 +244,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport
                 // them too.
                 if (createQuotationAction.IsValid())
                 {
-                    Quotation qout = createQuotationAction.Execute(WorkUnit);
-                    Quotations[textRange] = qout;
+                    Quotation createdQuotation = createQuotationAction.Execute(WorkUnit);
+                    Quotations[textRange] = createdQuotation;
                     if (!string.IsNullOrEmpty(textContent))
                     {
                         // The plain text is trimmed to the default maximum length, and the
@@ -253,9 +253,9 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding.SurveyImport
                         string plainText = EntityNameFormatter.ConformName(textContent, QuotationPlaintextRule.DefaultMaxLength);
                         if (textContent.Length > plainText.Length)
                         {
-                            qout.IsAbbreviated = true;
+                            createdQuotation.IsAbbreviated = true;
                         }
-                        qout.PlainText = plainText;
+                        createdQuotation.PlainText = plainText;
                     }
                 }
             }

@@ -87,8 +87,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Word_Count.StopGoList
                     }
                 }
 
-                XMLStopGoListImporter impr = new XMLStopGoListImporter(excelFiles);
-                wordLists.AddRange(impr.Import());
+                XMLStopGoListImporter listImporter = new XMLStopGoListImporter(excelFiles);
+                wordLists.AddRange(listImporter.Import());
 
                 // Text lists are appended after all spreadsheet lists, so the result order does
                 // not follow the input order.
@@ -102,7 +102,7 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Word_Count.StopGoList
                         wordLists.Add(wl);
                     }
                 }
-                NotImported = impr.NotImported;
+                NotImported = listImporter.NotImported;
             }
             catch (Exception)
             {	
