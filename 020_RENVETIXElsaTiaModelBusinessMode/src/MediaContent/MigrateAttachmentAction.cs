@@ -69,20 +69,20 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.MediaContent
 			Medium medium = mediaAccessor.Medium;
 
 			// check existing attachment
-			MediaContentAttachment existingAtatchment = medium.ExistingAttachment(attachmentDescriptor);
-			if (existingAtatchment != null)
+			MediaContentAttachment existingAttachment = medium.ExistingAttachment(attachmentDescriptor);
+			if (existingAttachment != null)
 			{
 				// With overwrite, the old attachment is removed before the new content is written,
 				// so the medium never holds two attachments for one descriptor.
 				if (alwaysOverwriteExistingAttachments)
 				{
-					medium.Attachments.Remove(existingAtatchment);
+					medium.Attachments.Remove(existingAttachment);
 				}
 				else
 				{
 					// Without overwrite an existing attachment wins and the stream action is never
 					// invoked.
-					return existingAtatchment;
+					return existingAttachment;
 				}
 			}
 

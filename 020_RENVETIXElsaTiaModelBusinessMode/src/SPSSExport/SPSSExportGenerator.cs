@@ -1344,11 +1344,11 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.SPSSExport
             else if (location is MultimediaLocation)
             {
                 // Only the time interval is written, in the x fields. The y fields are blank.
-                MultimediaLocation mulitmediaLocation = location as MultimediaLocation;
+                MultimediaLocation multimediaLocation = location as MultimediaLocation;
                 writer.Write(new string(' ', length));
-                writer.Write(PadNumberToString(mulitmediaLocation.Interval.FirstIndex, length));
+                writer.Write(PadNumberToString(multimediaLocation.Interval.FirstIndex, length));
                 writer.Write(new string(' ', length));
-                writer.Write(PadNumberToString(mulitmediaLocation.Interval.LastIndex, length));
+                writer.Write(PadNumberToString(multimediaLocation.Interval.LastIndex, length));
                 string result = writer.ToString();
                 writer.Dispose();
                 return result;

@@ -141,10 +141,10 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments
                 return false;
             if (documents.Any(doc => !IsSupported(doc)))
                 return false;
-            var mediaTYpes = documents.Select(doc => doc.Medium.MediaType).ToArray();
+            var mediaTypes = documents.Select(doc => doc.Medium.MediaType).ToArray();
 
-            return mediaTYpes.Contains(MediaContentType.Pdf) &&
-                   (mediaTYpes.Contains(MediaContentType.Txt) || mediaTYpes.Contains(MediaContentType.Md));
+            return mediaTypes.Contains(MediaContentType.Pdf) &&
+                   (mediaTypes.Contains(MediaContentType.Txt) || mediaTypes.Contains(MediaContentType.Md));
         }
 
         public static Boolean AreSupportedPartners(Document startDocument, IReadOnlyCollection<Document> otherDocuments) =>
@@ -194,13 +194,13 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.AssociatedDocuments
 
         public IReadOnlyCollection<Document> GetPossiblePartnerDocuments()
         {
-            var canditates = new List<Document>();
+            var candidates = new List<Document>();
             WithPartnerDocumentCandidatesDoWhile(doc =>
             {
-                canditates.Add(doc);
+                candidates.Add(doc);
                 return true;
             });
-            return canditates;
+            return candidates;
         }
     }
 }
