@@ -218,9 +218,9 @@ public class LocalDatabaseSchema : IDatabaseSchema
     /// <param name="connection">The connection to the Elsatia project.</param>
     private static void UpdateTo020(DbConnection connection)
     {
-        string migrateToNexTagt = Resources.UpdateLocalDatabase020;
+        string updateScript = Resources.UpdateLocalDatabase020;
 
-        connection.Execute(migrateToNexTagt);
+        connection.Execute(updateScript);
 
         // Handles are read after the 020 script runs, so that script must leave
         // MediaContentHandles readable with these columns.
