@@ -134,10 +134,10 @@ namespace RENVETIX.RtfModel
 		/// </summary>
 		internal void RemoveMisleadedTextAtStart(string combiningDiacriticalMarks)
 		{
-			int combindiacriticalMarksCharCount = combiningDiacriticalMarks.Length;
-			Text = Text.Substring(combindiacriticalMarksCharCount);
-			_OriginalStartIndex = _OriginalStartIndex + combindiacriticalMarksCharCount;
-			Offset = Math.Max(Offset - combindiacriticalMarksCharCount, 0);
+			int combiningDiacriticalMarksCharCount = combiningDiacriticalMarks.Length;
+			Text = Text.Substring(combiningDiacriticalMarksCharCount);
+			_OriginalStartIndex = _OriginalStartIndex + combiningDiacriticalMarksCharCount;
+			Offset = Math.Max(Offset - combiningDiacriticalMarksCharCount, 0);
 		}
 
 		/// <summary>

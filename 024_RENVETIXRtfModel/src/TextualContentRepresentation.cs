@@ -70,7 +70,7 @@ namespace RENVETIX.RtfModel {
 
 			foreach (var part in Parts) {
 				int originalOffset = remainingOffset;
-				bool originalOffsetNegtive = remainingOffset < 0;
+				bool originalOffsetNegative = remainingOffset < 0;
 				
 				remainingOffset -= part.ModelTextLength;
 				part.IsEnabled = remainingOffset < 0;
@@ -78,7 +78,7 @@ namespace RENVETIX.RtfModel {
 				if (part.IsEnabled) {
 					// Once the offset is used up by earlier parts, later parts start at their
 					// beginning.
-					if (!originalOffsetNegtive)
+					if (!originalOffsetNegative)
 						part.ModelOffset = originalOffset;
 					else
 						part.ModelOffset = 0;

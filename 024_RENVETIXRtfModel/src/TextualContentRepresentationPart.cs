@@ -188,10 +188,10 @@ namespace RENVETIX.RtfModel
 					String modelTextElement = modelTextEnumerator.GetTextElement();
 					originalPosition += modelTextElement.Length;
 					String normalizedTextElement = normalizedTextEnumerator.GetTextElement();
-					int smbLent = normalizedTextElement.Length - modelTextElement.Length;
-					if (smbLent == 0) continue;
-					int smbPos = smbLent < 0 ? originalPosition + smbLent : originalPosition;
-					anomalies.Add(new KeyValuePair<int, int>(smbPos, smbLent));
+					int lengthDifference = normalizedTextElement.Length - modelTextElement.Length;
+					if (lengthDifference == 0) continue;
+					int anomalyPosition = lengthDifference < 0 ? originalPosition + lengthDifference : originalPosition;
+					anomalies.Add(new KeyValuePair<int, int>(anomalyPosition, lengthDifference));
 				}
 				IndexAnomalies = anomalies.ToArray();
 			}
