@@ -118,9 +118,9 @@ public static partial class LoggingHelper
             string renderedMessage = Layout.Render(logEvent);
             // The skip removes the marker and keeps only what follows.
             const string nlpOutputMarker = "nlp-output:↩";
-            int nlpOuptutIndex = renderedMessage.IndexOf(nlpOutputMarker, StringComparison.Ordinal);
-            if (nlpOuptutIndex >= 0)
-                renderedMessage = renderedMessage[(nlpOuptutIndex + nlpOutputMarker.Length)..];
+            int nlpOutputIndex = renderedMessage.IndexOf(nlpOutputMarker, StringComparison.Ordinal);
+            if (nlpOutputIndex >= 0)
+                renderedMessage = renderedMessage[(nlpOutputIndex + nlpOutputMarker.Length)..];
             // Subscribers are raised before the line is queued, so a handler that throws stops the
             // line from being stored.
             NewLogMessageEvent?.Invoke(this, new(renderedMessage));

@@ -425,8 +425,7 @@ public static class UriExtensions
                 // A value starting with "=" has that character removed and is not encoded.
                 if (bodyParameterValue.StartsWith("="))
                 {
-                    string s1 = bodyParameterValue;
-                    bodyParameterValue = s1.Substring(1, s1.Length - 1);
+                    bodyParameterValue = bodyParameterValue.Substring(1, bodyParameterValue.Length - 1);
                 }
                 else
                 {
