@@ -75,8 +75,8 @@ namespace RENVETIX.ElsaTia.ElraVan.DocumentGroupTransfer
                     {
                         sub += new string(listSeparator, numBothSeparators);
                     }
-                    var hasSingulaterSeparator = separators.Length % 2 == 1;
-                    wasEscaped = numBothSeparators > 0 && !hasSingulaterSeparator;
+                    var hasOddSeparatorCount = separators.Length % 2 == 1;
+                    wasEscaped = numBothSeparators > 0 && !hasOddSeparatorCount;
                 }
                 // Trimming happens after joining, so spaces next to a literal separator stay.
                 sub = sub.Trim();
