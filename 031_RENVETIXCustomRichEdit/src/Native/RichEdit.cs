@@ -600,8 +600,8 @@ namespace RENVETIX.CustomRichEdit.Native
         /// </summary>
         private FontDescriptor RetrieveFontDescriptor(ITextRange range, char ch, CHARFORMAT defaultCharFormat)
         {
-            var ix1 = range.Start;
-            var ix2 = range.End;
+            var originalStart = range.Start;
+            var originalEnd = range.End;
 
             var restore = !range.IsEmpty();
             // A non-empty selection is collapsed first, so the probe does not replace selected
@@ -615,8 +615,8 @@ namespace RENVETIX.CustomRichEdit.Native
                 range.Start = start;
             var charFormat = GetCharFormat(true);
             range.Text = "";
-            range.Start = ix1;
-            range.End = ix2;
+            range.Start = originalStart;
+            range.End = originalEnd;
             SetCharFormat(defaultCharFormat);
             return new FontDescriptor(charFormat.AsFont(), charFormat);
         }
