@@ -288,8 +288,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer
 		/// </summary>
 		private void CreateTextCompareReport(string basePath, bool forUiPart, bool preferBrowser)
 		{
-			LibraryTextDocumentConvertChecker ltdc = new LibraryTextDocumentConvertChecker(basePath, UiService, forUiPart);
-			string? reportFilePathName = ltdc.GetDesiredReportFilePathName();
+			LibraryTextDocumentConvertChecker convertChecker = new LibraryTextDocumentConvertChecker(basePath, UiService, forUiPart);
+			string? reportFilePathName = convertChecker.GetDesiredReportFilePathName();
 
 			if (preferBrowser
 					|| string.IsNullOrEmpty(reportFilePathName)
@@ -298,7 +298,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer
 			{
 				// A null or empty report means no relevant differences were found, so no file is
 				// written.
-				string? report = ltdc.CompareLibrayTextDocuments();
+				string? report = convertChecker.CompareLibrayTextDocuments();
 
 				if (string.IsNullOrEmpty(report))
 				{
@@ -308,7 +308,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer
 
 				// If the checker names no target file, the report goes to a new GUID-named .txt
 				// file in the temp folder.
-				reportFilePathName = ltdc.DesiredReportFilePathName;
+				reportFilePathName = convertChecker.DesiredReportFilePathName;
 
 				if (string.IsNullOrEmpty(reportFilePathName))
 				{

@@ -132,9 +132,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.IntegrityCheck
                     }
                     catch (Exception x)
                     {
-                        var x2 = x as ExceptionWithAdditionalDescription;
-                        if (x2 != null)
-                            c.AppendLine("ERROR: " + x2.MessageWithAdditionalDescription);
+                        var describedException = x as ExceptionWithAdditionalDescription;
+                        if (describedException != null)
+                            c.AppendLine("ERROR: " + describedException.MessageWithAdditionalDescription);
                         else
                             c.AppendLine("ERROR: " + x.Message);
                     }

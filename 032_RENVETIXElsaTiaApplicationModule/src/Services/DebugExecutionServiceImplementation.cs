@@ -550,9 +550,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Services
                 return;
             }
 
-            var win2 = new TranscriptSyncPointsWindow(document.Name, rows);
-            win2.Owner = Window.GetWindow(textViewer);
-            win2.Show();
+            var window = new TranscriptSyncPointsWindow(document.Name, rows);
+            window.Owner = Window.GetWindow(textViewer);
+            window.Show();
         }
 
         /// <summary>
