@@ -33,11 +33,11 @@ internal sealed class ParagraphNumberControl : ItemsControl, INotifyPropertyChan
 	{
 		get
 		{
-			return (DocumentViewerHost)((DependencyObject)this).GetValue(DocumentViewerHostProperty);
+			return (DocumentViewerHost)GetValue(DocumentViewerHostProperty);
 		}
 		set
 		{
-			((DependencyObject)this).SetValue(DocumentViewerHostProperty, value);
+			SetValue(DocumentViewerHostProperty, value);
 		}
 	}
 
@@ -45,11 +45,11 @@ internal sealed class ParagraphNumberControl : ItemsControl, INotifyPropertyChan
 	{
 		get
 		{
-			return (bool)((DependencyObject)this).GetValue(IsInEditModeProperty);
+			return (bool)GetValue(IsInEditModeProperty);
 		}
 		set
 		{
-			((DependencyObject)this).SetValue(IsInEditModeProperty, value);
+			SetValue(IsInEditModeProperty, value);
 		}
 	}
 
@@ -59,7 +59,7 @@ internal sealed class ParagraphNumberControl : ItemsControl, INotifyPropertyChan
 
 	static ParagraphNumberControl()
 	{
-		DocumentViewerHostProperty = DependencyProperty.Register("DocumentViewerHost", typeof(DocumentViewerHost), typeof(ParagraphNumberControl), (PropertyMetadata)new PropertyMetadata((object)null, (PropertyChangedCallback)DocumentViewerHostChanged));
+		DocumentViewerHostProperty = DependencyProperty.Register("DocumentViewerHost", typeof(DocumentViewerHost), typeof(ParagraphNumberControl), new PropertyMetadata((object)null, (PropertyChangedCallback)DocumentViewerHostChanged));
 		MaxItemWidthProperty = DependencyProperty.Register("MaxItemWidth", typeof(double), typeof(ParagraphNumberControl), new PropertyMetadata((object)0.0, (PropertyChangedCallback)null));
 		IsInEditModeProperty = DependencyProperty.Register("IsInEditMode", typeof(bool), typeof(ParagraphNumberControl), new PropertyMetadata((object)false, (PropertyChangedCallback)null));
 		FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof(ParagraphNumberControl), (PropertyMetadata)new FrameworkPropertyMetadata((object)typeof(ParagraphNumberControl)));
@@ -74,8 +74,8 @@ internal sealed class ParagraphNumberControl : ItemsControl, INotifyPropertyChan
 		frameworkElementFactory.SetValue(ZoomableCanvasBase.RealizationRateProperty, (object)10);
 		frameworkElementFactory.SetValue(VirtualPanel.RealizationPriorityProperty, (object)DispatcherPriority.Background);
 		frameworkElementFactory.SetValue(ZoomableCanvasBase.ApplyTransformProperty, (object)false);
-		frameworkElementFactory.AddHandler(FrameworkElement.LoadedEvent, (Delegate)new RoutedEventHandler(ItemsTemplate_Loaded));
-		((ItemsControl)this).ItemsPanel = new ItemsPanelTemplate(frameworkElementFactory);
+		frameworkElementFactory.AddHandler(FrameworkElement.LoadedEvent, new RoutedEventHandler(ItemsTemplate_Loaded));
+		ItemsPanel = new ItemsPanelTemplate(frameworkElementFactory);
 	}
 
 	/// <summary>
@@ -176,7 +176,7 @@ internal sealed class ParagraphNumberControl : ItemsControl, INotifyPropertyChan
 		{
 			fontSize = 16.0;
 		}
-		((DependencyObject)this).SetValue(System.Windows.Documents.TextElement.FontSizeProperty, (object)fontSize);
+		SetValue(System.Windows.Documents.TextElement.FontSizeProperty, (object)fontSize);
 	}
 
 	/// <summary>
@@ -185,7 +185,7 @@ internal sealed class ParagraphNumberControl : ItemsControl, INotifyPropertyChan
 	/// </summary>
 	protected override void OnMouseWheel(MouseWheelEventArgs e)
 	{
-		if (DocumentViewerHost == null || !DocumentViewerHost!.ForwardOnMouseWheel((IInputElement)(object)this, e))
+		if (DocumentViewerHost == null || !DocumentViewerHost!.ForwardOnMouseWheel(this, e))
 		{
 			base.OnMouseWheel(e);
 		}
@@ -210,11 +210,11 @@ internal sealed class ParagraphNumberControl : ItemsControl, INotifyPropertyChan
 	{
 		get
 		{
-			return (double)((DependencyObject)this).GetValue(MaxItemWidthProperty);
+			return (double)GetValue(MaxItemWidthProperty);
 		}
 		set
 		{
-			((DependencyObject)this).SetValue(MaxItemWidthProperty, value);
+			SetValue(MaxItemWidthProperty, value);
 		}
 	}
 
