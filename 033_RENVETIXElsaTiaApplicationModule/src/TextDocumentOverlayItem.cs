@@ -34,7 +34,7 @@ internal class TextDocumentOverlayItem : DocumentOverlayItem
     /// </summary>
     private static void TimestampReferenceChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
     {
-        var tdoi = (TextDocumentOverlayItem)d;
+        var overlayItem = (TextDocumentOverlayItem)d;
     }
 
     public TextDocumentOverlayItem(DocumentOverlay documentOverlay) : base(documentOverlay)

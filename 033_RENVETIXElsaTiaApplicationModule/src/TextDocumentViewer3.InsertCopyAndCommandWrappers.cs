@@ -83,17 +83,17 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text {
                {
                   var desiredParagraph = document.Paragraphs.ElementAt(desiredParagraphNumber - 1);
                   Paragraph selectedStartParagraph = null;
-                  Paragraph selectedEndPagraph = null;
+                  Paragraph selectedEndParagraph = null;
                   var currentSelection = document.SingleSelection;
                   if(currentSelection != null)
                   {
                      selectedStartParagraph = document.Paragraphs.Get(currentSelection.Start);
-                     selectedEndPagraph = document.Paragraphs.Get(currentSelection.End);
+                     selectedEndParagraph = document.Paragraphs.Get(currentSelection.End);
                   }
                   // The selection is left alone when it already starts or ends in the target
                   // paragraph, so an insertion the user placed inside that paragraph keeps its
                   // position.
-                  if(desiredParagraph != null && desiredParagraph != selectedStartParagraph && desiredParagraph != selectedEndPagraph)
+                  if(desiredParagraph != null && desiredParagraph != selectedStartParagraph && desiredParagraph != selectedEndParagraph)
                   {
                      // case when desired paragraph selected or start or end of selection
                      var range = document.CreateRange(desiredParagraph.Range.Start, 0);

@@ -903,7 +903,7 @@ internal sealed class RichEditDocument : IDocumentEditingListener, IRichEditDocu
             {
                 if (!IsValid)
                     return this;
-                int paratIter = ParagraphIndex;
+                int paragraphIter = ParagraphIndex;
                 int runIter = RunIndex;
                 int mapIter = MappingIndex;
                 while (true)
@@ -914,15 +914,15 @@ internal sealed class RichEditDocument : IDocumentEditingListener, IRichEditDocu
                         runIter--;
                         while (runIter < 0)
                         {
-                            paratIter--;
-                            if (paratIter < 0)
+                            paragraphIter--;
+                            if (paragraphIter < 0)
                                 return Invalid;
-                            runIter = Document!.Paragraphs[paratIter].Runs.Count - 1;
+                            runIter = Document!.Paragraphs[paragraphIter].Runs.Count - 1;
                         }
-                        mapIter = Document.Paragraphs[paratIter].Runs[runIter].Mappings.Count - 1;
+                        mapIter = Document.Paragraphs[paragraphIter].Runs[runIter].Mappings.Count - 1;
                     }
-                    if (Document!.Paragraphs[paratIter].Runs[runIter].Mappings[mapIter] is Mapping)
-                        return new MappingReference(Document, paratIter, runIter, mapIter);
+                    if (Document!.Paragraphs[paragraphIter].Runs[runIter].Mappings[mapIter] is Mapping)
+                        return new MappingReference(Document, paragraphIter, runIter, mapIter);
                 }
             }
 
@@ -933,27 +933,27 @@ internal sealed class RichEditDocument : IDocumentEditingListener, IRichEditDocu
             {
                 if (!IsValid)
                     return this;
-                int paratIter = ParagraphIndex;
+                int paragraphIter = ParagraphIndex;
                 int runIter = RunIndex;
                 int mapIter = MappingIndex;
                 while (true)
                 {
                     mapIter++;
                     // Empty runs and paragraphs are skipped by the nested loops.
-                    while (mapIter >= Document!.Paragraphs[paratIter].Runs[runIter].Mappings.Count)
+                    while (mapIter >= Document!.Paragraphs[paragraphIter].Runs[runIter].Mappings.Count)
                     {
                         mapIter = 0;
                         runIter++;
-                        while (runIter >= Document.Paragraphs[paratIter].Runs.Count)
+                        while (runIter >= Document.Paragraphs[paragraphIter].Runs.Count)
                         {
                             runIter = 0;
-                            paratIter++;
-                            if (paratIter >= Document.Paragraphs.Count)
+                            paragraphIter++;
+                            if (paragraphIter >= Document.Paragraphs.Count)
                                 return Invalid;
                         }
                     }
-                    if (Document!.Paragraphs[paratIter].Runs[runIter].Mappings[mapIter] is Mapping)
-                        return new MappingReference(Document, paratIter, runIter, mapIter);
+                    if (Document!.Paragraphs[paragraphIter].Runs[runIter].Mappings[mapIter] is Mapping)
+                        return new MappingReference(Document, paragraphIter, runIter, mapIter);
                 }
             }
         }
