@@ -142,26 +142,26 @@ namespace RENVETIX.RtfModelBuilder
             range.Start = nextTable.OriginalStartIndex;
             range.End = nextTable.OriginalEndIndex;
 
-            MiniRtfParser.MiniRtfParser mrpt = new MiniRtfParser.MiniRtfParser();
+            MiniRtfParser.MiniRtfParser miniRtfParser = new MiniRtfParser.MiniRtfParser();
             // The table's text range is exported as RTF and parsed again for row and cell
             // properties the DOM lacks.
             var text = range.GetContentAsRTF();
             // When export or parsing fails the table stays as plain segments; the iterator is not
             // advanced here.
-            if (text == null || !mrpt.Parse(text)) return;
+            if (text == null || !miniRtfParser.Parse(text)) return;
 
             // text now is a valid RTF, but the parser does not handle nested tables well
             // so we need to split the table into several, and remember the relationsships
 
             RtfTable fatherTable = nextTable;
             var nestedTables = new List<RtfTable>();
-            foreach (Table parsedTable in mrpt.Tables)
+            foreach (Table parsedTable in miniRtfParser.Tables)
             {
                 // Each parsed table keeps as many rows as it reports; the remaining rows are split
                 // off as the next table in turn.
                 RtfTable nestedTable = fatherTable.KeepRows(parsedTable.Rows.Count);
                 nestedTables.Add(fatherTable);
-                ParserTableInfos[fatherTable] = new ParsedTableEntry(parsedTable, mrpt.ColorTable);
+                ParserTableInfos[fatherTable] = new ParsedTableEntry(parsedTable, miniRtfParser.ColorTable);
                 EstablishCellsIn(fatherTable);
                 fatherTable = nestedTable;
             }
