@@ -28,13 +28,13 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Services
             Document multimedia = null;
             Document transcript = null;
             Project project = this.Session.Project;
-            bool setTactive = false;
+            bool activateTranscript = false;
 
             // With no media given, the media is looked up through the location table that links it
             // to the transcript.
             if (parameters.MultimediaDocument == null)
             {
-                setTactive = true;
+                activateTranscript = true;
                 LocationTable table = project.LocationTables.FirstOrDefault(t => t.Transcript == parameters.Transcript);
                 multimedia = table?.Multimedia;
             }
@@ -66,20 +66,20 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Services
 
             // The transcript is brought to the front only when the caller named both documents;
             // otherwise the media is, and this replaces the earlier value.
-            setTactive = (parameters.MultimediaDocument != null && parameters.Transcript != null);
+            activateTranscript = (parameters.MultimediaDocument != null && parameters.Transcript != null);
 
             var multimediaParameters = new OpenDocumentService.Parameters
             {
                 Document = multimedia,
                 UiService = parameters.UiService,
-                OpenMode = setTactive ? OpenDocumentService.OpenMode.OpenInBackground :
+                OpenMode = activateTranscript ? OpenDocumentService.OpenMode.OpenInBackground :
                     OpenDocumentService.OpenMode.BothAsAvailable
             };
             var transcriptParameters = new OpenDocumentService.Parameters
             {
                 Document = transcript,
                 UiService = parameters.UiService,
-                OpenMode = setTactive ? OpenDocumentService.OpenMode.BothAsAvailable :
+                OpenMode = activateTranscript ? OpenDocumentService.OpenMode.BothAsAvailable :
                     OpenDocumentService.OpenMode.OpenInBackground
             };
 
@@ -196,12 +196,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Services
                     // guard against a missing item.
                     transcriptPrimaryItem = transcriptViewer?.PrimaryItem;
 
-                    if (setTactive && (transcriptPrimaryItem != null) && (!transcriptPrimaryItem.IsActive))
+                    if (activateTranscript && (transcriptPrimaryItem != null) && (!transcriptPrimaryItem.IsActive))
                     {
                         transcriptPrimaryItem?.MakeActive();
                     }
 
-                    if (!setTactive && (multimediaPrimaryItem != null) && !multimediaPrimaryItem.IsActive)
+                    if (!activateTranscript && (multimediaPrimaryItem != null) && !multimediaPrimaryItem.IsActive)
                     {
                         multimediaPrimaryItem?.MakeActive();
                     }
@@ -214,7 +214,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.TranscriptImport.Services
 
             // Runs on both paths, so the chosen viewer comes to the front even when both were
             // already open.
-            if (setTactive)
+            if (activateTranscript)
             {
                 transcriptPrimaryItem?.MakeActive();
             } 
