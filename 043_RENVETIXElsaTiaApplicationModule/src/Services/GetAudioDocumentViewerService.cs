@@ -54,8 +54,8 @@ public abstract class GetMultimediaDocumentViewerService : GetDocumentViewerServ
         var bindings = base.GetInputBindings(viewer, parameters);
         // The viewer is expected to be one built by CreateDocumentViewer, which always returns a
         // MultimediaDocumentViewerBasic subclass.
-        var mwvb = viewer as MultimediaDocumentViewerBasic;
-        var player = mwvb.PlayerBusinessLogic;
+        var multimediaViewer = viewer as MultimediaDocumentViewerBasic;
+        var player = multimediaViewer.PlayerBusinessLogic;
         // Player shortcuts are added to the base bindings rather than replacing them.
         OpenMultimediaDocumentService.PopulateInputBindings(bindings, player);
         return bindings;
