@@ -66,8 +66,7 @@ public class WordCountHelper
 
         foreach (Tag tag in tags)
         {
-            List<Quotation> temp = GetQuotations(tag, filteredSources, includesPDF);
-            result.AddRange(temp);
+            result.AddRange(GetQuotations(tag, filteredSources, includesPDF));
         }
 
         return result.ToList();
@@ -130,18 +129,18 @@ public class WordCountHelper
         {
             foreach (Tag tag in group.AllQueryElements)
             {
-                List<Quotation> temp = new();
+                List<Quotation> tagQuotations = new();
                 // An empty filter takes the unfiltered overload, which always includes PDF
                 // quotations.
                 if (filteredSources.Any())
                 {
-                    temp = GetQuotations(tag, filteredSources);
+                    tagQuotations = GetQuotations(tag, filteredSources);
                 }
                 else
                 {
-                    temp = GetQuotations(tag);
+                    tagQuotations = GetQuotations(tag);
                 }
-                result.AddRange(temp);
+                result.AddRange(tagQuotations);
             }
         }
 
@@ -235,7 +234,7 @@ public class WordCountHelper
 
     public IEnumerable<WordLocation> GetTextSegments(Source source, List<ITextContainer> paragraphs, IWorkClient client, int current, ProjectSession session)
     {
-        var temp = current;
+        var progress = current;
         List<WordLocation> result = new();
 
         foreach (ITextContainer container in paragraphs)
@@ -252,7 +251,7 @@ public class WordCountHelper
             {
                 // The caller's running counter is passed in as current, so progress continues
                 // across successive calls for several sources.
-                client.SetProgress(temp);
+                client.SetProgress(progress);
             }
 
             List<WordLocation> segments = new();
@@ -275,7 +274,7 @@ public class WordCountHelper
                 }
             }
 
-            temp++;
+            progress++;
             result.AddRange(segments);
         }
 
@@ -385,19 +384,19 @@ public class WordCountHelper
         Dictionary<DocumentGroup, List<Document>> result = new();
         foreach (var group in groups)
         {
-            var temp = new List<Document>();
+            var groupDocuments = new List<Document>();
             foreach (Document source in group.AllQueryElements)
             {
                 // A document reachable twice within one group is added only once.
-                if (WordCountHelper.CanProvideText(source) && !temp.Contains(source))
+                if (WordCountHelper.CanProvideText(source) && !groupDocuments.Contains(source))
                 {
-                    temp.Add(source);
+                    groupDocuments.Add(source);
                 }
             }
-            if (temp.Count > 0)
+            if (groupDocuments.Count > 0)
             {
                 // Documents are ordered by number so output per group is stable.
-                result[group] = temp.OrderBy(d => d.Number).ToList();
+                result[group] = groupDocuments.OrderBy(d => d.Number).ToList();
             }
         }
         return result;
