@@ -72,9 +72,9 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel
             {
                 // Decimal is used for the text so that the rounded value prints without binary
                 // noise; values beyond decimal range fall back to double.
-                decimal temp = Convert.ToDecimal(value);
-                temp = Math.Round(temp, variable.AllowedNumberDecimals);
-                return temp.ToString(culture);
+                decimal decimalValue = Convert.ToDecimal(value);
+                decimalValue = Math.Round(decimalValue, variable.AllowedNumberDecimals);
+                return decimalValue.ToString(culture);
             }
             catch (OverflowException)
             {

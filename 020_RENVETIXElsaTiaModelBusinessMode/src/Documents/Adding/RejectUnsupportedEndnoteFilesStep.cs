@@ -18,13 +18,13 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
             if (item.Status == Status.Failed)
                 return true;
             // The cast assumes every item in this pipeline is an EndnoteDocumentWorkItem,
-            // otherwise tmp is null here.
-            var tmp = item as EndnoteDocumentWorkItem;
-            var medium = tmp.KnownMedium;
+            // otherwise endnoteItem is null here.
+            var endnoteItem = item as EndnoteDocumentWorkItem;
+            var medium = endnoteItem.KnownMedium;
             if (medium != null)
             {
                 // we know the media type already--no need to go hunting for it
-                tmp.ProposedMediaContentTypes = new System.Collections.Generic.List<MediaContentType>
+                endnoteItem.ProposedMediaContentTypes = new System.Collections.Generic.List<MediaContentType>
                 {
                     medium.MediaType
                 };
@@ -39,17 +39,17 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Adding
             System.Collections.Generic.List<MediaContentType> proposedMediaContentTypes;
             // The lookup key is the lower-cased extension, so the supported-type table must use
             // lower-case keys.
-            pipelineInstance.Parameters.SupportedFileTypes.TryGetValue(tmp.Extension.ToLower(), out proposedMediaContentTypes);
+            pipelineInstance.Parameters.SupportedFileTypes.TryGetValue(endnoteItem.Extension.ToLower(), out proposedMediaContentTypes);
 
             if (proposedMediaContentTypes == null)
             {
-                tmp.Status = Status.Failed;
-                tmp.MediaContentType = MediaContentType.Unknown;
-                tmp.AddError(string.Format(UiStrings.Global__The_file_〳0〵_is_not_supported_by_ATLASti〳Period〵, tmp.RequestedFile).UiString());
+                endnoteItem.Status = Status.Failed;
+                endnoteItem.MediaContentType = MediaContentType.Unknown;
+                endnoteItem.AddError(string.Format(UiStrings.Global__The_file_〳0〵_is_not_supported_by_ATLASti〳Period〵, endnoteItem.RequestedFile).UiString());
                 return false;
             }
                 
-            tmp.ProposedMediaContentTypes = proposedMediaContentTypes;
+            endnoteItem.ProposedMediaContentTypes = proposedMediaContentTypes;
             // The item is kept only if at least one proposed type is not Unknown.
             return item.ProposedMediaContentTypes != null && item.ProposedMediaContentTypes.Any(mct => mct != MediaContentType.Unknown);
         }
