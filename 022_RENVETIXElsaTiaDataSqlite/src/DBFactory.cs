@@ -21,9 +21,9 @@ namespace RENVETIX.ElsaTia.Data.Sqlite
         {
             string sql = "SELECT name, type FROM sqlite_master WHERE [type]='table' AND [tbl_name]='SchemaVersions'".NlsNeutral();
 
-            var temp = connection.Query<Master>(sql);
+            var schemaVersionTables = connection.Query<Master>(sql);
 
-            if (temp.Count() == 0)
+            if (schemaVersionTables.Count() == 0)
             {
                 SchemaValid = false;
                 return 0;
