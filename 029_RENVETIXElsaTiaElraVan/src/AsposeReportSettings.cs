@@ -92,8 +92,8 @@ namespace RENVETIX.ElsaTia.ElraVan
             // sub-option is added, and index 1 whether it starts active. Keys are the parent
             // option id, then the sub-option id, then the report kind. Unspecified holds the entry
             // used when the requested report kind has no entry of its own.
-            Dictionary<ReportOptionId, Dictionary<ReportOptionId, Dictionary<ReportType, bool[]> > > tmp = new Dictionary<ReportOptionId, Dictionary<ReportOptionId, Dictionary<ReportType, bool[]>>>();
-            tmp[ReportOptionId.Documents] = new Dictionary<ReportOptionId, Dictionary<ReportType, bool[]>>
+            Dictionary<ReportOptionId, Dictionary<ReportOptionId, Dictionary<ReportType, bool[]> > > optionDefaults = new Dictionary<ReportOptionId, Dictionary<ReportOptionId, Dictionary<ReportType, bool[]>>>();
+            optionDefaults[ReportOptionId.Documents] = new Dictionary<ReportOptionId, Dictionary<ReportType, bool[]>>
             {
                 [ReportOptionId.ContentType] = new Dictionary<ReportType, bool[]>()
                 {
@@ -131,7 +131,7 @@ namespace RENVETIX.ElsaTia.ElraVan
                     [ReportType.SimpleList] = new[]{true, false},
                 },
             };
-            tmp[ReportOptionId.Tags] = new Dictionary<ReportOptionId, Dictionary<ReportType, bool[]>>
+            optionDefaults[ReportOptionId.Tags] = new Dictionary<ReportOptionId, Dictionary<ReportType, bool[]>>
             {
                 [ReportOptionId.ChangeLog] = new Dictionary<ReportType, bool[]>()
                 {
@@ -164,7 +164,7 @@ namespace RENVETIX.ElsaTia.ElraVan
                     [ReportType.SimpleList] = new[]{true, false},
                 },
             };
-            tmp[ReportOptionId.Quotations] = new Dictionary<ReportOptionId, Dictionary<ReportType, bool[]>>
+            optionDefaults[ReportOptionId.Quotations] = new Dictionary<ReportOptionId, Dictionary<ReportType, bool[]>>
             {
                 [ReportOptionId.ContentType] = new Dictionary<ReportType, bool[]>()
                 {
@@ -202,7 +202,7 @@ namespace RENVETIX.ElsaTia.ElraVan
                     [ReportType.SimpleList] = new[]{true, false},
                 },
             };
-            tmp[ReportOptionId.LinkedQuotations] = new Dictionary<ReportOptionId, Dictionary<ReportType, bool[]>>
+            optionDefaults[ReportOptionId.LinkedQuotations] = new Dictionary<ReportOptionId, Dictionary<ReportType, bool[]>>
             {
                 [ReportOptionId.ContentType] = new Dictionary<ReportType, bool[]>()
                 {
@@ -235,7 +235,7 @@ namespace RENVETIX.ElsaTia.ElraVan
                     [ReportType.SimpleList] = new[]{true, false},
                 },
             };
-            tmp[ReportOptionId.Memos] = new Dictionary<ReportOptionId, Dictionary<ReportType, bool[]>>
+            optionDefaults[ReportOptionId.Memos] = new Dictionary<ReportOptionId, Dictionary<ReportType, bool[]>>
             {
                 [ReportOptionId.ChangeLog] = new Dictionary<ReportType, bool[]>()
                 {
@@ -283,7 +283,7 @@ namespace RENVETIX.ElsaTia.ElraVan
                     [ReportType.SimpleList] = new[]{true, false},
                 },
             };
-            tmp[ReportOptionId.Groups] = new Dictionary<ReportOptionId, Dictionary<ReportType, bool[]>>
+            optionDefaults[ReportOptionId.Groups] = new Dictionary<ReportOptionId, Dictionary<ReportType, bool[]>>
             {
                 [ReportOptionId.ChangeLog] = new Dictionary<ReportType, bool[]>()
                 {
@@ -296,7 +296,7 @@ namespace RENVETIX.ElsaTia.ElraVan
                     [ReportType.SimpleList] = new[]{true, false},
                 },
             };
-            ReportOptionsDefaults = tmp;
+            ReportOptionsDefaults = optionDefaults;
         }
 
         /// <summary>
