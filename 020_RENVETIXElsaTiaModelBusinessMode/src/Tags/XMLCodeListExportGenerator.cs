@@ -72,10 +72,10 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 
 			try
 			{				
-				WorkSheet sheet1 = workBook.NewSheet("Codes".NlsNeutral());
+				WorkSheet codesSheet = workBook.NewSheet("Codes".NlsNeutral());
 
 				if (this.CreateHeader)
-					WriteHeader(sheet1);
+					WriteHeader(codesSheet);
 
 				// Columns follow sorted group names, and WriteTag uses the same list so cells line
 				// up under their headers.
@@ -88,9 +88,9 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Tags
 					.OrderBy(GetFolderSortBucket)
 					.ThenBy(t => t.GetFullName(true)))
 				{
-					WriteTag(sheet1, tag);
+					WriteTag(codesSheet, tag);
 				}
-				sheet1.WriteData();
+				codesSheet.WriteData();
 				workBook.WriteData();
 				file1 = workBook.XMLFile;
 			}
