@@ -436,35 +436,35 @@ internal class TwitterMiner
 				// create a PosTweetQuotCodes item to keep track of all info
 				var q = new PosTweetQuotCodes() { Position = tweetPosFactory, Tweet = t };
 
-				Tag creator1 = null;
-				Tag creator2 = null;
-				// create a code for each creator where code1 = screenName and code2 = userName
+				Tag screenNameCode = null;
+				Tag userNameCode = null;
+				// create a code for each creator: one for the screen name and one for the user name
 				if (Settings.Default.CodesFromAuthors)
 				{
 
-					creator1 = CreateOrGetCodeFromCreatorName(t, workUnit);
-					creator2 = CreateOrGetCodeFromCreatorUser(t, workUnit);
+					screenNameCode = CreateOrGetCodeFromCreatorName(t, workUnit);
+					userNameCode = CreateOrGetCodeFromCreatorUser(t, workUnit);
 
 					// Existing creator colors are kept; only uncolored codes get the creator
 					// color.
-					creator1.ColorDefinition = creator1.ColorDefinition ?? CreatorColor;
-					creator2.ColorDefinition = creator2.ColorDefinition ?? CreatorColor;
-					creator1.PropagateColorDefinition();
-					creator2.PropagateColorDefinition();
+					screenNameCode.ColorDefinition = screenNameCode.ColorDefinition ?? CreatorColor;
+					userNameCode.ColorDefinition = userNameCode.ColorDefinition ?? CreatorColor;
+					screenNameCode.PropagateColorDefinition();
+					userNameCode.PropagateColorDefinition();
 
-					codes.Add(creator1);
-					codes.Add(creator2);
+					codes.Add(screenNameCode);
+					codes.Add(userNameCode);
 
 					// Every author becomes a key even without mentions, so the network also lists
 					// authors who mention nobody.
-					if (!mentioningNetwork.Keys.Contains(creator1))
-						mentioningNetwork[creator1] = new List<Tag>();
-					if (!mentioningNetwork.Keys.Contains(creator2))
-						mentioningNetwork[creator2] = new List<Tag>();
+					if (!mentioningNetwork.Keys.Contains(screenNameCode))
+						mentioningNetwork[screenNameCode] = new List<Tag>();
+					if (!mentioningNetwork.Keys.Contains(userNameCode))
+						mentioningNetwork[userNameCode] = new List<Tag>();
 
 					if (addAuthorsGroupAction != null)
 					{
-						addAuthorsGroupAction.Items = new List<Tag>() { creator1, creator2 };
+						addAuthorsGroupAction.Items = new List<Tag>() { screenNameCode, userNameCode };
 						addAuthorsGroupAction.Execute(workUnit);
 					}
 				}
@@ -496,11 +496,11 @@ internal class TwitterMiner
 					// create a link from creator code to location code
 					if (Settings.Default.CodesFromAuthors && Settings.Default.EnabledCreateAuthorLocationLinks)
 					{
-						if (CreateCodeCodeLink(creator1, tweetLocationCode, LocationsRelationType, workUnit))
-							creatorLocationNetwork.AddToSet(creator1, tweetLocationCode);
+						if (CreateCodeCodeLink(screenNameCode, tweetLocationCode, LocationsRelationType, workUnit))
+							creatorLocationNetwork.AddToSet(screenNameCode, tweetLocationCode);
 						
-						if (CreateCodeCodeLink(creator2, tweetLocationCode, LocationsRelationType, workUnit))
-							creatorLocationNetwork.AddToSet(creator2, tweetLocationCode);
+						if (CreateCodeCodeLink(userNameCode, tweetLocationCode, LocationsRelationType, workUnit))
+							creatorLocationNetwork.AddToSet(userNameCode, tweetLocationCode);
 						
 					}
 				}
@@ -575,17 +575,17 @@ internal class TwitterMiner
 							// so authors mentioning themselves get no self link. For example
 							// "@ann" is contained in "Twitter user: @ann".
 							mentionCodes = mentionCodes.Where(m => 
-							                                      !creator1.LocalName.Contains(m.LocalName) && 
-							                                      !creator2.LocalName.Contains(m.LocalName)).ToList();
+							                                      !screenNameCode.LocalName.Contains(m.LocalName) && 
+							                                      !userNameCode.LocalName.Contains(m.LocalName)).ToList();
 							
 							// The network is filled with the filtered mentions, matching the links
 							// created below.
-							mentioningNetwork.AddToSet(creator1, mentionCodes);
-							mentioningNetwork.AddToSet(creator2, mentionCodes);
+							mentioningNetwork.AddToSet(screenNameCode, mentionCodes);
+							mentioningNetwork.AddToSet(userNameCode, mentionCodes);
 							mentionCodes.ForEach(m =>
 							{
-								CreateCodeCodeLink(creator1, m, MentionsRelationType, workUnit);
-								CreateCodeCodeLink(creator2, m, MentionsRelationType, workUnit);
+								CreateCodeCodeLink(screenNameCode, m, MentionsRelationType, workUnit);
+								CreateCodeCodeLink(userNameCode, m, MentionsRelationType, workUnit);
 								m.ColorDefinition = MentionColor;
 								m.PropagateColorDefinition();
 							});
