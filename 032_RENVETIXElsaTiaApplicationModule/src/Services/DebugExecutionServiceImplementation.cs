@@ -265,12 +265,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Developer.Services
                             // Resetting the position has no effect on ToArray, which copies the
                             // whole buffer anyway.
                             stream.Position = 0;
-                            Window window2 = new TextInspector
+                            Window contentWindow = new TextInspector
                             {
                                 Owner = Window.GetWindow(textDocumentViewer3),
                                 Text = Encoding.UTF8.GetString(stream.ToArray())
                             };
-                            window2.Show();
+                            contentWindow.Show();
                         }
                     }
                     finally
