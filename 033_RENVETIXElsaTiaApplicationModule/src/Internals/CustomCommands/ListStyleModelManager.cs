@@ -112,8 +112,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Cus
 				}
 				// The index below is valid only when EstablishOn created a list; a null result
 				// means nothing was added and null is returned.
-				var style1 = ListStyleModel.EstablishOn(documentModel as AtlasDocumentModel,  style, 1);
-				if (style1 != null)
+				var establishedList = ListStyleModel.EstablishOn(documentModel as AtlasDocumentModel,  style, 1);
+				if (establishedList != null)
 				{
 					return new NumberingListIndex(documentModel.NumberingLists.Count - 1);
 				}
