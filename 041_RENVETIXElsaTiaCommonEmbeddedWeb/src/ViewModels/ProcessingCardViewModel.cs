@@ -20,11 +20,11 @@ public readonly record struct ProcessingCardViewModel(SwimLane SwimLane, string 
             // Takes the six characters right after the first underscore, e.g. key "a-c-x_1234567"
             // gives "123456"; a shorter key throws.
             var    shortId  = stripped[strip..(action.Length + 7)];
-            var    split2   = action.Split("-");
+            var    actionParts = action.Split("-");
             // Client and action are the last two hyphen parts of the text before the underscore,
             // so extra leading hyphen parts are ignored.
-            var    client   = split2[^2];
-            var    actionId = split2[^1];
+            var    client   = actionParts[^2];
+            var    actionId = actionParts[^1];
             return new ProcessingCardViewModel
                 (swimLane
                , client
