@@ -35,9 +35,9 @@ public class OpenVideoDocumentService : OpenMultimediaDocumentService
     protected override RibbonTabsCollection GetRibbonTabs(DocumentViewerHost host, Parameters parameters)
     {
         // Video tabs are merged onto the base tabs instead of replacing them.
-        var tabs1 = base.GetRibbonTabs(host, parameters);
-        var tabs2 = new VideoDocumentRibbonTabs();
-        return RibbonTabsCollection.Merge(tabs1, tabs2);
+        var baseTabs = base.GetRibbonTabs(host, parameters);
+        var videoTabs = new VideoDocumentRibbonTabs();
+        return RibbonTabsCollection.Merge(baseTabs, videoTabs);
     }
 
     protected override string GetSmallIconPath(Parameters parameters)
