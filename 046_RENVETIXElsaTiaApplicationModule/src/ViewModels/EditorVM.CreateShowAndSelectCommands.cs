@@ -250,8 +250,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels
 				        break;
 			        case EntityType.Group:
 				        // Cast assumes every entity of type Group is a Group instance.
-				        var first1 = first as Group;
-				        switch (first1.EntryType)
+				        var firstGroup = first as Group;
+				        switch (firstGroup.EntryType)
 				        {
 					        case EntityType.Code:
 						        undoTitle = UiStrings.Global__Add_Duplicated_Code_Groups_to_Network.UiString();

@@ -274,24 +274,24 @@ public partial class EditorVM : ViewModel
 
         var xCenter = minMidpoint.GetValueOrDefault() + distance;
 
-        var flag = true;
+        var isFirstNode = true;
         var min = 0d;
-        (INode node, NodeVM nodeVM) g = default;
+        (INode node, NodeVM nodeVM) nearest = default;
         foreach (var node in nds)
         {
             var (n, nodeVM) = node;
-            if (flag)
+            if (isFirstNode)
             {
-                g = (n, nodeVM);
+                nearest = (n, nodeVM);
                 min = Math.Abs(n.Layout.X + n.Layout.Width / 2 - xCenter);
-                flag = false;
+                isFirstNode = false;
                 continue;
             }
             distance = Math.Abs(n.Layout.X + n.Layout.Width / 2 - xCenter);
             if (distance < min)
             {
                 min = distance;
-                g = (n, nodeVM);
+                nearest = (n, nodeVM);
             }
         }
 
@@ -299,7 +299,7 @@ public partial class EditorVM : ViewModel
         // the span centre itself. This way one node stays where it is. For example, midpoints 10,
         // 40 and 100 give a span centre of 55; the node at 40 is nearest, so every node is centred
         // on 40.
-        xCenter = g.node.Layout.X + g.node.Layout.Width / 2;
+        xCenter = nearest.node.Layout.X + nearest.node.Layout.Width / 2;
 
         foreach (var node in nds)
         {
@@ -477,35 +477,35 @@ public partial class EditorVM : ViewModel
 
         var yCenter = minMidpoint.GetValueOrDefault() + distance;
 
-        var flag = true;
+        var isFirstNode = true;
         var min = 0d;
-        (INode node, NodeVM nodeVM) g = default;
+        (INode node, NodeVM nodeVM) nearest = default;
         foreach (var node in nds)
         {
             var (n, nodeVM) = node;
-            if (flag)
+            if (isFirstNode)
             {
-                g = (n, nodeVM);
+                nearest = (n, nodeVM);
                 min = Math.Abs(n.Layout.Y + n.Layout.Height / 2 - yCenter);
-                flag = false;
+                isFirstNode = false;
                 continue;
             }
             distance = Math.Abs(n.Layout.Y + n.Layout.Height / 2 - yCenter);
             if (distance < min)
             {
                 min = distance;
-                g = (n, nodeVM);
+                nearest = (n, nodeVM);
             }
         }
 
         // Snaps to the midpoint of the node nearest the span centre, as the horizontal variant
         // does. That node is then skipped in the loop below, so it keeps its position exactly.
-        yCenter = g.node.Layout.Y + g.node.Layout.Height / 2;
+        yCenter = nearest.node.Layout.Y + nearest.node.Layout.Height / 2;
 
         foreach (var node in nds)
         {
             var (n, nodeVM) = node;
-            if (ReferenceEquals(nodeVM, g.nodeVM))
+            if (ReferenceEquals(nodeVM, nearest.nodeVM))
             {
                 continue;
             }
