@@ -622,37 +622,37 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor
 
             // These relation brushes are optional; a theme that lacks one keeps the view model's
             // previous colour.
-            if (TryFindResource("Network.ParentChildRelationBrush") is SolidColorBrush result)
+            if (TryFindResource("Network.ParentChildRelationBrush") is SolidColorBrush parentChildBrush)
             {
-                ViewModel.ParentChildRelationColor = result.Color;
+                ViewModel.ParentChildRelationColor = parentChildBrush.Color;
             }
-            if (TryFindResource("Network.GroupMembershipRelationBrush") is SolidColorBrush result1)
+            if (TryFindResource("Network.GroupMembershipRelationBrush") is SolidColorBrush groupMembershipBrush)
             {
-                ViewModel.GroupMembershipRelationColor = result1.Color;
+                ViewModel.GroupMembershipRelationColor = groupMembershipBrush.Color;
             }
-            if (TryFindResource("Network.FolderCodeRelationBrush") is SolidColorBrush result2)
+            if (TryFindResource("Network.FolderCodeRelationBrush") is SolidColorBrush folderCodeBrush)
             {
-                ViewModel.FolderCodeRelationColor = result2.Color;
+                ViewModel.FolderCodeRelationColor = folderCodeBrush.Color;
             }
-            if (TryFindResource("Network.DocumentCodeRelationBrush") is SolidColorBrush result3)
+            if (TryFindResource("Network.DocumentCodeRelationBrush") is SolidColorBrush documentCodeBrush)
             {
-                ViewModel.DocumentCodeRelationColor = result3.Color;
+                ViewModel.DocumentCodeRelationColor = documentCodeBrush.Color;
             }
-            if (TryFindResource("Network.MemoCodeRelationBrush") is SolidColorBrush result4)
+            if (TryFindResource("Network.MemoCodeRelationBrush") is SolidColorBrush memoCodeBrush)
             {
-                ViewModel.MemoCodeRelationColor = result4.Color;
+                ViewModel.MemoCodeRelationColor = memoCodeBrush.Color;
             }
-            if (TryFindResource("Network.DocumentGroupCodeRelationBrush") is SolidColorBrush result5)
+            if (TryFindResource("Network.DocumentGroupCodeRelationBrush") is SolidColorBrush documentGroupCodeBrush)
             {
-                ViewModel.DocumentGroupCodeRelationColor = result5.Color;
+                ViewModel.DocumentGroupCodeRelationColor = documentGroupCodeBrush.Color;
             }
-            if (TryFindResource("Network.DocumentQuotationRelationBrush") is SolidColorBrush result6)
+            if (TryFindResource("Network.DocumentQuotationRelationBrush") is SolidColorBrush documentQuotationBrush)
             {
-                ViewModel.DocumentQuotationRelationColor = result6.Color;
+                ViewModel.DocumentQuotationRelationColor = documentQuotationBrush.Color;
             }
-            if (TryFindResource("Network.MemoQuotationRelationBrush") is SolidColorBrush result7)
+            if (TryFindResource("Network.MemoQuotationRelationBrush") is SolidColorBrush memoQuotationBrush)
             {
-                ViewModel.MemoQuotationRelationColor = result7.Color;
+                ViewModel.MemoQuotationRelationColor = memoQuotationBrush.Color;
             }
 
             // Runs after all brushes and colours are set, so the view model restyles with the

@@ -556,9 +556,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor
         {
             if (item1 == item2) return;
             IGraphModelManager graphModelManager = GraphControl.GraphModelManager;
-            IVisualGroup visualGroup1 = graphModelManager.GetVisualGroup(item2);
-            IVisualGroup visualGroup2 = graphModelManager.GetVisualGroup(item1);
-            visualGroup2.Below(visualGroup1);
+            IVisualGroup targetGroup = graphModelManager.GetVisualGroup(item2);
+            IVisualGroup movedGroup = graphModelManager.GetVisualGroup(item1);
+            movedGroup.Below(targetGroup);
         }
 
         public override SizeD GetPreferredSize(NodeControlNodeStyle style, INode node) => style.GetPreferredSize(GraphControl.GraphGraphics, node);

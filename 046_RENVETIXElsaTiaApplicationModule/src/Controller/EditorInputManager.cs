@@ -1193,15 +1193,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
         /// </summary>
         private object GetNodeTag(IModelItem item)
         {
-            object item2 = item?.Tag;
-            if (item2 == null || item2 is RelationTypeVM)
+            object tag = item?.Tag;
+            if (tag == null || tag is RelationTypeVM)
             {
                 if (item is ILabel label && label.Owner is IEdge edge)
                 {
-                    item2 = edge.Tag;
+                    tag = edge.Tag;
                 }
             }
-            return item2;
+            return tag;
         }
 
         /// <summary>

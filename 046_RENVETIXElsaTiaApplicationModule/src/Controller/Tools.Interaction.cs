@@ -305,17 +305,17 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.Controller
 			if (targetCandidate == null)
 				return null;
 
-			var nodeVM1 = sourceCandidate.Owner.Tag as NodeVM;
-			var nodeVM2 = targetCandidate.Owner.Tag as NodeVM;
+			var sourceNodeVM = sourceCandidate.Owner.Tag as NodeVM;
+			var targetNodeVM = targetCandidate.Owner.Tag as NodeVM;
 
-			var node1 = graph.GetNode(nodeVM1);
-			var node2 = graph.GetNode(nodeVM2);
+			var sourceNode = graph.GetNode(sourceNodeVM);
+			var targetNode = graph.GetNode(targetNodeVM);
 
-			if (node1 == null || node2 == null)
+			if (sourceNode == null || targetNode == null)
 				return null;
 
-			var srcEntities = new Model.CoreModel.Entity[1] { nodeVM1.Entity };
-			var trgEntity = nodeVM2.Entity;
+			var srcEntities = new Model.CoreModel.Entity[1] { sourceNodeVM.Entity };
+			var trgEntity = targetNodeVM.Entity;
 
 			// Uses existing ports and creates them only when the candidate has none.
 			var srcPort = sourceCandidate.Port ??
