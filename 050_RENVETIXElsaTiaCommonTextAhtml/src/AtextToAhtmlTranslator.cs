@@ -87,8 +87,7 @@ public class AtextToAhtmlTranslator
             RelativePosition relativePosition = textPosition.RelativePosition;
             // A run boundary on a text location becomes the element boundary: End always, Start
             // only when that location sits at offset 0.
-            HtmlLocation htmlLocation2 = ((relativePosition == RelativePosition.End && htmlLocation.IsText) ? new HtmlLocation(htmlLocation.ElementId, ElementLocation.End) : ((relativePosition != RelativePosition.Start || !htmlLocation.IsText || htmlLocation.TextOffset != 0) ? htmlLocation : new HtmlLocation(htmlLocation.ElementId, ElementLocation.Start)));
-            return htmlLocation2;
+            return ((relativePosition == RelativePosition.End && htmlLocation.IsText) ? new HtmlLocation(htmlLocation.ElementId, ElementLocation.End) : ((relativePosition != RelativePosition.Start || !htmlLocation.IsText || htmlLocation.TextOffset != 0) ? htmlLocation : new HtmlLocation(htmlLocation.ElementId, ElementLocation.Start)));
         }
 
         if (textPosition.TextOffset == 0)
@@ -99,8 +98,8 @@ public class AtextToAhtmlTranslator
         // Keeps the last text location whose offset is at or below the wanted offset, assuming the
         // text locations were stored in ascending offset order. Example: locations at offsets 0
         // and 5 with wanted offset 7 give offset 2 within the element found at 5.
-        int num = -1;
-        int num2 = 0;
+        int elementId = -1;
+        int elementTextOffset = 0;
         foreach (HtmlLocation item in list)
         {
             if (item.IsText)
@@ -110,22 +109,22 @@ public class AtextToAhtmlTranslator
                     break;
                 }
 
-                num = item.ElementId;
-                num2 = item.TextOffset;
+                elementId = item.ElementId;
+                elementTextOffset = item.TextOffset;
             }
         }
 
-        if (num > -1)
+        if (elementId > -1)
         {
-            HtmlLocation htmlLocation3 = new HtmlLocation(num, num2);
+            HtmlLocation foundLocation = new HtmlLocation(elementId, elementTextOffset);
             // A paragraph location has no inner text offset, so it maps to the start of the
             // element on an exact hit and to its end otherwise.
-            if (IsParagraphLocation(textPosition.RunId, htmlLocation3))
+            if (IsParagraphLocation(textPosition.RunId, foundLocation))
             {
-                return new HtmlLocation(num, (textPosition.TextOffset == num2) ? ElementLocation.Start : ElementLocation.End);
+                return new HtmlLocation(elementId, (textPosition.TextOffset == elementTextOffset) ? ElementLocation.Start : ElementLocation.End);
             }
 
-            return new HtmlLocation(num, textPosition.TextOffset - num2);
+            return new HtmlLocation(elementId, textPosition.TextOffset - elementTextOffset);
         }
 
         return fromPosition ? list.First() : list.Last();
