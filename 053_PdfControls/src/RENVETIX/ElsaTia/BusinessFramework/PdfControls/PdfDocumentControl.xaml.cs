@@ -610,8 +610,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.PdfControls
 			// above the point; points below everything map to the last page.
 			for (var i = 1; i < Elements.Count; i++)
 			{
-				var element1 = Elements[i];
-				top = Canvas.GetTop(element1);
+				var pageElement = Elements[i];
+				top = Canvas.GetTop(pageElement);
 				if (canvasPoint.Y < top)
 				{
 					return Elements[i - 1];
@@ -659,11 +659,11 @@ namespace RENVETIX.ElsaTia.BusinessFramework.PdfControls
 	{
 		public static void Render(DrawingContext dc, Rect[] rects, double zoomFactor, Rect pageCropBox)
 		{
-			var rects2 = new System.Windows.Rect[rects.Length];
+			var scaledRects = new System.Windows.Rect[rects.Length];
 			var i = 0;
 			foreach (var rect in rects)
 			{
-				rects2[i] = new System.Windows.Rect(
+				scaledRects[i] = new System.Windows.Rect(
 					(rect.X - pageCropBox.X)*zoomFactor, 
 					(rect.Y + pageCropBox.Y)*zoomFactor, 
 					rect.Width*zoomFactor, 
@@ -671,7 +671,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.PdfControls
 				i++;
 			}
 
-			foreach (var rect in rects2)
+			foreach (var rect in scaledRects)
 			{
 				// Opacity 1.0 leaves the drawing unchanged; each push is matched by a Pop.
 				dc.PushOpacity(1.0);

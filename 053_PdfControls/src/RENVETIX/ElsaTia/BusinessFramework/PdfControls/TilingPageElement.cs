@@ -427,8 +427,7 @@ public class TilingPageElement : FrameworkElement
 			var transform = VisualTreeHelper.GetTransform(v);
 			if (transform is not null)
 			{
-				var matrix2 = transform.Value;
-				matrix = Matrix.Multiply(matrix, matrix2);
+				matrix = Matrix.Multiply(matrix, transform.Value);
 			}
 
 			var offset = VisualTreeHelper.GetOffset(v);
