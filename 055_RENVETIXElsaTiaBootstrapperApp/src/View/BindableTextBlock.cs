@@ -48,8 +48,8 @@ namespace RENVETIX.ElsaTia.BootstrapperApp.View
                     {
                         // A XAML save and load round-trip produces a detached deep copy; if it
                         // throws, the block stays empty.
-                        var inline2 = (Inline)XamlReader.Load(XmlReader.Create(new StringReader(XamlWriter.Save(newValue))));
-                        Inlines.Add(inline2);
+                        var inlineCopy = (Inline)XamlReader.Load(XmlReader.Create(new StringReader(XamlWriter.Save(newValue))));
+                        Inlines.Add(inlineCopy);
                     }
                     catch (Exception)
                     {
