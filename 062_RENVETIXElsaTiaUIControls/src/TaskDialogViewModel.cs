@@ -25,9 +25,9 @@ namespace RENVETIX.ElsaTia.UI.Controls
 			}
 			set
 			{
-					bool flag = _Options != value;
+					bool isChanged = _Options != value;
 					_Options = value;
-					if (flag)
+					if (isChanged)
 					{
 						OnPropertyChanged("Options");
 					}
@@ -46,9 +46,9 @@ namespace RENVETIX.ElsaTia.UI.Controls
 			}
 			set
 			{
-					bool flag = _SelectedOption != value;
+					bool isChanged = _SelectedOption != value;
 					_SelectedOption = value;
-					if (flag)
+					if (isChanged)
 					{
 							OnPropertyChanged("SelectedOption");
 							if (this.ButtonClicked != null)

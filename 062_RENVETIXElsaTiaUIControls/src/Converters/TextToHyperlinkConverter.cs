@@ -116,12 +116,12 @@ public class TextToHyperlinkConverter : IMultiValueConverter
 			if (count % 2 != 0)
 			{
 				// Position 1 uses address 0, and position 3 uses address 1.
-				var num = (count - 1) / 2; 
+				var addressIndex = (count - 1) / 2; 
 
-				if (hyperlinks.Length > num) 
+				if (hyperlinks.Length > addressIndex) 
 				{ 
 					// new Uri throws if the address is relative or malformed.
-					var uri = new Uri(hyperlinks[num]); 
+					var uri = new Uri(hyperlinks[addressIndex]); 
 					var hyperlink = new Hyperlink(new Run(token)); 
 					hyperlink.NavigateUri = uri; 
 					hyperlink.Command = openCommand; 

@@ -58,21 +58,21 @@ namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
         /// </summary>
         private void CreateTextDecorationCollections()
         {
-            var toAdd = new TextDecoration
+            var strikethrough = new TextDecoration
             {
                 Location = TextDecorationLocation.Strikethrough
             };
             // These collections are static, yet they are filled per instance. Every view-model
             // constructed adds another copy of the decorations to them.
-            StrikeThroughTextDecorations.Add(toAdd);
+            StrikeThroughTextDecorations.Add(strikethrough);
 
-            var toAdd2 = new TextDecoration
+            var underline = new TextDecoration
             {
                 Location = TextDecorationLocation.Underline
             };
-            StrikeThroughAndUnderlineTextDecorations.Add(toAdd2);
-            StrikeThroughAndUnderlineTextDecorations.Add(toAdd);
-            UnderlineTextDecorations.Add(toAdd2);
+            StrikeThroughAndUnderlineTextDecorations.Add(underline);
+            StrikeThroughAndUnderlineTextDecorations.Add(strikethrough);
+            UnderlineTextDecorations.Add(underline);
         }
 
         public TextEditorControl Owner { get; }

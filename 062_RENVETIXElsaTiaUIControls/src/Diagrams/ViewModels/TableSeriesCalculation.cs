@@ -110,11 +110,11 @@ internal class TableSeriesCalculation : DataSeriesCalculation
                 // The argument joins the row and column names, so it is unique only as far as
                 // those name pairs are.
                 var argument = greaterName + columnEntity.Name;
-                var cell1 = new DataCell(columnEntity.Name, backGround, columnEntity, argument, rowEntity, false, stripe, GetBackgroundColor(backgroundColor), cell.Value)
+                var dataCell = new DataCell(columnEntity.Name, backGround, columnEntity, argument, rowEntity, false, stripe, GetBackgroundColor(backgroundColor), cell.Value)
                 {
                     HasColor = columnEntity.ColorDefinition != null
                 };
-                rows.Add(cell1);
+                rows.Add(dataCell);
 
                 CancellationToken.ThrowIfCancellationRequested();
             }
