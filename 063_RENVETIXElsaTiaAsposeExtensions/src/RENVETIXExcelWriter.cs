@@ -396,11 +396,11 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                                                             if (attrResult != null)
                                                             {
                                                                 Style style = currentWorksheetCells[rowIndex, colIndex].GetStyle();
-                                                                StyleFlag flag = new StyleFlag();
-                                                                flag.NumberFormat = true;
+                                                                StyleFlag styleFlag = new StyleFlag();
+                                                                styleFlag.NumberFormat = true;
                                                                 style.Custom = attrResult;
                                                                 currentCellStyle = style;
-                                                                currentWorksheetCells[rowIndex, colIndex].SetStyle(style, flag);
+                                                                currentWorksheetCells[rowIndex, colIndex].SetStyle(style, styleFlag);
                                                             }
                                                         }
                                                         // Borders, wrap, font and type are applied after the
