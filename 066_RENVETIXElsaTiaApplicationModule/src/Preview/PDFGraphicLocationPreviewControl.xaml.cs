@@ -52,12 +52,12 @@ public partial class PDFGraphicLocationPreviewControl : UserControl, ICoocurring
 		}
 		Rect rect = (context.Location as IPDFGraphicLocation).ToRect();
 		rect.Scale(1.3333333333333333, 1.3333333333333333);
-		MediaContentExtractionImageFormat obj = new MediaContentExtractionImageFormat(context.Document.Medium, context.Location, rect.Width, rect.Height);
+		MediaContentExtractionImageFormat imageFormat = new MediaContentExtractionImageFormat(context.Document.Medium, context.Location, rect.Width, rect.Height);
 		// Uses the DPI of the monitor this control is on, so the bitmap matches device pixels.
 		DpiScale dpi = VisualTreeHelper.GetDpi(this);
-		obj.DpiX = dpi.PixelsPerInchX;
-		obj.DpiY = dpi.PixelsPerInchY;
-		MediaContentExtractionService.Parameters param = new MediaContentExtractionService.Parameters(obj);
+		imageFormat.DpiX = dpi.PixelsPerInchX;
+		imageFormat.DpiY = dpi.PixelsPerInchY;
+		MediaContentExtractionService.Parameters param = new MediaContentExtractionService.Parameters(imageFormat);
 		MediaContentExtractionResult result = MediaContentExtractionService.Execute(previewer.Session, param).Result;
 		if (result == null)
 		{
@@ -83,39 +83,39 @@ public partial class PDFGraphicLocationPreviewControl : UserControl, ICoocurring
 	/// </summary>
 	public void DisplayCooccurrency(IPreviewer previewer, LocationContext context)
 	{
-		if (context?.Location is IPDFGraphicLocation iPDFGraphicLocation && context?.CooccurringContext?.Location is IPDFGraphicLocation iPDFGraphicLocation2)
+		if (context?.Location is IPDFGraphicLocation graphicLocation && context?.CooccurringContext?.Location is IPDFGraphicLocation cooccurringGraphicLocation)
 		{
-			Rect rect = iPDFGraphicLocation2.ToRect();
-			Rect rect2 = iPDFGraphicLocation.ToRect();
-			PDFGraphicLocation obj = iPDFGraphicLocation.ToLibraryLocation().Merge(iPDFGraphicLocation2.ToLibraryLocation()) as PDFGraphicLocation;
-			Rect rect3 = obj.ToRect();
+			Rect cooccurringRect = cooccurringGraphicLocation.ToRect();
+			Rect locationRect = graphicLocation.ToRect();
+			PDFGraphicLocation unionLocation = graphicLocation.ToLibraryLocation().Merge(cooccurringGraphicLocation.ToLibraryLocation()) as PDFGraphicLocation;
+			Rect unionRect = unionLocation.ToRect();
 			// All three rectangles get the same factor, so the offsets match the rendered union
 			// bitmap.
-			rect2.Scale(1.3333333333333333, 1.3333333333333333);
-			rect.Scale(1.3333333333333333, 1.3333333333333333);
-			rect3.Scale(1.3333333333333333, 1.3333333333333333);
-			MediaContentExtractionImageFormat obj2 = new MediaContentExtractionImageFormat(context.Document.Medium, obj, rect3.Width, rect3.Height);
+			locationRect.Scale(1.3333333333333333, 1.3333333333333333);
+			cooccurringRect.Scale(1.3333333333333333, 1.3333333333333333);
+			unionRect.Scale(1.3333333333333333, 1.3333333333333333);
+			MediaContentExtractionImageFormat imageFormat = new MediaContentExtractionImageFormat(context.Document.Medium, unionLocation, unionRect.Width, unionRect.Height);
 			DpiScale dpi = VisualTreeHelper.GetDpi(this);
-			obj2.DpiX = dpi.PixelsPerInchX;
-			obj2.DpiY = dpi.PixelsPerInchY;
-			MediaContentExtractionService.Parameters param = new MediaContentExtractionService.Parameters(obj2);
+			imageFormat.DpiX = dpi.PixelsPerInchX;
+			imageFormat.DpiY = dpi.PixelsPerInchY;
+			MediaContentExtractionService.Parameters param = new MediaContentExtractionService.Parameters(imageFormat);
 			MediaContentExtractionResult result = MediaContentExtractionService.Execute(previewer.Session, param).Result;
 			if (result != null)
 			{
 				Image.Source = result.Bitmap;
-				_LocationHeight = rect2.Height;
+				_LocationHeight = locationRect.Height;
 				// Offsets are measured from the union's top-left. With the union at (10,20) and
 				// the co-occurring region at (40,80), Border2 moves by (30,60).
-				double horizontal = rect.Left - rect3.Left;
-				VerticalCoocLocationOffset = rect.Top - rect3.Top;
-				VerticalCoocLocationEnd = rect.Bottom - rect3.Top;
+				double horizontal = cooccurringRect.Left - unionRect.Left;
+				VerticalCoocLocationOffset = cooccurringRect.Top - unionRect.Top;
+				VerticalCoocLocationEnd = cooccurringRect.Bottom - unionRect.Top;
 				PART_Border1.Opacity = 0.5;
-				PART_Border1.Width = rect2.Width;
-				PART_Border1.Height = rect2.Height;
-				PART_Border1.RenderTransform = new TranslateTransform(rect2.Left - rect3.Left, rect2.Top - rect3.Top);
+				PART_Border1.Width = locationRect.Width;
+				PART_Border1.Height = locationRect.Height;
+				PART_Border1.RenderTransform = new TranslateTransform(locationRect.Left - unionRect.Left, locationRect.Top - unionRect.Top);
 				PART_Border2.Opacity = 0.5;
-				PART_Border2.Width = rect.Width;
-				PART_Border2.Height = rect.Height;
+				PART_Border2.Width = cooccurringRect.Width;
+				PART_Border2.Height = cooccurringRect.Height;
 				PART_Border2.RenderTransform = new TranslateTransform(horizontal, VerticalCoocLocationOffset);
 			}
 		}
