@@ -368,7 +368,7 @@ public class PDFDocumentPreviewViewModel : INotifyPropertyChanged, IDisposable
 	{
 		Rect rect = (Location as IPDFGraphicLocation).ToRect();
 		// Enlarges the region by 4/3. A 150×90 region becomes a 200×120 bitmap request.
-		rect.Scale(1.3333333333333333, 1.3333333333333333);
+		rect.Scale(DpiScale, DpiScale);
 		MediaContentExtractionImageFormat mediaContentExtractionImageFormat = new MediaContentExtractionImageFormat(Document.Medium, Location, rect.Width, rect.Height);
 		mediaContentExtractionImageFormat.DpiX = DpiX;
 		mediaContentExtractionImageFormat.DpiY = DpiY;
