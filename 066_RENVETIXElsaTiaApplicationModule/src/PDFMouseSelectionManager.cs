@@ -105,7 +105,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
     }
 
     // NOTE: The e.GetPosition( IInputElement ) sometimes crashes, instead we use DocumentOverlay.GetMousePosition.
-    //       TFS#428143 is a good example. This started happening after we added Graphic Location.
+    //       This started happening after we added Graphic Location.
     //       Keep an eye on this, in the future updates of .net want fix this.
     private Point GetMouseOperationStart( IPDFTextLocation textLocationToBeExpanded, MouseButtonEventArgs e ) {
       var screenMousePosition = DocumentOverlay.GetMousePosition( e, true );

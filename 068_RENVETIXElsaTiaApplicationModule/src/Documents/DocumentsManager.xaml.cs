@@ -817,7 +817,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Documents
                 }
             }
 
-            #region Bug 3410 exporting multiple documents
+            #region Exporting multiple documents
             string result;
             // The last used folder is passed as the start location only when it is not empty.
             if (!string.IsNullOrEmpty(lastUsedFolder))

@@ -35,8 +35,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Quotations
         /// </summary>
         protected override IHierarchicalItem ResolveParentOverride(Func<object, Func<object, IHierarchicalItem, bool>, IHierarchicalItem> resolver)
         {
-            // Ticket #9226 (issue with tag filtering in Quotation Manager (since the Folders were introduced)
-
             // first check if this is in the project folder
             if (Tag.Folder != null)
             {
