@@ -17,20 +17,20 @@ public class EntityGroupComparer : IComparer<Entity>
   /// </summary>
   public int Compare(Entity x, Entity y)
   {
-    List<Model.CoreModel.Groups.Group> list1 = x.Groups().OrderBy(g => g.Name).ToList();
-    List<Model.CoreModel.Groups.Group> list2 = y.Groups().OrderBy(g => g.Name).ToList();
+    List<Model.CoreModel.Groups.Group> xGroups = x.Groups().OrderBy(g => g.Name).ToList();
+    List<Model.CoreModel.Groups.Group> yGroups = y.Groups().OrderBy(g => g.Name).ToList();
 
-    int min = Math.Min(list1.Count, list2.Count);
+    int min = Math.Min(xGroups.Count, yGroups.Count);
     for (int i = 0; i < min; i++)
     {
       // Equal names fall through, so the first differing name decides the order.
-      if (list1[i].Name != list2[i].Name)
-        return string.Compare(list1[i].Name, list2[i].Name);
+      if (xGroups[i].Name != yGroups[i].Name)
+        return string.Compare(xGroups[i].Name, yGroups[i].Name);
     }
     // both entities start the same and one has unused groups left
-    if (list2.Count > min)
+    if (yGroups.Count > min)
       return -1;
-    if (list1.Count > min)
+    if (xGroups.Count > min)
       return 1;
 
     return 0;

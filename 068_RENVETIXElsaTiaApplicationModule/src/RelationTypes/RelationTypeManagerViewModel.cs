@@ -627,10 +627,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.RelationTypes
                 // The toolbar stroke colour follows the chosen definition's foreground RGB. Any
                 // alpha in the stored value is dropped, because FromRgb yields an opaque colour.
                 RgbColorValue color = RgbColorValue.FromRgb(SelectedColorItem.Definition.ForegroundRgb);
-                var val = System.Windows.Media.Color.FromRgb(color.Red,
+                var strokeColor = System.Windows.Media.Color.FromRgb(color.Red,
                                                             color.Green,
                                                             color.Blue);
-                StrokeColor = val;
+                StrokeColor = strokeColor;
             });
         }
         #endregion
@@ -894,18 +894,18 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.RelationTypes
                     return string.Empty;
                 }
 
-                string val = string.Empty;
+                string formalProperty = string.Empty;
                 // The formal property shows only symmetric or asymmetric, taken from IsSymmetric.
                 if (rt.IsSymmetric)
                 {
-                    val = Global__Symmetric.UiString();
+                    formalProperty = Global__Symmetric.UiString();
                 }
                 else
                 {
-                    val = Global__Asymmetric.UiString();
+                    formalProperty = Global__Asymmetric.UiString();
                 }
 
-                return val;
+                return formalProperty;
             };
             def = new ExcelExportColumnDefinition("Formal".NlsNeutral(), Global__Formal_Property.UiString(), fn, DataFormat.String, 20.0, HorizontalOrientation.Left);
             definitions.Add(def);

@@ -62,8 +62,7 @@ public partial class LocationContextTitle : UserControl
         var ctrl = d as LocationContextTitle;
         if (ctrl.ViewModel != null)
         {
-            var val = (bool)e.NewValue;
-            ctrl.ViewModel.ShowFirstFewLetters = val;
+            ctrl.ViewModel.ShowFirstFewLetters = (bool)e.NewValue;
         }
     }
 

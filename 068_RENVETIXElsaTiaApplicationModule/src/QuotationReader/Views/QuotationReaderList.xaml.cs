@@ -1048,15 +1048,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.QuotationReader.Views
                 {
                     if (this.ViewModel != null)
                     {
-                        DataObject obj = GetDragDataObject();
-                        if (obj != null)
+                        DataObject dragData = GetDragDataObject();
+                        if (dragData != null)
                         {
                             // Capture is released before DoDragDrop because the drag loop needs
                             // the mouse. DoDragDrop blocks until the drop finishes, so
                             // DragComplete runs after the target has handled the data.
                             ReleaseMouseCapture();
-                            DragDrop.DoDragDrop(this, obj, DragDropEffects.All);
-                            this.DragComplete(obj, DragDropEffects.All);
+                            DragDrop.DoDragDrop(this, dragData, DragDropEffects.All);
+                            this.DragComplete(dragData, DragDropEffects.All);
                         }
                     }
                 }
