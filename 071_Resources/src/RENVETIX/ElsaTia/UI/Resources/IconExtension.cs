@@ -144,9 +144,9 @@ namespace RENVETIX.ElsaTia.UI.Resources
             // bindings resolve against nothing and the fallback is likely.
             DependencyObject dependencyObject = source as DependencyObject ?? new DependencyObject();
             BindingOperations.SetBinding(dependencyObject, DataBinderProperty, binding);
-            object? obj = dependencyObject.GetValue(DataBinderProperty);
+            object? boundValue = dependencyObject.GetValue(DataBinderProperty);
             BindingOperations.ClearBinding(dependencyObject, DataBinderProperty);
-            return obj != DependencyProperty.UnsetValue ? obj : fallbackValue;
+            return boundValue != DependencyProperty.UnsetValue ? boundValue : fallbackValue;
         }
     }
 }
