@@ -9,10 +9,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
     {
         internal static bool IsAnnotationGroupForGraphicLocation(LocationBasedAnnotationGroup annotationGroup)
         {
-            ILocation iLocation = annotationGroup.Location;
+            ILocation location = annotationGroup.Location;
             // A selection still being dragged has no location yet, so the session's start location
             // is used instead.
-            if (iLocation == null)
+            if (location == null)
             {
                 var group = annotationGroup as SelectionAnnotationGroup;
                 if (group == null || group.SelectSession == null)
@@ -22,10 +22,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.PDF
 
                 // The cast throws if the stored value is not an ILocation; a missing key also
                 // throws.
-                iLocation = (ILocation)group.SelectSession.CustomProperties[PDFMouseSelectionManager.StartLocationKey];
+                location = (ILocation)group.SelectSession.CustomProperties[PDFMouseSelectionManager.StartLocationKey];
             }
 
-            return iLocation is IPDFGraphicLocation;
+            return location is IPDFGraphicLocation;
         }
     }
 }

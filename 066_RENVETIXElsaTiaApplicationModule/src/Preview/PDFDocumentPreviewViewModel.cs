@@ -233,42 +233,42 @@ public class PDFDocumentPreviewViewModel : INotifyPropertyChanged, IDisposable
 			return;
 		}
 		// Page 1 with an empty rectangle and page scope requests the whole first page.
-		IPDFGraphicLocation iPDFGraphicLocation = new PDFGraphicLocation(1, RENVETIX.ElsaTia.Common.Geometry.Rect.Empty);
+		IPDFGraphicLocation firstPageLocation = new PDFGraphicLocation(1, RENVETIX.ElsaTia.Common.Geometry.Rect.Empty);
 		MediaContentExtractionImageFormat mediaContentExtractionImageFormat = null;
 		if (IsOptimizedForList)
 		{
-			mediaContentExtractionImageFormat = new MediaContentExtractionImageFormat(Document.Medium, iPDFGraphicLocation, MediaContentExtractionScope.Page, 300.0, 300.0);
+			mediaContentExtractionImageFormat = new MediaContentExtractionImageFormat(Document.Medium, firstPageLocation, MediaContentExtractionScope.Page, 300.0, 300.0);
 		}
 		else
 		{
 			// Bands are up to 300 wide for a 300 px target, 301 to 600 for 600, 601 to 1000 for
 			// 1000, and above 1000 for 2000. The first band only shrinks. For example, at 450 wide
 			// a 500 px bitmap is kept and a 1000 px one is re-rendered at 600.
-			if (MathExtensions.IsBetween(bounds.Width, 0.0, 300.0) && ((BitmapSource)writeableBitmap).PixelWidth > 300)
+			if (MathExtensions.IsBetween(bounds.Width, 0.0, 300.0) && writeableBitmap.PixelWidth > 300)
 			{
-				mediaContentExtractionImageFormat = new MediaContentExtractionImageFormat(Document.Medium, iPDFGraphicLocation, MediaContentExtractionScope.Page, 300.0, 300.0);
+				mediaContentExtractionImageFormat = new MediaContentExtractionImageFormat(Document.Medium, firstPageLocation, MediaContentExtractionScope.Page, 300.0, 300.0);
 			}
-			else if (MathExtensions.IsBetween(bounds.Width, 301.0, 600.0) && (((BitmapSource)writeableBitmap).PixelWidth > 600 || ((BitmapSource)writeableBitmap).PixelWidth < 301))
+			else if (MathExtensions.IsBetween(bounds.Width, 301.0, 600.0) && (writeableBitmap.PixelWidth > 600 || writeableBitmap.PixelWidth < 301))
 			{
-				mediaContentExtractionImageFormat = new MediaContentExtractionImageFormat(Document.Medium, iPDFGraphicLocation, MediaContentExtractionScope.Page, 600.0, 600.0);
+				mediaContentExtractionImageFormat = new MediaContentExtractionImageFormat(Document.Medium, firstPageLocation, MediaContentExtractionScope.Page, 600.0, 600.0);
 			}
-			else if (MathExtensions.IsBetween(bounds.Width, 601.0, 1000.0) && (((BitmapSource)writeableBitmap).PixelWidth > 1000 || ((BitmapSource)writeableBitmap).PixelWidth < 601))
+			else if (MathExtensions.IsBetween(bounds.Width, 601.0, 1000.0) && (writeableBitmap.PixelWidth > 1000 || writeableBitmap.PixelWidth < 601))
 			{
-				mediaContentExtractionImageFormat = new MediaContentExtractionImageFormat(Document.Medium, iPDFGraphicLocation, MediaContentExtractionScope.Page, 1000.0, 1000.0);
+				mediaContentExtractionImageFormat = new MediaContentExtractionImageFormat(Document.Medium, firstPageLocation, MediaContentExtractionScope.Page, 1000.0, 1000.0);
 			}
 			else
 			{
 				// A width matching no band keeps the current image. So does a width above 1000
 				// whose bitmap is already 1000 px or wider.
-				if (!(bounds.Width > 1000.0) || ((BitmapSource)writeableBitmap).PixelWidth >= 1000)
+				if (!(bounds.Width > 1000.0) || writeableBitmap.PixelWidth >= 1000)
 				{
 					return;
 				}
-				mediaContentExtractionImageFormat = new MediaContentExtractionImageFormat(Document.Medium, iPDFGraphicLocation, MediaContentExtractionScope.Page, 2000.0, 2000.0);
+				mediaContentExtractionImageFormat = new MediaContentExtractionImageFormat(Document.Medium, firstPageLocation, MediaContentExtractionScope.Page, 2000.0, 2000.0);
 			}
 			// A target within 10 px of the current width is skipped to avoid needless renders. For
 			// example, 595 px against a 600 target is kept.
-			if (MathExtensions.Abs((double)((BitmapSource)writeableBitmap).PixelWidth - mediaContentExtractionImageFormat.Width) < 10.0)
+			if (MathExtensions.Abs((double)writeableBitmap.PixelWidth - mediaContentExtractionImageFormat.Width) < 10.0)
 			{
 				return;
 			}
@@ -316,10 +316,10 @@ public class PDFDocumentPreviewViewModel : INotifyPropertyChanged, IDisposable
 		{
 			Location.PropertyChanged -= Location_PropertyChanged;
 		}
-		if (location is IPDFTextLocation iPDFTextLocation)
+		if (location is IPDFTextLocation textLocation)
 		{
 			Location = location;
-			Text = GetText(iPDFTextLocation);
+			Text = GetText(textLocation);
 			HasImage = false;
 		}
 		else if (location is IPDFGraphicLocation)
@@ -342,9 +342,9 @@ public class PDFDocumentPreviewViewModel : INotifyPropertyChanged, IDisposable
 	/// </summary>
 	private void Location_PropertyChanged(object sender, PropertyChangedEventArgs e)
 	{
-		if (Location is IPDFTextLocation iPDFTextLocation)
+		if (Location is IPDFTextLocation textLocation)
 		{
-			Text = GetText(iPDFTextLocation);
+			Text = GetText(textLocation);
 			HasImage = false;
 		}
 		else if (Location is IPDFGraphicLocation)
