@@ -155,15 +155,15 @@ namespace RENVETIX.ElsaTia.Internals
 			{
 				List<TPlugin> plugins = [];
 
-				foreach (object obj in task.Result)
+				foreach (object loadResult in task.Result)
 				{
-					if (obj is Tuple<Exception, string> faultingPlugin)
+					if (loadResult is Tuple<Exception, string> faultingPlugin)
 					{
 						FailedLoadingPlugin(faultingPlugin.Item1, faultingPlugin.Item2);
 						continue;
 					}
 
-					plugins.Add(obj as TPlugin);
+					plugins.Add(loadResult as TPlugin);
 				}
 
 				return [.. plugins.ExceptNulls()];

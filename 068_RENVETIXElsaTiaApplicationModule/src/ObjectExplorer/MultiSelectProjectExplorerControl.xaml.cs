@@ -1275,9 +1275,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
                 case Classification.Documents:
                     strWriter.WriteLine(string.Format(UiStrings.MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Documents〳Colon〵, model.Children.Count));
 
-                    foreach (var obj in model.Children)
+                    foreach (var child in model.Children)
                     {
-                        if (obj is DocumentViewModel documentViewModel)
+                        if (child is DocumentViewModel documentViewModel)
                             strWriter.WriteLine("\t" + DOCUMENT_NUMBER_FORMAT, documentViewModel.Document.Number, documentViewModel.Document.Name);
                     }
 

@@ -159,27 +159,27 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.ObjectExplorer
         /// </summary>
         protected virtual void UpdateGlobalFilters(Dictionary<Type, bool> affected)
         {
-            foreach (var obj in affected)
+            foreach (var entry in affected)
             {
-                if (obj.Key == typeof(Document))
+                if (entry.Key == typeof(Document))
                 {
-                    UpdateDocumentFilter(obj.Value);
+                    UpdateDocumentFilter(entry.Value);
                 }
-                if (obj.Key == typeof(Quotation))
+                if (entry.Key == typeof(Quotation))
                 {
-                    UpdateQuotationFilter(obj.Value);
+                    UpdateQuotationFilter(entry.Value);
                 }
-                if (obj.Key == typeof(Tag))
+                if (entry.Key == typeof(Tag))
                 {
-                    UpdateTagFilter(obj.Value);
+                    UpdateTagFilter(entry.Value);
                 }
-                if (obj.Key == typeof(Memo))
+                if (entry.Key == typeof(Memo))
                 {
-                    UpdateMemoFilter(obj.Value);
+                    UpdateMemoFilter(entry.Value);
                 }
-                if (obj.Key == typeof(NetworkView))
+                if (entry.Key == typeof(NetworkView))
                 {
-                    UpdateNetworkFilter(obj.Value);
+                    UpdateNetworkFilter(entry.Value);
                 }
             }
         }
