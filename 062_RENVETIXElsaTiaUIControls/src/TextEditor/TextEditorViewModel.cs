@@ -2247,7 +2247,7 @@ namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
                 return;
             }
             // The current size falls back to the source size when Width or Height is unset (NaN).
-            var resizeControl = new ResizeImageControl(image.Source.Width, image.Source.Height, (((FrameworkElement)image).Width).IfInfinityOrNan(image.Source.Width), (((FrameworkElement)image).Height).IfInfinityOrNan(image.Source.Height));
+            var resizeControl = new ResizeImageControl(image.Source.Width, image.Source.Height, image.Width.IfInfinityOrNan(image.Source.Width), image.Height.IfInfinityOrNan(image.Source.Height));
             var title = global::RENVETIX.ElsaTia.I18N.UiStrings.TextEditorViewModel__Resize_Image.UiString();
             var dialog = AtlasDialog.ModalDialog(resizeControl, title, MessageButtons.OkCancel, MessageResult.Ok);
             var dialogResult = Owner.UiService?.ShowDialog(dialog);
@@ -2261,13 +2261,13 @@ namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
             // size.
             if (!resizeControl.SizeX.IsInfinityOrNan() && resizeControl.SizeX >= 1)
             {
-                hasChanges |= ((FrameworkElement)image).Width != resizeControl.SizeX;
-                ((FrameworkElement)image).Width = resizeControl.SizeX;
+                hasChanges |= image.Width != resizeControl.SizeX;
+                image.Width = resizeControl.SizeX;
             }
             if (!resizeControl.SizeY.IsInfinityOrNan() && resizeControl.SizeY >= 1)
             {
-                hasChanges |= ((FrameworkElement)image).Height != resizeControl.SizeY;
-                ((FrameworkElement)image).Height = resizeControl.SizeY;
+                hasChanges |= image.Height != resizeControl.SizeY;
+                image.Height = resizeControl.SizeY;
             }
             image.Stretch = Stretch.Fill;
 
