@@ -33,7 +33,7 @@ public class FixSizeVirtualizingPanel : VirtualizingPanel, IScrollInfo
 
     public FixSizeVirtualizingPanel()
     {
-        ((Panel)this).RenderTransform = VerticalTransform;
+        RenderTransform = VerticalTransform;
     }
 
     /// <summary>
@@ -130,7 +130,7 @@ public class FixSizeVirtualizingPanel : VirtualizingPanel, IScrollInfo
             ArrangeChild(itemIndex, child, childSize);
         }
 
-        var extent = new Size(finalSize.Width, childSize.Height * ((Panel)this).Children.Count);
+        var extent = new Size(finalSize.Width, childSize.Height * Children.Count);
         return finalSize;
     }
 
