@@ -52,24 +52,24 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.SocialNetworkComments
                                 userProfileUrl = "https://x.com/" + value;
                             }
 
-                            if (rowValue.TryGetValue("Name", out var value1))
+                            if (rowValue.TryGetValue("Name", out var name))
                             {
-                                userName = value1;
+                                userName = name;
                             }
 
-                            if (rowValue.TryGetValue("Retweets", out var value2) && !string.IsNullOrEmpty(value2))
+                            if (rowValue.TryGetValue("Retweets", out var retweets) && !string.IsNullOrEmpty(retweets))
                             {
-                                additionalMetadata.Add("Retweets: " + value2);
+                                additionalMetadata.Add("Retweets: " + retweets);
                             }
 
-                            if (rowValue.TryGetValue("Favorites", out var value3) && !string.IsNullOrEmpty(value3))
+                            if (rowValue.TryGetValue("Favorites", out var favorites) && !string.IsNullOrEmpty(favorites))
                             {
-                                additionalMetadata.Add("Likes: " + value3);
+                                additionalMetadata.Add("Likes: " + favorites);
                             }
 
-                            if (rowValue.TryGetValue("Tweet Text", out var value4))
+                            if (rowValue.TryGetValue("Tweet Text", out var tweetText))
                             {
-                                commentBody = value4;
+                                commentBody = tweetText;
                             }
 
                             break;
@@ -118,9 +118,9 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.SocialNetworkComments
                                 userProfileUrl = "https://www.tiktok.com/@" + value;
                             }
 
-                            if (rowValue.TryGetValue("Name", out var value1))
+                            if (rowValue.TryGetValue("Name", out var name))
                             {
-                                userName = value1;
+                                userName = name;
                             }
                             break;
                         }
@@ -131,14 +131,14 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.SocialNetworkComments
                                 userId = value;
                             }
 
-                            if (rowValue.TryGetValue("Name", out var value1))
+                            if (rowValue.TryGetValue("Name", out var name))
                             {
-                                userName = value1;
+                                userName = name;
                             }
 
-                            if (rowValue.TryGetValue("Channel", out var value2))
+                            if (rowValue.TryGetValue("Channel", out var channel))
                             {
-                                additionalMetadata.Add('#' + value2);
+                                additionalMetadata.Add('#' + channel);
                             }
 
                             break;
@@ -156,9 +156,9 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Text.SocialNetworkComments
                                 }
                             }
 
-                            if (rowValue.TryGetValue("Channel ID", out var value1))
+                            if (rowValue.TryGetValue("Channel ID", out var channelId))
                             {
-                                additionalMetadata.Add('#' + value1);
+                                additionalMetadata.Add('#' + channelId);
                             }
 
                             break;
