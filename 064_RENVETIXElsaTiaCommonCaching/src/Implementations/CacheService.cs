@@ -138,8 +138,7 @@ public sealed class CacheService : ICacheService
 			var key = Guid.NewGuid().ToString();
 			var value = Guid.NewGuid().ToString();
 			provider.Set(key, value, TimeSpan.FromMinutes(1));
-			var value2 = provider.Get<string>(key);
-			if (value2 is { Value: { } value2Value } && value2Value == value)
+			if (provider.Get<string>(key) is { Value: { } storedValue } && storedValue == value)
 			{
 				provider.Remove(key);
 			}
