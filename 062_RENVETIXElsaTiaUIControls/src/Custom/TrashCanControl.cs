@@ -162,19 +162,19 @@ namespace RENVETIX.ElsaTia.UI.Controls.Custom
             base.OnApplyTemplate();
 
             // DragTargetDropClient automatically enables drag and drop for the provided UI element
-            if (GetTemplateChild("PART_DropTarget".NlsNeutral()) is UIElement dropTarget1)
+            if (GetTemplateChild("PART_DropTarget".NlsNeutral()) is UIElement dropTarget)
             {
-                DropTarget = new DragTargetDropClient(this, dropTarget1, shouldPerformDrop: true);
+                DropTarget = new DragTargetDropClient(this, dropTarget, shouldPerformDrop: true);
             }
 
-            if (GetTemplateChild("PART_Inner".NlsNeutral()) is UIElement dropTarget2)
+            if (GetTemplateChild("PART_Inner".NlsNeutral()) is UIElement innerDropTarget)
             {
-                InnerDropTarget = new DragTargetDropClient(this, dropTarget2);
+                InnerDropTarget = new DragTargetDropClient(this, innerDropTarget);
             }
 
-            if (GetTemplateChild("PART_Outer".NlsNeutral()) is UIElement dropTarget3)
+            if (GetTemplateChild("PART_Outer".NlsNeutral()) is UIElement outerDropTarget)
             {
-                OuterDropTarget = new DragTargetDropClient(this, dropTarget3);
+                OuterDropTarget = new DragTargetDropClient(this, outerDropTarget);
             }
 
             SetupHintPopup();

@@ -489,23 +489,23 @@ namespace RENVETIX.ElsaTia.UI.Controls.TextEditor
                     colorCommand.LastSetStrokeColor = strokeColor;
                 }
             }
-            if (this.SetBackgroundCommand is ColorCommand colorCommand2)
+            if (this.SetBackgroundCommand is ColorCommand backgroundColorCommand)
             {
-                var doSetLastColors = colorCommand2.LastSetFillColor == null || colorCommand2.LastSetFillColor == colorCommand2.DefaultFillColor;
+                var doSetLastColors = backgroundColorCommand.LastSetFillColor == null || backgroundColorCommand.LastSetFillColor == backgroundColorCommand.DefaultFillColor;
                 // The background default fill is always Transparent, which clears highlighting.
                 // Its stroke uses the theme highlight colour for the button glyph.
-                colorCommand2.DefaultFillColor = transparentColor;
-                colorCommand2.DefaultFillBrush = new SolidColorBrush(transparentColor);
+                backgroundColorCommand.DefaultFillColor = transparentColor;
+                backgroundColorCommand.DefaultFillBrush = new SolidColorBrush(transparentColor);
                 if (doSetLastColors)
                 {
-                    colorCommand2.LastSetFillColor = transparentColor;
+                    backgroundColorCommand.LastSetFillColor = transparentColor;
                 }
-                doSetLastColors = colorCommand2.LastSetStrokeColor == null || colorCommand2.LastSetStrokeColor == colorCommand2.DefaultStrokeColor;
-                colorCommand2.DefaultStrokeColor = highlightColor;
-                colorCommand2.DefaultStrokeBrush = new SolidColorBrush(highlightColor);
+                doSetLastColors = backgroundColorCommand.LastSetStrokeColor == null || backgroundColorCommand.LastSetStrokeColor == backgroundColorCommand.DefaultStrokeColor;
+                backgroundColorCommand.DefaultStrokeColor = highlightColor;
+                backgroundColorCommand.DefaultStrokeBrush = new SolidColorBrush(highlightColor);
                 if (doSetLastColors)
                 {
-                    colorCommand2.LastSetStrokeColor = highlightColor;
+                    backgroundColorCommand.LastSetStrokeColor = highlightColor;
                 }
             }
         }

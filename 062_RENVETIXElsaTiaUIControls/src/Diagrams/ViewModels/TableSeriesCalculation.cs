@@ -81,7 +81,7 @@ internal class TableSeriesCalculation : DataSeriesCalculation
             {
                 if (rowEntity is not Folder folder || folder.ContentType != EntityType.Code)
                 {
-                    var entityType = (rowEntity is Folder folder1) ? GetEntityTypeForFolder(folder1) : rowEntity.GetType();
+                    var entityType = (rowEntity is Folder rowFolder) ? GetEntityTypeForFolder(rowFolder) : rowEntity.GetType();
                     zeroCellColor = EntityColors[entityType];
                 }
             }
@@ -101,7 +101,7 @@ internal class TableSeriesCalculation : DataSeriesCalculation
                 {
                     if (columnEntity is not Folder folder || folder.ContentType != EntityType.Code)
                     {
-                        var entityType = (columnEntity is Folder folder1) ? GetEntityTypeForFolder(folder1) : columnEntity.GetType();
+                        var entityType = (columnEntity is Folder columnFolder) ? GetEntityTypeForFolder(columnFolder) : columnEntity.GetType();
                         backGround = EntityColors[entityType];
                     }
                 }

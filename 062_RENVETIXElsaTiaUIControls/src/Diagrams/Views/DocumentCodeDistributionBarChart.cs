@@ -65,10 +65,10 @@ namespace RENVETIX.ElsaTia.UI.Controls.Diagrams.Views
                     var data = sbc.GetData(locationPt.Y);
 
                     // A segment without an Entity raises nothing.
-                    if (!(data.Entity is Entity e1))
+                    if (!(data.Entity is Entity entity))
                         return;
 
-                    var eventArgs = new EntityDoubleClickedEventArgs(EntityDoubleClickedEvent, e1, data.Quotations);
+                    var eventArgs = new EntityDoubleClickedEventArgs(EntityDoubleClickedEvent, entity, data.Quotations);
                     RaiseEvent(eventArgs);
                 }
             }
