@@ -216,12 +216,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.NetworkViewEditor.ViewModels {
 		private FilterCriterionViewModel CreateDocumentCriterionFilterViewModel(Filter<Document> filter) {
 			if (filter.Criterion == null)
 				return null;
-			if (filter.Criterion is SingleItemCriterion<Document> criterion1)
-				return new GlobalDocumentSingleItemCriterion(criterion1);
-			if (filter.Criterion is MultipleItemsCriterion<Document> criterion2)
-				return new GlobalDocumentMultipleItemsCriterion(criterion2);
-			if (filter.Criterion is EmptySetCriterion<Document> criterion3)
-				return new GlobalEmptyCriterion<Document>(criterion3);
+			if (filter.Criterion is SingleItemCriterion<Document> singleItemCriterion)
+				return new GlobalDocumentSingleItemCriterion(singleItemCriterion);
+			if (filter.Criterion is MultipleItemsCriterion<Document> multipleItemsCriterion)
+				return new GlobalDocumentMultipleItemsCriterion(multipleItemsCriterion);
+			if (filter.Criterion is EmptySetCriterion<Document> emptySetCriterion)
+				return new GlobalEmptyCriterion<Document>(emptySetCriterion);
 			return null;
 		}
 
