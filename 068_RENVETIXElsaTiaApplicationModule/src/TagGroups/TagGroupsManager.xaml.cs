@@ -761,12 +761,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.TagGroups
         {
           // The array form expects [RetrievalCategory, ListLocation]. If either item has the wrong
           // type, nothing is selected and the tool stays closed.
-          if (parameters[0] is RetrievalCategory cat0)
+          if (parameters[0] is RetrievalCategory requestedCategory)
           {
-            var tmpCategory = cat0;
             if (parameters[1] is ListLocation location)
             {
-              category = tmpCategory;
+              category = requestedCategory;
               // Both tags and groups are read from the same location. For a code list the group
               // result ends up empty, and for the group list the tag result does, so only one of
               // the two normally carries items.
@@ -782,9 +781,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.TagGroups
       }
       else
       {
-        if (e.Parameter is RetrievalCategory cat2)
+        if (e.Parameter is RetrievalCategory requestedCategory)
         {
-          category = cat2;
+          category = requestedCategory;
           selectedTagGroups = GetSelectedEntities(ListLocation.Group) is {} r ? r.OfType<TagGroup>().ToList() : default;
           selectedTagGroups = CommonCommands.DetermineTagGroupsWithTextQuotations(selectedTagGroups, false);
         }
