@@ -129,11 +129,11 @@ public class PdfiumProviderPage : IPdfProviderPage, IDisposable
 		}
 
 		var r = deviceRect.Round();
-		var x1 = (int)r.X;
-		var y1 = (int)r.Y;
+		var startX = (int)r.X;
+		var startY = (int)r.Y;
 		// The rounded Width and Height are passed as the device size, with rotation 0.
-		var x2 = (int)r.Width;
-		var y2 = (int)r.Height;
+		var sizeX = (int)r.Width;
+		var sizeY = (int)r.Height;
 
 		var pageX = pagePoint.X;
 		var pageY = pagePoint.Y;
@@ -143,7 +143,7 @@ public class PdfiumProviderPage : IPdfProviderPage, IDisposable
 			throw new InvalidOperationException("The page cannot be loaded. There is no valid handle. The handle was not set correctly.");
 		}
 
-		PdfiumDllImportWrapper.FPDF_PageToDevice(NativePage, x1, y1, x2, y2, 0, pageX, pageY, out var deviceX, out var deviceY);
+		PdfiumDllImportWrapper.FPDF_PageToDevice(NativePage, startX, startY, sizeX, sizeY, 0, pageX, pageY, out var deviceX, out var deviceY);
 		return new Point(deviceX, deviceY);
 	}
 
@@ -156,16 +156,16 @@ public class PdfiumProviderPage : IPdfProviderPage, IDisposable
 		}
 
 		var r = deviceRect.Round();
-		var x1 = (int)r.X;
-		var y1 = (int)r.Y;
-		var x2 = (int)r.Width;
-		var y2 = (int)r.Height;
+		var startX = (int)r.X;
+		var startY = (int)r.Y;
+		var sizeX = (int)r.Width;
+		var sizeY = (int)r.Height;
 
 		// Device coordinates are rounded to whole pixels; Convert.ToInt32 rounds halves to even.
 		var deviceX = Convert.ToInt32(devicePoint.X);
 		var deviceY = Convert.ToInt32(devicePoint.Y);
 
-		PdfiumDllImportWrapper.FPDF_DeviceToPage(NativePage, x1, y1, x2, y2, 0, deviceX, deviceY, out var pageX, out var pageY);
+		PdfiumDllImportWrapper.FPDF_DeviceToPage(NativePage, startX, startY, sizeX, sizeY, 0, deviceX, deviceY, out var pageX, out var pageY);
 		return new Point(pageX, pageY);
 	}
 
@@ -440,17 +440,17 @@ public class PdfiumProviderPage : IPdfProviderPage, IDisposable
 					}
 				}
 
-				var obj = new PdfiumProviderAnnotationObject(annotation, (int)valueTypeEnum, annotationTypeEnum, rect, linkedAnnot, resultBuffer.ToString());
+				var annotationObject = new PdfiumProviderAnnotationObject(annotation, (int)valueTypeEnum, annotationTypeEnum, rect, linkedAnnot, resultBuffer.ToString());
 				// Popups are never kept as annotations of their own.
-				if (obj.GetAnnotationType() != PdfAnnotationType.Popup)
+				if (annotationObject.GetAnnotationType() != PdfAnnotationType.Popup)
 				{
 					/* Retrieve color from pdfium */
 					if (PdfiumDllImportWrapper.FPDFAnnot_GetColor(annotation.GetHandle(), FPDFAnnotationColorType.FPDFANNOT_COLORTYPE_InteriorColor, out var r, out var g, out var b, out var a))
 					{
-						obj.Color = RgbColorValue.FromRgb((int)r, (int)g, (int)b);
+						annotationObject.Color = RgbColorValue.FromRgb((int)r, (int)g, (int)b);
 					}
 
-					nativeAnnotationObjects.Add(obj);
+					nativeAnnotationObjects.Add(annotationObject);
 				}
 			}
 			finally
@@ -622,14 +622,14 @@ public class PdfiumProviderPage : IPdfProviderPage, IDisposable
 	{
 		var popups = new List<PdfiumProviderAnnotationObject>();
 		popups.Add(obj);
-		foreach (var obj2 in pdfiumAnnotations)
+		foreach (var otherAnnotation in pdfiumAnnotations)
 		{
-			if (!obj.Equals(obj2))
+			if (!obj.Equals(otherAnnotation))
 			{
 				// Other annotations count as comments only when their rectangle is exactly equal.
-				if (obj.AnnotationRect.Equals(obj2.AnnotationRect))
+				if (obj.AnnotationRect.Equals(otherAnnotation.AnnotationRect))
 				{
-					popups.Add(obj2);
+					popups.Add(otherAnnotation);
 				}
 			}
 		}
