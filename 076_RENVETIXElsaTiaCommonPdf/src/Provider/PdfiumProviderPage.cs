@@ -422,8 +422,7 @@ public class PdfiumProviderPage : IPdfProviderPage, IDisposable
 				var resultBuffer = new StringBuilder(1024);
 				_ = PdfiumDllImportWrapper.FPDFAnnot_GetStringValue(annotation.GetHandle(), buffer, resultBuffer, (ulong)resultBuffer.Capacity);
 
-				var value = "Contents";
-				var valueTypeEnum = PdfiumDllImportWrapper.FPDFAnnot_GetValueType(annotation.GetHandle(), value);
+				var valueTypeEnum = PdfiumDllImportWrapper.FPDFAnnot_GetValueType(annotation.GetHandle(), "Contents");
 				var annotationTypeEnum = PdfiumDllImportWrapper.FPDFAnnot_GetSubtype(annotation.GetHandle());
 
 				var linkKey = Marshal.StringToHGlobalAnsi("IRT");
