@@ -255,11 +255,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Views
 
       // The anchor is a zero-size point 8 px in from the item's right edge and 16 px below its
       // top, measured in list coordinates.
-      var target2 = new Rect(new Point(itemContainerRectangle.Width - 8, itemContainerTopLeftRelativeToChatBox.Y +16), new Size(0, 0));
+      var anchorRect = new Rect(new Point(itemContainerRectangle.Width - 8, itemContainerTopLeftRelativeToChatBox.Y +16), new Size(0, 0));
 
       try
       {
-        var floatingPosition = FloatingPosition.GetPositionForRelativeWindow(ChatListBox, target2, desiredSize, 5);
+        var floatingPosition = FloatingPosition.GetPositionForRelativeWindow(ChatListBox, anchorRect, desiredSize, 5);
         return floatingPosition;
       }
       catch (Exception)
