@@ -259,8 +259,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Views
 
       try
       {
-        var floatingPosition = FloatingPosition.GetPositionForRelativeWindow(ChatListBox, anchorRect, desiredSize, 5);
-        return floatingPosition;
+        return FloatingPosition.GetPositionForRelativeWindow(ChatListBox, anchorRect, desiredSize, 5);
       }
       catch (Exception)
       {
