@@ -310,7 +310,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.QueryEditors.Views
         /// </summary>
         public virtual void UpdateGraph()
         {
-            if (ViewModel != null && ViewModel.InteractionAdapter != null)//#2387
+            if (ViewModel != null && ViewModel.InteractionAdapter != null)
             {
                 ViewModel.PopulateGraph();
                 ViewModel.AutoLayoutViewModels();
