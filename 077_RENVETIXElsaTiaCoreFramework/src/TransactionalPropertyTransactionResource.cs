@@ -112,7 +112,7 @@ namespace RENVETIX.ElsaTia.CoreFramework
         /// </summary>
         internal TPropertyStorage GetPropertyStorageForWrite<TPropertyStorage>() where TPropertyStorage : PropertyObject.Properties
         {
-            // BUG 3208: Possibility of deadlocks removed.
+            // Checked before locking: a private copy is returned without taking the lock.
             if (LocalCopy)
             {
                 return (TPropertyStorage)PropertyStorage;
