@@ -20,7 +20,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Views
     {
         private static readonly Logger Log = LogManager.GetCurrentClassLogger();
 
-        /// <summary>Virtual host that serves the bundled stand-in page.</summary>
+        /// <summary>Virtual host that serves the bundled host page.</summary>
         private const string HostPageUrl = "https://conversational-ai.example/index.html";
 
         /// <summary>
