@@ -287,41 +287,41 @@ namespace RENVETIX.ElsaTia.Common.Pdf.Model
 				return Array.Empty<string>();
 			}
 			List<string> separators = new List<string>();
-			foreach (object obj in values)
+			foreach (object value in values)
 			{
-				if (obj is string)
+				if (value is string)
 				{
-					separators.Add((string)obj);
+					separators.Add((string)value);
 					continue;
 				}
-				if (obj is char)
+				if (value is char)
 				{
-					separators.Add(((char)obj).ToString());
+					separators.Add(((char)value).ToString());
 					continue;
 				}
-				if (obj is UnicodeCategory)
+				if (value is UnicodeCategory)
 				{
-					separators.AddRange(from ch in GetCharacters((UnicodeCategory)obj)
+					separators.AddRange(from ch in GetCharacters((UnicodeCategory)value)
 						select ch.ToString());
 					continue;
 				}
-				if (obj is string[])
+				if (value is string[])
 				{
-					separators.AddRange((string[])obj);
+					separators.AddRange((string[])value);
 					continue;
 				}
-				if (obj is IEnumerable<string> collection)
+				if (value is IEnumerable<string> collection)
 				{
 					separators.AddRange(collection);
 					continue;
 				}
-				if (obj is char[])
+				if (value is char[])
 				{
-					separators.AddRange(from ch in (char[])obj
+					separators.AddRange(from ch in (char[])value
 						select ch.ToString());
 					continue;
 				}
-				if (!(obj is IEnumerable<char> source))
+				if (!(value is IEnumerable<char> source))
 				{
 					continue;
 				}
