@@ -229,8 +229,8 @@ namespace RENVETIX.ElsaTia.CoreFramework
 			{
 				if (undoContext != null && ChangedProperties != null && ChangedProperties.Count > 0)
 				{
-					var obj = (PropertyObject)enlistmentKey.Client;
-					undoContext.RegisterUndoCommand(obj, new UndoCommand(obj, ChangedProperties.ToArray()));
+					var changedObject = (PropertyObject)enlistmentKey.Client;
+					undoContext.RegisterUndoCommand(changedObject, new UndoCommand(changedObject, ChangedProperties.ToArray()));
 				}
 				return true;
 			}
@@ -239,12 +239,12 @@ namespace RENVETIX.ElsaTia.CoreFramework
 			{
 				if (ChangedProperties != null)
 				{
-					var obj = (PropertyObject)enlistmentKey.Client;
+					var changedObject = (PropertyObject)enlistmentKey.Client;
 					foreach (string propName in ChangedProperties)
 					{
 						// Passing the transaction defers each notification again to its
 						// AfterCommitFinal stage instead of raising it here.
-						obj.OnPropertyChanged(transaction, propName);
+						changedObject.OnPropertyChanged(transaction, propName);
 					}
 				}
 			}
