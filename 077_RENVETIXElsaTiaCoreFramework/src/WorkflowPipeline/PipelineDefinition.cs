@@ -96,16 +96,16 @@ namespace RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline
 
 
             var inputType = typeof(TInput);
-            var steps2 = new PipelineStepHolder<TParameters>[steps.Length];
+            var holders = new PipelineStepHolder<TParameters>[steps.Length];
 
             // Each step gets the type the step before it outputs and reports its own output type.
             // For example, int to string to double chains TInput=int with TOutput=double.
             // Mismatches inside the chain are left to CreateHolder.
             for (var i = 0; i < steps.Length; i++)
             {
-                var newSTep = steps[i].CreateHolder<TParameters>(inputType);
-                steps2[i] = newSTep;
-                inputType = newSTep.OutputType;
+                var holder = steps[i].CreateHolder<TParameters>(inputType);
+                holders[i] = holder;
+                inputType = holder.OutputType;
             }
 
 
@@ -118,7 +118,7 @@ namespace RENVETIX.ElsaTia.CoreFramework.WorkflowPipeline
                         typeof(TOutput).FullName));
             }
 
-            return new PipelineDefinition<TParameters, TInput, TOutput>(steps2);
+            return new PipelineDefinition<TParameters, TInput, TOutput>(holders);
         }
 
 
