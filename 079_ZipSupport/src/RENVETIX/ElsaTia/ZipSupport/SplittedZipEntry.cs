@@ -115,17 +115,17 @@ namespace RENVETIX.ElsaTia.ZipSupport
             var entriesBase = new List<ZipArchiveEntry>();
             var entriesDotted = new List<ZipArchiveEntry>();
             bool repeat;
-            var num = 0;
+            var partNumber = 0;
             // Both candidates are probed in step for part 0, 1, 2, ... until neither finds its
             // next part, so each list holds only the unbroken run of parts from 0.
             do {
                 repeat = false;
                 bool found = false;
-                found = CheckEntry( ref basePath, num, entriesBase );
+                found = CheckEntry( ref basePath, partNumber, entriesBase );
                 repeat |= found;
-                found = CheckEntry( ref dottedPath, num, entriesDotted );
+                found = CheckEntry( ref dottedPath, partNumber, entriesDotted );
                 repeat |= found;
-                num++;
+                partNumber++;
             } while( repeat );
 
             // The longer run wins. On a tie the dotted run is taken, and if both are empty the
