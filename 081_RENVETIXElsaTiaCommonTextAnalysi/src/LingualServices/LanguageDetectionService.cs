@@ -100,11 +100,11 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.LingualServices
                 return result;
             }
 
-            var language2 = LanguageDetector.Detect(parameters.Text);
-            if (!string.IsNullOrEmpty(language2))
+            var fallbackLanguage = LanguageDetector.Detect(parameters.Text);
+            if (!string.IsNullOrEmpty(fallbackLanguage))
             {
                 result = CultureInfo.GetCultures(CultureTypes.NeutralCultures)
-                    .FirstOrDefault(c => c.ThreeLetterISOLanguageName == language2);
+                    .FirstOrDefault(c => c.ThreeLetterISOLanguageName == fallbackLanguage);
 
             }
 
