@@ -405,7 +405,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
 
             string defaultExtension;
             string txtExtensions = UiStrings.Global__All_Documents.UiString();
-            string text = CreateFilterTerm(map, true, out defaultExtension, txtExtensions);
+            string fileTypeFilter = CreateFilterTerm(map, true, out defaultExtension, txtExtensions);
 
             string lastFolderValue = LastUsedFolderUtility.GetLastUsedFolderByDomain(session.ApplicationSession, LastUsedFolderUtility.DOMAIN_TRANSCRIPTIMPORT);
 
@@ -413,7 +413,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
             {
                 DialogTitle = UiStrings.Helper__Select_a_media_and_or_transcript_file.UiString(),
                 DefaultDirectory = lastFolderValue,
-                FileTypeFilter = text,
+                FileTypeFilter = fileTypeFilter,
                 FilterIndex = 0,
             };
 
@@ -1160,16 +1160,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
             // Anchors are sorted by time before the relations are built, so the transcript
             // receives its text-to-media links in chronological order whatever order the parser
             // produced them in.
-            foreach (RENVETIX.ElsaTia.Common.Text.Sources.TranscriptSource.TimestampAnchor item1 in ancors.OrderBy(a => a.Milliseconds))
+            foreach (RENVETIX.ElsaTia.Common.Text.Sources.TranscriptSource.TimestampAnchor anchor in ancors.OrderBy(a => a.Milliseconds))
             {
                 // Each anchor becomes a zero-length text range paired with a zero-length media
                 // point. For example, an anchor at text position 120 and 5000 ms links offset 120
                 // to the instant 5000 ms.
-                TextRange textRange = new TextRange(item1.TextPosition, item1.TextPosition);
+                TextRange textRange = new TextRange(anchor.TextPosition, anchor.TextPosition);
 
                 TextLocation textLocation = textDocumentText.TextLocationForTextRange(textRange);
 
-                MultimediaLocation multimediaLocation = new MultimediaLocation(item1.Milliseconds, item1.Milliseconds);
+                MultimediaLocation multimediaLocation = new MultimediaLocation(anchor.Milliseconds, anchor.Milliseconds);
 
                 relations.Add(new KeyValuePair<TextLocation, MultimediaLocation>(textLocation, multimediaLocation));
             }
@@ -1223,7 +1223,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
             ITextualContentIterator iterator;
             CreateCodingParameters createCodingParameters;
 
-            int i1 = 0;
+            int nextRunStart = 0;
 
             // Reuse of an existing group is allowed, so repeated imports collect speakers in one
             // group instead of creating another each time.
@@ -1233,10 +1233,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
 
             // There is one tag per distinct trimmed speaker name. Distinct runs before Add, so the
             // dictionary never sees a duplicate key.
-            foreach (var item1 in speakerRanges.Select(m => m.Speaker.Trim()).Distinct().ToArray())
+            foreach (var speakerName in speakerRanges.Select(m => m.Speaker.Trim()).Distinct().ToArray())
             { 
-                Tag speakerTag = CreateOrGetCodeFromSpeakerName(item1, wu, session);
-                speakerTags.Add(item1, speakerTag);
+                Tag speakerTag = CreateOrGetCodeFromSpeakerName(speakerName, wu, session);
+                speakerTags.Add(speakerName, speakerTag);
             }
 
             // The group action can be null when no group is obtained. In that case tags are still
@@ -1250,29 +1250,29 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
             // Consecutive ranges with the same speaker are merged into a single quotation that
             // spans from the first range's start to the last one's end. For example, speakers A,
             // A, B, A produce three quotations: A (first two ranges), B, and A. The index i jumps
-            // to i1, the first range with a different speaker.
-            for (int i = 0; i < speakerRanges.Count; i = i1)
+            // to nextRunStart, the first range with a different speaker.
+            for (int i = 0; i < speakerRanges.Count; i = nextRunStart)
             {
-                var item1 = speakerRanges.ElementAt(i);
-                i1 = i + 1;
+                var firstRange = speakerRanges.ElementAt(i);
+                nextRunStart = i + 1;
 
-                SpeakerRange? item2 = null;
+                SpeakerRange? lastRange = null;
 
                 // The grouping compares Speaker untrimmed, while the tag lookup below uses the
                 // trimmed name. "Ann" and "Ann " therefore start separate runs but share one tag.
-                while (i1 < speakerRanges.Count && speakerRanges.ElementAt(i1).Speaker == item1.Speaker)
+                while (nextRunStart < speakerRanges.Count && speakerRanges.ElementAt(nextRunStart).Speaker == firstRange.Speaker)
                 {
-                    item2 = speakerRanges.ElementAt(i1);
-                    i1++;
+                    lastRange = speakerRanges.ElementAt(nextRunStart);
+                    nextRunStart++;
                 }               
 
-                if (item2.HasValue)
+                if (lastRange.HasValue)
                 {
-                    limitingLocation = textDocument.TextLocationForTextRange(new TextRange(item1.TextRange.Start, item2.Value.TextRange.End));
+                    limitingLocation = textDocument.TextLocationForTextRange(new TextRange(firstRange.TextRange.Start, lastRange.Value.TextRange.End));
                 }
                 else
                 {
-                    limitingLocation = textDocument.TextLocationForTextRange(item1.TextRange);
+                    limitingLocation = textDocument.TextLocationForTextRange(firstRange.TextRange);
                 }
 
                 textParameters.LimitingLocation = limitingLocation;
@@ -1285,9 +1285,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
 
                 createCodingParameters = new CreateCodingParameters(action.Execute(wu), TextIteratorPromise.NullIterator);
 
-                if (speakerTags[item1.Speaker.Trim()] is not null)
+                if (speakerTags[firstRange.Speaker.Trim()] is not null)
                 {
-                    CreateCodingAction.CodingAction(session, createCodingParameters, new List<Entity>() { speakerTags[item1.Speaker.Trim()] as Entity }).Execute(wu); 
+                    CreateCodingAction.CodingAction(session, createCodingParameters, new List<Entity>() { speakerTags[firstRange.Speaker.Trim()] as Entity }).Execute(wu); 
                 }
                
             }
@@ -1532,11 +1532,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
 
             var nameForAll =  complicatedLinking ? UiStrings.Helper__Multimedia_Documents.UiString() : UiString.Null;
 
-            var text = CreateFilterTerm(map, !linking | complicatedLinking, out mapDefaultExtension, nameForAll);
+            var fileTypeFilter = CreateFilterTerm(map, !linking | complicatedLinking, out mapDefaultExtension, nameForAll);
 
             defaultExtension = linking ? "mp4" : mapDefaultExtension;
 
-            return text;
+            return fileTypeFilter;
         }
 
         /// <summary>
@@ -1959,26 +1959,26 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
             try
             {
                 IContentReadAccess contentReadAccess = session.GetContentReadAccess(document.Medium);
-                string text = Path.Combine(Path.GetTempPath(), "Example Vendor");
+                string tempFolder = Path.Combine(Path.GetTempPath(), "Example Vendor");
 
-                if (!Directory.Exists(text))
+                if (!Directory.Exists(tempFolder))
                 {
-                    Directory.CreateDirectory(text);
+                    Directory.CreateDirectory(tempFolder);
                 }
 
                 var filename = Path.GetFileName(document.Name);
                 
-                string text2 = Path.GetFullPath(Path.Combine(text, filename));
+                string tempFilePath = Path.GetFullPath(Path.Combine(tempFolder, filename));
 
                 // The file name comes from the document name. If combining it leaves the temp
                 // folder, for example through an absolute path, nothing is written and empty is
                 // returned.
-                if (!string.Equals(Path.GetDirectoryName(text2), Path.GetFullPath(text), StringComparison.OrdinalIgnoreCase))
+                if (!string.Equals(Path.GetDirectoryName(tempFilePath), Path.GetFullPath(tempFolder), StringComparison.OrdinalIgnoreCase))
                 {
                     return string.Empty;
                 }
 
-                using (FileStream fileStream = File.Create(text2))
+                using (FileStream fileStream = File.Create(tempFilePath))
                 {
                     contentReadAccess.WithContentReadStreamDo(delegate (Stream stream)
                     {
@@ -1986,7 +1986,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.AddDocuments
                     });
                 }
 
-                return text2;
+                return tempFilePath;
             }
             catch (Exception)
             {
