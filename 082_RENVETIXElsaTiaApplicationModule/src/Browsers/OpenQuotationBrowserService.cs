@@ -172,12 +172,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Browsers
             browser.Title = UiStrings.OpenQuotationBrowserService__InternalExecute__item_Title.UiString();
 
             var itemTitle = CreateTitle(parameters, context, browser);
-            var parameters1 = new AddAuxiliaryItemParameters(itemTitle, browser, parameters.Area,
+            var itemParameters = new AddAuxiliaryItemParameters(itemTitle, browser, parameters.Area,
                 ContentLocation.Auto, floating, floatingPosition);
 
-            parameters1.SkipPositionCheck = skipPositionCheck;
-            parameters1.RestoreLastWindowPosition = restoreLastWindowPosition;
-            var item = Session.MainWindow.AuxiliaryContent.Add(parameters1);
+            itemParameters.SkipPositionCheck = skipPositionCheck;
+            itemParameters.RestoreLastWindowPosition = restoreLastWindowPosition;
+            var item = Session.MainWindow.AuxiliaryContent.Add(itemParameters);
             item.EnsureVisible();
 
             return item;
