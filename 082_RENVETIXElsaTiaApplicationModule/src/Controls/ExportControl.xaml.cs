@@ -223,12 +223,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
         /// </summary>
         internal static void CloseBackstage(DependencyObject page, ProjectUiSession session)
         {
-            DependencyObject obj = page;
-            while (obj != null && !(obj is Fluent.Backstage))
+            DependencyObject ancestor = page;
+            while (ancestor != null && !(ancestor is Fluent.Backstage))
             {
-                obj = LogicalTreeHelper.GetParent(obj) ?? VisualTreeHelper.GetParent(obj);
+                ancestor = LogicalTreeHelper.GetParent(ancestor) ?? VisualTreeHelper.GetParent(ancestor);
             }
-            if (obj is Fluent.Backstage backstage)
+            if (ancestor is Fluent.Backstage backstage)
             {
                 backstage.IsOpen = false;
             }
