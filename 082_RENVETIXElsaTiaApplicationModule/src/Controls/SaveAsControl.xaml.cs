@@ -344,26 +344,26 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
         /// </summary>
         private Fluent.Backstage GetBackstage()
         {
-            DependencyObject obj = this;
-            while (obj != null)
+            DependencyObject ancestor = this;
+            while (ancestor != null)
             {
-                if (obj is Fluent.Backstage)
+                if (ancestor is Fluent.Backstage)
                 {
-                    return (Fluent.Backstage)obj;
+                    return (Fluent.Backstage)ancestor;
                 }
 
-                obj = LogicalTreeHelper.GetParent(obj);
+                ancestor = LogicalTreeHelper.GetParent(ancestor);
             }
 
-            obj = this;
-            while (obj != null)
+            ancestor = this;
+            while (ancestor != null)
             {
-                if (obj is Fluent.Backstage)
+                if (ancestor is Fluent.Backstage)
                 {
-                    return (Fluent.Backstage)obj;
+                    return (Fluent.Backstage)ancestor;
                 }
 
-                obj = VisualTreeHelper.GetParent(obj);
+                ancestor = VisualTreeHelper.GetParent(ancestor);
             }
 
             return null;
