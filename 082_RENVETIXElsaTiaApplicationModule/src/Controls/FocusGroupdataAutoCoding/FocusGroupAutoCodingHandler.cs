@@ -342,10 +342,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls.FocusGroupdataAuto
                             textDocument.CodeUnitLength - 1);
                     }
 
-                    var correspondingTextLocation1 = textDocument.TextLocationCodeUnitRange(lastTextLocationRange);
-                    var correctedTextLocation1 = GetCorrectedTextLocation(correspondingTextLocation1, textDocument,
+                    var secondCorrespondingTextLocation = textDocument.TextLocationCodeUnitRange(lastTextLocationRange);
+                    var secondCorrectedTextLocation = GetCorrectedTextLocation(secondCorrespondingTextLocation, textDocument,
                         lastStartCorrespondingTextLocation + offset, lastEndCorrespondingTextLocation + offset);
-                    second.CorrespondingTextLocation = correctedTextLocation1;
+                    second.CorrespondingTextLocation = secondCorrectedTextLocation;
                 }
 
                 // Merging runs on every document, including one with no markers, in which case the
