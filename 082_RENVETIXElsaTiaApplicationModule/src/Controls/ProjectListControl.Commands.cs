@@ -618,10 +618,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
 
             if (string.IsNullOrEmpty(info) == false)
             {
-                var text = new System.Windows.Controls.TextBlock();
-                text.TextWrapping = TextWrapping.Wrap;
+                var textBlock = new System.Windows.Controls.TextBlock();
+                textBlock.TextWrapping = TextWrapping.Wrap;
 
-                text.Text = info;
+                textBlock.Text = info;
 
                 var dialogButtons = new ButtonsViewModel(new ButtonsConfiguration()
                 {
@@ -632,7 +632,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
                     DefaultButton = MessageResult.Cancel
                 });
 
-                var dialog = AtlasDialog.ModalDialog(text, title, dialogButtons);
+                var dialog = AtlasDialog.ModalDialog(textBlock, title, dialogButtons);
 
                 if (UiService.ShowDialog(dialog) is true)
                     DeleteLocalCopy(projectInfo);
@@ -698,10 +698,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
 
             if (string.IsNullOrEmpty(info) == false)
             {
-                var text = new System.Windows.Controls.TextBlock();
-                text.TextWrapping = TextWrapping.Wrap;
+                var textBlock = new System.Windows.Controls.TextBlock();
+                textBlock.TextWrapping = TextWrapping.Wrap;
 
-                text.Text = info;
+                textBlock.Text = info;
 
                 var dialogButtons = new ButtonsViewModel(new ButtonsConfiguration()
                 {
@@ -712,7 +712,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
                     DefaultButton = MessageResult.Cancel
                 });
 
-                var dialog = AtlasDialog.ModalDialog(text, title, dialogButtons);
+                var dialog = AtlasDialog.ModalDialog(textBlock, title, dialogButtons);
 
                 if (UiService.ShowDialog(dialog) is true)
                     DeleteCloudCopy(projectInfo);
