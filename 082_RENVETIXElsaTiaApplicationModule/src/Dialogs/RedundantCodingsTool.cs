@@ -29,7 +29,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.RedundantCodings
                 return;
             }
 
-            var list = new ListBox
+            var listBox = new ListBox
             {
                 ItemsSource = result.RedundantCodings
                     .Select(pair => $"{pair.Code?.Name}: {pair.Document?.Name} – {pair.QuotationOne?.Name} / {pair.QuotationTwo?.Name}")
@@ -37,7 +37,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.RedundantCodings
                 MinWidth = 480,
                 MinHeight = 240
             };
-            var dialog = AtlasDialog.NonModalDialog(list, UiStrings.Global__Redundant_Codings.UiString(), MessageButtons.OK, MessageResult.Ok);
+            var dialog = AtlasDialog.NonModalDialog(listBox, UiStrings.Global__Redundant_Codings.UiString(), MessageButtons.OK, MessageResult.Ok);
             uiService.ShowDialog(dialog);
         }
     }
