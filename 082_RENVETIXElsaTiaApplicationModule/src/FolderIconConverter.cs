@@ -30,16 +30,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 			// throwing.
 			if (values != null && values.Length >= 2)
 			{
-				var val = values[0];
+				var value = values[0];
 
-				if (val is EntityType)
+				if (value is EntityType)
 				{
-					type = (EntityType)val;
+					type = (EntityType)value;
 
-					val = values[1];
-					if (val is bool)
+					value = values[1];
+					if (value is bool)
 					{
-						hasComments = (bool)val;
+						hasComments = (bool)value;
 					}
 					else
 					{
