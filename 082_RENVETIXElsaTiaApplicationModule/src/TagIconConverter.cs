@@ -108,15 +108,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common
 			bool isSmart;
 			bool hasComments;
 
-			var val = values[0];
-			if (val is bool)
+			var value = values[0];
+			if (value is bool)
 			{
-				isSmart = (bool)val;
+				isSmart = (bool)value;
 
-				val = values[1];
-				if (val is bool)
+				value = values[1];
+				if (value is bool)
 				{
-					hasComments = (bool)val;
+					hasComments = (bool)value;
 				}
 				else
 				{
