@@ -17,17 +17,17 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Internal
             if (pref.Session == null)
                 return;
 
-            var val = (e.NewValue as Option<ToolAutoOpenOptions>)?.Value;
-            if (val == null)
+            var pickedOption = (e.NewValue as Option<ToolAutoOpenOptions>)?.Value;
+            if (pickedOption == null)
                 return;
 
-            int opt = pref.Session.GetSetting(setting);
-            int optN = (int)val;
+            int currentOption = pref.Session.GetSetting(setting);
+            int newOption = (int)pickedOption;
             // Writes only on a real change, so re-selecting the current option leaves the stored
             // setting untouched.
-            if (opt != optN)
+            if (currentOption != newOption)
             {
-                pref.Session.SetSetting(setting, optN);
+                pref.Session.SetSetting(setting, newOption);
             }
         }
 
@@ -41,15 +41,15 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Internal
             if (pref.Session == null)
                 return;
 
-            var val = (e.NewValue as Option<WindowOpenOption>)?.Value;
-            if (val == null)
+            var pickedOption = (e.NewValue as Option<WindowOpenOption>)?.Value;
+            if (pickedOption == null)
                 return;
 
-            int opt = pref.Session.GetSetting(setting);
-            int optN = (int)val;
-            if (opt != optN)
+            int currentOption = pref.Session.GetSetting(setting);
+            int newOption = (int)pickedOption;
+            if (currentOption != newOption)
             {
-                pref.Session.SetSetting(setting, optN);
+                pref.Session.SetSetting(setting, newOption);
             }
         }
     }
