@@ -947,9 +947,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Documents
 			set
 			{
 				// PropertyChanged is raised only when a different command instance is assigned.
-				bool flag = !ReferenceEquals(_SetGlobalDocumentFilterCommand, value);
+				bool isDifferentCommand = !ReferenceEquals(_SetGlobalDocumentFilterCommand, value);
 				_SetGlobalDocumentFilterCommand = value;
-				if (flag)
+				if (isDifferentCommand)
 				{
 					this.OnPropertyChanged("SetGlobalDocumentFilterCommand");
 				}
@@ -1001,9 +1001,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Documents
 			set
 			{
 				// PropertyChanged is raised only when a different command instance is assigned.
-				bool flag = !ReferenceEquals(_ClearGlobalDocumentFilterCommand, value);
+				bool isDifferentCommand = !ReferenceEquals(_ClearGlobalDocumentFilterCommand, value);
 				_ClearGlobalDocumentFilterCommand = value;
-				if (flag)
+				if (isDifferentCommand)
 				{
 					this.OnPropertyChanged("ClearGlobalDocumentFilterCommand");
 				}
@@ -1049,10 +1049,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Documents
                 return null;
             }
             
-            var obj = SelectedGroup as DocumentGroup;
-            return obj == null
+            var documentGroup = SelectedGroup as DocumentGroup;
+            return documentGroup == null
                 ? null
-                : new RenameDocumentGroupDialogClient(Session, obj);
+                : new RenameDocumentGroupDialogClient(Session, documentGroup);
         }
 
         protected override ExecuteWorkInfo GetDeleteGroupItemsExecuteWorkInfo()
@@ -1383,10 +1383,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Documents
 
         protected override RenameDialogClient GetRenameItemDialogClient()
         {
-            var obj = SingleSelectedItem as Document;
-            return obj == null
+            var document = SingleSelectedItem as Document;
+            return document == null
                 ? null
-                : new RenameDocumentRenameDialogClient(Session, obj);
+                : new RenameDocumentRenameDialogClient(Session, document);
         }
 
         protected override ExecuteWorkInfo GetDeleteItemsExecuteWorkInfo()
