@@ -96,27 +96,27 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers
         /// </summary>
         public static int CompareLinkEnd(Entity a, Entity b)
         {
-            Tag tag = a as Tag;
-            Tag tag2 = b as Tag;
+            Tag tagA = a as Tag;
+            Tag tagB = b as Tag;
 
-            if (tag != null && tag2 != null)
+            if (tagA != null && tagB != null)
             {
-                return tag.Name.CompareTo(tag2.Name);
+                return tagA.Name.CompareTo(tagB.Name);
             }
 
-            Quotation quotation = a as Quotation;
-            Quotation quotation2 = b as Quotation;
+            Quotation quotationA = a as Quotation;
+            Quotation quotationB = b as Quotation;
 
             // Reference equality also catches two non-quotations, which are then treated as equal.
-            if (quotation == quotation2)
+            if (quotationA == quotationB)
             {
                 return 0;
             }
-            if (quotation == null)
+            if (quotationA == null)
             {
                 return -1;
             }
-            if (quotation2 == null)
+            if (quotationB == null)
             {
                 return 1;
             }
@@ -124,25 +124,25 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers
             // Quotations whose source is a Document rank first (0), all others after (1).
             int GetPriority(Quotation q) => q.Source as Document == null ? 1 : 0;
 
-            int comparison = GetPriority(quotation).CompareTo(GetPriority(quotation2));
+            int comparison = GetPriority(quotationA).CompareTo(GetPriority(quotationB));
             if (comparison != 0)
             {
                 return comparison;
             }
 
-            if (quotation.Source is Document document1 &&
-                quotation2.Source is Document document2)
+            if (quotationA.Source is Document documentA &&
+                quotationB.Source is Document documentB)
             {
                 // Document number decides only when both sources are documents; otherwise the
                 // quotation number alone is compared.
-                int documentNumberComparison = document1.Number.CompareTo(document2.Number);
+                int documentNumberComparison = documentA.Number.CompareTo(documentB.Number);
                 if (documentNumberComparison != 0)
                 {
                     return documentNumberComparison;
                 }
             }
 
-            return quotation.Number.CompareTo(quotation2.Number);
+            return quotationA.Number.CompareTo(quotationB.Number);
         }
     }
 }
