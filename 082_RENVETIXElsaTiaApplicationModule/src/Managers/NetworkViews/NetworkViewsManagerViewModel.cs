@@ -526,7 +526,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.NetworkViews
             {
                 var networkView = e as NetworkView;
                 if (networkView == null) return string.Empty;
-                var result1 = string.Empty;
+                var groupNames = string.Empty;
                 // Each group name goes on its own line within one cell. Trim removes the trailing
                 // line break, and a view with no groups yields an empty string.
                 using (var sw = new StringWriter())
@@ -535,9 +535,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.NetworkViews
                     {
                         sw.WriteLine(group.Name);
                     }
-                    result1 = sw.ToString().Trim();
+                    groupNames = sw.ToString().Trim();
                 }
-                return result1;
+                return groupNames;
             };
             // The key "Groups" matches the default column list above. Both must change together,
             // or the default export loses this column.
