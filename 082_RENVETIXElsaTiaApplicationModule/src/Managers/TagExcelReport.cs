@@ -478,7 +478,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers
             // only column.
             int width = 5;
             var tag = nameDefinition.Tag;
-            int width2 = 40;
+            int singleColumnWidth = 40;
             var colorDefinition = tag?.ColorDefinition;
             Color colorCol = Color.FromRgb(0, 0, 0);
             string text = string.Empty;
@@ -504,7 +504,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers
                 var wd = width;
                 if (MaxCodeColumnCount == 1)
                 {
-                    wd = width2;
+                    wd = singleColumnWidth;
                 }
 
                 WriteCodeName(row, nameDefinition.NameColumns[0], text, colorCol, wd, nameDefinition.IsHierarchicalTag);
@@ -550,11 +550,11 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers
                     cell.WriteData();
                 }
 
-                var cell2 = row.NewCell(string.Empty);
-                cell2.Width = (int)Math.Round(this.NameColumn.Width);
-                cell2.VerticalAlignment = VerticalAlignment.Center;
-                cell2.HorizontalAlignment = HorizontalAlignment.Left;
-                cell2.WriteData();
+                var lastPadCell = row.NewCell(string.Empty);
+                lastPadCell.Width = (int)Math.Round(this.NameColumn.Width);
+                lastPadCell.VerticalAlignment = VerticalAlignment.Center;
+                lastPadCell.HorizontalAlignment = HorizontalAlignment.Left;
+                lastPadCell.WriteData();
             }
         }
 
