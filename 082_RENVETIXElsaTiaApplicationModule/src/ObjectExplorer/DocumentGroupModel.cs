@@ -146,16 +146,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 		/// </summary>
 		public override ExecuteWorkInfo GetDeleteItemsExecuteWorkInfo(ProjectUiSession session, List<Entity> entities)
 		{
-			DocumentGroup[] array = entities.OfType<DocumentGroup>().ToArray();
-			if (array.Length == 0)
+			DocumentGroup[] documentGroups = entities.OfType<DocumentGroup>().ToArray();
+			if (documentGroups.Length == 0)
 			{
 				return null;
 			}
-			DeleteDocumentGroupsAction action = new DeleteDocumentGroupsAction(session, array);
+			DeleteDocumentGroupsAction action = new DeleteDocumentGroupsAction(session, documentGroups);
 			UiString undoText = UiStrings.DocumentGroupModel__GetDeleteItemsExecuteWorkInfo__undoText.UiString();
 			UiString caption = UiStrings.DocumentGroupModel__GetDeleteItemsExecuteWorkInfo__caption.UiString();
 			UiString success = UiStrings.DocumentGroupModel__GetDeleteItemsExecuteWorkInfo__success.UiString();
-			if (array.Length > 1)
+			if (documentGroups.Length > 1)
 			{
 				undoText = UiStrings.DocumentGroupModel__GetDeleteItemsExecuteWorkInfo__undoText2.UiString();
 				caption = UiStrings.DocumentGroupModel__GetDeleteItemsExecuteWorkInfo__caption2.UiString();
@@ -175,16 +175,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 			{
 				return null;
 			}
-			List<Entity> list = (from m in models
+			List<Entity> entities = (from m in models
 				select m.Entity).ToList();
-			Document[] array = list.OfType<Document>().ToArray();
-			if (array.Length == 0)
+			Document[] documents = entities.OfType<Document>().ToArray();
+			if (documents.Length == 0)
 			{
 				return null;
 			}
 			return ExecuteWorkInfo.Create(new RemoveDocumentsFromDocumentGroupAction(GetSession(), documentGroup)
 			{
-				Items = array
+				Items = documents
 			}, UiStrings.DocumentGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__undoText.UiString(), UiStrings.DocumentGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__caption.UiString(), UiStrings.DocumentGroupsManager__GetRemoveItemsFromGroupExecuteWorkInfo__success.UiString());
 		}
 
@@ -590,8 +590,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 			{
 				DocumentsInGroup = new List<DocumentViewModel>();
 			}
-			List<Document> list = new List<Document>();
-			List<DocumentViewModel> list2 = new List<DocumentViewModel>();
+			List<Document> addedDocuments = new List<Document>();
+			List<DocumentViewModel> removedModels = new List<DocumentViewModel>();
 			using (IEnumerator<Document> enumerator = containedDocuments.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
@@ -600,25 +600,25 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 					// Checks only against the models that existed before this call.
 					if (!DocumentsInGroup.Any((DocumentViewModel dm) => dm.Document == document))
 					{
-						list.Add(document);
+						addedDocuments.Add(document);
 					}
 				}
 			}
-			foreach (DocumentViewModel documentsInGroup in DocumentsInGroup)
+			foreach (DocumentViewModel existingModel in DocumentsInGroup)
 			{
-				DocumentViewModel model = documentsInGroup;
+				DocumentViewModel model = existingModel;
 				if (!containedDocuments.Any((Document d) => model.Document == d))
 				{
-					list2.Add(model);
+					removedModels.Add(model);
 				}
 			}
-			foreach (DocumentViewModel item in list2)
+			foreach (DocumentViewModel removedModel in removedModels)
 			{
-				DocumentsInGroup.Remove(item);
+				DocumentsInGroup.Remove(removedModel);
 			}
-			foreach (Document item2 in list)
+			foreach (Document addedDocument in addedDocuments)
 			{
-				DocumentsInGroup.Add(new DocumentViewModel(this, item2));
+				DocumentsInGroup.Add(new DocumentViewModel(this, addedDocument));
 			}
 		}
 	}
