@@ -268,19 +268,19 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer {
         /// </summary>
         internal override ObjectExplorerTreeViewModel CreateViewModel(Entity entity) {
             if (entity as Memo != null) {
-                var vm = new MemoViewModel(this, entity);
-                ApplyFilter(vm, VisibleMemos);
-                return vm;
+                var memoViewModel = new MemoViewModel(this, entity);
+                ApplyFilter(memoViewModel, VisibleMemos);
+                return memoViewModel;
             }
             if (entity as Tag != null) {
-                var vm2 = new TagViewModel(this, entity, true);
-                ApplyFilter(vm2, VisibleTags);
-                return vm2;
+                var tagViewModel = new TagViewModel(this, entity, true);
+                ApplyFilter(tagViewModel, VisibleTags);
+                return tagViewModel;
             }
 
-            var vm3 = new QuotationViewModel(this, entity);
-            ApplyFilter(vm3, VisibleQuotations);
-            return vm3;
+            var quotationViewModel = new QuotationViewModel(this, entity);
+            ApplyFilter(quotationViewModel, VisibleQuotations);
+            return quotationViewModel;
         }
 
         public override List<string> CreateExpandMenu() {
@@ -417,8 +417,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer {
                     removes.Add(model);
             }
 
-            foreach (var memo2 in memosToAdd) {
-                LinkedMemos.Add(new MemoViewModel(this, memo2));
+            foreach (var memoToAdd in memosToAdd) {
+                LinkedMemos.Add(new MemoViewModel(this, memoToAdd));
             }
 
             foreach (var memoViewModel in removes) {
