@@ -48,10 +48,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
 				// are resent, not just the changes.
 				foreach (var item in ScopeList.SelectedItems)
 				{
-					var modelView1 = item as IEntityViewModel;
-					if (modelView1 != null)
+					var entityViewModel = item as IEntityViewModel;
+					if (entityViewModel != null)
 					{
-						newlyCheckedItemsModelViews.Add(modelView1);
+						newlyCheckedItemsModelViews.Add(entityViewModel);
 					}
 				}
 				// Called even when nothing is selected, passing an empty list so the view model
