@@ -43,9 +43,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
         public static string BuildUploadConfirmationMessage()
         {
             var title = UiStrings.Global__You_are_about_to_chat_with_an_AI_system〳Period〵.UiString();
-            var main1 = UiStrings.ConfirmDialog__The_text_contents_of_the_selected_documents_will_be.UiString();
-            var main2 = UiStrings.Global__After_the_chat〳Comma〵_OpenAI_will_forget_your_data_and.UiString();
-            return $"{title}\n\n{main1} {main2}";
+            var firstSentence = UiStrings.ConfirmDialog__The_text_contents_of_the_selected_documents_will_be.UiString();
+            var secondSentence = UiStrings.Global__After_the_chat〳Comma〵_OpenAI_will_forget_your_data_and.UiString();
+            return $"{title}\n\n{firstSentence} {secondSentence}";
         }
 
         public override string IconPath => "UI/Misc/Chatbot";
