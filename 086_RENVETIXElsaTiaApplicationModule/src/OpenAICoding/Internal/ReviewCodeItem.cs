@@ -72,9 +72,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
 
         int IHierarchicalItem.Level {
             get => _Level;
-            set { var newValue = _Level != value;
+            set { var isChanged = _Level != value;
                 _Level = value;
-                if (newValue) OnPropertyChanged(nameof(IHierarchicalItem.Level));
+                if (isChanged) OnPropertyChanged(nameof(IHierarchicalItem.Level));
             }
         }
 
@@ -83,9 +83,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
             get => _HasChildren;
             set
             {
-                var flag = _HasChildren != value;
+                var isChanged = _HasChildren != value;
                 _HasChildren = value;
-                if (flag)
+                if (isChanged)
                     OnPropertyChanged(nameof(IHierarchicalItem.HasChildren));
             }
         }
@@ -109,9 +109,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
             get => _Visibility;
 
             set {
-                var flag = _Visibility != value;
+                var isChanged = _Visibility != value;
                 _Visibility = value;
-                if (flag)
+                if (isChanged)
                     OnPropertyChanged(nameof(IHierarchicalItem.Visibility));
             }
         }
@@ -151,9 +151,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
         public bool IsChecked {
             get => _IsChecked;
             set {
-                var flag = _IsChecked != value;
+                var isChanged = _IsChecked != value;
                 _IsChecked = value;
-                if (flag)
+                if (isChanged)
                 {
                     if (DontTrigger)
                     {
@@ -167,9 +167,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.OpenAICoding.Internal
         public bool IsEnabled {
             get => _IsEnabled;
             set {
-                var flag = _IsEnabled!=value;
+                var isChanged = _IsEnabled!=value;
                 _IsEnabled = value;
-                if (flag)
+                if (isChanged)
                     OnPropertyChanged(nameof (IsEnabled));
             }
         }
