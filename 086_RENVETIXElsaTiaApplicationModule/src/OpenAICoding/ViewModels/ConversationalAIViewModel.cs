@@ -154,8 +154,8 @@ public class ConversationalAIViewModel : OpenAIBasePageViewModel, IItemWithHelp
         }
         else
         {
-            var documentInfo1 = scopeItems[0];
-            UsedDocumentsTitle = $@"D {documentInfo1.Document.Number}: {documentInfo1.Document.Name}";
+            var documentInfo = scopeItems[0];
+            UsedDocumentsTitle = $@"D {documentInfo.Document.Number}: {documentInfo.Document.Name}";
         }
     }
 
