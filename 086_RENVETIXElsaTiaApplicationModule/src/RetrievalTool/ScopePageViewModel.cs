@@ -1078,8 +1078,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
 
             foreach (var f in this.Configuration.SelectedFolders) {
                 if (f.ContentType == contentType) {
-                    var f1 = cache.GetFolderModel(f);
-                    f1?.SetChecked(true);
+                    var folderModel = cache.GetFolderModel(f);
+                    folderModel?.SetChecked(true);
                 }
             }
         }
