@@ -183,11 +183,11 @@ public class WordCloudViewModel(
 
         if (wordItem != null)
         {
-            var temp = new List<CloudItem>();
-            temp.Add(wordItem);
+            var removedItems = new List<CloudItem>();
+            removedItems.Add(wordItem);
             // Except compares by equality, so only the entry found by text is removed; Words is
             // reassigned to raise the change.
-            Words = Words.Except(temp);
+            Words = Words.Except(removedItems);
 
             if (CloudControl != null)
             {
