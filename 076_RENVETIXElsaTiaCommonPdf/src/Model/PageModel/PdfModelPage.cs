@@ -433,8 +433,8 @@ namespace RENVETIX.ElsaTia.Common.Pdf.Model.PageModel
             return new Point(p.X, Bounds.Height - p.Y);
         }
 
-        // ATL-14554 Diese Routine erzeugt einen Ersetzungsstring und ersetzt ungültige Non Characters durch 
-        //           das Ersetzungszeichen '�';
+        // Diese Routine erzeugt einen Ersetzungsstring und ersetzt ungültige Non Characters durch 
+        // das Ersetzungszeichen '�';
         public static string CheckAndReplaceNonCharacters(string charCodePoints, out bool hasReplacements)
         {
             // Null or empty input is returned as it is, and no replacement is reported.
