@@ -96,19 +96,19 @@ namespace RENVETIX.ElsaTia.EvernoteExport.ENMLtoHTML {
                 return string.Empty;
                 }
             location = location + startTag.Length + 1;
-            int location1 = -1;
-            int location2 = input.IndexOf(singleQuotationMark, location);
-            int location3 = input.IndexOf(doubleQuotationMark, location);
-            if (location2 < 0) {
-                if (location3 < 0) {
+            int closingQuoteLocation = -1;
+            int singleQuoteLocation = input.IndexOf(singleQuotationMark, location);
+            int doubleQuoteLocation = input.IndexOf(doubleQuotationMark, location);
+            if (singleQuoteLocation < 0) {
+                if (doubleQuoteLocation < 0) {
                     return string.Empty;
                     }
-                location1 = location3;
+                closingQuoteLocation = doubleQuoteLocation;
                 }
             else {
-                location1 = location3 < 0 ? location2 : Math.Min(location3, location2);
+                closingQuoteLocation = doubleQuoteLocation < 0 ? singleQuoteLocation : Math.Min(doubleQuoteLocation, singleQuoteLocation);
                 }
-            return input.Substring(location, location1 - location);
+            return input.Substring(location, closingQuoteLocation - location);
             }
 
 
