@@ -25,9 +25,9 @@ namespace RENVETIX.ElsaTia.Common.Text.Versioning.Merging
 
       // Produces 32 uppercase hex digits followed by a dash and the decimal size, e.g. hash 00..0F
       // with size 1234 gives "000102...0F-1234".
-      string str1 = BitConverter.ToString( hash ).Replace( "-", string.Empty );
-      string str2 = size.ToString( CultureInfo.InvariantCulture );
-      return str1 + "-" + str2;
+      string hashHex = BitConverter.ToString( hash ).Replace( "-", string.Empty );
+      string sizeText = size.ToString( CultureInfo.InvariantCulture );
+      return hashHex + "-" + sizeText;
     }
 
     public static Tuple<byte[], long> DecodeAHtmlContentIdentifier( string ciString )
@@ -35,16 +35,16 @@ namespace RENVETIX.ElsaTia.Common.Text.Versioning.Merging
       Contract.RequiresNotEmpty( ciString, "ciString" );
       // A dash can appear only as the separator, because the hex part and a non-negative size
       // contain none. RemoveEmptyEntries means doubled dashes still split into two parts.
-      string[] strArray = ciString.Split( new char[1] { '-' }, StringSplitOptions.RemoveEmptyEntries );
-      if ( strArray.Length != 2 || ( strArray[0].Length != 32 || strArray[1].Length < 1 ) )
+      string[] parts = ciString.Split( new char[1] { '-' }, StringSplitOptions.RemoveEmptyEntries );
+      if ( parts.Length != 2 || ( parts[0].Length != 32 || parts[1].Length < 1 ) )
         throw new ArgumentOutOfRangeException( "ciString" );
 
-      byte[] bytes = PartialMD5.HexToBytes( strArray[0], 16 );
+      byte[] bytes = PartialMD5.HexToBytes( parts[0], 16 );
       // long.Parse still throws on a non-numeric or overflowing size part; only the part counts
       // and lengths are checked above.
-      long result = long.Parse( strArray[1], CultureInfo.InvariantCulture );
+      long size = long.Parse( parts[1], CultureInfo.InvariantCulture );
 
-      return new Tuple<byte[], long>( bytes, result );
+      return new Tuple<byte[], long>( bytes, size );
     }
 
     // Public factories
