@@ -1823,16 +1823,16 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat
                     {
                         // Copies in chunks of at most 80 KB. A read returning zero before the
                         // expected length is reached means the source is truncated.
-                        var length2 = originalDocumentStream.Read(buffer, 0, (int)MathExtensions.AtMost(length, (long)buffer.Length));
+                        var bytesRead = originalDocumentStream.Read(buffer, 0, (int)MathExtensions.AtMost(length, (long)buffer.Length));
 
-                        if (length2 == 0)
+                        if (bytesRead == 0)
                         {
                             throw new EndOfStreamException();
                         }
 
-                        documentStream.Write(buffer, 0, length2);
+                        documentStream.Write(buffer, 0, bytesRead);
 
-                        length -= length2;
+                        length -= bytesRead;
                     }
                 }
             }
@@ -1892,24 +1892,24 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat
             {
                 documentStream.Position = documentStreamStart;
 
-                var header2 = documentStream.WithBinaryReader(BinaryHelperV1.ReadHeaderV1);
+                var plainHeader = documentStream.WithBinaryReader(BinaryHelperV1.ReadHeaderV1);
 
-                if (header2 == null)
+                if (plainHeader == null)
                 {
                     return null;
                 }
 
-                documentStream.Position = documentStreamStart + header2.MetaInformationOffset;
+                documentStream.Position = documentStreamStart + plainHeader.MetaInformationOffset;
 
                 var (currentDocumentVersionId, currentDocumentMetaInformation) = documentStream.WithBinaryReader(BinaryHelperV1.ReadMetaInformationV1);
 
                 // Only the text length matters for the version entry. A string of NUL characters
                 // of the right length (bytes / 2) stands in for reading the text.
-                var currentDocumentLength = documentStream.GetSectionLength(header2.TextOffset, header2.AnalyticsDocumentOffset) / 2;
+                var currentDocumentLength = documentStream.GetSectionLength(plainHeader.TextOffset, plainHeader.AnalyticsDocumentOffset) / 2;
 
                 var currentDocumentText = new string('\0', currentDocumentLength);
 
-                documentStream.Position = documentStreamStart + header2.AnalyticsDocumentOffset;
+                documentStream.Position = documentStreamStart + plainHeader.AnalyticsDocumentOffset;
 
                 var currentDocument = documentStream.WithBinaryReader(reader => BinaryHelperV1.ReadAnalyticsDocumentV1(reader, currentDocumentText, currentDocumentVersionId, currentDocumentMetaInformation));
 
