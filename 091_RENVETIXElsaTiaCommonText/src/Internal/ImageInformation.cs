@@ -448,14 +448,14 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal
 
             while (true)
             {
-                int val = reader.ReadByte();
+                int nextByte = reader.ReadByte();
                 
-                if (val < 0)
+                if (nextByte < 0)
                     return;
 
                 // The 0xFF prefix of each marker comes through here as Padding and is skipped, so
                 // the following byte is the one interpreted as the marker.
-                JifMarker marker = (JifMarker)(byte)val;
+                JifMarker marker = (JifMarker)(byte)nextByte;
 
                 if (marker == JifMarker.Padding)
                     continue;
@@ -474,19 +474,19 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal
                 {
                     // Decode segment length:
 
-                    val = reader.ReadByte();
+                    nextByte = reader.ReadByte();
 
-                    if (val < 0)
+                    if (nextByte < 0)
                         return;
 
-                    count = val << 8;
+                    count = nextByte << 8;
 
-                    val = reader.ReadByte();
+                    nextByte = reader.ReadByte();
 
-                    if (val < 0)
+                    if (nextByte < 0)
                         return;
 
-                    count += val;
+                    count += nextByte;
 
                     // We need to put the stream back to the beginning of the segment in case the action delegate wants to read the segment data itself.
                     
@@ -511,22 +511,22 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal
                     // markers belong to the scan, and repeated 0xFF bytes are fill.
                     while (true)
                     {
-                        val = reader.ReadByte();
+                        nextByte = reader.ReadByte();
 
-                        if (val < 0)
+                        if (nextByte < 0)
                             return;
 
-                        marker = (JifMarker)(byte)val;
+                        marker = (JifMarker)(byte)nextByte;
 
                         if (marker != JifMarker.Padding)
                             continue;
                         
-                        val = reader.ReadByte();
+                        nextByte = reader.ReadByte();
 
-                        if (val < 0)
+                        if (nextByte < 0)
                             return;
 
-                        marker = (JifMarker)(byte)val;
+                        marker = (JifMarker)(byte)nextByte;
 
                         if (marker == JifMarker.Padding)
                             continue;
