@@ -25,11 +25,11 @@ namespace RENVETIX.ElsaTia.Common.Text.MemoGeneration
 
             // Column widths are 60, 30 and 150 millimetres; the wide third column holds the quoted
             // phrase list.
-            var columnDefinition1 = new TableColumnDefinition(Twip.FromMillimeters(60));
-            var columnDefinition2 = new TableColumnDefinition(Twip.FromMillimeters(30));
-            var columnDefinition3 = new TableColumnDefinition(Twip.FromMillimeters(150));
+            var conceptColumn = new TableColumnDefinition(Twip.FromMillimeters(60));
+            var countColumn = new TableColumnDefinition(Twip.FromMillimeters(30));
+            var phrasesColumn = new TableColumnDefinition(Twip.FromMillimeters(150));
 
-            builder.StartTable(TableStyle.Default, columnDefinition1, columnDefinition2, columnDefinition3);
+            builder.StartTable(TableStyle.Default, conceptColumn, countColumn, phrasesColumn);
             // Every row needs exactly three cells in column order, matching the three column
             // definitions and the header labels.
             builder.StartTableRow();
