@@ -1757,12 +1757,12 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
         {
             Contract.RequiresNotNull(self, nameof(self));
             var sp = (ComIServiceProvider)self;
-            var guid1 = Extensions.SID_SHTMLEditServices;
-            var guid2 = typeof(IHTMLEditServices).GUID;
+            var serviceId = Extensions.SID_SHTMLEditServices;
+            var interfaceId = typeof(IHTMLEditServices).GUID;
             IntPtr ptr;
             // The service is asked for by its service id and the IHTMLEditServices IID. A failing
             // HRESULT throws.
-            sp.QueryService(ref guid1, ref guid2, out ptr).ThrowIfFailed();
+            sp.QueryService(ref serviceId, ref interfaceId, out ptr).ThrowIfFailed();
             // The cast to IHTMLEditServices2 asks the COM object for that interface and throws if
             // it is not supported.
             try

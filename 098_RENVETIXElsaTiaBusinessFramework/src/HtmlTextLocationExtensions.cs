@@ -167,8 +167,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
                 Debug.Assert(charsLeft > 0, "Chars to the left should be larger than zero.".NlsNeutral());
                 // Convert.ToInt32 throws if the id is not numeric, unlike the TryParse used when
                 // encoding DOM ranges.
-                var elementId1 = Convert.ToInt32(currentScope.id);
-                return new HtmlLocation(elementId1, charsLeft);
+                var elementId = Convert.ToInt32(currentScope.id);
+                return new HtmlLocation(elementId, charsLeft);
             }
             else if (rightScopeType == _MARKUP_CONTEXT_TYPE.CONTEXT_TYPE_Text)
             {
