@@ -502,7 +502,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Implementation
                         // altKey, ctrlKey and shiftKey are read from the IHTMLEventObj2 view of
                         // the same event object.
                         var e = (IHTMLEventObj2)pEvtObj;
-                        var evt4 = (IHTMLEventObj4)pEvtObj;
+                        var wheelEvent = (IHTMLEventObj4)pEvtObj;
                         // Starts from None and ORs in each pressed key. Ctrl and Shift held
                         // together give Control | Shift, and no keys held gives None.
                         var modifiers = System.Windows.Input.ModifierKeys.None;
@@ -514,7 +514,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Implementation
                         // for the value returned to the document.
                         return OwnerReference.Access(
                             true, 
-                            owner => owner.OnMouseWheel(evt4.wheelDelta, modifiers));
+                            owner => owner.OnMouseWheel(wheelEvent.wheelDelta, modifiers));
                     });
         }
         
