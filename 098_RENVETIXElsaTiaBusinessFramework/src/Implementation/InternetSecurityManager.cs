@@ -103,26 +103,26 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Implementation
 
             // The 7 extra characters leave room for the "..." suffix and a few escaped bytes
             // before the builder has to grow.
-            var str = new StringBuilder(size + 7);
+            var builder = new StringBuilder(size + 7);
             foreach (var c in id)
             {
                 // Bytes 0 to 9 are shown as a backslash plus their decimal value, so byte 3 prints
                 // as "\3". Other control characters and anything outside printable ASCII become
                 // '?'.
                 if (c <= '\x09')
-                    str.Append('\\' + ((byte)c).ToString());
+                    builder.Append('\\' + ((byte)c).ToString());
                 else if (c < '\x20')
-                    str.Append('?');
+                    builder.Append('?');
                 else if (c > '\x7E')
-                    str.Append('?');
+                    builder.Append('?');
                 else
-                    str.Append(c);
+                    builder.Append(c);
             }
 
             if (pcbSecurityId > 50)
-                str.Append("...".NlsNeutral());
+                builder.Append("...".NlsNeutral());
 
-            return str.ToString();
+            return builder.ToString();
         }
 
         HRESULT IInternetSecurityManager.GetSecuritySite(out IInternetSecurityMgrSite ppSite)
