@@ -719,20 +719,20 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 				POINT cursorPos;
 				NativeApi.GetCursorPos(out cursorPos);
 
-				var item = default(INPUT);
-				item.Type = INPUT.InputType.INPUT_MOUSE;
-				item.MouseInput.Flags = INPUT.MOUSEINPUT.MouseEventFlags.Move;
+				var input = default(INPUT);
+				input.Type = INPUT.InputType.INPUT_MOUSE;
+				input.MouseInput.Flags = INPUT.MOUSEINPUT.MouseEventFlags.Move;
 				// A click is simulated one pixel inside the client area's top-left corner, then
 				// the cursor is moved back to its saved position.
-				item.MouseInput.SetAbsoluteCoordinates(upperLeftC.X + 1, upperLeftC.Y + 1);
-				NativeApi.SendInput(item);
-				item.MouseInput.Flags = INPUT.MOUSEINPUT.MouseEventFlags.LeftDown;
-				NativeApi.SendInput(item);
-				item.MouseInput.Flags = INPUT.MOUSEINPUT.MouseEventFlags.LeftUp;
-				NativeApi.SendInput(item);
-				item.MouseInput.Flags = INPUT.MOUSEINPUT.MouseEventFlags.Move;
-				item.MouseInput.SetAbsoluteCoordinates(cursorPos.X, cursorPos.Y);
-				NativeApi.SendInput(item);
+				input.MouseInput.SetAbsoluteCoordinates(upperLeftC.X + 1, upperLeftC.Y + 1);
+				NativeApi.SendInput(input);
+				input.MouseInput.Flags = INPUT.MOUSEINPUT.MouseEventFlags.LeftDown;
+				NativeApi.SendInput(input);
+				input.MouseInput.Flags = INPUT.MOUSEINPUT.MouseEventFlags.LeftUp;
+				NativeApi.SendInput(input);
+				input.MouseInput.Flags = INPUT.MOUSEINPUT.MouseEventFlags.Move;
+				input.MouseInput.SetAbsoluteCoordinates(cursorPos.X, cursorPos.Y);
+				NativeApi.SendInput(input);
 
 				// Pending input is processed before the selection is reset; the click clears the
 				// selection, so it is set back to an empty range at the body afterwards.
