@@ -626,8 +626,8 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml
             HtmlLocation start = this.HtmlLocationForCodeUnitIndex(Located.Start, range.Start);
             if (range.Length == 0)
                 return new HtmlRange(start, start);
-            HtmlLocation end1 = this.HtmlLocationForCodeUnitIndex(Located.End, range.End);
-            return new HtmlRange(start, end1);
+            HtmlLocation endLocation = this.HtmlLocationForCodeUnitIndex(Located.End, range.End);
+            return new HtmlRange(start, endLocation);
         }
 
         public HtmlLocation HtmlLocationForCodeUnitIndex(Located location, int codeUnitIndex)
@@ -696,20 +696,20 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml
                 return Range.StartLength(-1, 0);
             if (this.CodeUnitLength == 0)
                 return Range.StartLength(0, 0);
-            TextLookupTable.HtmlElementCodeUnitIndexMapping locationMapping1 =
+            TextLookupTable.HtmlElementCodeUnitIndexMapping startMapping =
                 this.HtmlElementCodeUnitIndexMappingForHtmlLocation(range.Start);
-            int codeUnitIndex1 = locationMapping1.CodeUnitIndexForLocation(range.Start);
+            int startCodeUnitIndex = startMapping.CodeUnitIndexForLocation(range.Start);
             // Identical start and end locations mean a caret, not a one-character range.
             if (range.Start == range.End)
-                return RangeExtensions.RangeWithLength(codeUnitIndex1, 0);
-            TextLookupTable.HtmlElementCodeUnitIndexMapping locationMapping2 = range.Start.ElementId ==
+                return RangeExtensions.RangeWithLength(startCodeUnitIndex, 0);
+            TextLookupTable.HtmlElementCodeUnitIndexMapping endMapping = range.Start.ElementId ==
                                                                                range.End.ElementId
-                ? locationMapping1
+                ? startMapping
                 : this.HtmlElementCodeUnitIndexMappingForHtmlLocation(range.End);
-            int codeUnitIndex2 = locationMapping2.CodeUnitIndexForLocation(range.End);
+            int endCodeUnitIndex = endMapping.CodeUnitIndexForLocation(range.End);
             // The end location gives the index one past the last covered unit, and RangeTo is
             // inclusive, hence the minus one. An element spanning 3..7 yields the range 3..6.
-            return RangeExtensions.RangeTo(codeUnitIndex1, codeUnitIndex2 - 1);
+            return RangeExtensions.RangeTo(startCodeUnitIndex, endCodeUnitIndex - 1);
         }
 
         public int CodeUnitIndexForHtmlLocation(HtmlLocation location)
