@@ -204,7 +204,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 			}
 
 			var all = true;
-			var row0 = 0;
+			var rowCount = 0;
 			var cellWidthRowSamples = new List<CellWidth[]>();
 
 			foreach (var section in new [] { Table.Head as IHtmlTableSectionElement, Table.Foot }.Concat(Table.Bodies).ExceptNulls().ToArray())
@@ -217,7 +217,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 				{
 					// Row count runs across all sections, so the sample limit applies to the whole
 					// table.
-					row0++;
+					rowCount++;
 
 					var cellWidths = new CellWidth[widths.Length];
 					for (var i = 0; i < widths.Length; i++)
@@ -324,7 +324,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
 					}
 
 					// Sample maximum 100 rows
-					all = row0 <= MaxRowSampleCount && widths.Any(width => width == null);
+					all = rowCount <= MaxRowSampleCount && widths.Any(width => width == null);
 
 					if (!all)
 					{
