@@ -54,11 +54,11 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements
         /// <returns>The available horizontal space.</returns>
         protected override Twip GetContainerAvailableSpace()
         {
-            var availableSpace = this.GetContainerLeftRightPadding(b => b.SpacingLeft, b => b.PaddingLeft);
-            var availableSpace2 = this.GetContainerLeftRightPadding(b => b.SpacingRight, b => b.PaddingRight);
+            var leftInset = this.GetContainerLeftRightPadding(b => b.SpacingLeft, b => b.PaddingLeft);
+            var rightInset = this.GetContainerLeftRightPadding(b => b.SpacingRight, b => b.PaddingRight);
             // Subtracts both horizontal insets from the document width, clamped at zero; for
             // example 12000 - 720 - 720 = 10560 twips.
-            return new Twip(MathExtensions.AtLeast(Converter.AvailableDocumentWidth.Value - availableSpace.Value - availableSpace2.Value, 0));
+            return new Twip(MathExtensions.AtLeast(Converter.AvailableDocumentWidth.Value - leftInset.Value - rightInset.Value, 0));
         }
     }
 }
