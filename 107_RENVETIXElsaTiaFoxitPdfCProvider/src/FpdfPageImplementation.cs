@@ -411,16 +411,16 @@ namespace RENVETIX.ElsaTia.FoxitPdfCProvider
 			// so the result stays aligned with character indexes.
 			if(rectangleCount < 1) return new Rect(0, 0,0, 0);
 
-			double left1, bottom1, right1, top1;
-			NativeMethods.FPDFText_GetRect(TextHandle, 0, out left1, out bottom1, out right1, out top1);
+			double left, bottom, right, top;
+			NativeMethods.FPDFText_GetRect(TextHandle, 0, out left, out bottom, out right, out top);
 
 
 			// Sorts the corners so the width and height are never negative, whatever order the
 			// engine returns them in.
-			if (bottom1 < top1) { var temp = bottom1; bottom1 = top1; top1 = temp; }
-			if (right1 < left1) { var temp = left1; left1 = right1; right1 = temp; }
+			if (bottom < top) { var temp = bottom; bottom = top; top = temp; }
+			if (right < left) { var temp = left; left = right; right = temp; }
 
-			var retVal = new Rect(left1, bottom1, right1 - left1, bottom1 - top1);
+			var retVal = new Rect(left, bottom, right - left, bottom - top);
 			return retVal;
 		}
 
