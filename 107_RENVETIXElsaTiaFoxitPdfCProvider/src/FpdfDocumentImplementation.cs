@@ -70,12 +70,12 @@ namespace RENVETIX.ElsaTia.FoxitPdfCProvider
 			// offsets.
 			for (int p = PageCount, i = 1; i <= p; i++)
 			{
-				int flag;
+				int sizeQueryResult;
 				double w, h;
-				flag = NativeMethods.FPDF_GetPageSizeByIndex(Handle, i - 1, out w, out h);
+				sizeQueryResult = NativeMethods.FPDF_GetPageSizeByIndex(Handle, i - 1, out w, out h);
 				// A failed size query leaves the page at 0 by 0 rather than with whatever the out
 				// parameters held.
-				if (flag == 0) { w = h = 0; }
+				if (sizeQueryResult == 0) { w = h = 0; }
 				var page = new FpdfPageImplementation(i, w, h);
 				Pages[i - 1] = page;
 			}
