@@ -448,9 +448,9 @@ namespace RENVETIX.ElsaTia.FoxitPdfNetProvider
             for (int i = 0; i < rectCount; i++)
             {
                 var rect = TextPage.GetTextRect(i);
-                var p1 = new System.Windows.Point(rect.left, rect.top);
-                var p2 = new System.Windows.Point(rect.right, rect.bottom);
-                System.Windows.Rect r = new System.Windows.Rect(p1, p2);
+                var topLeft = new System.Windows.Point(rect.left, rect.top);
+                var bottomRight = new System.Windows.Point(rect.right, rect.bottom);
+                System.Windows.Rect r = new System.Windows.Rect(topLeft, bottomRight);
                 result[ i ] = r;
 
             }
