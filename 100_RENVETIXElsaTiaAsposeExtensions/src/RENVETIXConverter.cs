@@ -1161,8 +1161,8 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                     case "td":
                         if (!parent.HasChildNodes)
                         {
-                            HtmlNode n2 = HtmlNode.CreateNode("<br>");
-                            parent.AppendChild(n2);
+                            HtmlNode lineBreak = HtmlNode.CreateNode("<br>");
+                            parent.AppendChild(lineBreak);
                         }
                         hasToRemove = false;
                         break;

@@ -50,10 +50,10 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
 						txtLoadOptions.Encoding = CvsEncoding;
 					}
 
-					string xlsxName2 = Guid.NewGuid().ToString().ToUpper() + ".xlsx";
-					string xlsxLocation2 = Path.Combine(outDir, xlsxName2);
-					new Workbook(inFile, txtLoadOptions).Save(xlsxLocation2, SaveFormat.Xlsx);
-					inFile = xlsxLocation2;
+					string csvAsXlsxName = Guid.NewGuid().ToString().ToUpper() + ".xlsx";
+					string csvAsXlsxLocation = Path.Combine(outDir, csvAsXlsxName);
+					new Workbook(inFile, txtLoadOptions).Save(csvAsXlsxLocation, SaveFormat.Xlsx);
+					inFile = csvAsXlsxLocation;
 					break;
 				case ".ODS":
 					LoadOptions options = new LoadOptions();
