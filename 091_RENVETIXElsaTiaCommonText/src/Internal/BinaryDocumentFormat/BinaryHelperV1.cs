@@ -833,8 +833,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat
 
         private static IReadOnlyList<DocumentModel.ParagraphStyle> ReadParagraphStylesV1(this BinaryReader reader)
         {
-            var styles = reader.ReadCounted(reader.ReadParagraphStyleV1);
-            return styles;
+            return reader.ReadCounted(reader.ReadParagraphStyleV1);
         }
 
         private static DocumentModel.ParagraphStyle ReadParagraphStyleV1(this BinaryReader reader)
@@ -1913,9 +1912,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Internal.BinaryDocumentFormat
 
                 var currentDocument = documentStream.WithBinaryReader(reader => BinaryHelperV1.ReadAnalyticsDocumentV1(reader, currentDocumentText, currentDocumentVersionId, currentDocumentMetaInformation));
 
-                var result1 = new BinaryVersionedDocument.VersionInformation(currentDocument.VersionId, currentDocument.MetaInformation, currentDocument.BookmarkRanges, currentDocument.CodeUnitLength, currentDocument.CodeUnitIndexContentRunInfos, currentDocument.RunToCodeUnitIndexMappings);
-
-                return new[] { result1 };
+                return new[] { new BinaryVersionedDocument.VersionInformation(currentDocument.VersionId, currentDocument.MetaInformation, currentDocument.BookmarkRanges, currentDocument.CodeUnitLength, currentDocument.CodeUnitIndexContentRunInfos, currentDocument.RunToCodeUnitIndexMappings) };
             }
 
             documentStream.Position = documentStreamStart + header.ExtendedHeaderOffset;
