@@ -1767,8 +1767,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
             // it is not supported.
             try
             {
-                var cx = (IHTMLEditServices2)Marshal.GetObjectForIUnknown(ptr);
-                return cx;
+                return (IHTMLEditServices2)Marshal.GetObjectForIUnknown(ptr);
             }
             finally
             {

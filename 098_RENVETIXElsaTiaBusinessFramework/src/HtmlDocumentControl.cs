@@ -216,8 +216,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 					return null;
 				var ele = DocumentOrNull?.GetDocumentElement();
 
-				var ret = (IHTMLElement2)ele;
-				return ret;
+				return (IHTMLElement2)ele;
 			}
 		}
 
@@ -610,8 +609,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 			 running in designMode, user is pressing ctrl+click to create multiple
 			 ranges, or if ranges are created using createRange. We ignore multiple ranges edit selection*/
 			var seiMult = se.getRangeAt(0);
-			var htmlRange = seiMult.Encode();
-			return htmlRange;
+			return seiMult.Encode();
 		}
 
 		/// <summary>
@@ -633,8 +631,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 			 running in designMode, user is pressing ctrl+click to create multiple
 			 ranges, or if ranges are created using createRange. We ignore multiple ranges edit selection*/
 			var seiMult = se.getRangeAt(0);
-			var htmlRange = seiMult.Encode();
-			return htmlRange;
+			return seiMult.Encode();
 		}
 
 		/// <summary>
@@ -860,8 +857,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 						IntPtr psz = NativeApi.GlobalLock(hglobal);
 						try
 						{
-							var s = Marshal.PtrToStringUni(psz);
-							return s;
+							return Marshal.PtrToStringUni(psz);
 						}
 						finally
 						{
@@ -1219,8 +1215,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 			{
 				// The runtime wrapper keeps its own reference, so the raw pointer from
 				// QueryService is released in every case.
-				var undoManager = Marshal.GetObjectForIUnknown(ppvObject) as IOleUndoManager;
-				return undoManager;
+				return Marshal.GetObjectForIUnknown(ppvObject) as IOleUndoManager;
 			}
 			finally
 			{

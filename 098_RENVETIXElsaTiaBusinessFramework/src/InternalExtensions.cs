@@ -200,8 +200,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
                             // VARIANT with no element type cannot be converted to a managed
                             // object.
                             FixBrokenVariant(ret);
-                            var retValue = Marshal.GetObjectForNativeVariant(ret);
-                            return retValue;
+                            return Marshal.GetObjectForNativeVariant(ret);
                         }
                         finally
                         {
