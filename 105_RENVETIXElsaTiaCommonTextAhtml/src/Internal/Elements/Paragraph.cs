@@ -10,8 +10,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements
 		protected override ParagraphStyle GetParagraphStyle()
 		{
 			// Plain paragraphs drop any semantic intent from the inherited style.
-			var result = base.GetParagraphStyle().DeriveWithSemanticIntent(SemanticIntent.Unknown);
-			return result;
+			return base.GetParagraphStyle().DeriveWithSemanticIntent(SemanticIntent.Unknown);
 		}
 	}
 }
