@@ -108,9 +108,7 @@ namespace RENVETIX.ElsaTia.FoxitPdfCProvider
             var doc = NativeMethods.FPDF_LoadDocument( filename, string.Empty );
             CheckLastError();
 
-            var fpdoc = new FpdfDocumentImplementation( doc );
-
-            return fpdoc;
+            return new FpdfDocumentImplementation( doc );
         }
 
         private bool disposedValue = false; // To detect redundant calls

@@ -220,8 +220,7 @@ namespace RENVETIX.ElsaTia.FoxitPdfCProvider
 		public Rect[] GetImageRectangles()
 		{
 			var imageObjects = GetImageObjects();
-			var rectangles = imageObjects.Select(t => t.GetBoundingBox()).ToArray();
-			return rectangles;
+			return imageObjects.Select(t => t.GetBoundingBox()).ToArray();
 		}
 
 		public void Render(int offsetX, int offsetY, int frameWidth, int frameHeight, int width, int height, byte[] buffer, PdfPageRenderOption options)
@@ -373,9 +372,7 @@ namespace RENVETIX.ElsaTia.FoxitPdfCProvider
 			var toAppend = (count - builder.Length).AtLeast(0);
 			if (toAppend > 0) builder.Append(filler, toAppend);
 
-			var retVal = builder.ToString(0, count);
-
-			return retVal;
+			return builder.ToString(0, count);
 		}
 
 		private Rect[] GetSelectionRectangles(int startIndex, int count)
@@ -420,8 +417,7 @@ namespace RENVETIX.ElsaTia.FoxitPdfCProvider
 			if (bottom < top) { var temp = bottom; bottom = top; top = temp; }
 			if (right < left) { var temp = left; left = right; right = temp; }
 
-			var retVal = new Rect(left, bottom, right - left, bottom - top);
-			return retVal;
+			return new Rect(left, bottom, right - left, bottom - top);
 		}
 
 		private Rect GetCropBox()
