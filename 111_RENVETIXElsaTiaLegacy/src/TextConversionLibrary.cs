@@ -32,8 +32,7 @@ namespace RENVETIX.ElsaTia.Legacy
             if (procPtr == IntPtr.Zero)
                 throw new Exception(string.Format("Could not find function named: {0}".NlsNeutral(), functionName));
             // convert function pointer into delegate
-            var function = (TDelegate)(object)Marshal.GetDelegateForFunctionPointer(procPtr, typeof(TDelegate));
-            return function;
+            return (TDelegate)(object)Marshal.GetDelegateForFunctionPointer(procPtr, typeof(TDelegate));
         }
 
         /// <summary>
@@ -128,8 +127,7 @@ namespace RENVETIX.ElsaTia.Legacy
                         string subset = string.Empty;
                         return NativeStuff.WithStringInGlobalMemoryDo(ref subset, hSubset =>
                         {
-                            var result = ForeignToRtf32(hFileName, IntPtr.Zero, ghBuff, hDesc, hSubset, ForeignToRtfCallback);
-                            return result;
+                            return ForeignToRtf32(hFileName, IntPtr.Zero, ghBuff, hDesc, hSubset, ForeignToRtfCallback);
                         });
                     });
                 });
