@@ -598,18 +598,18 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 		{
 			if (IsDisposed || IsDisposing || ActiveXState < ActiveXState.InPlaceActive)
 				return null;
-			var sd = (IHTMLDocument7)Document;
-			var se = sd.getSelection();
-			if (se == null)
+			var document = (IHTMLDocument7)Document;
+			var selection = document.getSelection();
+			if (selection == null)
 				return null;
-			var sec = se.rangeCount;
-			if (sec == 0)
+			var rangeCount = selection.rangeCount;
+			if (rangeCount == 0)
 				return null;
 			/* We may have multiple ranges in a single selection only if we are either
 			 running in designMode, user is pressing ctrl+click to create multiple
 			 ranges, or if ranges are created using createRange. We ignore multiple ranges edit selection*/
-			var seiMult = se.getRangeAt(0);
-			return seiMult.Encode();
+			var firstRange = selection.getRangeAt(0);
+			return firstRange.Encode();
 		}
 
 		/// <summary>
@@ -620,18 +620,18 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 		{
 			if (IsDisposed || IsDisposing || ActiveXState < ActiveXState.Running)
 				return null;
-			var sd = (IHTMLDocument7)Document;
-			var se = sd.getSelection();
-			if (se == null)
+			var document = (IHTMLDocument7)Document;
+			var selection = document.getSelection();
+			if (selection == null)
 				return null;
-			var sec = se.rangeCount;
-			if (sec == 0)
+			var rangeCount = selection.rangeCount;
+			if (rangeCount == 0)
 				return null;
 			/* We may have multiple ranges in a single selection only if we are either
 			 running in designMode, user is pressing ctrl+click to create multiple
 			 ranges, or if ranges are created using createRange. We ignore multiple ranges edit selection*/
-			var seiMult = se.getRangeAt(0);
-			return seiMult.Encode();
+			var firstRange = selection.getRangeAt(0);
+			return firstRange.Encode();
 		}
 
 		/// <summary>
@@ -639,10 +639,10 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 		/// </summary>
 		public void SetSelection(HtmlRange range)
 		{
-			var sd = (IHTMLDocument7)Document;
-			var se = sd.getSelection();
-			se.removeAllRanges();
-			se.addRange(range.Decode(Document));
+			var document = (IHTMLDocument7)Document;
+			var selection = document.getSelection();
+			selection.removeAllRanges();
+			selection.addRange(range.Decode(Document));
 		}
 
 		/// <summary>
