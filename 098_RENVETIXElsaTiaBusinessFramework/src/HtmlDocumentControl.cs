@@ -368,8 +368,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 		{
 			base.OnExtentChanged();
 			OnScrollInfoInvalidated();
-			var ec = ExtentChanged;
-			ec?.Invoke(this, EventArgs.Empty);
+			ExtentChanged?.Invoke(this, EventArgs.Empty);
 		}
 
 		public event EventHandler ScrollOffsetChanged;
@@ -377,8 +376,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 		internal void OnScrollOffsetChanged()
 		{
 			OnScrollInfoInvalidated();
-			var soc = ScrollOffsetChanged;
-			soc?.Invoke(this, EventArgs.Empty);
+			ScrollOffsetChanged?.Invoke(this, EventArgs.Empty);
 		}
 
 		#endregion Code.IScrollInfo
@@ -1198,8 +1196,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 			var sp = DocumentOrNull as IServiceProvider;
 			if (sp == null)
 				return null;
-			var tIOleUndoManager = typeof(IOleUndoManager);
-			Guid riid = tIOleUndoManager.GUID;
+			Guid riid = typeof(IOleUndoManager).GUID;
 			Guid guidService = riid;
 			IntPtr ppvObject = IntPtr.Zero;
 			var hr = sp.QueryService(ref guidService, ref riid, out ppvObject);
