@@ -314,14 +314,14 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
                         // after that is cut off. Because the length is capped first, the cast to
                         // int cannot overflow. For example, a 20000000 byte stream loads as its
                         // first 16000000 bytes, and a 500 byte stream loads whole.
-                        var ba = stream.ReadBytes((int)MathExtensions.AtMost(stream.Length, 16000000L));
-                        var target = new MemoryStream(ba);
+                        var bytes = stream.ReadBytes((int)MathExtensions.AtMost(stream.Length, 16000000L));
+                        var target = new MemoryStream(bytes);
                         // The base URL comes from the content object, so relative links in the
                         // loaded markup resolve against it. A non-blank URL sends the load through
                         // the moniker path.
                         var url = new AHTML.Url(contents);
-                        var abaseUrl = url.UrlString;
-                        PrivateLoadStream(document, target, abaseUrl);
+                        var baseUrl = url.UrlString;
+                        PrivateLoadStream(document, target, baseUrl);
                     });
                 }
             }
@@ -1601,18 +1601,18 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
             Contract.RequiresNotNull(self, nameof(self));
             // The selection is reached through the editing services. The document itself is passed
             // as the markup container whose selection is wanted.
-            IHTMLEditServices es = GetEditingServices(self);
+            IHTMLEditServices editServices = GetEditingServices(self);
 
-            var ic = (IMarkupContainer)self;
-            es.GetSelectionServices(ic, out var iss);
+            var markupContainer = (IMarkupContainer)self;
+            editServices.GetSelectionServices(markupContainer, out var selectionServices);
 
-            var sl = (ISegmentList)iss;
+            var segmentList = (ISegmentList)selectionServices;
 
             // The selection type is read now, before the lazy segment sequence is returned. type
             // is therefore set even if the caller never enumerates.
-            sl.GetType(out type);
+            segmentList.GetType(out type);
 
-            return GetSegments(sl);
+            return GetSegments(segmentList);
         }
 
         /// <summary>
@@ -1727,9 +1727,9 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
             var endDisplay = self.CreateDisplayPointer();
             endDisplay.MoveToMarkupPointer(end, null);
 
-            var rex = (IHighlightRenderingServices)self;
+            var renderingServices = (IHighlightRenderingServices)self;
             // The segment stays in the document until it is passed to UnhighlightSegment.
-            rex.AddSegment(startDisplay, endDisplay, style, out var segment);
+            renderingServices.AddSegment(startDisplay, endDisplay, style, out var segment);
             return segment;
         }
 
@@ -1744,8 +1744,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
             // A null segment does nothing, so a failed highlight can be passed here directly.
             if (segment == null) return;
 
-            var rex = (IHighlightRenderingServices)self;
-            rex.RemoveSegment(segment);
+            var renderingServices = (IHighlightRenderingServices)self;
+            renderingServices.RemoveSegment(segment);
         }
 
         /// <summary>
