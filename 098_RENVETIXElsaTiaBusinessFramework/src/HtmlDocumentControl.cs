@@ -214,9 +214,9 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 			{
 				if (IsDisposing)
 					return null;
-				var ele = DocumentOrNull?.GetDocumentElement();
+				var documentElement = DocumentOrNull?.GetDocumentElement();
 
-				return (IHTMLElement2)ele;
+				return (IHTMLElement2)documentElement;
 			}
 		}
 
@@ -650,18 +650,18 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 		{
 			if (IsDisposed || IsDisposing)
 				return null;
-			var dp = Document.CreateDisplayPointer();
-			Debug.Assert(dp != null, "IDisplayServices::CreateDisplayPointer returned null");
-			var ele = Document.body;
+			var displayPointer = Document.CreateDisplayPointer();
+			Debug.Assert(displayPointer != null, "IDisplayServices::CreateDisplayPointer returned null");
+			var body = Document.body;
 			// The WPF point is mapped to engine coordinates before hit testing.
 			point = ScaleToMatrix.Transform(point);
 
-			dp.moveToPoint(point.ToMshtmlPoint(), _COORD_SYSTEM.COORD_SYSTEM_GLOBAL, ele, 0, out var _);
-			var mp = Document.CreateMarkupPointer();
-			Debug.Assert(dp != null, "IMarkupPointer::CreateMarkupPointer returned null");
-			dp.PositionMarkupPointer(mp);
+			displayPointer.moveToPoint(point.ToMshtmlPoint(), _COORD_SYSTEM.COORD_SYSTEM_GLOBAL, body, 0, out var _);
+			var markupPointer = Document.CreateMarkupPointer();
+			Debug.Assert(displayPointer != null, "IMarkupPointer::CreateMarkupPointer returned null");
+			displayPointer.PositionMarkupPointer(markupPointer);
 
-			return mp.GetHtmlLocation(preference);
+			return markupPointer.GetHtmlLocation(preference);
 		}
 		#endregion Code.NoCode
 
@@ -928,28 +928,28 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 			var left = doc.CreateMarkupPointer();
 			var right = doc.CreateMarkupPointer();
 
-			foreach (ISegment seg in segmentsPriorCopy)
+			foreach (ISegment segment in segmentsPriorCopy)
 			{
-				seg.GetPointers(left, right);
+				segment.GetPointers(left, right);
 				MarkupInfo info = left.ExamineLeft();
-				var ele = info.Element;
-				if (ele == null)
+				var element = info.Element;
+				if (element == null)
 				{
 					continue;
 				}
-				var inBody = true;
+				var outsideBody = true;
 				// Walks up the ancestors of the element to the left of each segment start. The
 				// flag ends up true only when no body ancestor exists; in that case the segment
 				// start is moved to just inside the body and the range is reselected.
-				for (; ele != null; ele = ele.parentElement)
+				for (; element != null; element = element.parentElement)
 				{
-					if (ele is IHTMLBodyElement)
+					if (element is IHTMLBodyElement)
 					{
-						inBody = false;
+						outsideBody = false;
 						break;
 					}
 				}
-				if (!inBody)
+				if (!outsideBody)
 				{
 					continue;
 				}
@@ -995,19 +995,19 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 			var caret = Document.GetCaret();
 			if (caret == null)
 				return false;
-			var mp = Document.CreateMarkupPointer();
-			if (mp == null)
+			var markupPointer = Document.CreateMarkupPointer();
+			if (markupPointer == null)
 				return false;
-			caret.MoveMarkupPointerToCaret(mp);
+			caret.MoveMarkupPointerToCaret(markupPointer);
 
-			if (!WillKeyLeftCrash(mp))
+			if (!WillKeyLeftCrash(markupPointer))
 				return false;
 
-			mp.MoveLeft(1);
+			markupPointer.MoveLeft(1);
 			var dir = caret.GetCaretDirection();
-			var dp = Document.CreateDisplayPointer();
-			dp.MoveToMarkupPointer(mp, null);
-			caret.MoveCaretToPointer(dp, 1, dir);
+			var displayPointer = Document.CreateDisplayPointer();
+			displayPointer.MoveToMarkupPointer(markupPointer, null);
+			caret.MoveCaretToPointer(displayPointer, 1, dir);
 
 			return true;
 		}
@@ -1020,26 +1020,26 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 		/// </summary>
 		private bool WillKeyLeftCrash(IMarkupPointer2 markupPointer2)
 		{
-			MarkupInfo xl = markupPointer2.ExamineLeft();
-			MarkupInfo xr = markupPointer2.ExamineRight();
+			MarkupInfo left = markupPointer2.ExamineLeft();
+			MarkupInfo right = markupPointer2.ExamineRight();
 
-			if (xr.Type == _MARKUP_CONTEXT_TYPE.CONTEXT_TYPE_ExitScope && xr.Element is IHTMLBodyElement)
+			if (right.Type == _MARKUP_CONTEXT_TYPE.CONTEXT_TYPE_ExitScope && right.Element is IHTMLBodyElement)
 				return true;
-			if (xl.Type == _MARKUP_CONTEXT_TYPE.CONTEXT_TYPE_ExitScope && xl.Element is IHTMLParaElement
-				&& xr.Type == _MARKUP_CONTEXT_TYPE.CONTEXT_TYPE_EnterScope && xr.Element is IHTMLBRElement)
+			if (left.Type == _MARKUP_CONTEXT_TYPE.CONTEXT_TYPE_ExitScope && left.Element is IHTMLParaElement
+				&& right.Type == _MARKUP_CONTEXT_TYPE.CONTEXT_TYPE_EnterScope && right.Element is IHTMLBRElement)
 				return true;
-			if (xl.Type == _MARKUP_CONTEXT_TYPE.CONTEXT_TYPE_EnterScope && xl.Element is IHTMLBRElement
-				&& xr.Type == _MARKUP_CONTEXT_TYPE.CONTEXT_TYPE_ExitScope && xr.Element is IHTMLParaElement)
+			if (left.Type == _MARKUP_CONTEXT_TYPE.CONTEXT_TYPE_EnterScope && left.Element is IHTMLBRElement
+				&& right.Type == _MARKUP_CONTEXT_TYPE.CONTEXT_TYPE_ExitScope && right.Element is IHTMLParaElement)
 				return true;
-			if (xl.Type == _MARKUP_CONTEXT_TYPE.CONTEXT_TYPE_EnterScope && xl.Element is IHTMLParaElement
-				&& xr.Type == _MARKUP_CONTEXT_TYPE.CONTEXT_TYPE_EnterScope && xr.Element is IHTMLParaElement
-				&& xl.Element != xr.Element)
+			if (left.Type == _MARKUP_CONTEXT_TYPE.CONTEXT_TYPE_EnterScope && left.Element is IHTMLParaElement
+				&& right.Type == _MARKUP_CONTEXT_TYPE.CONTEXT_TYPE_EnterScope && right.Element is IHTMLParaElement
+				&& left.Element != right.Element)
 				return true;
-			if (xl.Type == _MARKUP_CONTEXT_TYPE.CONTEXT_TYPE_ExitScope && xr.Type == _MARKUP_CONTEXT_TYPE.CONTEXT_TYPE_ExitScope && xl.Element == xr.Element)
+			if (left.Type == _MARKUP_CONTEXT_TYPE.CONTEXT_TYPE_ExitScope && right.Type == _MARKUP_CONTEXT_TYPE.CONTEXT_TYPE_ExitScope && left.Element == right.Element)
 				return true;
 
-			XLeft = xl;
-			XRight = xr;
+			XLeft = left;
+			XRight = right;
 			return false;
 		}
 		#endregion Code.IHtmlDocumentEventsOwner.PreKeyDownHelper
