@@ -390,9 +390,7 @@ namespace RENVETIX.ElsaTia.FoxitPdfCProvider
 
 				var start = new Point(left, bottom);
 				var end = new Point(right, top);
-				var rectangle = new Rect(start, end);
-
-				rectangles[i] = rectangle;
+				rectangles[i] = new Rect(start, end);
 			}
 
 			return rectangles;

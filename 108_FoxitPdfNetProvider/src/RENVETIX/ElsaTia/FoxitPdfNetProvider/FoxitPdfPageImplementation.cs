@@ -450,8 +450,7 @@ namespace RENVETIX.ElsaTia.FoxitPdfNetProvider
                 var rect = TextPage.GetTextRect(i);
                 var topLeft = new System.Windows.Point(rect.left, rect.top);
                 var bottomRight = new System.Windows.Point(rect.right, rect.bottom);
-                System.Windows.Rect r = new System.Windows.Rect(topLeft, bottomRight);
-                result[ i ] = r;
+                result[ i ] = new System.Windows.Rect(topLeft, bottomRight);
 
             }
 
