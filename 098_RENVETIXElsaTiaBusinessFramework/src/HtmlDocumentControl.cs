@@ -765,11 +765,11 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 		{
 			get
 			{
-				var psi = (IPersistStreamInit)DocumentOrNull;
-				if (psi == null)
+				var persistStream = (IPersistStreamInit)DocumentOrNull;
+				if (persistStream == null)
 					return false;
 				// Any result other than S_FALSE, including failure codes, counts as dirty.
-				bool ret = psi.IsDirty() != HRESULT.S_FALSE;
+				bool ret = persistStream.IsDirty() != HRESULT.S_FALSE;
 				return ret;
 			}
 			set
@@ -799,8 +799,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 
 		protected Tuple<int, int> XGetExtent()
 		{
-			var sz = GetExtent();
-			return Tuple.Create(sz.cx, sz.cy);
+			var extent = GetExtent();
+			return Tuple.Create(extent.cx, extent.cy);
 		}
 
 		protected Tuple<int, int, int, int> XBounds()
