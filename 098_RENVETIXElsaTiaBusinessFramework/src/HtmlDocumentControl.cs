@@ -769,8 +769,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 				if (persistStream == null)
 					return false;
 				// Any result other than S_FALSE, including failure codes, counts as dirty.
-				bool ret = persistStream.IsDirty() != HRESULT.S_FALSE;
-				return ret;
+				return persistStream.IsDirty() != HRESULT.S_FALSE;
 			}
 			set
 			{
