@@ -226,14 +226,14 @@ public class XmlVersionedDocument : VersionedDocument {
         // predecessor is null and its id is the VersionId that the analytics pass produced.
         if (xd.DocumentElement.LocalName == XmlDocumentConstants.DocumentElement) {
             // With one version, run a regular document pass through the emitter, and create a new version.
-            var src = new XmlDocumentSource(xd.DocumentElement, NullImageLoader.NoImages);
-            var da = new AnalyticsDestination();
-            src.Emit(new DocumentBuilder(da, "Untitled"));
-            var d = da.Document;
-            var version0 = new DocumentVersion(document, d.VersionId, null,
-                GetMetaInformation(ns, xd.DocumentElement), d.CodeUnitLength,
-                d.CodeUnitIndexContentRunInfos, d.RunToCodeUnitIndexMappings);
-            version0.SetBookmarkRanges(((IDocumentWithBookmarks)da.Document).BookmarkRanges);
+            var source = new XmlDocumentSource(xd.DocumentElement, NullImageLoader.NoImages);
+            var analytics = new AnalyticsDestination();
+            source.Emit(new DocumentBuilder(analytics, "Untitled"));
+            var analyticsDocument = analytics.Document;
+            var version0 = new DocumentVersion(document, analyticsDocument.VersionId, null,
+                GetMetaInformation(ns, xd.DocumentElement), analyticsDocument.CodeUnitLength,
+                analyticsDocument.CodeUnitIndexContentRunInfos, analyticsDocument.RunToCodeUnitIndexMappings);
+            version0.SetBookmarkRanges(((IDocumentWithBookmarks)analytics.Document).BookmarkRanges);
             result.Add(version0);
         } else if (xd.DocumentElement.LocalName == XmlDocumentConstants.VersionedDocumentElement) {
             // Each stored version chains to the one before it. The first gets a null predecessor,
@@ -399,14 +399,14 @@ public class XmlVersionedDocument : VersionedDocument {
             // and chains to the final stored version through prev. With N stored version elements
             // the result has N+1 entries.
             var xmlDoc = xd.DocumentElement.SelectSingleElement(ns, "/{0}/{1}", XmlDocumentConstants.VersionedDocumentElement, XmlDocumentConstants.DocumentElement);
-            var src = new XmlDocumentSource(xmlDoc, NullImageLoader.NoImages);
-            var da = new AnalyticsDestination();
-            src.Emit(new DocumentBuilder(da, "Untitled"));
-            var d = da.Document;
-            var lastVersion = new DocumentVersion(document, d.VersionId, prev,
-                GetMetaInformation(ns, xmlDoc), d.CodeUnitLength,
-                d.CodeUnitIndexContentRunInfos, d.RunToCodeUnitIndexMappings);
-            lastVersion.SetBookmarkRanges(((IDocumentWithBookmarks)da.Document).BookmarkRanges);
+            var source = new XmlDocumentSource(xmlDoc, NullImageLoader.NoImages);
+            var analytics = new AnalyticsDestination();
+            source.Emit(new DocumentBuilder(analytics, "Untitled"));
+            var analyticsDocument = analytics.Document;
+            var lastVersion = new DocumentVersion(document, analyticsDocument.VersionId, prev,
+                GetMetaInformation(ns, xmlDoc), analyticsDocument.CodeUnitLength,
+                analyticsDocument.CodeUnitIndexContentRunInfos, analyticsDocument.RunToCodeUnitIndexMappings);
+            lastVersion.SetBookmarkRanges(((IDocumentWithBookmarks)analytics.Document).BookmarkRanges);
             result.Add(lastVersion);
         } else {
             throw new ArgumentException();
