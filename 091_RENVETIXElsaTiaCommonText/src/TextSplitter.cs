@@ -198,17 +198,17 @@ public static class TextSplitter {
             var idx       = int.MaxValue;
             var delimiter = (string) null;
             for ( var i = 0; i < delimiterStrings.Length; i++ ) {
-                var d = delimiterStrings[i];
-                var  tmp = text.IndexOf(d,
+                var candidate = delimiterStrings[i];
+                var  matchIndex = text.IndexOf(candidate,
                     startIndex: startIndex,
                     count: (idx.AtMost(text.Length) - startIndex),
                     comparisonType: comparisonType
                 );
 
                 // Strict < keeps the earlier-listed delimiter on a tie at the same index.
-                if ( tmp != -1 && tmp < idx ) {
-                    idx       = tmp;
-                    delimiter = d;
+                if ( matchIndex != -1 && matchIndex < idx ) {
+                    idx       = matchIndex;
+                    delimiter = candidate;
                 }
             }
 
