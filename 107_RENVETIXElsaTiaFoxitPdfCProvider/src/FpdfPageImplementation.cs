@@ -206,10 +206,10 @@ namespace RENVETIX.ElsaTia.FoxitPdfCProvider
 			var length = TextLength;
 			if (length == 0) return new Rect[0];
 
-			var retVal = new Rect[length];
-			for (var i = 0; i < length; i++) retVal[i] = GetSelectionRectangle(i);
+			var rectangles = new Rect[length];
+			for (var i = 0; i < length; i++) rectangles[i] = GetSelectionRectangle(i);
 
-			return retVal;
+			return rectangles;
 		}
 
 		public Rect[] GetCharacterRectangles()
@@ -272,20 +272,20 @@ namespace RENVETIX.ElsaTia.FoxitPdfCProvider
 
 		private RenderOptions ToFpdfRenderOptions(PdfPageRenderOption option)
 		{
-			var retVal = RenderOptions.None;
+			var renderOptions = RenderOptions.None;
 
 			if (!option.HasFlag(PdfPageRenderOption.AnnotationIndicationOff))
 			{
 				// Plain assignment is correct only because this is the first flag set.
-				retVal = RenderOptions.Annotation;
+				renderOptions = RenderOptions.Annotation;
 			}
 
 			if (option.HasFlag(PdfPageRenderOption.GrayscaleRendering))
 			{
-				retVal |= RenderOptions.Grayscale;
+				renderOptions |= RenderOptions.Grayscale;
 			}
 
-			return retVal;
+			return renderOptions;
 		}
 
 		#endregion
@@ -310,36 +310,36 @@ namespace RENVETIX.ElsaTia.FoxitPdfCProvider
 			var numObjects = GetPageObjectCount();
 			// A negative count from the engine is treated as an empty page.
 			if (numObjects < 0) numObjects = 0;
-			var retVal = new FpdfPageObject[numObjects];
+			var pageObjects = new FpdfPageObject[numObjects];
 			for (var i = 0; i < numObjects; i++)
 			{
 				var pObject = NativeMethods.FPDFPage_GetObject(Handle, i);
 				switch (NativeMethods.FPDFPageObj_GetType(pObject))
 				{
 					case PageObjectType.None:
-						retVal[i] = null;
+						pageObjects[i] = null;
 						break;
 					case PageObjectType.Text:
-						retVal[i] = new FpdfTextObject(pObject);
+						pageObjects[i] = new FpdfTextObject(pObject);
 						break;
 					case PageObjectType.Path:
-						retVal[i] = new FpdfPathObject(pObject);
+						pageObjects[i] = new FpdfPathObject(pObject);
 						break;
 					case PageObjectType.Image:
-						retVal[i] = new FpdfImageObject(pObject);
+						pageObjects[i] = new FpdfImageObject(pObject);
 						break;
 					case PageObjectType.Shading:
-						retVal[i] = new FpdfShadingObject(pObject);
+						pageObjects[i] = new FpdfShadingObject(pObject);
 						break;
 					case PageObjectType.Form:
-						retVal[i] = new FpdfFormObject(pObject);
+						pageObjects[i] = new FpdfFormObject(pObject);
 						break;
 					default:
 						// An object type not listed here throws rather than being skipped.
 						throw new ArgumentOutOfRangeException();
 				}
 			}
-			return retVal;
+			return pageObjects;
 		}
 
 		private FpdfImageObject[] GetImageObjects()
