@@ -585,21 +585,21 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 
             // Only objects that implement IDispatchEx can be invoked. Anything else, including
             // null, throws InvalidOperationException.
-            var ex = script as IDispatchEx;
-            object retVal = null;
+            var dispatchEx = script as IDispatchEx;
+            object returnValue = null;
 
-            if (ex != null)
+            if (dispatchEx != null)
             {
                 // The name is resolved to a dispatch id on every call; nothing is cached.
-                var id = ((IDispatch)ex).GetDispId(scriptName, 0);
+                var id = ((IDispatch)dispatchEx).GetDispId(scriptName, 0);
                 EXCEPINFO exception = new EXCEPINFO();
                 // A failing HRESULT from the call throws. The return value is passed out through
                 // the callback.
-                ex.InvokeEx(
+                dispatchEx.InvokeEx(
                     id,
                     flags,
                     args,
-                    result => retVal = result,
+                    result => returnValue = result,
                     ex_ => exception = ex_,
                     null)
                     .ThrowIfFailed();
@@ -609,7 +609,7 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
                 throw new InvalidOperationException(StringExtensions.NlsNeutral("CannotInvokeScript"));
             }
 
-            return retVal;
+            return returnValue;
         }
 
         /// <summary>
@@ -744,55 +744,55 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
             {
                 if (partExpression.Contains('('))
                 {
-                    var mname = partExpression.Substring(0, partExpression.IndexOf('('));
+                    var methodName = partExpression.Substring(0, partExpression.IndexOf('('));
                     // The argument text is what lies between the first '(' and the last character,
-                    // which must be ')'. For "b(0,2)", mname is "b" and margs is Substring(2, 6 -
+                    // which must be ')'. For "b(0,2)", methodName is "b" and argumentText is Substring(2, 6 -
                     // 1 - 2) = "0,2".
-                    var margs = partExpression.Substring(mname.Length + 1, partExpression.Length - mname.Length - 2).Trim();
+                    var argumentText = partExpression.Substring(methodName.Length + 1, partExpression.Length - methodName.Length - 2).Trim();
 
                     object[] resolvedArgs = null;
                     // Empty parentheses pass null arguments. An index that is not an integer
                     // throws FormatException, and one outside args throws
                     // IndexOutOfRangeException.
-                    if (margs.Length > 0)
+                    if (argumentText.Length > 0)
                     {
-                        var indices = margs.Split(',').Select(txt => Int32.Parse(txt.Trim())).ToArray();
+                        var indices = argumentText.Split(',').Select(txt => Int32.Parse(txt.Trim())).ToArray();
                         resolvedArgs = indices.Select(argIndex => args[argIndex]).ToArray();
                     }
 
                     // IDispatchEx is tried before IDispatch so that the service provider reaches
                     // the call.
-                    var ex = receiver as IDispatchEx;
-                    if (ex != null)
+                    var dispatchEx = receiver as IDispatchEx;
+                    if (dispatchEx != null)
                     {
-                        receiver = ex.InvokeMethod(mname, serviceProvider, resolvedArgs);
+                        receiver = dispatchEx.InvokeMethod(methodName, serviceProvider, resolvedArgs);
                         continue;
                     }
 
-                    var dp = receiver as IDispatch;
-                    if (dp != null)
+                    var dispatch = receiver as IDispatch;
+                    if (dispatch != null)
                     {
-                        receiver = dp.InvokeMethod(mname, resolvedArgs);
+                        receiver = dispatch.InvokeMethod(methodName, resolvedArgs);
                         continue;
                     }
 
                     // This is reached only when the current receiver supports neither interface,
                     // for example a null result from an earlier step.
-                    throw new JavaScriptException($"Could not invoke method '{mname}' of object of type {receiver?.GetType()?.FullName}");
+                    throw new JavaScriptException($"Could not invoke method '{methodName}' of object of type {receiver?.GetType()?.FullName}");
                 }
                 else
                 {
-                    var ex = receiver as IDispatchEx;
-                    if (ex != null)
+                    var dispatchEx = receiver as IDispatchEx;
+                    if (dispatchEx != null)
                     {
-                        receiver = ex.GetProperty(partExpression, serviceProvider);
+                        receiver = dispatchEx.GetProperty(partExpression, serviceProvider);
                     }
                     else
                     {
-                        var dp = receiver as IDispatch;
-                        if (dp != null)
+                        var dispatch = receiver as IDispatch;
+                        if (dispatch != null)
                         {
-                            receiver = dp.GetProperty(partExpression);
+                            receiver = dispatch.GetProperty(partExpression);
                         }
                         else throw new JavaScriptException($"Could not get property '{partExpression}' of object of type {receiver?.GetType()?.FullName}");
                     }
