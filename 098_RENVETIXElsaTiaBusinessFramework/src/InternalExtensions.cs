@@ -181,8 +181,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
                         cmdGroup = new GUID(commandGroup.Value);
                     }
 
-                    var ret = Marshal.AllocCoTaskMem(variantSize);
-                    if (ret == IntPtr.Zero)
+                    var resultVariant = Marshal.AllocCoTaskMem(variantSize);
+                    if (resultVariant == IntPtr.Zero)
                     {
                         throw new OutOfMemoryException("Could not allocate CoTaskMem memory for VARIANT.".NlsNeutral());
                     }
@@ -191,32 +191,32 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
                     {
                         // The result VARIANT must be initialised before Exec writes to it and
                         // before VariantClear runs.
-                        NativeMethods.VariantInit(ret);
+                        NativeMethods.VariantInit(resultVariant);
 
                         try
                         {
-                            self.Exec(cmdGroup, commandId, options, pargs, ret).ThrowIfFailed();
+                            self.Exec(cmdGroup, commandId, options, pargs, resultVariant).ThrowIfFailed();
                             // The returned VARIANT is patched before conversion, because an array
                             // VARIANT with no element type cannot be converted to a managed
                             // object.
-                            FixBrokenVariant(ret);
-                            return Marshal.GetObjectForNativeVariant(ret);
+                            FixBrokenVariant(resultVariant);
+                            return Marshal.GetObjectForNativeVariant(resultVariant);
                         }
                         finally
                         {
                             // The VARIANT contents are cleared before its memory is freed, in the
                             // outer finally.
-                            if (ret != IntPtr.Zero)
+                            if (resultVariant != IntPtr.Zero)
                             {
-                                NativeMethods.VariantClear(ret);
+                                NativeMethods.VariantClear(resultVariant);
                             }
                         }
                     }
                     finally
                     {
-                        if (ret != IntPtr.Zero)
+                        if (resultVariant != IntPtr.Zero)
                         {
-                            Marshal.FreeCoTaskMem(ret);
+                            Marshal.FreeCoTaskMem(resultVariant);
                         }
                     }
                 }
