@@ -216,7 +216,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Sources
     /// <returns>Start and end time in milliseconds for the matched string. If no valid match could be calculated Result.StartMilliseconds is -1 and Result.EndMilliseconds is null</returns>
     public MillisecondRange MillisecondsForRegexMatch(Match match, Regex regexUsed)
     {
-      var ret = new MillisecondRange() { StartMilliseconds = -1, EndMilliseconds = null };
+      var result = new MillisecondRange() { StartMilliseconds = -1, EndMilliseconds = null };
       
       // This path is taken for any Regex instance not created by this parser, even one with an
       // identical pattern.
@@ -224,7 +224,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Sources
       {
         Log.Fatal("Could not find regex '{RegexUsed}'", regexUsed );
 
-        return ret;
+        return result;
       }
       
       //
@@ -261,7 +261,7 @@ namespace RENVETIX.ElsaTia.Common.Text.Sources
       
       if (foundMatch)
       {
-        ret.StartMilliseconds = timeSpanMilliseconds;
+        result.StartMilliseconds = timeSpanMilliseconds;
       }
       
       //
@@ -295,11 +295,11 @@ namespace RENVETIX.ElsaTia.Common.Text.Sources
 
         if (foundMatch)
         {
-          ret.EndMilliseconds = timeSpanMilliseconds;
+          result.EndMilliseconds = timeSpanMilliseconds;
         }
       }
 
-      return ret;
+      return result;
     }
   }
 
