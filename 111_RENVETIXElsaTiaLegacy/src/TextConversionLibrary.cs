@@ -89,9 +89,9 @@ namespace RENVETIX.ElsaTia.Legacy
             if (outBuffer == IntPtr.Zero) throw new OutOfMemoryException();
             try
             {
-                var temp = new byte[cch];
-                Marshal.Copy(outBuffer, temp, 0, cch);
-                cbOutStream.Write(temp, 0, cch);
+                var chunk = new byte[cch];
+                Marshal.Copy(outBuffer, chunk, 0, cch);
+                cbOutStream.Write(chunk, 0, cch);
             }
             finally
             {
