@@ -828,13 +828,13 @@ public sealed class DocumentBuilder : IDisposable, Generation.BuilderStates.IDoc
         UsedBookmarkRangesIds.Add(id);
         if (beforeCount == UsedBookmarkRangesIds.Count) throw new ArgumentOutOfRangeException(nameof(id));
 
-        var br = new BookmarkRange(this, id);
+        var bookmarkRange = new BookmarkRange(this, id);
 
         // This provisional start is overwritten by StartEnqueuedMarks when a run follows.
-        br.StartRunId = LastRunId;
-        EnqueuedBookmarkRanges.Add(id, br);
+        bookmarkRange.StartRunId = LastRunId;
+        EnqueuedBookmarkRanges.Add(id, bookmarkRange);
 
-        return br;
+        return bookmarkRange;
     }
 
     /// <summary>
