@@ -217,24 +217,24 @@ namespace RENVETIX.ElsaTia.Common.Text.Destinations
 		{
 			// Each row writes to its own buffer, because \trowd and \cellx definitions are only
 			// known once all cells have started.
-			var tr = new TableRow(BodyWriter, row);
+			var tableRow = new TableRow(BodyWriter, row);
 
-			BodyWriter = tr.ContentsWriter;
-			TableStack.Push(tr);
+			BodyWriter = tableRow.ContentsWriter;
+			TableStack.Push(tableRow);
 		}
 		
 		void IDestination.EndTableRow(ITableRow row)
 		{
 			// The row definition is written before the contents and again after them, and only
 			// then \row.
-			var tr = TableStack.Pop();
-			BodyWriter = tr.OuterWriter;
+			var tableRow = TableStack.Pop();
+			BodyWriter = tableRow.OuterWriter;
 			
 			BodyWriter.OpenGroup(formatOnNewLine: true);
 			
-			BodyWriter.WriteContents(tr.DefinitionWriter);
-			BodyWriter.WriteContents(tr.ContentsWriter);
-			BodyWriter.WriteContents(tr.DefinitionWriter);
+			BodyWriter.WriteContents(tableRow.DefinitionWriter);
+			BodyWriter.WriteContents(tableRow.ContentsWriter);
+			BodyWriter.WriteContents(tableRow.DefinitionWriter);
 			BodyWriter.WriteControlWord("\\row");
 			
 			BodyWriter.CloseGroup(formatOnNewLine: true);
