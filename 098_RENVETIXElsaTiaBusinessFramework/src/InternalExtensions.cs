@@ -270,17 +270,17 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
                 return;
             }
 
-            var v = Marshal.PtrToStructure<Variant>(pVariant);
+            var variant = Marshal.PtrToStructure<Variant>(pVariant);
             const VarEnum VT_ARRAY = VarEnum.VT_ARRAY;
             const VarEnum VT_TYPEMASK = (VarEnum)0x0FFF;
             // Only a bare VT_ARRAY with no element type needs patching.
-            if (v.VariantType != VT_ARRAY)
+            if (variant.VariantType != VT_ARRAY)
             {
                 // Variant is not an array.
                 return;
             }
 
-            var pArray = v.TypeUnion.UnionTypes.pvarVal;
+            var pArray = variant.TypeUnion.UnionTypes.pvarVal;
             if (pArray == IntPtr.Zero)
             {
                 // The Variant contains a null array.
@@ -288,8 +288,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
             }
 
             // Get the element type of the SafeArray.
-            VarEnum vt;
-            var hr = NativeMethods.SafeArrayGetVartype(pArray, out vt);
+            VarEnum elementType;
+            var hr = NativeMethods.SafeArrayGetVartype(pArray, out elementType);
             if (hr.Failed)
             {
                 // Unable to get the element type.
@@ -298,13 +298,13 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 
             // Masking keeps just the base element type, so VT_ARRAY can be combined with it
             // cleanly.
-            vt &= VT_TYPEMASK;
+            elementType &= VT_TYPEMASK;
 
             // Extend the SafeArray type back into a usable VARIANT.
-            v.TypeUnion.VarType = (ushort)(vt | VT_ARRAY);
+            variant.TypeUnion.VarType = (ushort)(elementType | VT_ARRAY);
             // Writes the patched type back in place; false avoids freeing what the old structure
             // pointed to.
-            Marshal.StructureToPtr(v, pVariant, false);
+            Marshal.StructureToPtr(variant, pVariant, false);
         }
 
         /// <summary>
