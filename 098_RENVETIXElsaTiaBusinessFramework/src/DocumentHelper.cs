@@ -245,11 +245,11 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 				((ICustomDoc)Document).SetUIHandler(customUiHandler);
 			}
 
-			var cpc = (IConnectionPointContainer)Document;
+			var connectionPointContainer = (IConnectionPointContainer)Document;
 			// This registers the instance as the document's property sink. Without it OnChanged
 			// never sees READYSTATE, LoadCompleted is never raised, and ExecBlocking waits
 			// forever. The connection is kept in a field so Dispose can disconnect it.
-			DocumentPropertyChangedConnectionPoint = ConnectionPoint.Connect(cpc, this, typeof(IPropertyNotifySink));
+			DocumentPropertyChangedConnectionPoint = ConnectionPoint.Connect(connectionPointContainer, this, typeof(IPropertyNotifySink));
 		}
 
 		HRESULT IPropertyNotifySink.OnChanged(int dispid)
