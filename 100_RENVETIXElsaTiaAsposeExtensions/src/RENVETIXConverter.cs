@@ -1487,16 +1487,16 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
                 nodelist.Clear();
             }
 
-            string temp = doc.DocumentNode.OuterHtml;
+            string html = doc.DocumentNode.OuterHtml;
             doc = null;
             // The serialized output leaves void elements open. These replacements self-close meta,
             // br, img, hr and col so the result parses as strict markup. Only col elements with
             // attributes match the last pattern.
-            temp = Regex.Replace(temp, "<meta(.*?)>", "<meta$1/>");
-            string temp2 = Regex.Replace(temp, "<br(.*?)>", "<br$1/>");
-            string temp3 = Regex.Replace(temp2, "<img(.*?)>", "<img$1/>");
-            string temp4 = Regex.Replace(temp3, "<hr(.*?)>", "<hr$1/>");
-            string end = Regex.Replace(temp4, "<col (.*?)>", "<col $1/>").Normalize(NormalizationForm.FormC);
+            html = Regex.Replace(html, "<meta(.*?)>", "<meta$1/>");
+            string brClosed = Regex.Replace(html, "<br(.*?)>", "<br$1/>");
+            string imgClosed = Regex.Replace(brClosed, "<img(.*?)>", "<img$1/>");
+            string hrClosed = Regex.Replace(imgClosed, "<hr(.*?)>", "<hr$1/>");
+            string end = Regex.Replace(hrClosed, "<col (.*?)>", "<col $1/>").Normalize(NormalizationForm.FormC);
             return end;
         }
 
