@@ -1496,8 +1496,7 @@ namespace RENVETIX.ElsaTia.AsposeExtensions
             string brClosed = Regex.Replace(html, "<br(.*?)>", "<br$1/>");
             string imgClosed = Regex.Replace(brClosed, "<img(.*?)>", "<img$1/>");
             string hrClosed = Regex.Replace(imgClosed, "<hr(.*?)>", "<hr$1/>");
-            string end = Regex.Replace(hrClosed, "<col (.*?)>", "<col $1/>").Normalize(NormalizationForm.FormC);
-            return end;
+            return Regex.Replace(hrClosed, "<col (.*?)>", "<col $1/>").Normalize(NormalizationForm.FormC);
         }
 
         public void setDocumentName(string filepath)
