@@ -732,8 +732,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 				// Pending input is processed before the selection is reset; the click clears the
 				// selection, so it is set back to an empty range at the body afterwards.
 				PumpMessages(Dispatcher);//pump
-				void D() => SetSelection(new HtmlRange(new HtmlLocation(BODY_ELEMENT_ID, 0), new HtmlLocation(BODY_ELEMENT_ID, 0)));
-				var op = Dispatcher.InvokeAsync(D, DispatcherPriority.Background);//mouse down and up will clear any selection
+				void CollapseSelectionAtBodyStart() => SetSelection(new HtmlRange(new HtmlLocation(BODY_ELEMENT_ID, 0), new HtmlLocation(BODY_ELEMENT_ID, 0)));
+				var op = Dispatcher.InvokeAsync(CollapseSelectionAtBodyStart, DispatcherPriority.Background);//mouse down and up will clear any selection
 			}
 			catch (Exception)
 			{
@@ -753,8 +753,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 			// Waits at most one second for queued work down to Loaded priority by invoking an
 			// empty delegate.
 			var timeout = new TimeSpan(0, 0, 0, 1, 0);
-			void D() { }
-			dispatcher.Invoke(DispatcherPriority.Loaded, timeout, (Action)D);
+			void NoOp() { }
+			dispatcher.Invoke(DispatcherPriority.Loaded, timeout, (Action)NoOp);
 		}
 
 		#endregion Methods.Misc
