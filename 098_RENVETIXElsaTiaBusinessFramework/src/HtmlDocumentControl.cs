@@ -181,8 +181,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 			// Each wheel notch reports 120; integer division drops partial deltas, so a delta of
 			// 60 scrolls nothing and -240 scrolls down two steps of WheelSize (96 units). A
 			// positive delta means wheel up and yields a negative step.
-			int up = -wheelDelta / 120;
-			SetVerticalOffset(VerticalOffset + up * WheelSize);
+			int stepsDown = -wheelDelta / 120;
+			SetVerticalOffset(VerticalOffset + stepsDown * WheelSize);
 			return true;
 		}
 
@@ -804,8 +804,8 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls
 
 		protected Tuple<int, int, int, int> XBounds()
 		{
-			var r = Bounds;
-			return Tuple.Create(r.left, r.top, r.right, r.bottom);
+			var bounds = Bounds;
+			return Tuple.Create(bounds.left, bounds.top, bounds.right, bounds.bottom);
 		}
 
 		#endregion Code.Proxy
