@@ -46,9 +46,9 @@ namespace RENVETIX.ElsaTia.BusinessFramework.HtmlControls.Internals
 			set
 			{
 				// The value is always stored, but the change event is raised only when it differs.
-				bool b = _StatusText != value;
+				bool changed = _StatusText != value;
 				_StatusText = value;
-				if (b) OnPropertyChanged("StatusText");
+				if (changed) OnPropertyChanged("StatusText");
 			}
 		}
 
