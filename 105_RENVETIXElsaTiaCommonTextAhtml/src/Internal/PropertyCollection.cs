@@ -34,11 +34,11 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal
                 // "color:red !important" then "color:blue" keeps red.
                 foreach (var style in styles)
                 {
-                    foreach (var p in style)
+                    foreach (var declaration in style)
                     {
-                        var t = this.GetValueOrDefault(p.Name);
-                        if (t == null || !t.IsImportant || p.IsImportant)
-                            this[p.Name] = p;
+                        var existing = this.GetValueOrDefault(declaration.Name);
+                        if (existing == null || !existing.IsImportant || declaration.IsImportant)
+                            this[declaration.Name] = declaration;
                     }
                 }
             }
