@@ -29,15 +29,15 @@ namespace RENVETIX.ElsaTia.Common.Text.Ahtml.Internal.Elements
 		/// </summary>
 		public bool IsSingleLineBreakInParagraph()
 		{
-			for (var e = (Element)this; e != null; e = e.Parent)
+			for (var element = (Element)this; element != null; element = element.Parent)
 			{
-				if (e is ParagraphBase)
+				if (element is ParagraphBase)
 					return true;
 
-				if (e is TableCellBase)
+				if (element is TableCellBase)
 					return true;
 
-				if (e.Node.PreviousSibling != null || e.Node.NextSibling != null)
+				if (element.Node.PreviousSibling != null || element.Node.NextSibling != null)
 					return false;
 			}
 
