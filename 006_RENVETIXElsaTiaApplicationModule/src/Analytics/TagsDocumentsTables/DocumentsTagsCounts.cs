@@ -230,7 +230,6 @@ public class DocumentsTagsCounts
             largestTotal = largestTotal.AtLeast(DocumentTotals[documentKey].Value);
         }
 
-        // This holds the largest total found above.
         double preferredTotalCount = Convert.ToDouble(largestTotal);
         foreach (Entity documentKey in DocumentTotals.Keys)
         {
