@@ -97,20 +97,10 @@ public interface IPropertyDescription
         [MarshalAs(UnmanagedType.Interface)] out object ppv);
 
     // Because of variant return values we cannot 
-    // map this function via COM interop. These mappings provided
+    // map this function via COM interop. This mapping is provided
     // in order to preserve the vtable mapping.
     [PreserveSig]
     int CoerceToCanonicalValue(IntPtr notImplemented);
-
-    /// <summary>
-    /// Placeholder that only keeps the slot count, so the methods after it stay at the correct
-    /// vtable offsets.
-    /// </summary>
-    [PreserveSig]
-    int RemoteCoerceToCanonicalValue(
-          IntPtr notImplemented1,
-          IntPtr notImplemented2
-    );
 
     [PreserveSig]
     int FormatForDisplay(
