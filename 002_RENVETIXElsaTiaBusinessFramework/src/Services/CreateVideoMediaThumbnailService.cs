@@ -49,14 +49,17 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.Services
             }
             try
             {
-                // The placeholder is used when no preview exists or no frame was obtained.
-                BitmapSource source = GetVideoFrame(parameters) ?? GetPlaceholderVideoFrame();
+                // The placeholder is used when no preview exists or no frame was obtained; it is
+                // flagged as a replacement, and not given when replacements are to be avoided.
+                BitmapSource source = GetVideoFrame(parameters);
+                bool isReplacement = source is null;
+                source ??= parameters.AvoidReplacement ? null : GetPlaceholderVideoFrame();
                 if (source is null)
                 {
                     return null;
                 }
 
-                result = new ThumbnailServiceResult(source);
+                result = new ThumbnailServiceResult(source, isReplacement);
             }
             catch (MediaFoundationException)
             {
@@ -74,6 +77,11 @@ namespace RENVETIX.ElsaTia.BusinessFramework.Multimedia.Services
         private BitmapSource? GetVideoFrame(Parameters parameters)
         {
             VideoPreviewProvider? previewProvider = VideoPreviewProvider.Factory.GetPreviewProvider(parameters.Medium, Session);
+            // Generate a preview if it's not present yet (typically after importing new media).
+            if (previewProvider is not null && !previewProvider.HasPreview && parameters.AvoidReplacement)
+            {
+                previewProvider.GeneratePreviewBlocking(10000, false);
+            }
             if (previewProvider is null || !previewProvider.HasPreview)
             {
                 return null;
