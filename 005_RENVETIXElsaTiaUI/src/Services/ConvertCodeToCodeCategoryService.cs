@@ -16,7 +16,8 @@ public abstract class ConvertCodeToCodeCategoryService : ServiceBase<ConvertCode
     {
         // The source code is checked here and again in Parameters and CheckParameters.
         Contract.RequiresNotNull(sourceCode, nameof(sourceCode));
-        var parameters = new Parameters(sourceCode, uiService);
+        // Without a UI service, the one of the session's main window is used.
+        var parameters = new Parameters(sourceCode, uiService ?? session.MainWindow.UiService);
         // Result is true or false according to the service that runs.
         return session.ExecuteService<ConvertCodeToCodeCategoryService, Parameters, bool>(parameters);
 
@@ -38,7 +39,8 @@ public abstract class ConvertCodeToCodeCategoryService : ServiceBase<ConvertCode
         public IUiService Service { get; }
 
         /// <summary>
-        /// Both arguments must be non-null, so a null uiService given to Execute throws here.
+        /// Both arguments must be non-null; Execute hands over the main window's UI service when
+        /// it is given none.
         /// </summary>
         public Parameters(Tag source, IUiService service)
         {
