@@ -326,8 +326,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Analysis.Analytics.ViewModels
             IsLineColorModeSource = false;
             IsLineColorModeTarget = false;
 
-            // DiagramViewModel must be set when this is called.
-            switch (DiagramViewModel.LinkColoringMode)
+            // Without a diagram, as with an unknown mode, None is set.
+            switch (DiagramViewModel?.LinkColoringMode)
             {
                 case LinkColoringMode.Gray:
                     IsLineColorModeNone = true;
