@@ -41,7 +41,7 @@ public class QDPXPDFSelection : QDPXSelection
    
    public QDPXPDFSelection(QDPXSource source, Quotation quotation) : base(source, quotation)
    {
-      
+      InitWithLocation(quotation?.Location as PDFGraphicLocation);
    }
 
    /// <summary>
