@@ -14,7 +14,7 @@ namespace RENVETIX.ElsaTia.Model.CoreModel
 
     public static readonly RelationTypeDashStyle DefaultLineStyle = RelationTypeDashStyle.Solid;
 
-    public static readonly RelationTypeLayoutDirection DefaultLayoutDirection = RelationTypeLayoutDirection.DownUp;
+    public static readonly RelationTypeLayoutDirection DefaultLayoutDirection = RelationTypeLayoutDirection.Default;
 
     #endregion
   }
