@@ -1,5 +1,6 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
+using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.Model.MetaModel.ClassDefinitions;
 
@@ -22,6 +23,7 @@ namespace RENVETIX.ElsaTia.Model.MetaModel
         public MetaEntity(ModelDefinition model)
             : base(model.ProjectLibraryObject, "Entity".NlsNeutral())
         {
+            Name = AtlasModelDefinition.Current.Entity.NameProperty;
         }
     }
 }
