@@ -158,5 +158,28 @@ public class PdfProviderTests
 		}
 	}
 
+	/// <summary>
+	/// Two columns: the right one starts a little lower than the left one, and the left one goes on
+	/// further down; the whole left column is read before the right one.
+	/// </summary>
+	[Fact]
+	public void TextBlocksInTwoColumnsAreReadColumnByColumn()
+	{
+		static RENVETIX.ElsaTia.Common.Pdf.Model.TextBlock Block(string text, double x, double y)
+		{
+			var block = new RENVETIX.ElsaTia.Common.Pdf.Model.TextBlock { Text = text };
+			block.Add(new System.Collections.Generic.KeyValuePair<int, RENVETIX.ElsaTia.Common.Geometry.Rect>(0, new RENVETIX.ElsaTia.Common.Geometry.Rect(x, y, 200, 40)));
+			block.CalculateBounding();
+			return block;
+		}
+
+		using var flowLocator = new RENVETIX.ElsaTia.Common.Pdf.Model.TextBlockFlowLocator(RENVETIX.ElsaTia.Common.Pdf.Model.ReadingDirection.Latin);
+		flowLocator.Add(Block("left top", 72, 100));
+		flowLocator.Add(Block("right top", 320, 150));
+		flowLocator.Add(Block("left bottom", 72, 300));
+		flowLocator.Analyse();
+		Assert.Equal(new[] { "left top", "left bottom", "right top" }, flowLocator.TextBlocks.Select(block => block.Text));
+	}
+
 	#endregion
 }

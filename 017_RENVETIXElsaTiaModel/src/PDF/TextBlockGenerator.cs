@@ -136,6 +136,11 @@ public class TextBlockGenerator : IDisposable {
                 }
 
             }
+            else if (x.Bounding.X != y.Bounding.X)
+            {
+                // Blocks in different columns are ordered left to right.
+                ret = x.Bounding.X.CompareTo(y.Bounding.X);
+            }
             else if(x.Bounding.Y <= y.Bounding.Y)
             {
                 ret = -1;

@@ -30,7 +30,8 @@ namespace RENVETIX.ElsaTia.Common.Pdf.Model
 
             var underLineXCenter = (y.Bounding.TopRight.X - y.Bounding.TopLeft.X) / 2 + y.Bounding.TopLeft.X;
             var returnValue = 0;
-            // Both branches give the same result: x sorts first when its top Y is not below y's.
+            // In one column x sorts first when its top Y is not below y's. Blocks in different
+            // columns are ordered left to right, and by top Y when they start at the same X.
             if (upperlineXcenter > underLineXCenter && upperlineXstart < underLineXCenter)
             {
                 if (x.Bounding.Y <= y.Bounding.Y)
@@ -41,6 +42,10 @@ namespace RENVETIX.ElsaTia.Common.Pdf.Model
                 {
                     returnValue = 1;
                 }
+            }
+            else if (x.Bounding.X != y.Bounding.X)
+            {
+                returnValue = x.Bounding.X.CompareTo(y.Bounding.X);
             }
             else
             {
