@@ -2819,9 +2819,9 @@ public class LegacyProjectReader : IDataSourceDocumentMapper
                 {
                     Document? doc = null;
                     DataSourceReference? dataSourceReference = DataSourceReference.For(map);
-                    CheckSpecialPathResource(dataSourceReference);
                     if (dataSourceReference != null)
                     {
+                        CheckSpecialPathResource(dataSourceReference);
                         try
                         {
                             doc = dataSourceReference.GetExistingDocumentFrom(DataSourceDocumentMapper);
