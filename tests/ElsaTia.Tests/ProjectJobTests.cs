@@ -7,6 +7,7 @@ using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Text;
 using RENVETIX.ElsaTia.Model.BusinessModel.Folders;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Documents;
 using RENVETIX.ElsaTia.Model.BusinessModel.Links;
+using RENVETIX.ElsaTia.Model.BusinessModel.Management.Entities;
 using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
 using RENVETIX.ElsaTia.Model.BusinessModel.Projects;
 using RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge;
@@ -167,6 +168,25 @@ public class ProjectJobTests
 		Start.Work(wu => new CreateFolderAction("Notes", import, EntityType.Memo).Execute(wu));
 		var summary = Start.Work(wu => new MergeProjectAction(master, import, ResolveType.Keep, wu).Execute(wu));
 		Assert.Equal(ResolvedType.Added, Assert.Single(summary[MergeEntityType.Folder].Details).Resolved);
+		import.Dispose();
+		master.Dispose();
+	}
+
+	[Fact]
+	public void MergedGroupIsReportedChangedOnlyWhenItsCommentDiffers()
+	{
+		var master = Start.Open(Start.CreateProject("Group merge master"));
+		var import = Start.Open(Start.CreateProject("Group merge import"));
+		var group = Start.Work(wu => new CreateNormalDocumentGroupAction(import) { Name = "Interviews" }.Execute(wu));
+		// The first merge adds the group to the master; the next ones meet it there by its id.
+		Start.Work(wu => new MergeProjectAction(master, import, ResolveType.Keep, wu).Execute(wu));
+		Start.Work(wu => new AddCommentAction(import, group, new PlainTextContents("The first round of interviews.")).Execute(wu));
+
+		var summary = Start.Work(wu => new MergeProjectAction(master, import, ResolveType.Keep, wu).Execute(wu));
+		Assert.Equal(ResolvedType.Changed, Assert.Single(summary[MergeEntityType.DocumentGroup].Details).Resolved);
+		Assert.NotNull(Assert.Single(Items<DocumentGroup>(master.Project.DocumentGroups)).Comment);
+		summary = Start.Work(wu => new MergeProjectAction(master, import, ResolveType.Keep, wu).Execute(wu));
+		Assert.Equal(ResolvedType.NoSpecial, Assert.Single(summary[MergeEntityType.DocumentGroup].Details).Resolved);
 		import.Dispose();
 		master.Dispose();
 	}

@@ -406,9 +406,9 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Projects.Merge
 
 			bool merged = MergeGroup(import, master, type, detail, IsOverride, newName);
 
-			// Any recorded change marks the detail as Ignored; a merge with no changes marks it as
+			// Any recorded change marks the detail as Changed; a merge with no changes marks it as
 			// NoSpecial.
-			detail.Resolved = merged ? ResolvedType.Ignored : ResolvedType.NoSpecial;
+			detail.Resolved = merged ? ResolvedType.Changed : ResolvedType.NoSpecial;
 			result.AddDetail(detail);
 		}
 
