@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using MediaFoundation;
 using System.Text;
 using RENVETIX.ElsaTia.BusinessFramework.Multimedia.AddDocuments;
@@ -9,7 +10,10 @@ using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Preview.Audio;
 using RENVETIX.ElsaTia.BusinessFramework.Multimedia.Services;
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.I18N;
+using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
+using RENVETIX.ElsaTia.Model.CoreModel;
 using RENVETIX.ElsaTia.Model.MediaModel;
+using RENVETIX.ElsaTia.Model.QuotationLocation;
 using RENVETIX.ElsaTia.Model.Services.Documents;
 using Xunit;
 
@@ -94,6 +98,28 @@ public partial class DocumentKindsTests
 			Assert.Equal((15_000_000L, 1), (accessor.Length.Value, (int)accessor.ResampleHeader.Channels));
 			Assert.Equal(new[] { 50d, 50d, 0d }, levels);
 		}
+		session.Dispose();
+	}
+
+	/// <summary>
+	/// Two overlapping quotations of an audio document (milliseconds 0 to 999 and 500 to 1499), split as
+	/// the quotation reader's split command does, give three pieces of the recording.
+	/// </summary>
+	[Fact]
+	public void OverlappingAudioQuotationsSplitIntoThreePieces()
+	{
+		var wav = Path.Combine(Start.Folder, "split.wav");
+		WriteWav(wav, 1.5);
+		var session = Start.Open(Start.CreateProject("Audio split"));
+		var document = AddFileDocument(session, wav, MediaContentType.Audio, "Interview 1");
+		var quotations = new[] { (0, 999), (500, 1499) }
+			.Select(r => Start.Work(wu => new CreateQuotationAction(session, document.DefaultLayer(), new MultimediaLocation(new Interval(r.Item1, r.Item2))).Execute(wu)))
+			.ToArray();
+
+		var pieces = Start.Work(wu => new SplitCooccurringQuotationsAction(session, quotations).Execute(wu));
+
+		var intervals = pieces.Select(q => ((MultimediaLocation)q.Location).Interval).Select(i => (i.FirstIndex, i.LastIndex)).OrderBy(i => i.FirstIndex);
+		Assert.Equal(new[] { (0, 499), (500, 999), (1000, 1499) }, intervals);
 		session.Dispose();
 	}
 }

@@ -136,7 +136,7 @@ public class SplitCooccurringQuotationsAction : ProjectBusinessAction<List<Quota
     return document.Medium.MediaType switch
     {
       MediaContentType.Pdf => PDFTextLocation.FromAbsoluteAddress(start, end),
-      MediaContentType.Image or MediaContentType.Video => new MultimediaLocation(new Interval((int)start, (int)end)),
+      MediaContentType.Audio or MediaContentType.Video => new MultimediaLocation(new Interval((int)start, (int)end)),
       MediaContentType.Text => CreateTextLocation(document, start, end),
       _ => null,
     };
