@@ -40,7 +40,7 @@ public class LocalDatabaseSchema : IDatabaseSchema
         }
     }
 
-    public string DropTablesString => Resources.CreateLocalDatabaseTables;
+    public string DropTablesString => Resources.DropLocalDatabaseTables;
 
     #endregion
     #region Check Version

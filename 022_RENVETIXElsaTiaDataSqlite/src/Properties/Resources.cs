@@ -150,6 +150,18 @@ CREATE TABLE [LocalContentHandles] (
 """;
 
     /// <summary>
+    /// Drops the tables of the local database; the version table stays, as for a project database.
+    /// </summary>
+    internal const string DropLocalDatabaseTables = """
+DROP TABLE IF EXISTS [LocalContentHandles];
+DROP TABLE IF EXISTS [WorkCopyContents];
+DROP TABLE IF EXISTS [WorkCopys];
+DROP TABLE IF EXISTS [ApplicationSettings];
+DROP TABLE IF EXISTS [ProjectSettings];
+DROP TABLE IF EXISTS [ProjectInfos];
+""";
+
+    /// <summary>
     /// Step to version 19; the version table is created before it.
     /// </summary>
     internal const string UpdateLocalDatabase019 = """
