@@ -21,6 +21,6 @@ namespace RENVETIX.ElsaTia.Data.Sqlite
         /// </summary>
         public string CreateTablesString => Properties.Resources.CreateSchemaVersionTableScript + LocalDatabaseSchema.GetInsertCurrentVersionSQL(SchemaVersion) + CreatDatabaseTablesString;
 
-        public string DropTablesString => Properties.Resources.CreateLocalDatabaseTables;
+        public string DropTablesString => Properties.Resources.DropLocalDatabaseTables;
     }
 }
