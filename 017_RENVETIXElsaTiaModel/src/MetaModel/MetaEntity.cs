@@ -1,6 +1,5 @@
 using RENVETIX.ElsaTia.Common;
 using RENVETIX.ElsaTia.Model.CoreModel;
-using RENVETIX.ElsaTia.Model.Definitions;
 using RENVETIX.ElsaTia.CoreFramework.Definitions;
 using RENVETIX.ElsaTia.Model.MetaModel.ClassDefinitions;
 
@@ -23,7 +22,7 @@ namespace RENVETIX.ElsaTia.Model.MetaModel
         public MetaEntity(ModelDefinition model)
             : base(model.ProjectLibraryObject, "Entity".NlsNeutral())
         {
-            Name = AtlasModelDefinition.Current.Entity.NameProperty;
+            Name = Entity.Properties.NameProperty;
         }
     }
 }
