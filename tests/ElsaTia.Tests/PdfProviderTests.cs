@@ -1,7 +1,10 @@
 using System;
 using System.IO;
+using System.Collections.Generic;
 using System.Linq;
+using RENVETIX.ElsaTia.Common.Geometry;
 using RENVETIX.ElsaTia.Common.Pdf;
+using RENVETIX.ElsaTia.Common.Pdf.Model;
 using RENVETIX.ElsaTia.Common.Pdf.Provider;
 using UglyToad.PdfPig.Core;
 using UglyToad.PdfPig.Fonts.Standard14Fonts;
@@ -165,15 +168,15 @@ public class PdfProviderTests
 	[Fact]
 	public void TextBlocksInTwoColumnsAreReadColumnByColumn()
 	{
-		static RENVETIX.ElsaTia.Common.Pdf.Model.TextBlock Block(string text, double x, double y)
+		static TextBlock Block(string text, double x, double y)
 		{
-			var block = new RENVETIX.ElsaTia.Common.Pdf.Model.TextBlock { Text = text };
-			block.Add(new System.Collections.Generic.KeyValuePair<int, RENVETIX.ElsaTia.Common.Geometry.Rect>(0, new RENVETIX.ElsaTia.Common.Geometry.Rect(x, y, 200, 40)));
+			var block = new TextBlock { Text = text };
+			block.Add(new KeyValuePair<int, Rect>(0, new Rect(x, y, 200, 40)));
 			block.CalculateBounding();
 			return block;
 		}
 
-		using var flowLocator = new RENVETIX.ElsaTia.Common.Pdf.Model.TextBlockFlowLocator(RENVETIX.ElsaTia.Common.Pdf.Model.ReadingDirection.Latin);
+		using var flowLocator = new TextBlockFlowLocator(ReadingDirection.Latin);
 		flowLocator.Add(Block("left top", 72, 100));
 		flowLocator.Add(Block("right top", 320, 150));
 		flowLocator.Add(Block("left bottom", 72, 300));
