@@ -15,6 +15,43 @@ namespace RENVETIX.CustomRichEdit.TextObjectModel
     [ComImport]
     public interface ITextDocument2 : ITextDocument
     {
+        // The ITextDocument members come first again, in its vtable order, so that the members below
+        // take the slots that follow them on the native object.
+        [DispId(0)]
+        new string Name { [DispId(0), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(1)]
+        new ITextSelection Selection { [DispId(1), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(2)]
+        new int StoryCount { [DispId(2), MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(3)]
+        new ITextStoryRanges StoryRanges { [DispId(3), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(4)]
+        new int Saved { [DispId(4), MethodImpl(MethodImplOptions.InternalCall)] get; [DispId(4), MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+        [DispId(5)]
+        new float DefaultTabStop { [DispId(5), MethodImpl(MethodImplOptions.InternalCall)] get; [DispId(5), MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+        [DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
+        new void New();
+        [DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
+        new void Open([In, MarshalAs(UnmanagedType.Struct)] ref object pVar, [In] int Flags, [In] int CodePage);
+        [DispId(8), MethodImpl(MethodImplOptions.InternalCall)]
+        new void Save([In, MarshalAs(UnmanagedType.Struct)] ref object pVar, [In] int Flags, [In] int CodePage);
+        [DispId(9), MethodImpl(MethodImplOptions.InternalCall)]
+        new int Freeze();
+        [DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
+        new int Unfreeze();
+        [DispId(11), MethodImpl(MethodImplOptions.InternalCall)]
+        new void BeginEditCollection();
+        [DispId(12), MethodImpl(MethodImplOptions.InternalCall)]
+        new void EndEditCollection();
+        [DispId(13), MethodImpl(MethodImplOptions.InternalCall)]
+        new int Undo([In] int Count);
+        [DispId(14), MethodImpl(MethodImplOptions.InternalCall)]
+        new int Redo([In] int Count);
+        [DispId(15), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)]
+        new ITextRange Range([In] int cp1, [In] int cp2);
+        [DispId(16), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)]
+        new ITextRange RangeFromPoint([In] int x, [In] int y);
+
         /// <summary>
         /// Registers a message filter with the host's message loop.
         /// </summary>
