@@ -15,6 +15,101 @@ namespace RENVETIX.CustomRichEdit.TextObjectModel {
     [ComImport()]
     public interface ITextPara2 : ITextPara {
         
+        // The ITextPara members come first again, in its vtable order, so that the members below take
+        // the slots that follow them on the native object.
+        [DispId(0)]
+        new ITextPara Duplicate { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+
+        [DispId(0x401)]
+        new int CanChange();
+
+        [DispId(0x402)]
+        new int IsEqual([In, MarshalAs(UnmanagedType.Interface)] ITextPara pPara);
+
+        [DispId(0x403)]
+        new void Reset([In] int Value);
+
+        [DispId(0x404)]
+        new int Style { get; [param: In] set; }
+
+        [DispId(0x405)]
+        new int Alignment { get; [param: In] set; }
+
+        [DispId(0x406)]
+        new int Hyphenation { get; [param: In] set; }
+
+        [DispId(0x407)]
+        new float FirstLineIndent { get; }
+
+        [DispId(0x408)]
+        new int KeepTogether { get; [param: In] set; }
+
+        [DispId(0x409)]
+        new int KeepWithNext { get; [param: In] set; }
+
+        [DispId(0x410)]
+        new float LeftIndent { get; }
+
+        [DispId(0x411)]
+        new float LineSpacing { get; }
+
+        [DispId(0x412)]
+        new int LineSpacingRule { get; }
+
+        [DispId(0x413)]
+        new int ListAlignment { get; [param: In] set; }
+
+        [DispId(0x414)]
+        new int ListLevelIndex { get; [param: In] set; }
+
+        [DispId(0x415)]
+        new int ListStart { get; [param: In] set; }
+
+        [DispId(0x416)]
+        new float ListTab { get; [param: In] set; }
+
+        [DispId(0x417)]
+        new int ListType { get; [param: In] set; }
+
+        [DispId(0x418)]
+        new int NoLineNumber { get; [param: In] set; }
+
+        [DispId(0x419)]
+        new int PageBreakBefore { get; [param: In] set; }
+
+        [DispId(0x41A)]
+        new float RightIndent { get; [param: In] set; }
+
+        [DispId(0x41B)]
+        new void SetIndents([In] float StartIndent, [In] float LeftIndent, [In] float RightIndent);
+
+        [DispId(0x41C)]
+        new void SetLineSpacing([In] int LineSpacingRule, [In] float LineSpacing);
+
+        [DispId(0x41D)]
+        new float SpaceAfter { get; [param: In] set; }
+
+        [DispId(0x41E)]
+        new float SpaceBefore { get; [param: In] set; }
+
+        [DispId(0x41F)]
+        new int WidowControl { get; [param: In] set; }
+
+        [DispId(0x420)]
+        new int TabCount { get; }
+
+        [DispId(0x421)]
+        new void AddTab([In] float tbPos, [In] int tbAlign, [In] int tbLeader);
+
+        [DispId(0x422)]
+        new void ClearAllTabs();
+
+        [DispId(0x423)]
+        new void DeleteTab([In] float tbPos);
+
+        [DispId(0x424)]
+        new void GetTab([In] int iTab, out float ptbPos, out int ptbAlign, out int ptbLeader);
+        
         // 'Borders' binds to dispid 1280
         [DispId(1280)]
         System.Object Borders {
