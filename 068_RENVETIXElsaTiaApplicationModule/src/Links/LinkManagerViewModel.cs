@@ -1240,10 +1240,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Links
                 UnionHeading = UiStrings.LinkManagerViewModel_LinkRelationTypeVmCriterion_GlobalTagSingleItemCriterion_GlobalTagMultipleItemsCriterion__Showing_links_whose_source_or_target_is_in_〳LessThan〵Operator〳GreaterThan〵any〳LessThan〵.UiString();
                 IntersectionHeading = UiStrings.LinkManagerViewModel_LinkRelationTypeVmCriterion_GlobalTagSingleItemCriterion_GlobalTagMultipleItemsCriterion__Showing_links_whose_source_or_target_is_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵.UiString();
                 Items = criterion.Items;
-                IsEnabled = owner.IsTagGlobalFilterEnabled;
 
                 OwnerViewModel = owner;
                 Criterion = criterion;
+                IsEnabled = owner.IsTagGlobalFilterEnabled;
             }
 
             protected override void Remove_Execute()
@@ -1416,10 +1416,10 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Managers.Links
                 UnionHeading = UiStrings.Global__Filter_quotations_coded_with_Operator_all_Operator_of_the.UiString();
                 IntersectionHeading = UiStrings.LinkManagerViewModel_LinkRelationTypeVmCriterion_GlobalTagSingleItemCriterion_GlobalTagMultipleItemsCriterion_GlobalQuotationSingleItemCriterion_GlobalQuotationMultipleItemsCriterion__Showing_links_whose_source_or_target_is_coded_with.UiString();
                 Items = criterion.Items;
-                IsEnabled = owner.IsQuotationGlobalFilterEnabled;
 
                 OwnerViewModel = owner;
                 Criterion = criterion;
+                IsEnabled = owner.IsQuotationGlobalFilterEnabled;
             }
 
             protected override void Remove_Execute()
