@@ -4,8 +4,8 @@ using Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
 namespace RENVETIX.ElsaTia.BootstrapperApp.ViewModel
 {
     /// <summary>
-    /// Shows uninstall progress. The ApplyComplete and ExecuteProgress handlers are attached only
-    /// while this page is current and removed when it is left.
+    /// Shows uninstall progress. The ApplyComplete, ExecuteProgress and Error handlers are attached
+    /// only while this page is current and removed when it is left.
     /// </summary>
     public class UninstallProgressStepViewModel : StepViewModel
     {
@@ -24,6 +24,7 @@ namespace RENVETIX.ElsaTia.BootstrapperApp.ViewModel
             base.BecomeCurrentStep();
             Application.ApplyComplete += Application_ApplyComplete;
             Application.ExecuteProgress += Application_ExecuteProgress;
+            WixBA.Model.Bootstrapper.Error += ExecuteError;
         }
 
         /// <summary>
@@ -34,7 +35,7 @@ namespace RENVETIX.ElsaTia.BootstrapperApp.ViewModel
             base.AbadonCurrentStep();
             Application.ApplyComplete -= Application_ApplyComplete;
             Application.ExecuteProgress -= Application_ExecuteProgress;
-            WixBA.Model.Bootstrapper.Error += ExecuteError;
+            WixBA.Model.Bootstrapper.Error -= ExecuteError;
         }
         private void ExecuteError(object sender, ErrorEventArgs e)
         {
