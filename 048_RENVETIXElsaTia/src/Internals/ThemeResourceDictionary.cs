@@ -17,8 +17,8 @@ namespace RENVETIX.ElsaTia.Internals
 		{
 			get => _ElsaTiaSource;
 			// Every setter reloads Source immediately. While XAML assigns these properties one by
-			// one, Source may briefly point at a URI other than the final one, or be null while
-			// the chosen URI is still unset.
+			// one, Source may briefly point at a URI other than the final one, and is left as it
+			// is while the chosen URI is still unset.
 			set
 			{
 				_ElsaTiaSource = value;
@@ -102,7 +102,10 @@ namespace RENVETIX.ElsaTia.Internals
 				},
 				_ => ElsaTiaSource,
 			};
-			Source = resourceUri;
+			if (resourceUri != null)
+			{
+				Source = resourceUri;
+			}
 		}
 		#endregion
 	}
