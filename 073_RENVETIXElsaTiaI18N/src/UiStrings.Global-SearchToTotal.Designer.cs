@@ -969,7 +969,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string Global__There_already_is_a_version_of_the_project_〳QuotOpen〵〳0〵〳QuotClose〵〳Period〵 {
             get {
-                return ResourceManager.GetString("Global__There_already_is_a_version_of_the_project_〳QuotOpen〵〳0〵〳QuotClose〵", resourceCulture);
+                return ResourceManager.GetString("Global__There_already_is_a_version_of_the_project_〳QuotOpen〵〳0〵〳QuotClose〵〳Period〵", resourceCulture);
             }
         }
         
