@@ -443,7 +443,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Codes〳Colon〵 {
             get {
-                return ResourceManager.GetString("MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Codes〳Colon〴", resourceCulture);
+                return ResourceManager.GetString("MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Codes〳Colon〵", resourceCulture);
             }
         }
         

@@ -28,6 +28,27 @@ public class ResourceTests
 	}
 
 	[Fact]
+	public void EntriesWithoutCommentReadTheWholeTextOfTheirNames()
+	{
+		// The cloud sync's warning ends its sentence; the project explorer's drop label ends with its colon.
+		Assert.Equal("There already is a version of the project \"{0}\".",
+			I18N.UiStrings.Global__There_already_is_a_version_of_the_project_〳QuotOpen〵〳0〵〳QuotClose〵〳Period〵);
+		Assert.Equal("{0} Codes:",
+			I18N.UiStrings.MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Codes〳Colon〵);
+	}
+
+	[Fact]
+	public void DocumentGroupTableWarningCountsTheDocumentsNotFound()
+	{
+		var warning = new ElraVan.DocumentGroupTransfer.NotAllDocumentsFoundInProject(new[]
+		{
+			new ElraVan.DocumentGroupTransfer.DocumentGroupTableDocumentEntry("Interview 1"),
+			new ElraVan.DocumentGroupTransfer.DocumentGroupTableDocumentEntry("Interview 2"),
+		});
+		Assert.Equal("2 documents were not found in the project.", warning.DefaultErrorText.ToString());
+	}
+
+	[Fact]
 	public void CultureClassEntryReadsBackInItsLanguage()
 	{
 		Assert.Equal("Dokumentgruppe", I18N.I18N.UiStrings_de.EntityNameValidator__ValidateDocumentGroupName);
