@@ -29,7 +29,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string SplitCodeNewCodesValidationService_InvalidSplitCodeTagNameError_DuplicateSplitCodeTagNameError_UndecidedSplitCodeTagNameError__The_name_〳QuotOpen〵〳0〵〳QuotClose〵_is_reserved_and_cannot_be_used {
             get {
-                return ResourceManager.GetString("SplitCodeNewCodesValidationService_InvalidSplitCodeTagNameError_DuplicateSplitCodeTagNat" +
+                return ResourceManager.GetString("SplitCodeNewCodesValidationService_InvalidSplitCodeTagNameError_DuplicateSplitCodeTagNam" +
                         "eError_UndecidedSplitCodeTagNameError__The_name_〳QuotOpen〵〳0〵〳QuotClose〵_is_reserved_and_canno" +
                         "t_be_used", resourceCulture);
             }
