@@ -431,7 +431,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string WelcomeControl__Exit〳Newline〵Close_ElsaTia〳Comma〵_resolve_the_issue〳Comma〵_and_try_again〳Period〵 {
             get {
-                return ResourceManager.GetString("WelcomeControl__Exit〳Newline〵Close_ElsaTia_resolve_the_issue〳Comma〵_and_try_again〳Period〵", resourceCulture);
+                return ResourceManager.GetString("WelcomeControl__Exit〳Newline〵Close_ElsaTia〳Comma〵_resolve_the_issue〳Comma〵_and_try_again〳Period〵", resourceCulture);
             }
         }
         
