@@ -8,8 +8,7 @@ namespace RENVETIX.ElsaTia.I18N {
                         "alidationError_AmbiguousDocumentsFoundInProjectValidationError_AmbiguousDocumen" +
                         "tGroupsFoundInProjectValidationError_AmbiguousDocumentGroupTypeValidationError_" +
                         "SpecifiedGroupExistsAsSmartGroupValidationError_NotAllDocumentsFoundInProject__" +
-                        "0_documents_were_not_found_in_the_project_NotAllProjectDocumentsAreSpecified__0" +
-                        "_project_documents_have_not_been_specified_OtherValidationError__0", resourceCulture);
+                        "〳0〵_documents_were_not_found_in_the_project〳Period〵", resourceCulture);
             }
         }
         
@@ -20,7 +19,7 @@ namespace RENVETIX.ElsaTia.I18N {
                         "alidationError_AmbiguousDocumentsFoundInProjectValidationError_AmbiguousDocumen" +
                         "tGroupsFoundInProjectValidationError_AmbiguousDocumentGroupTypeValidationError_" +
                         "SpecifiedGroupExistsAsSmartGroupValidationError_NotAllDocumentsFoundInProject_N" +
-                        "otAllProjectDocumentsAreSpecified__0_project_documents_have_not_been_specified", resourceCulture);
+                        "otAllProjectDocumentsAreSpecified__〳0〵_project_documents_have_not_been_specified〳Period〵", resourceCulture);
             }
         }
         

@@ -14,8 +14,8 @@ namespace RENVETIX.ElsaTia.I18N {
                         "uplicateDocumentNamesValidationError_TableContainsDuplicateGroupNamesValidatio" +
                         "nError_AmbiguousDocumentsFoundInProjectValidationError_AmbiguousDocumentGroupsF" +
                         "oundInProjectValidationError_AmbiguousDocumentGroupTypeValidationError_Specifie" +
-                        "dGroupExistsAsSmartGroupValidationError_NotAllDocumentsFoundInProject__NotAllPr" +
-                        "ojectDocumentsAreSpecified__0__project_documents_have_not_been_specified_", resourceCulture);
+                        "dGroupExistsAsSmartGroupValidationError_NotAllDocumentsFoundInProject__〳0〵_do" +
+                        "cuments_were_not_found_in_the_project〳Period〵", resourceCulture);
             }
         }
         
