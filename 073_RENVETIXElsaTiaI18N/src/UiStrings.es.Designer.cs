@@ -1269,7 +1269,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string CreateUserAction_NameAlreadyExists__A_user_already_exists_with_the_name_〳QuotOpen〵〳0〵〳QuotClose〵〳Period〵 {
             get {
-                return ResourceManager.GetString("CreateUserAction_NameAlreadyExists__A_user_already_exists_with_the_name_〳QuotOpen〵〳0〵_QuotClose〵_〳Period〵", resourceCulture);
+                return ResourceManager.GetString("CreateUserAction_NameAlreadyExists__A_user_already_exists_with_the_name_〳QuotOpen〵〳0〵〳QuotClose〵〳Period〵", resourceCulture);
             }
         }
         
