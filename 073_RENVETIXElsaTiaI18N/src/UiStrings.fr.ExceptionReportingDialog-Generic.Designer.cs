@@ -1005,7 +1005,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string Generic__Change_your_avatar_picture_at_〳BracketOpen〵Gravatar〳BracketClose〵〳Period〵 {
             get {
-                return ResourceManager.GetString("Generic__Change_your_avatar_picture_at_〳BracketOpen〵Gravatar〳BracketClose〵_", resourceCulture);
+                return ResourceManager.GetString("Generic__Change_your_avatar_picture_at_〳BracketOpen〵Gravatar〳BracketClose〵〳Period〵", resourceCulture);
             }
         }
         
