@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using RENVETIX.ElsaTia.Common;
+using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Model.BusinessModel.Coding;
 using RENVETIX.ElsaTia.Model.BusinessModel.Documents.Text;
 using RENVETIX.ElsaTia.Model.BusinessModel.Folders;
@@ -189,5 +191,19 @@ public class ProjectJobTests
 		Assert.Equal(ResolvedType.NoSpecial, Assert.Single(summary[MergeEntityType.DocumentGroup].Details).Resolved);
 		import.Dispose();
 		master.Dispose();
+	}
+
+	/// <summary>
+	/// Work that AsyncWorker runs in the background (as the work units and the work dialogs start it) and
+	/// that fails reports its error to onError, with the worker stopped.
+	/// </summary>
+	[Fact]
+	public async Task BackgroundWorkThatFailsReportsItsError()
+	{
+		var reported = new TaskCompletionSource<(Exception Error, bool IsRunning)>();
+		AsyncWorker.ExecuteAsynchronously<int>(null, (worker, e) => throw new InvalidOperationException("No rain."),
+			null, null, (worker, e) => reported.SetResult((e.Error, worker.IsRunning)));
+		var (error, isRunning) = await reported.Task.WaitAsync(TimeSpan.FromSeconds(10));
+		Assert.Equal(("No rain.", false), (error.InnerException?.Message, isRunning));
 	}
 }

@@ -197,14 +197,13 @@ namespace RENVETIX.ElsaTia.Common.Async
                 }
                 catch (Exception ex)
                 {
-                    // The wrapped error is rethrown rather than posted, so the completion callback
-                    // with an error is never raised from this branch.
+                    // The wrapped error is posted with the completion below, so the completion
+                    // callback sees it as the run's error.
                     error = new AsyncException(ex, context.StackTrace);
 
                     Log.Error(error);
                     Log.Error(ex.StackTrace);
                     ExceptionLogger.Current.LogException(error, false, false);
-                    throw error;
                 }
             }
 
