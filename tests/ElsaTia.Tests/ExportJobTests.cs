@@ -137,6 +137,33 @@ public class ExportJobTests
 	}
 
 	/// <summary>
+	/// Numbers given with the Text, Integer and Date formats (the concepts list writes its counts as text)
+	/// become a text, a whole number and a date in the .xlsx.
+	/// </summary>
+	[Fact]
+	public void NumberCellsOfTextIntegerAndDateFormatsAreWritten()
+	{
+		var workBook = new WorkBook();
+		var sheet = workBook.NewSheet("Counts");
+		var row = sheet.NewRow();
+		row.AddCell(7, 11, 0, CellFormat.Text, HorizontalAlignment.Right);
+		row.AddCell(41.6, 0, CellFormat.Integer);
+		row.AddCell(45000d, CellFormat.Date);
+		row.WriteData();
+		sheet.WriteData();
+		workBook.WriteData();
+
+		var path = Path.Combine(Start.Folder, "Counts.xlsx");
+		var exporter = new AsposeExcelExporter(workBook.XMLFile, path, SpreadSheetFormats.Xlsx);
+		exporter.Export();
+		File.Delete(workBook.XMLFile);
+
+		using var excel = new XLWorkbook(path);
+		var written = excel.Worksheet("Counts");
+		Assert.Equal(("7", 42d, new DateTime(2023, 3, 15)), (written.Cell(1, 1).GetString(), written.Cell(1, 2).GetDouble(), written.Cell(1, 3).GetDateTime()));
+	}
+
+	/// <summary>
 	/// A quotation report handed to the core server's Word writer action (AsposeActionProcessor.WordWriter:
 	/// the HTML report to .docx through the Aspose extensions' Word writer), read back with OpenXml.
 	/// </summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 
 namespace RENVETIX.ElsaTia.Common.ExcelExport {
@@ -81,8 +82,9 @@ namespace RENVETIX.ElsaTia.Common.ExcelExport {
         }
 
         /// <summary>
-        /// Only Float, Percent and Currency are handled. Any other format returns null, and every
-        /// AddCell overload taking a double then throws when it sets Width.
+        /// Each format gets its own cell: Integer the rounded whole number, Date the date of an
+        /// OLE Automation date value (as Excel counts days), and None the number as text with the
+        /// given count of decimals.
         /// </summary>
         public Cell NewCell(double content, int decimals, CellFormat format) {
             if(this.IsClosed) {
@@ -105,9 +107,19 @@ namespace RENVETIX.ElsaTia.Common.ExcelExport {
                 CurrencyCell cell = new CurrencyCell(this.Writer, content, decimals);
                 this.CurrentCell = cell;
                 return this.CurrentCell;
+            } else if(format == CellFormat.Integer) {
+                IntegerCell cell = new IntegerCell(this.Writer, (int)Math.Round(content, MidpointRounding.AwayFromZero));
+                this.CurrentCell = cell;
+                return this.CurrentCell;
+            } else if(format == CellFormat.Date) {
+                Cells.DateTimeCell cell = new Cells.DateTimeCell(this.Writer, DateTime.FromOADate(content));
+                this.CurrentCell = cell;
+                return this.CurrentCell;
             }
 
-            return null;
+            TextCell textCell = new TextCell(this.Writer, content.ToString(DoubleCell.NumberFormat("0", decimals), CultureInfo.CurrentCulture));
+            this.CurrentCell = textCell;
+            return this.CurrentCell;
         }
 
         /// <summary>
