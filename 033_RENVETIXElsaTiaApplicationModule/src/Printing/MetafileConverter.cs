@@ -45,20 +45,20 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing
         internal static Metafile WithMetafileGraphicsDo(int width, int height, Action<Graphics> graphicsAction)
         {
             Metafile metafile;
-            using (MemoryStream stream = new MemoryStream())
+            // The metafile records into the stream while the graphics below draws, so the stream
+            // is left open and goes with the metafile.
+            MemoryStream stream = new MemoryStream();
+            // A Graphics for window handle zero gives a screen context, whose resolution
+            // becomes the metafile's reference resolution.
+            using (Graphics graphics = Graphics.FromHwndInternal(System.IntPtr.Zero))
             {
-                // A Graphics for window handle zero gives a screen context, whose resolution
-                // becomes the metafile's reference resolution.
-                using (Graphics graphics = Graphics.FromHwndInternal(System.IntPtr.Zero))
-                {
-                    IntPtr handle = graphics.GetHdc();
+                IntPtr handle = graphics.GetHdc();
 
-                    // EmfPlusOnly records only GDI+ records. The frame rectangle is in
-                    // MetafileFrameUnitToBeUsed, so width and height are document units (1/300
-                    // inch), not pixels.
-                    metafile = new Metafile(stream, handle, new RectangleF(0, 0, width, height), MetafileFrameUnitToBeUsed, EmfType.EmfPlusOnly);
-                    graphics.ReleaseHdc();
-                }
+                // EmfPlusOnly records only GDI+ records. The frame rectangle is in
+                // MetafileFrameUnitToBeUsed, so width and height are document units (1/300
+                // inch), not pixels.
+                metafile = new Metafile(stream, handle, new RectangleF(0, 0, width, height), MetafileFrameUnitToBeUsed, EmfType.EmfPlusOnly);
+                graphics.ReleaseHdc();
             }
             // Drawing goes through a second Graphics on the metafile itself; the reference context
             // above is only needed while the metafile is being created.
@@ -105,34 +105,33 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing
         internal static Metafile WithMetafileGraphicsDo(float width, float height, Action<Graphics> graphicsAction, MetafileFrameUnit metafileFrameUnitToBeUsed, GraphicsUnit graphicsUnitToBeUsed, string deviceName = null)
         {
             Metafile metafile;
-            using (MemoryStream stream = new MemoryStream())
+            // As in the int overload, the stream is left open for the metafile to record into.
+            MemoryStream stream = new MemoryStream();
+            IntPtr dc = IntPtr.Zero;
+            if (!string.IsNullOrEmpty(deviceName))
+                dc = CreateDC(null, deviceName, null, IntPtr.Zero);
+
+            Graphics referenceGraphics = null;
+            if (dc == IntPtr.Zero)
             {
-                IntPtr dc = IntPtr.Zero;
-                if (!string.IsNullOrEmpty(deviceName))
-                    dc = CreateDC(null, deviceName, null, IntPtr.Zero);
+                referenceGraphics = Graphics.FromHwndInternal(System.IntPtr.Zero);
+                dc = referenceGraphics.GetHdc();
+            }
 
-                Graphics graphics = null;
-                if (dc == IntPtr.Zero)
-                {
-                    graphics = Graphics.FromHwndInternal(System.IntPtr.Zero);
-                    dc = graphics.GetHdc();
-                }
-
-                // The reference context must be released even if the Metafile constructor throws.
-                try
-                {
-                    metafile = new Metafile(stream, dc, new RectangleF(0, 0, width, height), metafileFrameUnitToBeUsed, EmfType.EmfPlusOnly);
-                }
-                finally
-                {
-                    // Exactly one of the two contexts exists here. The screen one belongs to
-                    // graphics and goes with its Dispose; the printer one was created with
-                    // CreateDC and must be freed with DeleteDC.
-                    if (graphics != null)
-                        graphics.Dispose();
-                    else
-                        DeleteDC(dc);
-                }
+            // The reference context must be released even if the Metafile constructor throws.
+            try
+            {
+                metafile = new Metafile(stream, dc, new RectangleF(0, 0, width, height), metafileFrameUnitToBeUsed, EmfType.EmfPlusOnly);
+            }
+            finally
+            {
+                // Exactly one of the two contexts exists here. The screen one belongs to
+                // referenceGraphics and goes with its Dispose; the printer one was created with
+                // CreateDC and must be freed with DeleteDC.
+                if (referenceGraphics != null)
+                    referenceGraphics.Dispose();
+                else
+                    DeleteDC(dc);
             }
             using (Graphics graphics = Graphics.FromImage(metafile))
             {

@@ -73,16 +73,16 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing.Text
         private static Metafile WithMetafileGraphicsDo(int width, int height, Action<Graphics> graphicsAction)
         {
             Metafile metafile;
-            using (MemoryStream stream = new MemoryStream())
+            // The metafile records into the stream while its graphics below draws, so the stream
+            // is left open and goes with the metafile.
+            MemoryStream stream = new MemoryStream();
+            // The screen graphics only supplies a reference HDC for the metafile; it must be
+            // released before the metafile graphics is opened.
+            using (Graphics graphics = Graphics.FromHwndInternal(IntPtr.Zero))
             {
-                // The screen graphics only supplies a reference HDC for the metafile; it must be
-                // released before the metafile graphics is opened.
-                using (Graphics graphics = Graphics.FromHwndInternal(IntPtr.Zero))
-                {
-                    IntPtr hdc = graphics.GetHdc();
-                    metafile = new Metafile(stream, hdc, new RectangleF(0, 0, width, height), MetafileFrameUnitToBeUsed, EmfType.EmfPlusOnly);
-                    graphics.ReleaseHdc();
-                }
+                IntPtr hdc = graphics.GetHdc();
+                metafile = new Metafile(stream, hdc, new RectangleF(0, 0, width, height), MetafileFrameUnitToBeUsed, EmfType.EmfPlusOnly);
+                graphics.ReleaseHdc();
             }
             using (Graphics metafileGraphics = Graphics.FromImage(metafile))
             {
