@@ -147,6 +147,19 @@ public class UiJobTests
 		Assert.Equal(2, table.Rows.Count);
 	}
 
+	/// <summary>
+	/// An atomic run's mapping (a page break, an image) that undo rebuilds in a run with less room than it
+	/// had (RichEditDocument.OnRunInserted) keeps within that room, as the text mappings do.
+	/// </summary>
+	[Fact]
+	public void AtomicMappingThatUndoRebuildsKeepsWithinTheRoomOfItsRun()
+	{
+		var type = typeof(Program).Assembly.GetType("RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Mappings.RichEditMappings.AtomicRunMappingUndoCommand");
+		var command = Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { 7, 1, 1 }, null);
+		var mapping = type.GetMethod("RecreateMapping").Invoke(command, new object[] { null, 0, 0 });
+		Assert.Equal(0, mapping.GetType().GetProperty("RichEditLength").GetValue(mapping));
+	}
+
 	/// <summary>Loads <paramref name="source"/> as the viewer's AtlasExtensions.LoadDocument loads a source into its document server.</summary>
 	private static RichEditDocumentServer LoadIntoTextViewer(GenericSource source)
 	{

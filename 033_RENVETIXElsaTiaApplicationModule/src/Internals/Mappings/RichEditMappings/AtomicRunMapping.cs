@@ -102,8 +102,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Map
 
 		public override MappingUndoCommand CreateUndoCommand()
 		{
-			// Keeps the rich edit length so a recreated mapping gets back its original span and
-			// ignores the length passed to RecreateMapping.
+			// Keeps the rich edit length so a recreated mapping gets back its original span, as far
+			// as the new run has room for it.
 			return new AtomicRunMappingUndoCommand(RunId, ATextLength, RichEditLength);
 		}
 
@@ -127,7 +127,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Map
 
 		public override MappingBase RecreateMapping(RichEditRun newRun, int richEditRunStartOffset, int richEditLength)
 		{
-			return new AtomicRunMapping(newRun, richEditRunStartOffset, RichEditLength, RunId, ATextLength);
+			// Clamped to the room available in the new run, as the text and unmapped mappings are.
+			return new AtomicRunMapping(newRun, richEditRunStartOffset, RichEditLength.AtMost(richEditLength), RunId, ATextLength);
 		}
 	}
 }
