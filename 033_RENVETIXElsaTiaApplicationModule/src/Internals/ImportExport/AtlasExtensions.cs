@@ -24,7 +24,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Imp
         /// null when loading fails.
         /// </summary>
         public static IDocumentPositionTable LoadDocument(this RichEditControl self, ISource source,
-            AtlasRichEditDestinationParameters parameters = null)
+            AtlasRichEditDestinationParameters parameters)
         {
             return LoadDocument(self, source, parameters, out _);
         }
@@ -64,8 +64,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Imp
 
             exception = null;
 
-            // Dereferences parameters, so the no-exception path needs a non-null
-            // AtlasRichEditDestinationParameters even though the argument defaults to null.
+            // The table is built from the parameters' owner and medium, so every overload takes
+            // the parameters without a default.
             return CreateDocumentPositionTable(importer, parameters);
         }
 
@@ -73,7 +73,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Internals.Imp
         /// Same flow as the RichEditControl overload, applied to a document server.
         /// </summary>
         public static IDocumentPositionTable LoadDocument(this RichEditDocumentServer self, ISource source,
-            AtlasRichEditDestinationParameters parameters = null)
+            AtlasRichEditDestinationParameters parameters)
         {
             return LoadDocument(self, source, parameters, out _);
         }
