@@ -54,15 +54,15 @@ namespace RENVETIX.ElsaTia.Data.Sqlite
 
                     connection.Open();
                     dbTransaction = connection.BeginTransaction();
-                    // The project row is re-keyed first, then the dependent tables. SetPassword
-                    // comes last because it matches on NewUuid, which only exists once the
-                    // Projects update has run.
-                    UpdateProject(connection);
-                    UpdateDependentTables(connection);
+                    // SetPassword comes first because it matches on OldUuid, which the project
+                    // row keeps until the Projects update has run. The project row is re-keyed
+                    // next, then the dependent tables.
                     if (HasPassword)
                     {
                         SetPassword(connection);
                     }
+                    UpdateProject(connection);
+                    UpdateDependentTables(connection);
                     dbTransaction.Commit();
                 }
                 catch (Exception )
@@ -77,8 +77,7 @@ namespace RENVETIX.ElsaTia.Data.Sqlite
         }
 
         /// <summary>
-        /// Renames the project but keeps OldUuid. SetPassword still filters on NewUuid, so a
-        /// password is stored only when NewUuid equals OldUuid.
+        /// Renames the project but keeps OldUuid, on which SetPassword matches the project row.
         /// </summary>
         public bool UpdateProjectName(string databaseName)
         {
@@ -218,7 +217,7 @@ namespace RENVETIX.ElsaTia.Data.Sqlite
             var ouuid = command.CreateParameter();
             ouuid.ParameterName = "@ouuid".NlsNeutral();
             ouuid.DbType = DbType.Guid;
-            ouuid.Value = NewUuid;
+            ouuid.Value = OldUuid;
             command.Parameters.Add(ouuid);
             var passwd = command.CreateParameter();
             passwd.ParameterName = "@passwd".NlsNeutral();

@@ -1,4 +1,6 @@
+using System;
 using System.Data.SQLite;
+using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using RENVETIX.ElsaTia.Data.Sqlite;
@@ -37,6 +39,32 @@ public class ModelMappingTests
 			.Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(System.Data.Entity.DbSet<>))
 			.Where(p => p.Name != nameof(ProjectLibraryContext.Entities));
 		Assert.All(sets, set => Assert.Empty((System.Collections.IEnumerable)set.GetValue(context)));
+	}
+
+	/// <summary>
+	/// Renaming a duplicated project's database without a new project ID stores the given password
+	/// on the project's row.
+	/// </summary>
+	[Fact]
+	public void RenamedProjectDatabaseKeepsTheGivenPassword()
+	{
+		RuntimeHelpers.RunClassConstructor(typeof(CoreStart).TypeHandle);
+		var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".db");
+		var projectId = Guid.NewGuid();
+		using var connection = new SQLiteConnection($"Data Source={path};BinaryGUID=True");
+		connection.Open();
+		using var command = connection.CreateCommand();
+		command.CommandText = new ProjectDatabaseSchema().CreateTablesString + ";INSERT INTO [Projects] ([Id]) VALUES (@id)";
+		command.Parameters.AddWithValue("@id", projectId);
+		command.ExecuteNonQuery();
+
+		var processor = new ProjectLibraryDuplicateProcessor(projectId, Guid.NewGuid(), "Copy") { Password = new byte[] { 1, 2, 3 } };
+		Assert.True(processor.UpdateProjectName(path));
+
+		command.CommandText = "SELECT [Password] FROM [Projects] WHERE [Id] = @id";
+		Assert.Equal(new byte[] { 1, 2, 3 }, command.ExecuteScalar());
+		connection.Close();
+		File.Delete(path);
 	}
 
 	/// <summary>The kinds derived from a source or an entity share the relations of their base kind.</summary>
