@@ -164,12 +164,11 @@ namespace RENVETIX.RtfModel
                             }
                             if (candidates.Contains(alphaStyle))
                             {
-                                // Any further letter keeps alpha alive but makes AlphaToInt return
-                                // 0, since only one letter is accepted.
+                                // Any further letter makes AlphaToInt return 0, since only one
+                                // letter is accepted, so alpha drops out at any further character.
                                 if (upper >= 'A' && upper <= 'Z')
                                     alphaChars.Insert(0, upper);
-                                else
-                                    candidates.Remove(alphaStyle);
+                                candidates.Remove(alphaStyle);
                             }
                         }
                     }

@@ -38,6 +38,15 @@ public class RtfToAhtmlTests
 		Assert.Equal((255, 0, 0), (red, green, blue));
 	}
 
+	/// <summary>A list number read from the end of "hi" is the Roman i, which starts after the h.</summary>
+	[Fact]
+	public void RomanNumberAtTheEndOfAWordStartsAfterTheLetterBeforeIt()
+	{
+		var end = 1;
+		Assert.True(RENVETIX.RtfModel.ListNumberConvertion.DetectNumbersAtEnd("hi", ref end, out _, out var roman, out _, out _));
+		Assert.Equal((1, 0), (roman, end));
+	}
+
 	[Fact]
 	public void AhtmlGeneratorWritesParagraphsFormattingAndTable()
 	{
