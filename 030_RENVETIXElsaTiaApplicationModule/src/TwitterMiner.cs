@@ -906,6 +906,9 @@ internal class TwitterMiner
 		var query = Settings.Default.Query;
 		if (string.IsNullOrEmpty(query))
 			return null;
+		// The query's hashtags without their "#", as the tweets' hashtag texts have them.
+		HashTagsInQuery = query.Split((char[])null, StringSplitOptions.RemoveEmptyEntries)
+			.Where(word => word[0] == '#').Select(word => word.Substring(1)).ToList();
 
 		var searchParameter           = new SearchTweetsParameters(query);
 		searchParameter.SearchType   = Settings.Default.MiningType;
