@@ -108,18 +108,12 @@ namespace RENVETIX.ElsaTia.Common.ExcelExport {
                 this.CurrentCell = cell;
                 return this.CurrentCell;
             } else if(format == CellFormat.Integer) {
-                IntegerCell cell = new IntegerCell(this.Writer, (int)Math.Round(content, MidpointRounding.AwayFromZero));
-                this.CurrentCell = cell;
-                return this.CurrentCell;
+                return this.NewCell((int)Math.Round(content, MidpointRounding.AwayFromZero));
             } else if(format == CellFormat.Date) {
-                Cells.DateTimeCell cell = new Cells.DateTimeCell(this.Writer, DateTime.FromOADate(content));
-                this.CurrentCell = cell;
-                return this.CurrentCell;
+                return this.NewCell(DateTime.FromOADate(content));
             }
 
-            TextCell textCell = new TextCell(this.Writer, content.ToString(DoubleCell.NumberFormat("0", decimals), CultureInfo.CurrentCulture));
-            this.CurrentCell = textCell;
-            return this.CurrentCell;
+            return this.NewCell(content.ToString(DoubleCell.NumberFormat("0", decimals), CultureInfo.CurrentCulture));
         }
 
         /// <summary>
