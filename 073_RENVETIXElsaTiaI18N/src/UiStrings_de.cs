@@ -45,19 +45,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string DeleteTagHelper__You_are_about_to_delete_the_code_〳QuotOpen〵〳0〵〳QuotClose〵_and {
             get {
-                return ResourceManager.GetString("DeleteTagHelper__You_are_about_to_delete_the_code_­\"Open­\"0­\"Close­\"_and", resourceCulture);
+                return ResourceManager.GetString("DeleteTagHelper__You_are_about_to_delete_the_code_〳QuotOpen〵〳0〵〳QuotClose〵_and", resourceCulture);
             }
         }
         
         public static string DeleteTagHelper__You_are_about_to_delete_the_code_〳QuotOpen〵〳0〵〳QuotClose〵_and_〳1〵 {
             get {
-                return ResourceManager.GetString("DeleteTagHelper__You_are_about_to_delete_the_code_­\"Open­\"0­\"Close­\"_and_1", resourceCulture);
+                return ResourceManager.GetString("DeleteTagHelper__You_are_about_to_delete_the_code_〳QuotOpen〵〳0〵〳QuotClose〵_and_〳1〵", resourceCulture);
             }
         }
         
         public static string DeleteTagHelper__You_are_about_to_delete_the_code_〳QuotOpen〵〳0〵〳QuotClose〵〳Period〵〳Newline〵This_will {
             get {
-                return ResourceManager.GetString("DeleteTagHelper__You_are_about_to_delete_the_code_­\"Open­\"0­\"Close­\"_and", resourceCulture);
+                return ResourceManager.GetString("DeleteTagHelper__You_are_about_to_delete_the_code_〳QuotOpen〵〳0〵〳QuotClose〵〳Period〵〳Newline〵This_will", resourceCulture);
             }
         }
         
