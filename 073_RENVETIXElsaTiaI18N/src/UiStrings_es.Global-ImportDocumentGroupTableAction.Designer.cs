@@ -892,7 +892,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError_TableContainsDuplicateDocumentNamesValidationError_TableContainsDuplicateGroupNamesValidationError_AmbiguousDocumentsFoundInProjectValidationError_AmbiguousDocumentGroupsFoundInProjectValidationError_AmbiguousDocumentGroupTypeValidationError__Ambiguous_group_types_specified_for_group〳Colon〵_〳0〵〳Period〵 {
             get {
-                return ResourceManager.GetString("ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError_TableContainsDuplicateDocumentNamesValidationError_TableContainsDuplicateGroupNamesValidationError_AmbiguousDocumentsFoundInProjectValidationError_AmbiguousDocumentGroupsFoundInProjectValidationError_AmbiguousDocumentGroupTypeValidationError__Ambiguous_group_types_specified_for_group_〳0〵〳Period〵", resourceCulture);
+                return ResourceManager.GetString("ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError_TableContainsDuplicateDocumentNamesValidationError_TableContainsDuplicateGroupNamesValidationError_AmbiguousDocumentsFoundInProjectValidationError_AmbiguousDocumentGroupsFoundInProjectValidationError_AmbiguousDocumentGroupTypeValidationError__Ambiguous_group_types_specified_for_group〳Colon〵_〳0〵〳Period〵", resourceCulture);
             }
         }
         
