@@ -136,8 +136,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string MachineLearningStartupErrorDialog__Without_advanced_models〳Comma〵_Named〳Hyphen〵Entity_Recognition_and_Sentiment_Analysis_might {
             get {
-                return ResourceManager.GetString("MachineLearningStartupErrorDialog__Without_advanced_models_Named__Hyphen__Entity" +
-                        "_Recognition_and_Sentiment_Analysis_might", resourceCulture);
+                return ResourceManager.GetString("MachineLearningStartupErrorDialog__Without_advanced_models〳Comma〵_Named〳Hyphen〵Entity_Recognition_and_Sentiment_Analysis_might", resourceCulture);
             }
         }
         
