@@ -792,7 +792,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string MutiallyExclusiveCategoryValueError__Cannot_move_〳Apos〵〳0〵〳Apos〵_under_〳Apos〵〳1〵〳Apos〵〳Period〵_Quotations_may_be_coded {
             get {
-                return ResourceManager.GetString("MutiallyExclusiveCategoryValueError__Cannot_move_〳Apos〵〳0〵〳Apos〵_under_〳Apos〵〳1〵〳Apos〵_〳Period〵_Quotations_may_be_coded", resourceCulture);
+                return ResourceManager.GetString("MutiallyExclusiveCategoryValueError__Cannot_move_〳Apos〵〳0〵〳Apos〵_under_〳Apos〵〳1〵〳Apos〵〳Period〵_Quotations_may_be_coded", resourceCulture);
             }
         }
         

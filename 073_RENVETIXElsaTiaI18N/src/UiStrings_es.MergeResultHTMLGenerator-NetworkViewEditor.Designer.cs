@@ -791,24 +791,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string MutiallyExclusiveCategoryValueError__Cannot_move_〳Apos〵〳0〵〳Apos〵_under_〳Apos〵〳1〵〳Apos〵〳Period〵_Quotations_may_be_coded {
             get {
-                return ResourceManager.GetString("MutiallyExclusiveCategoryValueError__Cannot_move_〳Apos〵〳0〵〳Apos〵_under_〳Apos〵〳1〵〳Apos〵〳Period〵_Quotations_may_be.b_" +
-                        "_c_d_" +
-                        "e_" +
-                        "f_" +
-                        "g_" +
-                        "h_" +
-                        "i_" +
-                        "j_" +
-                        "k_" +
-                        "l_" +
-                        "m_" +
-                        "n_" +
-                        "o_" +
-                        "p_" +
-                        "q_" +
-                        "r_" +
-                        "s_" +
-                        "coded_with_mutually_exclusive_values_once〳Period〵", resourceCulture);
+                return ResourceManager.GetString("MutiallyExclusiveCategoryValueError__Cannot_move_〳Apos〵〳0〵〳Apos〵_under_〳Apos〵〳1〵〳Apos〵〳Period〵_Quotations_may_be_coded", resourceCulture);
             }
         }
         
