@@ -441,7 +441,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ProjectIntegrityProblemDialog__Here〳SglQuotClose〵s_what_you_need_to_do〳Colon〵 {
             get {
-                return ResourceManager.GetString("ProjectIntegrityProblemDialog__Here〳SglQuotClose〵s_what_you_need_to_do〳信畂乬乯乶", resourceCulture);
+                return ResourceManager.GetString("ProjectIntegrityProblemDialog__Here〳SglQuotClose〵s_what_you_need_to_do〳Colon〵", resourceCulture);
             }
         }
         
