@@ -138,7 +138,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string UserManager__Users〳Colon〵_〳0〳Colon〵D〵 {
             get {
-                return ResourceManager.GetString("UserManager__Users_0_D", resourceCulture);
+                return ResourceManager.GetString("UserManager__Users〳Colon〵_〳0〳Colon〵D〵", resourceCulture);
             }
         }
 

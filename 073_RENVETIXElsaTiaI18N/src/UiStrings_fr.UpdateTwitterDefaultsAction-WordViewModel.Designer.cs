@@ -105,7 +105,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string UserManager__Users〳Colon〵_〳0〳Colon〵D〵 {
             get {
-                return ResourceManager.GetString("UserManager__Users〳Colon〵_〳0〳Colon〵N0〵", resourceCulture);
+                return ResourceManager.GetString("UserManager__Users〳Colon〵_〳0〳Colon〵D〵", resourceCulture);
             }
         }
         
