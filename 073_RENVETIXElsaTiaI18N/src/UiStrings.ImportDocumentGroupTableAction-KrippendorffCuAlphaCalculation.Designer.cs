@@ -482,25 +482,25 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string InvalidCodeNameError__Code_〳QuotOpen〵〳0〵〳QuotClose〵_already_exists_in_a_different_case_〳ParenOpen〵〳QuotOpen〵〳1〵〳QuotClose〵〳ParenClose〵〳Period〵 {
             get {
-                return ResourceManager.GetString("InvalidCodeNameError__Code_0_0_already_exists_in_a_different_case_0_1_0", resourceCulture);
+                return ResourceManager.GetString("InvalidCodeNameError__Code_〳QuotOpen〵〳0〵〳QuotClose〵_already_exists_in_a_different_case_〳ParenOpen〵〳QuotOpen〵〳1〵〳QuotClose〵〳ParenClose〵〳Period〵", resourceCulture);
             }
         }
         
         public static string InvalidCodeNameError__Code_〳QuotOpen〵〳0〵〳QuotClose〵_is_a_smart_code〳Period〵 {
             get {
-                return ResourceManager.GetString("InvalidCodeNameError__Code_0_0_is_a_smart_code_", resourceCulture);
+                return ResourceManager.GetString("InvalidCodeNameError__Code_〳QuotOpen〵〳0〵〳QuotClose〵_is_a_smart_code〳Period〵", resourceCulture);
             }
         }
         
         public static string InvalidCodeNameError__Code_〳QuotOpen〵〳0〵〳QuotClose〵_is_already_linked_to_the_quotation〳Period〵 {
             get {
-                return ResourceManager.GetString("InvalidCodeNameError__Code_0_0_is_already_linked_to_the_quotation_", resourceCulture);
+                return ResourceManager.GetString("InvalidCodeNameError__Code_〳QuotOpen〵〳0〵〳QuotClose〵_is_already_linked_to_the_quotation〳Period〵", resourceCulture);
             }
         }
         
         public static string InvalidCodeNameError__Code_name_〳QuotOpen〵〳0〵〳QuotClose〵_cannot_be_used〳Period〵 {
             get {
-                return ResourceManager.GetString("InvalidCodeNameError__Code_name_0_0_cannot_be_used_", resourceCulture);
+                return ResourceManager.GetString("InvalidCodeNameError__Code_name_〳QuotOpen〵〳0〵〳QuotClose〵_cannot_be_used〳Period〵", resourceCulture);
             }
         }
         

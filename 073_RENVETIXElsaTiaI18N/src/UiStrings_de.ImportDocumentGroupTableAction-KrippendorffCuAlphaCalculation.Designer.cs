@@ -690,7 +690,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string InvalidCodeNameError__Code_〳QuotOpen〵〳0〵〳QuotClose〵_already_exists_in_a_different_case_〳ParenOpen〵〳QuotOpen〵〳1〵〳QuotClose〵〳ParenClose〵〳Period〵 {
             get {
-                return ResourceManager.GetString("InvalidCodeNameError__Code_QuotOpen_0_QuotClose_already_exists_in_a_different_case_QuotOpen_1_QuotClose_ParenClose_Period", resourceCulture);
+                return ResourceManager.GetString("InvalidCodeNameError__Code_〳QuotOpen〵〳0〵〳QuotClose〵_already_exists_in_a_different_case_〳ParenOpen〵〳QuotOpen〵〳1〵〳QuotClose〵〳ParenClose〵〳Period〵", resourceCulture);
             }
         }
         
@@ -699,7 +699,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string InvalidCodeNameError__Code_〳QuotOpen〵〳0〵〳QuotClose〵_is_a_smart_code〳Period〵 {
             get {
-                return ResourceManager.GetString("InvalidCodeNameError__Code_QuotOpen_0_QuotClose_is_a_smart_code_Period", resourceCulture);
+                return ResourceManager.GetString("InvalidCodeNameError__Code_〳QuotOpen〵〳0〵〳QuotClose〵_is_a_smart_code〳Period〵", resourceCulture);
             }
         }
         
@@ -708,7 +708,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string InvalidCodeNameError__Code_〳QuotOpen〵〳0〵〳QuotClose〵_is_already_linked_to_the_quotation〳Period〵 {
             get {
-                return ResourceManager.GetString("InvalidCodeNameError__Code_QuotOpen_0_QuotClose_is_already_linked_to_the_quotation_Period", resourceCulture);
+                return ResourceManager.GetString("InvalidCodeNameError__Code_〳QuotOpen〵〳0〵〳QuotClose〵_is_already_linked_to_the_quotation〳Period〵", resourceCulture);
             }
         }
         
@@ -717,7 +717,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string InvalidCodeNameError__Code_name_〳QuotOpen〵〳0〵〳QuotClose〵_cannot_be_used〳Period〵 {
             get {
-                return ResourceManager.GetString("InvalidCodeNameError__Code_name_QuotOpen_0_QuotClose_cannot_be_used_Period", resourceCulture);
+                return ResourceManager.GetString("InvalidCodeNameError__Code_name_〳QuotOpen〵〳0〵〳QuotClose〵_cannot_be_used〳Period〵", resourceCulture);
             }
         }
         

@@ -38,6 +38,13 @@ public class ResourceTests
 	}
 
 	[Fact]
+	public void CodeNameInADifferentCaseErrorNamesBothSpellings()
+	{
+		var error = new Model.BusinessModel.Coding.InvalidCodeNameError("interview", "Interview", Model.BusinessModel.Coding.InvalidCodeNameReason.CaseMismatch);
+		Assert.Equal("Code \"interview\" already exists in a different case (\"Interview\").", error.DefaultErrorText.ToString());
+	}
+
+	[Fact]
 	public void DocumentGroupTableWarningCountsTheDocumentsNotFound()
 	{
 		var warning = new ElraVan.DocumentGroupTransfer.NotAllDocumentsFoundInProject(new[]
