@@ -356,7 +356,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string NodeListViewModel__A_wonderful_list_of_〳0〵_nodes〳Exclamation〵 {
             get {
-                return ResourceManager.GetString("NodeListViewModel__A_wonderful_list_of_〳0〵_nodes", resourceCulture);
+                return ResourceManager.GetString("NodeListViewModel__A_wonderful_list_of_〳0〵_nodes〳Exclamation〵", resourceCulture);
             }
         }
         
