@@ -788,7 +788,7 @@ namespace RENVETIX.ElsaTia.I18N {
         /// </summary>
         public static string TagUsedInQueryError__The_code_〳QuotOpen〵〳0〵〳QuotClose〵_is_part_of_a_smart_code {
             get {
-                return ResourceManager.GetString("TagUsedInQueryError__The_code_〳Quot〵〳0〵〳Quot〵_is_part_of_a_smart", resourceCulture);
+                return ResourceManager.GetString("TagUsedInQueryError__The_code_〳QuotOpen〵〳0〵〳QuotClose〵_is_part_of_a_smart_code", resourceCulture);
             }
         }
         
