@@ -385,7 +385,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ProjectArchivedDialog__You_have_hidden_the_project_〳Asterisk〵〳Asterisk〵〳0〵〳Asterisk〵〳Asterisk〵〳Period〵〳Newline〵〳Newline〵Hidden_projects_and_their {
             get {
-                return ResourceManager.GetString("ProjectArchivedDialog__You_have_hidden_the_project_〳Asterisk〵〳Asterisk〵〳0〵〳Asterisk〵〳Asterisk〵_is_no_longer_hidden〳Period〵_It_will", resourceCulture);
+                return ResourceManager.GetString("ProjectArchivedDialog__You_have_hidden_the_project_〳Asterisk〵〳Asterisk〵〳0〵〳Asterisk〵〳Asterisk〵〳Period〵〳Newline〵〳Newline〵Hidden_projects_and_their", resourceCulture);
             }
         }
         
