@@ -857,7 +857,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError__Failed_to_read_table_〳ParenOpen〵〳0〵〳ParenClose〵〳Period〵 {
             get {
-                return ResourceManager.GetString("ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError__Failed_to_read_table_〳ParenOpen〵〳0〵〳ParenClose〵", resourceCulture);
+                return ResourceManager.GetString("ImportDocumentGroupTableAction_FailedToRetrieveTableValidationError__Failed_to_read_table_〳ParenOpen〵〳0〵〳ParenClose〵〳Period〵", resourceCulture);
             }
         }
         
