@@ -45,7 +45,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string PDFDocumentToolbarTemplates__Concepts_〳ParenOpen〵AI〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("PDFDocumentToolbarTemplates__Concepts_\u3233ParenOpen\u3235AI\u3233ParenClose\u3235", resourceCulture);
+                return ResourceManager.GetString("PDFDocumentToolbarTemplates__Concepts_\u3033ParenOpen\u3035AI\u3033ParenClose\u3035", resourceCulture);
             }
         }
         
@@ -57,19 +57,19 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string PDFDocumentToolbarTemplates__Named_Entity_Recognition_〳ParenOpen〵AI〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("PDFDocumentToolbarTemplates__Named_Entity_Recognition_\u3233ParenOpen\u3235AI\u3233ParenClose\u3235", resourceCulture);
+                return ResourceManager.GetString("PDFDocumentToolbarTemplates__Named_Entity_Recognition_\u3033ParenOpen\u3035AI\u3033ParenClose\u3035", resourceCulture);
             }
         }
         
         public static string PDFDocumentToolbarTemplates__Opinion_Mining_〳ParenOpen〵AI〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("PDFDocumentToolbarTemplates__Opinion_Mining_\u3233ParenOpen\u3235AI\u3233ParenClose\u3235", resourceCulture);
+                return ResourceManager.GetString("PDFDocumentToolbarTemplates__Opinion_Mining_\u3033ParenOpen\u3035AI\u3033ParenClose\u3035", resourceCulture);
             }
         }
         
         public static string PDFDocumentToolbarTemplates__Sentiment_Analysis_〳ParenOpen〵AI〳ParenClose〵 {
             get {
-                return ResourceManager.GetString("PDFDocumentToolbarTemplates__Sentiment_Analysis_\u3233ParenOpen\u3235AI\u3233ParenClose\u3235", resourceCulture);
+                return ResourceManager.GetString("PDFDocumentToolbarTemplates__Sentiment_Analysis_\u3033ParenOpen\u3035AI\u3033ParenClose\u3035", resourceCulture);
             }
         }
         
@@ -93,16 +93,16 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string PhraseSearchListItem__Synonyms_〳0〵_〳1〵 {
             get {
-                return ResourceManager.GetString("PhraseSearchListItem__Synonyms_\u3233" +
-                        "0\u3235_\u3233" +
-                        "1\u3235", resourceCulture);
+                return ResourceManager.GetString("PhraseSearchListItem__Synonyms_\u3033" +
+                        "0\u3035_\u3033" +
+                        "1\u3035", resourceCulture);
             }
         }
         
         public static string PhraseSearchPageView__Finds_all_inflected_forms_of_a_word〳Period〵_For_example〳Comma〵 {
             get {
-                return ResourceManager.GetString("PhraseSearchPageView__Finds_all_inflected_forms_of_a_word\u3233Period\u3235_For_example\u3233C" +
-                        "omma\u3235", resourceCulture);
+                return ResourceManager.GetString("PhraseSearchPageView__Finds_all_inflected_forms_of_a_word\u3033Period\u3035_For_example\u3033C" +
+                        "omma\u3035", resourceCulture);
             }
         }
         
@@ -120,15 +120,15 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string PinlessAuthenticationStrategy__Authentication_successful〳Period〵_You_may_now_issue_〳0〵_queries_from {
             get {
-                return ResourceManager.GetString("PinlessAuthenticationStrategy__Authentication_successful\u3233Period\u3235_You_may_now_issue_\u3233" +
-                        "0\u3235_queries_from", resourceCulture);
+                return ResourceManager.GetString("PinlessAuthenticationStrategy__Authentication_successful\u3033Period\u3035_You_may_now_issue_\u3033" +
+                        "0\u3035_queries_from", resourceCulture);
             }
         }
 
         public static string Plugin__ElsaTia_could_not_start_the_Windows_multimedia_framework〳Period〵〳Newline〵〳Newline〵Please_make {
             get {
-                return ResourceManager.GetString("Plugin__ElsaTia_could_not_start_the_Windows_multimedia_framework\u3233Period\u3235\u3233" +
-                        "Newline\u3235\u3233Newline\u3235Please_make", resourceCulture);
+                return ResourceManager.GetString("Plugin__ElsaTia_could_not_start_the_Windows_multimedia_framework\u3033Period\u3035\u3033" +
+                        "Newline\u3035\u3033Newline\u3035Please_make", resourceCulture);
             }
         }
         
@@ -206,25 +206,25 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string PredicateFilterControl__AND〳Colon〵_All_of_the_following_are_true〳Period〵 {
             get {
-                return ResourceManager.GetString("PredicateFilterControl__AND\u3233Colon\u3235_All_of_the_following_are_true\u3233Period\u3235", resourceCulture);
+                return ResourceManager.GetString("PredicateFilterControl__AND\u3033Colon\u3035_All_of_the_following_are_true\u3033Period\u3035", resourceCulture);
             }
         }
         
         public static string PredicateFilterControl__NOT〳Colon〵_None_of_the_following_are_true〳Period〵 {
             get {
-                return ResourceManager.GetString("PredicateFilterControl__NOT\u3233Colon\u3235_None_of_the_following_are_true\u3233Period\u3235", resourceCulture);
+                return ResourceManager.GetString("PredicateFilterControl__NOT\u3033Colon\u3035_None_of_the_following_are_true\u3033Period\u3035", resourceCulture);
             }
         }
 
         public static string PredicateFilterControl__OR〳Colon〵_Any_of_the_following_are_true〳Period〵 {
             get {
-                return ResourceManager.GetString("PredicateFilterControl__OR\u3233Colon\u3235_Any_of_the_following_are_true\u3233Period\u3235", resourceCulture);
+                return ResourceManager.GetString("PredicateFilterControl__OR\u3033Colon\u3035_Any_of_the_following_are_true\u3033Period\u3035", resourceCulture);
             }
         }
         
         public static string PredicateFilterControl__XOR〳Colon〵_Exactly_one_of_the_following_is_true〳Period〵 {
             get {
-                return ResourceManager.GetString("PredicateFilterControl__XOR\u3233Colon\u3235_Exactly_one_of_the_following_is_true\u3233Period\u3235", resourceCulture);
+                return ResourceManager.GetString("PredicateFilterControl__XOR\u3033Colon\u3035_Exactly_one_of_the_following_is_true\u3033Period\u3035", resourceCulture);
             }
         }
         
@@ -248,8 +248,8 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string PrimaryAreaDefaultContentControl__Current_user〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("PrimaryAreaDefaultContentControl__Current_user\u3233Colon\u3235_\u3233" +
-                        "0\u3235", resourceCulture);
+                return ResourceManager.GetString("PrimaryAreaDefaultContentControl__Current_user\u3033Colon\u3035_\u3033" +
+                        "0\u3035", resourceCulture);
             }
         }
 
@@ -285,7 +285,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string PrintPreview__Enter_a_page_number_or_page_range〳Comma〵_e〳Period〵_g〳Period〵 {
             get {
-                return ResourceManager.GetString("PrintPreview__Enter_a_page_number_or_page_range\u3233Comma\u3235_e\u3233Period\u3235_g\u3233Period\u3235", resourceCulture);
+                return ResourceManager.GetString("PrintPreview__Enter_a_page_number_or_page_range\u3033Comma\u3035_e\u3033Period\u3035_g\u3033Period\u3035", resourceCulture);
             }
         }
 
@@ -303,9 +303,9 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string PrintPreview__Page〳Colon〵_〳0〳Colon〵D〵_〳1〳Colon〵D〵 {
             get {
-                return ResourceManager.GetString("PrintPreview__Page\u3233Colon\u3235_\u3233" +
-                        "0\u3233Colon\u3235D\u3235_\u3233" +
-                        "1\u3233Colon\u3235D\u3235", resourceCulture);
+                return ResourceManager.GetString("PrintPreview__Page\u3033Colon\u3035_\u3033" +
+                        "0\u3033Colon\u3035D\u3035_\u3033" +
+                        "1\u3033Colon\u3035D\u3035", resourceCulture);
             }
         }
         
@@ -360,7 +360,7 @@ namespace RENVETIX.ElsaTia.I18N {
         public static string Program_implement_should_App_name_will_DbConfig__ElsaTia_is_performing_a_backup_or_restore_operation〳Period〵〳Newline〵〳Newline〵Please_close {
             get {
                 return ResourceManager.GetString("Program_implement_should_App_name_will_DbConfig__ElsaTia_is_performing_a_backup_or_rest" +
-                        "ore_operation\u3233Period\u3235\u3233Newline\u3235\u3233Newline\u3235Please_close", resourceCulture);
+                        "ore_operation\u3033Period\u3035\u3033Newline\u3035\u3033Newline\u3035Please_close", resourceCulture);
             }
         }
         
@@ -372,23 +372,23 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string ProjectArchivedDialog__Hidden_Project〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("ProjectArchivedDialog__Hidden_Project\u3233Colon\u3235_\u3233" +
-                        "0\u3235", resourceCulture);
+                return ResourceManager.GetString("ProjectArchivedDialog__Hidden_Project\u3033Colon\u3035_\u3033" +
+                        "0\u3035", resourceCulture);
             }
         }
         
         public static string ProjectArchivedDialog__You_have_hidden_the_project_〳Asterisk〵〳Asterisk〵〳0〵〳Asterisk〵〳Asterisk〵〳Period〵〳Newline〵〳Newline〵Hidden_projects_and_their {
             get {
-                return ResourceManager.GetString("ProjectArchivedDialog__You_have_hidden_the_project_\u3233Asterisk\u3235\u3233Asterisk\u3235" +
-                        "\u3233" +
-                        "0\u3235\u3233Asterisk\u3235\u3233Asterisk\u3235\u3233Period\u3235\u3233Newline\u3235\u3233Newline\u3235Hidden" +
+                return ResourceManager.GetString("ProjectArchivedDialog__You_have_hidden_the_project_\u3033Asterisk\u3035\u3033Asterisk\u3035" +
+                        "\u3033" +
+                        "0\u3035\u3033Asterisk\u3035\u3033Asterisk\u3035\u3033Period\u3035\u3033Newline\u3035\u3033Newline\u3035Hidden" +
                         "_projects_and_their", resourceCulture);
             }
         }
 
         public static string ProjectControl__ElsaTia_has_recovered_this_project〳Period〵_〳Newline〵Save_this_version_if {
             get {
-                return ResourceManager.GetString("ProjectControl__ElsaTia_has_recovered_this_project\u3233Period\u3235\u3233Newline\u3235Save" +
+                return ResourceManager.GetString("ProjectControl__ElsaTia_has_recovered_this_project\u3033Period\u3035\u3033Newline\u3035Save" +
                         "_this_version_if", resourceCulture);
             }
         }
@@ -450,7 +450,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ProjectIntegrityProblemDialog__Here〳SglQuotClose〵s_what_you_need_to_do〳Colon〵 {
             get {
-                return ResourceManager.GetString("ProjectIntegrityProblemDialog__Here\u3233SglQuotClose\u3235s_what_you_need_to_do\u3233Colon\u3235", resourceCulture);
+                return ResourceManager.GetString("ProjectIntegrityProblemDialog__Here\u3033SglQuotClose\u3035s_what_you_need_to_do\u3033Colon\u3035", resourceCulture);
             }
         }
         
@@ -561,11 +561,11 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string ProjectListViewModel__〳0〵_〳1〵_used_of_〳2〵_〳3〵 {
             get {
-                return ResourceManager.GetString("ProjectListViewModel__\u3233" +
-                        "0\u3235_\u3233" +
-                        "1\u3235_used_of_\u3233" +
-                        "2\u3235_\u3233" +
-                        "3\u3235", resourceCulture);
+                return ResourceManager.GetString("ProjectListViewModel__\u3033" +
+                        "0\u3035_\u3033" +
+                        "1\u3035_used_of_\u3033" +
+                        "2\u3035_\u3033" +
+                        "3\u3035", resourceCulture);
             }
         }
         
@@ -661,10 +661,10 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ProjectToWindowTitleConverter__〳0〵_〳ParenOpen〵Recovered_from_Auto_Backup〳ParenClose〵_〳EnDash〵_〳1〵 {
             get {
-                return ResourceManager.GetString("ProjectToWindowTitleConverter__\u3233" +
-                        "0\u3235_\u3233ParenOpen\u3235Recovered_from_Auto_Backup\u3233ParenClose\u3235_\u3233EnDash\u3235" +
-                        "_\u3233" +
-                        "1\u3235", resourceCulture);
+                return ResourceManager.GetString("ProjectToWindowTitleConverter__\u3033" +
+                        "0\u3035_\u3033ParenOpen\u3035Recovered_from_Auto_Backup\u3033ParenClose\u3035_\u3033EnDash\u3035" +
+                        "_\u3033" +
+                        "1\u3035", resourceCulture);
             }
         }
 
@@ -688,15 +688,15 @@ namespace RENVETIX.ElsaTia.I18N {
 
         public static string ProjectUnarchivedDialog__The_project_〳Asterisk〵〳Asterisk〵〳0〵〳Asterisk〵〳Asterisk〵_is_no_longer_hidden〳Period〵_It_will {
             get {
-                return ResourceManager.GetString("ProjectUnarchivedDialog__The_project_\u3233Asterisk\u3235\u3233Asterisk\u3235\u3233" +
-                        "0\u3235\u3233Asterisk\u3235\u3233Asterisk\u3235_is_no_longer_hidden\u3233Period\u3235_It_will", resourceCulture);
+                return ResourceManager.GetString("ProjectUnarchivedDialog__The_project_\u3033Asterisk\u3035\u3033Asterisk\u3035\u3033" +
+                        "0\u3035\u3033Asterisk\u3035\u3033Asterisk\u3035_is_no_longer_hidden\u3033Period\u3035_It_will", resourceCulture);
             }
         }
 
         public static string ProjectUnarchivedDialog__Visible_Project〳Colon〵_〳0〵 {
             get {
-                return ResourceManager.GetString("ProjectUnarchivedDialog__Visible_Project\u3233Colon\u3235_\u3233" +
-                        "0\u3235", resourceCulture);
+                return ResourceManager.GetString("ProjectUnarchivedDialog__Visible_Project\u3033Colon\u3035_\u3033" +
+                        "0\u3035", resourceCulture);
             }
         }
         
@@ -727,41 +727,41 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ProjectWelcomeWindowItem__〳0〵〳Comma〵_〳1〵_Codes {
             get {
-                return ResourceManager.GetString("ProjectWelcomeWindowItem__\u3233" +
-                        "0\u3235\u3233Comma\u3235_\u3233" +
-                        "1\u3235_Codes", resourceCulture);
+                return ResourceManager.GetString("ProjectWelcomeWindowItem__\u3033" +
+                        "0\u3035\u3033Comma\u3035_\u3033" +
+                        "1\u3035_Codes", resourceCulture);
             }
         }
 
         public static string ProjectWelcomeWindowItem__〳0〵〳Comma〵_〳1〵_Memo {
             get {
-                return ResourceManager.GetString("ProjectWelcomeWindowItem__\u3233" +
-                        "0\u3235\u3233Comma\u3235_\u3233" +
-                        "1\u3235_Memo", resourceCulture);
+                return ResourceManager.GetString("ProjectWelcomeWindowItem__\u3033" +
+                        "0\u3035\u3033Comma\u3035_\u3033" +
+                        "1\u3035_Memo", resourceCulture);
             }
         }
         
         public static string ProjectWelcomeWindowItem__〳0〵〳Comma〵_〳1〵_Memos {
             get {
-                return ResourceManager.GetString("ProjectWelcomeWindowItem__\u3233" +
-                        "0\u3235\u3233Comma\u3235_\u3233" +
-                        "1\u3235_Memos", resourceCulture);
+                return ResourceManager.GetString("ProjectWelcomeWindowItem__\u3033" +
+                        "0\u3035\u3033Comma\u3035_\u3033" +
+                        "1\u3035_Memos", resourceCulture);
             }
         }
         
         public static string ProjectWelcomeWindowItem__〳0〵〳Comma〵_〳1〵_Quotation {
             get {
-                return ResourceManager.GetString("ProjectWelcomeWindowItem__\u3233" +
-                        "0\u3235\u3233Comma\u3235_\u3233" +
-                        "1\u3235_Quotation", resourceCulture);
+                return ResourceManager.GetString("ProjectWelcomeWindowItem__\u3033" +
+                        "0\u3035\u3033Comma\u3035_\u3033" +
+                        "1\u3035_Quotation", resourceCulture);
             }
         }
         
         public static string ProjectWelcomeWindowItem__〳0〵〳Comma〵_〳1〵_Quotations {
             get {
-                return ResourceManager.GetString("ProjectWelcomeWindowItem__\u3233" +
-                        "0\u3235\u3233Comma\u3235_\u3233" +
-                        "1\u3235_Quotations", resourceCulture);
+                return ResourceManager.GetString("ProjectWelcomeWindowItem__\u3033" +
+                        "0\u3035\u3033Comma\u3035_\u3033" +
+                        "1\u3035_Quotations", resourceCulture);
             }
         }
 

@@ -550,7 +550,7 @@ namespace RENVETIX.ElsaTia.I18N {
         
         public static string ProjectListViewModel__〳0〵_〳1〵_used_of_〳2〵_〳3〵 {
             get {
-                return ResourceManager.GetString("ProjectListViewModel__取る_2_used_of_〳0〵_取る_1", resourceCulture);
+                return ResourceManager.GetString("ProjectListViewModel__〳0〵_〳1〵_used_of_〳2〵_〳3〵", resourceCulture);
             }
         }
         

@@ -35,6 +35,9 @@ public class ResourceTests
 			I18N.UiStrings.Global__There_already_is_a_version_of_the_project_〳QuotOpen〵〳0〵〳QuotClose〵〳Period〵);
 		Assert.Equal("{0} Codes:",
 			I18N.UiStrings.MultiSelectProjectExplorerControl_TreeViewDropClient_TreeViewItemDropClient__〳0〵_Codes〳Colon〵);
+		// The project list's storage line, in the invariant and the Chinese class.
+		Assert.Equal("1 GB used of 5 GB", string.Format(I18N.UiStrings.ProjectListViewModel__〳0〵_〳1〵_used_of_〳2〵_〳3〵, 1, "GB", 5, "GB"));
+		Assert.Equal("1 GB used of 5 GB", string.Format(I18N.UiStrings_zh.ProjectListViewModel__〳0〵_〳1〵_used_of_〳2〵_〳3〵, 1, "GB", 5, "GB"));
 	}
 
 	[Fact]
