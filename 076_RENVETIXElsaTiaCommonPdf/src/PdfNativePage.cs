@@ -163,8 +163,7 @@ public class PdfNativePage : IPdfNativePage
 
     public Geometry.Rect[] GetCharacterRectangles()
     {
-        // Returns the same rectangles as GetSelectionRectangles.
-        return ProviderPage.GetSelectionRectangles().Select(r => PageToLogical(r)).ToArray();
+        return ProviderPage.GetCharacterRectangles().Select(r => PageToLogical(r)).ToArray();
     }
 
     public Geometry.Rect[] GetImageRectangles()
