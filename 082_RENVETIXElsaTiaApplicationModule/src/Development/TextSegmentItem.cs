@@ -11,6 +11,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Development
 
         public int Length { get; }
 
-        public TextSegmentItem(Model.Services.Text.TextSegment segment) => Text = segment.Text;
+        public TextSegmentItem(Model.Services.Text.TextSegment segment) => (Text, Length) = (segment.Text, segment.Text.Length);
     }
 }
