@@ -57,8 +57,8 @@ public class DocumentViewerContextMenuCommands
 
         if( Host?.DocumentBusinessLogic?.GetDataObjectForSelection(annotationGroup) is { } dataObject )
             DragDropDataExtensions.CopyToClipboard(dataObject);
-
-        Host?.DocumentBusinessLogic?.ExecuteCopyCommandOfTextEditor();
+        else
+            Host?.DocumentBusinessLogic?.ExecuteCopyCommandOfTextEditor();
     }
 
     public GenericCommand<QuotationAnnotationGroup> CutLinksCommand { get; private set; }
