@@ -7,8 +7,8 @@ using RENVETIX.ElsaTia.UI.Filters.Global;
 namespace RENVETIX.ElsaTia.ApplicationModules.Common.Filters.Global;
 
 /// <summary>
-/// Filters quotations by the codes they carry; the first string labels "any", the second, whose key
-/// mentions links, is passed as the "all" label.
+/// Filters quotations by the codes they carry; the first string labels the "any" operator, the second
+/// the "all" operator.
 /// </summary>
 public class GlobalQuotationMultipleItemsCriterion : GlobalViewModellMultipleItemsCriterion<Quotation>
 {
@@ -16,7 +16,7 @@ public class GlobalQuotationMultipleItemsCriterion : GlobalViewModellMultipleIte
         base(criterion,
             EntityType.Quotation,
             UiStrings.Global__Filter_quotations_coded_with_Operator_any_Operator_of_the.UiString(),
-            UiStrings.GlobalQuotationMultipleItemsCriterion__Showing_links_whose_source_or_target_is_in_〳LessThan〵Operator〳GreaterThan〵all〳LessThan〵.UiString())
+            UiStrings.Global__Filter_quotations_coded_with_Operator_all_Operator_of_the.UiString())
     {
     }
 }
