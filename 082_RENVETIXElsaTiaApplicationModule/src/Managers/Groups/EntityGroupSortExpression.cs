@@ -9,7 +9,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Groups
 {
     /// <summary>
     /// Orders entities by their group names sorted ascending, compared pairwise; on a shared prefix
-    /// the entity with more groups sorts first, e.g. [A, B] before [A].
+    /// the entity with fewer groups sorts first, e.g. [A] before [A, B].
     /// </summary>
     public class EntityGroupComparer : IComparer<Entity>
     {
