@@ -95,13 +95,12 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Managers.Memos
 			// if SelectedGroups changes while the work runs or after ClearGroupFilter below.
 			var groups = new List<MemoGroup>();
 			groups.AddRange(SelectedGroups);
-			// The UI's And/Or choice is passed to the filter action inverted: And in the manager
-			// becomes Or globally, Or becomes And, and any other value falls back to And. Changing
-			// this mapping changes which memos the global filter keeps.
+			// The UI's And/Or choice is passed to the filter action as is: And keeps the memos in
+			// all selected groups, Or those in any of them, and any other value falls back to And.
 			var simpleOperator = FilterSetOperation switch
 			{
-				FilterSetOperation.And => GlobalFilterAction.SimpleOperator.Or,
-				FilterSetOperation.Or => GlobalFilterAction.SimpleOperator.And,
+				FilterSetOperation.And => GlobalFilterAction.SimpleOperator.And,
+				FilterSetOperation.Or => GlobalFilterAction.SimpleOperator.Or,
 				_ => GlobalFilterAction.SimpleOperator.And
 			};
 			var action = new SetMemoFilterAction(Session, groups, simpleOperator);
