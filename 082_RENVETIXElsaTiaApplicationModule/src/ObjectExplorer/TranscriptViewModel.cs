@@ -160,9 +160,9 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.ObjectExplorer
 
       foreach (var table in tables)
       {
-        // Only the first text document in each table is considered, so a table contributes at
-        // most one new child here.
-        Document transcript = table.RelatedDocuments.FirstOrDefault(d => IsTranscriptDocument(d));
+        // Only the first text document in each table other than this transcript itself is
+        // considered, so a table contributes at most one new child here.
+        Document transcript = table.RelatedDocuments.FirstOrDefault(d => d != Document && IsTranscriptDocument(d));
         if (transcript != null)
         {
           var child = current.FirstOrDefault(m => m.Document == transcript);
