@@ -9,8 +9,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Development
 
         public int Index { get; }
 
-        public int Length { get; }
+        public int Length => Text.Length;
 
-        public TextSegmentItem(Model.Services.Text.TextSegment segment) => (Text, Length) = (segment.Text, segment.Text.Length);
+        public TextSegmentItem(Model.Services.Text.TextSegment segment) => Text = segment.Text;
     }
 }
