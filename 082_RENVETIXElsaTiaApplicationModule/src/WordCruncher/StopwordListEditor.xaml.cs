@@ -262,7 +262,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher
             else
                 GoListRadioButton.IsChecked = true;
 
-            LastRowIndex = CurrentWordList.Words.Count - 1;
+            LastRowIndex = WordViewModels.Count - 1;
             IsStopListSelected = CurrentWordList.ListType == WordListType.Stoplist;
             TriggerRibbonButtons();
 
