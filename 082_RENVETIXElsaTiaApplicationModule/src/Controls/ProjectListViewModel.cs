@@ -975,6 +975,7 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Common.Controls
             // check.
             if( !ProjectListControl.CheckPassword( UiService, PasswordInfo.For( projectLibrary ) ) )
             {
+                projectLibrary.Dispose();
                 return null;
             }
 
