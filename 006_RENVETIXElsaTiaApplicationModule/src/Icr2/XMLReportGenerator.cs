@@ -960,9 +960,9 @@ public class XMLReportGenerator
   }
 
   /// <summary>
-  /// Writes the Average and Cross column labels over each of the three 2×2 matrices. The loop
-  /// counts emptyColumns − 1 here, while the other writers pad with emptyColumns, so the gap here
-  /// is one cell shorter.
+  /// Writes the Average and Cross column labels over each of the three 2×2 matrices. Each label
+  /// pair is padded with emptyColumns, as the matrix rows are, so the labels stay above their
+  /// columns.
   /// </summary>
   private void WriteMatrixSubHeader(WorkSheet sheet, int maxColumns)
   {
@@ -974,7 +974,7 @@ public class XMLReportGenerator
     row.AddCell(content             : Average, width: 11, horizontalAlignment: HorizontalAlignment.Center);
     row.AddCell(content             : Cross, width: 11, horizontalAlignment : HorizontalAlignment.Center);
 
-    for (var i = 0; i < emptyColumns - 1; i++)
+    for (var i = 0; i < emptyColumns; i++)
     {
       row.AddEmptyCell();
     }
@@ -989,7 +989,7 @@ public class XMLReportGenerator
                 width               : 11,
                 horizontalAlignment : HorizontalAlignment.Center);
 
-    for (var i = 0; i < emptyColumns - 1; i++)
+    for (var i = 0; i < emptyColumns; i++)
     {
       row.AddEmptyCell();
     }
