@@ -585,19 +585,17 @@ namespace RENVETIX.ElsaTia.ProjectImport
 				case VariableType.Text:
 					return new TextVariableValueHolder(variableValueString);
 				case VariableType.Number:
-					// Numbers are parsed with the invariant culture. Dates are parsed with the
-					// current culture, so the same file can read differently on machines set to
-					// different locales.
+					// Numbers and dates are parsed with the invariant culture, as the writer formats them.
 					return new NumberVariableValueHolder(float.Parse(variableValueString, CultureInfo.InvariantCulture));
 				case VariableType.Boolean:
 					// An unreadable boolean becomes false.
 					return new BooleanVariableValueHolder(variableValueString.GetBoolAttributeValue().GetValueOrDefault());
 				case VariableType.Date:
-					return new DateVariableValueHolder(DateTime.Parse(variableValueString));
+					return new DateVariableValueHolder(DateTime.Parse(variableValueString, CultureInfo.InvariantCulture));
 				case VariableType.Time:
-					return new TimeVariableValueHolder(DateTime.Parse(variableValueString));
+					return new TimeVariableValueHolder(DateTime.Parse(variableValueString, CultureInfo.InvariantCulture));
 				case VariableType.DateTime:
-					return new DateTimeVariableValueHolder(DateTime.Parse(variableValueString));
+					return new DateTimeVariableValueHolder(DateTime.Parse(variableValueString, CultureInfo.InvariantCulture));
 			}
 			return null;
 		}
