@@ -898,9 +898,8 @@ internal class TwitterMiner
 	    var dlg = AtlasDialog.ModalDialog(queryDialog, title, twitterQueryDlgData);
 		var dialogResult = service.ShowDialog(dlg);
 
-		// Only a dialog with no result counts as canceled; a false result still goes on to search
-		// with the saved query.
-		if (!dialogResult.HasValue)
+		// Only a confirmed dialog goes on to search with the saved query.
+		if (dialogResult != true)
 			return null;
 		
 		var query = Settings.Default.Query;
