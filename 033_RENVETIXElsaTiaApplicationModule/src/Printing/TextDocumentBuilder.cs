@@ -37,6 +37,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text.Printing
         {
             switch (unit)
             {
+                case DocumentUnit.Document:
+                    return Unit.Document;
                 case DocumentUnit.Inch:
                     return Unit.Inch;
                 case DocumentUnit.Millimeter:
