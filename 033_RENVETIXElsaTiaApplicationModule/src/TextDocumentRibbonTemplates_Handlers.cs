@@ -115,8 +115,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.DocumentViewers.Text
 
                 ShowMargin = true,
                 ShowParagraphNumbers = viewer.ShowParagraphNumbers,
-                ShowEntityIcons = fullAnnotationCategory.ShowEntityIcons,
-                ShowUserIcons = fullAnnotationCategory.ShowUserIcons,
+                ShowEntityIcons = fullAnnotationCategory?.ShowEntityIcons == true,
+                ShowUserIcons = fullAnnotationCategory?.ShowUserIcons == true,
 
                 LayoutParameters = layoutParameters,
 
