@@ -296,4 +296,28 @@ public class ModuleToolJobTests
 	}
 
 	#endregion
+
+	#region 020 stop and go lists: reading the list files
+
+	/// <summary>
+	/// ReadStopGoListsHelper on two text lists, the second held open by another program so that it
+	/// cannot be read: no list comes back and both files are named as not imported.
+	/// </summary>
+	[Fact]
+	public void StopGoListReadReportsEveryFileWhenOneCannotBeRead()
+	{
+		var weather = System.IO.Path.Combine(Start.Folder, "Stop list weather.txt");
+		var held = System.IO.Path.Combine(Start.Folder, "Stop list held.txt");
+		System.IO.File.WriteAllLines(weather, new[] { "rain", "sun" });
+		System.IO.File.WriteAllLines(held, new[] { "wind" });
+
+		using (new System.IO.FileStream(held, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None))
+		{
+			var lists = ReadStopGoListsHelper.ReadWordListDescriptions(new[] { weather, held }, out var notImported);
+			Assert.Empty(lists);
+			Assert.Equal(new[] { weather, held }, notImported);
+		}
+	}
+
+	#endregion
 }

@@ -34,8 +34,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Word_Count.StopGoList
             {
                 ReadStopGoListsHelper importer = new ReadStopGoListsHelper(tmpLibrary, filePathNames);
                 IReadOnlyCollection<WordListData> res = importer.ReadStopGoLists();
-                // Only spreadsheet files the list importer rejected end up here; text files that
-                // are missing or empty are dropped silently.
+                // Spreadsheet files the list importer rejected end up here, or every file when one
+                // fails to read or convert; text files that are missing or empty are dropped silently.
                 notImported = importer.NotImported;
                 return res;
             }
@@ -59,8 +59,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Word_Count.StopGoList
 		#region Methods
 
 		/// <summary>
-		/// Any exception is swallowed and the lists read so far are returned, so a failure midway
-		/// yields a partial result and leaves NotImported empty.
+		/// A file that fails to read or convert fails the whole import: no list is returned and
+		/// every file is reported in NotImported.
 		/// </summary>
 		private IReadOnlyCollection<WordListData> ReadStopGoLists()
         {
@@ -106,6 +106,8 @@ namespace RENVETIX.ElsaTia.Model.BusinessModel.Documents.Word_Count.StopGoList
             }
             catch (Exception)
             {	
+                wordLists.Clear();
+                NotImported = ImportFileNames;
             }
             return wordLists;
         }
