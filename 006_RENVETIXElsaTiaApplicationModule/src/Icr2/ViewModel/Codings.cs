@@ -55,7 +55,13 @@ public sealed class Codings : ModelBase
         User user = CoderCodings.Coder.User;
         RgbColorValue color = RgbColorValue.FromRgb(0);
         color = RgbColorValue.FromRgb(CoderCodings.Coder.Color.R, CoderCodings.Coder.Color.G, CoderCodings.Coder.Color.B);
-        new ExportObserverModel(user.Name, color);
+        // The coded units are counted on the merged ranges; their share is taken of the document's
+        // units, and an empty continuum gives 0.
+        int unitCount = Ranges.Sum(range => range.Length);
+        int totalUnits = Document.Continuum.UnitCount;
+        codeModel.AddCoding(new ExportCodingModel(new ExportObserverModel(user.Name, color),
+                                                  VirtualCode.AllContinuumCodings?.Sum(codings => codings.ApplyCount) ?? 0,
+                                                  unitCount, totalUnits, totalUnits > 0 ? unitCount / (double)totalUnits : 0));
     }
 
     public override string ToString()
