@@ -124,7 +124,9 @@ public partial class GMapDocumentViewer : UserControl, IDocumentViewer, IBasicDo
 
     /// <summary>
     /// Everything after the await may run after the constructor has returned, so the tile handler
-    /// and zoom limits can be set after DefineBackground and after early calls on the viewer.
+    /// and the default zoom can be set after DefineBackground and after early calls on the viewer.
+    /// The zoom limits are set before it, and the default zoom only while no zoom was applied, so
+    /// a zoom that ShowLocation computed in the meantime is kept.
     /// </summary>
     private async void SetupMaps()
     {
@@ -135,6 +137,9 @@ public partial class GMapDocumentViewer : UserControl, IDocumentViewer, IBasicDo
 
         MapControl.MapProvider = GMapProviders.OpenStreetMap;
 
+        MapControl.MinZoom = GISScrollAndZoomManager.GisDefaultMinimum;
+        MapControl.MaxZoom = GISScrollAndZoomManager.GisDefaultMaximum;
+
         await RENVETIX.ElsaTia.Common.NetworkStatus.NetworkStatus.IsHttpGetPossible(MapControl.MapProvider.RefererUrl);
 
         MapControl.OnTileLoadComplete += MapControl_OnTileLoadComplete;
@@ -142,9 +147,10 @@ public partial class GMapDocumentViewer : UserControl, IDocumentViewer, IBasicDo
         MapControl.ShowCenter = false;
         MapControl.DragButton = System.Windows.Input.MouseButton.Left;
 
-        MapControl.MinZoom = GISScrollAndZoomManager.GisDefaultMinimum;
-        MapControl.MaxZoom = GISScrollAndZoomManager.GisDefaultMaximum;
-        MapControl.Zoom = GISScrollAndZoomManager.GisDefaultZoom;
+        if (MapControl.Zoom == 0)
+        {
+            MapControl.Zoom = GISScrollAndZoomManager.GisDefaultZoom;
+        }
     }
 
     private void DefineBackground()
