@@ -50,10 +50,10 @@ namespace RENVETIX.ElsaTia.FoxitPdfCProvider
                     throw new Exceptions.FpdfFormatException();
 
                 case ErrorCode.FPDF_ERR_PASSWORD:
-                    throw new Exceptions.FpdfPageException();
+                    throw new Exceptions.FpdfPasswordException();
 
                 case ErrorCode.FPDF_ERR_SECURITY:
-                    throw new Exceptions.FpdfPageException();
+                    throw new Exceptions.FpdfSecurityException();
 
                 case ErrorCode.FPDF_ERR_PAGE:
                     throw new Exceptions.FpdfPageException();

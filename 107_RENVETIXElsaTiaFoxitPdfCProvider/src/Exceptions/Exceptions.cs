@@ -82,8 +82,57 @@ namespace RENVETIX.ElsaTia.FoxitPdfCProvider.Exceptions
     }
     
     /// <summary>
-    /// Thrown for FPDF_ERR_PAGE, FPDF_ERR_PASSWORD and FPDF_ERR_SECURITY alike, so callers cannot
-    /// tell these codes apart by type.
+    /// Thrown for FPDF_ERR_PASSWORD.
+    /// </summary>
+    [Serializable]
+    public class FpdfPasswordException : Exception
+    {
+        public FpdfPasswordException()
+        {
+        }
+
+        public FpdfPasswordException(string message) : base(message)
+        {
+        }
+
+        public FpdfPasswordException(string message, Exception inner)
+            : base(message, inner)
+        {
+        }
+
+        protected FpdfPasswordException(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Thrown for FPDF_ERR_SECURITY.
+    /// </summary>
+    [Serializable]
+    public class FpdfSecurityException : Exception
+    {
+        public FpdfSecurityException()
+        {
+        }
+
+        public FpdfSecurityException(string message) : base(message)
+        {
+        }
+
+        public FpdfSecurityException(string message, Exception inner)
+            : base(message, inner)
+        {
+        }
+
+        protected FpdfSecurityException(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Thrown for FPDF_ERR_PAGE.
     /// </summary>
     [Serializable]
     public class  FpdfPageException : Exception
