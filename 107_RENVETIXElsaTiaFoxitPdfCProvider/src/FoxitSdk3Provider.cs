@@ -43,6 +43,9 @@ namespace RENVETIX.ElsaTia.FoxitPdfCProvider
                 case ErrorCode.FPDF_ERR_SUCCESS:
                     break;
                     
+                case ErrorCode.FPDF_ERR_UNKNOWN:
+                    throw new Exceptions.FpdfUnknownException();
+
                 case ErrorCode.FPDF_ERR_FILE:
                     throw new Exceptions.FpdfFileException();
 
