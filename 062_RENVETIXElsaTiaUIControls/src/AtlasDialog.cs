@@ -421,8 +421,8 @@ namespace RENVETIX.ElsaTia.UI.Controls
             DeRegisterEvents();
             IsDialogResultSet = true;
             // NonModal and ContentDefined dialogs get no DialogResult from a click, and
-            // IsDialogResultSet is still set. Results not listed in the switch leave Result and
-            // DialogResult unchanged.
+            // IsDialogResultSet is still set; a NonModal dialog is closed instead. Results not
+            // listed in the switch leave Result and DialogResult unchanged.
             if (DialogType == AtlasDialogType.Modal || DialogType == AtlasDialogType.MessageBox)
             {
                 switch (result)
@@ -467,6 +467,10 @@ namespace RENVETIX.ElsaTia.UI.Controls
                     Result = MessageResult.No;
                     DialogResult = false;
                 }
+            }
+            else if (DialogType == AtlasDialogType.NonModal)
+            {
+                Close();
             }
         }
 
@@ -542,7 +546,16 @@ namespace RENVETIX.ElsaTia.UI.Controls
                 }
                 IsDialogResultSet = true;
                 Result = MessageResult.CloseButton;
-                DialogResult = false;
+                // A NonModal dialog may be shown without ShowDialog, where DialogResult cannot be
+                // set, so it is closed instead.
+                if (DialogType == AtlasDialogType.NonModal)
+                {
+                    Close();
+                }
+                else
+                {
+                    DialogResult = false;
+                }
             }
             else if (e.Key == Key.Enter || e.Key == Key.Return)
             {
