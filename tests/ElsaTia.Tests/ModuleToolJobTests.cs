@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using RENVETIX.ElsaTia.ApplicationModules.Common.WordCruncher;
+using RENVETIX.ElsaTia.ApplicationModules.Tools.NationalLanguageTools.Internals;
 using RENVETIX.ElsaTia.Common.Async;
 using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.TextAnalysis;
@@ -110,6 +111,34 @@ public class ModuleToolJobTests
 		var match = Assert.Single(container.MatchLocations);
 		var range = RENVETIX.ElsaTia.Common.Range.StartLength(container.AbsoluteRange.Start + match.RangeInsideContainer.Start, match.RangeInsideContainer.Length);
 		Assert.Equal("garden", QuoteLocation(Start, session, document, textDocument.TextLocationCodeUnitRange(range)).PlainText);
+	}
+
+	/// <summary>
+	/// SummaryMatchesViewModel.CreateMatches (the "All" entry of the concepts and opinion tools): the
+	/// sets' matches are grouped by the sentence that holds them, and a sentence found by two sets
+	/// proposes both sets' code names, while a sentence found by one set proposes that set's alone.
+	/// </summary>
+	[Fact]
+	public void MatchSetsGroupedBySentenceProposeTheCodeNamesOfTheSetsThatFoundIt()
+	{
+		using var session = Start.Open(Start.CreateProject("Match sets"));
+		var text = "It rained all day. The garden was wet.";
+		var document = AddTextDocument(Start, session, "Notes", text);
+		var root = new TextContainer(document.Id, text);
+		var first = new TextContainer(root, RENVETIX.ElsaTia.Common.Range.StartLength(0, 18));
+		var second = new TextContainer(root, RENVETIX.ElsaTia.Common.Range.StartLength(19, 19));
+		MatchViewModel Hit(TextContainer sentence, int start, int length) =>
+			new(document, null, default, new TextMatch(sentence, RENVETIX.ElsaTia.Common.Range.StartLength(start, length)));
+		var weather = new MatchesViewModel("Weather", ["Weather"], [Hit(first, 3, 6), Hit(second, 15, 3)]);
+		var places = new MatchesViewModel("Places", ["Places"], [Hit(second, 4, 6)]);
+
+		var all = new SummaryMatchesViewModel([weather, places]);
+		var grouped = new Dictionary<string, GroupedMatchesViewModel>();
+		var groupMatches = typeof(BaseMatchesViewModel).GetMethod("GroupMatches", BindingFlags.Instance | BindingFlags.NonPublic);
+		foreach (var set in all.SummaryMatches)
+			groupMatches.Invoke(all, new object[] { set, grouped });
+
+		Assert.Equal(new[] { new[] { "Weather" }, new[] { "Weather", "Places" } }, grouped.Values.Select(g => g.CodeNameSugestions.ToArray()));
 	}
 
 	[Fact]

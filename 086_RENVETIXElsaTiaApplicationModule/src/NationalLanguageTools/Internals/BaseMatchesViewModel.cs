@@ -307,8 +307,9 @@ public class GroupedMatchesViewModel
         Quotation = match.Quotation;
         ContainerRange = match.ContainerRange;
         SurveyText = match.SurveyText;
-        // Holds the caller's list itself, so merging code names later also adds to that list.
-        CodeNameSugestions = proposedMatches;
+        // Holds a copy of the caller's list, so merging code names later leaves that list and the
+        // set's other groups as they are.
+        CodeNameSugestions = [.. proposedMatches];
     }
 
     internal void AddMatch(MatchViewModel match)
