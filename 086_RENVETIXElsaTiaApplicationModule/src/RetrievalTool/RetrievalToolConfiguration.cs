@@ -36,8 +36,6 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
             // SelectedFolders to pull in folder contents.
             SelectedFolders = folders;
             this.InitialContext = new InitialContext(documents, documentgroups, tags, taggroups, folders);
-            CreateDocumentLists(this.InitialContext.Documents, this.InitialContext.DocumentGroups);
-            CreateTagLists(this.InitialContext.Tags, this.InitialContext.TagGroups);
             ContentList = new Dictionary<Guid, string>();
             _AllDocuments = new Dictionary<Guid, Document>();
             PDFPageMap =
@@ -47,6 +45,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
             CachedSurveyTexts = new Dictionary<Document, SurveyAnalysisText>();
             _AllTags = new Dictionary<Guid, Tag>();
             _AllQuotations = new Dictionary<Guid, Quotation>();
+            CreateDocumentLists(this.InitialContext.Documents, this.InitialContext.DocumentGroups);
+            CreateTagLists(this.InitialContext.Tags, this.InitialContext.TagGroups);
             RecognizedLanguages = new List<CultureInfo>();
             SearchTerm = String.Empty;
             SearchTermDescription = new StackPanel();
