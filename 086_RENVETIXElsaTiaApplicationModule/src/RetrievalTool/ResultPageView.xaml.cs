@@ -43,6 +43,8 @@ namespace RENVETIX.ElsaTia.ApplicationModules.Tools.RetrievalTool
                     {
                     case RetrievalCategory.PurposedCoding:
                     case RetrievalCategory.OpenCoding:
+                    case RetrievalCategory.Select:
+                    case RetrievalCategory.Sentiment:
                         {
                         PART_ApplyPurposedCodes.Visibility = Visibility.Visible;
 
