@@ -83,7 +83,7 @@ namespace RENVETIX.ElsaTia.UI.Services
         Region = region,
         RetrievalCategory = category,
         WindowsTitle = windowsTitle,
-        Service = uiService,
+        Service = uiService ?? session.MainWindow.UiService,
         Owner = session.MainWindow?.InternalWindow,
         Tags = new List<Tag>(),
         TagGroups = new List<TagGroup>(),
@@ -132,7 +132,7 @@ namespace RENVETIX.ElsaTia.UI.Services
         Region = region,
         RetrievalCategory = category,
         WindowsTitle = windowsTitle,
-        Service = uiService,
+        Service = uiService ?? session.MainWindow.UiService,
         Owner = session.MainWindow?.InternalWindow,
         Tags = tags,
         TagGroups = groups,
@@ -192,8 +192,8 @@ namespace RENVETIX.ElsaTia.UI.Services
     }
 
     /// <summary>
-    /// The UI service is optional in the Execute overloads, but running the service fails unless
-    /// one was supplied.
+    /// The UI service is optional in the Execute overloads, which then take the main window's;
+    /// running the service fails if neither is there.
     /// </summary>
     protected override void CheckParameters(Parameters parameters)
     {
