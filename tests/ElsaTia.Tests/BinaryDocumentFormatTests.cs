@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Xml;
 using RENVETIX.ElsaTia.Common;
@@ -8,6 +9,7 @@ using RENVETIX.ElsaTia.Common.Text;
 using RENVETIX.ElsaTia.Common.Text.Destinations;
 using RENVETIX.ElsaTia.Common.Text.DocumentModel;
 using RENVETIX.ElsaTia.Common.Text.Sources;
+using RENVETIX.ElsaTia.Common.Text.Versioning;
 using Xunit;
 
 namespace RENVETIX.ElsaTia.Tests;
@@ -117,6 +119,41 @@ public class BinaryDocumentFormatTests
 		var document = BinaryDocumentSource.FromStream(stream, NullImageLoader.NoImages).Document;
 
 		Assert.Equal(document.Text, document.SubstringForTextRange(TextRange.EntireDocument));
+	}
+
+	#endregion
+
+	#region Versioned XML document (091 XmlVersionedDocument)
+
+	/// <summary>A document edited three times keeps all its earlier versions: each edit copies the versions
+	/// stored before it, which the versioned file holds one right after the other, and adds one.</summary>
+	[Fact]
+	public void EveryEditOfAVersionedXmlDocumentKeepsTheEarlierVersions()
+	{
+		string Written(Guid versionId) => AsXml(builder =>
+		{
+			builder.StartDocument(versionId);
+			builder.StartParagraph(ParagraphStyle.Default);
+			builder.EmitTextRun(CharacterStyle.Default, "Hello");
+			builder.EndDocument();
+		});
+
+		var versionIds = new[] { Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid() };
+		var versioned = Written(versionIds[0]);
+		foreach (var versionId in versionIds.Skip(1))
+		{
+			var xml = new StringBuilder();
+			using (var writer = XmlWriter.Create(xml))
+			using (var definition = EditingServices.CreateVersionedXmlDocument(Written(versionId), versioned, writer))
+			{
+				// The text run (id 1) and the paragraph's end (id 2) stay as they are.
+				definition.MapMatchingTextContent(1, 0, 1, 0, 5);
+				definition.MapMatchingAtomicRun(2, 2, 1);
+			}
+			versioned = xml.ToString();
+		}
+
+		Assert.Equal(versionIds, XmlVersionedDocument.FromXml(versioned).DocumentVersions.Select(version => version.Id));
 	}
 
 	#endregion

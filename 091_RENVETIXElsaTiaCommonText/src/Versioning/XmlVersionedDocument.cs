@@ -619,14 +619,16 @@ public class XmlVersionedDocument : VersionedDocument {
                 XmlDocumentConstants.XmlSchemaUri);
             xmlDocBookmarks.Load(OriginalDocumentReader.ReadSubtree());
 
-            while (OriginalDocumentReader.ReadToFollowing(XmlDocumentConstants.VersionElement, XmlDocumentConstants.XmlSchemaUri)) {
+            while (OriginalDocumentReader.IsStartElement(XmlDocumentConstants.VersionElement, XmlDocumentConstants.XmlSchemaUri)
+                || OriginalDocumentReader.ReadToFollowing(XmlDocumentConstants.VersionElement, XmlDocumentConstants.XmlSchemaUri)) {
                 XmlReader subTree = OriginalDocumentReader.ReadSubtree();
                 while (subTree.Read()) {
                     Writer.WriteNode(subTree, true);
                 }
 
-                // Skip moves the reader past the version element whose subtree was just copied, so
-                // that the next ReadToFollowing starts after it.
+                // Skip moves the reader off the end tag of the version element whose subtree was
+                // just copied. A version that follows at once is then the current node, which the
+                // loop takes before ReadToFollowing could step past it.
                 OriginalDocumentReader.Skip();
             }
 
