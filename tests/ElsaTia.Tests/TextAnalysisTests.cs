@@ -151,6 +151,21 @@ public class TextAnalysisTests
 			entities.DocumentsAndMatches[documentGuid].Select(c => (At(c.AbsoluteRange), Marked(c, Assert.Single(c.MatchLocations)))));
 	}
 
+	/// <summary>Entities come back only for the labels asked for: the names that are found as miscellaneous
+	/// entities are not found when only persons and locations are asked for.</summary>
+	[Fact]
+	public void EntitiesOfLabelsNotAskedForAreLeftOut()
+	{
+		var documentGuid = Guid.NewGuid();
+		var contents = new Dictionary<Guid, string> { [documentGuid] = "Anna Larsen was glad about the catch in Hirtshals." };
+		IEnumerable<ITextMatch> Found(params Label[] labels) =>
+			NamedEntityRecognitionService.Execute(new NamedEntityRecognitionParameter(ContentExtent.Sentence, contents, labels.ToList()))
+				.DocumentsAndMatches.TryGetValue(documentGuid, out var containers) ? containers.SelectMany(c => c.MatchLocations) : Enumerable.Empty<ITextMatch>();
+
+		Assert.Equal(new[] { "Anna Larsen", "Hirtshals" }, Found(Label.Miscellaneous).Select(m => ((NamedEntityRecognitionTextMatch)m).Content));
+		Assert.Empty(Found(Label.Person, Label.Location));
+	}
+
 	/// <summary>The text analysis processor's distinctive words compare the texts of set A with those of set B: a
 	/// word found in set B is found in set B's text.</summary>
 	[Fact]

@@ -7,7 +7,8 @@ using RENVETIX.ElsaTia.Common.Services;
 namespace RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices
 {
     /// <summary>
-    /// Maps model entities to labels and drops fragments that are too short or only punctuation.
+    /// Maps model entities to labels, keeps those of the requested labels and drops fragments that
+    /// are too short or only punctuation.
     /// </summary>
     internal class MachineLearningNamedEntityRecognitionService : NamedEntityRecognitionService
     {
@@ -58,6 +59,10 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices
                                 // skipping that entity.
                                 throw new ArgumentOutOfRangeException();
                         }
+
+                        // Only entities of the labels the caller asked for are returned.
+                        if (!parameters.RequestedLabels.Contains(label))
+                            continue;
 
                         var model = new MachineLearningModel()
                         {

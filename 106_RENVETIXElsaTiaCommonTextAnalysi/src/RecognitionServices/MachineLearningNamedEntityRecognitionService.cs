@@ -61,6 +61,9 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis.RecognitionServices
                                     throw new ArgumentOutOfRangeException();
                             }
 
+                            // Only entities of the labels the caller asked for are returned.
+                            if (!parameters.RequestedLabels.Contains(label)) continue;
+
                             var mlModel = new MachineLearningModel
                             {
                                 Language = namedEntity.UsedMachineLearningModel.Language,
