@@ -164,7 +164,7 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis
         }
 
         /// <summary>
-        /// Segments at Document extent, then numbers each container from 0 within its document and
+        /// Segments at Word extent, then numbers each container from 0 within its document and
         /// stamps it with the group culture.
         /// </summary>
         private static Dictionary<Guid, IEnumerable<ITextContainer>> DetermineWords(IReadOnlyDictionary<CultureInfo, Dictionary<Guid, string>> groupedDocumentContents)
@@ -174,7 +174,7 @@ namespace RENVETIX.ElsaTia.Common.TextAnalysis
             {
                 foreach (var document in groupedDocument.Value)
                 {
-                    var textContainers = SegmentationService.Execute(groupedDocument.Key, document.Key, document.Value, ContentExtent.Document);
+                    var textContainers = SegmentationService.Execute(groupedDocument.Key, document.Key, document.Value, ContentExtent.Word);
                     var index = 0;
                     foreach (var tc in textContainers)
                     {
