@@ -5,6 +5,7 @@ using System.Linq;
 using System.Xml.Linq;
 using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Export;
 using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Import;
+using RENVETIX.ElsaTia.BusinessFramework.QDAProjectExchange.Import.Converter;
 using RENVETIX.ElsaTia.Model.BusinessModel.Groups.Tags;
 using RENVETIX.ElsaTia.Model.BusinessModel.Memos;
 using RENVETIX.ElsaTia.Model.BusinessModel.Quotations;
@@ -183,5 +184,16 @@ public class RefiQdaExchangeTests
 		Assert.False(import.IsValid());
 		var error = Assert.Single(import.GetValidationErrors().OfType<SchemaValidationFailed>());
 		Assert.False(string.IsNullOrWhiteSpace(error.DefaultErrorText.ToString()));
+	}
+
+	/// <summary>A source text that begins with a decomposed character ("e" and a combining acute accent): a
+	/// selection from its start is remapped onto the composed text.</summary>
+	[Fact]
+	public void SelectionAtTheStartOfADecomposedTextIsRemapped()
+	{
+		var remapping = QdpxTextLocationService.ArbiraryToNfcNormalizedRemapping.FromString("e\u0301t\u00e9 in Paris");
+
+		Assert.Equal("\u00e9t\u00e9 in Paris", remapping.NormalizedText);
+		Assert.Equal(RENVETIX.ElsaTia.Common.Range.StartEnd(0, 1), remapping.Remap(RENVETIX.ElsaTia.Common.Range.StartEnd(0, 2)));
 	}
 }

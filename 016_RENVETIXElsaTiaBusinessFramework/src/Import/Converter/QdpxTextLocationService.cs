@@ -303,15 +303,9 @@ public class QdpxTextLocationService
             var indexInOriginalText = 0;
             var offsets = new List<IndexOffset>();
 
-            // if the first element has no offset
-            if ( normalized.Length 
-                 == 0 
-                 || text.Length == 0 
-                 || normalized[ 0 ] == text[ 0 ] )
-            {
-                // add 0 offset for the first element
-                offsets.Add( new IndexOffset( 0, 0 ) );
-            }
+            // index 0 position always maps to index 0, also when the first character is decomposed
+            // (its combining marks are recorded by the loop below from index 1 on)
+            offsets.Add( new IndexOffset( 0, 0 ) );
             
             for ( var i = 0; i < normalized.Length; ++i )
             {
