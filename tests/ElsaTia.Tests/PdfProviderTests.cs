@@ -13,6 +13,12 @@ using Xunit;
 
 namespace RENVETIX.ElsaTia.Tests;
 
+/// <summary>
+/// PDFium is one engine for the whole process and not safe to call from two threads at once, so these
+/// tests run in the collection of the other PDF tests; as the program does, no factory is disposed
+/// (disposing one tears the engine down under the documents that others hold).
+/// </summary>
+[Collection(CoreCollection.Name)]
 public class PdfProviderTests
 {
 	/// <summary>
@@ -38,7 +44,7 @@ public class PdfProviderTests
 		var path = WriteTwoPagePdf();
 		try
 		{
-			using var factory = new PdfFactory<PdfiumProvider>();
+			var factory = new PdfFactory<PdfiumProvider>();
 			using var document = factory.LoadDocument(path);
 			Assert.Equal(2, document.PageCount);
 
@@ -129,7 +135,7 @@ public class PdfProviderTests
 		File.WriteAllBytes(path, builder.Build());
 		try
 		{
-			using var factory = new PdfFactory<PdfiumProvider>();
+			var factory = new PdfFactory<PdfiumProvider>();
 			using var document = factory.LoadDocument(path);
 			var bookmarks = document.GetBookmarks();
 			Assert.Equal(new[] { "One", "Two" }, bookmarks.Select(bookmark => bookmark.Title));
@@ -148,7 +154,7 @@ public class PdfProviderTests
 		var path = WriteTwoPagePdf();
 		try
 		{
-			using var factory = new PdfFactory<PdfiumProvider>();
+			var factory = new PdfFactory<PdfiumProvider>();
 			var document = new RENVETIX.ElsaTia.Common.Pdf.Model.DocumentExtractor(factory).GetCompactPdfDocument(path);
 			var page = document!.GetPage(1);
 			page.GetText();
